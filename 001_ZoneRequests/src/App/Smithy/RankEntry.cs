@@ -1,0 +1,28 @@
+using GameProtocol;
+using UnityEngine;
+using App.Smithy;
+
+namespace App.Smithy
+{
+	/// <summary>
+	/// One leaderboard slot: position plus the ids needed to look up the player's cached summary.
+	/// </summary>
+	public class RankEntry
+	{
+		public int RankIndex {
+			get { return m_rankIndex; }
+			set { m_rankIndex = value; }
+		}
+		public int PlayerId {
+			get { return m_playerId; }
+			set { m_playerId = value; }
+		}
+		public int WorldId {
+			get { return m_worldId; }
+			set { m_worldId = value; }
+		}
+		private int m_rankIndex;
+		private int m_playerId;
+		private int m_worldId;
+	}
+}

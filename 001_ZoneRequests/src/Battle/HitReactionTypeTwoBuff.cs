@@ -1,0 +1,86 @@
+using UnityEngine;
+using IntroBehaviours;
+using Display;
+using Battle2;
+using Traps;
+using App.Smithy;
+
+namespace Battle
+{
+    /// <summary>
+    /// 物理标记
+    /// </summary>
+    public class HitReactionTypeTwoBuff : Buff
+    {
+        /// <summary>
+        /// Physical-only variant of the mark. Only hits whose attacker has physical output are
+        /// redirected to the source soldier.
+        /// </summary>
+        public HitReactionTypeTwoBuff()
+        {
+            this.SetBuffType(BUFF_TYPE.BUFF_TYPE_MARKED_PHYSIC);
+            this.SetHandleType(BUFF_HANDLE_TYPE.BUFF_HANDLE_TYPE_DAMAGE_VALUE);
+        }
+
+        public override BUFF_ACTION_TYPE ResolveActionType(float value)
+        {
+            return BUFF_ACTION_TYPE.BUFF_ACTION_NULL;
+        }
+
+        public override void HandleEvent(object value)
+        {
+            Skill damageValue = value as Skill;
+            if (Skill.IsActive(damageValue) == true)
+            {
+                // Non-physical hits drop into the else branch and log, leaving the original hit
+                // unchanged.
+                if (damageValue.Config != null && damageValue.Config.OutputType == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_PHYSIC)
+                {
+                    Skill result = new Skill(damageValue);
+                    //将标记清空
+                    damageValue.Kind = BloodFlyType.None;
+                    if (GetSourceSoldier() != null)
+                    {
+                        BaseSoldierBehaviour selfSoldierBehaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty,
+                            GetSourceSoldier().UserSoldierId);
+                        if (selfSoldierBehaviour != null && selfSoldierBehaviour.IsAlive() == true)
+                        {
+                            if (damageValue != null)
+                            {
+                                FightSoldier attacker = damageValue.Config;
+                                if (attacker != null)
+                                {
+                                    SkillInstance skill = attacker.FindSkill(damageValue.Level);
+                                    BaseSoldierBehaviour attackerSoldierBehaviour = FightController.GetInstance().GetSoldierById(attacker.BaseParty,
+                                        attacker.UserSoldierId);
+                                    if (attackerSoldierBehaviour != null && skill != null)
+                                    {
+                                        // Attack skills use normal damage; DOT and counter skills
+                                        // use physical skill damage; other skill types use the
+                                        // copied hit.
+                                        if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_ATTACK)
+                                        {
+                                            result = attackerSoldierBehaviour.GetNormalDamage(damageValue.Level, selfSoldierBehaviour);
+                                        }
+                                        else if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_DOT || skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_COUNTER)
+                                        {
+                                            result = attackerSoldierBehaviour.GetSkillDamage(damageValue.Level, selfSoldierBehaviour,
+                                                SKILL_OUTPUT_TYPE.SKILL_OUTPUT_TYPE_PHS);
+                                        }
+                                    }
+                                }
+                            }
+                            // Runs even when the attacker could not be resolved, in which case the
+                            // copied original hit is applied.
+                            selfSoldierBehaviour.OnHitted(result);
+                        }
+                    }
+                }
+                else
+                {
+                    UnityMiddleWare.LogError(Singleton<StringManager>.Instance.GetString("11276"));
+                }
+            }
+        }
+    }
+}

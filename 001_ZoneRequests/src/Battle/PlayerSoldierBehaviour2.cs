@@ -1,0 +1,254 @@
+namespace Battle
+{
+    using Battle2;
+    using Strings;
+    using Traps;
+    using UnityEngine;
+
+    /// <summary>
+    /// Player-controlled fighter: taps either lock onto a tapped enemy or move to the tapped map
+    /// point, and idle logic picks the nearest enemy or fires an auto skill.
+    /// </summary>
+    public class PlayerSoldierBehaviour2 : IntroBehaviours.HeroBehaviour
+    {
+        public PlayerSoldierBehaviour2()
+        {
+        }
+
+        protected override void Awake()
+        {
+            base.Awake();
+        }
+
+        public override void HandleTapCommand(UnityEngine.Vector3 z)
+        {
+            // Taps are ignored entirely while the action-protect window is active.
+            if (!this.IsInActionProtect())
+            {
+                if ((this.m_try_lock_target_soldier != null) && this.m_try_lock_target_soldier.HasInit())
+                {
+                    // Re-tapping the current target does nothing, so an attack in progress is not
+                    // restarted.
+                    if (!BaseSoldierBehaviour.IsSameSoldier(this.m_try_lock_target_soldier, this.GetTargetSoldier()))
+                    {
+                        base.HandleTapCommand(z);
+                        this.isMovingByPlayer = true;
+                        this.EngageTarget(this.m_try_lock_target_soldier);
+                    }
+                }
+                else
+                {
+                    // An empty-ground tap drops the current target before moving, otherwise the
+                    // hero would turn back to chase it.
+                    base.HandleTapCommand(z);
+                    this.SetNewTarget(null);
+                    this.isMovingByPlayer = true;
+                    // Screen point goes to world, then to the parent's local space, then is
+                    // clamped to the battle border, so the hero never walks off the field.
+                    Vector2 vector = (Vector2) UnityMiddleWare.ScreenToWorldPoint(this.m_camera, z);
+                    Vector2 vector2 = (Vector2) UnityMiddleWare.WorldToLocalPoint(this.m_trans.parent, vector);
+                    Vector2 position = (Vector2) FightController.GetInstance().ClampToBorder((Vector3) vector2);
+                    this.MoveToPosition(position);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns true when the hero found something to do (auto skill or engaging a locked
+        /// target), false when it stays idle.
+        /// </summary>
+        protected override bool TrySearchNewTarget()
+        {
+            if (!this.HasLockTarget())
+            {
+                BaseSoldierBehaviour target = FightController.GetInstance().FindNearestInSearchRange(this);
+                this.SetNewTarget(target);
+            }
+            // An auto skill is only tried when no skill or a normal attack is current, so a chosen
+            // active skill is never replaced.
+            SkillInstance skillAttribute = this.GetSoldierAttribute().C(this.m_current_skill_id);
+            if ((skillAttribute == null) || (skillAttribute.GetSkillType() == SKILL_TYPE.NORMAL))
+            {
+                int auto_skill_id = this.GetAutoSkillID();
+                // An ID of zero means the hero has no auto skill.
+                if (auto_skill_id != 0)
+                {
+                    skillAttribute = this.GetSoldierAttribute().C(auto_skill_id);
+                    if ((skillAttribute != null) && (skillAttribute.GetSkillType() == SKILL_TYPE.AUTO))
+                    {
+                        this.m_current_skill_id = auto_skill_id;
+                        this.SetSkillTarget(skillAttribute);
+                        this.UseSkill(skillAttribute);
+                        return true;
+                    }
+                }
+            }
+            if (this.HasLockTarget())
+            {
+                this.EngageTarget(this.GetTargetSoldier());
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// A newly spawned soldier inside the border is switched to only when it is nearer than the
+        /// current target and the hero is walking on its own, not on a player order.
+        /// </summary>
+        public override void OnSoldierBirth(BaseSoldierBehaviour z)
+        {
+            if (FightController.GetInstance().IsInBorder(z))
+            {
+                if (((this.m_soldier_state == SoldierState.Move) && !this.isMovingByPlayer) && ((z != null) && (this.GetTargetSoldier() != null)))
+                {
+                    Vector2 vector = (Vector2) z.PivotLocalPosition();
+                    Vector2 vector2 = (Vector2) this.GetTargetSoldier().PivotLocalPosition();
+                    Vector2 vector3 = (Vector2) this.PivotLocalPosition();
+                    // Compares distances from this hero's pivot, so for example 40 against 70
+                    // switches to the newcomer.
+                    if (Vector2.Distance(vector3, vector) < Vector2.Distance(vector3, vector2))
+                    {
+                        this.EngageTarget(z);
+                    }
+                }
+                else
+                {
+                    this.OnSoldierMove(z);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reacts to any soldier moving: it follows its own target, or engages a stranger that
+        /// enters search range when auto-targeting is allowed.
+        /// </summary>
+        public override void OnSoldierMove(BaseSoldierBehaviour z)
+        {
+            if ((null == z) || (BaseSoldierBehaviour.IsSameSoldier(z, this) || (this.m_soldier_state == SoldierState.Dead || this.IsSyncope())))
+            {
+                return;
+            }
+            base.OnSoldierMove(z);
+            if (z != null)
+            {
+                // Dying or vanishing soldiers are neither chased nor engaged.
+                if ((z.CurrentState == SoldierState.Dying) || (z.CurrentState == SoldierState.Vanish))
+                {
+                    return;
+                }
+            }
+            if (BaseSoldierBehaviour.IsSameSoldier(this.m_target_soldier, z))
+            {
+                this.TurnFaceToTarget(this.m_target_soldier);
+                if (this.m_is_slide_move)
+                {
+                    this.MoveToTargetWithCrossFadeAnimation(this.m_target_soldier);
+                }
+                else
+                {
+                    this.MoveToTarget(this.m_target_soldier);
+                }
+            }
+            else if (this.CanAutoSetNewTarget() && this.IsAtSearchRange(z))
+            {
+                this.EngageTarget(z);
+            }
+        }
+
+        /// <summary>
+        /// Being hit by an active skill makes the hero turn on a living caster, if auto-targeting
+        /// is allowed.
+        /// </summary>
+        public override void OnHitted(SkillBehaviour skill, Skill type)
+        {
+            base.OnHitted(skill, type);
+            if ((this.IsAlive() && (skill != null)) && (skill.Caster != null))
+            {
+                BaseSoldierBehaviour caster = skill.Caster;
+                if ((Skill.IsActive(type) && this.CanAutoSetNewTarget()) && caster.IsAlive())
+                {
+                    this.EngageTarget(caster);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Active and auto skills set the target and start output at once; any other case only
+        /// walks toward the target.
+        /// </summary>
+        protected void EngageTarget(BaseSoldierBehaviour z)
+        {
+            SkillInstance skillAttribute = this.GetSoldierAttribute().C(this.m_current_skill_id);
+            if (skillAttribute != null)
+            {
+                if ((skillAttribute.GetSkillType() == SKILL_TYPE.ACTIVE) || (skillAttribute.GetSkillType() == SKILL_TYPE.AUTO))
+                {
+                    this.TurnFaceToTarget(z);
+                    this.SetNewTarget(z);
+                    this.StartFightOutput();
+                    return;
+                }
+            }
+            this.MoveToTarget(z);
+        }
+
+        protected override void StartFightOutput()
+        {
+            SkillInstance skillAttribute = this.GetSoldierAttribute().C(this.m_current_skill_id);
+            if (skillAttribute != null)
+            {
+                if ((skillAttribute.GetSkillType() == SKILL_TYPE.ACTIVE) || (skillAttribute.GetSkillType() == SKILL_TYPE.AUTO))
+                {
+                    // Skills with a special cast condition first walk into range instead of
+                    // casting from too far away.
+                    if ((skillAttribute.IsSpecialCastCondition() && this.HasLockTarget()) && !this.TargetAtOutputRange())
+                    {
+                        if (this.ChangeState(SoldierState.Move))
+                        {
+                            this.MoveToTarget(this.m_target_soldier);
+                        }
+                        else
+                        {
+                            UnityMiddleWare.LogWarning(EncodedStringCache.aXF() + SoldierState.Move);
+                        }
+                        return;
+                    }
+                }
+                base.StartFightOutput();
+            }
+        }
+
+        /// <summary>
+        /// The range test is edge to edge: each body's half width is taken off both axes before
+        /// comparing with the cast distance per axis.
+        /// </summary>
+        protected override bool TargetAtOutputRange()
+        {
+            if (this.m_target_soldier != null)
+            {
+                SkillInstance skillAttribute = this.GetSoldierAttribute().C(this.m_current_skill_id);
+                if (skillAttribute != null)
+                {
+                    if ((skillAttribute.GetSkillType() == SKILL_TYPE.ACTIVE) || (skillAttribute.GetSkillType() == SKILL_TYPE.AUTO))
+                    {
+                        Vector2 vector = skillAttribute.GetCastDistance();
+                        Vector2 vector2 = (Vector2) this.PivotLocalPosition();
+                        Vector2 vector3 = ((Vector2) this.m_target_soldier.PivotLocalPosition()) - vector2;
+                        vector3.x = Mathf.Abs(vector3.x);
+                        vector3.y = Mathf.Abs(vector3.y);
+                        // Body width is used for both axes, for example a gap of (100, 30) with
+                        // half widths 10 and 15 becomes (75, 5).
+                        vector3 = (vector3 - new Vector2(this.GetBodySize().x / 2f, this.GetBodySize().x / 2f)) - new Vector2(this.m_target_soldier.GetBodySize().x / 2f, this.m_target_soldier.GetBodySize().x / 2f);
+                        if ((vector3.x <= vector.x) && (vector3.y <= vector.y))
+                        {
+                            return true;
+                        }
+                        return false;
+                    }
+                }
+                return base.TargetAtOutputRange();
+            }
+            return false;
+        }
+    }
+}

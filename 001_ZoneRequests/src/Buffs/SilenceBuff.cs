@@ -1,0 +1,93 @@
+using Config;
+using Logic;
+using UnityEngine;
+using LogicTable;
+using Display;
+using IntroBehaviours;
+
+namespace Buffs
+{
+    /// <summary>
+    /// Debuff that plays the confusion animation on the target while active and calls EndSilence
+    /// when it is removed.
+    /// </summary>
+    public class SilenceBuff : Buff
+    {
+        public SilenceBuff() : base()
+        {
+            SetBuffType(BUFF_TYPE.CONFUSION);
+            SetHandleType(BUFF_HANDLE_TYPE.Bin_Zhuang);
+        }
+
+        public override BUFF_ACTION_TYPE ResolveActionType(float ocNum)
+        {
+            return BUFF_ACTION_TYPE.DEBUFF;
+        }
+
+        public override void InitializeBuff(FightSoldier unit, FightSoldier castUnit, BuffSource buffSource, float ocNum, BUFF_DURATION_TYPE baffDurationType, float chance, float ChannelValue)
+        {
+            base.InitializeBuff(unit, castUnit, buffSource, ocNum, baffDurationType, chance, ChannelValue);
+        }
+        /// <summary>
+        /// The effect and removed flags are reset after base setup, so a reused instance starts out
+        /// active again.
+        /// </summary>
+        public override void InitializeForSoldierId(FightSoldier unit, PARTY_TYPE targetingPartyType, int skillID, BuffSource buffSource, BUFF_DURATION_TYPE buffDurationType, BuffConfig buffCfg)
+        {
+            base.InitializeForSoldierId(unit, targetingPartyType, skillID, buffSource, buffDurationType, buffCfg);
+            this.SetEffectPlaying(false);
+            this.SetRemoved(false);
+        }
+
+
+        /// <summary>
+        /// Each event while active calls StartSilence and replays the animation; nothing here
+        /// limits this to the first event.
+        /// </summary>
+        public override void HandleEvent(object costInfo)
+        {
+            if (!IsRemoved())
+            {
+                //播放混乱表现
+                if (null != targetSoldierBehaviour)
+                {
+                    targetSoldierBehaviour.StartSilence();
+                    targetSoldierBehaviour.PlayAnimation(AnimationTypeName.ANIMATION_NAME_CONFUSION);
+                }
+                else
+                {
+                    UnityMiddleWare.LogError("无法添加混乱表现，目标为空...");
+                }
+
+            }
+        }
+
+        public override bool IsRemoved() { return base.IsRemoved(); }
+        /// <summary>
+        /// Stop must run before base.SetRemoved, because Stop skips EndSilence once IsRemoved is
+        /// already true.
+        /// </summary>
+        protected override void SetRemoved(bool destroyMark)
+        {
+            if (destroyMark == true)
+            {
+                Stop();
+            }
+            base.SetRemoved(destroyMark);
+        }
+
+
+        /// <summary>
+        /// EndSilence only runs on the first removal; a second SetRemoved(true) finds IsRemoved
+        /// true and does nothing.
+        /// </summary>
+        private void Stop()
+        {
+            if (!IsRemoved() && targetSoldierBehaviour != null)
+            {
+                //结束混乱表现
+                targetSoldierBehaviour.EndSilence();
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using GameBase;
+using GameProtocol.CS;
+using GameProtocol;
+using Display;
+using Battle2;
+namespace Game.Requests
+{
+    public class LoginServerRequest : MessageSender
+    {
+        public static void SendLoginServer() {
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.zoneLOGINSERVER_REQ, ProtocolMsgID.zoneLOGINSERVER_RSP);
+			Zone_LoginServer_Request request = new Zone_LoginServer_Request();
+			// uin, world, session key and role id all come from GameContext. It must hold the role
+			// selected earlier.
+			request.uin=GameContext.q().F();
+			request.iWorldID=(int)GameContext.q().K();
+			request.strSessionKey=GameContext.q().h();
+			request.uRoleId=GameContext.q().k();
+			// The client version is a fixed constant. Changing it changes what every client
+			// reports to the server.
+			request.uClientVersion = 1017;//客户端版本号
+            msg.m_stMsgBody.m_stZone_LoginServer_Request = request;
+            SendMessage(msg, Level.High);
+		}
+    }
+}

@@ -1,0 +1,69 @@
+#region using
+using GameConfig;
+using GameProtocol;
+using PCustomDataType;
+using Battle2;
+using Display;
+using Traps;
+using Battle;
+using System.Collections.Generic;
+using UnityEngine;
+using Strings;
+#endregion
+
+namespace Game.Requests
+{
+    /// <summary>
+    /// Tutorial step that reveals a monster created in Awake and finishes half a second later.
+    /// </summary>
+    public class MonsterAppearTutorialBehaviour : TutorialBehaviour
+    {
+        public MonsterAppearTutorialBehaviour()
+        {
+            SetBehaviorType(QMTutorialBehaviorGetType.Monster_Appear);
+        }
+
+        public override void Begin(TutorialConfig aa)
+        {
+            if (aa == null)
+            {
+                UnityMiddleWare.LogError(EncodedStringCache.aVR());
+                return;
+            }
+            base.Begin(aa);
+
+            MonsterAppearTutorialConfig ab = currentConfig as MonsterAppearTutorialConfig;
+            if (ab != null)
+            {
+                AddSoldierToScene(ab);
+            }
+            else
+            {
+                UnityMiddleWare.LogError(EncodedStringCache.aVr());
+            }
+        }
+
+        private void AddSoldierToScene(MonsterAppearTutorialConfig config)
+        {
+            BaseSoldierBehaviour aa = TutorialManager.Instance.GetSoldierByIndex(config.MonsterIndex);
+            // When the index is not in the manager's list, no coroutine starts and the step never
+            // finishes.
+            if (aa != null)
+            {
+                MonsterBehaviour ab = aa as MonsterBehaviour;
+                ab.gameObject.SetActive(true);
+                // Animation states are set up after activation, since the object was hidden until
+                // now.
+                ab.SetupAnimationStates();
+                CoroutineDriver.Instance.BeginCoroutine(MonsterAppear());
+            }
+        }
+
+        private System.Collections.IEnumerator MonsterAppear()
+        {
+            // Gives the appear animation 0.5 s before the next step.
+            yield return new WaitForSeconds(0.5f);
+            Finish();
+        }
+    }
+}

@@ -1,0 +1,43 @@
+#region using
+using Battle2;
+using Display;
+using PCustomDataType;
+using GameConfig;
+using GameProtocol;
+using Activities;
+using UnityEngine;
+using Strings;
+#endregion
+
+namespace Game.Requests
+{
+    /// <summary>
+    /// Tutorial step that shows the dialog in its right-hand form and finishes when the dialog
+    /// reports it is over.
+    /// </summary>
+    public class RightDialogTutorialBehaviour : TutorialBehaviour
+    {
+        private Transform mRightSpeak;
+
+        public RightDialogTutorialBehaviour()
+        {
+            SetBehaviorType(QMTutorialBehaviorGetType.Right_Dialog);
+        }
+
+        public override void Begin(TutorialConfig aa)
+        {
+            base.Begin(aa);
+            RightDialogTutorialConfig ab = currentConfig as RightDialogTutorialConfig;
+
+            mRightSpeak = TutorialManager.Instance.GetSpeak();
+            IntroSpeak ac = mRightSpeak.GetComponent<IntroSpeak>();
+            // The first argument is false here and true in the left-hand dialog step.
+            ac.StartSpeak(false, ab.contentId, ab.NameId, ab.iconName, SpeakOver);
+        }
+
+        private void SpeakOver()
+        {
+            Finish();
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+using UnityEngine;
+using GameProtocol;
+using GameProtocol.CS;
+using GameConfig;
+using ProtoCScmd;
+using Display;
+
+namespace GameRequests
+{
+    public class ActScoreRankRequest : MessageSender
+    {
+        public static void Send(int batchId, int actId)
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1852, (ProtocolMsgID)1853);
+            Zone_ActScoreRank_Request request = new Zone_ActScoreRank_Request();
+            request.iBatchId = batchId;
+            request.iActID = actId;
+            msg.m_stMsgBody.m_stZone_ActScoreRank_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    /// <summary>
+    /// Unlike ExtractBestHeroRequest, the caller decides whether the extract is free.
+    /// </summary>
+    public class ActExtractRewardRequest : MessageSender
+    {
+        public static void Send(int batchId, int actId, int extractCount, bool freeExtract)
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1854, (ProtocolMsgID)1855);
+            Zone_ActExtractReward_Request request = new Zone_ActExtractReward_Request();
+            request.iBatchId = batchId;
+            request.iActId = actId;
+            request.iExtractCount = extractCount;
+            request.bFreeExtract = freeExtract;
+            msg.m_stMsgBody.m_stZone_ActExtractReward_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    /// <summary>
+    /// Claims a rank reward for a batch; reward may be null.
+    /// </summary>
+    public class ActRankRewardRequest : MessageSender
+    {
+        public static void Send(int batchId, QMPVPRandomReward reward)
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1856, (ProtocolMsgID)1857);
+            Zone_GetActRankReward_Request request = new Zone_GetActRankReward_Request();
+            request.iBatchId = batchId;
+            // With a null reward only the batch id is set, and the chest and item fields keep
+            // their defaults.
+            if (reward != null)
+            {
+                request.iChestId = reward.iBoxID;
+                request.iItemID = reward.iItemID;
+                request.iItemNum = reward.iItemCount;
+                request.iItemType = reward.iItemType;
+            }
+            msg.m_stMsgBody.m_stZone_GetActRankReward_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    public class ActExchangeRequest : MessageSender
+    {
+        /// <summary>
+        /// Both lists are cleared and then filled, so the request carries only the items offered
+        /// for this exchange.
+        /// </summary>
+        public static void Send(int batchId, int exchangeId, List<int> equipSlotIds, List<int> heroIndexes)
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1858, (ProtocolMsgID)1859);
+            Zone_ActExchange_Request request = new Zone_ActExchange_Request();
+            request.iBatchId = batchId;
+            request.iExchangeId = exchangeId;
+            request.iEquipSlotIds.Clear();
+            request.iEquipSlotIds.AddRange((IEnumerable<int>)equipSlotIds);
+            request.iHeroIndexs.Clear();
+            request.iHeroIndexs.AddRange((IEnumerable<int>)heroIndexes);
+            msg.m_stMsgBody.m_stZone_ActExchange_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+}

@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using GameProtocol;
+using GameProtocol.CS;
+using GameConfig;
+using ProtoCScmd;
+using Display;
+using Activities;
+using Battle2;
+using Traps;
+using Strings;
+
+namespace GameRequests
+{
+    /// <summary>
+    /// Starts mining with a defence formation, and the fight power is computed locally from the
+    /// same list.
+    /// </summary>
+    public class MineTreasureRequest : MessageSender
+    {
+        public static void Send(int type, List<int> defForm)
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2008, (ProtocolMsgID)2009);
+            Zone_MineTreasure_Request request = new Zone_MineTreasure_Request();
+            request.iType = type;
+            // Appended without a clear, unlike the Anabasis requests, so this relies on a freshly
+            // built request.
+            request.DefForm.AddRange((IEnumerable<int>)defForm);
+            request.iFightValue = MineTreasureManager.CalculateFightPower(defForm);
+            msg.m_stMsgBody.m_stZone_MineTreasure_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    public class InviteTreasureRequest : MessageSender
+    {
+        public static void Send(int treasureIdx, List<int> roleIds)
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2030, (ProtocolMsgID)2031);
+            Zone_InviteTreasure_Request request = new Zone_InviteTreasure_Request();
+            request.iTreasureIdx = treasureIdx;
+            request.RoleList.AddRange((IEnumerable<int>)roleIds);
+            msg.m_stMsgBody.m_stZone_InviteTreasure_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    public class AckInviteTreasureRequest : MessageSender
+    {
+        public static void Send(int treasureIdx, List<int> defForm)
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2010, (ProtocolMsgID)2011);
+            Zone_AckInviteTreasure_Request request = new Zone_AckInviteTreasure_Request();
+            request.iTreasureIdx = treasureIdx;
+            request.DefForm.AddRange((IEnumerable<int>)defForm);
+            request.iFightValue = MineTreasureManager.CalculateFightPower(defForm);
+            msg.m_stMsgBody.m_stZone_AckInviteTreasure_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    public class ChangeMineFormRequest : MessageSender
+    {
+        public static void Send(int treasureIdx, int slot, List<int> defForm, int fightValue)
+        {
+            // Logs the fight value supplied by the caller, which is sent as is and not recomputed.
+            Debug.Log((object)(EncodedStringCache.GetChangeMineFormLog() + fightValue));
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2012, (ProtocolMsgID)2013);
+            Zone_ChangeMineForm_Request request = new Zone_ChangeMineForm_Request();
+            request.iTreasureIdx = treasureIdx;
+            request.iSlot = slot;
+            request.DefForm.AddRange((IEnumerable<int>)defForm);
+            request.iFightValue = fightValue;
+            msg.m_stMsgBody.m_stZone_ChangeMineForm_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    public class GetMineTreasureAwardRequest : MessageSender
+    {
+        public static void Send(QM_GNOME_TREASURE_REWARD_TYPE type, int treasureIdx)
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2014, (ProtocolMsgID)2015);
+            Zone_GetMineTreasureAward_Request request = new Zone_GetMineTreasureAward_Request();
+            request.iType = (int)type;
+            request.iTreasureIdx = treasureIdx;
+            msg.m_stMsgBody.m_stZone_GetMineTreasureAward_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    public class SearchTreasureRequest : MessageSender
+    {
+        public static void Send()
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2018, (ProtocolMsgID)2019);
+            Zone_SearchTreasure_Request request = new Zone_SearchTreasure_Request();
+            msg.m_stMsgBody.m_stZone_SearchTreasure_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    public class CheckTreasureFormRequest : MessageSender
+    {
+        public static void Send(QM_GNOME_TREASURE_MINE_TYPE type, int treasureIdx, int crossId)
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2020, (ProtocolMsgID)2021);
+            Zone_CheckTreasureForm_Request request = new Zone_CheckTreasureForm_Request();
+            request.iType = (int)type;
+            request.iTreasureIdx = treasureIdx;
+            request.iCrossid = crossId;
+            msg.m_stMsgBody.m_stZone_CheckTreasureForm_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    public class StartRobTreasureRequest : MessageSender
+    {
+        public static void Send(int crossId)
+        {
+            // Updates the current cross group before the request goes out, so later handlers see
+            // this crossing id.
+            MineTreasureManager.CurrentCrossGroup.CrossId = crossId;
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2022, (ProtocolMsgID)2023);
+            Zone_StartRobTreasure_Request request = new Zone_StartRobTreasure_Request();
+            request.iCrossid = crossId;
+            msg.m_stMsgBody.m_stZone_StartRobTreasure_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    public class FinRobTreasureRequest : MessageSender
+    {
+        public static void Send(int crossId, int fightResult, List<AnabasisInfo> myHeroes, List<AnabasisInfo> oppHeroes)
+        {
+            // Writes each of the player's hero blood values into the hero's defence bonus rate;
+            // heroes missing from the bag are skipped.
+            for (int index = 0; index < myHeroes.Count; index++)
+            {
+                Hero hero = GameContext.GetInstance().GetHeroBag().GetHeroByIndex(myHeroes[index].iHeroIdx);
+                if (hero != null)
+                {
+                    hero.SetDefenseBonusRate((float)myHeroes[index].iHeroBlood);
+                }
+            }
+            Debug.Log((object)(EncodedStringCache.GetRobOppCountLog() + oppHeroes.Count));
+            // Only logs the opponent's remaining blood per hero; it has no other effect.
+            for (int index = 0; index < oppHeroes.Count; index++)
+            {
+                Debug.Log((object)(EncodedStringCache.GetRobOppBloodLog() + oppHeroes[index].iHeroBlood + EncodedStringCache.GetRobOppIndexLog() + oppHeroes[index].iHeroIdx));
+            }
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2024, (ProtocolMsgID)2025);
+            Zone_FinRobTreasure_Request request = new Zone_FinRobTreasure_Request();
+            request.iCrossid = crossId;
+            request.iFightResult = fightResult;
+            request.stMyHero.AddRange((IEnumerable<AnabasisInfo>)myHeroes);
+            request.stOppHero.AddRange((IEnumerable<AnabasisInfo>)oppHeroes);
+            msg.m_stMsgBody.m_stZone_FinRobTreasure_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+
+    public class CheckTreasureRequest : MessageSender
+    {
+        public static void Send(int treasureIdx)
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2068, (ProtocolMsgID)2069);
+            Zone_CheckTreasure_Request request = new Zone_CheckTreasure_Request();
+            request.iTreasureIdx = treasureIdx;
+            msg.m_stMsgBody.m_stZone_CheckTreasure_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+}

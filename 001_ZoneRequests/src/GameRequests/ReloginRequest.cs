@@ -1,0 +1,30 @@
+using UnityEngine;
+using GameProtocol;
+using GameProtocol.CS;
+using GameConfig;
+using ProtoCScmd;
+using Display;
+using Battle2;
+
+namespace GameRequests
+{
+    /// <summary>
+    /// Reconnects an existing session using the identity and login time cached in the game context.
+    /// </summary>
+    public class ReloginRequest : MessageSender
+    {
+        public static void Send()
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1801, (ProtocolMsgID)1802);
+            Zone_ReloginServer_Request request = new Zone_ReloginServer_Request();
+            request.uin = GameContext.GetInstance().GetUin();
+            request.strSessionKey = GameContext.GetInstance().GetSessionKey();
+            request.uRoleId = GameContext.GetInstance().GetRoleId();
+            // The stored login time is narrowed to uint, so a negative value wraps to a large
+            // number.
+            request.iTime = (uint)GameContext.GetInstance().GetLoginTime();
+            msg.m_stMsgBody.m_stZone_ReloginServer_Request = request;
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using GameProtocol;
+using GameProtocol.CS;
+using GameConfig;
+using ProtoCScmd;
+using Display;
+
+namespace GameRequests
+{
+    /// <summary>
+    /// Sends the empty request 1879 and expects reply 1880.
+    /// </summary>
+    public class Request1879 : MessageSender
+    {
+        public static void Send()
+        {
+            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1879, (ProtocolMsgID)1880);
+            MessageSender.SendMessage(msg, Level.High);
+        }
+    }
+}

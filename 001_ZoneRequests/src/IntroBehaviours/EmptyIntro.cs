@@ -1,0 +1,23 @@
+using UnityEngine;
+using GameConfig;
+using Activities;
+
+namespace IntroBehaviours
+{
+	/// <summary>
+	/// A placeholder end step that finishes as soon as it starts.
+	/// </summary>
+	public class EmptyIntro : IntroBehaviour
+	{
+		public EmptyIntro()
+		{
+			SetBehaviourType(QMTutorialBehaviorGetType.Tp_EndIntro);
+		}
+
+		protected override void OnIntroStart()
+		{
+			base.OnIntroStart();
+			FinishIntro();
+		}
+	}
+}

@@ -1,0 +1,96 @@
+#region using
+using GameConfig;
+using GameProtocol;
+using PCustomDataType;
+using Battle2;
+using Display;
+using Game.Requests;
+using Traps;
+using Battle;
+using UnityEngine;
+using Strings;
+#endregion
+
+namespace IntroBehaviours
+{
+    /// <summary>
+    /// Tutorial step that waits for the player to select one hero, then relocks that hero's skill
+    /// and finishes.
+    /// </summary>
+    public class HeroSelectTutorialBehaviour : TutorialBehaviour
+    {
+        private Battle.HeroBehaviour mHeroBehaviour;
+
+        public HeroSelectTutorialBehaviour()
+        {
+            SetBehaviorType(QMTutorialBehaviorGetType.Hero_Select);
+        }
+
+        /// <summary>
+        /// Stops after logging when the config is null or is not a hero-select config; the step
+        /// then never calls Finish.
+        /// </summary>
+        public override void Begin(TutorialConfig aa)
+        {
+            if (aa == null)
+            {
+                UnityMiddleWare.LogError(EncodedStringCache.aVR());
+                return;
+            }
+            base.Begin(aa);
+
+            HeroSelectTutorialConfig ab = currentConfig as HeroSelectTutorialConfig;
+            if (ab == null)
+            {
+                UnityMiddleWare.LogError(EncodedStringCache.aVr());
+                return;
+            }
+            BaseSoldierBehaviour ac = TutorialManager.Instance.GetSoldierByIndex(ab.TargetIndex);
+
+            // The soldier at TargetIndex must be a hero already placed by the manager, or the next
+            // line fails.
+            mHeroBehaviour = ac as Battle.HeroBehaviour;
+            mHeroBehaviour.OnSelected = OnHeroSelected;
+            mHeroBehaviour.SetSkillLocked(false);
+
+            SetFinger();
+        }
+
+        private void SetFinger()
+        {
+            GameObject aa = TutorialManager.Instance.GetFinger();
+            aa.SetActive(true);
+            aa.GetComponent<FingerBehaviour>().enabled = false;
+            // The finger and its marker share a parent, so the hero's world position is converted
+            // into that parent's space.
+            Vector3 ab = UnityMiddleWare.WorldToLocalPoint(aa.transform.parent, mHeroBehaviour.transform.position);
+
+            aa.transform.parent.FindChild(EncodedStringCache.Ek()).gameObject.SetActive(true);
+            aa.transform.parent.FindChild(EncodedStringCache.Ek()).localPosition = new Vector3(ab.x, ab.y, -50);
+
+            // Offsets the finger 15 units up and right of the hero and puts it nearer the camera
+            // (-100) than the marker (-50).
+            ab = new Vector3(ab.x + 15, ab.y + 15, -100);
+            aa.transform.localPosition = ab;
+            aa.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, 60));
+
+            aa.transform.FindChild(EncodedStringCache.aVT()).GetComponent<TweenPosition>().enabled = true;
+        }
+
+        /// <summary>
+        /// Undoes everything SetFinger turned on and clears the callback, so a later selection
+        /// cannot finish this step twice.
+        /// </summary>
+        private void OnHeroSelected()
+        {
+            GameObject aa = TutorialManager.Instance.GetFinger();
+            aa.transform.FindChild(EncodedStringCache.aVT()).GetComponent<TweenPosition>().enabled = false;
+            aa.transform.parent.FindChild(EncodedStringCache.Ek()).gameObject.SetActive(false);
+
+            aa.SetActive(false);
+            mHeroBehaviour.OnSelected = null;
+            mHeroBehaviour.SetSkillLocked(true);
+            Finish();
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+using GameConfig;
+using Activities;
+
+namespace IntroBehaviours
+{
+	/// <summary>
+	/// Starts a screen shake and finishes at once without waiting for it.
+	/// </summary>
+	public class ScreenShakeIntro : IntroBehaviour
+	{
+		public ScreenShakeIntro()
+		{
+			SetBehaviourType(QMTutorialBehaviorGetType.Tp_ScreenShakeIntro);
+		}
+
+		protected override void OnIntroStart()
+		{
+			base.OnIntroStart();
+
+	        ScreenShake_CSE.Instance.Shake();
+
+			FinishIntro();
+		}
+	}
+}

@@ -1,0 +1,58 @@
+#region
+
+using System.Reflection;
+using App.Smithy;
+using Battle2;
+using Display;
+using GameProtocol;
+
+#endregion
+
+[Obfuscation(Exclude = true)]
+public class NewRecruitHeroProtocolHandler : ProtocolHandlerBase
+{
+    #region Public Methods
+
+    public NewRecruitHeroProtocolHandler()
+    {
+    }
+
+    public override int RegisterHandler()
+    {
+        {
+            return HandlerRegistry.GetInstance().AddHandler(
+                ProtocolMsgID.Zone_ExtractHero_Response, this);
+        }
+    }
+
+    public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
+    {
+        {
+            var response = msg.m_stMsgBody.m_stZone_ExtractHero_Response;
+            var result = response.iResult;
+
+            if (result == 0) // 抽卡成功
+            {
+                // Every counter is overwritten with the server's value, not incremented.
+                GameContext.GetInstance().GetPlayerData().UpdateXZExtractTimes(response.iXZExtractCount);
+                GameContext.GetInstance().GetPlayerData().UpdateZSExtractTimes(response.iZSExtractCount);
+                GameContext.GetInstance().GetPlayerData().UpdateRemainFreeTimeInMetal(response.iFreeMetalTime);
+                GameContext.GetInstance().GetPlayerData().UpdateRemainDailyFMTimeInMetal(response.iDailyFMExtTime);
+                GameContext.GetInstance().GetPlayerData().UpdateRemainFreeTimeInDiamond(response.iFreeDiamondTime);
+                GameContext.GetInstance().GetPlayerData().UpdateOneScrollExtractNum(response.iScrollHeroCount);
+                GameContext.GetInstance().GetPlayerData().UpdateTenScrollExtractNum(response.iTenScrollHeroCount);
+
+                RedPointManager.RefreshNotice(RedPointManager.NoticeType.DRUNKERY);
+            }
+            else
+            {
+                UnityMiddleWare.Log("招募英雄结果码错误：" + result);
+            }
+
+            // Listeners get only the hero list, even when the result is a failure.
+            Notify(result, response.iHeroList);
+        }
+    }
+
+    #endregion
+}

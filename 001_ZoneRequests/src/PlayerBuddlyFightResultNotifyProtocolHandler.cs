@@ -1,0 +1,30 @@
+using Display;
+using GameProtocol;
+using GameProtocol.CS;
+using System.Reflection;
+using Battle2;
+
+[Obfuscation(Exclude = true)]
+public class PlayerBuddlyFightResultNotifyProtocolHandler : ProtocolHandlerBase
+{
+    public PlayerBuddlyFightResultNotifyProtocolHandler() : base()
+    { }
+
+    public override int RegisterHandler()
+    {
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_NEW_COMBAT_RECORD_NOTIFY, this);
+    }
+
+    /// <summary>
+    /// A record is added only when present.
+    /// </summary>
+    public override void OnRecvProtoMsg(ProtocolCSMsg msg)
+    {
+        Zone_NewCombatRecord_Notify notify = msg.m_stMsgBody.m_stZone_NewCombatRecord_Notify;
+
+        if (notify.stRecord != null)
+        {
+            BuddyManager.Instance().AddFightRecord(notify.stRecord);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using GameProtocol;
+using GameProtocol.CS;
+using Activities;
+using Display;
+
+
+namespace ProgressRequests
+{
+	/// <summary>
+	/// Buys from the PvP store. Item id, count and slot are all sent, so the server can match the
+	/// slot to the item.
+	/// </summary>
+	public class PvpStoreBuyRequest :MessageSender
+    {
+        /// <summary>
+        /// 购买平台物品
+        /// </summary>
+        public static void Send(int itemid,int itemNum,int slotId)
+        {
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_PVPSTORE_BUY_REQUEST, ProtocolMsgID.MSG_ZONE_PVPSTORE_BUY_RESPONSE);
+
+            Zone_PVPStore_Buy_Request request = new Zone_PVPStore_Buy_Request();
+            request.iItemid = itemid;
+            request.iItemNum = itemNum;
+            request.iSlotid = slotId;
+            msg.m_stMsgBody.m_stZone_PVPStore_Buy_Request = request;
+
+            SendMessage(msg, Level.High);
+        }
+    }
+
+	/// <summary>
+	/// Refreshes the PvP store even though the class name says exit.
+	/// </summary>
+	public class PvpExitRequest :MessageSender
+    {
+        /// <summary>
+        /// 刷新平台物品
+        /// </summary>
+        public static void Send()
+        {
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_PVPSTORE_REFRESH_REQUEST, ProtocolMsgID.MSG_ZONE_PVPSTORE_REFRESH_RESPONSE);
+
+            SendMessage(msg, Level.High);
+
+            // Clears the arena fight-record read flag right after sending, without waiting for the
+            // response.
+            ArenaState.SetFightRecordRead(false);
+
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using GameCore;
+using GameProtocol;
+using GameProtocol.CS;
+using Display;
+
+namespace ProgressRequests{
+//请求刷新奖励信息
+public class RefreshTailorRewardRequest : MessageSender
+{
+	public static void Send()
+	{
+		// Registers the reward refresh with its answer ID; the body carries no fields, so the
+		// server decides what to refresh.
+		ProtocolCSMsg obj = SendRequest(ProtocolMsgID.Zone_MsgID_TailorReward_REQUEST, ProtocolMsgID.Zone_MsgID_TailorReward_ANSWER);
+		Zone_RefreshTailorReward_Request m_csZone_RefreshTailorReward_Request = new Zone_RefreshTailorReward_Request();
+		obj.m_stMsgBody.m_stZone_RefreshTailorReward_Request = m_csZone_RefreshTailorReward_Request;
+		SendMessage(obj, Level.High);
+	}
+}
+}

@@ -1,0 +1,87 @@
+using GameProtocol;
+using GameProtocol.CS;
+using GameConfig;
+using App.Smithy;
+using Display;
+
+namespace ProgressRequests
+{
+    /// <summary>
+    /// Refreshes the list of players who can be robbed for chip chipId.
+    /// </summary>
+    public class FreshWrestListRequest : MessageSender
+    {
+        public static void Send(int chipId)
+        {
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_FRESHWRESTLIST_REQUEST, ProtocolMsgID.MSG_ZONE_FRESHWRESTLIST_RESPONSE);
+
+            Zone_FreshWrestList_Request request = new Zone_FreshWrestList_Request();
+            request.ChipID = chipId;
+            msg.m_stMsgBody.m_stZone_FreshWrestList_Request = request;
+
+            SendMessage(msg, Level.High);
+        }
+    }
+
+    /// <summary>
+    /// Sends the FRESHWREST request, then clears the snatch fight-record flag without waiting for
+    /// the reply.
+    /// </summary>
+    public class WrestStopRequest : MessageSender
+    {
+        public static void Send()
+        {
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_FRESHWREST_REQUEST, ProtocolMsgID.MSG_ZONE_FRESHWREST_RESPONSE);
+
+            SendMessage(msg, Level.High);
+            SnatchState.FightRecordFlag(false);
+        }
+    }
+
+    /// <summary>
+    /// Tries to snatch chip chipId from player roleID.
+    /// </summary>
+    public class WrestTreasureRequest : MessageSender
+    {
+        public static void Send(int chipId, int roleID)
+        {
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_WRESTTREASURE_REQUEST, ProtocolMsgID.MSG_ZONE_WRESTTREASURE_RESPONSE);
+
+            Zone_WrestTreasure_Request request = new Zone_WrestTreasure_Request();
+            request.ChipID = chipId;
+            request.iRoleID = roleID;
+            msg.m_stMsgBody.m_stZone_WrestTreasure_Request = request;
+
+            SendMessage(msg, Level.High);
+        }
+    }
+
+    /// <summary>
+    /// Wrest double-times request. The request has no body.
+    /// </summary>
+    public class BareRequestThree : MessageSender
+    {
+        public static void Send()
+        {
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_WRESTDOUBLETIMES_REQUEST, ProtocolMsgID.MSG_ZONE_WRESTDOUBLETIMES_RESPONSE);
+            SendMessage(msg, Level.High);
+        }
+    }
+
+    /// <summary>
+    /// Reports the snatch fight result to the server.
+    /// </summary>
+    public class WrestResultRequest : MessageSender
+    {
+        public static void Send(int pvpResult)
+        {
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_WRESTRESULT_REQUEST, ProtocolMsgID.MSG_ZONE_WRESTRESULT_RESPONSE);
+
+            Zone_WrestResult_Request request = new Zone_WrestResult_Request();
+            request.iWrestResult = pvpResult;
+            msg.m_stMsgBody.m_stZone_WrestResult_Request = request;
+
+            SendMessage(msg, Level.High);
+        }
+    }
+}

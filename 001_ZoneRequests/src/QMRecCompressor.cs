@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Ionic.Zlib;
+using Activities;
+using Strings;
+
+/// <summary>
+/// Packs audio as 16-bit PCM, then 4-bit ADPCM, then gzip; Decompress undoes the steps in reverse
+/// order.
+/// </summary>
+[Obfuscation(Exclude = true)]
+public class QMRecCompressor : MonoBehaviour
+{
+	/// <summary>
+	/// One shared codec whose state is reset on each call, so calls must not overlap.
+	/// </summary>
+	public static AdpcmCodec mEncoder = new AdpcmCodec();
+
+	private static List<byte> mData = new List<byte>();
+
+	private static List<short> mTmp = new List<short>();
+
+	public static byte[] Compress(float[] samples)
+	{
+		mData.Clear();
+		short[] input = PcmConverter.FloatToShort(samples);
+		byte[] array = mEncoder.Encode(input);
+		mData.AddRange(array);
+		UnityMiddleWare.Log(EncodedStringCache.Scathe() + Mathf.CeilToInt((float)array.Length / 1024f) + EncodedStringCache.SchlepMitten());
+		byte[] array2 = Zip(mData.ToArray());
+		UnityMiddleWare.Log(EncodedStringCache.PeculiarForsaken() + Mathf.CeilToInt((float)array2.Length / 1024f) + EncodedStringCache.SchlepMitten());
+		return array2;
+	}
+
+	private static byte[] Zip(byte[] data)
+	{
+		MemoryStream memoryStream = new MemoryStream(data);
+		MemoryStream memoryStream2 = new MemoryStream();
+		// The gzip stream must be disposed before ToArray so its trailer is written.
+		using (GZipStream output = new GZipStream(memoryStream2, CompressionMode.Compress))
+		{
+			memoryStream.WriteTo(output);
+		}
+		return memoryStream2.ToArray();
+	}
+
+	public static float[] Decompress(byte[] data)
+	{
+		byte[] data2 = Unzip(data);
+		short[] array = mEncoder.Decode(data2);
+		mTmp.Clear();
+		mTmp.AddRange(array);
+		return PcmConverter.ShortToFloat(mTmp.ToArray());
+	}
+
+	private static byte[] Unzip(byte[] data)
+	{
+		GZipStream source = new GZipStream(new MemoryStream(data), CompressionMode.Decompress);
+		MemoryStream memoryStream = new MemoryStream();
+		CopyStream(source, memoryStream);
+		return memoryStream.ToArray();
+	}
+
+	private static void CopyStream(Stream input, Stream output)
+	{
+		byte[] buffer = new byte[32768];
+		// Reads until Read returns 0, which marks the end of the gzip data.
+		while (true)
+		{
+			int num = input.Read(buffer, 0, buffer.Length);
+			if (num <= 0)
+			{
+				break;
+			}
+			output.Write(buffer, 0, num);
+		}
+	}
+}

@@ -1,0 +1,72 @@
+#region
+
+using System.Reflection;
+using Battle2;
+using Display;
+using GameProtocol;
+
+#endregion
+
+[Obfuscation(Exclude = true)]
+public class RefreshMysStoreGoodsProtocolHandler : ProtocolHandlerBase
+{
+    #region Public Methods
+
+    public RefreshMysStoreGoodsProtocolHandler()
+    {
+    }
+
+    public override int RegisterHandler()
+    {
+        {
+            return
+                HandlerRegistry.GetInstance().AddHandler(
+                    ProtocolMsgID.Zone_MysShopUpdate_Response, this);
+        }
+    }
+
+    public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
+    {
+        {
+            var response = msg.m_stMsgBody.m_stZone_MysShopUpdate_Response;
+
+            if (response.iResult == 0)
+            {
+                if (response.iType == 1)
+                {
+                    GameContext.GetInstance().GetPlayerData().RefreshBlackMarketHeroCfg(response.stShop.stShopItems);
+
+                    var updateTimes = response.stShop.iCanFreeUpdateTimes;
+                    var hasCostUpdateTimes = response.stShop.iHasCoinUpdatedTimes;
+                    var money = GameContext.GetInstance().GetPlayerData().GetUpdateStrInfo().goldNum;
+
+                    // Arguments are passed as the paid-refresh count, the stored gold amount and
+                    // the free refreshes.
+                    GameContext.GetInstance().GetPlayerData().RefreshMarketUpdateStrInfo(hasCostUpdateTimes, money, updateTimes);
+
+                }
+                else if (response.iType == 2)
+                {
+                    GameContext.GetInstance().GetPlayerData().RefreshBlackMarketEquipCfg(response.stShop.stShopItems);
+
+
+                    var freeUpdateTimes = response.stShop.iCanFreeUpdateTimes;
+                    var unFreeUpdateTimes = GameContext.GetInstance().GetPlayerData().GetUpdateStrInfo().hasCost;
+                    var hasCostUpdateTimes = response.stShop.iHasCoinUpdatedTimes;
+
+                    // This branch passes its arguments in a different order from the hero branch,
+                    // so the stored paid count comes first and the response's paid count comes
+                    // second.
+                    GameContext.GetInstance().GetPlayerData().RefreshMarketUpdateStrInfo(unFreeUpdateTimes, hasCostUpdateTimes, freeUpdateTimes);
+
+                }
+            }
+
+            // Listeners are notified on both success and failure.
+            Notify(response.iResult, response);
+
+        }
+    }
+
+    #endregion
+}

@@ -1,0 +1,26 @@
+using System.Reflection;
+using GameProtocol;
+using GameProtocol.CS;
+using Display;
+using Activities;
+using UnityEngine;
+
+/// <summary>
+/// Registered for the removed-by-other notice; the handler takes no action when it arrives.
+/// </summary>
+[Obfuscation(Exclude = true)]
+public class RemovedByOtherNotifyProtocolHandler : ProtocolHandlerBase
+{
+    public RemovedByOtherNotifyProtocolHandler()
+    {
+    }
+
+    public override int RegisterHandler()
+    {
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_RemovedByOther_Notify, this);
+    }
+
+    public override void OnRecvProtoMsg(ProtocolCSMsg msg)
+    {
+    }
+}

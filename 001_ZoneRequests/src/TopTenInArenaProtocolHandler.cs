@@ -1,0 +1,45 @@
+#region
+
+using System.Reflection;
+using App.Smithy;
+using Battle2;
+using Display;
+using GameProtocol;
+
+#endregion
+
+[Obfuscation(Exclude = true)]
+public class TopTenInArenaProtocolHandler : ProtocolHandlerBase
+{
+    #region Public Methods
+
+    public TopTenInArenaProtocolHandler()
+    {
+    }
+
+    public override int RegisterHandler()
+    {
+        {
+            return
+                HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_FightBaseData_Response, this);
+        }
+    }
+
+    public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
+    {
+        {
+            var response = msg.m_stMsgBody.m_stZone_FightBaseData_Response;
+
+            if (response.iResult == 0)
+            {
+                GameContext.GetInstance().GetPlayerData().SetArenaRankIndexInServer(response.iMyIndex);
+                ArenaData.SetInfoAboutTop3Screen(response.stInfo);
+            }
+
+            // Listeners are notified on both success and failure.
+            Notify(response.iResult, response);
+        }
+    }
+
+    #endregion
+}

@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Battle2;
+
+
+namespace Traps
+{
+	/// <summary>
+	/// One enemy spawn source within a wave. The public fields are set directly by whatever loads
+	/// the data.
+	/// </summary>
+	public class SpawnPoint
+	{
+		public int SpawnCount;
+
+		public int Interval;
+
+		public int Delay;
+
+		public List<TupleClass<float, int>> Weights;
+
+		public List<List<int>> Groups;
+
+		public float Radius;
+
+		private Vector3 m_birth_pos = Vector3.zero;
+
+		/// <summary>
+		/// Maps the stored position into the play area between the top and bottom margins, then
+		/// stretches it relative to a 1.5 aspect ratio. Wider screens scale x, and narrower ones
+		/// scale y. For example, an aspect of 2.0 multiplies x by about 1.333. The stored position
+		/// is never modified.
+		/// </summary>
+		public Vector3 GetScreenBirthPosition()
+		{
+			Vector3 vector = this.m_birth_pos;
+			vector.y *= (float)(640 - FightController.GetTopMargin() - FightController.BottomBorderMargin) / (float)(640 - FightController.SceneScaleBase - FightController.BottomBorderMargin);
+			vector.y += (float)FightController.BottomBorderMargin / 2f - (float)FightController.GetTopMargin() / 2f;
+			float num = 1.5f;
+			float deviceAspect = GameConstant.DEVICE_ASPECT;
+			float num2 = 0f;
+			if (deviceAspect >= num)
+			{
+				num2 = deviceAspect / num;
+				vector.x *= num2;
+			}
+			else
+			{
+				num2 = num / deviceAspect;
+				vector.y *= num2;
+			}
+			return vector;
+		}
+
+		public void SetBirthPosition(Vector3 value)
+		{
+			this.m_birth_pos = value;
+		}
+	}
+}

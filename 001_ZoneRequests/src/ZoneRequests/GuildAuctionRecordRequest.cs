@@ -1,0 +1,17 @@
+using GameProtocol;
+using GameProtocol.CS;
+using Display;
+
+namespace ZoneRequests{
+public class GuildAuctionRecordRequest : MessageSender
+{
+	public static void Send()
+	{
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildAuctionRecord_REQUEST, ProtocolMsgID.Zone_MsgID_GuildAuctionRecord_ANSWER);
+		// The body is empty but attached, unlike the header-only senders.
+		Zone_GuildAuctionRecord_Request stZone_GuildAuctionRecord_Request = new Zone_GuildAuctionRecord_Request();
+		mObj.m_stMsgBody.m_stZone_GuildAuctionRecord_Request = stZone_GuildAuctionRecord_Request;
+		SendMessage(mObj, Level.High);
+	}
+}
+}

@@ -1,0 +1,17 @@
+using GameProtocol;
+using GameProtocol.CS;
+using Display;
+
+namespace ZoneRequests{
+public class GuildBootyListRequest : MessageSender
+{
+	public static void Send()
+	{
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildBootyList_REQUEST, ProtocolMsgID.Zone_MsgID_GuildBootyList_ANSWER);
+		// The body is empty but attached.
+		Zone_GuildBootyList_Request stZone_GuildBootyList_Request = new Zone_GuildBootyList_Request();
+		mObj.m_stMsgBody.m_stZone_GuildBootyList_Request = stZone_GuildBootyList_Request;
+		SendMessage(mObj, Level.High);
+	}
+}
+}

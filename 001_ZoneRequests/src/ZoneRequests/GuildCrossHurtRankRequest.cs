@@ -1,0 +1,18 @@
+using GameProtocol;
+using GameProtocol.CS;
+using Display;
+
+namespace ZoneRequests{
+public class GuildCrossHurtRankRequest : MessageSender
+{
+	public static void Send(int iCrossId)
+	{
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildCrossHurtRank_REQUEST, ProtocolMsgID.Zone_MsgID_GuildCrossHurtRank_ANSWER);
+		Zone_GuildCrossHurtRank_Request stZone_GuildCrossHurtRank_Request = new Zone_GuildCrossHurtRank_Request();
+		// Asks for the damage ranking of the given cross instance.
+		stZone_GuildCrossHurtRank_Request.iCrossId = iCrossId;
+		mObj.m_stMsgBody.m_stZone_GuildCrossHurtRank_Request = stZone_GuildCrossHurtRank_Request;
+		SendMessage(mObj, Level.High);
+	}
+}
+}

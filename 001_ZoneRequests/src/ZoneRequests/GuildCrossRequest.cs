@@ -1,0 +1,17 @@
+using GameProtocol;
+using GameProtocol.CS;
+using Display;
+
+namespace ZoneRequests{
+public class GuildCrossRequest : MessageSender
+{
+	public static void Send()
+	{
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildCross_REQUEST, ProtocolMsgID.Zone_MsgID_GuildCross_ANSWER);
+		// An empty body is attached but still required by the message.
+		Zone_GuildCross_Request stZone_GuildCross_Request = new Zone_GuildCross_Request();
+		mObj.m_stMsgBody.m_stZone_GuildCross_Request = stZone_GuildCross_Request;
+		SendMessage(mObj, Level.High);
+	}
+}
+}

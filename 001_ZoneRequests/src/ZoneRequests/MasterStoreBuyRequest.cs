@@ -1,0 +1,25 @@
+using GameCore;
+using GameProtocol;
+using GameProtocol.CS;
+using Display;
+
+namespace ZoneRequests{
+//武将商店
+public class MasterStoreBuyRequest : MessageSender
+{
+	public static void Send( int iItemId, int iCount )
+	{
+		// Negative counts are dropped without sending. Zero still goes to the server, so it must
+		// reject an empty purchase.
+		if( iCount < 0 )
+			return;
+		
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_MasterStore_Buy_REQUEST,ProtocolMsgID.Zone_MsgID_MasterStore_Buy_ANSWER);
+		Zone_MasterStore_Buy_Request m_stZone_MasterStore_Buy_Request = new Zone_MasterStore_Buy_Request();
+		m_stZone_MasterStore_Buy_Request.iItemid = iItemId;
+		m_stZone_MasterStore_Buy_Request.iItemNum = iCount;
+		mObj.m_stMsgBody.m_stZone_MasterStore_Buy_Request= m_stZone_MasterStore_Buy_Request;
+		SendMessage( mObj,Level.High );
+	}
+}
+}

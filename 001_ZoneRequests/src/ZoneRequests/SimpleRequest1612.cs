@@ -1,0 +1,18 @@
+using GameCore;
+using GameProtocol.CS;
+using GameProtocol;
+using Display;
+
+namespace ZoneRequests{
+//请求模拟战斗情况
+public class SimpleRequest1612 : MessageSender
+{
+	public static void Send()
+	{
+		// Sends only the message header with no body; the answer ID lets the reply be matched to
+		// this request.
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_ConqTowerFight_REQUEST, ProtocolMsgID.Zone_MsgID_ConqTowerFight_ANSWER);
+		SendMessage(mObj,Level.High);
+	}
+}
+}

@@ -1,0 +1,18 @@
+using GameCore;
+using GameProtocol.CS;
+using GameProtocol;
+using Display;
+
+
+namespace ZoneRequests{
+	// 请求服务器状态
+	public class SimpleRequest1638 : MessageSender
+	{
+        public static void Send()
+        {
+			// Header-only request; the reply is paired through the answer ID.
+			ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GetGMOnline_REQUEST, ProtocolMsgID.Zone_MsgID_GetGMOnline_ANSWER);
+            SendMessage(mObj, Level.High);
+        }
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+/// <summary>
+/// Numbering differs from HERO_ROLE_TYPE, where HEAL is 3 rather than 2.
+/// </summary>
+public enum SOLDIER_RACE
+{
+    UNKNOWN = 0,
+    TANK = 1,
+    HEAL = 2,
+    ADC = 3,
+    APC = 4,
+    SPT = 5,
+}

@@ -18,7 +18,7 @@ public class AccComposeFinishNotifyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_FinCompose_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FINCOMPOSE_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using NewResourceSolution;
 using GameConfig;
 using Activities;
 using Display;

@@ -1,9 +1,5 @@
-using QL;
-using QS;
 using GameConfig;
 using GameProtocol;
-using GM;
-using GS;
 using Traps;
 using App.Smithy;
 using IntroBehaviours;

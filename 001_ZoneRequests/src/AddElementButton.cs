@@ -4,7 +4,6 @@ using Battle2;
 using GameProtocol;
 using IntroBehaviours;
 using ProgressRequests;
-using qy.configdata;
 using UnityEngine;
 
 /// <summary>

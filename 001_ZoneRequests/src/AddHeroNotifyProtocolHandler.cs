@@ -23,7 +23,7 @@ public class AddHeroNotifyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_AddHero_Notify, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, this);
         }
     }
 

@@ -19,7 +19,7 @@ public class AlchemyNotifyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_RefineGold_Notify, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_REFINEGOLD_NOTIFY, this);
         }
     }
 

@@ -12,7 +12,7 @@ public class AlchemyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_REFINE_GOLD_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_REFINEGOLD_RESPONSE, this);
     }
     /// <summary>
     /// On success the refine count is set from the server value and listeners are notified;

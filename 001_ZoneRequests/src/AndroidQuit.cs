@@ -16,9 +16,7 @@ public class AndroidQuit : MonoBehaviour
 
 	private void Update()
 	{
-		// GetKey is true on every frame the key is held, so Show runs again each frame and
-		// rebuilds the dialog.
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			QuitDialog.Show(LocalizedText2.GetTextById(200388), null, null);
 		}

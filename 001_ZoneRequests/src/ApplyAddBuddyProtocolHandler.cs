@@ -13,7 +13,7 @@ public class ApplyAddBuddyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_APPLY_ADD_FRIEND_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_APPLYADDFRIEND_RESPONSE, this);
     }
 
     /// <summary>

@@ -12,7 +12,7 @@ public class ApplyBuddyNotifyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_APPLY_ADD_FRIEND_NOTIFY, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_APPLYADDFRIEND_NOTIFY, this);
     }
 
     /// <summary>

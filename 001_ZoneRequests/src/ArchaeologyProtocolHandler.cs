@@ -14,7 +14,7 @@ public class ArchaeologyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_ARCHEXTRACT, this);
+            ProtocolMsgID.MSGID_ZONE_ARCHEXTRACT_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

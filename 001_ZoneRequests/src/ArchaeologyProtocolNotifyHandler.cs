@@ -14,7 +14,7 @@ public class ArchaeologyProtocolNotifyHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-             ProtocolMsgID.PROTO_ZONE_ARCHAEOLOGYINFO_NOTIFY, this);
+             ProtocolMsgID.MSGID_ZONE_ARCHINFO_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -19,7 +19,7 @@ public class ArenaOrderNotifyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_PVPRankList_Notify, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_PVPRANKLIST_NOTIFY, this);
         }
     }
 

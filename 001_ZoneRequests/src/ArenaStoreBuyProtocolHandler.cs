@@ -22,7 +22,7 @@ public class ArenaStoreBuyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_PVPStore_Buy_Response, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_PVPSTORE_BUY_RESPONSE, this);
         }
     }
 
@@ -49,7 +49,7 @@ public class ArenaStoreBuyProtocolHandler : ProtocolHandlerBase
         var actualspend = qmConfig.iItemID;
         var pos = res.iSlotid;//装备在商店中的位置
 
-        var colorName = QMNGUITools.GetColoredName(qmConfig.iItemType.ConvertResourceType(),actualspend);
+        var colorName = QMNGUITools.GetColoredName(ConfigTypeConverter.ConvertResourceType(qmConfig.iItemType),actualspend);
         // The goods count is the purchased count times the configured amount; for example, 2 times
         // 5 gives 10.
         var goodsNum =res.iItemNum * qmConfig.iItemAmount;//获得goods的数量

@@ -15,7 +15,7 @@ public class ArenaStoreGoodsNotifyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_PVPSTOREINFO_NOTIFY, this);
+            ProtocolMsgID.MSGID_ZONE_PVPSTOREINFO_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

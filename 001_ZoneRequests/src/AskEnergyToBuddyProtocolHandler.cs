@@ -12,7 +12,7 @@ public class AskEnergyToBuddyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_ASK_ENERGY_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_ASKENERGY_RESPONSE, this);
     }
 
     /// <summary>

@@ -16,7 +16,7 @@ public class AthleticsFightRecordsNotifyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_REDPOINTALL_NOTIFY,
+            ProtocolMsgID.MSGID_ZONE_RED_POINT_NOTIFY,
             this);
     }
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using FastBuf;
 using Traps;
 using IntroBehaviours;
 using Display;

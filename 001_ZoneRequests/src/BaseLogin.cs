@@ -9,6 +9,7 @@ using Traps;
 using IntroBehaviours;
 using Activities;
 using Display;
+using ServerInfo = Display.ServerInfo;
 using Battle2;
 using Game.Requests;
 

@@ -6,7 +6,6 @@ using GameConfig;
 using Battle2;
 using ZoneRequests;
 using App.Smithy;
-using QMAsset;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class BattleRecordItemBasic : PlayerInfoItemBasic

@@ -21,7 +21,7 @@ public class BattleRecordsProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_PVPHistory_Response, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_PVPHISTORY_RESPONSE, this);
         }
     }
 

@@ -14,7 +14,7 @@ public class BlackMarketBuyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_BUYBLACKMARKET, this);
+            ProtocolMsgID.MSGID_ZONE_BUYBLACKMARKET_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

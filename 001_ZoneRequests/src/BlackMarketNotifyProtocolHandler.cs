@@ -16,7 +16,7 @@ public class BlackMarketNotifyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-             ProtocolMsgID.PROTO_ZONE_UPDATEBLACKMARKET_NOTIFY, this);
+             ProtocolMsgID.MSGID_ZONE_UPDATEBLACKMARKET_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

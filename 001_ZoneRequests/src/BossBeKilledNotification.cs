@@ -22,7 +22,7 @@ public class BossBeKilledNotification : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_KillWorldBoss_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_KILL_WORLDBOSS_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

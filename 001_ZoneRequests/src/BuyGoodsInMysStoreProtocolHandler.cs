@@ -21,7 +21,7 @@ public class BuyGoodsInMysStoreProtocolHandler : ProtocolHandlerBase
         {
             return
                 HandlerRegistry.GetInstance().AddHandler(
-                    ProtocolMsgID.Zone_MysShopBuyItem_Response, this);
+                    ProtocolMsgID.MSGID_ZONE_MYSSHOP_BUYITEM_RESPONSE, this);
         }
     }
 

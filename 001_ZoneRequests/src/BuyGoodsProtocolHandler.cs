@@ -23,7 +23,7 @@ public class BuyGoodsProtocolHandler : ProtocolHandlerBase
     {
         {
             return HandlerRegistry.GetInstance().AddHandler(
-                ProtocolMsgID.Zone_MallBuyItem_Response, this);
+                ProtocolMsgID.MSGID_ZONE_MALLBUYITEM_RESPONSE, this);
         }
     }
 

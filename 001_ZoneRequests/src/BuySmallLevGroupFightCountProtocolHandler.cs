@@ -15,7 +15,7 @@ public class BuySmallLevGroupFightCountProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_BUYCROSSTIMES, this);
+            ProtocolMsgID.MSGID_ZONE_BUYCROSSTIMES_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -1,20 +1,11 @@
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 
 using ProtoBuf;
 
-using Foundation.BaseMsg;
-using Foundation.StaticDataTable;
-using Foundation.GM;
-using UnityEngine.EventSystems;
 
-using Logic;
-using Logic.Cache;
 using GameProtocol;
 
-using Engine;
-using Foundation;
 
 using GameProtocol.CS;
 
@@ -34,7 +25,7 @@ public class WeekSignInNotifyProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_WEEK_AWARD_STATE_NOTIFY, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_WEEKAWARDSTATE_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -68,7 +59,7 @@ public class HeroUpToOrangeProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_ROLE_HERO_BREACH_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_HERO_BREACH_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -123,7 +114,7 @@ public class GnomeTreasureMineNewProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_MINE_TREASURE_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_MINETREASURE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -170,7 +161,7 @@ public class GnomeTreasureInviteProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_INVITE_TREASURE_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_INVAITETREASURE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -201,7 +192,7 @@ public class GnomeTreasureAcceptInvitationProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_ACK_INVITE_TREASURE_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_ACKINVITE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -238,7 +229,7 @@ public class GnomeTreasureChangeFightTeamProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_CHG_FORM_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_CHANGEMINEFORM_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -288,7 +279,7 @@ public class GnomeTreasureGetDropProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_GET_MT_TREASURE_AWARD_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_GETMINEAWARD_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -339,7 +330,7 @@ public class GnomeTreasureGetDropProtocolHandler : ProtocolHandlerBase
 
         // The tuple pairs the raw response with the mine captured before removal, since the
         // manager no longer holds it.
-        GameProtocol.CS.TupleClass<GameProtocol.Zone_GetMineTreasureAward_Response, GameProtocol.MineTreasure> msgbody = new GameProtocol.CS.TupleClass<GameProtocol.Zone_GetMineTreasureAward_Response, GameProtocol.MineTreasure>(resp, stTreasure);
+        TupleClass<GameProtocol.Zone_GetMineTreasureAward_Response, GameProtocol.MineTreasure> msgbody = new TupleClass<GameProtocol.Zone_GetMineTreasureAward_Response, GameProtocol.MineTreasure>(resp, stTreasure);
         if (protocolDelegate != null)
         {
             protocolDelegate(resp.iResult, msgbody);
@@ -355,7 +346,7 @@ public class GnomeTreasureInvitationNotifyProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_INVITE_TREASURE_NTF, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_INVITETREASURE_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -387,28 +378,28 @@ public class GnomeTreasureMyMinesInfoNotifyProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_TREASURE_DATA_NTF, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_MINETREASURE_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
     {
         GameProtocol.Zone_TreasureData_Notify resp = msg.m_stMsgBody.m_stZone_TreasureData_Notify;
 
-        // Each of the three mine lists gets fight power only when non-empty. A null or empty list
-        // leaves that part of the manager's state as it was.
+        // Each of the three mine lists replaces the manager's copy only when non-empty. A null or
+        // empty list leaves that part of the manager's state as it was.
         if (resp.TreasureList != null && resp.TreasureList.Count != 0)
         {
-            MineTreasureManager.CalculateFightPower(resp.TreasureList);
+            MineTreasureManager.SetParticipatingMines(resp.TreasureList);
         }
 
         if (resp.InviteList != null && resp.InviteList.Count != 0)
         {
-            MineTreasureManager.CalculateFightPower(resp.InviteList);
+            MineTreasureManager.SetInvitations(resp.InviteList);
         }
 
         if (resp.DefList != null && resp.DefList.Count != 0)
         {
-            MineTreasureManager.CalculateFightPower(resp.DefList);
+            MineTreasureManager.SetDefenseHistory(resp.DefList);
         }
 
         if (resp.stList != null && resp.stList.Count != 0)
@@ -457,7 +448,7 @@ public class GnomeTreasureSearchProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_SEARCH_TREASURE_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_SEARCHTREASURE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -510,7 +501,7 @@ public class GnomeTreasureCheckFightTeamProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_CHK_FORM_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_CHECKTREASUREFORM_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -540,7 +531,7 @@ public class GnomeTreasureSnatchProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_START_ROB_TREASURE_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_STARTROBTREASURE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -575,7 +566,7 @@ public class GnomeTreasureSnatchResultProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_FIN_ROB_TREASURE_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_FINROBTREASURE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -630,7 +621,7 @@ public class GnomeTreasureSnatchSuccessNotifyProtocolHandler : ProtocolHandlerBa
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_ROB_TREASURE_NTF, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_ROBTREASURE_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -657,7 +648,7 @@ public class GnomeTreasureMineBeRobNotifyProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_BE_ROB_TREASURE_NTF, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_BEROBTREASURE_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -695,7 +686,7 @@ public class GnomeTreasureDefendInfoChangeNotifyProtocolHandler : ProtocolHandle
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_CHG_TREASURE_STATE_NTF, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_CHANGETREASURESTATE_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -735,7 +726,7 @@ public class GnomeTreasureCheckMineInfoProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_MT_CHECK_TREASURE_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_CHECKTREASUREINFO_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -764,7 +755,7 @@ public class PosyWearProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_ROLE_WEAR_POSY_RESP, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_WEARPOSY_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
@@ -803,7 +794,7 @@ public class ScrollCountNotify : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.PROTOCOL_ROLE_MEMO_SCROLL_TODAY_POST_NTF, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_CLEARUSESCROLLRECORD_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)

@@ -5,7 +5,7 @@ public class CancelQueueProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.SC_CANCEL_LOGIN_QUEUE_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_CANCELLINEUP_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)

@@ -25,7 +25,7 @@ public class ChallengeOnePlayerProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_FightSomeOne_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FIGHTSOMEONE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

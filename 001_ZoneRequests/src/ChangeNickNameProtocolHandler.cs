@@ -20,7 +20,7 @@ public class ChangeNickNameProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_ChangeNickName_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using A;
 using App.Smithy;
 using ProgressRequests;
 using GameProtocol;

@@ -23,7 +23,7 @@ public class ChangeProfileIconProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_ChangeHeadImg_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_CHANGEHEADIMG_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

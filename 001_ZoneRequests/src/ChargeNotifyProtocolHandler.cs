@@ -17,7 +17,7 @@ public class ChargeNotifyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_ChargeToClient_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_CHARGETOCLIENT_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

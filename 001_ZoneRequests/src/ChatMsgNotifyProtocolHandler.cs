@@ -20,7 +20,7 @@ public class ChatMsgNotifyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_TalkMsg_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_TALKMSG_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -20,7 +20,7 @@ public class ClearAccComposeCDProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_ImdtCompose_Response, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_IMDTCOMPOSE_RESPONSE, this);
         }
     }
 

@@ -20,7 +20,7 @@ public class ClearDailyBuyCountNotifyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_ClearItemsDayBuyTimes_Notify,
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_CLEARITEMDAILYBUY_NOTIFY,
                 this);
         }
     }

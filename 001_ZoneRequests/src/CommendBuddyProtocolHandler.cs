@@ -13,7 +13,7 @@ public class CommendBuddyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_RECOMMEND_FRIENDS_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_RECOMMENDFRIENDS_RESPONSE, this);
     }
 
     /// <summary>
@@ -44,7 +44,7 @@ public class CommendBuddyProtocolHandler : ProtocolHandlerBase
             // result leaves earlier data in place.
             if (list.Count > 0)
             {
-                RankBoards.RoleIdCache.A(0, list);
+                RankBoards.RoleIdCache.Load(0, list);
             }
 
             Notify(iResult, null);

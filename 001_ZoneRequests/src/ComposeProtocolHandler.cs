@@ -20,7 +20,7 @@ public class ComposeProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_Compose_Response, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_COMPOSE_RESPONSE, this);
         }
     }
 

@@ -1,5 +1,4 @@
 using System.Reflection;
-using A;
 using Activities;
 using App.Smithy;
 using Battle2;

@@ -19,7 +19,7 @@ public class DailyTaskProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)GameProtocol_ID.ZONE_UPDATE_TASK_SCHEDULE_NOTIFY, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_UPDATETASKSCHEDULE_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -46,7 +46,7 @@ public class ResetDailyTaskProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)GameProtocol_ID.ZONE_RESET_TASK_NOTIFY, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_RESET_DAILYTASK_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -68,7 +68,7 @@ public class GetDailyTaskScoreProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)GameProtocol_ID.ZONE_GET_DAILY_TASK_REWARD_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GETDAILYTASKREWARD_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -86,7 +86,7 @@ public class GetDailyTaskScoreProtocolHandler : ProtocolHandlerBase
             // An unknown task id is ignored, but the team exp update and notify still happen.
             if (null != task)
             {
-                task.IsRewardTaken = true;
+                task.IsRewardTaken(true);
             }
 
             if (null != body.stTeamRewardInfo)

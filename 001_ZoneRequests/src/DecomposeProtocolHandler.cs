@@ -19,7 +19,7 @@ public class DecomposeProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_ResDecompose_Response, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_RESDECOMPOSE_RESPONSE, this);
         }
     }
 

@@ -1,16 +1,8 @@
 using UnityEngine;
 using GameProtocol;
-using NetWork;
-using UI;
-using UI.Popup.Assistant;
-using MidaSdkSvrSide;
-using LogicDataCenter;
 
 using System.Collections.Generic;
 using System.Reflection;
-using UI.Hero;
-using Equip;
-using Chip;
 using Display;
 using Activities;
 using ProgressRequests;

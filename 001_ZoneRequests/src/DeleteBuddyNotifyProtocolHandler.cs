@@ -12,7 +12,7 @@ public class DeleteBuddyNotifyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_DEL_FRIEND_NOTIFY, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_DELFRIEND_NOTIFY, this);
     }
 
     /// <summary>

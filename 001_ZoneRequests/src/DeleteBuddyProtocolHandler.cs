@@ -13,7 +13,7 @@ public class DeleteBuddyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_DEL_FRIEND_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_DELFRIEND_RESPONSE, this);
     }
 
     /// <summary>

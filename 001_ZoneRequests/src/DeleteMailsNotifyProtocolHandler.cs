@@ -19,7 +19,7 @@ public class DeleteMailsNotifyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_DeleteMail_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_DELETEMAIL_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

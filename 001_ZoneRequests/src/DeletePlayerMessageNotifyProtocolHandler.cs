@@ -12,7 +12,7 @@ public class DeletePlayerMessageNotifyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_FRIEND_EVT_DEL_NOTIFY, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FRIENDEVTDEL_NOTIFY, this);
     }
 
     /// <summary>

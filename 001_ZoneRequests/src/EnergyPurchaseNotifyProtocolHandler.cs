@@ -20,7 +20,7 @@ public class EnergyPurchaseNotifyProtocolHandler : ProtocolHandlerBase
     {
         {
             return HandlerRegistry.GetInstance().AddHandler(
-                ProtocolMsgID.Zone_UpdateBuyEnergyTimes_Notify, this);
+                ProtocolMsgID.MSGID_ZONE_UPDATEBUYENERGYTIMES_NOTIFY, this);
         }
     }
 

@@ -18,7 +18,7 @@ public class EnergyPurchaseProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_BuyEnergy_Response, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_BUYENERGY_RESPONSE, this);
         }
     }
 

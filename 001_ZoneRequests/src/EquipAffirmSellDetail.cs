@@ -1,15 +1,11 @@
 using System.Collections.Generic;
 using UnityEngine;
-using FastBuf;
-using ClientServerCommon;
 using GameConfig;
-using C2ProtoBytes;
 using GameProtocol;
 using Traps;
 using Display;
 using Game.Requests;
 using Buffs;
-using A;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class EquipAffirmSellDetail : BaseUI

@@ -1,7 +1,5 @@
-using FastBuf;
 using GameConfig;
 using GameProtocol;
-using Lang;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -18,7 +18,7 @@ public class EquipChangeProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.ID_Zone_HeroEquip_Response,this );
+            ProtocolMsgID.MSGID_ZONE_HEROEQUIPOPERA_RESPONSE,this );
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

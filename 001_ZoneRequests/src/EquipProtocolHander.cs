@@ -18,7 +18,7 @@ public class GraverPosyProtocolHandler : ProtocolHandlerBase
     }
     public override int RegisterHandler()
     {
-       return  HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)GameProtocol_ID.ZONE_GRAVE_RESPONSE, this);
+       return  HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GRAVE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -46,7 +46,7 @@ public class GraverPosyComposeReponseHandler : ProtocolHandlerBase
     }
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)GameProtocol_ID.ZONE_POSY_COMPOSE_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_POSYCOMPOSE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -74,7 +74,7 @@ public class GraverPosyChangeReponseHandler : ProtocolHandlerBase
     }
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)GameProtocol_ID.ZONE_POSY_CHANGE_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_POSYCHANGE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System;
-using GameStruct;
-using ProtocolBuffer;
 using GameProtocol;
 using GameConfig;
 using Display;

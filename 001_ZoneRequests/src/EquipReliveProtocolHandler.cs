@@ -18,7 +18,7 @@ public class EquipReliveProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_EquipReborn_Response,
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_EQUIPREBORN_RESPONSE,
                 this);
         }
     }

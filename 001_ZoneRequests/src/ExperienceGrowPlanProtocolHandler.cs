@@ -7,6 +7,7 @@ using Strings;
 using App.Smithy;
 using Traps;
 using Battle2;
+using PlayerData = Traps.PlayerData;
 
 // 体验成长计划
 [Obfuscation(Exclude = true)]
@@ -19,7 +20,7 @@ public class BuyGrowPlanProtocol : ProtocolHandlerBase
 	public BuyGrowPlanProtocol() {}
 	
 	public override int RegisterHandler() {
-		return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)Protocol.ZONE_BUY_GROW_PLAN, this);
+		return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_BUYGEOWPALN_RESPONSE, this);
 	}
 	
 	public override void OnRecvProtoMsg(ProtocolCSMsg msg) {
@@ -50,7 +51,7 @@ public class GetGrowPlanRewardProtocol : ProtocolHandlerBase
 	public GetGrowPlanRewardProtocol() {}
 	
 	public override int RegisterHandler() {
-		return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)Protocol.ZONE_GET_GROW_PLAN_PART, this);
+		return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_GETGEOWPALNPART_RESPONSE, this);
 	}
 	
 	public override void OnRecvProtoMsg(ProtocolCSMsg msg) {

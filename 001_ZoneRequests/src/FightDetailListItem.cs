@@ -1,10 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Com.Elvevex.CodeSpirit;
-using ResultCode;
 using GameProtocol;
-using GameMessage;
 using GameConfig;
 using System.Reflection;
 using Display;

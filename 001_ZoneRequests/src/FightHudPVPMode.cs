@@ -53,7 +53,7 @@ public class FightHudPVPMode : FightHUD
 
     protected override void Init()
     {
-        mSpeedType = GameContext.Instance.BaseSpeed;
+        mSpeedType = GameContext.Instance().BaseSpeed();
         // The timer counts down from here, so re-running Init restarts the full 120 seconds.
         mCurTime = MAX_PVP_SECONDS;
         m_trans.FindChild("TCDMode").gameObject.SetActive(false);
@@ -86,7 +86,7 @@ public class FightHudPVPMode : FightHUD
         if (!(transform == null) && !(transform2 == null))
         {
             Vector3 position = transform2.localPosition;
-            if (GameContext.Instance.CurModuleType == ElementType.Submenu)
+            if (GameContext.Instance().CurModuleType() == ElementType.Submenu)
             {
                 transform.gameObject.SetActive(true);
                 UIEventListener.Get(transform.gameObject).onClick = OnPauseClick;
@@ -151,12 +151,12 @@ public class FightHudPVPMode : FightHUD
 
     private void SetAttckName()
     {
-        mAttackName.SetText(new LocalizedText2(GameContext.Instance.MyInfo.strPlayerName));
+        mAttackName.SetText(new LocalizedText2(GameContext.Instance().MyInfo.strPlayerName()));
     }
 
     private void SetDefendName()
     {
-        mDefendName.SetText(new LocalizedText2(GameContext.Instance.OthersInfo.strPlayerName));
+        mDefendName.SetText(new LocalizedText2(GameContext.Instance().OthersInfo.strPlayerName()));
     }
 
     /// <summary>
@@ -257,7 +257,7 @@ public class FightHudPVPMode : FightHUD
         if (!FightController.GetInstance().IsFightEnded() && FightController.GetInstance().IsPveStarting() && !FightController.GetInstance().IsPaused())
         {
             SetSpeedType();
-            GameContext.Instance.CurSpeed = mSpeedType;
+            GameContext.Instance().CurSpeed() = mSpeedType;
             SetSpeedPic();
         }
     }
@@ -273,7 +273,7 @@ public class FightHudPVPMode : FightHUD
     /// </summary>
     public override void Win()
     {
-        ElementType curModuleType = GameContext.Instance.CurModuleType;
+        ElementType curModuleType = GameContext.Instance().CurModuleType();
         if (curModuleType == ElementType.Popup)
         {
             PvpFinishFightRequest.Send(1);
@@ -296,7 +296,7 @@ public class FightHudPVPMode : FightHUD
         }
         else if (curModuleType == ElementType.Panel)
         {
-            FinishFightFriendRequest.Send((int)GameContext.Instance.OthersInfo.uPlayerUin,
+            FinishFightFriendRequest.Send((int)GameContext.Instance().OthersInfo.uPlayerUin(),
                 GameConfig.QMCombatResult.COMBAT_RESULT_WIN);
         }
         else if (curModuleType == ElementType.Button)
@@ -341,7 +341,7 @@ public class FightHudPVPMode : FightHUD
     /// </summary>
     public override void Lose(DropInfoList reward)
     {
-        if (GameContext.Instance.CurModuleType == ElementType.Submenu)
+        if (GameContext.Instance().CurModuleType() == ElementType.Submenu)
         {
             return;
         }

@@ -97,7 +97,7 @@ public class FightHudTCDMode : FightHUD
 
     public override void Win(PveReward reward)
     {
-        SMALL_LEVEL_MODE levelMode = QMConfigCenter.Instance.SmallLevelConfigManager.GetMode(GameContext.Instance.LevelId);
+        SMALL_LEVEL_MODE levelMode = QMConfigCenter.Instance.SmallLevelConfigManager.GetMode(GameContext.Instance().LevelId());
         if (levelMode == SMALL_LEVEL_MODE.SMALL_LEVEL_MODE_TCD)
         {
             int countMoney = 0;
@@ -126,8 +126,8 @@ public class FightHudTCDMode : FightHUD
             }
 
             // Body and Sidebar module types skip the challenge details on the end screen.
-            if (GameContext.Instance.CurModuleType != ElementType.Body &&
-                GameContext.Instance.CurModuleType != ElementType.Sidebar)
+            if (GameContext.Instance().CurModuleType() != ElementType.Body &&
+                GameContext.Instance().CurModuleType() != ElementType.Sidebar)
             {
                 transform.parent.FindChild("PveEndScreen").GetComponent<PveEndScreen>().InintTCDModeInfo(TimedDamageMode.GetTopMargin().GetInstance(),
                     countMoney, countCurrency, TimedDamageMode.GetTopMargin().IsAutoCaseSkill());

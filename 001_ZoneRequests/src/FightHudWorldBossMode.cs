@@ -111,7 +111,7 @@ public class FightHudWorldBossMode : FightHUD
             if (mCurTime >= 1f)
             {
                 mCurTime = 0f;
-                ElementType curModuleType = GameContext.Instance.CurModuleType;
+                ElementType curModuleType = GameContext.Instance().CurModuleType();
                 if (curModuleType == ElementType.Body)
                 {
                     WorldBossManager.Instance().ReportHurt(WorldBossMode.GetTopMargin().GetInstance());

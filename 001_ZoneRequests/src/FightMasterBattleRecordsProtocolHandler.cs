@@ -21,7 +21,7 @@ public class FightMasterBattleRecordsProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_MasterRevengeList_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_MASTERREVENGELIST_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -32,7 +32,7 @@ public class FightMasterBattleRecordsProtocolHandler : ProtocolHandlerBase
             // A missing list keeps the previous records.
             if (getMasterBattleRecords.stRevengeList != null)
             {
-                FightMasterState.LoadGoodsBoughtCounts(getMasterBattleRecords.stRevengeList.stList);
+                FightMasterState.SetBattleRecords(getMasterBattleRecords.stRevengeList.stList);
             }
         }
         else

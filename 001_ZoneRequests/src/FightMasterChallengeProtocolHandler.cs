@@ -17,7 +17,7 @@ public class FightMasterChallengeProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.PROTO_ZONE_MASTERFIGHTSOMEONE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_MASTERSTARTFIGHT_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -25,10 +25,10 @@ public class FightMasterChallengeProtocolHandler : ProtocolHandlerBase
         Zone_MasterFightSomeOne_Response proto_response = msg.m_stMsgBody.m_stZone_MasterFightSomeOne_Response;
         if (proto_response.iResult == (int)ERROR_GROUPINTENSIVE.ERROR_SUCCESS)
         {
-            // The refresh flag is cleared and the bought counts are loaded from an empty list
-            // before the room opens, so the room starts with no purchase records.
+            // The refresh flag is cleared and the challenge list is emptied before the room
+            // opens, so the list is fetched again after the fight.
             FightMasterState.NeedRefresh = false;
-            FightMasterState.LoadGoodsBoughtCounts(new List<FightInfo>());
+            FightMasterState.SetChallengePlayers(new List<FightInfo>());
             string masterName = proto_response.strName;
             int masterLevel = proto_response.stInfo.iTalian;
             List<HeroData> heroList = proto_response.stInfo.stHeroInfo;

@@ -18,7 +18,7 @@ public class FightMasterEndGameProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_MASTERFINFIGHT,this );
+            ProtocolMsgID.MSGID_ZONE_MASTERFINISHFIGHT_RESPONSE,this );
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -21,7 +21,7 @@ public class FightMasterPlayersProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_FreshMasterFightList_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FRESHMASTERLIST_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -36,10 +36,10 @@ public class FightMasterPlayersProtocolHandler : ProtocolHandlerBase
             FightMasterState.SetCreditCurrent(getMasterScore.iMasterScore);
             if (getMasterScore.stFightList != null)
             {
-                // iType 0 sends the list to LoadGoodsBoughtCounts; any other value treats it as
+                // iType 0 stores the list as the challenge players; any other value treats it as
                 // the top three.
                 if (getMasterScore.iType == 0)
-                    FightMasterState.LoadGoodsBoughtCounts(getMasterScore.stFightList.stList);
+                    FightMasterState.SetChallengePlayers(getMasterScore.stFightList.stList);
                 else
                     FightMasterState.SetTopThreePlayers(getMasterScore.stFightList.stList);
             }

@@ -1,7 +1,6 @@
 using System.Reflection;
 using UnityEngine;
 using GameConfig;
-using Framework.Data;
 using Activities;
 using Display;
 /// <summary>

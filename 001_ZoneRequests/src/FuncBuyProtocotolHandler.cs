@@ -18,7 +18,7 @@ public class FuncBuyProtocotolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-              ProtocolMsgID.PROTO_ZONE_BUYFUNCTIMES,
+              ProtocolMsgID.MSGID_ZONE_BUYFUNCUSETIME_RESPONSE,
             this);
     }
 
@@ -108,7 +108,7 @@ public class FuncBuyProtocotolHandler : ProtocolHandlerBase
                 case GameConfig.QMFuncType.FUNC_EQUIPEXCHANGE_BUYTIMES://重置装备兑换次数
                 case GameConfig.QMFuncType.FUNC_TOWER_SWEEP_BUYTIMES://无尽
                 case GameConfig.QMFuncType.FUNC_SMALLFORMATION_SWEEP_BUYTIMES://阵法解锁
-                    LocalizedText2 sweepNotice = new LocalizedText2(15244, ColorTag.Tone1, new string[] { StrDictionaryManager.GetViewString(3804) });
+                    LocalizedText2 sweepNotice = new LocalizedText2(15244, ColorTag.Tone1, new string[] { LocalizedText2.GetTextById(3804) });
                     NoticeManager.Instance.PopNotice(string.Empty, sweepNotice, NoticeStyle.DefaultParam);
                     break;
                 case GameConfig.QMFuncType.FUNC_HUANGYOUTASK_BUYTIMES://荒游任务

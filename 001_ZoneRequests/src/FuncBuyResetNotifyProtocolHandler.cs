@@ -5,7 +5,7 @@ using UnityEngine;
 using Display;
 
 /// <summary>
-/// Only registers for the notice; no receive override is shown here.
+/// Passes the daily purchase-count reset notice on to the listeners.
 /// </summary>
 [Obfuscation(Exclude = true)]
 public class FuncBuyResetNotifyProtocolHandler : ProtocolHandlerBase
@@ -13,6 +13,11 @@ public class FuncBuyResetNotifyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_BUYFUNCTIMES_NOTIFY, this);
+            ProtocolMsgID.MSGID_ZONE_CLEARFUNCBUYRECORD_NOTIFY, this);
+    }
+
+    public override void OnRecvProtoMsg(ProtocolCSMsg msg)
+    {
+        Notify(0, null);
     }
 }

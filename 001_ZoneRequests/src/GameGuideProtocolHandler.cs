@@ -21,7 +21,7 @@ public class GameGuideProtocolHandler : ProtocolHandlerBase
     {
         {
             return HandlerRegistry.GetInstance().AddHandler(
-                ProtocolMsgID.Zone_UpdateFunGuideStep_Response, this);
+                ProtocolMsgID.MSGID_ZONE_UPDATEFUNGUIDESTEP_RESPONSE, this);
         }
     }
 

@@ -20,7 +20,7 @@ public class GetBeautyGiftProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_ExtraAward_Notify, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_EXTRAAWARD_NOTIFY, this);
         }
     }
 

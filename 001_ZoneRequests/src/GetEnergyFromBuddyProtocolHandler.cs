@@ -14,7 +14,7 @@ public class GetEnergyFromBuddyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_GET_FRIEND_ENERGY_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GETFRIENDENERGY_RESPONSE, this);
     }
 
     /// <summary>

@@ -19,7 +19,7 @@ public class GetEnergyNotifyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_GetEnergy_Notify, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GETENERGYFRESH_NOTIFY, this);
         }
     }
 

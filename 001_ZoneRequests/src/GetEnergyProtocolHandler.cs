@@ -19,7 +19,7 @@ public class GetEnergyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_GetEnergy_Response, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GETENERGY_RESPONSE, this);
         }
     }
 

@@ -19,7 +19,7 @@ public class GetIllustrationNotifyProtocolhandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_NewHandBook_Notify, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_NEWHANDBOOK_NOTIFY, this);
         }
     }
 

@@ -17,7 +17,7 @@ public class GetGuildListProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)Protocol.ZONE_GUILD_LIST_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_LIST_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -50,7 +50,7 @@ public class GetGuildInfoProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)Protocol.ZONE_FETCH_GUILD_INFO_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FETCHGUILD_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -86,7 +86,7 @@ public class SearchGuildProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)Protocol.ZONE_SEARCH_GUILD_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_SEARCH_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -119,7 +119,7 @@ public class CreateGuildProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)Protocol.ZONE_CREATE_GUILD_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_CREATE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -150,7 +150,7 @@ public class EditGuildInfomationProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)Protocol.ZONE_EDIT_DECLARATION_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_EDITDEC_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -181,7 +181,7 @@ public class EditGuildNoticeProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)Protocol.ZONE_EDIT_NOTICE_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_EDITNOTICE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -211,7 +211,7 @@ public class ApplyGuildProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)Protocol.ZONE_APPLY_GUILD_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_APPLY_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -247,7 +247,7 @@ public class DealGuildApplyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)Protocol.ZONE_DEAL_GUILD_APPLY_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_APPROVAL_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -280,7 +280,7 @@ public class EditPositionProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)Protocol.ZONE_EDIT_POSITION_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_EDITPOS_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -12,7 +12,7 @@ public class GetPlayerBuddlyFightRecordProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_FRIEND_COMBAT_RECORD_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FRIENDCOMBATRECORDLIST_RESPONSE, this);
     }
 
     /// <summary>

@@ -12,7 +12,7 @@ public class GetPlayerBuddyListProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_FETCH_FRIEND_INFO_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FETCHFRIEND_RESPONSE, this);
     }
 
     /// <summary>

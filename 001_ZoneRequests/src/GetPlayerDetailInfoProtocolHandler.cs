@@ -13,7 +13,7 @@ public class GetPlayerDetailInfoProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_QUERY_PLAYER_BY_ID_RESPONSE,this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_QUERYPLAYERBYID_RESPONSE,this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

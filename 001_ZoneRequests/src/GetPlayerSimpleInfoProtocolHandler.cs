@@ -17,7 +17,7 @@ public class GetPlayerSimpleInfoProtocolHandler : ProtocolHandlerBase
     /// </summary>
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_QUERY_BASIC_PLAYER_BY_ID_RESPONSE,this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_QUERYBASICPLAYERBYID_RESPONSE,this);
     }
 
     /// <summary>

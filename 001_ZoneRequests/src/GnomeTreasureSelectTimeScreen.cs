@@ -1,25 +1,11 @@
 #region Using
 
-using GameFramework;
-using GameFramework.Event;
-using GameFramework.FSM;
-using GameFramework.Procedure;
 using GameProtocol;
 using UnityEngine;
 using System.Reflection;
-using ProtocolBuff;
 using System;
-using ClassLibrary;
-using GameFramework.Network;
 using System.Collections.Generic;
-using CyraNia.Ctrl;
-using GameFramework.Data;
-using UnityEngine.SceneManagement;
-using CyraNia.Model;
-using com.caltaria.proto.relation;
-using CyraNia.GameData.CsvData;
 using GameConfig;
-using GameUI;
 using Display;
 using Activities;
 using GameRequests;

@@ -15,7 +15,7 @@ public class GoALlServiceNoticeProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((ProtocolMsgID)GameProtocol_ID.ZONE_BULLETIN_NOTIFY, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_BULLETIN_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

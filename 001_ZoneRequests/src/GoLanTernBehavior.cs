@@ -3,11 +3,9 @@
 /// </summary>
 
 using UnityEngine;
-using CyraNia.Ctrl;
 using App.Smithy;
 using Display;
 using GameConfig;
-using CyraNia.GameData.CsvData;
 using System.Reflection;
 
 /// <summary>

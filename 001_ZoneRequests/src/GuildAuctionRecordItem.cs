@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using Display;
 using GameConfig;
-using GameConfig.Enums;
 using GameProtocol;
 using Strings;
 using Traps;

@@ -19,7 +19,7 @@ public class KickoutGuildProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_KickoutGuild_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_KICKOUT_RESPONSE, this);
     }
 
     /// <summary>
@@ -40,7 +40,7 @@ public class KickoutGuildProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -50,7 +50,7 @@ public class KickoutGuildProtocolNotify : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_KickoutGuild_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILDKICKOUT_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -66,7 +66,7 @@ public class GuildImpeachProtocalHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_ImpeachGuildPresident_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_IMPEACHGUILDPRESIDENT_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -89,7 +89,7 @@ public class GuildImpeachProtocalHandler : ProtocolHandlerBase
 			// error code, unlike most handlers here, which stay silent on failure.
 			GuildManager.GetInstance().SendGuildRequestT();
 			Notify(iResult, null);
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -99,7 +99,7 @@ public class GuildAuctionRecodeProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GuildAuctionRecord_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILDAUCTIONRECORD_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -116,7 +116,7 @@ public class GuildAuctionRecodeProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -126,7 +126,7 @@ public class QuitGuildProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_QuitGuild_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_QUIT_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -152,7 +152,7 @@ public class QuitGuildProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -162,7 +162,7 @@ public class TransferGuildProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_TransferPresident_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_TRANSFER_RESPONSE, this);
     }
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
     {
@@ -179,7 +179,7 @@ public class TransferGuildProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -189,7 +189,7 @@ public class GuildWorshipProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GuildWorship_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_WORSHIP_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -207,7 +207,7 @@ public class GuildWorshipProtocolHandler : ProtocolHandlerBase
             // A worship failure is both logged and shown; the logged text is the cached prefix
             // followed by the code.
             UnityMiddleWare.LogError(EncodedStringCache.GetWorshipErrorText() + iResult);
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -217,7 +217,7 @@ public class GetWorshipProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GatherWorshipCoin_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_GETWORSHIP_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -232,7 +232,7 @@ public class GetWorshipProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -242,7 +242,7 @@ public class CancelApplyGuildProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_CancelGuildApply_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_CANCELAPPLY_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -258,7 +258,7 @@ public class CancelApplyGuildProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -268,7 +268,7 @@ public class NewGuildEventNotify : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_NewGuildEvent_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_NEWGUILDEVT_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -284,7 +284,7 @@ public class GuildApplyListHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GuildApplyList_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_GUILDAPPLYLIST_RESPONSE, this);
     }
 
     /// <summary>
@@ -306,7 +306,7 @@ public class GuildMembersHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GuildMemberList_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_MEMBERLIST_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -324,7 +324,7 @@ public class GuildApplyPlayerListHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_Guild_ApplyPlyList_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_APPLYPLYLIST_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -341,7 +341,7 @@ public class GetWorshipInfoHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_WorshipInfo_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_WORSHIPINFO_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -358,7 +358,7 @@ public class DismissGuildHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_Guild_Dismiss_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_DISMISS_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -377,7 +377,7 @@ public class DismissGuildHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -387,7 +387,7 @@ public class ChangeFlagHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_Guild_ChangeFlag_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_CHANGEFLAG_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -401,7 +401,7 @@ public class ChangeFlagHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -411,7 +411,7 @@ public class DealAllApplyHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_Guild_DealAllApply_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_DEALALLAPPLY_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -425,7 +425,7 @@ public class DealAllApplyHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -435,7 +435,7 @@ public class GuildRedPointNotifyHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_RedPoint_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_REDPOINT_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -451,7 +451,7 @@ public class GuildLevelsListResponeHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GuildCross_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILDCROSS_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -466,7 +466,7 @@ public class GuildLevelsListResponeHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
 
     }
@@ -477,7 +477,7 @@ public class GuildLevelsNotifyHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GuildCross_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILDCROSS_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -509,7 +509,7 @@ public class GuildOpenLevelResponeHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_OpenGuildCross_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_OPENGUILDCROSS_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -523,7 +523,7 @@ public class GuildOpenLevelResponeHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(iResult);
+            MessageBox.ShowMessage(iResult, null);
         }
     }
 }
@@ -533,7 +533,7 @@ public class GuildResUpdateNotifyHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GuildRes_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILDRES_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -549,7 +549,7 @@ public class GuildCrossHurtRankResponeHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GuildCrossHurtRank_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILDCROSSHURTRANK_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -565,7 +565,7 @@ public class GuildBootyListResponeHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GuildBootyList_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILDBOOTYLIST_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -583,7 +583,7 @@ public class GuildBootyUpdateNotify : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GuildBooty_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILDBOOTY_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -599,7 +599,7 @@ public class GuildAuctionResponeHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_GuildAuction_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILDAUCTION_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -612,7 +612,7 @@ public class GuildAuctionResponeHandler : ProtocolHandlerBase
         }
         else
         {
-            MessageBox.ShowMessage(res.iResult);
+            MessageBox.ShowMessage(res.iResult, null);
         }
     }
 }
@@ -622,7 +622,7 @@ public class GuildStoreBuyResponeHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_Guild_ShopBuy_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GUILD_SHOPBUY_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -647,7 +647,7 @@ public class GuildStoreBuyResponeHandler : ProtocolHandlerBase
         }
         else
         {
-			MessageBox.ShowMessage(res.iResult);
+			MessageBox.ShowMessage(res.iResult, null);
         }
     }
 }
@@ -657,7 +657,7 @@ public class GuildStoreListResponeHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ID_Zone_Guild_ShopLoad_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_Zone_GUILD_SHOPLOAD_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -711,7 +711,7 @@ public class GuildStoreListResponeHandler : ProtocolHandlerBase
         }
         else
         {
-			MessageBox.ShowMessage(res.iResult);
+			MessageBox.ShowMessage(res.iResult, null);
         }
     }
 }

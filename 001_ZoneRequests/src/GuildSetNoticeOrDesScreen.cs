@@ -1,5 +1,4 @@
 using UnityEngine;
-using A;
 using Activities;
 using App.Smithy;
 using Display;

@@ -6,7 +6,6 @@ using App.Smithy;
 using Display;
 using GameConfig;
 using GameProtocol;
-using GameResource;
 using Strings;
 using UnityEngine;
 

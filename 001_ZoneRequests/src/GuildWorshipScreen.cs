@@ -3,7 +3,6 @@ using App.Smithy;
 using Battle2;
 using Display;
 using GameConfig;
-using GameResource;
 using Strings;
 using System;
 using System.Collections.Generic;

@@ -1,9 +1,6 @@
-using com.caltaria.proto.rank;
 using GameConfig;
 using LitJson;
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using System.Reflection;
 using Traps;
 using Buffs;

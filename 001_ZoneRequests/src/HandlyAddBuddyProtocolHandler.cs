@@ -14,7 +14,7 @@ public class HandlyAddBuddyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_HANDLE_APPLY_ADD_FRIEND_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_HANDLEADDFRIEND_RESPONSE, this);
     }
 
     /// <summary>

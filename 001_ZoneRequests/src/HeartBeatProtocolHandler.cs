@@ -5,7 +5,7 @@ public class HeartBeatProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.SC_HEART_BEAT_PROTOCOL_MSG, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_HEARTBEAT_RESPONSE, this);
     }
 
     /// <summary>

@@ -1,10 +1,7 @@
-using ResultCode;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Com.Elvevex.CodeSpirit;
 using GameProtocol;
-using GameMessage;
 using GameConfig;
 using System.Reflection;
 using Display;

@@ -5,7 +5,6 @@ using GameConfig;
 using Traps;
 using Activities;
 using GameProtocol;
-using BteDefine;
 using Game.Requests;
 using IntroBehaviours;
 using Battle2;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using GameConfig;
-using BteDefine;
 
 /// <summary>
 /// 升阶标志

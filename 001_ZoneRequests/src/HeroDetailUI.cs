@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GameConfig;
-using QMUI;
 using UnityEngine;
 using System.Reflection;
 using Traps;

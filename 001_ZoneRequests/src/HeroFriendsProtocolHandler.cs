@@ -20,7 +20,7 @@ public class HeroFriendsProtocolHandler : ProtocolHandlerBase
     {
         {
             return
-                HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_SetLittleBuddy_Response, this);
+                HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_SETLITTLEBUDDY_RESPONSE, this);
         }
     }
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using OMGUI;
 using Display;
 using App.Smithy;
 

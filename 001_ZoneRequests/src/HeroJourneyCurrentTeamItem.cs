@@ -1,5 +1,4 @@
 using UnityEngine;
-using OMGUI;
 
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class HeroJourneyCurrentTeamItem : PvpCurrentTeamItem

@@ -1,5 +1,4 @@
 using UnityEngine;
-using OMGUI;
 using Traps;
 using Display;
 

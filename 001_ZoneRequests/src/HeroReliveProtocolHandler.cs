@@ -18,7 +18,7 @@ public class HeroReliveProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_ReviveHero_Response, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_REVIVEHERO_RESPONSE, this);
         }
     }
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using OMGUI;
 using App.Smithy;
 
 [System.Reflection.ObfuscationAttribute(Exclude = true)]

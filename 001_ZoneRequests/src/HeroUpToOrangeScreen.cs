@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using GameConfig;
-using HERO_QUALITY_TYPE = ConfigConstData.HERO_QUALITY_TYPE;
 
 using Traps;
 using Display;

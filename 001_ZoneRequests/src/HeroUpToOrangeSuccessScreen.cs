@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using GameConfig;
-using HERO_QUALITY_TYPE = ConfigConstData.HERO_QUALITY_TYPE;
 
 using Traps;
 using Display;

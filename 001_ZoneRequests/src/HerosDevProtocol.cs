@@ -16,7 +16,7 @@ public class HeroTrainProtocolHandler : ProtocolHandlerBase
 	public override int RegisterHandler()
 	{
 		return HandlerRegistry.GetInstance().AddHandler(
-			ProtocolMsgID.ID_Zone_FosterHero_Response, this );
+			ProtocolMsgID.MSGID_ZONE_FOSTERHERO_RESPONSE, this );
 	}
 
 	public override void OnRecvProtoMsg (ProtocolCSMsg msg)
@@ -57,7 +57,7 @@ public class HeroDegreeElevationProtocolHandler : ProtocolHandlerBase
 	public override int RegisterHandler()
 	{
 		return HandlerRegistry.GetInstance().AddHandler(
-			ProtocolMsgID.ID_Zone_StepUpHero_Response, this );
+			ProtocolMsgID.MSGID_ZONE_STEPHERO_RESPONSE, this );
 	}
 	
 	public override void OnRecvProtoMsg (ProtocolCSMsg msg)
@@ -100,7 +100,7 @@ public class HeroStarLevelProtocolHandler : ProtocolHandlerBase
 	public override int RegisterHandler()
 	{
 		return HandlerRegistry.GetInstance().AddHandler(
-			ProtocolMsgID.ID_Zone_StarUpHero_Response, this );
+			ProtocolMsgID.MSGID_ZONE_STARUPHERO_RESPONSE, this );
 	}
 	
 	public override void OnRecvProtoMsg (ProtocolCSMsg msg)
@@ -140,7 +140,7 @@ public class HeroInheritProtocolHandler : ProtocolHandlerBase
 	public override int RegisterHandler()
 	{
 		return HandlerRegistry.GetInstance().AddHandler(
-			ProtocolMsgID.ID_Zone_SmritiHero_Response, this );
+			ProtocolMsgID.MSGID_ZONE_SMRITIHERO_RESPONSE, this );
 	}
 	
 	public override void OnRecvProtoMsg (ProtocolCSMsg msg)

@@ -14,7 +14,7 @@ public class HerosProtocolHandler : ProtocolHandlerBase
 	public override int RegisterHandler()
 	{
 		return HandlerRegistry.GetInstance().AddHandler(
-			ProtocolMsgID.ID_Zone_EquipHeroSkill_Response, this);
+			ProtocolMsgID.MSGID_ZONE_EQUIPHEROSKILL_RESPONSE, this);
 	}
 
 	public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -33,7 +33,7 @@ public class HerosSkillUpgradeProtocolHandler : ProtocolHandlerBase
 	public override int RegisterHandler()
 	{
 		return HandlerRegistry.GetInstance().AddHandler(
-			ProtocolMsgID.ID_Zone_UpgradeSkill_Response, this);
+			ProtocolMsgID.MSGID_ZONE_UPGRADESKILL_RESPONSE, this);
 	}
 
 	public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -16,7 +16,7 @@ public abstract class HurtFrameSkillBehaviour : SkillBehaviour
 				m_cast_effect_bone_animation.TriggerClose = false;
 			}
 		} else {
-			Activities.AnalyticsManager.Instance.ReportErrorEvent ("SKILL", "Skill " + skill_id + " Can't Find Skill Effect!!!");
+			Activities.AnalyticsManager.Instance().ReportErrorEvent ("SKILL", "Skill " + skill_id + " Can't Find Skill Effect!!!");
 			UnityMiddleWare.LogError ("Skill " + skill_id + " Can't Find Skill Effect!!!");
 		}
 	}

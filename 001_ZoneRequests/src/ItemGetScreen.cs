@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 using System;
 using GameProtocol;
-using ConfigCenterNamespace;
 using Strings;
 using Display;
 using Battle2;

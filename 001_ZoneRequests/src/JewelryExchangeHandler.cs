@@ -12,7 +12,7 @@ public class JewelryExchangeHandler : ProtocolHandlerBase
     /// </summary>
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler((GameProtocol.ProtocolMsgID)DSProtocol.enProtocolMsgID__ProtoID_Exchange_Trinket_Respone,
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_EXCHANGETRINKET_RESPONSE,
                                                        this);
     }
 

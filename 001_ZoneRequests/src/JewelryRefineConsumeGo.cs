@@ -1,11 +1,8 @@
 using System;
 using System.Reflection;
 
-using GameFramework;
 using GameConfig;
 using UnityEngine;
-using QMEvent;
-using Protocol;
 using App.Smithy;
 using Buffs;
 using IntroBehaviours;

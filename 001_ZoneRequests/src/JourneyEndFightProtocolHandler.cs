@@ -14,7 +14,7 @@ public class JourneyEndFightProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_FINANABASIS, this);
+            ProtocolMsgID.MSGID_ZONE_FINANABASIS_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

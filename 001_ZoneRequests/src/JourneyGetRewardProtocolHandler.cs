@@ -14,7 +14,7 @@ public class JourneyGetRewardProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_GETANABASISAWARD, this);
+            ProtocolMsgID.MSGID_ZONE_GETAWARDANABASIS_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -14,7 +14,7 @@ public class JourneyRaidProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_ANABASISSWEEP, this);
+            ProtocolMsgID.MSGID_ZONE_ANABASISSWEEP_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -14,7 +14,7 @@ public class JourneyStartFightProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_STARTANABASIS, this);
+            ProtocolMsgID.MSGID_ZONE_STARTANABASIS_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

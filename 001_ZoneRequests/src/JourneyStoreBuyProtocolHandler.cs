@@ -15,7 +15,7 @@ public class JourneyStoreBuyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_ANABASISSTORE_BUY, this);
+            ProtocolMsgID.MSGID_ZONE_BUYANABASIS_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

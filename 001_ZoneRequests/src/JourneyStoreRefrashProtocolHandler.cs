@@ -14,7 +14,7 @@ public class JourneyStoreRefrashProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_ANABASISSTORE_FRESH, this);
+            ProtocolMsgID.MSGID_ZONE_FRESHSTOREANABASIS_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -8,8 +8,6 @@ using Traps;
 using App.Smithy;
 using GameConfig;
 using System.Reflection;
-using Role;
-using Bag;
 
 [Obfuscation(Exclude = true)]
 public class LevelDetailScreen : BaseUI

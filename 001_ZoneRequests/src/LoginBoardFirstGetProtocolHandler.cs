@@ -15,7 +15,7 @@ public class LoginBoardFirstGetProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_LOGINBOARDFIRST,
+            ProtocolMsgID.MSGID_ZONE_LOGINBOARD_RESPONSE,
             this);
     }
 

@@ -14,7 +14,7 @@ public class LoginBoardGetOneProtocotolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-              ProtocolMsgID.PROTO_ZONE_LOGINBOARD_NOTIFY,
+              ProtocolMsgID.MSGID_ZONE_LOGINBOARD_NOTIFY,
             this);
     }
 
@@ -22,6 +22,6 @@ public class LoginBoardGetOneProtocotolHandler : ProtocolHandlerBase
     {
         Zone_LoginBoard_Notify proto_response = msg.m_stMsgBody.m_stZone_LoginBoard_Notify;
 
-        LoginBoardManager.Instance().LoadFromProto(proto_response.stBoard);
+        LoginBoardManager.Instance().UpsertBoard(proto_response.stBoard);
     }
 }

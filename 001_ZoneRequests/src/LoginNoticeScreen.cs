@@ -7,6 +7,7 @@ using App.Smithy;
 using Display;
 using Buffs;
 using Traps;
+using PlayerData = Traps.PlayerData;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class LoginNoticeScreen : BaseUI

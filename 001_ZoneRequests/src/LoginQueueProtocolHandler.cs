@@ -5,7 +5,7 @@ public class LoginQueueProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.SC_LOGIN_QUEUE_NUMBER_NOTIFY, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_LINEUPINFO_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)

@@ -6,6 +6,7 @@ using A;
 using App.Smithy;
 using Battle2;
 using Display;
+using ServerInfo = Display.ServerInfo;
 using Game.Requests;
 using GameProtocol;
 using Traps;
@@ -218,15 +219,15 @@ public class LoginScreen : BaseLogin
 		{
 			QMGeneralConfigManager.OnAccountLogin(GameContext.GetInstance().GetLocalAccount());
 			ServerGroup middleLoginParam = (ServerGroup)obj;
-			GameContext.GetInstance().SetAccountId(middleLoginParam.GroupId);
-			GameContext.GetInstance().GetGameData().SetAccountId(middleLoginParam.GroupId);
-			GameContext.GetInstance().SetActivateState(middleLoginParam.GroupName);
-			if (middleLoginParam.IsRecommended)
+			GameContext.GetInstance().SetAccountId(middleLoginParam.GroupId());
+			GameContext.GetInstance().GetGameData().SetAccountId(middleLoginParam.GroupId());
+			GameContext.GetInstance().SetActivateState(middleLoginParam.GroupName());
+			if (middleLoginParam.IsRecommended())
 			{
 				BaseLogin.mHasLoginAccountServer = true;
 			}
-			BaseLogin.m_server_list = middleLoginParam.Servers;
-			BaseLogin.mServerCount = middleLoginParam.SortOrder;
+			BaseLogin.m_server_list = middleLoginParam.Servers();
+			BaseLogin.mServerCount = middleLoginParam.SortOrder();
 
             int result_new = PlayerPrefsStore.GetInt("SPECIFIC_SERVER_ID"); 
             
@@ -236,12 +237,12 @@ public class LoginScreen : BaseLogin
                 BaseLogin.mDefaultWorldID = result_new; 
             }
             else { 
-                BaseLogin.mDefaultWorldID = middleLoginParam.GroupType;
+                BaseLogin.mDefaultWorldID = middleLoginParam.GroupType();
             }
 
 			if (this.m_login_panel != null)
 			{
-				if (middleLoginParam.IsRecommended)
+				if (middleLoginParam.IsRecommended())
 				{
 				}
 				else
@@ -449,7 +450,7 @@ public class LoginScreen : BaseLogin
 		}
 		for (int i = 0; i < worldInfoList.Count; i++)
 		{
-			if (worldInfoList[i].WorldId == (int)GameContext.GetInstance().GetWorldType() && worldInfoList[i].ServerState == 3)
+			if (worldInfoList[i].WorldId() == (int)GameContext.GetInstance().GetWorldType() && worldInfoList[i].ServerState == 3)
 			{
 				MessageBox.ShowMessage(worldInfoList[i].Description, null);
 				return false;

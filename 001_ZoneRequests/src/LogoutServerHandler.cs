@@ -5,7 +5,7 @@ public class LogoutServerHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.SC_LOGOUT_SERVER_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_LOGOUTSERVER_RESPONSE, this);
     }
 
     /// <summary>

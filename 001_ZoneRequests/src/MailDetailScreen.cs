@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using Activities;
 using App.Smithy;
-using ccU3DEngine;
 using Display;
 using GameProtocol;
 using ProgressRequests;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using App.Smithy;
-using ccU3DEngine;
 using Display;
 using ProgressRequests;
 using Strings;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Reflection;
 using App.Smithy;
-using ccU3DEngine;
 using Strings;
 using UnityEngine;
 

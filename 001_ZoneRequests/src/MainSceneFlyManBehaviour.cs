@@ -1,6 +1,5 @@
 using System.Reflection;
 using App.Smithy;
-using ccU3DEngine;
 using Display;
 using Strings;
 using UnityEngine;

@@ -28,7 +28,7 @@ public class MainSceneNPCBehaviour : MainSceneBaseBehaviour
 	{
 		base.OnEnable();
 		mEnableTime = TimeScale.RealtimeSinceStartup();
-		if (boneAnimation != null && mItem.PlayAnimationOnEnable)
+		if (boneAnimation != null && mItem.IsLocked)
 		{
 			boneAnimation.Play();
 		}
@@ -52,7 +52,7 @@ public class MainSceneNPCBehaviour : MainSceneBaseBehaviour
         {
             UIEventListener.Get(mCollider.gameObject).onDrag = OnDragv;
             UIEventListener.Get(mCollider.gameObject).onPress = OnPressv;
-            if (mItem.IsClickable)
+            if (mItem.IsVisible)
             {
                 UIEventListener.Get(mCollider.gameObject).onClick = OnClickv;
             }
@@ -96,7 +96,7 @@ public class MainSceneNPCBehaviour : MainSceneBaseBehaviour
 		{
 			// Only buildings that lead to a screen show the pressed backdrop. Release always
 			// clears it, whatever the target.
-			if (mItem.TargetScreen != SCREEN_TYPE.eUnknown)
+			if (mItem.ScreenType != SCREEN_TYPE.eUnknown)
 			{
 				MainSceneManager.GetInstance().ShowBuildingBackFor(true, gameObject);
 			}
@@ -125,7 +125,7 @@ public class MainSceneNPCBehaviour : MainSceneBaseBehaviour
 	/// <param name="go"></param>
 	protected override void OnClickv(GameObject go)
 	{
-		if (mItem.TargetScreen != SCREEN_TYPE.eUnknown)
+		if (mItem.ScreenType != SCREEN_TYPE.eUnknown)
 		{
 			if ((TimeScale.RealtimeSinceStartup() - mEnableTime) <= 0)
 			{
@@ -155,10 +155,10 @@ public class MainSceneNPCBehaviour : MainSceneBaseBehaviour
         // OnDisable also unlocks it, so disabling mid-switch does not leave it locked.
         MainSceneManager.GetInstance().SetCameraLocked(true);
         yield return new WaitForSeconds(0.01f);
-        RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.eUnknown,mItem.TargetScreen);
+        RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.eUnknown,mItem.ScreenType);
         // The mail screen is initialised again after the switch, but only if its page object
         // exists and is active.
-        if (mItem.TargetScreen == SCREEN_TYPE.eMail)
+        if (mItem.ScreenType == SCREEN_TYPE.eMail)
         {
             GameObject go = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.eMail);
             if (go != null && go.activeInHierarchy)

@@ -1,16 +1,14 @@
 using UnityEngine;
 using System.Collections.Generic;
-using UnityEngine.UI;
-using QM;
 using GameConfig;
 using Display;
 using Traps;
 using Activities;
 using App.Smithy;
 using Battle2;
-using U;
 using System;
 using Strings;
+using PlayerData = Traps.PlayerData;
 
 
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
@@ -342,16 +340,16 @@ public class  MainUIScreen:BaseUI
         ShowProfileIcon();
         // The level label is rebuilt here and again in RefreshPlayerLevel. Both must stay in step
         // if the format changes.
-        transform.FindChild(PrefabPath.HERO_LEVEL).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(m_myPlayer.getLevel().ToString(), ColorTag.Tone1));
-        transform.FindChild(PrefabPath.VIP_LEVEL).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("VIP" + GameContext.GetInstance().GetHero().getVipLevel(), ColorTag.Tone10));
+        transform.FindChild(PrefabPath.HERO_LEVEL).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(m_myPlayer.GetLevel().ToString(), ColorTag.Tone1));
+        transform.FindChild(PrefabPath.VIP_LEVEL).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("VIP" + GameContext.GetInstance().GetHero().GetVipLevel(), ColorTag.Tone10));
 
-        float LevelPercent = (m_myPlayer.getCurExp() * 1f) / m_myPlayer.getNeedExp();        
+        float LevelPercent = (m_myPlayer.GetExp() * 1f) / m_myPlayer.getNeedExp();        
 
     }
 
     public void RefreshPlayerLevel()
     {
-        transform.FindChild(PrefabPath.HERO_LEVEL).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(m_myPlayer.getLevel().ToString(), ColorTag.Tone1));
+        transform.FindChild(PrefabPath.HERO_LEVEL).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(m_myPlayer.GetLevel().ToString(), ColorTag.Tone1));
 
         if (mAchieveBtn.activeSelf == false)
         {
@@ -365,11 +363,11 @@ public class  MainUIScreen:BaseUI
     void ShowNickName()
     {
         QMUILabelExtend uiLabel = transform.FindChild(PrefabPath.USER_NICKNAME).GetComponent<QMUILabelExtend>();
-        TeamTalentData exInfo = GameContext.GetInstance().GetHero().getTeamTalent();
+        TeamTalentData exInfo = GameContext.GetInstance().GetHero().GetTeamTalentInfo();
         // The nickname color comes from the team talent tier, which is why talent changes and
         // combat power changes both redraw the name.
         ColorTag fontType = TalentDisplay.GetTalentColorType(exInfo.TalentIndex()); 
-        uiLabel.SetText(new LocalizedText2(m_myPlayer.getNick(), fontType));
+        uiLabel.SetText(new LocalizedText2(m_myPlayer.GetNick(), fontType));
     }
 
     /// <summary>
@@ -379,7 +377,7 @@ public class  MainUIScreen:BaseUI
     {
         // Any non-zero first-buy value counts as purchased. Zero keeps the first-recharge art, and
         // OnRechargeClick follows the same rule.
-        if (m_myPlayer.getIsFirstBuy() != 0)
+        if (m_myPlayer.GetFirstRechargeState() != 0)
         {
             if (mRechargeBtn != null)
             {
@@ -623,7 +621,7 @@ public class  MainUIScreen:BaseUI
     {
         // Players who have already recharged go to the regular purchase screen. Others are sent to
         // the first-recharge offer.
-        if (m_myPlayer.getIsFirstBuy() != 0)
+        if (m_myPlayer.GetFirstRechargeState() != 0)
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NONE, SCREEN_TYPE.PURCHASE_SCREEN);
         }

@@ -14,7 +14,7 @@ public class MetalRecruitProtocolNotifyHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_DAILYFREEFMTIMES_NOTIFY, this);
+            ProtocolMsgID.MSGID_ZONE_DAILYFREEFMTIMES_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

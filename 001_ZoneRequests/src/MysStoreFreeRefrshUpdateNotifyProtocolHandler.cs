@@ -20,7 +20,7 @@ public class MysStoreFreeRefrshUpdateNotifyProtocolHandler : ProtocolHandlerBase
     {
         {
             return HandlerRegistry.GetInstance().AddHandler(
-                ProtocolMsgID.Zone_MysShopUpdateFreeTimes_Notify, this);
+                ProtocolMsgID.MSGID_ZONE_MYSSHOP_UPDATE_FREETIMES_NOTIFY, this);
         }
     }
 

@@ -20,7 +20,7 @@ public class MysStoreGoodsAndMoneyRefreshUpdateNotifyProtocolHandler : ProtocolH
     {
         {
             return HandlerRegistry.GetInstance().AddHandler(
-                ProtocolMsgID.Zone_MysShopUpdate_Notify, this);
+                ProtocolMsgID.MSGID_ZONE_MYSSHOP_UPDATE_NOTIFY, this);
         }
     }
 

@@ -12,7 +12,7 @@ public class NewGetPlayerBuddyListProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_FRIEND_LIST_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FRIENDLIST_RESPONSE, this);
     }
 
     /// <summary>

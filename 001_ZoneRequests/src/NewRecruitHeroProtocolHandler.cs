@@ -21,7 +21,7 @@ public class NewRecruitHeroProtocolHandler : ProtocolHandlerBase
     {
         {
             return HandlerRegistry.GetInstance().AddHandler(
-                ProtocolMsgID.Zone_ExtractHero_Response, this);
+                ProtocolMsgID.MSGID_ZONE_EXTRACTHERO_RESPONSE, this);
         }
     }
 

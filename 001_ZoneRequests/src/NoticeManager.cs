@@ -16,6 +16,8 @@ public class NoticeManager : MonoBehaviour {
 
     public delegate void VoidDelegate(NoticeStyle nType);
 
+    public const string NORMAL = "NORMAL";
+
     #region instance
 
     private static NoticeManager m_instance = null;

@@ -11,6 +11,7 @@ using Display;
 using IntroBehaviours;
 using Strings;
 using Traps;
+using PlayerData = Traps.PlayerData;
 
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public partial class OtherHeroMessageScreen : MonoBehaviour

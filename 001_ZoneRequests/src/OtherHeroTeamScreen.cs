@@ -8,6 +8,7 @@ using GameProtocol;
 using Activities;
 using App.Smithy;
 using ProgressRequests;
+using PlayerData = Traps.PlayerData;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class OtherHeroTeamScreen : MonoBehaviour {

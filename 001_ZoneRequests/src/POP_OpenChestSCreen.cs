@@ -8,6 +8,7 @@ using Strings;
 using Traps;
 using IntroBehaviours;
 using Game.Requests;
+using PlayerData = Traps.PlayerData;
 
 //开启宝箱
 [Obfuscation(Exclude = true)]

@@ -5,6 +5,7 @@ using System.Reflection;
 using App.Smithy;
 using Battle2;
 using Traps;
+using PlayerData = Traps.PlayerData;
 
 [Obfuscation(Exclude = true)]
 public class PlayerAddBagProtocolHandler : ProtocolHandlerBase
@@ -14,7 +15,7 @@ public class PlayerAddBagProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_ADD_REP_BLOCK_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_ADDREPBLOCK_RESPONSE, this);
     }
 
     /// <summary>

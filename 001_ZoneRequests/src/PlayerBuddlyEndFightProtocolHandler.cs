@@ -12,7 +12,7 @@ public class PlayerBuddlyEndFightProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_FINISH_FIGHT_FRIEND_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FINISHFIGHTFRIEND_RESPONSE, this);
     }
 
     /// <summary>

@@ -12,7 +12,7 @@ public class PlayerBuddlyFightCountNotifyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_FRIEND_COMBAT_TIMES_NOTIFY, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FRIENDCOMBATTIMES_NOTIFY, this);
     }
 
     /// <summary>

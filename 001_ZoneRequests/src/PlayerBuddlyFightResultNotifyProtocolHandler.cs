@@ -12,7 +12,7 @@ public class PlayerBuddlyFightResultNotifyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_NEW_COMBAT_RECORD_NOTIFY, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_NEWCOMBATRECORD_NOTIFY, this);
     }
 
     /// <summary>

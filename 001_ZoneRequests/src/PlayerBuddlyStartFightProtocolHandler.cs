@@ -12,7 +12,7 @@ public class PlayerBuddlyStartFightProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_START_FIGHT_FRIEND_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_STARTFIGHTFRIEND_RESPONSE, this);
     }
 
     /// <summary>

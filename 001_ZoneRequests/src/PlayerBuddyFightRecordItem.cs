@@ -5,6 +5,7 @@ using Display;
 using Battle2;
 using App.Smithy;
 using Strings;
+using PlayerData = Battle2.PlayerData;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class PlayerBuddyFightRecordItem : MonoBehaviour

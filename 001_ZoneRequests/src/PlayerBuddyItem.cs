@@ -8,6 +8,7 @@ using GameRequests;
 using App.Smithy;
 using Display;
 using Strings;
+using PlayerData = Battle2.PlayerData;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class PlayerBuddyItem : MonoBehaviour

@@ -181,6 +181,11 @@ public class PlayerBuddyScreen : BaseUI
         }
     }
 
+    public void SetSourceScreen(SCREEN_TYPE type)
+    {
+        this.mSourceType = type;
+    }
+
     void OnBackClick(GameObject go)
     {
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_FRIEND_SYSTEM, mSourceType);

@@ -10,6 +10,7 @@ using ProgressRequests;
 using Strings;
 using Traps;
 using UnityEngine;
+using PlayerData = Battle2.PlayerData;
 
 /// <summary>
 /// Player profile popup. It shows level, name, power, last online time, the head icon and up to
@@ -136,7 +137,7 @@ public class PlayerDetailScreen : BaseUI
     /// mopenChat is stored so that EndLogic can apply the same chat visibility after loading. The
     /// button is also set here so it is right while loading.
     /// </summary>
-    private void DoInit(int playerId,bool openchat,RobotType rType = RobotType.Normal)
+    private void DoInit(int playerId,bool openchat,RobotType rType = RobotType.enCOMMON)
     {
         this.mPlayerId = playerId;
         this.mIfMyFriend = BuddyManager.Instance().IsBuddy(mPlayerId);
@@ -163,7 +164,7 @@ public class PlayerDetailScreen : BaseUI
     /// Forces the add button even if this player is a buddy. OnAddFriendsBtnClick still checks
     /// IsBuddy before sending.
     /// </summary>
-    private void DoInitOtherPlayer(int playerId, bool openchat, RobotType rType = RobotType.Normal)
+    private void DoInitOtherPlayer(int playerId, bool openchat, RobotType rType = RobotType.enCOMMON)
     {
         this.mIfMyFriend = false;
         this.mPlayerId = playerId;

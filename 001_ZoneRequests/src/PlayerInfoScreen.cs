@@ -1,8 +1,6 @@
 using System.Reflection;
 using UnityEngine;
 using GameProtocol;
-using GameFramework;
-using Module.Log;
 using GameConfig;
 
 using App.Smithy;

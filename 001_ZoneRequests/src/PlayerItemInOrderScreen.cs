@@ -5,6 +5,7 @@ using App.Smithy;
 using Battle2;
 using Display;
 using Traps;
+using PlayerData = Traps.PlayerData;
 
 [Obfuscation(Exclude = true)]
 public class PlayerItemInOrderScreen : PlayerInfoItemBasic

@@ -10,6 +10,7 @@ using App.Smithy;
 using GameConfig;
 using ProgressRequests;
 using Strings;
+using PlayerData = Battle2.PlayerData;
 
 /// <summary>
 /// One row of the message list: a friend request, a stamina gift received, or a stamina request,

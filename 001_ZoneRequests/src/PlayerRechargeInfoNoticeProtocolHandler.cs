@@ -7,6 +7,7 @@ using Traps;
 using UnityEngine;
 using A;
 using Activities;
+using PlayerData = Traps.PlayerData;
 
 /// <summary>
 /// Applies a pushed recharge total and the latest purchase, then reports the price.
@@ -20,7 +21,7 @@ public class PlayerRechargeInfoNoticeProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_RechargeInfo_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_RECHARGEINFO_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

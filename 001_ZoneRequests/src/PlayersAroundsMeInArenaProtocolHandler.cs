@@ -22,7 +22,7 @@ public class PlayersAroundsMeInArenaProtocolHandler : ProtocolHandlerBase
     {
         {
             return
-                HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_FreshFightList_Response, this);
+                HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FRESHFIGHTLIST_RESPONSE, this);
         }
     }
 

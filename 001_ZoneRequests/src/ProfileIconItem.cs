@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using GameConfig;
-using GameFramework;
 using GameProtocol;
 using UnityEngine;
 using App.Smithy;

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using GameConfig;
-using GameFramework;
 using GameProtocol;
 using System.Reflection;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using GameProtocol;
-using Module.Log;
 using App.Smithy;
 using Battle2;
 using Display;

@@ -6,6 +6,7 @@ using A;
 using Battle2;
 using Traps;
 using UnityEngine;
+using PlayerData = Traps.PlayerData;
 
 /// <summary>
 /// Adds avatars the server has unlocked to the player's set.
@@ -19,7 +20,7 @@ public class ProfileIconsNotifyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_AddHeadImg_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_ADDHEADIMG_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -9,6 +9,7 @@ using GameConfig;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
+using PlayerData = Traps.PlayerData;
 
 
 [Obfuscation(Exclude = true)]

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
+using ServerInfo = Display.ServerInfo;
 
 [Obfuscation(Exclude=true)]
 public class ServerListProtocolHandler : ProtocolHandlerBase
@@ -33,7 +34,7 @@ public class ServerListProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.S2C_ASK_SERVER_LIST, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_REGAUTH_SERVERLIST_RESPONSE, this);
     }
 }
 
@@ -65,7 +66,7 @@ public class ServerListByIndexProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.S2C_REQUEST_FETCH_SERVER_LIST, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_REGAUTH_FETCHSERVERLIST_RESPONSE, this);
     }
 }
 
@@ -83,7 +84,7 @@ public class AccountRegProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.S2C_ASK_REGIST_ACCOUNT, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_REGAUTH_REGACCOUNT_RESPONSE, this);
     }
 }
 
@@ -149,6 +150,6 @@ public class AccountLoginProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.S2C_ASK_AUTH_ACCOUNT, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_REGAUTH_AUTHACCOUNT_RESPONSE, this);
     }
 }

@@ -30,7 +30,7 @@ public class ActiveCodeBindProtocolHandler : Display.ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.S2C_ASK_BIND_ACTIVE_CODE, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_REGAUTH_BINDCODE_RESPONSE, this);
     }
 }
 
@@ -54,7 +54,7 @@ public class ServerBoardProtocolHandler : Display.ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.S2C_ASK_NOTICE, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_REGAUTH_NOTICE_NOTIFY, this);
     }
 }
 
@@ -75,7 +75,7 @@ public class AchievementUpdateProtocolHandler : Display.ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ZONE_ACHIEVEMENT_UPDATE_NOTIFY, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_ACHIEVEMENTUPDATE_NOTIFY, this);
     }
 }
 
@@ -128,7 +128,7 @@ public class AchievementGetRewardProtocolHandler : Display.ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ZONE_GET_ACHIEVEMENT_REWARD, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GETACHIEVEMENTREWARD_RESPONSE, this);
     }
 }
 
@@ -163,7 +163,7 @@ public class ActivityListProtocolHandler : Display.ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ZONE_ACTIVITY_LIST, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_ACTIVITYLIST_RESPONSE, this);
     }
 }
 
@@ -191,7 +191,7 @@ public class ActivityChangeProtocolHandler : Display.ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ZONE_ACTIVITY_NOTIFY, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_ACTIVITY_NOTIFY, this);
     }
 }
 
@@ -211,7 +211,7 @@ public class ActivityUpdateProgressProtocolHandler : Display.ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ZONE_ACTIVITY_INFO_NOTIFY, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_ACTIVITYINFO_NOTIFY, this);
     }
 }
 
@@ -275,7 +275,7 @@ public class ActivityGetRewardProgressProtocolHandler : Display.ProtocolHandlerB
 
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ZONE_ACTIVITY_GET_REWARD, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_ACTIVITYGETREWARD_RESPONSE, this);
     }
 }
 
@@ -319,7 +319,7 @@ public class ActivityScoreRankProtocolHandler : Display.ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ZONE_ACT_SCORE_RANK, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_ACTSCORERANK_RESPONSE, this);
     }
 }
 
@@ -353,7 +353,7 @@ public class TimeLimitTreasureExtractionProtocolHandler : Display.ProtocolHandle
 
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ZONE_ACTIVITY_SCORE_EXTRACT, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_ACTEXTRACTREWARD_RESPONSE, this);
     }
 }
 
@@ -414,6 +414,6 @@ public class ActScoreRankGetRewardProtocolHandler : Display.ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.ZONE_GET_ACT_RANK_REWARD, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GETACTRANKREWARD_RESPONSE, this);
     }
 }

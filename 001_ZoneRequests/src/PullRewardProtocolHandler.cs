@@ -1,7 +1,6 @@
 using App.Smithy;
 using Battle2;
 using Display;
-using DataTable;
 using GameProtocol;
 using GameProtocol.CS;
 using Strings;
@@ -27,7 +26,7 @@ public class PullRewardProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_GetStarReward_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_GETSTARREWARD_RESPONSE, this);
     }
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
     {
@@ -69,7 +68,7 @@ public class PullRewardProtocolHandler : ProtocolHandlerBase
         for (int i = 0; i < dropInfoList.Count; i++)
         {
             SingleDropInfo op = dropInfoList[i];
-            ECONOMY_RESOURCE_TYPE type = op.iDropType.ConvertResourceType();
+            ECONOMY_RESOURCE_TYPE type = ConfigTypeConverter.ConvertResourceType(op.iDropType);
             string name = QMNGUITools.GetColoredName(type, op.iDropID);
             // Brackets are stripped first, so the later replaces of "[" and "]" find nothing to
             // match.

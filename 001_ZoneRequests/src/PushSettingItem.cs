@@ -1,9 +1,7 @@
-using GameFramework;
 using UnityEngine;
 using GameConfig;
 using System.Reflection;
 using GameProtocol;
-using Module.Log;
 using App.Smithy;
 using Display;
 using ZoneRequests;

@@ -1,6 +1,5 @@
 using Battle2;
 using Display;
-using DataTable;
 using GameProtocol;
 using GameProtocol.CS;
 using System.Collections.Generic;
@@ -23,7 +22,7 @@ public class PveLevelRefreshProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_DailyFresh_Notify, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_DAILYFRESH_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

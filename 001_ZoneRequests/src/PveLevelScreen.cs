@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using System;
-using TableConfig;
 using GameConfig;
 using App.Smithy;
 using Traps;
@@ -527,7 +526,7 @@ public class PveLevelScreen : BaseUI
     {
        
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.UNKOWN_SCREEN, SCREEN_TYPE.BIG_LEVEL_REWARD_SCREEN);
-        var bigLevelReward = RootUIManager.Instance.GetPageGameObjectByType(TableConfig.SCREEN_TYPE.BIG_LEVEL_REWARD_SCREEN);
+        var bigLevelReward = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.BIG_LEVEL_REWARD_SCREEN);
         bigLevelReward.GetComponent<BigLevelRewardScreen>().InitBigLevelRewardDetail1();
     }
 

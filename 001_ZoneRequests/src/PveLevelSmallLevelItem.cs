@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using GameConfig;
-using TableConfig;
 using System.Collections.Generic;
 using Traps;
 using Battle2;
@@ -225,8 +224,8 @@ public class PveLevelSmallLevelItem : MonoBehaviour {
 		if(mIsUnlock)
         {
             //未输入上级界面权限
-			RootUIManager.Instance.SwitchTargetScreen(TableConfig.SCREEN_TYPE.UNKOWN_SCREEN, TableConfig.SCREEN_TYPE.LEVEL_DETAIL_SCREEN);
-			GameObject ldi =  RootUIManager.Instance.GetPageGameObjectByType(TableConfig.SCREEN_TYPE.LEVEL_DETAIL_SCREEN);
+			RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.UNKOWN_SCREEN, SCREEN_TYPE.LEVEL_DETAIL_SCREEN);
+			GameObject ldi =  RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.LEVEL_DETAIL_SCREEN);
 			QMSmallLevelMode defaultMode = QMSmallLevelMode.Simple;
 			Dictionary<QMSmallLevelMode, QMSmallLevelConfig> slcList =  QMConfigCenter.Instance.SmallLevelConfigManager.GetListSmallLevelConfigByGroupId(mSmallLevelConfig.iICrossGroupID);
 			System.Array levelModeValuesArr = System.Enum.GetValues(typeof(QMSmallLevelMode));

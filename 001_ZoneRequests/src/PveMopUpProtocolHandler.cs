@@ -5,6 +5,7 @@ using GameProtocol;
 using GameProtocol.CS;
 using System.Collections.Generic;
 using Traps;
+using PlayerData = Traps.PlayerData;
 
 /// <summary>
 /// Handles a small level sweep reply. It updates sweep and fight counts, applies hero exp from the
@@ -25,7 +26,7 @@ public class PveMopUpProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_Sweep_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_SWEEPCROSS_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -2,12 +2,12 @@ using Activities;
 using App.Smithy;
 using Battle2;
 using Display;
-using DataTable;
 using GameProtocol;
 using GameProtocol.CS;
 using IntroBehaviours;
 using System.Collections.Generic;
 using Traps;
+using PlayerData = Traps.PlayerData;
 
 /// <summary>
 /// Handles the reply to a stage finish request. It applies rewards, level progress, fight counts
@@ -28,7 +28,7 @@ public class PveOverProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_PveFinFight_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_RESPONSE, this);
     }
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
     {

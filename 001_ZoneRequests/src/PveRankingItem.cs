@@ -8,6 +8,7 @@ using Traps;
 using Activities;
 using GameConfig;
 using GameProtocol;
+using PlayerData = Battle2.PlayerData;
 
 [Obfuscation(Exclude = true)]
 public class PveRankingItem : MonoBehaviour {

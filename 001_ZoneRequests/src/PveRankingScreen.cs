@@ -90,7 +90,7 @@ public class PveRankingScreen : BaseUI
     private void StartLoginInit()
     {
         // Cached rankings younger than 30 seconds are reused without asking the server again.
-        if (RankBoards.MainRank.A() && (GameUtility.GetServerTimestamp() - RankBoards.MainRank.djl) < 30)
+        if (RankBoards.MainRank.HasData() && (GameUtility.GetServerTimestamp() - RankBoards.MainRank.LastUpdateTime) < 30)
         {
             EndLogic();
         }
@@ -107,7 +107,7 @@ public class PveRankingScreen : BaseUI
     protected override void EndLogic()
     {
         base.EndLogic();
-        mPveOrderList = RankBoards.PowerRank.a();
+        mPveOrderList = RankBoards.PowerRank.CopyData();
         mCenter.SetActive(true);
         base.EndLogic();
         // The panel stays hidden until the end of the frame and is shown before the rows are

@@ -1,7 +1,6 @@
 using App.Smithy;
 using Battle2;
 using Display;
-using DataTable;
 using GameProtocol;
 using GameProtocol.CS;
 
@@ -24,7 +23,7 @@ public class PveResetLevelProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_PveReset_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_RESETPVE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -1,5 +1,4 @@
 using Display;
-using DataTable;
 using GameProtocol;
 using GameProtocol.CS;
 
@@ -22,7 +21,7 @@ public class PveReviveHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_RevivalHero_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_REVIVALHERO_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -37,7 +36,7 @@ public class PveReviveHandler : ProtocolHandlerBase
         {
             int resType = responMsg.iResType;
             // The converted resource type is not used further here.
-            ECONOMY_RESOURCE_TYPE type = resType.ConvertResourceType();
+            ECONOMY_RESOURCE_TYPE type = ConfigTypeConverter.ConvertResourceType(resType);
             FightHUD.Instance.ReviveAllSoldier();
         }
         else

@@ -9,6 +9,8 @@ using Display;
 /// </summary>
 public class QMNGUITools
 {
+    public const string DefaultHeroBigIcon = "DefaultHeroBigIcon";
+
     //图集后缀名,
     private const string ATLAS_SUF = "_atlas";
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CyraNia.GameData.CsvData;
 using GameConfig;
 using System.Reflection;
 

@@ -1,5 +1,4 @@
 using GameConfig;
-using GameConfig.Item;
 using GameProtocol;
 using System;
 using System.Collections.Generic;

@@ -5,6 +5,7 @@ using Display;
 using Traps;
 using System;
 using UnityEngine;
+using PlayerData = Battle2.PlayerData;
 
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class QualifyBattleRecordItem : BattleRecordItemBasic

@@ -4,6 +4,7 @@ using App.Smithy;
 using Display;
 using Traps;
 using UnityEngine;
+using PlayerData = Battle2.PlayerData;
 
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class QualifyRankListItem : PlayerInfoItemBasic
@@ -61,7 +62,7 @@ public class QualifyRankListItem : PlayerInfoItemBasic
     /// </summary>
     private void OnPlayerSimpleInfoLoadOver(PlayerData info)
     {
-        if (mPlayerOrder.PlayerId == info.VipLevel)
+        if (mPlayerOrder.PlayerId() == info.VipLevel)
         {
             mPlayerSimpleInfo = info;
             FillRankListInfo();
@@ -70,7 +71,7 @@ public class QualifyRankListItem : PlayerInfoItemBasic
 
     private void FillRankListInfo()
     {
-        int order = mPlayerOrder.RankIndex;
+        int order = mPlayerOrder.RankIndex();
         // Ranks 1 to 3 use a sprite and higher ranks use a number group. Exactly one of the two is
         // visible, so rank 4 shows "4" in the number group.
         mOrder_topThree_sprite.gameObject.SetActive(order <= 3);
@@ -182,7 +183,7 @@ public class QualifyRankListItem : PlayerInfoItemBasic
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NONE, SCREEN_TYPE.OTHER_HERO_DETAIL_SCREEN);
             GameObject obj = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.OTHER_HERO_DETAIL_SCREEN);
-            obj.GetComponent<OtherHeroDetailScreen>().Init(mPlayerOrder.PlayerId);
+            obj.GetComponent<OtherHeroDetailScreen>().Init(mPlayerOrder.PlayerId());
         }
     }
 
@@ -190,6 +191,6 @@ public class QualifyRankListItem : PlayerInfoItemBasic
     {
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NONE, SCREEN_TYPE.OTHER_HERO_DETAIL_SCREEN);
         GameObject obj = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.OTHER_HERO_DETAIL_SCREEN);
-        obj.GetComponent<OtherHeroDetailScreen>().Init(info.PlayerId);
+        obj.GetComponent<OtherHeroDetailScreen>().Init(info.PlayerId());
     }
 }

@@ -5,7 +5,6 @@ using Display;
 using ProgressRequests;
 using GameConfig;
 using GameProtocol;
-using startup;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -38,7 +37,7 @@ public class QualifyRankListView : MonoBehaviour
     {
         // Cached board data is reused if it was updated less than 30 timestamp units ago, which
         // saves a request each time the popup is reopened.
-        if (RankBoards.FightRank.HasRankData() && GameUtility.GetServerTimestamp() - RankBoards.FightRank.UpdateTime < 30)
+        if (RankBoards.FightRank.HasData() && GameUtility.GetServerTimestamp() - RankBoards.FightRank.LastUpdateTime < 30)
         {
             OnRankListBack(0, null);
         }
@@ -86,7 +85,7 @@ public class QualifyRankListView : MonoBehaviour
 
     public void Init()
     {
-        orderList = RankBoards.FightRank.GetRankList();
+        orderList = RankBoards.FightRank.CopyData();
         // The table manager builds rows from the template and fills each one through FillRankList.
         mTabManager.StartManager(orderList.Count, 0, mItemDemo,FillRankList);
     }

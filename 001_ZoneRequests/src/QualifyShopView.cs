@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Strings;
 using App.Smithy;
-using enums;
 using GameConfig;
 using GameProtocol;
-using Protocol;
 using Display;
 using GameRequests;
 

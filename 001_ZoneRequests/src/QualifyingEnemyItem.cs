@@ -1,15 +1,14 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Traps;
-using enums;
 using GameConfig;
 using GameProtocol;
-using startup;
 using Strings;
 using App.Smithy;
 using Battle2;
 using Display;
 using GameRequests;
+using PlayerData = Battle2.PlayerData;
 
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class QualifyingEnemyItem : MonoBehaviour

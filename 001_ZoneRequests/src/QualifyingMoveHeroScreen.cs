@@ -6,6 +6,7 @@ using GameRequests;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using PlayerData = Traps.PlayerData;
 using Object = UnityEngine.Object;
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class QualifyingMoveHeroScreen : BaseUI

@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using System.Reflection;
-using QMConfig;
 
 /// <summary>
 /// 设置载入界面的提示文本（随机出现）

@@ -33,25 +33,25 @@ public class RankAllProtocolHander : Display.ProtocolHandlerBase
             if (info.iRankType == (int)GameProtocol.enRankType.RANK_TYPE_TOWER)   //关卡排名
             {
                 //这是用来做数据解析的数据结构---BasicPlayerSummary
-                App.Smithy.RankBoards.LevelRank.RankInfoToList(startRank, rankList);
+                App.Smithy.RankBoards.LevelRank.Load(startRank, rankList);
             }
             else if (info.iRankType == (int)GameProtocol.enRankType.RANK_TYPE_PVP)    //PVP排名
             {
-                App.Smithy.RankBoards.WorldRank.RankInfoToList(startRank, rankList);
+                App.Smithy.RankBoards.WorldRank.Load(startRank, rankList);
             }
             else if (info.iRankType == (int)GameProtocol.enRankType.RANK_TYPE_FORCE) //角色战力排名
             {
-                App.Smithy.RankBoards.PowerRank.RankInfoToList(startRank, rankList);
+                App.Smithy.RankBoards.PowerRank.Load(startRank, rankList);
             }
             else if (info.iRankType == (int)GameProtocol.enRankType.RANK_TYPE_WORLD) //世界排名
             {
-                App.Smithy.RankBoards.FightRank.RankInfoToList(startRank, rankList);
+                App.Smithy.RankBoards.FightRank.Load(startRank, rankList);
             }
             else if (info.iRankType == (int)GameProtocol.enRankType.RANK_TYPE_ACHIEVE)//成就点排名
             {
                 // The achievement-point ranking fills the board named ArenaRank, not a board of
                 // its own.
-                App.Smithy.RankBoards.ArenaRank.RankInfoToList(startRank, rankList);
+                App.Smithy.RankBoards.ArenaRank.Load(startRank, rankList);
             }
         }
         else

@@ -6,6 +6,7 @@ using Battle2;
 using Activities;
 using Traps;
 using Display;
+using PlayerData = Battle2.PlayerData;
 
 /// <summary>
 /// One leaderboard row. It keeps a single layout and switches its sub-panels ("centers", "society",
@@ -229,7 +230,7 @@ public class RankingItem : MonoBehaviour
     }
     void OnPlayerSimpleInfoLoadOver(PlayerData info)
     {
-        if (mOrder.PlayerId == info.VipLevel)
+        if (mOrder.PlayerId() == info.VipLevel)
         {
             string guildName = info.VipLevel == GameContext.GetInstance().GetSelfPlayer().GetRoleId() ? GuildManager.GetInstance().GetSelfGuildName() : info.Signature;
             if (!string.IsNullOrEmpty(guildName))
@@ -664,7 +665,7 @@ public class RankingItem : MonoBehaviour
         }
         else if (mCurrentRankType == RANKTYPE.COPYS || mCurrentRankType == RANKTYPE.POWER || mCurrentRankType == RANKTYPE.RANKS || mCurrentRankType == RANKTYPE.QUALIFYING)
         {
-            m_player_id = mOrder.PlayerId;
+            m_player_id = mOrder.PlayerId();
         }
         else if (mCurrentRankType == RANKTYPE.FIGHT)
         {

@@ -11,7 +11,7 @@ public class RecruitHeroProtoHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_HERO_EMPLOY_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_HEROEMPLOY_RESPONSE, this);
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ public class RefreshArenaStoreGoodsProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_PVPSTORE_FRESH, this );
+            ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_RESPONSE, this );
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -13,7 +13,7 @@ public class RefreshBlackMarketProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_UPDATEBLACKMARKET, this);
+            ProtocolMsgID.MSGID_ZONE_UPDATEBLACKMARKET_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

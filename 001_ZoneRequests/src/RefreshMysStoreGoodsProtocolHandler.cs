@@ -21,7 +21,7 @@ public class RefreshMysStoreGoodsProtocolHandler : ProtocolHandlerBase
         {
             return
                 HandlerRegistry.GetInstance().AddHandler(
-                    ProtocolMsgID.Zone_MysShopUpdate_Response, this);
+                    ProtocolMsgID.MSGID_ZONE_MYSSHOP_UPDATE_RESPONSE, this);
         }
     }
 

@@ -20,7 +20,7 @@ public class RefreshSnatchChallengersProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_FreshWrestList_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_FRESHWREST_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -28,7 +28,7 @@ public class RefreshSnatchChallengersProtocolHandler : ProtocolHandlerBase
         GameProtocol.Zone_FreshWrestList_Response freshWrestListRes = msg.m_stMsgBody.m_stZone_FreshWrestList_Response;
         // The list is loaded before the result is checked, so a failed reply still replaces the
         // local data with whatever stList holds.
-        SnatchState.LoadComposeCDs(freshWrestListRes.stList);
+        SnatchState.OppositePlayers(freshWrestListRes.stList);
         for (int i = 0; i < freshWrestListRes.stList.Count; i++)
         {
             Debug.Log("军团名称： " + freshWrestListRes.stList[i].strGuildName);

@@ -8,13 +8,14 @@ using GameProtocol;
 using GameRequests;
 using Traps;
 using UnityEngine;
+using PlayerData = Traps.PlayerData;
 
 [System.Reflection.ObfuscationAttribute(Exclude=true)]
 public class ReloginProtocolHandler : ProtocolHandlerBase
 {
     public override int RegisterHandler()
     {
-       return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.SC_RELOGIN_SERVER_RESPONSE, this);
+       return HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_RELOGIN_RESPONSE, this);
     }
 
     /// <summary>
@@ -143,7 +144,7 @@ public class ReloginProtocolHandler : ProtocolHandlerBase
                 List<TAILORMATRIAL> materials = stTailorInfo.stMatrials;
                 TailorData.LoadStuffs(materials);
                 List<ONETAILORREWARD> rewards = stTailorInfo.stTailorReward.stReward;
-                TailorData.LoadRewards(rewards);
+                TailorData.LoadDrawings(rewards);
                 ConquestTower.Instance().ResetInstance();
                 TailorData.SetCredit(stTailorInfo.iAwardFreshCount);
                 //获得是否打开了推送 

@@ -15,7 +15,7 @@ public class ResetJourneyListProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_RESETANABASIS, this);
+            ProtocolMsgID.MSGID_ZONE_RESETANABASIS_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

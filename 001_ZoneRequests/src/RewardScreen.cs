@@ -9,6 +9,7 @@ using Display;
 using Battle2;
 using App.Smithy;
 using Traps;
+using PlayerData = Traps.PlayerData;
 
 [System.Reflection.Obfuscation(Exclude=true)]
 public class RewardScreen : BaseUI

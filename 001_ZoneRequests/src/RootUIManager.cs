@@ -1008,6 +1008,10 @@ public class RootUIManager
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.GIFTPOPSCREEN);
     }
 
+    public static readonly SCREEN_TYPE NullScreenType = SCREEN_TYPE.INVALID;
+
+    public static readonly SCREEN_TYPE NULL_SCREEN_ID = SCREEN_TYPE.INVALID;
+
     private const int MAX_UNREG_TIME_GAP = 300;
 
     private static RootUIManager m_instance;

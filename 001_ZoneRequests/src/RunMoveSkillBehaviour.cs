@@ -45,9 +45,9 @@ public class RunMoveSkillBehaviour : SkillBehaviour
 		m_skill_user.StopAnimation();
 		// The modifier adds the gap between 1000 and the current move speed, e.g. 1000 - 300 =
 		// 700, so the speed becomes exactly 1000; End or ForceEnd takes it back off.
-		m_complex_num_source = new Battle2.ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.SKILL, "MOVE", (MOVE_SPEED - m_skill_user.GetSoldierAttribute ().FightMoveSpeed.GetValue()));
+		m_complex_num_source = new Battle2.ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.SKILL, "MOVE", (MOVE_SPEED - m_skill_user.GetSoldierAttribute ().FightMoveSpeed().GetValue()));
 		Display.FightSoldier users_attribute = m_skill_user.GetSoldierAttribute();
-		users_attribute.FightMoveSpeed += m_complex_num_source;
+		users_attribute.FightMoveSpeed(users_attribute.FightMoveSpeed() + m_complex_num_source);
 		m_skill_user.RefreshMoveAnimationSpeed();
 		m_skill_user.PlayAnimation(StrConfig.SOLDIER_FORWARD);
 		
@@ -124,7 +124,7 @@ public class RunMoveSkillBehaviour : SkillBehaviour
             if (m_skill_user != null && m_complex_num_source != null)
             {
                 Display.FightSoldier users_attribute = m_skill_user.GetSoldierAttribute();
-                users_attribute.FightMoveSpeed -= m_complex_num_source;
+                users_attribute.FightMoveSpeed(users_attribute.FightMoveSpeed() - m_complex_num_source);
                 m_skill_user.RefreshMoveAnimationSpeed();
                 m_complex_num_source = null;
             }
@@ -142,7 +142,7 @@ public class RunMoveSkillBehaviour : SkillBehaviour
 			{
 				//移动结束 恢复 移动速度 和 移动动作
 				Display.FightSoldier users_attribute = m_skill_user.GetSoldierAttribute();
-				users_attribute.FightMoveSpeed -= m_complex_num_source;
+				users_attribute.FightMoveSpeed(users_attribute.FightMoveSpeed() - m_complex_num_source);
 				m_skill_user.RefreshMoveAnimationSpeed();
 				m_complex_num_source = null;
 			}

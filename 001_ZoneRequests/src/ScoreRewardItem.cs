@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using GameConfig;
-using GameResource;
 using GameProtocol;
 using Strings;
 using Display;

@@ -12,7 +12,7 @@ public class SendEnergyFromBuddyNotifyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_SEND_ENERGY_NOTIFY, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_SENDENERGY_NOTIFY, this);
     }
 
     /// <summary>

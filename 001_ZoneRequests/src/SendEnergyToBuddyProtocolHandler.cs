@@ -12,7 +12,7 @@ public class SendEnergyToBuddyProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_SEND_ENERGY_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_SENDENERGY_RESPONSE, this);
     }
 
     /// <summary>

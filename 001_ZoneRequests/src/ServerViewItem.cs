@@ -38,12 +38,12 @@ public class ServerViewItem : MonoBehaviour
     private void Init()
     {
         //名称
-        mTran.FindChild("NAME").GetComponent<QMUILabelExtend>().SetText(LocalizedText2.GetTextByIdColoredFormat(200360, ColorTag.Tone1, new object[] { mGameServerInfo.ShowId, mGameServerInfo.ServerName }));
+        mTran.FindChild("NAME").GetComponent<QMUILabelExtend>().SetText(LocalizedText2.GetTextByIdColoredFormat(200360, ColorTag.Tone1, new object[] { mGameServerInfo.ShowId(), mGameServerInfo.ServerName() }));
         //背景色块
         UISprite lBackground = mTran.FindChild("BG").GetComponent<UISprite>();
-        GameServerListPanel.SetServerStatusSign(lBackground, mGameServerInfo.ConnectionState);
+        GameServerListPanel.SetServerStatusSign(lBackground, mGameServerInfo.ConnectionState());
         //推荐
-        if (mGameServerInfo.HasRole)
+        if (mGameServerInfo.HasRole())
         {
             mTran.FindChild("RECOMMEND").gameObject.SetActive(true);
         }

@@ -14,7 +14,7 @@ public class SetAttackTeamProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_SETATTACKFORM, this);
+            ProtocolMsgID.MSGID_ZONE_SETATTACKFORM_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

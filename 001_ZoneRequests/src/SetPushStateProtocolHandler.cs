@@ -15,7 +15,7 @@ public class SetPushStateProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_XINGE_CLOSE, this);
+            ProtocolMsgID.MSGID_ZONE_CLOSEXINGE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

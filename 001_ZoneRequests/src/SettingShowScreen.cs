@@ -1,8 +1,6 @@
 using System.Reflection;
 using UnityEngine;
 using GameProtocol;
-using GameFramework;
-using Module.Log;
 
 /// <summary>
 /// Music and sound toggles. Button sprites show the current AudioController state.

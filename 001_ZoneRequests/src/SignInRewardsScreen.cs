@@ -4,7 +4,6 @@ using Activities;
 using App.Smithy;
 using Display;
 using Game.Requests;
-using qy.configdata;
 using UnityEngine;
 
 /// <summary>

@@ -6,7 +6,6 @@ using Activities;
 using App.Smithy;
 using Display;
 using GameProtocol;
-using qy.configdata;
 using UnityEngine;
 
 [Obfuscation(Exclude = true)]

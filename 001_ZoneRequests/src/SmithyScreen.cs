@@ -17,7 +17,11 @@ public class SmithyScreen : PopRegisteredInScreenType
     public enum OperationType
     {
         DECOMPOSE = 0,
-        RELIVE = 1
+        RELIVE = 1,
+        // The sorter, the item list and the sub screens name the decompose tab by these names.
+        INTENSIFY = DECOMPOSE,
+        COMPOSE = DECOMPOSE,
+        STRENGTH = DECOMPOSE,
     }
 
     public static SmithyScreen Instance = null;

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Text;
 using GameConfig;
 using UnityEngine;
-using UnityEngine.UI;
 using App.Smithy;
 using Battle2;
 using Display;

@@ -19,7 +19,7 @@ public class SnatchProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_WrestTreasure_Response, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_WRESTTREASURE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
@@ -28,7 +28,7 @@ public class SnatchProtocolHandler : ProtocolHandlerBase
         if (retRes.iResult == 0)
         {
             // Empties the opponent list held locally so it must be refreshed after the fight.
-            SnatchState.LoadComposeCDs(new List<FightInfo>());
+            SnatchState.OppositePlayers(new List<FightInfo>());
             List<HeroData> heroList = retRes.stInfo.stHeroInfo;
             string targetPlayerName = retRes.strName;
             List<int> hantuList = retRes.stInfo.iPartnerID;

@@ -14,7 +14,7 @@ public class SnatchRecoverTimeNotifyProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.PROTO_ZONE_WREST_RECOVERTIME_NOTIFY, this);
+            ProtocolMsgID.MSGID_ZONE_WRESTREVOVERTIME_NOTIFY, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

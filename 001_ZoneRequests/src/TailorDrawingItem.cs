@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using Activities;
-using QMUI;
 using Traps;
 using UnityEngine;
 using Object = UnityEngine.Object;

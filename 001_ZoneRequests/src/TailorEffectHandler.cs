@@ -1,5 +1,3 @@
-using QMNGUI;
-using QMUI;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;

@@ -1,9 +1,6 @@
 using System.Reflection;
 using Battle2;
 using Display;
-using QMNGUI;
-using UIEventListener = QMNGUI.UIEventListener;
-using QMUI;
 using Strings;
 using UnityEngine;
 

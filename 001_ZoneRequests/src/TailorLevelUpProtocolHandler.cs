@@ -14,7 +14,7 @@ public class TailorLevelUpProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_TAILOR_LEVEL_UP_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_TAILOR_LEVELUP_RESPONSE, this);
     }
 
     /// <summary>

@@ -1,7 +1,5 @@
 using System.Reflection;
-using QMUI;
 using UnityEngine;
-using UnityEngine.UI;
 /// <summary>
 /// Preview cell for a score reward config: icon, quality and coloured name.
 /// </summary>

@@ -1,9 +1,7 @@
 using System.Reflection;
 using Activities;
 using Display;
-using QMUI;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// One reward row: needed score, name, amount, icon, and claimed/claimable tags based on

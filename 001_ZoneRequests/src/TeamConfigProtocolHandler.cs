@@ -9,6 +9,7 @@ using Activities;
 using App.Smithy;
 using Traps;
 using Battle2;
+using PlayerData = Traps.PlayerData;
 
 [Obfuscation(Exclude = true)]
 public class TeamConfigProtocolHandler : ProtocolHandlerBase
@@ -18,7 +19,7 @@ public class TeamConfigProtocolHandler : ProtocolHandlerBase
 
     public override int RegisterHandler()
     {
-        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSG_MT_ZONE_SET_FIGHT_FORM_RESPONSE, this);
+        return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_SETFIGHTFORM_RESPONSE, this);
     }
 
     /// <summary>

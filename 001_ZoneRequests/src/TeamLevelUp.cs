@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using QTFrameworkDefine;
 using GameConfig;
 using System.Collections.Generic;
 using System.Text;

@@ -12,7 +12,7 @@ public class TeamTalentsProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-            ProtocolMsgID.ID_Zone_ActiveTalent_Response, this);
+            ProtocolMsgID.MSGID_TALENT_ACTIVE_RESPONSE, this);
     }
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)

@@ -7,6 +7,7 @@ using System.IO;
 using GameProtocol;
 using System.Reflection;
 using Display;
+using ServerInfo = Display.ServerInfo;
 using Battle2;
 using Game.Requests;
 using ProgressRequests;

@@ -15,7 +15,7 @@ public class TimeLimitHerosOrderProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-               ProtocolMsgID.PROTO_ZONE_BESTHEROINFO,
+               ProtocolMsgID.MSGID_ZONE_BESTHERORANKLIST_RESPONSE,
                this);
     }
 

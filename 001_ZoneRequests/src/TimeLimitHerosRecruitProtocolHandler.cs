@@ -15,7 +15,7 @@ public class TimeLimitHerosRecruitProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         return HandlerRegistry.GetInstance().AddHandler(
-        ProtocolMsgID.PROTO_ZONE_EXTRACTBESTHERO,
+        ProtocolMsgID.MSGID_ZONE_EXTRACTBESTHERO_RESPONSE,
             this
         );
     }

@@ -12,6 +12,7 @@ using Display;
 using GameRequests;
 using Strings;
 using Traps;
+using PlayerData = Traps.PlayerData;
 
 /// <summary>
 /// 限时英雄界面

@@ -1,4 +1,5 @@
 using UnityEngine;using System;using System.Collections;using System.Collections.Generic;using System.Text;using System.Linq;using GameConfig;using GameProtocol;using Activities;using IntroBehaviours;using Display;using GameRequests;using Strings;using Traps;using Battle2;using App.Smithy;using Object = UnityEngine.Object;
+using PlayerData = Traps.PlayerData;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class TimeLimitTreasureScreen : BaseUI

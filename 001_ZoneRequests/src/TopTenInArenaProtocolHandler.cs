@@ -21,7 +21,7 @@ public class TopTenInArenaProtocolHandler : ProtocolHandlerBase
     {
         {
             return
-                HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_FightBaseData_Response, this);
+                HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_FIGHTBASEDATA_RESPONSE, this);
         }
     }
 

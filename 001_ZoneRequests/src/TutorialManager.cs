@@ -1,10 +1,8 @@
 using Strings;
 using GameConfig;
 using GameProtocol;
-using PCustomDataType;
 using Battle2;
 using Display;
-using QMDataCenter;
 using Game.Requests;
 using Traps;
 using Battle;

@@ -1,5 +1,4 @@
 using System.Reflection;
-using SLGSkill;
 using UnityEngine;
 
 [ObfuscationAttribute(Exclude = true)]

@@ -1,5 +1,4 @@
 using SmoothMoves;
-using SLGSkill;
 using UnityEngine;
 
 [System.Reflection.ObfuscationAttribute(Exclude = true)]

@@ -18,7 +18,7 @@ public class UseGiftCdkProtocolHandler : ProtocolHandlerBase
     public override int RegisterHandler()
     {
         {
-            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.Zone_UseGiftCdk_Response, this);
+            return HandlerRegistry.GetInstance().AddHandler(ProtocolMsgID.MSGID_ZONE_USEGIFTCDK_RESPONSE, this);
         }
     }
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Text;
 using GameConfig;
-using UI;
 using UnityEngine;
 using Display;
 using Battle2;

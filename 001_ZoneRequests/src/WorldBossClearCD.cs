@@ -41,7 +41,7 @@ public class WorldBossClearCD : MonoBehaviour
         this.transform.FindChild("HeadLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(16522));
         this.mTable.transform.FindChild("Title").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(13795));
         // The cost shown is for the next clear, taken from WorldBossManager.
-        this.mTable.transform.FindChild("Value").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(WorldBossManager.Instance.GetClearCDCost().ToString(), ColorTag.Tone14));
+        this.mTable.transform.FindChild("Value").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(WorldBossManager.Instance().GetClearCDCost().ToString(), ColorTag.Tone14));
         this.mTable.transform.FindChild("Tip").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(16512));
         this.mTable.Reposition();
     }
@@ -63,7 +63,7 @@ public class WorldBossClearCD : MonoBehaviour
 
         // Pays only while the fight cooldown is still running; if it has already passed, a notice
         // is shown and the dialog closes with nothing spent.
-        if (WorldBossManager.Instance.GetFightCDTime() > this.mCurTime)
+        if (WorldBossManager.Instance().GetFightCDTime() > this.mCurTime)
         {
             // Consume is checked before the request is sent, so a request is sent only after the
             // cost could be paid.

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using GameConfig;
 using GameProtocol;
-using Utility;
-using Protocol;
 using SmoothMoves;
 using App.Smithy;
 using Display;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using GameConfig;
-using Utility;
 using GameProtocol;
 using App.Smithy;
 using Display;

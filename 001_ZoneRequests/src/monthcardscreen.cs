@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using RedDotSystemV3;
 using UnityEngine;
 using Display;
 using App.Smithy;

@@ -6,6 +6,7 @@ using Battle2;
 using Traps;
 using IntroBehaviours;
 using System.Reflection;
+using PlayerData = Traps.PlayerData;
 
 /// <summary>
 /// 铭文战队中，铭文选择界面的铭文. 一个铭文节点 显示一个铭文及其强化等级. 用于 SELECTTCREEN的铭文 "铭文绿色logo" 下面对应的2*8方块格子.

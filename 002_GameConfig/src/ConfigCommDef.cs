@@ -1,5 +1,4 @@
 using System;
-using ProtoccIDL;
 
 
 // 配置文件逻辑定义

@@ -17,7 +17,7 @@ public class ConfigWWWLoader
     public static GetResourceURLDelegate ResourceURLDelegate { get; set; }
 
     private LoadFinishDelegate m_finish_delegate = null;
-    private MiniTdrResHead m_tdr_head = null;
+    private MiniTdrResHead m_tdr_head;
     private byte[] m_buff_units = null;
     private byte[] m_buff_sign = null;
     private TdrReadBuf m_tdr_read_buff = null;
@@ -60,7 +60,7 @@ public class ConfigWWWLoader
 
             int head_size = Marshal.SizeOf(typeof(MiniTdrResHead));
             // The file must be strictly longer than the header, otherwise there are no records to
-            // copy and the head stays null.
+            // copy and the head stays empty.
             if (head_size < file_length)
             {
                 IntPtr mem_ptr = Marshal.AllocHGlobal(head_size);
@@ -107,7 +107,7 @@ public class ConfigWWWLoader
     }
 
     /// <summary>
-    /// Throws if the header was never parsed, because m_tdr_head is still null.
+    /// Returns 0 if the header was never parsed, so a missing file gives no records.
     /// </summary>
     public int GetUnitCount()
     {

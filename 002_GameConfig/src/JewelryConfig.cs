@@ -161,12 +161,12 @@ public class JewelryConfig : EquipConfig
 
     public bool GrowAttibuteIsPercent { get { return m_config.iGrow_attribute_type % 2 == 1; } }
 
-    public Dictionary<GameProtocol.SOLDIER_ATTRIBUTE_TYPE, float> GetInitPercentAttributeList()
+    public Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> GetInitPercentAttributeList()
     {
         return mInitPercentAttributeList;
     }
 
-    public Dictionary<GameProtocol.SOLDIER_ATTRIBUTE_TYPE, int> GetInitIntAttributeList()
+    public Dictionary<SOLDIER_ATTRIBUTE_TYPE, int> GetInitIntAttributeList()
     {
         return mInitIntAttributeList;
     }

@@ -1,5 +1,4 @@
 using ProtoTable;
-using Utils;
 using GameProtocol;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ProtoTable;
 using GameConfig;
-using Utils;
 using GameProtocol;
 using System.Text;
 
@@ -72,12 +71,12 @@ public class JewelryRefineConfig
         get { return this.mComsumeItems; }
     }
 
-    public Dictionary<GameProtocol.SOLDIER_ATTRIBUTE_TYPE, float> GetAddPercentAttributeList()
+    public Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> GetAddPercentAttributeList()
     {
         return mAddPercentAttributeList;
     }
 
-    public Dictionary<GameProtocol.SOLDIER_ATTRIBUTE_TYPE, int> GetAddIntAttributeList()
+    public Dictionary<SOLDIER_ATTRIBUTE_TYPE, int> GetAddIntAttributeList()
     {
         return mAddIntAttributeList;
     }
@@ -169,12 +168,12 @@ public class QMJewelryRefineConfigManager : GenuineBaseConfManager<QMJewelryRefi
             {
                 foreach (JewelryRefineConfig config in m_configs[stage][quality].Values)
                 {
-                    foreach (GameProtocol.SOLDIER_ATTRIBUTE_TYPE attributeType in config.GetAddIntAttributeList().Keys)
+                    foreach (SOLDIER_ATTRIBUTE_TYPE attributeType in config.GetAddIntAttributeList().Keys)
                     {
                         sb.Append((int)attributeType);
                         sb.Append(config.GetAddIntAttributeList()[attributeType]);
                     }
-                    foreach (GameProtocol.SOLDIER_ATTRIBUTE_TYPE attributeType in config.GetAddPercentAttributeList().Keys)
+                    foreach (SOLDIER_ATTRIBUTE_TYPE attributeType in config.GetAddPercentAttributeList().Keys)
                     {
                         sb.Append((int)attributeType);
                         sb.Append(config.GetAddPercentAttributeList()[attributeType]);

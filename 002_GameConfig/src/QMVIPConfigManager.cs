@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GameConfig;
-using U3D_Render.EntityComponent;
 
 /// <summary>
 /// VIP配置管理器

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GameConfig;
-using U3D_Render.EntityComponent;
 
 /// <summary>
 /// 夺宝配置管理

@@ -1,6 +1,6 @@
 using UnityEngine;
-using UnityERROR;
 using GameConfig;
+using GameProtocol;
 
 
 namespace Activities

@@ -7,10 +7,6 @@ using Display;
 using Strings;
 using GameConfig;
 using GameProtocol;
-using QL;
-using QS;
-using GM;
-using GS;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -300,10 +296,7 @@ namespace Activities
             return false;
         }
 
-        public List<RedPointManager.NoticeType> RedPointList
-        {
-            get { return mActivityRedPointList; }
-        }
+        public List<RedPointManager.NoticeType> RedPointList() { return mActivityRedPointList; }
         /// <summary>
         /// 获得即将开启活动类型
         /// </summary>

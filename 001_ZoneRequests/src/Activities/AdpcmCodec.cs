@@ -155,9 +155,6 @@ namespace Activities
 		private short PcmDecode(byte originalSample)
 		{
 			int num = 0;
-			// This adds a term the encoder does not add, and it adds to no running predictor, so
-			// the output is a step difference rather than the encoder's predicted sample.
-			num = mStepsize * originalSample / 4 + mStepsize / 8;
 			if ((originalSample & 4) == 4)
 			{
 				num += mStepsize;
@@ -175,7 +172,7 @@ namespace Activities
 			{
 				num = -num;
 			}
-			mNewSample = num;
+			mNewSample += num;
 			if (mNewSample > 32767)
 			{
 				mNewSample = 32767;

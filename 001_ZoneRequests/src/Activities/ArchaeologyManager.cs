@@ -13,7 +13,7 @@ namespace Activities
 	{
 		/// <summary>
 		/// Static cache shared by all screens, one entry per event kind; entries are created on
-		/// first write and never removed.
+		/// first write and removed only by Reset.
 		/// </summary>
 		private static Dictionary<QM_ARCHAEOLOGY_TYPE, ArchaeologyData> mArchData = new Dictionary<QM_ARCHAEOLOGY_TYPE, ArchaeologyData>();
 		
@@ -86,6 +86,11 @@ namespace Activities
 			}
 			ac.Progress = ab;
 		}
+		public static void Reset()
+		{
+			ArchaeologyManager.mArchData.Clear();
+		}
+
 		public static void SaveNoticeState()
 		{
 			// Key is the player-id text joined to the screen name, so each player on a device

@@ -18,11 +18,8 @@ namespace Activities
 		private static List<ChatMessage> mAllChatMsgs_Private = new List<ChatMessage>();
 		private static List<ChatMessage> mAllChatMsgs_Society = new List<ChatMessage>();
 
-		public static int SyncSequence
-		{
-			get { return mNotReadCount; }
-			set { mNotReadCount = value; }
-		}
+		public static int SyncSequence() { return mNotReadCount; }
+		public static void SyncSequence(int value) { mNotReadCount = value; }
 
 		public static void AddTalkInfos(List<TalkInfo> infos)
 		{
@@ -39,7 +36,7 @@ namespace Activities
 					// receiver.
 					case QMChatChannalType.Privet:
 						int pid = (int)GameContext.q().v().d();
-						if (msg.SenderId == pid || msg.ReceiverId == pid)
+						if (msg.SenderId() == pid || msg.ReceiverId == pid)
 						{
 							mAllChatMsgs_Private.Add(msg);
 						}
@@ -204,7 +201,7 @@ namespace Activities
 			mAllChatMsgs_World.Clear();
 			mAllChatMsgs_Private.Clear();
 			mAllChatMsgs_Society.Clear();
-			SyncSequence = 0;
+			SyncSequence(0);
 		}
 	}
 }

@@ -15,13 +15,13 @@ namespace Activities
 		public ChatMessage(TalkInfo info)
 		{
 			Channel = (QMChatChannalType)info.iChannal;
-			SenderName = info.strSenderName;
+			mSenderName = info.strSenderName;
 			SenderIconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(info.iSenderPic);
 			SenderLevel = info.iSenderLv;
-			SenderId = info.iSenderId;
+			mSenderId = info.iSenderId;
 			SenderTalent = info.iSenderTalent;
 			SenderVip = info.iSenderVip;
-			ReceiverName = info.strRecieverName;
+			mReceiverName = info.strRecieverName;
 			ReceiverId = info.iRecieverId;
 			ReceiverTalent = info.iRecieverTalent;
 			ReceiverVip = info.iRecieverVip;
@@ -32,25 +32,28 @@ namespace Activities
 			// whether a URL is present.
 			if (!string.IsNullOrEmpty(info.strHttp))
 			{
-				HttpUrl = info.strHttp;
+				mHttpUrl = info.strHttp;
 			}
 			SendTime = GameUtility.ToDateTimeFromSeconds(info.iSendTime);
 		}
 
 		public QMChatChannalType Channel { get; private set; }
 
-		public string SenderName { get; private set; }
+		public string SenderName() { return mSenderName; }
+		private string mSenderName;
 		public string SenderIconName { get; private set; }
 
 		public int SenderLevel { get; private set; }
 
-		public int SenderId { get; private set; }
+		public int SenderId() { return mSenderId; }
+		private int mSenderId;
 
 		public int SenderTalent { get; private set; }
 
 		public int SenderVip { get; private set; }
 
-		public string ReceiverName { get; private set; }
+		public string ReceiverName() { return mReceiverName; }
+		private string mReceiverName;
 
 		public int ReceiverId { get; private set; }
 
@@ -61,16 +64,14 @@ namespace Activities
 		/// <summary>
 		/// True when there is no URL; the message text itself is not checked.
 		/// </summary>
-		public bool IsTextEmpty
-		{
-			get { return string.IsNullOrEmpty(HttpUrl); }
-		}
+		public bool IsTextEmpty() { return string.IsNullOrEmpty(mHttpUrl); }
 
 		public String Content { get; private set; }
 
 		public DateTime SendTime { get; private set; }
 
 		public int SoundTime { get; private set; }
-		public string HttpUrl { get; private set; }
+		public string HttpUrl() { return mHttpUrl; }
+		private string mHttpUrl;
 	}
 }

@@ -5,7 +5,6 @@ using Display;
 using GameProtocol;
 using Battle2;
 using GameConfig;
-using QMAsset;
 using Strings;
 
 namespace Activities
@@ -378,7 +377,7 @@ namespace Activities
         /// Resets all cached state, also reward rate is left as is; NeedRefresh is set so the next
         /// open reloads.
         /// </summary>
-        public static void Clear()
+        public static void Reset()
         {
             mPlayers_challenge.Clear();
             mPlayers_topThree.Clear();

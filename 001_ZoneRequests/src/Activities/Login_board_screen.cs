@@ -4,6 +4,7 @@ using UnityEngine;
 using GameConfig;
 using Battle2;
 using Traps;
+using PlayerData = Traps.PlayerData;
 namespace Activities {
     /// <summary>
     /// Lazily created singleton holding the login notices received from the server. It is not

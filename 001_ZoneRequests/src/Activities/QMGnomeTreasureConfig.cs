@@ -7,6 +7,7 @@ using GameRequests;
 using Battle2;
 using Strings;
 using Display;
+using PlayerData = Battle2.PlayerData;
 
 namespace Activities
 {
@@ -29,13 +30,15 @@ namespace Activities
         private static List<MineDefHistoryInfo> mMineDeHistoryInfos = new List<MineDefHistoryInfo>();
         public static int PendingRefreshCount = 0;
 
-        public static int RestCheese
+        public static int RestCheese()
         {
-            get
             {
                 return mRestCheese;
             }
-            set
+        }
+
+        public static void RestCheese(int value)
+        {
             {
                 mRestCheese = value;
             }
@@ -54,7 +57,7 @@ namespace Activities
             StatusMessage = string.Empty;
             CurrentCrossGroup = null;
             SelectedMineIdx = 0;
-            RestCheese = 0;
+            RestCheese(0);
         }
 
         /// <summary>

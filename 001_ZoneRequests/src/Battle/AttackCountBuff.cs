@@ -64,8 +64,8 @@ namespace Battle
                     Skill damageValue = (Skill)value;
                     if (damageValue != null)
                     {
-                        QMSkillConfig skill_config = QMConfigCenter.Instance.SkillConfigManager.GetSkillConfig(damageValue.Level);
-                        if (damageValue.Config != null && skill_config != null
+                        QMSkillConfig skill_config = QMConfigCenter.Instance.SkillConfigManager.GetSkillConfig(damageValue.Level());
+                        if (damageValue.Config() != null && skill_config != null
                             && ConfigTypeConverter.ConvertSkillType(skill_config.iSkill_type) == SKILL_TYPE.SKILL_TYPE_ATTACK)
                         {
                             mCurrentAttackTimes++;
@@ -75,8 +75,8 @@ namespace Battle
                             {
                                 // The bonus tops the hit rate up to 1000000, so the next attack
                                 // hits.
-                                m_complex_num_source = new ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.ATTRIBUTE_SOURCE_TYPE_BUFF_EFFECT, this.GetCellId(), 1000000.0f - damageValue.Config.FightLuckHitRate.GetValue());
-                                damageValue.Config.FightLuckHitRate = damageValue.Config.FightLuckHitRate + m_complex_num_source;
+                                m_complex_num_source = new ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.ATTRIBUTE_SOURCE_TYPE_BUFF_EFFECT, this.GetCellId(), 1000000.0f - damageValue.Config().FightLuckHitRate().GetValue());
+                                damageValue.Config().FightLuckHitRate() = damageValue.Config().FightLuckHitRate() + m_complex_num_source;
                             }
                             else if (mCurrentAttackTimes >= mAttackTimes)
                             {
@@ -84,7 +84,7 @@ namespace Battle
                                 {
                                     // Subtracts the same source object that was added; after the
                                     // first bonus it stays set, so later cycles subtract it again.
-                                    damageValue.Config.FightLuckHitRate = damageValue.Config.FightLuckHitRate - m_complex_num_source;
+                                    damageValue.Config().FightLuckHitRate() = damageValue.Config().FightLuckHitRate() - m_complex_num_source;
                                 }
                                 mCurrentAttackTimes = 0;
                             }

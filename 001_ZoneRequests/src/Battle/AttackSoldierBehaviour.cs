@@ -1,5 +1,4 @@
 #pragma warning disable 1591
-using DataTable;
 using UnityEngine;
 using Battle2;
 using IntroBehaviours;

@@ -35,21 +35,21 @@ namespace Battle
             {
                 Skill result = new Skill(damageValue);
                 //将标记清空
-                damageValue.Kind = BloodFlyType.None;
+                damageValue.Kind(BloodFlyType.None);
                 if (GetSourceSoldier() != null)
                 {
-                    BaseSoldierBehaviour selfSoldierBehaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty,
-                        GetSourceSoldier().UserSoldierId);
+                    BaseSoldierBehaviour selfSoldierBehaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty(),
+                        GetSourceSoldier().UserSoldierId());
                     if (selfSoldierBehaviour != null && selfSoldierBehaviour.IsAlive() == true)
                     {
                         if (damageValue != null)
                         {
-                            FightSoldier attacker = damageValue.Config;
+                            FightSoldier attacker = damageValue.Config();
                             if (attacker != null)
                             {
-                                SkillInstance skill = attacker.FindSkill(damageValue.Level);
-                                BaseSoldierBehaviour attackerSoldierBehaviour = FightController.GetInstance().GetSoldierById(attacker.BaseParty,
-                                    attacker.UserSoldierId);
+                                SkillInstance skill = attacker.FindSkill(damageValue.Level());
+                                BaseSoldierBehaviour attackerSoldierBehaviour = FightController.GetInstance().GetSoldierById(attacker.BaseParty(),
+                                    attacker.UserSoldierId());
                                 if (attackerSoldierBehaviour != null && skill != null)
                                 {
                                     if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_ATTACK)
@@ -57,7 +57,7 @@ namespace Battle
                                         // Normal attacks are recalculated. DOT and counter skills
                                         // use physical skill damage; any other skill type falls
                                         // back to the copied hit.
-                                        result = attackerSoldierBehaviour.GetNormalDamage(damageValue.Level, selfSoldierBehaviour);
+                                        result = attackerSoldierBehaviour.GetNormalDamage(damageValue.Level(), selfSoldierBehaviour);
                                     }
                                     else if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_DOT || skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_COUNTER)
                                     {

@@ -30,30 +30,30 @@ namespace Battle
             if (Skill.IsActive(damageValue) == true)
             {
                 // Other output types skip the redirect and log instead.
-                if (damageValue.Config != null && damageValue.Config.OutputType == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_MAGIC)
+                if (damageValue.Config() != null && damageValue.Config().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_MAGIC)
                 {
                     Skill result = new Skill(damageValue);
                     //将标记清空
-                    damageValue.Kind = BloodFlyType.None;
+                    damageValue.Kind(BloodFlyType.None);
                     if (GetSourceSoldier() != null)
                     {
-                        BaseSoldierBehaviour selfSoldierBehaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty,
-                            GetSourceSoldier().UserSoldierId);
+                        BaseSoldierBehaviour selfSoldierBehaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty(),
+                            GetSourceSoldier().UserSoldierId());
                         if (selfSoldierBehaviour != null && selfSoldierBehaviour.IsAlive() == true)
                         {
                             if (damageValue != null)
                             {
-                                FightSoldier attacker = damageValue.Config;
+                                FightSoldier attacker = damageValue.Config();
                                 if (attacker != null)
                                 {
-                                    SkillInstance skill = attacker.FindSkill(damageValue.Level);
-                                    BaseSoldierBehaviour attackerSoldierBehaviour = FightController.GetInstance().GetSoldierById(attacker.BaseParty,
-                                        attacker.UserSoldierId);
+                                    SkillInstance skill = attacker.FindSkill(damageValue.Level());
+                                    BaseSoldierBehaviour attackerSoldierBehaviour = FightController.GetInstance().GetSoldierById(attacker.BaseParty(),
+                                        attacker.UserSoldierId());
                                     if (attackerSoldierBehaviour != null && skill != null)
                                     {
                                         if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_ATTACK)
                                         {
-                                            result = attackerSoldierBehaviour.GetNormalDamage(damageValue.Level, selfSoldierBehaviour);
+                                            result = attackerSoldierBehaviour.GetNormalDamage(damageValue.Level(), selfSoldierBehaviour);
                                         }
                                         else if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_DOT || skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_COUNTER)
                                         {

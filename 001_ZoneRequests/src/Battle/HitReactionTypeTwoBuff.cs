@@ -34,25 +34,25 @@ namespace Battle
             {
                 // Non-physical hits drop into the else branch and log, leaving the original hit
                 // unchanged.
-                if (damageValue.Config != null && damageValue.Config.OutputType == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_PHYSIC)
+                if (damageValue.Config() != null && damageValue.Config().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_PHYSIC)
                 {
                     Skill result = new Skill(damageValue);
                     //将标记清空
-                    damageValue.Kind = BloodFlyType.None;
+                    damageValue.Kind(BloodFlyType.None);
                     if (GetSourceSoldier() != null)
                     {
-                        BaseSoldierBehaviour selfSoldierBehaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty,
-                            GetSourceSoldier().UserSoldierId);
+                        BaseSoldierBehaviour selfSoldierBehaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty(),
+                            GetSourceSoldier().UserSoldierId());
                         if (selfSoldierBehaviour != null && selfSoldierBehaviour.IsAlive() == true)
                         {
                             if (damageValue != null)
                             {
-                                FightSoldier attacker = damageValue.Config;
+                                FightSoldier attacker = damageValue.Config();
                                 if (attacker != null)
                                 {
-                                    SkillInstance skill = attacker.FindSkill(damageValue.Level);
-                                    BaseSoldierBehaviour attackerSoldierBehaviour = FightController.GetInstance().GetSoldierById(attacker.BaseParty,
-                                        attacker.UserSoldierId);
+                                    SkillInstance skill = attacker.FindSkill(damageValue.Level());
+                                    BaseSoldierBehaviour attackerSoldierBehaviour = FightController.GetInstance().GetSoldierById(attacker.BaseParty(),
+                                        attacker.UserSoldierId());
                                     if (attackerSoldierBehaviour != null && skill != null)
                                     {
                                         // Attack skills use normal damage; DOT and counter skills
@@ -60,7 +60,7 @@ namespace Battle
                                         // copied hit.
                                         if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_ATTACK)
                                         {
-                                            result = attackerSoldierBehaviour.GetNormalDamage(damageValue.Level, selfSoldierBehaviour);
+                                            result = attackerSoldierBehaviour.GetNormalDamage(damageValue.Level(), selfSoldierBehaviour);
                                         }
                                         else if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_DOT || skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_COUNTER)
                                         {

@@ -56,7 +56,7 @@ namespace Battle
                     // The latch makes allies receive the linked buff only on the first event.
                     this.SetEffectPlaying(true);
                     BuffConfig debuff = QMConfigCenter.Instance.BuffConfigManager.GetBuffConfig(m_related_buff_id);
-                    List<BaseSoldierBehaviour> soldierList = FightController.GetInstance().GetActiveSoldiers(targetSoldierAttribute.BaseParty);
+                    List<BaseSoldierBehaviour> soldierList = FightController.GetInstance().GetActiveSoldiers(targetSoldierAttribute.BaseParty());
                     for (int i = 0; i < soldierList.Count; ++i)
                     {
                         BaseSoldierBehaviour unit = soldierList[i];
@@ -81,7 +81,7 @@ namespace Battle
         {
             if (targetSoldierAttribute != null)
             {
-                List<BaseSoldierBehaviour> soldierList = FightController.GetInstance().GetActiveSoldiers(targetSoldierAttribute.BaseParty);
+                List<BaseSoldierBehaviour> soldierList = FightController.GetInstance().GetActiveSoldiers(targetSoldierAttribute.BaseParty());
                 for (int i = 0; i < soldierList.Count; ++i)
                 {
                     BaseSoldierBehaviour unit = soldierList[i];

@@ -72,21 +72,21 @@ namespace Battle
                         this.SetEffectPlaying(true);
 
                         // Truncates. For example, a max HP of 1000 at a rate of 0.333 gives 333.
-                        int hpMax = (int)(targetSoldierAttribute.MaxHp.GetValue() * m_rate);
+                        int hpMax = (int)(targetSoldierAttribute.MaxHp().GetValue() * m_rate);
                         Skill damageValue = new Skill();
                         // Signed gap: positive heals and negative damages. When they are equal,
                         // Kind stays at its default.
-                        damageValue.Slot = hpMax - targetSoldierAttribute.CurrentHp;
-                        damageValue.Level = this.GetSourceSkillId();
-                        damageValue.Config = this.GetSourceSoldier();
+                        damageValue.Slot(hpMax() - targetSoldierAttribute.CurrentHp);
+                        damageValue.Level(this.GetSourceSkillId());
+                        damageValue.Config(this.GetSourceSoldier());
 
-                        if (hpMax > targetSoldierAttribute.CurrentHp)
+                        if (hpMax() > targetSoldierAttribute.CurrentHp)
                         {
-                            damageValue.Kind = BloodFlyType.Add;
+                            damageValue.Kind(BloodFlyType.Add);
                         }
-                        else if (hpMax < targetSoldierAttribute.CurrentHp)
+                        else if (hpMax() < targetSoldierAttribute.CurrentHp)
                         {
-                            damageValue.Kind = BloodFlyType.Subtract;
+                            damageValue.Kind(BloodFlyType.Subtract);
                         }
 
                         if (targetSoldierBehaviour != null && targetSoldierBehaviour.IsAlive() == true)

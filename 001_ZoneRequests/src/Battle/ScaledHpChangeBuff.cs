@@ -1,7 +1,4 @@
 using UnityEngine;
-using Logic;
-using Config;
-using LogicTable;
 using Battle2;
 using Buffs;
 using Display;
@@ -54,7 +51,7 @@ namespace Battle
                     Skill changeInfo = GetSourceSoldier().CreateSkillDamage(skillId, SKILL_OUTPUT_TYPE.DAMAGE, targetSoldierAttribute);
                     if (changeInfo != null)
                     {
-                        changeInfo.Slot = (int)(changeInfo.Slot * rate);
+                        changeInfo.Slot((int)(changeInfo.Slot() * rate));
                     }
                     // A null changeInfo is passed to ChangeHP without scaling.
                     targetSoldierBehaviour.ChangeHP(changeInfo);

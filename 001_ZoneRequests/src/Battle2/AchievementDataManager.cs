@@ -102,7 +102,7 @@ namespace Battle2
                     {
                         if (mSmallAchievementList.ContainsKey(_all_small_achievement_data[i].Param))
                         {
-                            mSmallAchievementList[_all_small_achievement_data[i].Param].IsClaimed = true;
+                            mSmallAchievementList[_all_small_achievement_data[i].Param].IsClaimed(true);
                         }
                         else
                         {                       
@@ -116,7 +116,7 @@ namespace Battle2
                 // loaded and claimed. An empty stage list would make this index -1 and throw.
                 if (mSmallAchievementList.ContainsKey(_all_small_achievement_data[_all_small_achievement_data.Count - 1].Param))
                 {
-                    IsCompleted = mSmallAchievementList[_all_small_achievement_data[_all_small_achievement_data.Count - 1].Param].IsClaimed;
+                    IsCompleted = mSmallAchievementList[_all_small_achievement_data[_all_small_achievement_data.Count - 1].Param].IsClaimed();
                 }
                 else
                 {
@@ -593,7 +593,7 @@ namespace Battle2
         public List<BagSlot> GetGraveBagItems()
         {
             List<BagSlot> result = new List<BagSlot>();
-            result.AddRange(GraverBagInfo.Items);
+            result.AddRange(GraverBagInfo.Items());
             return result;
         }
 
@@ -602,7 +602,7 @@ namespace Battle2
             if (GraverBagInfo != null)
             {
                 // Returns the bag's capacity, not how many slots are used.
-                return GraverBagInfo.Capacity;
+                return GraverBagInfo.Capacity();
             }
             return 0;
         }

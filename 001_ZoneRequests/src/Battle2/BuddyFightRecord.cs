@@ -35,7 +35,7 @@ namespace Battle2
 				// The summary is cached so the record view can show the opponent without another
 				// request.
 				if(stRecordData.stBasicPlySummary != null)
-				PlayerSimpleInfoCache.Instance.StoreSummary(stRecordData.stBasicPlySummary);
+				PlayerSimpleInfoCache.Instance().StoreSummary(stRecordData.stBasicPlySummary);
 			}
 		}
 	}

@@ -8,7 +8,6 @@ using Traps;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Utilities;
 
 namespace Battle2
 {

@@ -181,6 +181,8 @@ namespace Battle2
 
     public string PlayerSessionKey() => this.m_player_session_key;
 
+    public string h() => this.m_player_session_key;
+
     public void ArenaRank(int value) => this.m_arena_rank = value;
 
     public int ArenaRank() => this.m_arena_rank;
@@ -222,6 +224,11 @@ namespace Battle2
     public GameProtocol.enAccountType AccountType() => this.m_account_type;
 
     public static GameContext Instance() => GameContext.m_instance;
+
+    // Callers reach the same instance as GetInstance() and q() too.
+    public static GameContext GetInstance() => GameContext.m_instance;
+
+    public static GameContext q() => GameContext.m_instance;
 
     public bool IsLastBattleWin() => this.m_is_last_battle_win;
 
@@ -292,6 +299,8 @@ namespace Battle2
 
     public ElementType CurrentGameMode() => this.m_current_game_mode;
 
+    public ElementType s() => this.m_current_game_mode;
+
     public void CurrentGameMode(ElementType value) => this.m_current_game_mode = value;
 
     public bool IsPvpMode()
@@ -330,9 +339,68 @@ namespace Battle2
 
     public Traps.PlayerData SelfPlayer() => this.m_self_player;
 
+    // The self player's data, under the names its callers use.
+    public Traps.PlayerData GetPlayerData() => this.m_self_player;
+
+    public Traps.PlayerData GetPlayer() => this.m_self_player;
+
+    public Traps.PlayerData GetSelfPlayer() => this.m_self_player;
+
+    public Traps.PlayerData GetMainActor() => this.m_self_player;
+
+    public Traps.PlayerData Player() => this.m_self_player;
+
+    public Traps.PlayerData GetLocalPlayerInfo() => this.m_self_player;
+
+    public Traps.PlayerData GetPlayerInfo() => this.m_self_player;
+
+    public Traps.PlayerData GetCurPlayer() => this.m_self_player;
+
+    public Traps.PlayerData GetUser() => this.m_self_player;
+
+    public Traps.PlayerData MainPlayerInfo() => this.m_self_player;
+
+    public Traps.PlayerData GetActivePlayer() => this.m_self_player;
+
+    public Traps.PlayerData GetCurrentUser() => this.m_self_player;
+
+    public Traps.PlayerData GetRoleData() => this.m_self_player;
+
+    public Traps.PlayerData GetUserData() => this.m_self_player;
+
+    public Traps.PlayerData GetSelfPlayerData() => this.m_self_player;
+
+    public Traps.PlayerData GetMyselfPlayer() => this.m_self_player;
+
+    public Traps.PlayerData GetOwnerPlayer() => this.m_self_player;
+
+    public Traps.PlayerData GetMainRole() => this.m_self_player;
+
+    public Traps.PlayerData GetMainAccount() => this.m_self_player;
+
+    public Traps.PlayerData MainPlayer() => this.m_self_player;
+
+    public Traps.PlayerData GetMainPlayer() => this.m_self_player;
+
+    public Traps.PlayerData GetMainPlayerData() => this.m_self_player;
+
+    public Traps.PlayerData GetMyPlayer() => this.m_self_player;
+
+    public Traps.PlayerData Self() => this.m_self_player;
+
+    public Traps.PlayerData CurrentUser() => this.m_self_player;
+
+    public Traps.PlayerData v() => this.m_self_player;
+
+    public Traps.PlayerData mainPlayer => this.m_self_player;
+
     public Traps.PlayerData PvpDefendPlayer() => this.m_pvp_defend_player;
 
     public int SmallLevelId() => this.m_small_level_id;
+
+    public int w() => this.m_small_level_id;
+
+    public int GetSmallLevelId() => this.m_small_level_id;
 
     /// <summary>
     /// Set only when a small level is entered, swept or fought as a world boss.
@@ -345,9 +413,15 @@ namespace Battle2
 
     public int BigLevelId() => this.m_big_level_id;
 
+    public int x() => this.m_big_level_id;
+
+    public int GetBigLevelId() => this.m_big_level_id;
+
     public void BigLevelId(int value) => this.m_big_level_id = value;
 
     public FIGHT_LIST_TYPE CurrentFightListType() => this.mCurrentFightListType;
+
+    public FIGHT_LIST_TYPE Y() => this.mCurrentFightListType;
 
     public void CurrentFightListType(FIGHT_LIST_TYPE value) => this.mCurrentFightListType = value;
 

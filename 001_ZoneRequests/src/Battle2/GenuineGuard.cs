@@ -29,7 +29,7 @@ namespace Battle2
         public static void CheckGenuine(bool focus)
         {
             CheckConfigGenuine(focus);
-            if (GameContext.Instance.AccountOK)
+            if (GameContext.Instance().AccountOK())
             {
                 CheckEquipGenuine(focus);
                 CheckSoldierGenuine(focus);
@@ -57,7 +57,7 @@ namespace Battle2
         {
             if (focus)     
             {
-                GameContext.Instance.GetSoldierManager().GetEquipmentManager().CheckGenuine();  
+                GameContext.Instance().GetSoldierManager().GetEquipmentManager().CheckGenuine();  
             }
         }
 
@@ -66,7 +66,7 @@ namespace Battle2
         {
             if (focus)      
             {
-                Traps.PlayerData soldierManager = GameContext.Instance.GetSoldierManager();
+                Traps.PlayerData soldierManager = GameContext.Instance().GetSoldierManager();
                 var soldierList = soldierManager.GetSelfArmySoldierList();
                 for (int i = 0; i < soldierList.Count; i++)
                 {
@@ -199,9 +199,9 @@ namespace Battle2
             if (!isGenuine)
             {
                 UnityMiddleWare.LogError(ConstString.DATA_ATTACK + type.ToString());
-                uint role_key = GameContext.Instance.GetPlayerID();
-                uint role = GameContext.Instance.GetMasterID();
-                AnalyticsManager.Instance.ReportErrorEvent(ConstString.BUG_TITLE + role_key + ConstString.BUG_ROLE + role, type.ToString());
+                uint role_key = GameContext.Instance().GetPlayerID();
+                uint role = GameContext.Instance().GetMasterID();
+                AnalyticsManager.Instance().ReportErrorEvent(ConstString.BUG_TITLE + role_key + ConstString.BUG_ROLE + role, type.ToString());
 
                 // The game closes when OK is pressed, and the coroutine closes it after 2 seconds
                 // anyway, so the player cannot keep playing by leaving the box open.

@@ -128,6 +128,8 @@ namespace Battle2
 			EncodedValue = GenuineGuard.XorInt(value);
 		}
 
+		public int IntValue() { return GetCurrentValue(); }
+
 		public override int GetCurrentValue()
 		{
 			return GenuineGuard.XorIntWithKey(EncodedValue);

@@ -107,7 +107,7 @@ namespace Battle2
         public int GetRemainingMopUpTimes()
         {
             int remainTimes = 0;
-            GameConfig.QMVipConfig vipConfig = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.Instance.GetSoldierManager().GetVipLevel());
+            GameConfig.QMVipConfig vipConfig = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.Instance().GetSoldierManager().GetVipLevel());
             remainTimes = vipConfig.iMop_Up_Free_Times - GetUsedMopUpTimes();
             remainTimes += GetBoughtMopUpTimes();
             return remainTimes;
@@ -265,7 +265,7 @@ namespace Battle2
                 {
                     // A first sighting is recorded as not yet passed and flagged as new; no pass
                     // bits change.
-                    GameContext.Instance.SetHasNewSmallLevel(true);
+                    GameContext.Instance().SetHasNewSmallLevel(true);
                     m_big_level_infos[big_level_id].PassedSmallLevel.Add((int)small_level_id, new SmallLevelProgress((int)small_level_id, false));
                 }
             }
@@ -273,7 +273,7 @@ namespace Battle2
             {
                 // An unknown big level is created with zero stars, not passed and no rewards
                 // claimed. Reaching a normal-type big level unlocks trial.
-                GameContext.Instance.SetHasNewBigLevel(true);
+                GameContext.Instance().SetHasNewBigLevel(true);
                 List<TupleStruct<int, bool>> smallLevels = new List<TupleStruct<int, bool>>();
                 smallLevels.Add(new TupleStruct<int, bool>((int)small_level_id, false));
                 SetBigLevelInfo(big_level_id, 0, false, new List<int>(), smallLevels);

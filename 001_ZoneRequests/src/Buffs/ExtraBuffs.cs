@@ -56,7 +56,7 @@ namespace Buffs
         {
             if (targetSoldierAttribute != null)
             {
-                List<BaseSoldierBehaviour> team = FightController.GetInstance().GetActiveSoldiers(targetSoldierAttribute.BaseParty);
+                List<BaseSoldierBehaviour> team = FightController.GetInstance().GetActiveSoldiers(targetSoldierAttribute.BaseParty());
 
                 for (int soldier_index = 0; soldier_index < team.Count; ++soldier_index)
                 {
@@ -99,11 +99,11 @@ namespace Buffs
         {
             base.InitializeBuff(target_soldier, source_soldier, buff_src, param, duration_type, duration_time, gap_time);
 
-            if (source_soldier != null && source_soldier.TargetSoldier != null)
+            if (source_soldier != null && source_soldier.TargetSoldier() != null)
             {
                 // Captures the source's target at init time. Later heals always go to this soldier
                 // id, even if the source switches targets.
-                mTargetSoldierID = source_soldier.TargetSoldier.UserSoldierId;
+                mTargetSoldierID = source_soldier.TargetSoldier().UserSoldierId();
             }
 
             // The param is a percentage. For example, 25 gives a rate of 0.25, so a 400 hit heals
@@ -118,17 +118,17 @@ namespace Buffs
             // GetSourceSoldier() is dereferenced here before the null check further down, so a
             // missing source throws instead of logging.
             if (Skill.IsAttack(hp_change)
-                && hp_change.Config.UserSoldierId == GetSourceSoldier().UserSoldierId
-                && hp_change.Config.BaseParty == GetSourceSoldier().BaseParty)
+                && hp_change().Config().UserSoldierId() == GetSourceSoldier().UserSoldierId
+                && hp_change().Config().BaseParty() == GetSourceSoldier().BaseParty)
             {
-                int lucky_value = (int)(m_lucky_rate * hp_change.Slot);
+                int lucky_value = (int)(m_lucky_rate * hp_change.Slot());
 
-                if (GetSourceSoldier() != null && GetSourceSoldier().TargetSoldier != null)
+                if (GetSourceSoldier() != null && GetSourceSoldier().TargetSoldier() != null)
                 {
-                    var target_behaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty, mTargetSoldierID);
+                    var target_behaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty(), mTargetSoldierID);
                     if (target_behaviour != null && target_behaviour.IsAlive())
                     {
-                        target_behaviour.ChangeHP(new Skill(lucky_value, BloodFlyType.SUCK_BLOOD, 0, hp_change.Config));
+                        target_behaviour.ChangeHP(new Skill(lucky_value, BloodFlyType.SUCK_BLOOD, 0, hp_change.Config()));
                     }
                 }
                 else
@@ -190,7 +190,7 @@ namespace Buffs
         {
             if (targetSoldierBehaviour == null)
             {
-                targetSoldierBehaviour = FightController.GetInstance().GetSoldierById(targetSoldierAttribute.BaseParty, targetSoldierAttribute.UserSoldierId);
+                targetSoldierBehaviour = FightController.GetInstance().GetSoldierById(targetSoldierAttribute.BaseParty(), targetSoldierAttribute.UserSoldierId());
             }
 
             if (targetSoldierBehaviour == null)
@@ -381,14 +381,14 @@ namespace Buffs
                 {
                     if (GetSoldierBehaviour() != null)
                     {
-                        var source_value = hp_change.Slot;
+                        var source_value = hp_change.Slot();
 
                         int suck_health = (int)(source_value * m_suck_rate);
                         Skill target_cha = new Skill();
                         // For example, a -300 hit at rate 0.2 gives int(-60), and Abs turns it
                         // into a 60 heal.
-                        target_cha.Slot = Mathf.Abs(suck_health);
-                        target_cha.Kind = BloodFlyType.SUCK_BLOOD;
+                        target_cha.Slot(Mathf.Abs(suck_health));
+                        target_cha.Kind(BloodFlyType.SUCK_BLOOD);
 
                         GetSoldierBehaviour().ChangeHP(target_cha);                        
                     }

@@ -1,9 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using Config;
-using Logic;
 using UnityEngine;
-using LogicTable;
 using Display;
 using IntroBehaviours;
 

@@ -1,6 +1,3 @@
-using Config;
-using Logic;
-using LogicTable;
 using Battle2;
 using IntroBehaviours;
 using Strings;

@@ -1,7 +1,4 @@
 using UnityEngine;
-using Logic;
-using Config;
-using LogicTable;
 using App.Smithy;
 using Battle2;
 using Display;
@@ -74,14 +71,14 @@ namespace Buffs
                 SetEffectPlaying(true);//buff生效中
 
                 //Effect of HP Change
-                int changeNum = (int)(targetSoldierAttribute.CurrentHp * HurtRate);
+                int changeNum = (int)(targetSoldierAttribute.CurrentHp() * HurtRate);
 
                 //同时为心跳类和非心跳类的场景
                 if (durationType == BUFF_DURATION_TYPE.FOREVER && null == targetSoldierBehaviour)
                 {
-                    if (targetSoldierAttribute.CurrentHp > 0)
+                    if (targetSoldierAttribute.CurrentHp() > 0)
                     {
-                        targetSoldierAttribute.CurrentHp = targetSoldierAttribute.CurrentHp + changeNum;
+                        targetSoldierAttribute.CurrentHp(targetSoldierAttribute.CurrentHp() + changeNum);
                     }
                 }
                 //只为心跳类场景
@@ -90,16 +87,16 @@ namespace Buffs
                     // The fields carry the HP change, source skill id and source soldier. A zero
                     // change leaves Kind unset.
                     Skill changeInfo = new Skill();
-                    changeInfo.Slot = changeNum;
-                    changeInfo.Level = GetSourceSkillId();
-                    changeInfo.Config = GetSourceSoldier();
+                    changeInfo.Slot(changeNum);
+                    changeInfo.Level(GetSourceSkillId());
+                    changeInfo.Config(GetSourceSoldier());
                     if (changeNum > 0)
                     {
-                        changeInfo.Kind = BloodFlyType.Heal;
+                        changeInfo.Kind(BloodFlyType.Heal);
                     }
                     else if (changeNum < 0)
                     {
-                        changeInfo.Kind = BloodFlyType.Damage;
+                        changeInfo.Kind(BloodFlyType.Damage);
                     }
                     targetSoldierBehaviour.ChangeHP(changeInfo);
                 }

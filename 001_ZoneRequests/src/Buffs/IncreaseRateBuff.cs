@@ -1,8 +1,4 @@
 using UnityEngine;
-using Logic;
-using Config;
-using XMLConfig;
-using LogicTable;
 using Battle2;
 using Display;
 using IntroBehaviours;
@@ -96,8 +92,8 @@ namespace Buffs
                 // objects.
                 SetEffectPlaying(true);	//buff生效中
 
-                targetSoldierAttribute.FightAttackSpeed *= m_source_rate;
-                targetSoldierAttribute.FightOutputGapTime *= m_source_gap_rate;
+                targetSoldierAttribute.FightAttackSpeed(targetSoldierAttribute.FightAttackSpeed() * m_source_rate);
+                targetSoldierAttribute.FightOutputGapTime(targetSoldierAttribute.FightOutputGapTime() * m_source_gap_rate);
             }
         }
         public override bool IsRemoved()
@@ -124,8 +120,8 @@ namespace Buffs
 
             if (!IsRemoved() && targetSoldierAttribute != null)	//1.检查
             {
-                targetSoldierAttribute.FightAttackSpeed /= m_source_rate;
-                targetSoldierAttribute.FightOutputGapTime /= m_source_gap_rate;
+                targetSoldierAttribute.FightAttackSpeed(targetSoldierAttribute.FightAttackSpeed() / m_source_rate);
+                targetSoldierAttribute.FightOutputGapTime(targetSoldierAttribute.FightOutputGapTime() / m_source_gap_rate);
             }
         }
     }

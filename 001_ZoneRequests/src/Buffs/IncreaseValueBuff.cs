@@ -1,7 +1,4 @@
 using UnityEngine;
-using Logic;
-using Config;
-using LogicTable;
 using Battle2;
 using Display;
 using IntroBehaviours;
@@ -87,7 +84,7 @@ namespace Buffs
             {
                 SetEffectPlaying(true);
                 // Applied once, guarded by the effect-playing flag.
-                targetSoldierAttribute.FightAttack += m_complex_num_source;
+                targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() + m_complex_num_source);
             }
         }
         public override bool IsRemoved() { return base.IsRemoved(); }
@@ -110,7 +107,7 @@ namespace Buffs
 
             if (!IsRemoved() && targetSoldierAttribute != null)
             {
-                targetSoldierAttribute.FightAttack -= m_complex_num_source;
+                targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() - m_complex_num_source);
             }
         }
     }

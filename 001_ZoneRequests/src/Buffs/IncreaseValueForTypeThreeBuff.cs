@@ -1,8 +1,4 @@
 using UnityEngine;
-using Logic;
-using Config;
-using XMLConfig;
-using LogicTable;
 using Battle2;
 using Display;
 using IntroBehaviours;
@@ -91,7 +87,7 @@ namespace Buffs
                 // Units of other types still get the effect-playing flag set but receive no bonus.
                 if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
                 {
-                    targetSoldierAttribute.FightAttack += m_complex_num_source;
+                    targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() + m_complex_num_source);
                 }
             }
         }
@@ -116,7 +112,7 @@ namespace Buffs
             {
                 if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
                 {
-                    targetSoldierAttribute.FightAttack -= m_complex_num_source;
+                    targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() - m_complex_num_source);
                 }
             }
         }

@@ -1,8 +1,4 @@
 using UnityEngine;
-using Logic;
-using Config;
-using XMLConfig;
-using LogicTable;
 using Battle2;
 using Display;
 using IntroBehaviours;
@@ -93,7 +89,7 @@ namespace Buffs
                 // removed.
                 if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
                 {
-                    targetSoldierAttribute.FightAttack += m_complex_num_source;
+                    targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() + m_complex_num_source);
                 }
             }
         }
@@ -119,7 +115,7 @@ namespace Buffs
             {
                 if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
                 {
-                    targetSoldierAttribute.FightAttack -= m_complex_num_source;
+                    targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() - m_complex_num_source);
                 }
             }
         }

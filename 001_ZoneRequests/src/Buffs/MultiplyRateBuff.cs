@@ -1,7 +1,4 @@
 using UnityEngine;
-using Logic;
-using Config;
-using LogicTable;
 using Battle2;
 using Display;
 using IntroBehaviours;
@@ -92,7 +89,7 @@ namespace Buffs
             if (!IsEffectPlaying())
             {
                 SetEffectPlaying(true);
-                targetSoldierAttribute.FightAttack *= m_complex_num_source;
+                targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() * m_complex_num_source);
             }
         }
         public override bool IsRemoved() { return base.IsRemoved(); }
@@ -117,7 +114,7 @@ namespace Buffs
             if (!IsEffectPlaying()) return;
             if (!IsRemoved() && targetSoldierAttribute != null)
             {
-                targetSoldierAttribute.FightAttack = targetSoldierAttribute.FightAttack / m_complex_num_source;
+                targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() / m_complex_num_source);
             }
         }
     }

@@ -1,8 +1,4 @@
 using UnityEngine;
-using Logic;
-using Config;
-using CounterType;
-using LogicTable;
 using Battle2;
 using Display;
 using IntroBehaviours;
@@ -91,7 +87,7 @@ namespace Buffs
                 // undoes nothing for them as well.
                 if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
                 {
-                    targetSoldierAttribute.FightAttack *= m_complex_num_source;
+                    targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() * m_complex_num_source);
                 }
 
             }
@@ -117,7 +113,7 @@ namespace Buffs
             {
                 if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
                 {
-                    targetSoldierAttribute.FightAttack = targetSoldierAttribute.FightAttack / m_complex_num_source;
+                    targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() / m_complex_num_source);
                 }
             }
         }

@@ -1,8 +1,4 @@
 using UnityEngine;
-using Logic;
-using Config;
-using XMLConfig;
-using LogicTable;
 using Battle2;
 using Display;
 using IntroBehaviours;
@@ -85,7 +81,7 @@ namespace Buffs
                 // active, apply and undo can go out of step.
                 if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
                 {
-                    targetSoldierAttribute.FightAttack *= m_complex_num_source;
+                    targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() * m_complex_num_source);
                 }
             }
         }
@@ -108,7 +104,7 @@ namespace Buffs
             {
                 if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
                 {
-                    targetSoldierAttribute.FightAttack = targetSoldierAttribute.FightAttack / m_complex_num_source;
+                    targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() / m_complex_num_source);
                 }
 
             }

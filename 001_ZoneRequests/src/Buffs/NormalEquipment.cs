@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameLogic;
 using GameConfig;
-using qmAudio;
 using IntroBehaviours;
 using Traps;
 using Battle2;
@@ -194,9 +192,9 @@ namespace Buffs
 			}
 
 			//刷新上阵武将信息
-			if (!base.IsEquipped && ((ItemBase)this).HasSlot)
+			if (!base.IsEquipped && ((ItemBase)this).HasSlot())
 			{
- 				GameContext.Instance.mainPlayer.GetBagManager().AutoRefreshOrderEquipData();
+ 				GameContext.Instance().mainPlayer.GetBagManager().AutoRefreshOrderEquipData();
 			}
 		}
 
@@ -261,7 +259,7 @@ namespace Buffs
 
                 if (base.FightIndex != -1)
                 {
-                    Hero hero = GameContext.Instance.mainPlayer.GetHeroByFightIndex((FIGHT_EQUIP_INDEX)base.FightIndex);
+                    Hero hero = GameContext.Instance().mainPlayer.GetHeroByFightIndex((FIGHT_EQUIP_INDEX)base.FightIndex);
                     if (hero != null)
                     {
                         hero.NotifyAttributeChanged();
@@ -309,9 +307,9 @@ namespace Buffs
             forge_master_id = value;
         }
 
-        public override int SlotId
+        public override int SlotId()
         {
-            get { return m_config.SuitId; }
+            return m_config.SuitId;
         }
 
         /// <summary>
@@ -327,9 +325,9 @@ namespace Buffs
             return m_config.SubType;
         }
 
-        public override int ItemId
+        public override int ItemId()
         {
-            get { return m_config.AssignMark; }
+            return m_config.AssignMark;
         }
 
         /// <summary>
@@ -342,9 +340,9 @@ namespace Buffs
 
             // Cap is the lower of the config maximum and twice the player's hero level cap; with a
             // maximum of 100 and HeroLevelMax 40 the cap becomes 80.
-            if (max_equip_level >= GameContext.Instance.mainPlayer.HeroLevelMax * 2)
+            if (max_equip_level >= GameContext.Instance().mainPlayer.HeroLevelMax() * 2)
             {
-                max_equip_level = GameContext.Instance.mainPlayer.HeroLevelMax * 2;
+                max_equip_level = GameContext.Instance().mainPlayer.HeroLevelMax() * 2;
             }
 
             if (base.GetLevel() >= max_equip_level)
@@ -363,7 +361,7 @@ namespace Buffs
                 {
                     //取武器godbox的强化config 超出玩家饱和度则为闭区间最大值
                     player_total_cost += config.GetConsumeValue(GetQuality(), GetExp());
-                    if (player_total_cost > GameContext.Instance.mainPlayer.SetSaturationValue)
+                    if (player_total_cost > GameContext.Instance().mainPlayer.SetSaturationValue())
                         return i - base.GetLevel();
                 }
             }
@@ -468,28 +466,28 @@ namespace Buffs
             switch (rewardInfo.Value1)
             {
                 case ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_ITEM:
-                    currentCount = GameContext.Instance.mainPlayer.GetItemNum(rewardInfo.Value2);
+                    currentCount = GameContext.Instance().mainPlayer.GetItemNum(rewardInfo.Value2);
                     break;
 				case ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_GOLD_EQUIP:
 					currentCount = GetConsumeEquipCount(rewardInfo.Value2);
 					break;
 				case ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_PROSPERITY:
-					currentCount = GameContext.Instance.mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_PROSPERITY);
+					currentCount = GameContext.Instance().mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_PROSPERITY);
 					break;
                 case ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_RESERVE_GOLD:
-                    currentCount = GameContext.Instance.mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_RESERVE_GOLD);
+                    currentCount = GameContext.Instance().mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_RESERVE_GOLD);
                     break;
                 case ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_GOLD:
-                    currentCount = GameContext.Instance.mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_GOLD);
+                    currentCount = GameContext.Instance().mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_GOLD);
                     break;
                 case ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_DIAMOND:
-                    currentCount = GameContext.Instance.mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_DIAMOND);
+                    currentCount = GameContext.Instance().mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_DIAMOND);
                     break;
                 case ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_HARBOR:
-                    currentCount = GameContext.Instance.mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_HARBOR);
+                    currentCount = GameContext.Instance().mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_HARBOR);
                     break;
                 case ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_FREIGHT_MONEY:
-                    currentCount = GameContext.Instance.mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_FREIGHT_MONEY);
+                    currentCount = GameContext.Instance().mainPlayer.GetResourceValue(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_FREIGHT_MONEY);
                     break;
                 default:
                     break;
@@ -513,10 +511,10 @@ namespace Buffs
             int checkCount = 0;
             if (checkConfig is NormalEquipConfig)
             {
-				BagContainer bag = GameContext.Instance.mainPlayer.GetBagManager().GetBag(GameConfig.QMBagType.BAG_TYPE_EQUIP);
-                for (int i = 0; i < bag.Items.Count; i++)
+				BagContainer bag = GameContext.Instance().mainPlayer.GetBagManager().GetBag(GameConfig.QMBagType.BAG_TYPE_EQUIP);
+                for (int i = 0; i < bag.Items().Count(); i++)
                 {
-                    NormalEquipment currEquip = bag.Items[i].GetInterface() as NormalEquipment;
+                    NormalEquipment currEquip = bag.Items()[i].GetInterface() as NormalEquipment;
                     // The cast yields null for items that are not NormalEquipment, which this
                     // condition does not guard against.
                     if (((EquipmentBase)currEquip).FightIndex == -1 && ((EquipmentBase)currEquip).GetLevel() <= 1 && !currEquip.IsRefined() && currEquip.ItemId == equipId)
@@ -526,11 +524,11 @@ namespace Buffs
                 }
             }else if(checkConfig is JewelryConfig)
             {
-				BagContainer bag = GameContext.Instance.mainPlayer.GetBagManager().GetBag(GameConfig.QMBagType.BAG_TYPE_JEWELRY);
-                for (int i = 0; i < bag.Items.Count; i++)
+				BagContainer bag = GameContext.Instance().mainPlayer.GetBagManager().GetBag(GameConfig.QMBagType.BAG_TYPE_JEWELRY);
+                for (int i = 0; i < bag.Items().Count(); i++)
                 {
-                    JewelryItem2 currEquip = bag.Items[i].GetInterface() as JewelryItem2;
-                    if (((EquipmentBase)currEquip).FightIndex == -1 && ((EquipmentBase)currEquip).GetLevel() <= 1 && currEquip.ItemCount == 0 && currEquip.ItemId == equipId)
+                    JewelryItem2 currEquip = bag.Items()[i].GetInterface() as JewelryItem2;
+                    if (((EquipmentBase)currEquip).FightIndex == -1 && ((EquipmentBase)currEquip).GetLevel() <= 1 && currEquip.ItemCount() == 0 && currEquip.ItemId() == equipId)
                     {
                         checkCount++;
                     }

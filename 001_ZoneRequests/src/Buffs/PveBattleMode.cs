@@ -2,7 +2,6 @@ namespace Buffs
 {
 	using System.Collections.Generic;
 	using UnityEngine;
-	using UnityEngine.UI;
 	using SmoothMoves;
     using GameProtocol;
     using GameConfig;

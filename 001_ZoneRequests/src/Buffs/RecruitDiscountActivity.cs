@@ -1,8 +1,6 @@
 using GameProtocol;
 using GameConfig;
 using UnityEngine;
-using QMQSharpLib;
-using mymath;
 using App.Smithy;
 using Display;
 using IntroBehaviours;

@@ -1,7 +1,4 @@
-using Config;
-using Logic;
 using UnityEngine;
-using LogicTable;
 using Display;
 using IntroBehaviours;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityERROR;
 using GameProtocol;
 using GameConfig;
 

@@ -100,6 +100,12 @@ namespace Display
         Tone37,
         [System.ComponentModel.Description("[959595]")]
         Tone38,
+
+        DefaultNoticeText = Tone0,
+        [System.ComponentModel.Description("[ff4925]")]
+        RED = Tone32,
+        [System.ComponentModel.Description("[8cf140]")]
+        GREEN = Tone22,
     }
 
     public enum Level

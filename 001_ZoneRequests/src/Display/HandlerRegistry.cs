@@ -54,12 +54,13 @@ namespace Display
 			m_msg_handlers.Clear();
 			Int32 result = 0;
 
-			for (int i = 0; i < ProtocolHandlerName.ModuleName.Length; i++)
+			// ModuleName 中的名称为隐藏字符串，按基类 ProtocolHandlerBase 反射查找所有处理者
+			Type[] handler_types = Array.FindAll(typeof(ProtocolHandlerBase).Assembly.GetTypes(), t => t.IsSubclassOf(typeof(ProtocolHandlerBase)) && !t.IsAbstract);
+			for (int i = 0; i < handler_types.Length; i++)
 			{
 				try
 				{
-					// 这里出现问题一般表示被混淆了需要将处理者注册到乱七八糟文件内，防止被混淆
-					Type protocol_handler_type = Type.GetType(ProtocolHandlerName.ModuleName[i]);
+					Type protocol_handler_type = handler_types[i];
 
 					if (protocol_handler_type != null)
 					{
@@ -75,12 +76,12 @@ namespace Display
 					}
 					else
                     {
-                        UnityMiddleWare.LogError(EncodedStringCache.HandlerTypeNotFoundLog() + ProtocolHandlerName.ModuleName[i]);
+                        UnityMiddleWare.LogError(EncodedStringCache.HandlerTypeNotFoundLog() + handler_types[i]);
 					}
 				}
 				catch (Exception e)
 				{
-                    UnityMiddleWare.LogError(EncodedStringCache.CreateHandlerExceptionLog() + ProtocolHandlerName.ModuleName[i] + EncodedStringCache.ExceptionLabel() + e.Message);
+                    UnityMiddleWare.LogError(EncodedStringCache.CreateHandlerExceptionLog() + handler_types[i] + EncodedStringCache.ExceptionLabel() + e.Message);
                     return -1;
                 }
 			}

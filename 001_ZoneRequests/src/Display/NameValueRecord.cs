@@ -9,8 +9,16 @@ namespace Display
         {
         }
 
-        public uint Id { get; set; }
+        private uint m_id;
 
-        public string Label { get; set; }
+        public uint Id() { return m_id; }
+
+        public void Id(uint value) { m_id = value; }
+
+        private string m_label;
+
+        public string Label() { return m_label; }
+
+        public void Label(string value) { m_label = value; }
     }
 }

@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 
 using UnityEngine;
 using SmoothMoves;
-using UnityEngine.UI;
 
 using Strings;
 using Battle2;

@@ -1,5 +1,3 @@
-using Foundation;
-using Foundation.BaseMsg;
 using GameProtocol;
 using System.Collections.Generic;
 
@@ -32,23 +30,23 @@ namespace Display
             // and the default Stage.
             if (info != null)
             {
-                WorldId = info.iWorldId;
+                m_ZoneIndex = info.iWorldId;
                 // Only the value 1 means a role exists; any other value reads as false.
-                HasRole = info.ishaverole == 1 ? true : false;
-                ServerName = info.strServerName;
-                RoleServerIp = info.strRoleServerIp;
-                RoleServerPort = info.iRoleServerPort;
-                ZoneServerIp = info.strZoneServerIp;
-                ZoneServerPort = info.iZoneServerPort;
-                ZoneServerId = info.iZoneServerID;
-                ChatServerIp = info.strChatServerIp;
-                ChatServerPort = info.iChatServerPort;
+                m_HaveRole = info.ishaverole == 1 ? true : false;
+                m_Name = info.strServerName;
+                m_RoleIP = info.strRoleServerIp;
+                m_RolePort = info.iRoleServerPort;
+                m_ZoneIP = info.strZoneServerIp;
+                m_ZonePort = info.iZoneServerPort;
+                m_ZoneServerID = info.iZoneServerID;
+                m_ChatIP = info.strChatServerIp;
+                m_ChatPort = info.iChatServerPort;
                 // iState is cast to Stage with no range check, so an unknown value becomes an
                 // undefined Stage member.
-                ConnectionState = (Stage)info.iState;
+                m_Status = (Stage)info.iState;
                 ServerState = info.iServerState;
                 Description = info.strDesc;
-                ShowId = info.iShowID;
+                m_ShowId = info.iShowID;
             }
             else
             {
@@ -56,34 +54,30 @@ namespace Display
             }
         }
 
-        public int WorldId { get { return m_ZoneIndex; } private set { m_ZoneIndex = value; } }
+        public int WorldId() { return m_ZoneIndex; }
 
-        public string ServerName { get { return m_Name; } private set { m_Name = value; } }
+        public string ServerName() { return m_Name; }
 
 
-        public string RoleServerIp { get { return m_RoleIP; } private set { m_RoleIP = value; } }
+        public string RoleServerIp() { return m_RoleIP; }
 
-        public int RoleServerPort { get { return m_RolePort; } private set { m_RolePort = value; } }
+        public int RoleServerPort() { return m_RolePort; }
 
-        public string ZoneServerIp { get { return m_ZoneIP; } private set { m_ZoneIP = value; } }
+        public string ZoneServerIp() { return m_ZoneIP; }
 
-        public int ZoneServerPort { get { return m_ZonePort; } private set { m_ZonePort = value; } }
+        public int ZoneServerPort() { return m_ZonePort; }
 
-        public int ZoneServerId { get { return m_ZoneServerID; } private set { m_ZoneServerID = value; } }
+        public int ZoneServerId() { return m_ZoneServerID; }
 
-        public string ChatServerIp { get { return m_ChatIP; } private set { m_ChatIP = value; } }
+        public string ChatServerIp() { return m_ChatIP; }
 
-        public int ChatServerPort { get { return m_ChatPort; } private set { m_ChatPort = value; } }
+        public int ChatServerPort() { return m_ChatPort; }
 
-        public Stage ConnectionState { get { return m_Status; } private set { m_Status = value; } }
+        public Stage ConnectionState() { return m_Status; }
 
-        public bool HasRole { get { return m_HaveRole; } private set { m_HaveRole = value; } }
+        public bool HasRole() { return m_HaveRole; }
 
-        /// <summary>
-        /// Unlike the other properties, ShowId is publicly settable, so callers can change it after
-        /// construction.
-        /// </summary>
-        public int ShowId { get { return m_ShowId; } set { m_ShowId = value; } }
+        public int ShowId() { return m_ShowId; }
 
         public int ServerState { get { return m_ServerState; } private set { m_ServerState = value; } }
 
@@ -103,19 +97,31 @@ namespace Display
         private int _iLastWorldId;
         private List<ServerInfo> _stWorldInfo;
 
-        public uint GroupId { get { return _iWorldCount; } set { _iWorldCount = value; } }
+        public uint GroupId() { return _iWorldCount; }
 
-        public int GroupType { get { return _iDefaultWorldId; } set { _iDefaultWorldId = value; } }
+        public void GroupId(uint value) { _iWorldCount = value; }
 
-        public string GroupName { get { return _strDesc; } set { _strDesc = value; } }
+        public int GroupType() { return _iDefaultWorldId; }
 
-        public bool IsRecommended { get { return _bZoneInfoUpdated; } set { _bZoneInfoUpdated = value; } }
+        public void GroupType(int value) { _iDefaultWorldId = value; }
 
-        public int SortOrder { get { return _iLastWorldId; } set { _iLastWorldId = value; } }
+        public string GroupName() { return _strDesc; }
+
+        public void GroupName(string value) { _strDesc = value; }
+
+        public bool IsRecommended() { return _bZoneInfoUpdated; }
+
+        public void IsRecommended(bool value) { _bZoneInfoUpdated = value; }
+
+        public int SortOrder() { return _iLastWorldId; }
+
+        public void SortOrder(int value) { _iLastWorldId = value; }
 
         /// <summary>
         /// Servers is null until it is assigned; the class never creates the list itself.
         /// </summary>
-        public List<ServerInfo> Servers { get { return _stWorldInfo; } set { _stWorldInfo = value; } }
+        public List<ServerInfo> Servers() { return _stWorldInfo; }
+
+        public void Servers(List<ServerInfo> value) { _stWorldInfo = value; }
     }
 }

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -8,7 +7,7 @@ namespace GameRequests{
 		public static void Send( int iAchievementId ,int iSubAchievementId )
 		{
 			// A notify message with no answer ID, so no reply is awaited.
-			ProtocolCSMsg mObj = CreateMsg(ProtocolMsgID.Zone_MsgID_ActiveAchievement_NOTIFY);
+			ProtocolCSMsg mObj = CreateMsg(ProtocolMsgID.MSGID_ZONE_ACTIVEACHIEVEMENT_NOTIFY);
 			Zone_ActiveAchievement_Notify m_stZone_ActiveAchievement_Notify = new Zone_ActiveAchievement_Notify();
 			m_stZone_ActiveAchievement_Notify.iAchievementId = iAchievementId;
 			m_stZone_ActiveAchievement_Notify.iSubAchievementId = iSubAchievementId;

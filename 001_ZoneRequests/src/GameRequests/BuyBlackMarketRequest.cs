@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -9,7 +8,7 @@ namespace GameRequests{
 public class BuyBlackMarketRequest : MessageSender
 {
 	public static void Send( int iSlotId  ){
-		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.Zone_MsgID_BlackMarketBuy_REQUEST,ProtocolMsgID.Zone_MsgID_BlackMarketBuy_ANSWER );
+		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.MSGID_ZONE_BUYBLACKMARKET_REQUEST,ProtocolMsgID.MSGID_ZONE_BUYBLACKMARKET_RESPONSE );
 		Zone_BuyBlackMarket_Request mMessage = new Zone_BuyBlackMarket_Request();
 		// Buys from the given slot; the slot number is not checked against the list here.
 		mMessage.iSlotId = iSlotId; 

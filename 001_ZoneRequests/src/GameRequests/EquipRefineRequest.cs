@@ -3,7 +3,6 @@ using UnityEngine;
 using GameProtocol;
 using GameProtocol.CS;
 using GameConfig;
-using ProtoCScmd;
 using Display;
 
 namespace GameRequests

@@ -4,7 +4,6 @@ using UnityEngine;
 using GameProtocol;
 using GameProtocol.CS;
 using GameConfig;
-using ProtoCScmd;
 using Display;
 using Battle2;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using GameProtocol;
 using GameProtocol.CS;
 using GameConfig;
-using ProtoCScmd;
 using Display;
 
 namespace GameRequests

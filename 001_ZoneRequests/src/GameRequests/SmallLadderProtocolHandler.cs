@@ -13,9 +13,7 @@ namespace GameRequests
 		/// </summary>
 		public static void Send(int worldId, int roleId)
 		{
-			// Both arguments are the REQUEST id, unlike the sibling senders, which pass the
-			// matching RESPONSE id as the second argument.
-			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSG_MT_ZONE_FETCH_QUALIFYING_PLY_REQUEST, ProtocolMsgID.MSG_MT_ZONE_FETCH_QUALIFYING_PLY_REQUEST);
+			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_FETCHQUALIFYINGPLY_REQUEST, ProtocolMsgID.MSGID_ZONE_FETCHQUALIFYINGPLY_RESPONSE);
 			Zone_FetchQualifyingPly_Request request = new Zone_FetchQualifyingPly_Request();
 			request.iRoleId = roleId;
 			request.iWorldId = worldId;
@@ -31,7 +29,7 @@ namespace GameRequests
 		/// </summary>
 		public static void Send(int worldId, int roleId)
 		{
-			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSG_MT_ZONE_START_QUALIFYING_FIGHT_REQUEST, ProtocolMsgID.MSG_MT_ZONE_START_QUALIFYING_FIGHT_RESPONSE);
+			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_STARTQUALIFYINGFIGHT_REQUEST, ProtocolMsgID.MSGID_ZONE_STARTQUALIFYINGFIGHT_RESPONSE);
 			Zone_StartQualifyingFight_Request request = new Zone_StartQualifyingFight_Request();
 			request.iRoleID = roleId;
 			request.iWorldId = worldId;
@@ -48,7 +46,7 @@ namespace GameRequests
 		/// </summary>
 		public static void Send(GameConfig.QMCombatResult result)
 		{
-			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSG_MT_ZONE_FIN_QUALIFYING_FIGHT_REQUEST, ProtocolMsgID.MSG_MT_ZONE_FIN_QUALIFYING_FIGHT_RESPONSE);
+			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_FINQUALIFYINGFIGHT_REQUEST, ProtocolMsgID.MSGID_ZONE_FINQUALIFYINGFIGHT_RESPONSE);
 			Zone_FinQualifyingFight_Request request = new Zone_FinQualifyingFight_Request();
 			request.iResult = (int)result;
 			msg.m_stMsgBody.m_stZone_FinQualifyingFight_Request = request;
@@ -63,7 +61,7 @@ namespace GameRequests
 		/// </summary>
 		public static void Send()
 		{
-			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSG_MT_ZONE_CLEAR_QUALIFYING_CD_REQUEST, ProtocolMsgID.MSG_MT_ZONE_CLEAR_QUALIFYING_CD_RESPONSE);
+			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_CLEARQUALIFYINGFIGHTCD_REQUEST, ProtocolMsgID.MSGID_ZONE_CLEARQUALIFYINGFIGHTCD_RESPONSE);
 			Zone_ClearQualifyingFightCD_Request request = new Zone_ClearQualifyingFightCD_Request();
 			msg.m_stMsgBody.m_stZone_ClearQualifyingFightCD_Request = request;
 			MessageSender.SendMessage(msg, Level.High);
@@ -77,7 +75,7 @@ namespace GameRequests
 		/// </summary>
 		public static void Send()
 		{
-			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSG_MT_ZONE_REFRESH_QUALIFYING_INFO_REQUEST, ProtocolMsgID.MSG_MT_ZONE_REFRESH_QUALIFYING_INFO_RESPONSE);
+			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_REFRSHQUALIFYINGINFO_REQUEST, ProtocolMsgID.MSGID_ZONE_REFRSHQUALIFYINGINFO_RESPONSE);
 			Zone_RefreshQualifyingInfo_Request request = new Zone_RefreshQualifyingInfo_Request();
 			msg.m_stMsgBody.m_stZone_RefreshQualifyingInfo_Request = request;
 			MessageSender.SendMessage(msg, Level.High);
@@ -91,7 +89,7 @@ namespace GameRequests
 		/// </summary>
 		public static void Send()
 		{
-			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSG_MT_ZONE_QUALIFYING_COMBAT_RECORD_REQUEST, ProtocolMsgID.MSG_MT_ZONE_QUALIFYING_COMBAT_RECORD_RESPONSE);
+			ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_FETCHQUALIFYINGRECORD_REQUEST, ProtocolMsgID.MSGID_ZONE_FETCHQUALIFYINGRECORD_RESPONSE);
 			Zone_QualifyingCombatRecord_Request request = new Zone_QualifyingCombatRecord_Request();
 			msg.m_stMsgBody.m_stZone_QualifyingCombatRecord_Request = request;
 			MessageSender.SendMessage(msg, Level.High);

@@ -258,8 +258,8 @@ namespace IntroBehaviours
 
             if (m_source_soldier != null)
             {
-                SetPartyType(m_source_soldier.BaseParty);
-                SetSoldierId(m_source_soldier.UserSoldierId);
+                SetPartyType(m_source_soldier.BaseParty());
+                SetSoldierId(m_source_soldier.UserSoldierId());
             }
         }
 
@@ -346,7 +346,7 @@ namespace IntroBehaviours
         {
             if (null == targetSoldierBehaviour && targetSoldierAttribute != null)
             {
-                targetSoldierBehaviour = FightController.GetInstance().GetSoldierById(targetSoldierAttribute.BaseParty, targetSoldierAttribute.UserSoldierId);
+                targetSoldierBehaviour = FightController.GetInstance().GetSoldierById(targetSoldierAttribute.BaseParty(), targetSoldierAttribute.UserSoldierId());
             }
 
             return targetSoldierBehaviour;

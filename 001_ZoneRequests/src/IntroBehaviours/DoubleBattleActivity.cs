@@ -1,6 +1,5 @@
 using GameProtocol;
 using UnityEngine;
-using QMQSharpLib;
 using GameConfig;
 using Activities;
 using App.Smithy;

@@ -11,7 +11,7 @@ namespace IntroBehaviours
 	{
 		public EmptyIntro()
 		{
-			SetBehaviourType(QMTutorialBehaviorGetType.Tp_EndIntro);
+			SetBehaviourType(QMTutorialBehaviorGetType.INTRO_OVER);
 		}
 
 		protected override void OnIntroStart()

@@ -1,7 +1,5 @@
 using UnityEngine;
 using GameConfig;
-using GameLogic;
-using qmAudio;
 using Traps;
 using Battle2;
 using Display;
@@ -20,7 +18,7 @@ namespace IntroBehaviours
 		protected AttributeChange AttributeChanged;
 		public EquipmentBase(int instance, GameProtocol.ItemInfo item) : base(instance, item)
 		{
-			Config = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(base.ItemId);
+			Config = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(base.ItemId());
 		}
 
 		public EquipmentBase(int id) : base(id)
@@ -28,32 +26,32 @@ namespace IntroBehaviours
 			Config = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(id);
 		}
 
-        abstract public int SlotId { get; }
-        abstract public override int ItemId { get; }
+        abstract public override int SlotId();
+        abstract public override int ItemId();
 		
 		protected virtual void HasSlot()
 		{
 
 		}
 
-		public override string ItemName
-		{ get { return Config.Icon; } }
+		public override string ItemName()
+		{ return Config.Icon; }
 
 		#region IItemInterface
 		public override int GetMaxStack()
 		{ return Config.Name; }
 
-		public override bool IsStackable
-		{ get { return Config.IsStack; } }
+		public override bool IsStackable()
+		{ return Config.IsStack; }
 
 		public override int GetBaseValue()
 		{ return Config.StackCount; }
 
-		public override bool IsUsable
-		{ get { return Config.IsOnly; } }
+		public override bool IsUsable()
+		{ return Config.IsOnly; }
 
-		public override bool IsTradable
-		{ get { return Config.IsSell; } }
+		public override bool IsTradable()
+		{ return Config.IsSell; }
 
 		public override GameConfig.enResourceType GetResourceType()
 		{ return Config.MoneyType; }
@@ -122,7 +120,7 @@ namespace IntroBehaviours
             // Only a worn item has a hero whose totals depend on it.
             if (FightIndex != -1)
             {
-                Hero hero = GameContext.Instance.mainPlayer.GetHeroByFightIndex((FIGHT_EQUIP_INDEX)FightIndex);
+                Hero hero = GameContext.Instance().mainPlayer.GetHeroByFightIndex((FIGHT_EQUIP_INDEX)FightIndex);
                 if (hero != null)
                 {
                     hero.NotifyAttributeChanged();

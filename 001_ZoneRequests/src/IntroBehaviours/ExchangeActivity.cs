@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GameProtocol;
 using GameConfig;
-using mymath;
-using QMQSharpLib;
 using Activities;
 using App.Smithy;
 using Battle2;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using UI;
 using GameProtocol;
 using GameConfig;
 using Battle2;

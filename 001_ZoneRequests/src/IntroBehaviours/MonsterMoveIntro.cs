@@ -17,7 +17,7 @@ namespace IntroBehaviours
 		private Vector3 mStartPosition;
 		public MonsterMoveIntro()
 		{
-			SetBehaviourType(QMTutorialBehaviorGetType.Tp_MoveIntro);
+			SetBehaviourType(QMTutorialBehaviorGetType.MVOE);
 		}
 
 		protected override void OnIntroStart()

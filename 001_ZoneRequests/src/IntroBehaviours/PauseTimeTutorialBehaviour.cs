@@ -2,7 +2,6 @@
 using Battle2;
 using Display;
 using Game.Requests;
-using PCustomDataType;
 using GameConfig;
 using GameProtocol;
 using Activities;

@@ -14,7 +14,7 @@ namespace IntroBehaviours
 		MonsterSoldier mSoldier;
 		public ReleaseSkillIntro()
 		{
-			SetBehaviourType(QMTutorialBehaviorGetType.Tp_ReleaseSkillIntro);
+			SetBehaviourType(QMTutorialBehaviorGetType.RELEASE_SKILLS);
 		}
 
 		protected override void OnIntroStart()

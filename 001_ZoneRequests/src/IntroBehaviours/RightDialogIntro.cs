@@ -12,7 +12,7 @@ namespace IntroBehaviours
 		Transform mRightSpeak;
 		public RightDialogIntro()
 		{
-			SetBehaviourType(QMTutorialBehaviorGetType.Tp_RightDialogIntro);
+			SetBehaviourType(QMTutorialBehaviorGetType.RIGHT_SPEAK);
 		}
 		
 		protected override void OnIntroStart()

@@ -13,7 +13,7 @@ namespace IntroBehaviours
 	{
 		public ScreenActionIntro()
 		{
-			SetBehaviourType(QMTutorialBehaviorGetType.Tp_ScreenActionIntro);
+			SetBehaviourType(QMTutorialBehaviorGetType.SCREEN_ACTION);
 		}
 
 		protected override void OnIntroStart()

@@ -11,7 +11,7 @@ namespace IntroBehaviours
 	{
 		public ScreenShakeIntro()
 		{
-			SetBehaviourType(QMTutorialBehaviorGetType.Tp_ScreenShakeIntro);
+			SetBehaviourType(QMTutorialBehaviorGetType.SCREEN_SHAKE);
 		}
 
 		protected override void OnIntroStart()

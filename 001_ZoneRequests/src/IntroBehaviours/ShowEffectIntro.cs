@@ -16,7 +16,7 @@ namespace IntroBehaviours
 	{
 		public ShowEffectIntro()
 		{
-			SetBehaviourType(QMTutorialBehaviorGetType.Tp_ShowEffectIntro);
+			SetBehaviourType(QMTutorialBehaviorGetType.SHOW_EFFECT);
 		}
 
 		protected override void OnIntroStart()

@@ -2,12 +2,10 @@ using UnityEngine;
 using SmoothMoves;
 using System.Collections;
 using System.Collections.Generic;
-using TableBean;
 
 using Battle2;
 using Traps;
 using Display;
-using Const;
 using IntroBehaviours;
 
 namespace IntroBehaviours {
@@ -457,13 +455,8 @@ protected override void AttackEnd() {
 
 #endregion
 
-public FormationSlot Slot {
-	get {
-		return CurrentSlot;
-	}
-	private set {
-		CurrentSlot = value;
-	}
+public FormationSlot Slot() {
+	return CurrentSlot;
 }
 
 public override void OnSoldierHpChanged(BaseSoldierBehaviour ob,Skill sec) {
@@ -689,11 +682,11 @@ public class SupportSoldierBehaviour : SelectableSoldierBehaviour {
 			if(null != target && this.GetParty () == target.GetParty() && target.CurrentState != SoldierState.STANDBY
 			   && target.GetSoldierAttribute().RoleConfig().FightRoleType != FIGHT_ROLE_TYPE.SUMMON_BEAST) {
 				m_target_soldier = target;
-				m_soldier_attribute.TargetSoldier = target.GetSoldierAttribute();
+				m_soldier_attribute.TargetSoldier(target.GetSoldierAttribute());
 				PassiveSkillDispatcher.DispatchPassiveSkill(GetSoldierAttribute(),m_soldier_attribute.TargetSoldier,PASSIVE_SKILL_TYPE.PST_ADD_ATTR_WHEN_ICEBOLT);
 			} else {
 				m_target_soldier = null;
-				m_soldier_attribute.TargetSoldier = null;
+				m_soldier_attribute.TargetSoldier(null);
 			}
 			ReleaseTryLockTarget();
 		}

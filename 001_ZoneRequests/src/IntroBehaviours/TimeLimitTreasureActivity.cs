@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GameProtocol;
-using QMQSharpLib;
 using UnityEngine;
 using GameConfig;
 using Activities;

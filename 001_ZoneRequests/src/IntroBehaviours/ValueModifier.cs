@@ -74,6 +74,13 @@ namespace IntroBehaviours
 			return currentValue;
 		}
 
+		// Callers read the current value as GetValue(), Value() and a() too.
+		public T0 GetValue() { return GetCurrentValue(); }
+
+		public T0 Value() { return GetCurrentValue(); }
+
+		public T0 a() { return GetCurrentValue(); }
+
 		protected virtual void SetBaseValue(T0 value)
 		{
 			baseValue = value;

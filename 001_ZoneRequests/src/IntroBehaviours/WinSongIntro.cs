@@ -13,7 +13,7 @@ namespace IntroBehaviours
 		BaseSoldierBehaviour mSoldier;
 		public WinSongIntro()
 		{
-			SetBehaviourType(QMTutorialBehaviorGetType.Tp_WinSongIntro);
+			SetBehaviourType(QMTutorialBehaviorGetType.WIN_SONG);
 		}
 		
 		protected override void OnIntroStart()

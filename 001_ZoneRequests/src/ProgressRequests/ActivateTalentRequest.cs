@@ -11,8 +11,8 @@ namespace ProgressRequests
     {
         public static void Send(int talentId)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_ACTIVETALENT_REQUEST
-                , ProtocolMsgID.MSG_ZONE_ACTIVETALENT_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_TALENT_ACTIVE_REQUEST
+                , ProtocolMsgID.MSGID_TALENT_ACTIVE_RESPONSE);
 
             Zone_ActiveTalent_Request request = new Zone_ActiveTalent_Request();
             request.iTalentId = talentId;

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -12,7 +11,7 @@ public class BuyGrowPlanRequest : MessageSender
 	/// </summary>
 	public static void Send(int iRewardId)
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_BuyGrowPlan_REQUEST, ProtocolMsgID.Zone_MsgID_BuyGrowPlan_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_BUYGEOWPALN_REQUEST, ProtocolMsgID.MSGID_BUYGEOWPALN_RESPONSE);
 		Zone_BuyGrowPlan_Request stZone_BuyGrowPlan_Request = new Zone_BuyGrowPlan_Request();
 		stZone_BuyGrowPlan_Request.iPlanId = iRewardId;
 		mObj.m_stMsgBody.m_stZone_BuyGrowPlan_Request=stZone_BuyGrowPlan_Request;

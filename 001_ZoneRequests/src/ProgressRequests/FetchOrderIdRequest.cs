@@ -12,7 +12,7 @@ namespace ProgressRequests
     {
         public static void Send(string productId, float money, int gameCoin)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_FETCHORDERID_REQUEST, ProtocolMsgID.MSG_ZONE_FETCHORDERID_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_FETCHORDERID_REQUEST, ProtocolMsgID.MSGID_FETCHORDERID_RESPONSE);
 
             Zone_FetchOrderID_Request request = new Zone_FetchOrderID_Request();
             request.strItemId = productId;

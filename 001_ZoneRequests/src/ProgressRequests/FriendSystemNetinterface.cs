@@ -1,6 +1,5 @@
 using GameProtocol;
 using GameProtocol.CS;
-using GameFramework;
 using App.Smithy;
 using Battle2;
 using Display;
@@ -23,12 +22,12 @@ namespace ProgressRequests
             // limit of 50 and 50 friends, the request is blocked.
             if (BuddyManager.Instance().BuddyCount() >= buddyConfig.iMaxBuddyCount)
             {
-                NoticeManager.Instance.PopNotice(StringUtility.Contact(UIMsgCommData.sysTitle), LocalizedText2.GetTextById(202247),
+                NoticeManager.Instance.PopNotice(Strings.EncodedStringCache.CommonNoticeTitle(), LocalizedText2.GetTextById(202247),
                   ColorTag.Tone9, NoticeStyle.DefaultParam);
                 return;
             }
             // Friend messages use CreateMsg, so no response id is paired with them.
-            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSG_ZONE_APPLYADDFRIEND_REQUEST);
+            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_ZONE_APPLYADDFRIEND_REQUEST);
 
             Zone_ApplyAddFriend_Request request = new Zone_ApplyAddFriend_Request();
             request.iRoleId = roleID;
@@ -48,7 +47,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send(int roleID, bool agree)
         {
-            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSG_ZONE_HANDLEAPPLYADDFRIEND_REQUEST);
+            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_ZONE_HANDLEADDFRIEND_REQUEST);
             Zone_HandleApplyAddFriend_Request request = new Zone_HandleApplyAddFriend_Request();
             request.bAgree = agree;
             request.iRoleId = roleID;
@@ -68,7 +67,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send(int roleID)
         {
-            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSG_ZONE_DELFRIEND_REQUEST);
+            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_ZONE_DELFRIEND_REQUEST);
 
             Zone_DelFriend_Request request = new Zone_DelFriend_Request();
             request.iRoleId = roleID;
@@ -88,7 +87,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send(int roleId)
         {
-            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSG_ZONE_SENDENERGY_REQUEST);
+            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_ZONE_SENDENERGY_REQUEST);
 
             Zone_SendEnergy_Request request = new Zone_SendEnergy_Request();
             request.iRoleId = roleId;
@@ -108,7 +107,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send(int roleId)
         {
-            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSG_ZONE_ASKENERGY_REQUEST);
+            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_ZONE_ASKENERGY_REQUEST);
 
             Zone_AskEnergy_Request request = new Zone_AskEnergy_Request();
             request.iRoleId = roleId;
@@ -128,7 +127,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send(int roleId)
         {
-            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSG_ZONE_GETFRIENDENERGY_REQUEST);
+            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_ZONE_GETFRIENDENERGY_REQUEST);
 
             Zone_GetFriendEnergy_Request request = new Zone_GetFriendEnergy_Request();
             request.iRoleId = roleId;
@@ -148,7 +147,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send()
         {
-            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSG_ZONE_RECOMMENDFRINEDS_REQUEST);
+            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_ZONE_RECOMMENDFRIENDS_REQUEST);
 
             Zone_RecommendFriends_Request request = new Zone_RecommendFriends_Request();
             msg.m_stMsgBody.m_stZone_RecommendFriends_Request = request;
@@ -168,7 +167,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send(int curFightValue, int maxFightValue, int defFightValue)
         {
-            ProtocolCSMsg csMsg = CreateMsg(ProtocolMsgID.MSG_ZONE_FIGHTVALUE_NOTIFY);
+            ProtocolCSMsg csMsg = CreateMsg(ProtocolMsgID.MSGID_ZONE_FIGHTVALUE_NOTIFY);
             Zone_FightValue_Notify notify = new Zone_FightValue_Notify();
             notify.iFightValue = curFightValue;
 
@@ -187,7 +186,7 @@ namespace ProgressRequests
     {
         public static void Send(string strName)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_CHANGENICKNAME_REQUEST, ProtocolMsgID.MSG_ZONE_CHANGENICKNAME_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_REQUEST, ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_RESPONSE);
             Zone_ChangeNickName_Request request = new Zone_ChangeNickName_Request();
             request.strName = strName;
             msg.m_stMsgBody.m_stZone_ChangeNickName_Request = request;
@@ -203,7 +202,7 @@ namespace ProgressRequests
     {
         public static void Send(int iHeadImgId)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_CHANGEHEADIMG_REQUEST, ProtocolMsgID.MSG_ZONE_CHANGEHEADIMG_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_CHANGEHEADIMG_REQUEST, ProtocolMsgID.MSGID_ZONE_CHANGEHEADIMG_RESPONSE);
             Zone_ChangeHeadImg_Request request = new Zone_ChangeHeadImg_Request();
             request.iHeadImgId = (uint)iHeadImgId;
             msg.m_stMsgBody.m_stZone_ChangeHeadImg_Request = request;

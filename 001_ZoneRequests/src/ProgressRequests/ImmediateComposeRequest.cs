@@ -11,7 +11,7 @@ namespace ProgressRequests
     {
         public static void Send(int itemid)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_IMDTCOMPOSE_REQUEST, ProtocolMsgID.MSG_ZONE_IMDTCOMPOSE_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_IMDTCOMPOSE_REQUEST, ProtocolMsgID.MSGID_ZONE_IMDTCOMPOSE_RESPONSE);
 
             Zone_ImdtCompose_Request request = new Zone_ImdtCompose_Request();
             request.iItemid = itemid;

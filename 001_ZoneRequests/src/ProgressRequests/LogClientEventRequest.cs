@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -13,7 +12,7 @@ public class LogClientEventRequest:MessageSender
 	{
 		// CreateMsg registers no answer ID, unlike SendRequest, so this event log is sent without
 		// a matched reply.
-		ProtocolCSMsg mObj = CreateMsg(ProtocolMsgID.Zone_MsgID_LogEvent_REQUEST);
+		ProtocolCSMsg mObj = CreateMsg(ProtocolMsgID.MSGID_ZONE_LOGEVENT_REQUEST);
 		Zone_LogEvent_Request stZone_LogEvent_Request = new Zone_LogEvent_Request();
 		mObj.m_stMsgBody.m_stZone_LogEvent_Request = stZone_LogEvent_Request; 
 		// The enum is sent as its integer value, so renumbering CLIENTEVENTTYPE changes what the

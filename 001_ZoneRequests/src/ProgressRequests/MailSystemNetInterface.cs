@@ -13,7 +13,7 @@ namespace ProgressRequests
     {
         public static void Send()
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_FETCHMAILLIST_REQUEST, ProtocolMsgID.MSG_ZONE_FETCHMAILLIST_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_FETCHMAILLIST_REQUEST, ProtocolMsgID.MSGID_ZONE_FETCHMAILLIST_RESPONSE);
 
             Zone_FetchMailList_Request request = new Zone_FetchMailList_Request();
             msg.m_stMsgBody.m_stZone_FetchMailList_Request = request;
@@ -29,7 +29,7 @@ namespace ProgressRequests
     {
         public static void Send(Int32 mailId)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_READMAIL_REQUEST, ProtocolMsgID.MSG_ZONE_READMAIL_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_READMAIL_REQUEST, ProtocolMsgID.MSGID_ZONE_READMAIL_RESPONSE);
 
             var request = new Zone_ReadMail_Request();
             request.iMailId = mailId;
@@ -56,7 +56,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send(List<Int32> mailIds)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_RECVATTACHMENTS_REQUEST, ProtocolMsgID.MSG_ZONE_RECVATTACHMENTS_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_RECVATTACHMENTS_REQUEST, ProtocolMsgID.MSGID_ZONE_RECVATTACHMENTS_RESPONSE);
 
             Zone_RecvAttachments_Request request = new Zone_RecvAttachments_Request();
             request.iMailIds.AddRange(mailIds);
@@ -73,7 +73,7 @@ namespace ProgressRequests
     {
         public static void Send(Int32 mailId)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_TESTMAIL_REQUEST, ProtocolMsgID.MSG_ZONE_TESTMAIL_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_MAIL_TESTMAIL_REQUEST, ProtocolMsgID.MSGID_MAIL_TESTMAIL_RESPONSE);
 
             Zone_TestMail_Request request = new Zone_TestMail_Request();
             request.iMailId = mailId;

@@ -15,7 +15,7 @@ namespace ProgressRequests
         /// </summary>
         static public void Send(int iTrinketSlot,List<int> materialSlots)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_TRINKETSTRENGTH_REQUEST, ProtocolMsgID.MSG_ZONE_TRINKETSTRENGTH_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_TRINKETSTRENGTH_REQUEST, ProtocolMsgID.MSGID_ZONE_TRINKETSTRENGTH_RESPONSE);
             Zone_TrinketStrength_Request request = new Zone_TrinketStrength_Request();
             request.iTrinketSlot = iTrinketSlot;
             // Clear then AddRange makes the request hold exactly the caller's materials.
@@ -36,7 +36,7 @@ namespace ProgressRequests
         /// </summary>
         static public void Send(int iTrinketSlot, List<int> materialSlots)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_TRINKETRECAST_REQUEST, ProtocolMsgID.MSG_ZONE_TRINKETRECAST_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_TRINKETREFINE_REQUEST, ProtocolMsgID.MSGID_ZONE_TRINKETREFINE_RESPONSE);
             Zone_TrinketRefine_Request request = new Zone_TrinketRefine_Request();
             request.iTrinketSlot = iTrinketSlot;
             request.iMaterialSlots.Clear();

@@ -17,7 +17,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send(int itemid,int itemNum,int slotId)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_PVPSTORE_BUY_REQUEST, ProtocolMsgID.MSG_ZONE_PVPSTORE_BUY_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_PVPSTORE_BUY_REQUEST, ProtocolMsgID.MSGID_ZONE_PVPSTORE_BUY_RESPONSE);
 
             Zone_PVPStore_Buy_Request request = new Zone_PVPStore_Buy_Request();
             request.iItemid = itemid;
@@ -39,7 +39,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send()
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_PVPSTORE_REFRESH_REQUEST, ProtocolMsgID.MSG_ZONE_PVPSTORE_REFRESH_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_REQUEST, ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_RESPONSE);
 
             SendMessage(msg, Level.High);
 

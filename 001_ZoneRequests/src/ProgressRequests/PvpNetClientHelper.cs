@@ -14,7 +14,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send(int iIndex)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_FIGHTSOMEONE_REQUEST, ProtocolMsgID.MSG_ZONE_FIGHTSOMEONE_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_FIGHTSOMEONE_REQUEST, ProtocolMsgID.MSGID_ZONE_FIGHTSOMEONE_RESPONSE);
 
             Zone_FightSomeOne_Request request = new Zone_FightSomeOne_Request();
             request.iIndex = iIndex;
@@ -34,7 +34,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send(int iPVPResult)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_PVPFINFIGHT_REQUEST, ProtocolMsgID.MSG_ZONE_PVPFINFIGHT_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_PVPFINISHFIGHT_REQUEST, ProtocolMsgID.MSGID_ZONE_PVPFINISHFIGHT_RESPONSE);
 
             Zone_PVPFinFight_Request request = new Zone_PVPFinFight_Request();
             request.iPVPResult = iPVPResult;
@@ -51,7 +51,7 @@ namespace ProgressRequests
     {
         public static void Send(int roleId)
         {
-            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSG_ZONE_QUERYBASICPLAYERBYID_REQUEST);
+            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_ZONE_QUERYBASICPLAYERBYID_REQUEST);
 
             Zone_QueryBasicPlayerById_Request request = new Zone_QueryBasicPlayerById_Request();
             request.iRoleId = roleId;
@@ -68,7 +68,7 @@ namespace ProgressRequests
     {
         public static void Send(int roleId, RobotType type)
         {
-            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSG_ZONE_QUERYPLAYERBYID_REQUEST);
+            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_ZONE_QUERYPLAYERBYID_REQUEST);
 
             Zone_QueryPlayerById_Request request = new Zone_QueryPlayerById_Request();
             request.iRoleId = roleId;
@@ -87,7 +87,7 @@ namespace ProgressRequests
     {
         public static void Send(int worldId, int roleId, RobotType type)
         {
-            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSG_ZONE_QUERYPLAYERBYID_REQUEST);
+            ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_ZONE_QUERYPLAYERBYID_REQUEST);
 
             Zone_QueryPlayerById_Request request = new Zone_QueryPlayerById_Request();
             request.iRoleId = roleId;

@@ -11,7 +11,7 @@ namespace ProgressRequests
     {
         public static void Send(int rankType)
         {
-            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSG_ZONE_SELFRANK_REQUEST, ProtocolMsgID.MSG_ZONE_SELFRANK_RESPONSE);
+            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSGID_ZONE_SELFRANK_REQUEST, ProtocolMsgID.MSGID_ZONE_SELFRANK_RESPONSE);
 
             Zone_SelfRank_Request request = new Zone_SelfRank_Request();
             request.iRankType = rankType;
@@ -28,7 +28,7 @@ namespace ProgressRequests
     {
         public static void Send(int rankType, int rankFrom, int rankTo)
         {
-            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSG_ZONE_RANKLIST_REQUEST, ProtocolMsgID.MSG_ZONE_RANKLIST_RESPONSE);
+            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSGID_ZONE_RANKLIST_REQUEST, ProtocolMsgID.MSGID_ZONE_RANKLIST_RESPONSE);
 
             Zone_RankList_Request request = new Zone_RankList_Request();
             request.iRankType = rankType;
@@ -50,8 +50,8 @@ namespace ProgressRequests
         /// </summary>
         public static void Send()
         {
-            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSG_ZONE_GUILDFIGHTVALUERANK_REQUEST
-                , ProtocolMsgID.MSG_ZONE_GUILDFIGHTVALUERANK_RESPONSE);
+            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILDFIGHTVALUERANK_REQUEST
+                , ProtocolMsgID.MSGID_ZONE_GUILDFIGHTVALUERANK_RESPONSE);
 
             message.m_stMsgBody.m_stZone_GuildFightValueRank_Request = new Zone_GuildFightValueRank_Request();
             SendMessage(message, Level.High);

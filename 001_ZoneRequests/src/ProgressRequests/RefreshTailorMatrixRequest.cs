@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -11,7 +10,7 @@ public class RefreshTailorMatrixRequest : MessageSender
 	{
 		// Pairs the request ID with its answer ID so the reply can be matched; the request body is
 		// empty, only the message type matters.
-		ProtocolCSMsg obj = SendRequest(ProtocolMsgID.Zone_MsgID_TailorMatrial_REQUEST, ProtocolMsgID.Zone_MsgID_TailorMatrial_ANSWER);
+		ProtocolCSMsg obj = SendRequest(ProtocolMsgID.MSGID_ZONE_REFRESHTAILORMATRIAL_REQUEST, ProtocolMsgID.MSGID_ZONE_REFRESHTAILORMATRIAL_RESPONSE);
 		Zone_RefreshTailorMatrial_Request m_csZone_RefreshTailorMatrial_Request = new Zone_RefreshTailorMatrial_Request();
 		obj.m_stMsgBody.m_stZone_RefreshTailorMatrial_Request = m_csZone_RefreshTailorMatrial_Request;
 		SendMessage(obj, Level.High);

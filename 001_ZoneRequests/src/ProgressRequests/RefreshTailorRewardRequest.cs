@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -11,7 +10,7 @@ public class RefreshTailorRewardRequest : MessageSender
 	{
 		// Registers the reward refresh with its answer ID; the body carries no fields, so the
 		// server decides what to refresh.
-		ProtocolCSMsg obj = SendRequest(ProtocolMsgID.Zone_MsgID_TailorReward_REQUEST, ProtocolMsgID.Zone_MsgID_TailorReward_ANSWER);
+		ProtocolCSMsg obj = SendRequest(ProtocolMsgID.MSGID_ZONE_REFRESHTAILORREWARD_REQUEST, ProtocolMsgID.MSGID_ZONE_REFRESHTAILORREWARD_RESPONSE);
 		Zone_RefreshTailorReward_Request m_csZone_RefreshTailorReward_Request = new Zone_RefreshTailorReward_Request();
 		obj.m_stMsgBody.m_stZone_RefreshTailorReward_Request = m_csZone_RefreshTailorReward_Request;
 		SendMessage(obj, Level.High);

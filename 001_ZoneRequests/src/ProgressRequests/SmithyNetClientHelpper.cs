@@ -18,7 +18,7 @@ namespace ProgressRequests
         public static void DecomposeSmithyItems(List<SmithyItemsManager.SmithyItemData> lstSlot, int reqType)
         {
             // An empty list still sends a request with no entries.
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_RESDECOMPOSE_REQUEST, ProtocolMsgID.MSG_ZONE_RESDECOMPOSE_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_RESDECOMPOSE_REQUEST, ProtocolMsgID.MSGID_ZONE_RESDECOMPOSE_RESPONSE);
 
             List<SingleDecompose> lstSingleDecom = new List<SingleDecompose>();
             for(int i = 0; i < lstSlot.Count; i++)
@@ -70,7 +70,7 @@ namespace ProgressRequests
         /// <param name="reqType">0表示主界面英雄，1表示扩展界面英雄</param>
         public static void Send(SmithyItemsManager.SmithyItemData slotData, int reqType)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_HEROREVIVE_REQUEST, ProtocolMsgID.MSG_ZONE_HEROREVIVE_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_REVIVEHERO_REQUEST, ProtocolMsgID.MSGID_ZONE_REVIVEHERO_RESPONSE);
 
             Zone_ReviveHero_Request request = new Zone_ReviveHero_Request();
             request.iHeroIdx = slotData.SlotId;
@@ -91,7 +91,7 @@ namespace ProgressRequests
         /// </summary>
         public static void Send(SmithyItemsManager.SmithyItemData slotData, int reqType)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_EQUIPREBORN_REQUEST, ProtocolMsgID.MSG_ZONE_EQUIPREBORN_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_EQUIPREBORN_REQUEST, ProtocolMsgID.MSGID_ZONE_EQUIPREBORN_RESPONSE);
 
             Zone_EquipReborn_Request request = new Zone_EquipReborn_Request();
             request.iSlotId = slotData.SlotId;
@@ -117,7 +117,7 @@ namespace ProgressRequests
             {
                 return;
             }
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_SET_LITTLEBUDDY_REQUEST, ProtocolMsgID.MSG_ZONE_SET_LITTLEBUDDY_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_SETLITTLEBUDDY_REQUEST, ProtocolMsgID.MSGID_ZONE_SETLITTLEBUDDY_RESPONSE);
 
             Zone_SetLittleBuddy_Request request = new Zone_SetLittleBuddy_Request();
             LITTLEBUDDYSLOT stLittleBuddySlot = new LITTLEBUDDYSLOT();
@@ -133,31 +133,31 @@ namespace ProgressRequests
     }
 
     /// <summary>
-    /// One-key strengthen. The request has no body.
+    /// Asks for the arena top-ten data. The request has no body.
     /// </summary>
     public class BareRequestOne : MessageSender
     {
         /// <summary>
-        /// 一键强化协议
+        /// 竞技场排行协议
         /// </summary>
         public static void Send()
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_ONEKEY_STRENGTH_REQUEST, ProtocolMsgID.MSG_ZONE_ONEKEY_STRENGTH_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_FIGHTBASEDATA_REQUEST, ProtocolMsgID.MSGID_ZONE_FIGHTBASEDATA_RESPONSE);
             SendMessage(msg, Level.High);
         }
     }
 
     /// <summary>
-    /// One-key awaken. The request has no body.
+    /// Refreshes the arena opponent list. The request has no body.
     /// </summary>
     public class BareRequestTwo : MessageSender
     {
         /// <summary>
-        /// 一键觉醒协议
+        /// 竞技场对手刷新协议
         /// </summary>
         public static void Send()
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_ONEKEY_REFINE_REQUEST, ProtocolMsgID.MSG_ZONE_ONEKEY_REFINE_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_FRESHFIGHTLIST_REQUEST, ProtocolMsgID.MSGID_ZONE_FRESHFIGHTLIST_RESPONSE);
             SendMessage(msg, Level.High);
         }
     }

@@ -11,7 +11,7 @@ namespace ProgressRequests
     {
         public static void Send(int iMatrialIndex)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_GETTAILORMATRIAL_REQUEST, ProtocolMsgID.MSG_ZONE_GETTAILORMATRIAL_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_GETTAILORMATRIAL_REQUEST, ProtocolMsgID.MSGID_ZONE_GETTAILORMATRIAL_RESPONSE);
             Zone_GetTailorMatrial_Request request = new Zone_GetTailorMatrial_Request();
             request.iMatrialIndex = iMatrialIndex;
             msg.m_stMsgBody.m_stZone_GetTailorMatrial_Request = request;

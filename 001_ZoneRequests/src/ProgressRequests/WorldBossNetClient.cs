@@ -5,14 +5,14 @@ using Display;
 namespace ProgressRequests
 {
     /// <summary>
-    /// Asks for world boss info. The request has no body.
+    /// Enters the world boss and asks for its state. The request has no body.
     /// </summary>
     public class BareRequestFour : MessageSender
     {
         public static void Send()
         {
-            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSG_ZONE_WORLDBOSSINFO_REQUEST
-                , ProtocolMsgID.MSG_ZONE_WORLDBOSSINFO_RESPONSE);
+            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSGID_ZONE_ENTER_WORLDBOSS_REQUEST
+                , ProtocolMsgID.MSGID_ZONE_ENTER_WORLDBOSS_RESPONSE);
 
             SendMessage(message, Level.High);
         }
@@ -25,8 +25,8 @@ namespace ProgressRequests
     {
         public static void Send(int activeId)
         {
-            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSG_ZONE_FIGHTWORLDBOSS_REQUEST
-                , ProtocolMsgID.MSG_ZONE_FIGHTWORLDBOSS_RESPONSE);
+            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSGID_ZONE_FIGHT_WORLDBOSS_REQUEST
+                , ProtocolMsgID.MSGID_ZONE_FIGHT_WORLDBOSS_RESPONSE);
 
             Zone_FightWorldBoss_Request request = new Zone_FightWorldBoss_Request();
             request.iActiveID = activeId;
@@ -43,7 +43,7 @@ namespace ProgressRequests
     {
         public static void Send(int hurt)
         {
-            ProtocolCSMsg message = CreateMsg(ProtocolMsgID.MSG_ZONE_UPLOADWORLDBOSSHURT_REQUEST);
+            ProtocolCSMsg message = CreateMsg(ProtocolMsgID.MSGID_ZONE_WORLDBOSS_HURT_UPLOAD);
 
             Zone_WorldBossHurt_Upload request = new Zone_WorldBossHurt_Upload();
             request.iHurt = hurt;
@@ -54,28 +54,28 @@ namespace ProgressRequests
     }
 
     /// <summary>
-    /// World boss inspire. The request has no body.
+    /// Finishes the world boss fight. The request has no body.
     /// </summary>
     public class BareRequestFive : MessageSender
     {
         public static void Send()
         {
-            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSG_ZONE_WORLDBOSSINSPIRE_REQUEST
-                , ProtocolMsgID.MSG_ZONE_WORLDBOSSINSPIRE_RESPONSE);
+            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSGID_ZONE_FIN_WORLDBOSS_REQUEST
+                , ProtocolMsgID.MSGID_ZONE_FIN_WORLDBOSS_RESPONSE);
 
             SendMessage(message, Level.High);
         }
     }
 
     /// <summary>
-    /// Asks for the world boss cooldown info.
+    /// Asks for the world boss blood.
     /// </summary>
     public class BareRequestSix : MessageSender
     {
         public static void Send()
         {
-            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSG_ZONE_WORLDBOSSCDINFO_REQUEST
-                , ProtocolMsgID.MSG_ZONE_WORLDBOSSCDINFO_RESPONSE);
+            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSGID_ZONE_WORLDBOSS_BLOOD_REQUEST
+                , ProtocolMsgID.MSGID_ZONE_WORLDBOSS_BLOOD_RESPONSE);
 
             SendMessage(message, Level.High);
         }
@@ -88,8 +88,8 @@ namespace ProgressRequests
     {
         public static void Send()
         {
-            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSG_ZONE_WORLDBOSSCLEARCD_REQUEST
-                , ProtocolMsgID.MSG_ZONE_WORLDBOSSCLEARCD_RESPONSE);
+            ProtocolCSMsg message = SendRequest(ProtocolMsgID.MSGID_ZONE_CLEARCD_WORLDBOSS_REQUEST
+                , ProtocolMsgID.MSGID_ZONE_CLEARCD_WORLDBOSS_RESPONSE);
 
             SendMessage(message, Level.High);
         }

@@ -13,7 +13,7 @@ namespace ProgressRequests
     {
         public static void Send(int chipId)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_FRESHWRESTLIST_REQUEST, ProtocolMsgID.MSG_ZONE_FRESHWRESTLIST_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_FRESHWREST_REQUEST, ProtocolMsgID.MSGID_FRESHWREST_RESPONSE);
 
             Zone_FreshWrestList_Request request = new Zone_FreshWrestList_Request();
             request.ChipID = chipId;
@@ -31,7 +31,7 @@ namespace ProgressRequests
     {
         public static void Send()
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_FRESHWREST_REQUEST, ProtocolMsgID.MSG_ZONE_FRESHWREST_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_FRESHWREST_REQUEST, ProtocolMsgID.MSGID_FRESHWREST_RESPONSE);
 
             SendMessage(msg, Level.High);
             SnatchState.FightRecordFlag(false);
@@ -45,7 +45,7 @@ namespace ProgressRequests
     {
         public static void Send(int chipId, int roleID)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_WRESTTREASURE_REQUEST, ProtocolMsgID.MSG_ZONE_WRESTTREASURE_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_WRESTTREASURE_REQUEST, ProtocolMsgID.MSGID_WRESTTREASURE_RESPONSE);
 
             Zone_WrestTreasure_Request request = new Zone_WrestTreasure_Request();
             request.ChipID = chipId;
@@ -57,13 +57,13 @@ namespace ProgressRequests
     }
 
     /// <summary>
-    /// Wrest double-times request. The request has no body.
+    /// Clears the arena challenge cooldown. The request has no body.
     /// </summary>
     public class BareRequestThree : MessageSender
     {
         public static void Send()
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_WRESTDOUBLETIMES_REQUEST, ProtocolMsgID.MSG_ZONE_WRESTDOUBLETIMES_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_CLEARPVPCD_REQUEST, ProtocolMsgID.MSGID_ZONE_CLEARPVPCD_RESPONSE);
             SendMessage(msg, Level.High);
         }
     }
@@ -75,7 +75,7 @@ namespace ProgressRequests
     {
         public static void Send(int pvpResult)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_WRESTRESULT_REQUEST, ProtocolMsgID.MSG_ZONE_WRESTRESULT_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_WRESTRESULT_REQUEST, ProtocolMsgID.MSGID_WRESTRESULT_RESPONSE);
 
             Zone_WrestResult_Request request = new Zone_WrestResult_Request();
             request.iWrestResult = pvpResult;

@@ -73,7 +73,7 @@ namespace Traps
         /// 获取物品所在的背包栏位
         /// </summary>
         /// <returns>背包栏位</returns>
-        public int SlotId() {
+        public virtual int SlotId() {
             return m_slot_id;
         }
 
@@ -81,7 +81,7 @@ namespace Traps
         /// 获取物品Id
         /// </summary>
         /// <returns>物品Id</returns>
-        public int ItemId() {
+        public virtual int ItemId() {
             return mItemId;
         }
 

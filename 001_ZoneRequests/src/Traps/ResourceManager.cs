@@ -121,7 +121,7 @@ namespace Traps
         private ResourceManager() { }
 
         static private ResourceManager m_instace = new ResourceManager();
-        static public ResourceManager Instance { get { return m_instace; } }
+        static public ResourceManager Instance() { return m_instace; }
 
         /// <summary>
         /// 初始化持久资源加载器

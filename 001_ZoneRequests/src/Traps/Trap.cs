@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System;
 using Battle2;
+using App.Smithy;
 
 
 namespace Traps
@@ -314,7 +315,7 @@ namespace Traps
                                 // The Slot values of every output produced by this work entry are
                                 // summed across all targets. ApplyChainWork uses the total, for
                                 // example to give the caster a share of the damage.
-                                value_effect += p.Slot;
+                                value_effect += p.Slot();
                             }
                         }
 
@@ -543,7 +544,7 @@ namespace Traps
                         // CalculateOutput can return null. In that case the kind is not set, and
                         // ChangeHP receives null.
                         if (null != extraBdp)
-                            extraBdp.Kind = BloodFlyType.g;
+                            extraBdp.Kind(BloodFlyType.g);
                         destSoldier.ChangeHP(extraBdp);
                         break;
                     case TRAP_WORK_TYPE.CHANGE_MP:
@@ -643,7 +644,7 @@ namespace Traps
                 output = Attribute.CreateSkillDamage(skill_src_id, output_type, target);
                 // The master's output is scaled by percent/100 and truncated to int. A Slot of 200
                 // with percent 150 becomes 300. A Slot of 7 with percent 50 becomes 3.
-                output.Slot = (int)(output.Slot * (percent / 100f));
+                output.Slot((int)(output.Slot() * (percent / 100f)));
             }
             return output;
         }
@@ -920,7 +921,7 @@ namespace Traps
                     case EFFECT_TYPE.DURATIVE:
                         // Only the durative stage is timed by the trap's duration. It stops the
                         // looping audio when it ends.
-                        LaterEffect.StartEffect(Settings.GetDurationTime(), new EffectBehaviour.ReleaseDelegate(StopPlayEffectAudio), OnReleaseDelegate);
+                        LaterEffect.StartEffect(Settings.GetDurationTime(), new EffectBehaviour.ReleaseDelegate(StopPlayEffectAudio), OnReleaseDelegate());
 
                         int audioId1 = Settings.GetConfig().GetAudioID(QM_TRAP_VOICE_TYPE.duration);
                         if (audioId1 != 0)

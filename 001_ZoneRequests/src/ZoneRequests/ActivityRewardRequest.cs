@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -13,7 +12,7 @@ public class ActivityRewardRequest : MessageSender
     {
         // All five values are copied unchanged; the client does not check them, so the server must
         // validate batch, activity and reward IDs.
-        ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_ActGetReward_REQUEST, ProtocolMsgID.Zone_MsgID_ActGetReward_ANSWER);
+        ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_ACTIVITYGETREWARD_REQUEST, ProtocolMsgID.MSGID_ZONE_ACTIVITYGETREWARD_RESPONSE);
         Zone_ActivityGetReward_Request stZone_ActivityGetReward_Request = new Zone_ActivityGetReward_Request();
         stZone_ActivityGetReward_Request.iBatchId = iBatchId;
         stZone_ActivityGetReward_Request.iActID = iActID;

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -10,7 +9,7 @@ public class BuyCrossTimesRequest : MessageSender
 {
 	public static void Send( int iGrpId )
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_BuyCrossTimes_REQUEST,ProtocolMsgID.Zone_MsgID_BuyCrossTimes_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_BUYCROSSTIMES_REQUEST,ProtocolMsgID.MSGID_ZONE_BUYCROSSTIMES_RESPONSE);
 		Zone_BuyCrossTimes_Request m_csZone_BuyCrossTimes_Request = new Zone_BuyCrossTimes_Request();
 		m_csZone_BuyCrossTimes_Request.iGrpId = iGrpId;
 		mObj.m_stMsgBody.m_stZone_BuyCrossTimes_Request = m_csZone_BuyCrossTimes_Request;

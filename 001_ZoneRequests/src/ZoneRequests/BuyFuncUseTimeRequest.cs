@@ -1,5 +1,4 @@
 using GameConfig;
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -9,7 +8,7 @@ namespace ZoneRequests{
 public class BuyFuncUseTimeRequest : MessageSender
 {
 	public static void Send(QMFuncType iType, int iParam) {
-        ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_BuyFuncUseTime_REQUEST, ProtocolMsgID.Zone_MsgID_BuyFuncUseTime_ANSWER);
+        ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_BUYFUNCUSETIME_REQUEST, ProtocolMsgID.MSGID_ZONE_BUYFUNCUSETIME_RESPONSE);
 		Zone_BuyFuncUseTime_Request stZone_BuyFuncUseTime_Request = new Zone_BuyFuncUseTime_Request();
         // The function type is sent as an integer; the meaning of iParam depends on that type.
         stZone_BuyFuncUseTime_Request.iFuncType = (int)iType;

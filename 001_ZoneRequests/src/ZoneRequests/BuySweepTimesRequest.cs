@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -11,7 +10,7 @@ public class BuySweepTimesRequest : MessageSender
 {
 	public static void Send( )
 	{
-		ProtocolCSMsg m_csSProtocolFactory4612_11 = SendRequest(ProtocolMsgID.Zone_MsgID_BuySweepTimes_REQUEST,ProtocolMsgID.Zone_MsgID_BuySweepTimes_ANSWER);
+		ProtocolCSMsg m_csSProtocolFactory4612_11 = SendRequest(ProtocolMsgID.MSGID_ZONE_BUYSWEEPTIMES_REQUEST,ProtocolMsgID.MSGID_ZONE_BUYSWEEPTIMES_RESPONSE);
 		Zone_BuySweepTimes_Request m_csZone_BuySweepTimes_Request= new Zone_BuySweepTimes_Request();
 		m_csSProtocolFactory4612_11.m_stMsgBody.m_stZone_BuySweepTimes_Request = m_csZone_BuySweepTimes_Request;
         // The consume tag is set before the send, so it is recorded even when the purchase is

@@ -7,7 +7,7 @@ public class CloseXingeRequest : MessageSender
 {
 	public static void Send(PushType pushType)
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_CloseXinge_REQUEST, ProtocolMsgID.Zone_MsgID_CloseXinge_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_CLOSEXINGE_REQUEST, ProtocolMsgID.MSGID_ZONE_CLOSEXINGE_RESPONSE);
 		// Unmapped push types log an error and still send XINGE_DEFAULT rather than aborting.
 		XINGETYPE xingeType = XINGETYPE.XINGE_DEFAULT;
 		switch (pushType)

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -9,7 +8,7 @@ public class ConqTowerResetRequest : MessageSender
 {
 	public static void Send( eReset eResetType )
 	{
-		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.Zone_MsgID_ConqTowerReset_REQUEST,ProtocolMsgID.Zone_MsgID_ConqTowerReset_ANSWER);
+		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.MSGID_ZONE_CONQTOWERRESET_REQUEST,ProtocolMsgID.MSGID_ZONE_CONQTOWERRESET_RESPONSE);
 		Zone_ConqTowerReset_Request m_csZone_ConqTowerReset_Request = new Zone_ConqTowerReset_Request();
 		// The reset type goes over the wire as its integer value, so the eReset numbering must
 		// match the server's.

@@ -7,7 +7,7 @@ public class CreateGuildRequest : MessageSender
 {
 	public static void Send(string strGuildName, int iGuildFlag)
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_CreateGuild_REQUEST, ProtocolMsgID.Zone_MsgID_CreateGuild_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_CREATE_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_CREATE_RESPONSE);
 		Zone_CreateGuild_Request stZone_CreateGuild_Request = new Zone_CreateGuild_Request();
 		// The flag and name are sent unchanged; any length or uniqueness rules are left to the
 		// server.

@@ -9,7 +9,7 @@ public class CrossHurtUploadRequest : MessageSender
 	{
 		// An upload registered with no answer ID, so no reply is matched to it; damage values are
 		// sent unvalidated.
-		ProtocolCSMsg mObj = CreateMsg(ProtocolMsgID.Zone_MsgID_CrossHurt_UPLOAD);
+		ProtocolCSMsg mObj = CreateMsg(ProtocolMsgID.MSGID_ZONE_CROSSHURT_UPLOAD);
 		Zone_CrossHurt_Upload stZone_CrossHurt_Upload = new Zone_CrossHurt_Upload();
 		stZone_CrossHurt_Upload.iCrossId = iCrossId;
 		stZone_CrossHurt_Upload.iHurt = iHurt;

@@ -7,7 +7,7 @@ public class DealGuildApplyRequest : MessageSender
 {
 	public static void Send(int iApplyRoleId, int iApplyUin, int iResult)
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_DealGuildApply_REQUEST, ProtocolMsgID.Zone_MsgID_DealGuildApply_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_APPROVAL_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_APPROVAL_RESPONSE);
 		Zone_DealGuildApply_Request stZone_DealGuildApply_Request = new Zone_DealGuildApply_Request();
 		stZone_DealGuildApply_Request.iApplyRoleId = iApplyRoleId;
 		stZone_DealGuildApply_Request.iApplyUin = iApplyUin;

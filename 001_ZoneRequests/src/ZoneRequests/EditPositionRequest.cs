@@ -7,7 +7,7 @@ public class EditPositionRequest : MessageSender
 {
 	public static void Send(int iRoleId, int iUin, int iPosition, int iCurPosition)
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_EditPosition_REQUEST, ProtocolMsgID.Zone_MsgID_EditPosition_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_EDITPOS_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_EDITPOS_RESPONSE);
 		Zone_EditPosition_Request stZone_EditPosition_Request = new Zone_EditPosition_Request();
 		stZone_EditPosition_Request.iRoleId = iRoleId;
 		stZone_EditPosition_Request.iUin = iUin;

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -10,7 +9,7 @@ public class FreshMasterFightListRequest : MessageSender
 {
 	public static void Send( FIGHT_MASTER_REFRESH_TYPE eRefreshType )
 	{
-		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.Zone_MsgID_FreshMasterFightList_REQUEST,ProtocolMsgID.Zone_MsgID_FreshMasterFightList_ANSWER);
+		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.MSGID_ZONE_FRESHMASTERLIST_REQUEST,ProtocolMsgID.MSGID_ZONE_FRESHMASTERLIST_RESPONSE);
 		Zone_FreshMasterFightList_Request mMessage = new Zone_FreshMasterFightList_Request();
 		// The refresh type is sent as its integer value, so FIGHT_MASTER_REFRESH_TYPE must stay in
 		// step with the server.

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -11,7 +10,7 @@ namespace ZoneRequests{
 	{
 		public static void Send(int iTaskId)
 		{
-			ProtocolCSMsg m_csSProtocolFactory4643_12 = SendRequest(ProtocolMsgID.Zone_MsgID_GetDailyTaskReward_REQUEST, ProtocolMsgID.Zone_MsgID_GetDailyTaskReward_ANSWER);
+			ProtocolCSMsg m_csSProtocolFactory4643_12 = SendRequest(ProtocolMsgID.MSGID_ZONE_GETDAILYTASKREWARD_REQUEST, ProtocolMsgID.MSGID_ZONE_GETDAILYTASKREWARD_RESPONSE);
 			Zone_GetDailyTaskReward_Request m_csZone_GetDailyTaskReward_Request= new Zone_GetDailyTaskReward_Request();
             m_csZone_GetDailyTaskReward_Request.iTaskId = iTaskId;
             m_csSProtocolFactory4643_12.m_stMsgBody.m_stZone_GetDailyTaskReward_Request = m_csZone_GetDailyTaskReward_Request;

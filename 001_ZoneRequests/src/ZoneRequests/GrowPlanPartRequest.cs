@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -9,7 +8,7 @@ public class GrowPlanPartRequest : MessageSender
 {
 	public static void Send(int iRewardId)
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GetGrowPlanPart_REQUEST, ProtocolMsgID.Zone_MsgID_GetGrowPlanPart_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_GETGEOWPALNPART_REQUEST, ProtocolMsgID.MSGID_GETGEOWPALNPART_RESPONSE);
 		Zone_GetGrowPlanPart_Request stZone_GetGrowPlanPart_Request = new Zone_GetGrowPlanPart_Request();
 		stZone_GetGrowPlanPart_Request.iRewardId = iRewardId;
 		// The plan ID is always 1 here, so this sender can only claim rewards from that one plan.

@@ -7,7 +7,7 @@ public class GuildAuctionRequest : MessageSender
 {
 	public static void Send(int iBootyId, int iAddOfferPrice, int iOfferPrice)
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildAuction_REQUEST, ProtocolMsgID.Zone_MsgID_GuildAuction_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILDAUCTION_REUQEST, ProtocolMsgID.MSGID_ZONE_GUILDAUCTION_RESPONSE);
 		Zone_GuildAuction_Request stZone_GuildAuction_Request = new Zone_GuildAuction_Request();
 		stZone_GuildAuction_Request.iBootyId = iBootyId;
 		// Both the increment and the resulting price are sent, so the server can check that they

@@ -7,7 +7,7 @@ public class GuildChangeFlagRequest : MessageSender
 {
 	public static void Send(int iNewFlag)
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_Guild_ChangeFlag_REQUEST, ProtocolMsgID.Zone_MsgID_Guild_ChangeFlag_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_CHANGEFLAG_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_CHANGEFLAG_RESPONSE);
 		Zone_Guild_ChangeFlag_Request stZone_Guild_ChangeFlag_Request = new Zone_Guild_ChangeFlag_Request();
 		// The new flag is sent unchanged, with no range check on the client.
 		stZone_Guild_ChangeFlag_Request.iNewFlag = iNewFlag;

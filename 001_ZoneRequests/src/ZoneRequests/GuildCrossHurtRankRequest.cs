@@ -7,7 +7,7 @@ public class GuildCrossHurtRankRequest : MessageSender
 {
 	public static void Send(int iCrossId)
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildCrossHurtRank_REQUEST, ProtocolMsgID.Zone_MsgID_GuildCrossHurtRank_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILDCROSSHURTRANK_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILDCROSSHURTRANK_RESPONSE);
 		Zone_GuildCrossHurtRank_Request stZone_GuildCrossHurtRank_Request = new Zone_GuildCrossHurtRank_Request();
 		// Asks for the damage ranking of the given cross instance.
 		stZone_GuildCrossHurtRank_Request.iCrossId = iCrossId;

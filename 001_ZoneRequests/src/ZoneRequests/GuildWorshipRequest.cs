@@ -7,7 +7,7 @@ public class GuildWorshipRequest : MessageSender
 {
 	public static void Send(int iRoleId, int iUin, int iWorshipType)
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildWorship_REQUEST, ProtocolMsgID.Zone_MsgID_GuildWorship_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_WORSHIP_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_WORSHIP_RESPONSE);
 		Zone_GuildWorship_Request stZone_GuildWorship_Request = new Zone_GuildWorship_Request();
 		stZone_GuildWorship_Request.iRoleId = iRoleId;
 		stZone_GuildWorship_Request.iUin = iUin;

@@ -7,7 +7,7 @@ public class ImpeachGuildPresidentRequest : MessageSender
 {
 	public static void Send(int iRoleId)
 	{
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_ImpeachGuildPresident_REQUEST, ProtocolMsgID.Zone_MsgID_ImpeachGuildPresident_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_IMPEACHGUILDPRESIDENT_REQUEST, ProtocolMsgID.MSGID_ZONE_IMPEACHGUILDPRESIDENT_RESPONSE);
 		Zone_ImpeachGuildPresident_Request stZone_ImpeachGuildPresident_Request = new Zone_ImpeachGuildPresident_Request();
 		// Only the role ID identifies the target; no uin is sent, unlike the kick and transfer
 		// requests.

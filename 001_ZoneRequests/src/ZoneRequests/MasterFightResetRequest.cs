@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -12,7 +11,7 @@ public class MasterFightResetRequest : MessageSender
 {
 	public static void Send()
 	{
-		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.Zone_MsgID_GetMasterStatus_REQUEST,ProtocolMsgID.Zone_MsgID_GetMasterStatus_ANSWER);
+		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.MSGID_ZONE_MASTERREVENGELIST_REQUEST,ProtocolMsgID.MSGID_ZONE_MASTERREVENGELIST_RESPONSE);
 		SendMessage( mObj,Level.High );
 
 		// This runs right after sending, before any answer, so the record shows as hidden even if

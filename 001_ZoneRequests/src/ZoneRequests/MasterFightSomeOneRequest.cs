@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -11,7 +10,7 @@ public class MasterFightSomeOneRequest : MessageSender
 	{
 		// Both values are sent unchanged; the client does not check whether the role or time is
 		// valid.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_MasterFightSomeOne_REQUEST,ProtocolMsgID.Zone_MsgID_MasterFightSomeOne_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_MASTERSTARTFIGHT_REQUEST,ProtocolMsgID.MSGID_ZONE_MASTERSTARTFIGHT_RESPONSE);
 		Zone_MasterFightSomeOne_Request m_stZone_MasterFightSomeOne_Request = new Zone_MasterFightSomeOne_Request();
 		m_stZone_MasterFightSomeOne_Request.iRoleid = iRoleid;
 		m_stZone_MasterFightSomeOne_Request.iTime = iTime;

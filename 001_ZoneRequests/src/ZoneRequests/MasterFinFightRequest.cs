@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -9,7 +8,7 @@ public class MasterFinFightRequest : MessageSender
 {
 	public static void Send( int ePVPResult )
 	{
-		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.Zone_MsgID_MasterFinFight_REQUEST,ProtocolMsgID.Zone_MsgID_MasterFinFight_ANSWER);
+		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.MSGID_ZONE_MASTERFINISHFIGHT_REQUEST,ProtocolMsgID.MSGID_ZONE_MASTERFINISHFIGHT_RESPONSE);
 		Zone_MasterFinFight_Request mMessage = new Zone_MasterFinFight_Request();
 		// The result is a plain int, not an enum, so callers must pass the value the server
 		// expects.

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -14,7 +13,7 @@ public class MasterStoreBuyRequest : MessageSender
 		if( iCount < 0 )
 			return;
 		
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_MasterStore_Buy_REQUEST,ProtocolMsgID.Zone_MsgID_MasterStore_Buy_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_MASTERBUY_REQUEST,ProtocolMsgID.MSGID_ZONE_MASTERBUY_RESPONSE);
 		Zone_MasterStore_Buy_Request m_stZone_MasterStore_Buy_Request = new Zone_MasterStore_Buy_Request();
 		m_stZone_MasterStore_Buy_Request.iItemid = iItemId;
 		m_stZone_MasterStore_Buy_Request.iItemNum = iCount;

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -11,7 +10,7 @@ public class SimpleRequest1612 : MessageSender
 	{
 		// Sends only the message header with no body; the answer ID lets the reply be matched to
 		// this request.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_ConqTowerFight_REQUEST, ProtocolMsgID.Zone_MsgID_ConqTowerFight_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_ENTERCONQTOWER_REQUEST, ProtocolMsgID.MSGID_ZONE_ENTERCONQTOWER_RESPONSE);
 		SendMessage(mObj,Level.High);
 	}
 }

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -9,8 +8,8 @@ public class SimpleRequest1616 : MessageSender
 {
 	public static void Send()
 	{
-		// Header-only session request; no body is attached before sending.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_Session_REQUEST,ProtocolMsgID.Zone_MsgID_Session_ANSWER);
+		// Header-only tower sweep request; no body is attached before sending.
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_SWEEPCONQTOER_REQUEST, ProtocolMsgID.MSGID_ZONE_SWEEPCONQTOER_RESPONSE);
 		SendMessage(mObj,Level.High);
 	}
 }

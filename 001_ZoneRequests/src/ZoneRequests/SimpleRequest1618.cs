@@ -7,8 +7,8 @@ public class SimpleRequest1618 : MessageSender
 {
 	public static void Send()
 	{
-		// Header-only request for tower info; the reply is matched by the answer ID.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_ConqTowerInfo_REQUEST, ProtocolMsgID.Zone_MsgID_ConqTowerInfo_ANSWER);
+		// Header-only request to cancel the tower sweep; the reply is matched by the answer ID.
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_CANCLESWEEP_REQUEST, ProtocolMsgID.MSGID_ZONE_CANCLESWEEP_RESPONSE);
 		SendMessage(mObj, Level.High);
 	}
 }

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -11,7 +10,7 @@ namespace ZoneRequests{
         public static void Send()
         {
 			// Header-only request; the reply is paired through the answer ID.
-			ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GetGMOnline_REQUEST, ProtocolMsgID.Zone_MsgID_GetGMOnline_ANSWER);
+			ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GETTOWERAWARD_REQUEST, ProtocolMsgID.MSGID_ZONE_GETTOWERAWARD_RESPONSE);
             SendMessage(mObj, Level.High);
         }
 	}

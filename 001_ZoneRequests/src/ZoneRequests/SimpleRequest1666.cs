@@ -7,8 +7,8 @@ public class SimpleRequest1666 : MessageSender
 {
 	public static void Send()
 	{
-		// Header-only request for the fight list.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GetMasterFightList_REQUEST, ProtocolMsgID.Zone_MsgID_GetMasterFightList_ANSWER);
+		// Header-only request for the master top-ten list.
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_MASTERTENLIST_REQUEST, ProtocolMsgID.MSGID_ZONE_MASTERTENLIST_RESPONSE);
 		SendMessage(mObj, Level.High);
 	}
 }

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -9,8 +8,8 @@ public class SimpleRequest1700 : MessageSender
 {
 	public static void Send()
 	{
-		// Header-only request for all mail.
-		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.Zone_MsgID_EmailAll_REQUEST ,ProtocolMsgID.Zone_MsgID_EmailAll_ANSWER);
+		// Header-only request for the guild list.
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_LIST_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_LIST_RESPONSE);
 		SendMessage( mObj,Level.High);
 	}
 }

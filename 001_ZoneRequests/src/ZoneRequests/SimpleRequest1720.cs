@@ -8,7 +8,7 @@ public class SimpleRequest1720 : MessageSender
 	public static void Send(int iParam1, int iParam2)
 	{
 		// Both parameters are ignored; only the header is sent.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_QuitGuild_REQUEST, ProtocolMsgID.Zone_MsgID_QuitGuild_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_QUIT_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_QUIT_RESPONSE);
 		SendMessage(mObj, Level.High);
 	}
 }

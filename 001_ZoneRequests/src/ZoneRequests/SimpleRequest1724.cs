@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using Display;
@@ -11,7 +10,7 @@ public class SimpleRequest1724:MessageSender
 	public static void Send(  )
 	{
 		// Header-only claim; the server chooses the reward.
-		ProtocolCSMsg mObj = SendRequest( ProtocolMsgID.Zone_MsgID_GetUnionReward_REQUEST,ProtocolMsgID.Zone_MsgID_GetUnionReward_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_GETWORSHIP_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_GETWORSHIP_RESPONSE);
 		SendMessage( mObj,Level.High );
 	}
 }

@@ -8,7 +8,7 @@ public class SimpleRequest1730 : MessageSender
 	public static void Send()
 	{
 		// Header-only request for guild info.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GetGuildInfo_REQUEST, ProtocolMsgID.Zone_MsgID_GetGuildInfo_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_FETCHGUILD_REQUEST, ProtocolMsgID.MSGID_ZONE_FETCHGUILD_RESPONSE);
 		SendMessage(mObj, Level.High);
 	}
 }

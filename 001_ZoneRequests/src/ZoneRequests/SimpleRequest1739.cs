@@ -8,7 +8,7 @@ public class SimpleRequest1739 : MessageSender
 	public static void Send()
 	{
 		// Header-only request for the apply list.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildApplyList_REQUEST, ProtocolMsgID.Zone_MsgID_GuildApplyList_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_GUILDAPPLYLIST_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_GUILDAPPLYLIST_RESPONSE);
 		SendMessage(mObj, Level.High);
 	}
 }

@@ -8,7 +8,7 @@ public class SimpleRequest1741 : MessageSender
 	public static void Send()
 	{
 		// Header-only request for the member list.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildMemberList_REQUEST, ProtocolMsgID.Zone_MsgID_GuildMemberList_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_MEMBERLIST_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_MEMBERLIST_RESPONSE);
 		SendMessage(mObj, Level.High);
 	}
 }

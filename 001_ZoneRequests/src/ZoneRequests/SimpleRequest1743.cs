@@ -7,8 +7,8 @@ public class SimpleRequest1743 : MessageSender
 {
 	public static void Send()
 	{
-		// Header-only request for the guild list.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildList_REQUEST, ProtocolMsgID.Zone_MsgID_GuildList_ANSWER);
+		// Header-only request for the applicant player list.
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_APPLYPLYLIST_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_APPLYPLYLIST_RESPONSE);
 		SendMessage(mObj, Level.High);
 	}
 }

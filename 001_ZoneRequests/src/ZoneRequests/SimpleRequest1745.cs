@@ -7,8 +7,8 @@ public class SimpleRequest1745 : MessageSender
 {
 	public static void Send()
 	{
-		// Header-only request for the guild log.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildLog_REQUEST, ProtocolMsgID.Zone_MsgID_GuildLog_ANSWER);
+		// Header-only request for worship info.
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_WORSHIPINFO_REQUEST, ProtocolMsgID.MSGID_ZONE_WORSHIPINFO_RESPONSE);
 		SendMessage(mObj, Level.High);
 	}
 }

@@ -7,8 +7,8 @@ public class SimpleRequest1747 : MessageSender
 {
 	public static void Send()
 	{
-		// Header-only request for worship info.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_GuildWorshipInfo_REQUEST, ProtocolMsgID.Zone_MsgID_GuildWorshipInfo_ANSWER);
+		// Header-only request to dismiss the guild.
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_DISMISS_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_DISMISS_RESPONSE);
 		SendMessage(mObj, Level.High);
 	}
 }

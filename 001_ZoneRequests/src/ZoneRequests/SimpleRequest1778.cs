@@ -7,8 +7,8 @@ public class SimpleRequest1778 : MessageSender
 {
 	public static void Send()
 	{
-		// Header-only request for the daily task list.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_DailyTaskList_REQUEST, ProtocolMsgID.Zone_MsgID_DailyTaskList_ANSWER);
+		// Header-only request to refresh the arena store.
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_REQUEST, ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_RESPONSE);
 		SendMessage(mObj, Level.High);
 	}
 }

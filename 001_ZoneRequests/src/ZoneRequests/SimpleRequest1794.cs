@@ -8,7 +8,7 @@ public class SimpleRequest1794 : MessageSender
 	public static void Send()
 	{
 		// Header-only refresh request.
-		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_BlackMarketRefresh_REQUEST, ProtocolMsgID.Zone_MsgID_BlackMarketRefresh_ANSWER);
+		ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_UPDATEBLACKMARKET_REQUEST, ProtocolMsgID.MSGID_ZONE_UPDATEBLACKMARKET_RESPONSE);
 		SendMessage(mObj, Level.High);
 	}
 }

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using GameConfig;
@@ -11,7 +10,7 @@ public class SoundChatRequest:MessageSender{
 	public static void Send(QMChatChannalType chatType ,int iSoundid){
 		// Asks for a recorded sound by ID in the given channel; the channel enum is sent as an
 		// integer.
-		ProtocolCSMsg mObj =SendRequest(ProtocolMsgID.Zone_MsgID_SoundChat_REQUEST,ProtocolMsgID.Zone_MsgID_SoundChat_ANSWER);
+		ProtocolCSMsg mObj =SendRequest(ProtocolMsgID.MSGID_ZONE_CHATSOUND_REQUEST,ProtocolMsgID.MSGID_ZONE_CHATSOUND_RESPONSE);
 		Zone_SoundChat_Request stZone_SoundChat_Request=new Zone_SoundChat_Request();
         stZone_SoundChat_Request.iChannal = (int)chatType;
         stZone_SoundChat_Request.iSoundid = iSoundid;

@@ -1,4 +1,3 @@
-using GameCore;
 using GameProtocol;
 using GameProtocol.CS;
 using GameConfig;
@@ -24,7 +23,7 @@ public class TalkMessageRequest : MessageSender
 
     public static void Send(QMChatChannalType chatType, int iReceiveID, string strName, string strMessage)
     {
-        ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_TalkMsg_REQUEST, ProtocolMsgID.Zone_MsgID_TalkMsg_ANSWER);
+        ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_TALKMSG_REQUEST, ProtocolMsgID.MSGID_ZONE_TALKMSG_RESPONSE);
         Zone_TalkMsg_Request stZone_TalkMsg_Request = new Zone_TalkMsg_Request();
         stZone_TalkMsg_Request.iChannal = (int)chatType;
         stZone_TalkMsg_Request.iRecieveId = iReceiveID;
@@ -42,7 +41,7 @@ public class TalkMessageRequest : MessageSender
     /// </summary>
     public static void Send(QMChatChannalType chatType, int iReceiveID, string strName, string httpurl, int soundTime, string strMessage)
     {
-        ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.Zone_MsgID_TalkMsg_REQUEST, ProtocolMsgID.Zone_MsgID_TalkMsg_ANSWER);
+        ProtocolCSMsg mObj = SendRequest(ProtocolMsgID.MSGID_ZONE_TALKMSG_REQUEST, ProtocolMsgID.MSGID_ZONE_TALKMSG_RESPONSE);
         Zone_TalkMsg_Request stZone_TalkMsg_Request = new Zone_TalkMsg_Request();
         stZone_TalkMsg_Request.iChannal = (int)chatType;
         stZone_TalkMsg_Request.iRecieveId = iReceiveID;

@@ -1,6 +1,4 @@
 using tsf4g_tdr_csharp;
-using pbc_tdr_csharp;
-using pal_tdr_csharp;
 namespace GameConfig
 {
 	/// <summary>

@@ -11,7 +11,7 @@ namespace GameConfig
 		/// unpack use a compact form with counts and length prefixes, load reads a fixed-size table
 		/// row, and visualize produces readable text.
 		/// </summary>
-		public  class QMBigLevelConfig : global::tsf4g_csharp_interface
+		public  class QMBigLevelConfig : tsf4g_csharp_interface
 		{
 				public int iIPinstanceID;
 

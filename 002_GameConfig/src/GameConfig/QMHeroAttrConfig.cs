@@ -1,6 +1,5 @@
 using System;
 
-using tsf4g_csharp_interface;
 using tsf4g_tdr_csharp;
 
 using List_Index = System.Int32;
@@ -11,7 +10,7 @@ namespace GameConfig
     /// One hero attribute row of eight 32-bit ints. On the wire it is always 8 x 4 = 32 bytes, with
     /// no size header and no version-dependent fields.
     /// </summary>
-    public class QMHeroAttrConfig : tsf4g_csharp_interface.tsf4g_csharp_interface
+    public class QMHeroAttrConfig : tsf4g_csharp_interface
     {
         /// <summary>
         /// Field order here is the wire order used by pack, unpack, load and visualize. Reordering

@@ -1,5 +1,5 @@
 using System;
-using tsf4g_csharp_interface = tsf4g_tdr_csharp.tsf4g_csharp_interface;
+using tsf4g_csharp_interface = GameConfig.tsf4g_csharp_interface;
 using ArrayList = tsf4g_tdr_csharp.ArrayList;
 using Int8AL = tsf4g_tdr_csharp.Int8ArrayList;
 using UInt8AL = tsf4g_tdr_csharp.UInt8ArrayList;

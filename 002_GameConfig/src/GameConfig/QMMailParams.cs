@@ -7,7 +7,7 @@ namespace GameConfig
     /// The mail stay times: one for mails without rewards, one for mails with rewards. Both are
     /// stored as 32-bit integers in the order declared, so a packed record is always 8 bytes.
     /// </summary>
-    public class  QMMailParams : tsf4g_tdr_csharp.tsf4g_csharp_interface
+    public class  QMMailParams : tsf4g_csharp_interface
     {
         public   QMMailParams()
         {

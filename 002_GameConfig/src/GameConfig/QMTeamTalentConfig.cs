@@ -7,7 +7,7 @@ namespace GameConfig
     /// One team talent record. The order of the fields in pack, unpack and load is the wire order:
     /// changing it in one method without the others breaks compatibility with existing data.
     /// </summary>
-    public class  QMTeamTalentConfig : tsf4g_tdr_csharp.tsf4g_csharp_interface
+    public class  QMTeamTalentConfig : tsf4g_csharp_interface
     {
         /// <summary>
         /// Every slot of the attribute array and the 128-byte icon buffer are allocated up front.

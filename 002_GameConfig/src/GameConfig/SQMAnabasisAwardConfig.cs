@@ -1,5 +1,3 @@
-using tsf4g_tdr_reflect;
-using tsf4g_tdr_metalib;
 using tsf4g_tdr_csharp;
 
 

@@ -1,4 +1,3 @@
-using proto_lib;
 using tsf4g_tdr_csharp;
 
 namespace GameConfig

@@ -1,6 +1,5 @@
 using System;
 
-using tsf4g_csharp_interface;
 using tsf4g_tdr_csharp;
 
 using List_Index = System.Int32;
@@ -11,7 +10,7 @@ namespace GameConfig
     /// One hero unlock row of eleven 32-bit ints. On the wire it is always 11 x 4 = 44 bytes, with
     /// no size header and no version-dependent fields.
     /// </summary>
-    public class SQMHeroUnlockConfig : tsf4g_csharp_interface.tsf4g_csharp_interface
+    public class SQMHeroUnlockConfig : tsf4g_csharp_interface
     {
         /// <summary>
         /// Declaration order is the wire order for pack, unpack, load and visualize. Adding or

@@ -6,7 +6,7 @@ namespace GameConfig
     /// Shared settings record for the mode: 17 Int32 fields, each written as one Int32, with no
     /// counts or nested records. The wire form is fixed at 68 bytes (17 × 4).
     /// </summary>
-    public class SQMQualifyingCommonConfig : tsf4g_tdr_csharp.tsf4g_csharp_interface
+    public class SQMQualifyingCommonConfig : tsf4g_csharp_interface
     {
         /// <summary>
         /// Fields are not set here; they stay at the C# default of 0 until unpack or load fills

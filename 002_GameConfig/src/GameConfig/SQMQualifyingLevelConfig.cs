@@ -7,7 +7,7 @@ namespace GameConfig
     /// entries of astStItems, then iILowScore. pack, unpack and visualize all keep this order, so a
     /// new field must go in the same place in each of them.
     /// </summary>
-    public class SQMQualifyingLevelConfig: tsf4g_tdr_csharp.tsf4g_csharp_interface
+    public class SQMQualifyingLevelConfig: tsf4g_csharp_interface
     {
         /// <summary>
         /// All four item slots are filled here. unpack and load then index astStItems directly

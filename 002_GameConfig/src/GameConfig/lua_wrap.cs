@@ -1,5 +1,5 @@
 using System;
-using tsf4g_csharp_interface = tsf4g_tdr_csharp.tsf4g_csharp_interface;
+using tsf4g_csharp_interface = GameConfig.tsf4g_csharp_interface;
 
 namespace GameConfig
 {
@@ -7,7 +7,7 @@ namespace GameConfig
     /// 日常任务配置
     /// </summary>
 	
-	public class QMDailyTaskConfig : tsf4g_tdr_csharp.tsf4g_csharp_interface
+	public class QMDailyTaskConfig : tsf4g_csharp_interface
 	{
 		public int 	iTaskId; //<entry name="TaskId" type="int" desc="任务id" />
 		public int 	iTaskTitleID; //<entry name="TaskTitleID" type="int" desc="任务标题" />
@@ -693,7 +693,7 @@ namespace GameConfig
     /// 宝箱积分配置
     /// </summary>
 	
-	public class QMDailyTaskRewardConfig : tsf4g_tdr_csharp.tsf4g_csharp_interface
+	public class QMDailyTaskRewardConfig : tsf4g_csharp_interface
 	{
 		public int 	iIntegral; //<entry name="Integral" type="int" desc="宝箱需要的积分数" />
 		public int 	iBoxId; //<entry name="BoxId" type="int" desc="宝箱" />

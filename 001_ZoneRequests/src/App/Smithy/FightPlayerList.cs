@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using GameProtocol;
-using SM.Data;
 using GameConfig;
 namespace App.Smithy
 {

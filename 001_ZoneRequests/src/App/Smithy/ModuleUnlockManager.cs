@@ -1,7 +1,5 @@
-using QTFrameworkDefine;
 using System.Collections.Generic;
 using GameConfig;
-using EventSystemLib;
 using Battle2;
 
 namespace App.Smithy

@@ -11,8 +11,7 @@ private MainSceneSoldierManager(){
 m_instance=this;
 }
 private static MainSceneSoldierManager m_instance=null;
-public static MainSceneSoldierManager Instance{
-get{
+public static MainSceneSoldierManager Instance(){
 // When no instance exists, the constructor stores itself in m_instance, so the first call creates
 // the singleton and later calls return it.
 if(m_instance==null){
@@ -20,7 +19,6 @@ return new MainSceneSoldierManager();
         
 }
 return m_instance;
-}
         
 }
 public System.Collections.Generic.List<string>PrepareNeedLoadSoldiers(){
@@ -282,7 +280,7 @@ protected override void OnEnable(){
 mEnableTime=Display.TimeScale.RealtimeSinceStartup;
 // Compares against the last name seen, so a change is detected only once per switch; mOldModelName
 // keeps the previous name so that its resource can be unloaded after the new one loads.
-if(!mWorldBossModelName.Equals(App.Smithy.WorldBossManager.Instance.GetWorldBossModelName()))
+if(!mWorldBossModelName.Equals(App.Smithy.WorldBossManager.Instance().GetWorldBossModelName()))
 {
 mIsWorldBossChange=true;
 mOldModelName=mWorldBossModelName;
@@ -293,12 +291,12 @@ else
 mIsWorldBossChange=false;
     
 }
-mWorldBossModelName=App.Smithy.WorldBossManager.Instance.GetWorldBossModelName();
+mWorldBossModelName=App.Smithy.WorldBossManager.Instance().GetWorldBossModelName();
 // Reloads when the boss changed to a non-empty name, or when no model exists yet, even if the name
 // is unchanged.
 if((!mWorldBossModelName.Equals(string.Empty)&&mIsWorldBossChange)||mModel==null)
 {
-Traps.ResourceEntry resBundle=new Traps.ResourceEntry(Traps.ResourceType.SmAnimation,App.Smithy.WorldBossManager.Instance.GetWorldBossModelName());
+Traps.ResourceEntry resBundle=new Traps.ResourceEntry(Traps.ResourceType.SmAnimation,App.Smithy.WorldBossManager.Instance().GetWorldBossModelName());
 System.Collections.Generic.List<Traps.ResourceEntry>loadResList=new System.Collections.Generic.List<Traps.ResourceEntry>(){resBundle};
 Traps.ResourceManager.Instance.LoadResources(loadResList,OnLoadFinish);
     
@@ -343,7 +341,7 @@ if(mCollider!=null)
 UIEventListener.Get(mCollider.gameObject).onDrag=this.OnDragv;
 UIEventListener.Get(mCollider.gameObject).onPress=this.OnPressv;
 // The click handler is attached only for clickable items, but drag and press are always attached.
-if(mItem.clickable)
+if(mItem.IsVisible)
 {
 UIEventListener.Get(mCollider.gameObject).onClick=this.OnClickv;
             
@@ -744,7 +742,7 @@ if(index>=0&&index<mLatestMsg.Count)
 {
 Activities.ChatMessage msg=mLatestMsg[index];
 Display.ColorTag simpleInfo=Traps.TalentDisplay.GetTalentColorType(msg.SenderTalent);
-string nameText=Display.LocalizedText2.ApplyColor(msg.SenderName,simpleInfo);
+string nameText=Display.LocalizedText2.ApplyColor(msg.SenderName(),simpleInfo);
 return nameText+Strings.EncodedStringCache.GetChatNameSeparator()+msg.Content;
 }
 return string.Empty;

@@ -12,22 +12,20 @@ namespace App.Smithy
 	{
 		public PlayerRecord (int iID, bool bIsOnLine) {
 			this.RecordId = iID;
-			this.Enabled = bIsOnLine;
+			this.Enabled(bIsOnLine);
 			this.Count = 0;
 		}
 		public PlayerRecord (int iID, int logOutTime) {
 			this.RecordId = iID;
-			this.Enabled = false;
+			this.Enabled(false);
 			this.Count = logOutTime;
 		}
 		public int RecordId {
 			get { return m_recordId; }
 			set { m_recordId = value; }
 		}
-		public bool Enabled {
-			get { return m_enabled; }
-			set { m_enabled = value; }
-		}
+		public bool Enabled() { return m_enabled; }
+		public void Enabled(bool value) { m_enabled = value; }
 		public int Count {
 			get { return m_count; }
 			set { m_count = value; }

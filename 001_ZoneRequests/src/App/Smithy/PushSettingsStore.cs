@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using GameProtocol;
 using GameConfig;
-using Module.Log;
 using Display;
 
 namespace App.Smithy

@@ -48,9 +48,9 @@ namespace App.Smithy
         {
             // A duplicate id keeps the stored mail and ignores the new one, yet the red-point
             // notice still refreshes.
-            if (!mAllMails.ContainsKey(mail.MailId))
+            if (!mAllMails.ContainsKey(mail.MailId()))
             {
-                mAllMails.Add(mail.MailId, mail);
+                mAllMails.Add(mail.MailId(), mail);
             }
 
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.MAIL);
@@ -79,9 +79,9 @@ namespace App.Smithy
             {
                 MailData mail = mails[i];
                 // The first occurrence of a repeated id wins.
-                if (!mAllMails.ContainsKey(mail.MailId))
+                if (!mAllMails.ContainsKey(mail.MailId()))
                 {
-                    mAllMails.Add(mail.MailId, mail);
+                    mAllMails.Add(mail.MailId(), mail);
                 }
             }
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.MAIL);
@@ -129,7 +129,7 @@ namespace App.Smithy
                 if (GetRemainingStayTime(thisMail) <= 0)
                 {
                     // 2. 优先判断免除列表，免除列表中的过期邮件不会去删除
-                    if (!IsSpecialMailType(thisMail.MailType))
+                    if (!IsSpecialMailType(thisMail.MailType()))
                     {
                         overidueMailIDList.Add(iMailID);
                     }
@@ -193,15 +193,14 @@ namespace App.Smithy
         /// <summary>
         /// 获取是否有未读或带附件的邮件
         /// </summary>
-        public static bool HasClaimableMails
+        public static bool HasClaimableMails()
         {
-            get
             {
                 bool haveClaimableMail = false;
                 foreach (int mailId in mAllMails.Keys)
                 {
                     // A mail counts while it is unread or still carries attachments.
-                    if (!mAllMails[mailId].IsRead || mAllMails[mailId].Attachments.Count > 0)
+                    if (!mAllMails[mailId].IsRead() || mAllMails[mailId].Attachments().Count > 0)
                     {
                         haveClaimableMail = true;
                         break;
@@ -220,7 +219,7 @@ namespace App.Smithy
             foreach (int mailId in mAllMails.Keys)
             {
                 MailData mail = mAllMails[mailId];
-                if (mail.Attachments.Count > 0)
+                if (mail.Attachments().Count > 0)
                 {
                     rewardMails.Add(mail);
                 }
@@ -235,11 +234,11 @@ namespace App.Smithy
             DateTime current = GameUtility.GetServerTime();
             // Age in seconds against server time; the remaining time goes negative once the
             // configured stay is used up.
-            int alreadyExistTime = (int)(current - qmMail.SendTime).TotalSeconds;
+            int alreadyExistTime = (int)(current - qmMail.SendTime()).TotalSeconds;
             QMMailParams mailCfg = QMConfigCenter.Instance.MailParamsConfigMgr.Config;
 
             // 有附件和无附件的邮件存在时间不同
-            int leftTime = qmMail.Attachments.Count > 0 ? mailCfg.iStayTime_HasRewards : mailCfg.iStayTime_NoRewards;
+            int leftTime = qmMail.Attachments().Count > 0 ? mailCfg.iStayTime_HasRewards : mailCfg.iStayTime_NoRewards;
 
             int totalStayTime = leftTime - alreadyExistTime;
             return totalStayTime;
@@ -283,11 +282,8 @@ namespace App.Smithy
         /// <summary>
         /// 获取邮件ID
         /// </summary>
-        public int MailId
-        {
-            get { return mId; }
-            private set { mId = value; }
-        }
+        public int MailId() { return mId; }
+        private void MailId(int value) { mId = value; }
         /// <summary>
         /// 发送者
         /// </summary>
@@ -295,11 +291,8 @@ namespace App.Smithy
         /// <summary>
         /// 获取发送者
         /// </summary>
-        public string SenderName
-        {
-            get { return mSenderName; }
-            private set { mSenderName = value; }
-        }
+        public string SenderName() { return mSenderName; }
+        private void SenderName(string value) { mSenderName = value; }
         /// <summary>
         /// 接收者
         /// </summary>
@@ -307,11 +300,8 @@ namespace App.Smithy
         /// <summary>
         /// 获取接收者
         /// </summary>
-        public string RecipientName
-        {
-            get { return mRecieverName; }
-            private set { mRecieverName = value; }
-        }
+        public string RecipientName() { return mRecieverName; }
+        private void RecipientName(string value) { mRecieverName = value; }
         /// <summary>
         /// 标题
         /// </summary>
@@ -319,11 +309,8 @@ namespace App.Smithy
         /// <summary>
         /// 获取邮件标题
         /// </summary>
-        public string Title
-        {
-            get { return mTitle; }
-            private set { mTitle = value; }
-        }
+        public string Title() { return mTitle; }
+        private void Title(string value) { mTitle = value; }
         /// <summary>
         /// 邮件内容
         /// </summary>
@@ -331,11 +318,8 @@ namespace App.Smithy
         /// <summary>
         /// 获取邮件内容
         /// </summary>
-        public string Content
-        {
-            get { return mContent; }
-            private set { mContent = value; }
-        }
+        public string Content() { return mContent; }
+        private void Content(string value) { mContent = value; }
         /// <summary>
         /// 发送时间
         /// </summary>
@@ -343,11 +327,8 @@ namespace App.Smithy
         /// <summary>
         /// 获取发送时间
         /// </summary>
-        public DateTime SendTime
-        {
-            get { return mSendDateTime; }
-            private set { mSendDateTime = value; }
-        }
+        public DateTime SendTime() { return mSendDateTime; }
+        private void SendTime(DateTime value) { mSendDateTime = value; }
         /// <summary>
         /// 邮件类型
         /// </summary>
@@ -355,18 +336,12 @@ namespace App.Smithy
         /// <summary>
         /// 获取邮件类型
         /// </summary>
-        public QMMailType MailType
-        {
-            get { return mMailType; }
-            private set { mMailType = value; }
-        }
+        public QMMailType MailType() { return mMailType; }
+        private void MailType(QMMailType value) { mMailType = value; }
         /// <summary>
         /// 获取是否已读
         /// </summary>
-        public bool IsRead
-        {
-            get { return mHaveRead; }
-        }
+        public bool IsRead() { return mHaveRead; }
         /// <summary>
         /// 设置是否已读
         /// </summary>
@@ -380,30 +355,27 @@ namespace App.Smithy
         /// 附件
         /// </summary>
         private List<MailAttachment> mRewards;
-        public List<MailAttachment> Attachments
-        {
-            get { return mRewards; }
-            private set { mRewards = value; }
-        }
+        public List<MailAttachment> Attachments() { return mRewards; }
+        private void Attachments(List<MailAttachment> value) { mRewards = value; }
 
         public MailData(OneMail oneMail) : this()
         {
-            MailId = oneMail.iMailId;
-            SenderName = String.IsNullOrEmpty(oneMail.strSenderName) ? LocalizedText2.GetTextById(202150) : oneMail.strSenderName;
-            RecipientName = oneMail.strRecverName;
-            Title = oneMail.strTitle;
-            Content = oneMail.strContent;
+            MailId(oneMail.iMailId);
+            SenderName(String.IsNullOrEmpty(oneMail.strSenderName) ? LocalizedText2.GetTextById(202150) : oneMail.strSenderName);
+            RecipientName(oneMail.strRecverName);
+            Title(oneMail.strTitle);
+            Content(oneMail.strContent);
             // Send time arrives as seconds since 1970 and is shifted by a fixed 8 hours.
-            SendTime = new DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(oneMail.iSendDateTime).AddHours(8); //以1970年起的秒数 + 8个小时
+            SendTime(new DateTime(1970, 1, 1, 0, 0, 0).AddSeconds(oneMail.iSendDateTime).AddHours(8)); //以1970年起的秒数 + 8个小时
             mHaveRead = oneMail.iReadTag == 0 ? false : true;
-            Attachments = new List<MailAttachment>();
+            Attachments(new List<MailAttachment>());
             for (int i = 0; i < oneMail.stMailAttachment.stAttachments.Count; ++i)
             {
                 OneAttachment ss = oneMail.stMailAttachment.stAttachments[i];
                 MailAttachment tempReward = new MailAttachment(ss);
-                Attachments.Add(tempReward);
+                Attachments().Add(tempReward);
             }
-            MailType = (QMMailType)oneMail.iMailType;
+            MailType((QMMailType)oneMail.iMailType);
             // 邮件是否已读与领奖状态
             UpdateOrderTag();
         }
@@ -413,7 +385,7 @@ namespace App.Smithy
             StringBuilder sb = new StringBuilder();
 
             // Flag "0" sorts before "1", putting unread or attachment mails first.
-            if (!this.IsRead || this.Attachments.Count > 0)
+            if (!this.IsRead() || this.Attachments().Count > 0)
             {
                 sb.Append("0"); //在排序时让这两种标记获得最前方的位置
             }
@@ -424,7 +396,7 @@ namespace App.Smithy
 
             // Only month to second goes into the key; the year is left out, so mails from
             // different years sort by calendar position only.
-            string timeValidSeconds = this.SendTime.ToString("MMddHHmmss");
+            string timeValidSeconds = this.SendTime().ToString("MMddHHmmss");
             // Subtracting from the 14-digit maximum turns ascending string order into newest
             // first; 0101000000 gives 99998898999999, zero-padded to 14 digits.
             sb.Append((99999999999999L - long.Parse(timeValidSeconds)).ToString("00000000000000"));
@@ -454,19 +426,13 @@ namespace App.Smithy
         /// <summary>
         /// 获取附件奖励类型
         /// </summary>
-        public ECONOMY_RESOURCE_TYPE ResourceType
-        {
-            get { return mRewardType; }
-            private set { mRewardType = value; }
-        }
+        public ECONOMY_RESOURCE_TYPE ResourceType() { return mRewardType; }
+        private void ResourceType(ECONOMY_RESOURCE_TYPE value) { mRewardType = value; }
         /// <summary>
         /// 获取道具ID
         /// </summary>
-        public int ResourceId
-        {
-            get { return mId; }
-            private set { mId = value; }
-        }
+        public int ResourceId() { return mId; }
+        private void ResourceId(int value) { mId = value; }
         /// <summary>
         /// 获取道具数量
         /// </summary>
@@ -477,8 +443,8 @@ namespace App.Smithy
         }
         public MailAttachment(OneAttachment t) : this()
         {
-            ResourceType = ConfigTypeConverter.ConvertResourceType(t.iDropType);
-            ResourceId = t.iDropId;
+            ResourceType(ConfigTypeConverter.ConvertResourceType(t.iDropType));
+            ResourceId(t.iDropId);
             ResourceCount = t.iDropNum;
         }
     }

@@ -24,8 +24,8 @@ namespace App.Smithy
 		private static RankEntry RankOrderAnalyze(BasicPlayerSummary p, int index)
 		{
 			RankEntry live = new RankEntry();
-			live.RankIndex = index;
-			live.PlayerId = (int)p.iRoleId;
+			live.RankIndex(index);
+			live.PlayerId((int)p.iRoleId);
 			live.WorldId = (int)p.iWorldId;
 			PlayerSimpleInfoCache.Instance.StoreSummary(p);
 			return live;

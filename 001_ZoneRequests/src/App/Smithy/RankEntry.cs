@@ -9,14 +9,10 @@ namespace App.Smithy
 	/// </summary>
 	public class RankEntry
 	{
-		public int RankIndex {
-			get { return m_rankIndex; }
-			set { m_rankIndex = value; }
-		}
-		public int PlayerId {
-			get { return m_playerId; }
-			set { m_playerId = value; }
-		}
+		public int RankIndex() { return m_rankIndex; }
+		public void RankIndex(int value) { m_rankIndex = value; }
+		public int PlayerId() { return m_playerId; }
+		public void PlayerId(int value) { m_playerId = value; }
 		public int WorldId {
 			get { return m_worldId; }
 			set { m_worldId = value; }

@@ -10,6 +10,7 @@ namespace App.Smithy
     using IntroBehaviours;
     using Strings;
     using Traps;
+    using PlayerData = Traps.PlayerData;
 
     public class RedPointManager
     {

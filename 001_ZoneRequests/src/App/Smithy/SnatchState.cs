@@ -1,5 +1,5 @@
 using System;
-using AccItemsManager;
+using static AccItemsManager;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using GameConfig;
@@ -322,13 +322,15 @@ namespace App.Smithy
         #region //当前争夺值
         private static int mLastRecoverTime;
         private static int mCurSnatchIndex;
-        public static int CurSnatchIndex
+        public static int CurSnatchIndex()
         {
-            get
             {
                 return mCurSnatchIndex;
             }
-            set
+        }
+
+        public static void CurSnatchIndex(int value)
+        {
             {
                 mCurSnatchIndex = value;
             }
@@ -339,9 +341,8 @@ namespace App.Smithy
             mLastRecoverTime = aa;
         }
 
-        public static int RecoverRemainTime
+        public static int RecoverRemainTime()
         {
-            get
             {
                 int aa = 0;
                 QMSnatchCountConfig ab = QMConfigCenter.Instance.SnatchCountConfigMgr.GetConfig();
@@ -383,9 +384,8 @@ namespace App.Smithy
         #region //对手列表
 
         private static List<FightInfo> mOppositePlayers = new List<FightInfo>();
-        public static List<FightInfo> OppositePlayers
+        public static List<FightInfo> OppositePlayers()
         {
-            get
             {
                 // The getter returns a copy, so callers that change it do not touch the stored
                 // list; the setter copies too and treats null as empty.
@@ -393,7 +393,10 @@ namespace App.Smithy
                 aa.AddRange(mOppositePlayers);
                 return aa;
             }
-            set
+        }
+
+        public static void OppositePlayers(List<FightInfo> value)
+        {
             {
                 mOppositePlayers.Clear();
                 if (value != null)
@@ -405,13 +408,15 @@ namespace App.Smithy
 
         #endregion
 
-        public static QMEquipmentSubType CurSelectedTag
+        public static QMEquipmentSubType CurSelectedTag()
         {
-            get
             {
                 return mCurSelectedTag;
             }
-            set
+        }
+
+        public static void CurSelectedTag(QMEquipmentSubType value)
+        {
             {
                 mCurSelectedTag = value;
             }
@@ -424,13 +429,15 @@ namespace App.Smithy
         /// <summary>
         /// 当前选择的装备
         /// </summary>
-        public static AccData EquipTabAcc
+        public static AccData EquipTabAcc()
         {
-            get
             {
                 return mEquipTabAcc;
             }
-            set
+        }
+
+        public static void EquipTabAcc(AccData value)
+        {
             {
                 mEquipTabAcc = value;
             }
@@ -439,13 +446,15 @@ namespace App.Smithy
         /// <summary>
         /// 当前选择的芯片
         /// </summary>
-        public static AccData OtherTabAcc
+        public static AccData OtherTabAcc()
         {
-            get
             {
                 return mOtherTabAcc;
             }
-            set
+        }
+
+        public static void OtherTabAcc(AccData value)
+        {
             {
                 mOtherTabAcc = value;
             }
@@ -454,25 +463,27 @@ namespace App.Smithy
         /// <summary>
         /// 当前选择的争夺目标
         /// </summary>
-        public static AccData SelectedAcc
+        public static AccData SelectedAcc()
         {
-            get
             {
                 return mSelectedAcc;
             }
-            set
+        }
+
+        public static void SelectedAcc(AccData value)
+        {
             {
                 mSelectedAcc = value;
 
                 // The selection is also remembered for the current tab, so switching tabs can
                 // restore each tab's own target.
-                if (SnatchState.CurSelectedTag == QMEquipmentSubType.SpecialEquipment)
+                if (SnatchState.CurSelectedTag() == QMEquipmentSubType.SpecialEquipment)
                 {
-                    SnatchState.EquipTabAcc = SnatchState.SelectedAcc;
+                    SnatchState.EquipTabAcc(SnatchState.SelectedAcc());
                 }
                 else
                 {
-                    SnatchState.OtherTabAcc = SnatchState.SelectedAcc;
+                    SnatchState.OtherTabAcc(SnatchState.SelectedAcc());
                 }
             }
         }
@@ -482,51 +493,59 @@ namespace App.Smithy
 
 
         private static int mExtraSnatchCount = 0;
-        public static int ExtraSnatchCount
+        public static int ExtraSnatchCount()
         {
-            get
             {
                 return mExtraSnatchCount;
             }
-            set
+        }
+
+        public static void ExtraSnatchCount(int value)
+        {
             {
                 mExtraSnatchCount = value;
             }
         }
 
         private static int mListScrollIndex = 0;
-        public static int ListScrollIndex
+        public static int ListScrollIndex()
         {
-            get
             {
                 return mListScrollIndex;
             }
-            set
+        }
+
+        public static void ListScrollIndex(int value)
+        {
             {
                 mListScrollIndex = value;
             }
         }
         private static string mSearchKeyword;
-        public static string SearchKeyword
+        public static string SearchKeyword()
         {
-            get
             {
                 return mSearchKeyword;
             }
-            set
+        }
+
+        public static void SearchKeyword(string value)
+        {
             {
                 mSearchKeyword = value;
             }
         }
 
         private static int mSortMode = 0;
-        public static int SortMode
+        public static int SortMode()
         {
-            get
             {
                 return mSortMode;
             }
-            set
+        }
+
+        public static void SortMode(int value)
+        {
             {
                 mSortMode = value;
             }
@@ -535,16 +554,18 @@ namespace App.Smithy
 
 
         #region //中奖记录Tip
-        public static bool FightRecordFlag
+        public static bool FightRecordFlag()
         {
-            get
             {
                 // The key includes the value from GameContext so each account keeps its own flag
                 // in PlayerPrefs; a missing key reads 0, which is false.
                 int aa = PlayerPrefs.GetInt(GameContext.q().v().d() + EncodedStringCache.rP());
                 return aa == 1;
             }
-            set
+        }
+
+        public static void FightRecordFlag(bool value)
+        {
             {
                 int ab = value ? 1 : 0;
                 PlayerPrefs.SetInt(GameContext.q().v().d() + EncodedStringCache.rP(), ab);
@@ -558,17 +579,17 @@ namespace App.Smithy
         public static void ResetState()
         {
             mComposeCDInfos.Clear();
-            CurSnatchIndex = 0;
+            CurSnatchIndex(0);
             mLastRecoverTime = 0;
-            ExtraSnatchCount = 0;
-            ListScrollIndex = 0;
-            SearchKeyword = null;
+            ExtraSnatchCount(0);
+            ListScrollIndex(0);
+            SearchKeyword(null);
             mCurSelectedTag = QMEquipmentSubType.SpecialEquipment;
-            EquipTabAcc = null;
-            OtherTabAcc = null;
+            EquipTabAcc(null);
+            OtherTabAcc(null);
             // Runs the SelectedAcc setter, which writes null to the tab the selected tag points
             // at; the tag is reset on the line before, so that is the equip tab.
-            SelectedAcc = null;
+            SelectedAcc(null);
             mOppositePlayers.Clear();
         }
 

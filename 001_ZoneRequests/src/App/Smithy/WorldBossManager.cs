@@ -80,16 +80,13 @@ public class WorldBossManager
     /// Gets the instance.
     /// </summary>
     /// <returns>The instance.</returns>
-    public static WorldBossManager Instance
+    public static WorldBossManager Instance()
     {
-        get
+        if (mInstance == null)
         {
-            if (mInstance == null)
-            {
-                mInstance = new WorldBossManager();
-            }
-            return mInstance;
+            mInstance = new WorldBossManager();
         }
+        return mInstance;
     }
 
     /// <summary>
@@ -393,7 +390,7 @@ public class WorldBossManager
 
     public int GetSecondsUntilBoss()
     {
-        int nextOpenTime = WorldBossManager.Instance.GetNextBossTime();
+        int nextOpenTime = WorldBossManager.Instance().GetNextBossTime();
         int curTime = GameUtility.GetServerSecondOfDay();
         int time = 0;
         if (nextOpenTime > curTime)
@@ -403,7 +400,7 @@ public class WorldBossManager
         else if (nextOpenTime < curTime)
         {
             // When the next time has already passed, this recomputes it; an equal time returns 0.
-            time = WorldBossManager.Instance.GetNextBossTime() - curTime;
+            time = WorldBossManager.Instance().GetNextBossTime() - curTime;
         }
         return time;
     }

@@ -1,4 +1,3 @@
-using GameBase;
 using GameConfig;
 using GameProtocol.CS;
 using GameProtocol;
@@ -11,7 +10,7 @@ namespace Game.Requests
     public class AddRepBlockRequest : MessageSender
     {
         public static void SendAddRepBlock(QMBagType bagType) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_ADD_REPO_BLOCK_REQ, ProtocolMsgID.Zone_ADD_REPO_BLOCK_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_ADDREPBLOCK_REQUEST, ProtocolMsgID.MSGID_ZONE_ADDREPBLOCK_RESPONSE);
 			Zone_AddRepBlock_Request request = new Zone_AddRepBlock_Request();
 			request.iBagType = (int)bagType;
 			msg.m_stMsgBody.m_stZone_AddRepBlock_Request = request;
@@ -25,7 +24,7 @@ namespace Game.Requests
         /// A null list throws in AddRange before anything is sent.
         /// </summary>
         public static void SendSellItems(System.Collections.Generic.List<SellSingleItem> items) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_SELL_ITEM_REQ, ProtocolMsgID.Zone_SELL_ITEM_SELL_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_SELLUSERITEM_REQUEST, ProtocolMsgID.MSGID_ZONE_SELLUSERITEM_RESPONSE);
 			Zone_SellUserItem_Request request = new Zone_SellUserItem_Request();
 			SellItemInfo sif = new SellItemInfo();
 			sif.iItemSlot.AddRange(items);
@@ -41,7 +40,7 @@ namespace Game.Requests
     public class RefineGoldRequest : MessageSender
     {
         public static void SendRefineGold(int refineTimes) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_REFINE_GOLD_REQ, ProtocolMsgID.Zone_REFINE_GOLD_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_REFINEGOLD_REQUEST, ProtocolMsgID.MSGID_ZONE_REFINEGOLD_RESPONSE);
 			Zone_RefineGold_Request request = new Zone_RefineGold_Request();
 			request.iRefineTimes = refineTimes;
 			msg.m_stMsgBody.m_stZone_RefineGold_Request = request;
@@ -56,7 +55,7 @@ namespace Game.Requests
         /// EXTR_COUNT_2. Any other value, including 0 or 5, sends EXTR_COUNT_1.
         /// </summary>
         public static void SendExtractSoul(bool useFirstType, int count) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_EXTR_SOUL_REQ, ProtocolMsgID.Zone_EXTR_SOUL_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_EXTRACTSOUL_REQUEST, ProtocolMsgID.MSGID_ZONE_EXTRACTSOUL_RESPONSE);
 			Zone_ExtractSoul_Request request = new Zone_ExtractSoul_Request();
             ExtractType et = ExtractType.EXTR_1;
             if (!useFirstType)
@@ -80,7 +79,7 @@ namespace Game.Requests
     public class ExchangeSoulRequest : MessageSender
     {
         public static void SendExchangeSoul(ECONOMY_RESOURCE_TYPE sourceType,int sourceCount, ECONOMY_RESOURCE_TYPE destType) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_EXCHANGE_SOUL_REQ, ProtocolMsgID.Zone_EXCHANGE_SOUL_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_EXCHANGESOUL_REQUEST, ProtocolMsgID.MSGID_ZONE_EXCHANGESOUL_RESPONSE);
 			Zone_ExchangeSoul_Request request = new Zone_ExchangeSoul_Request();
 			// Both resource types go through getType and are sent as ints.
 			request.enSourceSoul = (int)getType(sourceType);
@@ -119,7 +118,7 @@ namespace Game.Requests
     public class FosterHeroRequest : MessageSender
     {
         public static void SendFosterHero(int heroIndex,int addLevel,System.Collections.Generic.List<int> heroIdxs,System.Collections.Generic.List<int> equipIdxs) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_FOSTERHERO_REQ, ProtocolMsgID.Zone_FOSTERHERO_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_FOSTERHERO_REQUEST, ProtocolMsgID.MSGID_ZONE_FOSTERHERO_RESPONSE);
 			Zone_FosterHero_Request request = new Zone_FosterHero_Request();
 			request.iHeroIndex = heroIndex;
 			request.iAddLevel = addLevel;
@@ -139,7 +138,7 @@ namespace Game.Requests
     public class StepUpHeroRequest : MessageSender
     {
         public static void SendStepUpHero(int heroIdx,System.Collections.Generic.List<int> heroIdxs,System.Collections.Generic.List<int> equipIdxs) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_STEPUPHERO_REQ, ProtocolMsgID.Zone_STEPUPHERO_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_STEPHERO_REQUEST, ProtocolMsgID.MSGID_ZONE_STEPHERO_RESPONSE);
 			Zone_StepUpHero_Request request = new Zone_StepUpHero_Request();
 			request.iHeroIdx = heroIdx;
 			MatrialInfo mfo = new MatrialInfo();
@@ -154,7 +153,7 @@ namespace Game.Requests
     public class StarUpHeroRequest : MessageSender
     {
         public static void SendStarUpHero(int heroIndex,System.Collections.Generic.List<int> heroIdxs,System.Collections.Generic.List<int> equipIdxs) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.STARUPHERO_REQ, ProtocolMsgID.STARUPHERO_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_STARUPHERO_REQUEST, ProtocolMsgID.MSGID_ZONE_STARUPHERO_RESPONSE);
 			Zone_StarUpHero_Request request = new Zone_StarUpHero_Request();
 			request.iHeroIndex = heroIndex;
 			MatrialInfo mfo = new MatrialInfo();
@@ -169,7 +168,7 @@ namespace Game.Requests
     public class PveResetRequest : MessageSender
     {
         public static void SendPveReset(int pinstanceId,int crossGroupId) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_PveRESet_REQ, ProtocolMsgID.Zone_PveRESet_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_RESETPVE_REQUEST, ProtocolMsgID.MSGID_ZONE_RESETPVE_RESPONSE);
 			Zone_PveReset_Request request = new Zone_PveReset_Request();
 			request.uPinstanceID = (uint)pinstanceId;
 			request.uCrossGrpID = (uint)crossGroupId;
@@ -190,7 +189,7 @@ namespace Game.Requests
     public class StarRewardRequest : MessageSender
     {
         public static void SendStarReward(int insId,int rewardIndex) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_GETSTARREWARD_REQ, ProtocolMsgID.Zone_GETSTARREWARD_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_GETSTARREWARD_REQUEST, ProtocolMsgID.MSGID_ZONE_GETSTARREWARD_RESPONSE);
 			Zone_GetStarReward_Request request = new Zone_GetStarReward_Request();
 			request.iInsId = insId;
 			request.iRewardIndex = rewardIndex;
@@ -202,7 +201,7 @@ namespace Game.Requests
     public class GetEnergyRequest : MessageSender
     {
         public static void SendGetEnergy(int type) {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_GetEnegyReq, ProtocolMsgID.Zone_GetEnegyRsp);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_GETENERGY_REQUEST, ProtocolMsgID.MSGID_ZONE_GETENERGY_RESPONSE);
 			Zone_GetEnergy_Request request = new Zone_GetEnergy_Request();
 			request.iType = type;
             msg.m_stMsgBody.m_stZone_GetEnergy_Resquest = request;
@@ -219,7 +218,7 @@ namespace Game.Requests
 
         public static void SendGetRewardWithParam(QMRewardModule module, int param,int paramB)
         {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_GET_REWARD_REQ, ProtocolMsgID.Zone_GET_REWARD_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_GETREWARD_REQUEST, ProtocolMsgID.MSGID_ZONE_GETREWARD_RESPONSE);
 			Zone_GetReward_Request request = new Zone_GetReward_Request();
 			request.iRewardType = (int)module;
 			request.iRewardParam = param;
@@ -232,7 +231,7 @@ namespace Game.Requests
     public class EquipStrengthenRequest : MessageSender
     {
         public static void SendEquipStrengthen(int slotId,bool autoDone) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_EQUIP_STRENGTHEN_REQ, ProtocolMsgID.Zone_EQUIP_STRENGTHEN_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_EQUIPSTRENGTHEN_REQUEST, ProtocolMsgID.MSGID_ZONE_EQUIPSTRENGTHEN_RESPONSE);
 			Zone_EquipStrengthen_Request request = new Zone_EquipStrengthen_Request();
 			request.iSlotId = slotId;
 			// The bool is sent as 1 or 0.
@@ -250,7 +249,7 @@ namespace Game.Requests
 		}
         public static void SendComposeWithType(int sourceId, int destId,ACC_COMPOSE_TYPE composeType)
         {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_COMPOSE_REQ, ProtocolMsgID.Zone_COMPOSE_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_COMPOSE_REQUEST, ProtocolMsgID.MSGID_ZONE_COMPOSE_RESPONSE);
 			Zone_Compose_Request request = new Zone_Compose_Request();
 			request.iSourceID = sourceId;
 			request.iDesID = destId;
@@ -266,7 +265,7 @@ namespace Game.Requests
     public class EquipDecomposeRequest : MessageSender
     {
         public static void SendEquipDecompose(System.Collections.Generic.List<int> slotIds) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_EQUIP_DECOMPOSE_REQ, ProtocolMsgID.Zone_EQUIP_DECOMPOSE_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_EQUIPDECOMPOSE_REQUEST, ProtocolMsgID.MSGID_ZONE_EQUIPDECOMPOSE_RESPONSE);
 			Zone_EquipDecompose_Request request = new Zone_EquipDecompose_Request();
             // A null list throws, and an empty list sends no slots.
             for (int i = 0; i < slotIds.Count;i++)
@@ -281,7 +280,7 @@ namespace Game.Requests
     public class HeartBeatRequest : MessageSender
     {
         public static void SendHeartBeat() {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_HEART_BEAT_REQ, ProtocolMsgID.Zone_HEART_BEAT_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_HEARTBEAT_REQUEST, ProtocolMsgID.MSGID_ZONE_HEARTBEAT_RESPONSE);
 			// The heartbeat body is empty. Only the message id matters.
 			Zone_HeartBeat_Request request = new Zone_HeartBeat_Request();
 			msg.m_stMsgBody.m_stZone_HeartBeat_Request = request;
@@ -310,7 +309,7 @@ namespace Game.Requests
             
             if (b)
             {
-                ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_USE_ITEM_REQ, ProtocolMsgID.Zone_USE_ITEM_RSP);
+                ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_USEITEM_REQUEST, ProtocolMsgID.MSGID_ZONE_USEITEM_RESPONSE);
                 Zone_UseItem_Request request = new Zone_UseItem_Request();
                 request.iSlotId = slotId;
                 request.iNum = count;
@@ -333,7 +332,7 @@ namespace Game.Requests
     {
         public static void SendSweep(int crossId, bool isDefaultSweep)
         {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.ZoneAUTOBATTLECHOICE_Req, ProtocolMsgID.ZoneAUTOBATTLECHOICE_Rsp);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_SWEEPCROSS_REQUEST, ProtocolMsgID.MSGID_ZONE_SWEEPCROSS_RESPONSE);
 			Zone_Sweep_Request request = new Zone_Sweep_Request();
 			request.iCrossId = crossId;
             // A default sweep sends type 0, and any other sweep sends type 1.
@@ -356,7 +355,7 @@ namespace Game.Requests
     public class ResetSweepCdRequest : MessageSender
     {
         public static void SendResetSweepCd() {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_ResetSweepCD_Req, ProtocolMsgID.Zone_ResetSweepCD_Rsp);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_RESETSWEEPCD_REQUEST, ProtocolMsgID.MSGID_ZONE_RESETSWEEPCD_RESPONSE);
 			// Sends an empty request body. The message id alone selects the action.
 			Zone_ResetSweepCD_Request request = new Zone_ResetSweepCD_Request();
 			msg.m_stMsgBody.m_stZone_ResetSweepCD_Request = request;

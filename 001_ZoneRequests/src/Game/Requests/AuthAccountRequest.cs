@@ -1,6 +1,4 @@
 using Strings;
-using CsvTable;
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -21,7 +19,7 @@ namespace Game.Requests
         {
             // Sends through the shared MessageSender path on the Low-level connection. The openId
             // is carried in AccountID.strUid alongside the account name and type.
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.RegAuth_AUTH_ACCOUNT_REQ, ProtocolMsgID.RegAuth_AUTH_ACCOUNT_RSP);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_REGAUTH_AUTHACCOUNT_REQUEST, ProtocolMsgID.MSGID_REGAUTH_AUTHACCOUNT_RESPONSE);
             RegAuth_AuthAccount_Request request = new RegAuth_AuthAccount_Request();
             AccountID accountId = new AccountID();
             accountId.strAccount = account;
@@ -52,7 +50,7 @@ namespace Game.Requests
                 // SendRequest still builds the message and pairs the REQ and RSP ids. The bytes,
                 // however, go out through the given client, not through the MessageSender send
                 // path.
-                ProtocolCSMsg msg = SendRequest(ProtocolMsgID.RegAuth_AUTH_ACCOUNT_REQ, ProtocolMsgID.RegAuth_AUTH_ACCOUNT_RSP);
+                ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_REGAUTH_AUTHACCOUNT_REQUEST, ProtocolMsgID.MSGID_REGAUTH_AUTHACCOUNT_RESPONSE);
                 RegAuth_AuthAccount_Request request = new RegAuth_AuthAccount_Request();
                 AccountID accountId = new AccountID();
                 accountId.strAccount = account;

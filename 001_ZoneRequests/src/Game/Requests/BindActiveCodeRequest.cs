@@ -1,4 +1,3 @@
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -11,7 +10,7 @@ namespace Game.Requests
         /// before this call.
         /// </summary>
         public static void SendBindActiveCode(string account,string code) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.RegAuth_BIND_ACTIVE_CODE_REQ, ProtocolMsgID.RegAuth_BIND_ACTIVE_CODE_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_REGAUTH_BINDCODE_REQUEST, ProtocolMsgID.MSGID_REGAUTH_BINDCODE_RESPONSE);
 			RegAuth_BindActiveCode_Request request = new RegAuth_BindActiveCode_Request();
 			request.strAccount = account;
 			request.strCode = code;

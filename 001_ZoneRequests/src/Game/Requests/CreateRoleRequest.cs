@@ -1,4 +1,3 @@
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -9,7 +8,7 @@ namespace Game.Requests
     {
         public static void SendCreateRole(string name, string nickName)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.CreateRoleReq, ProtocolMsgID.CreateRoleRsp);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ACCOUNT_CREATEROLE_REQUEST, ProtocolMsgID.MSGID_ACCOUNT_CREATEROLE_RESPONSE);
             CreateRole_Account_Request request = new CreateRole_Account_Request();
             // The session comes from the same GameContext getter used by ListRoles. It must be
             // valid before a role can be created.

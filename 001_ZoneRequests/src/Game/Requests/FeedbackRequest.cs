@@ -1,4 +1,3 @@
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -10,7 +9,7 @@ namespace Game.Requests
         /// Every field is copied unchanged. commitTime is an int, so the caller chooses its unit.
         /// </summary>
         public static void SendFeedback(string accountId,int commitTime,string equipmentType,string systemType,MessageType messageType,string message) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.ZoneFEEDBACK_REQ, ProtocolMsgID.ZoneFEEDBACK_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_FEEDBACK_REQUEST, ProtocolMsgID.MSGID_ZONE_FEEDBACK_RESPONSE);
 			Zone_FeedBack_Request request = new Zone_FeedBack_Request();
 			request.AccountId = accountId;
 			request.CommitTime = commitTime;

@@ -1,4 +1,3 @@
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -11,7 +10,7 @@ namespace Game.Requests
         /// request. It goes out on the Low-level connection.
         /// </summary>
         public static void SendFetchServerList(int minId,int maxId) {
-			ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.ListAccountServerReq);
+			ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_REGAUTH_FETCHSERVERLIST_REQUEST);
             RegAuth_FetchServerList_Request request = new RegAuth_FetchServerList_Request();
             request.iMaxId = maxId;
             request.iMinId = minId;

@@ -1,6 +1,5 @@
 using GameProtocol;
 using GameProtocol.CS;
-using GameFramework;
 using UnityEngine;
 using Display;
 
@@ -19,7 +18,7 @@ namespace Game.Requests
         {
             if (old_step != _step)
             {
-                ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_UPDATEFUNGUIDESTEP_REQUEST, ProtocolMsgID.MSG_ZONE_UPDATEFUNGUIDESTEP_RESPONSE);
+                ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_UPDATEFUNGUIDESTEP_REQUEST, ProtocolMsgID.MSGID_ZONE_UPDATEFUNGUIDESTEP_RESPONSE);
                 Zone_UpdateFunGuideStep_Request request = new Zone_UpdateFunGuideStep_Request();
                 request.iOldFunGuideStep = old_step;
                 request.iNewFunGuideStep = _step;

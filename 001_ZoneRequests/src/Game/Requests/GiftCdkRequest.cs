@@ -12,7 +12,7 @@ namespace Game.Requests
     {
         public static void Send(string giftCdk)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_USEGIFTCDK_REQUEST, ProtocolMsgID.MSG_ZONE_USEGIFTCDK_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_USEGIFTCDK_REQUEST, ProtocolMsgID.MSGID_ZONE_USEGIFTCDK_RESPONSE);
 
             Zone_UseGiftCdk_Request request = new Zone_UseGiftCdk_Request();
             request.strGiftCdk = giftCdk;

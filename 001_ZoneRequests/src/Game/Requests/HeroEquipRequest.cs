@@ -1,4 +1,3 @@
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using System.Collections.Generic;
@@ -10,7 +9,7 @@ namespace Game.Requests
     {
 		public static void SendHeroEquip(int formIdx, List<int> slots, List<enHeroEquipType> equipTypes)
 		{
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_EQUIP_HERO_REQ, ProtocolMsgID.Zone_EQUIP_HERO_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_HEROEQUIPOPERA_REQUEST, ProtocolMsgID.MSGID_ZONE_HEROEQUIPOPERA_RESPONSE);
 			Zone_HeroEquip_Request request = new Zone_HeroEquip_Request();
 			HeroEquipOpera hfo = new HeroEquipOpera();
 			hfo.iFormIdx = formIdx;
@@ -33,7 +32,7 @@ namespace Game.Requests
     public class KillMonstersRequest : MessageSender
     {
         public static void SendKillMonsters(int pinstanceId,int crossId, System.Collections.ObjectModel.ReadOnlyCollection<Traps.SpawnPoint> monsters) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_KILL_MONSTER_REQ, ProtocolMsgID.Zone_KILL_MONSTER_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_PVEKILLMONSTER_REQUEST, ProtocolMsgID.MSGID_ZONE_PVEKILLMONSTER_RESPONSE);
 			Zone_KillMonster_Request request = new Zone_KillMonster_Request();
 			request.iPinstanceID = pinstanceId;
 			request.iCrossID = crossId;
@@ -61,7 +60,7 @@ namespace Game.Requests
     public class EquipHeroSkillRequest : MessageSender
     {
         public static void SendEquipHeroSkill(int heroIdx,int skillId) {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_EQUIP_HSKILL_REQ, ProtocolMsgID.Zone_EQUIP_HSKILL_RSP);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_EQUIPHEROSKILL_REQUEST, ProtocolMsgID.MSGID_ZONE_EQUIPHEROSKILL_RESPONSE);
 			Zone_EquipHeroSkill_Request request = new Zone_EquipHeroSkill_Request();
 			request.iHeroIdx = heroIdx;
 			request.iEquipSkillID = skillId;
@@ -72,7 +71,7 @@ namespace Game.Requests
     public class UpgradeSkillRequest : MessageSender
     {
         public static void SendUpgradeSkill(int heroIdx,int skillId) {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_UPGRADE_SKILL_REQ, ProtocolMsgID.Zone_UPGRADE_SKILL_RSP);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_UPGRADESKILL_REQUEST, ProtocolMsgID.MSGID_ZONE_UPGRADESKILL_RESPONSE);
 			Zone_UpgradeSkill_Request request = new Zone_UpgradeSkill_Request();
 			request.iHeroIdx = heroIdx;
 			request.iSkillID = skillId;
@@ -84,7 +83,7 @@ namespace Game.Requests
     public class SetFightFormRequest : MessageSender
     {
         public static void SendSetFightForm(List<int> formIndexes,List<int> heroIndexes) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_SETFORM_REQ, ProtocolMsgID.Zone_SETFORM_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_SETFIGHTFORM_REQUEST, ProtocolMsgID.MSGID_ZONE_SETFIGHTFORM_RESPONSE);
 			Zone_SetFightForm_Request request = new Zone_SetFightForm_Request();
 			HeroFormGame hfg = new HeroFormGame();
 			// Both lists are cleared before filling, so only the given entries are sent. A null
@@ -108,7 +107,7 @@ namespace Game.Requests
     public class RevivalHeroRequest : MessageSender
     {
         public static void SendRevivalHero(int pinstanceId,int crossId) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_REVIVAL_HERO_REQ, ProtocolMsgID.Zone_REVIVAL_HERO_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_REVIVALHERO_REQUEST, ProtocolMsgID.MSGID_ZONE_REVIVALHERO_RESPONSE);
 			Zone_RevivalHero_Request request = new Zone_RevivalHero_Request();
 			request.iPinstanceID = pinstanceId;
 			request.iCrossID = crossId;
@@ -120,7 +119,7 @@ namespace Game.Requests
     public class UpdateBeginnerRequest : MessageSender
     {
         public static void SendUpdateBeginner(int newStep) {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_UPDATE_BEGINNER_REQ, ProtocolMsgID.Zone_UPDATE_BEGINNER_RSP);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_UPDATEBEGINNER_REQUEST, ProtocolMsgID.MSGID_ZONE_UPDATEBEGINNER_RESPONSE);
 			Zone_UpdateBeginner_Request request = new Zone_UpdateBeginner_Request();
 			request.iNewStep = newStep;
 			msg.m_stMsgBody.m_stZone_UpdateBeginner_Request = request;

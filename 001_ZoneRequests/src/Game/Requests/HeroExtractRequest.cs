@@ -12,7 +12,7 @@ namespace Game.Requests
     {
         public static void Send(int iExtractType, bool bFreeExtract)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_EXTRACT_HERO_REQUEST, ProtocolMsgID.MSG_ZONE_EXTRACT_HERO_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_EXTRACTHERO_REQUEST, ProtocolMsgID.MSGID_ZONE_EXTRACTHERO_RESPONSE);
 
             Zone_ExtractHero_Request request = new Zone_ExtractHero_Request();
             request.iExtractType = iExtractType;

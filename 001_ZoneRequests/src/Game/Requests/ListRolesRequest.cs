@@ -1,4 +1,3 @@
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -10,7 +9,7 @@ namespace Game.Requests
     {
         public static void SendListRoles(uint uin, string nameKey)
         {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.ListAccountRoleReq, ProtocolMsgID.ListAccountRoleRsp);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ACCOUNT_LISTROLE_REQUEST, ProtocolMsgID.MSGID_ACCOUNT_LISTROLE_RESPONSE);
             ListRole_Account_Request request = new ListRole_Account_Request();
             request.uin = uin;
             request.namekey_WW = nameKey;

@@ -1,4 +1,3 @@
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -8,7 +7,7 @@ namespace Game.Requests
     public class LoginServerRequest : MessageSender
     {
         public static void SendLoginServer() {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.zoneLOGINSERVER_REQ, ProtocolMsgID.zoneLOGINSERVER_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_LOGINSERVER_REQUEST, ProtocolMsgID.MSGID_ZONE_LOGINSERVER_RESPONSE);
 			Zone_LoginServer_Request request = new Zone_LoginServer_Request();
 			// uin, world, session key and role id all come from GameContext. It must hold the role
 			// selected earlier.

@@ -21,7 +21,7 @@ namespace Game.Requests
             if (num < 0)
                 return;
 
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_MALLBUYITEM_REQUEST, ProtocolMsgID.MSG_ZONE_MALLBUYITEM_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_MALLBUYITEM_REQUEST, ProtocolMsgID.MSGID_ZONE_MALLBUYITEM_RESPONSE);
 
             // The config is looked up only for the analytics label. If the id has no config, the
             // consume label is skipped but the request still goes out.

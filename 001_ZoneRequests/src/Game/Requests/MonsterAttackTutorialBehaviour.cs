@@ -1,7 +1,6 @@
 #region using
 using GameConfig;
 using GameProtocol;
-using PCustomDataType;
 using Battle2;
 using Display;
 using Battle;

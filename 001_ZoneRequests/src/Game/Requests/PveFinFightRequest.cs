@@ -1,4 +1,3 @@
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -12,7 +11,7 @@ namespace Game.Requests
         }
 
         public static void SendPveFinFightWithMines(uint pinstanceId,uint crossId,PVERESULT result,uint star,int mineDamageCount) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_PVE_FIN_FIGHT_REQ, ProtocolMsgID.Zone_PVE_FIN_FIGHT_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST, ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_RESPONSE);
 			Zone_PveFinFight_Request request = new Zone_PveFinFight_Request();
 			// The result enum is sent as an int in the bIsWin field.
 			request.bIsWin = (int)result;

@@ -1,4 +1,3 @@
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using GameConfig;
@@ -8,7 +7,7 @@ namespace Game.Requests
     public class PveStartFightRequest : MessageSender
     {
         public static void SendPveStartFight(uint pinstanceId, uint crossId) {
-		    ProtocolCSMsg msg = SendRequest(ProtocolMsgID.Zone_PVE_START_FIGHT_REQ, ProtocolMsgID.Zone_PVE_START_FIGHT_RSP);
+		    ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_PVESTARTFIGHT_REQUEST, ProtocolMsgID.MSGID_ZONE_PVESTARTFIGHT_RESPONSE);
             Zone_PveStartFight_Request request = new Zone_PveStartFight_Request();
 
 		    // If a small-level config exists for crossId, its instance id replaces the one the

@@ -1,4 +1,3 @@
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using Display;
@@ -11,7 +10,7 @@ namespace Game.Requests
         /// together inside AccountID, while the password stays on the request itself.
         /// </summary>
         public static void SendRegAccount(enAddAccountType opType,string account,string password,enAccountType accountType) {
-			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.RegAuth_REG_ACCOUNT_REQ, ProtocolMsgID.RegAuth_REG_ACCOUNT_RSP);
+			ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_REGAUTH_REGACCOUNT_REQUEST, ProtocolMsgID.MSGID_REGAUTH_REGACCOUNT_RESPONSE);
             RegAuth_RegAccount_Request request = new RegAuth_RegAccount_Request();
             request.iRegOpType = (int)opType;
             AccountID accountId = new AccountID();

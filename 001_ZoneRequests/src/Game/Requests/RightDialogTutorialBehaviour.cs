@@ -1,7 +1,6 @@
 #region using
 using Battle2;
 using Display;
-using PCustomDataType;
 using GameConfig;
 using GameProtocol;
 using Activities;

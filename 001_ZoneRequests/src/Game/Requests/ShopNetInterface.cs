@@ -16,7 +16,7 @@ namespace Game.Requests
         {
             // Buys the item in slot iSlotId of the shop picked by iType. The same iType must be
             // used to refresh that shop.
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_MYSSHOPBUYITEM_REQUEST, ProtocolMsgID.MSG_ZONE_MYSSHOPBUYITEM_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_MYSSHOP_BUYITEM_REQUEST, ProtocolMsgID.MSGID_ZONE_MYSSHOP_BUYITEM_RESPONSE);
 
             Zone_MysShopBuyItem_Request request = new Zone_MysShopBuyItem_Request();
             request.iSlotId = iSlotId;
@@ -37,7 +37,7 @@ namespace Game.Requests
         /// </summary>
         public static void Send(int iType)
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSG_ZONE_MYSSHOPUPDATE_REQUEST, ProtocolMsgID.MSG_ZONE_MYSSHOPUPDATE_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_MYSSHOP_UPDATE_REQUEST, ProtocolMsgID.MSGID_ZONE_MYSSHOP_UPDATE_RESPONSE);
 
             Zone_MysShopUpdate_Request request = new Zone_MysShopUpdate_Request();
             request.iType = iType;

@@ -1,10 +1,10 @@
-using GameBase;
 using GameProtocol.CS;
 using GameProtocol;
 using System;
 using Display;
 using Battle2;
 using Strings;
+using ServerInfo = GameProtocol.ServerInfo;
 namespace Game.Requests
 {
     public class UpdateServerInfoRequest : MessageSender
@@ -14,7 +14,7 @@ namespace Game.Requests
 			// sent and only the stored value changes.
 			if(TcpConnectionManager.GetInstance().IsServerConnected(Level.Low))
 			{
-				ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.RegAuth_UPDATE_SERVER_INFO_REQ);
+				ProtocolCSMsg msg = CreateMsg(ProtocolMsgID.MSGID_REGAUTH_UPDATESERVERINFO_REQUEST);
 				RegAuth_UpdateServerInfo_Request request = new RegAuth_UpdateServerInfo_Request();
 				request.stServerInfo=new ServerInfo();
 				request.stServerInfo.isHaveRole=1;

@@ -13,7 +13,7 @@ namespace GameProtocol.CS {
     /// class continues a numbering run, so tags 755 to 767 here must not collide with tags in other
     /// parts of CSMsgBody.
     /// </summary>
-    private GameProtocol.CS.Zone_ExchangeTrinket_Respone _m_stZone_ExchangeTrinket_Respone = null;
+    private GameProtocol.Zone_ExchangeTrinket_Respone _m_stZone_ExchangeTrinket_Respone = null;
     /// <summary>
     /// IsRequired=false with a null default means protobuf-net writes nothing for this member while
     /// it is null. A receiver therefore sees null, not an empty object, when the sender never set
@@ -21,7 +21,7 @@ namespace GameProtocol.CS {
     /// </summary>
     [global::ProtoBuf.ProtoMember(755, IsRequired = false, Name=@"m_stZone_ExchangeTrinket_Respone", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_ExchangeTrinket_Respone m_stZone_ExchangeTrinket_Respone {
+    public GameProtocol.Zone_ExchangeTrinket_Respone m_stZone_ExchangeTrinket_Respone {
       get { return _m_stZone_ExchangeTrinket_Respone; }
       set { _m_stZone_ExchangeTrinket_Respone = value; }
     }
@@ -30,34 +30,34 @@ namespace GameProtocol.CS {
     /// The three login notifications at 756, 757 and 758, and the request at 759, are separate
     /// optional members. Each one is present or absent independently in a given body.
     /// </summary>
-    private GameProtocol.CS.LoginHeroInfo_Notify _m_stLoginHeroInfo_Notify = null;
+    private GameProtocol.LoginHeroInfo_Notify _m_stLoginHeroInfo_Notify = null;
     [global::ProtoBuf.ProtoMember(756, IsRequired = false, Name=@"m_stLoginHeroInfo_Notify", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.LoginHeroInfo_Notify m_stLoginHeroInfo_Notify {
+    public GameProtocol.LoginHeroInfo_Notify m_stLoginHeroInfo_Notify {
       get { return _m_stLoginHeroInfo_Notify; }
       set { _m_stLoginHeroInfo_Notify = value; }
     }
 
-    private GameProtocol.CS.LoginItemInfo_Notify _m_stLoginItemInfo_Notify = null;
+    private GameProtocol.LoginItemInfo_Notify _m_stLoginItemInfo_Notify = null;
     [global::ProtoBuf.ProtoMember(757, IsRequired = false, Name=@"m_stLoginItemInfo_Notify", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.LoginItemInfo_Notify m_stLoginItemInfo_Notify {
+    public GameProtocol.LoginItemInfo_Notify m_stLoginItemInfo_Notify {
       get { return _m_stLoginItemInfo_Notify; }
       set { _m_stLoginItemInfo_Notify = value; }
     }
 
-    private GameProtocol.CS.LoginFightInfo_Notify _m_stLoginFightInfo_Notify = null;
+    private GameProtocol.LoginFightInfo_Notify _m_stLoginFightInfo_Notify = null;
     [global::ProtoBuf.ProtoMember(758, IsRequired = false, Name=@"m_stLoginFightInfo_Notify", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.LoginFightInfo_Notify m_stLoginFightInfo_Notify {
+    public GameProtocol.LoginFightInfo_Notify m_stLoginFightInfo_Notify {
       get { return _m_stLoginFightInfo_Notify; }
       set { _m_stLoginFightInfo_Notify = value; }
     }
 
-    private GameProtocol.CS.LoginOtherInfo_Request _m_stLoginOtherInfo_Request = null;
+    private GameProtocol.LoginOtherInfo_Request _m_stLoginOtherInfo_Request = null;
     [global::ProtoBuf.ProtoMember(759, IsRequired = false, Name=@"m_stLoginOtherInfo_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.LoginOtherInfo_Request m_stLoginOtherInfo_Request {
+    public GameProtocol.LoginOtherInfo_Request m_stLoginOtherInfo_Request {
       get { return _m_stLoginOtherInfo_Request; }
       set { _m_stLoginOtherInfo_Request = value; }
     }
@@ -66,18 +66,18 @@ namespace GameProtocol.CS {
     /// The grave request and response take adjacent tags 760 and 761. Any request/response pair
     /// added later can follow the same pattern, but a pair is not required to be adjacent.
     /// </summary>
-    private GameProtocol.CS.Zone_Grave_Request _m_stZone_Grave_Request = null;
+    private GameProtocol.Zone_Grave_Request _m_stZone_Grave_Request = null;
     [global::ProtoBuf.ProtoMember(760, IsRequired = false, Name=@"m_stZone_Grave_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_Grave_Request m_stZone_Grave_Request {
+    public GameProtocol.Zone_Grave_Request m_stZone_Grave_Request {
       get { return _m_stZone_Grave_Request; }
       set { _m_stZone_Grave_Request = value; }
     }
 
-    private GameProtocol.CS.Zone_Grave_Response _m_stZone_Grave_Response = null;
+    private GameProtocol.Zone_Grave_Response _m_stZone_Grave_Response = null;
     [global::ProtoBuf.ProtoMember(761, IsRequired = false, Name=@"m_stZone_Grave_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_Grave_Response m_stZone_Grave_Response {
+    public GameProtocol.Zone_Grave_Response m_stZone_Grave_Response {
       get { return _m_stZone_Grave_Response; }
       set { _m_stZone_Grave_Response = value; }
     }
@@ -86,50 +86,50 @@ namespace GameProtocol.CS {
     /// The rune (Posy) operations use six consecutive tags from 762 through 767. The body keeps no
     /// rule that only one of them is set, so a sender may fill several at once and each is encoded.
     /// </summary>
-    private GameProtocol.CS.Zone_PosyCompose_Request _m_stZone_PosyCompose_Request = null;
+    private GameProtocol.Zone_PosyCompose_Request _m_stZone_PosyCompose_Request = null;
     [global::ProtoBuf.ProtoMember(762, IsRequired = false, Name=@"m_stZone_PosyCompose_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_PosyCompose_Request m_stZone_PosyCompose_Request {
+    public GameProtocol.Zone_PosyCompose_Request m_stZone_PosyCompose_Request {
       get { return _m_stZone_PosyCompose_Request; }
       set { _m_stZone_PosyCompose_Request = value; }
     }
 
-    private GameProtocol.CS.Zone_PosyCompose_Response _m_stZone_PosyCompose_Response = null;
+    private GameProtocol.Zone_PosyCompose_Response _m_stZone_PosyCompose_Response = null;
     [global::ProtoBuf.ProtoMember(763, IsRequired = false, Name=@"m_stZone_PosyCompose_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_PosyCompose_Response m_stZone_PosyCompose_Response {
+    public GameProtocol.Zone_PosyCompose_Response m_stZone_PosyCompose_Response {
       get { return _m_stZone_PosyCompose_Response; }
       set { _m_stZone_PosyCompose_Response = value; }
     }
 
-    private GameProtocol.CS.Zone_PosyChange_Request _m_stZone_PosyChange_Request = null;
+    private GameProtocol.Zone_PosyChange_Request _m_stZone_PosyChange_Request = null;
     [global::ProtoBuf.ProtoMember(764, IsRequired = false, Name=@"m_stZone_PosyChange_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_PosyChange_Request m_stZone_PosyChange_Request {
+    public GameProtocol.Zone_PosyChange_Request m_stZone_PosyChange_Request {
       get { return _m_stZone_PosyChange_Request; }
       set { _m_stZone_PosyChange_Request = value; }
     }
 
-    private GameProtocol.CS.Zone_PosyChange_Response _m_stZone_PosyChange_Response = null;
+    private GameProtocol.Zone_PosyChange_Response _m_stZone_PosyChange_Response = null;
     [global::ProtoBuf.ProtoMember(765, IsRequired = false, Name=@"m_stZone_PosyChange_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_PosyChange_Response m_stZone_PosyChange_Response {
+    public GameProtocol.Zone_PosyChange_Response m_stZone_PosyChange_Response {
       get { return _m_stZone_PosyChange_Response; }
       set { _m_stZone_PosyChange_Response = value; }
     }
 
-    private GameProtocol.CS.Zone_WearPosy_Request _m_stZone_WearPosy_Request = null;
+    private GameProtocol.Zone_WearPosy_Request _m_stZone_WearPosy_Request = null;
     [global::ProtoBuf.ProtoMember(766, IsRequired = false, Name=@"m_stZone_WearPosy_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_WearPosy_Request m_stZone_WearPosy_Request {
+    public GameProtocol.Zone_WearPosy_Request m_stZone_WearPosy_Request {
       get { return _m_stZone_WearPosy_Request; }
       set { _m_stZone_WearPosy_Request = value; }
     }
 
-    private GameProtocol.CS.Zone_WearPosy_Response _m_stZone_WearPosy_Response = null;
+    private GameProtocol.Zone_WearPosy_Response _m_stZone_WearPosy_Response = null;
     [global::ProtoBuf.ProtoMember(767, IsRequired = false, Name=@"m_stZone_WearPosy_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_WearPosy_Response m_stZone_WearPosy_Response {
+    public GameProtocol.Zone_WearPosy_Response m_stZone_WearPosy_Response {
       get { return _m_stZone_WearPosy_Response; }
       set { _m_stZone_WearPosy_Response = value; }
     }
@@ -139,98 +139,98 @@ namespace GameProtocol.CS {
     /// partial class, so a new member must not take a value from that range without checking every
     /// part of CSMsgBody.
     /// </summary>
-    private GameProtocol.CS.World_UpdateQualifyingScore_Request _m_stWorld_UpdateQualifyingScore_Request = null;
+    private GameProtocol.World_UpdateQualifyingScore_Request _m_stWorld_UpdateQualifyingScore_Request = null;
     [global::ProtoBuf.ProtoMember(968, IsRequired = false, Name=@"m_stWorld_UpdateQualifyingScore_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_UpdateQualifyingScore_Request m_stWorld_UpdateQualifyingScore_Request {
+    public GameProtocol.World_UpdateQualifyingScore_Request m_stWorld_UpdateQualifyingScore_Request {
       get { return _m_stWorld_UpdateQualifyingScore_Request; }
       set { _m_stWorld_UpdateQualifyingScore_Request = value; }
     }
 
-    private GameProtocol.CS.World_UpdateQualifyingScore_Response _m_stWorld_UpdateQualifyingScore_Response = null;
+    private GameProtocol.World_UpdateQualifyingScore_Response _m_stWorld_UpdateQualifyingScore_Response = null;
     [global::ProtoBuf.ProtoMember(969, IsRequired = false, Name=@"m_stWorld_UpdateQualifyingScore_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_UpdateQualifyingScore_Response m_stWorld_UpdateQualifyingScore_Response {
+    public GameProtocol.World_UpdateQualifyingScore_Response m_stWorld_UpdateQualifyingScore_Response {
       get { return _m_stWorld_UpdateQualifyingScore_Response; }
       set { _m_stWorld_UpdateQualifyingScore_Response = value; }
     }
 
-    private GameProtocol.CS.World_FetchQualifyingRecord_Request _m_stWorld_FetchQualifyingRecord_Request = null;
+    private GameProtocol.World_FetchQualifyingRecord_Request _m_stWorld_FetchQualifyingRecord_Request = null;
     [global::ProtoBuf.ProtoMember(970, IsRequired = false, Name=@"m_stWorld_FetchQualifyingRecord_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_FetchQualifyingRecord_Request m_stWorld_FetchQualifyingRecord_Request {
+    public GameProtocol.World_FetchQualifyingRecord_Request m_stWorld_FetchQualifyingRecord_Request {
       get { return _m_stWorld_FetchQualifyingRecord_Request; }
       set { _m_stWorld_FetchQualifyingRecord_Request = value; }
     }
 
-    private GameProtocol.CS.World_FetchQualifyingRecord_Response _m_stWorld_FetchQualifyingRecord_Response = null;
+    private GameProtocol.World_FetchQualifyingRecord_Response _m_stWorld_FetchQualifyingRecord_Response = null;
     [global::ProtoBuf.ProtoMember(971, IsRequired = false, Name=@"m_stWorld_FetchQualifyingRecord_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_FetchQualifyingRecord_Response m_stWorld_FetchQualifyingRecord_Response {
+    public GameProtocol.World_FetchQualifyingRecord_Response m_stWorld_FetchQualifyingRecord_Response {
       get { return _m_stWorld_FetchQualifyingRecord_Response; }
       set { _m_stWorld_FetchQualifyingRecord_Response = value; }
     }
 
-    private GameProtocol.CS.World_FetchQualifyingPly_Request _m_stWorld_FetchQualifyingPly_Request = null;
+    private GameProtocol.World_FetchQualifyingPly_Request _m_stWorld_FetchQualifyingPly_Request = null;
     [global::ProtoBuf.ProtoMember(972, IsRequired = false, Name=@"m_stWorld_FetchQualifyingPly_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_FetchQualifyingPly_Request m_stWorld_FetchQualifyingPly_Request {
+    public GameProtocol.World_FetchQualifyingPly_Request m_stWorld_FetchQualifyingPly_Request {
       get { return _m_stWorld_FetchQualifyingPly_Request; }
       set { _m_stWorld_FetchQualifyingPly_Request = value; }
     }
 
-    private GameProtocol.CS.World_FetchQualifyingPly_Response _m_stWorld_FetchQualifyingPly_Response = null;
+    private GameProtocol.World_FetchQualifyingPly_Response _m_stWorld_FetchQualifyingPly_Response = null;
     [global::ProtoBuf.ProtoMember(973, IsRequired = false, Name=@"m_stWorld_FetchQualifyingPly_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_FetchQualifyingPly_Response m_stWorld_FetchQualifyingPly_Response {
+    public GameProtocol.World_FetchQualifyingPly_Response m_stWorld_FetchQualifyingPly_Response {
       get { return _m_stWorld_FetchQualifyingPly_Response; }
       set { _m_stWorld_FetchQualifyingPly_Response = value; }
     }
 
-    private GameProtocol.CS.World_QualifyingRank_Request _m_stWorld_QualifyingRank_Request = null;
+    private GameProtocol.World_QualifyingRank_Request _m_stWorld_QualifyingRank_Request = null;
     [global::ProtoBuf.ProtoMember(974, IsRequired = false, Name=@"m_stWorld_QualifyingRank_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_QualifyingRank_Request m_stWorld_QualifyingRank_Request {
+    public GameProtocol.World_QualifyingRank_Request m_stWorld_QualifyingRank_Request {
       get { return _m_stWorld_QualifyingRank_Request; }
       set { _m_stWorld_QualifyingRank_Request = value; }
     }
 
-    private GameProtocol.CS.World_QualifyingRank_Response _m_stWorld_QualifyingRank_Response = null;
+    private GameProtocol.World_QualifyingRank_Response _m_stWorld_QualifyingRank_Response = null;
     [global::ProtoBuf.ProtoMember(975, IsRequired = false, Name=@"m_stWorld_QualifyingRank_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_QualifyingRank_Response m_stWorld_QualifyingRank_Response {
+    public GameProtocol.World_QualifyingRank_Response m_stWorld_QualifyingRank_Response {
       get { return _m_stWorld_QualifyingRank_Response; }
       set { _m_stWorld_QualifyingRank_Response = value; }
     }
 
-    private GameProtocol.CS.World_UpdateQualifyingReward_Request _m_stWorld_UpdateQualifyingReward_Request = null;
+    private GameProtocol.World_UpdateQualifyingReward_Request _m_stWorld_UpdateQualifyingReward_Request = null;
     [global::ProtoBuf.ProtoMember(976, IsRequired = false, Name=@"m_stWorld_UpdateQualifyingReward_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_UpdateQualifyingReward_Request m_stWorld_UpdateQualifyingReward_Request {
+    public GameProtocol.World_UpdateQualifyingReward_Request m_stWorld_UpdateQualifyingReward_Request {
       get { return _m_stWorld_UpdateQualifyingReward_Request; }
       set { _m_stWorld_UpdateQualifyingReward_Request = value; }
     }
 
-    private GameProtocol.CS.World_UpdateQualifyingReward_Response _m_stWorld_UpdateQualifyingReward_Response = null;
+    private GameProtocol.World_UpdateQualifyingReward_Response _m_stWorld_UpdateQualifyingReward_Response = null;
     [global::ProtoBuf.ProtoMember(977, IsRequired = false, Name=@"m_stWorld_UpdateQualifyingReward_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_UpdateQualifyingReward_Response m_stWorld_UpdateQualifyingReward_Response {
+    public GameProtocol.World_UpdateQualifyingReward_Response m_stWorld_UpdateQualifyingReward_Response {
       get { return _m_stWorld_UpdateQualifyingReward_Response; }
       set { _m_stWorld_UpdateQualifyingReward_Response = value; }
     }
 
-    private GameProtocol.CS.World_FetchQualifyingReward_Request _m_stWorld_FetchQualifyingReward_Request = null;
+    private GameProtocol.World_FetchQualifyingReward_Request _m_stWorld_FetchQualifyingReward_Request = null;
     [global::ProtoBuf.ProtoMember(978, IsRequired = false, Name=@"m_stWorld_FetchQualifyingReward_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_FetchQualifyingReward_Request m_stWorld_FetchQualifyingReward_Request {
+    public GameProtocol.World_FetchQualifyingReward_Request m_stWorld_FetchQualifyingReward_Request {
       get { return _m_stWorld_FetchQualifyingReward_Request; }
       set { _m_stWorld_FetchQualifyingReward_Request = value; }
     }
 
-    private GameProtocol.CS.World_FetchQualifyingReward_Response _m_stWorld_FetchQualifyingReward_Response = null;
+    private GameProtocol.World_FetchQualifyingReward_Response _m_stWorld_FetchQualifyingReward_Response = null;
     [global::ProtoBuf.ProtoMember(979, IsRequired = false, Name=@"m_stWorld_FetchQualifyingReward_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_FetchQualifyingReward_Response m_stWorld_FetchQualifyingReward_Response {
+    public GameProtocol.World_FetchQualifyingReward_Response m_stWorld_FetchQualifyingReward_Response {
       get { return _m_stWorld_FetchQualifyingReward_Response; }
       set { _m_stWorld_FetchQualifyingReward_Response = value; }
     }
@@ -240,26 +240,26 @@ namespace GameProtocol.CS {
     /// request. Pairing code that assumes a request at an even tag and its response at the next odd
     /// tag would mismatch from here on.
     /// </summary>
-    private GameProtocol.CS.World_UpdateClusterPlayer_Request _m_stWorld_UpdateClusterPlayer_Request = null;
+    private GameProtocol.World_UpdateClusterPlayer_Request _m_stWorld_UpdateClusterPlayer_Request = null;
     [global::ProtoBuf.ProtoMember(980, IsRequired = false, Name=@"m_stWorld_UpdateClusterPlayer_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_UpdateClusterPlayer_Request m_stWorld_UpdateClusterPlayer_Request {
+    public GameProtocol.World_UpdateClusterPlayer_Request m_stWorld_UpdateClusterPlayer_Request {
       get { return _m_stWorld_UpdateClusterPlayer_Request; }
       set { _m_stWorld_UpdateClusterPlayer_Request = value; }
     }
 
-    private GameProtocol.CS.World_FetchSelfQualifyingInfo_Request _m_stWorld_FetchSelfQualifyingInfo_Request = null;
+    private GameProtocol.World_FetchSelfQualifyingInfo_Request _m_stWorld_FetchSelfQualifyingInfo_Request = null;
     [global::ProtoBuf.ProtoMember(981, IsRequired = false, Name=@"m_stWorld_FetchSelfQualifyingInfo_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_FetchSelfQualifyingInfo_Request m_stWorld_FetchSelfQualifyingInfo_Request {
+    public GameProtocol.World_FetchSelfQualifyingInfo_Request m_stWorld_FetchSelfQualifyingInfo_Request {
       get { return _m_stWorld_FetchSelfQualifyingInfo_Request; }
       set { _m_stWorld_FetchSelfQualifyingInfo_Request = value; }
     }
 
-    private GameProtocol.CS.World_FetchSelfQualifyingInfo_Response _m_stWorld_FetchSelfQualifyingInfo_Response = null;
+    private GameProtocol.World_FetchSelfQualifyingInfo_Response _m_stWorld_FetchSelfQualifyingInfo_Response = null;
     [global::ProtoBuf.ProtoMember(982, IsRequired = false, Name=@"m_stWorld_FetchSelfQualifyingInfo_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_FetchSelfQualifyingInfo_Response m_stWorld_FetchSelfQualifyingInfo_Response {
+    public GameProtocol.World_FetchSelfQualifyingInfo_Response m_stWorld_FetchSelfQualifyingInfo_Response {
       get { return _m_stWorld_FetchSelfQualifyingInfo_Response; }
       set { _m_stWorld_FetchSelfQualifyingInfo_Response = value; }
     }
@@ -268,26 +268,26 @@ namespace GameProtocol.CS {
     /// This is another unpaired request at 983. The response for the list query that follows is
     /// 985, not 984.
     /// </summary>
-    private GameProtocol.CS.World_UpdateQualifyingInfo_Request _m_stWorld_UpdateQualifyingInfo_Request = null;
+    private GameProtocol.World_UpdateQualifyingInfo_Request _m_stWorld_UpdateQualifyingInfo_Request = null;
     [global::ProtoBuf.ProtoMember(983, IsRequired = false, Name=@"m_stWorld_UpdateQualifyingInfo_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_UpdateQualifyingInfo_Request m_stWorld_UpdateQualifyingInfo_Request {
+    public GameProtocol.World_UpdateQualifyingInfo_Request m_stWorld_UpdateQualifyingInfo_Request {
       get { return _m_stWorld_UpdateQualifyingInfo_Request; }
       set { _m_stWorld_UpdateQualifyingInfo_Request = value; }
     }
 
-    private GameProtocol.CS.World_FetchQualifyingList_Request _m_stWorld_FetchQualifyingList_Request = null;
+    private GameProtocol.World_FetchQualifyingList_Request _m_stWorld_FetchQualifyingList_Request = null;
     [global::ProtoBuf.ProtoMember(984, IsRequired = false, Name=@"m_stWorld_FetchQualifyingList_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_FetchQualifyingList_Request m_stWorld_FetchQualifyingList_Request {
+    public GameProtocol.World_FetchQualifyingList_Request m_stWorld_FetchQualifyingList_Request {
       get { return _m_stWorld_FetchQualifyingList_Request; }
       set { _m_stWorld_FetchQualifyingList_Request = value; }
     }
 
-    private GameProtocol.CS.World_FetchQualifyingList_Response _m_stWorld_FetchQualifyingList_Response = null;
+    private GameProtocol.World_FetchQualifyingList_Response _m_stWorld_FetchQualifyingList_Response = null;
     [global::ProtoBuf.ProtoMember(985, IsRequired = false, Name=@"m_stWorld_FetchQualifyingList_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.World_FetchQualifyingList_Response m_stWorld_FetchQualifyingList_Response {
+    public GameProtocol.World_FetchQualifyingList_Response m_stWorld_FetchQualifyingList_Response {
       get { return _m_stWorld_FetchQualifyingList_Response; }
       set { _m_stWorld_FetchQualifyingList_Response = value; }
     }
@@ -296,114 +296,114 @@ namespace GameProtocol.CS {
     /// The Zone-side qualifying members run from 986 to 999 and return to strict request/response
     /// pairs, with the request on the even tag.
     /// </summary>
-    private GameProtocol.CS.Zone_QualifyingInfo_Request _m_stZone_QualifyingInfo_Request = null;
+    private GameProtocol.Zone_QualifyingInfo_Request _m_stZone_QualifyingInfo_Request = null;
     [global::ProtoBuf.ProtoMember(986, IsRequired = false, Name=@"m_stZone_QualifyingInfo_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_QualifyingInfo_Request m_stZone_QualifyingInfo_Request {
+    public GameProtocol.Zone_QualifyingInfo_Request m_stZone_QualifyingInfo_Request {
       get { return _m_stZone_QualifyingInfo_Request; }
       set { _m_stZone_QualifyingInfo_Request = value; }
     }
 
-    private GameProtocol.CS.Zone_QualifyingInfo_Response _m_stZone_QualifyingInfo_Response = null;
+    private GameProtocol.Zone_QualifyingInfo_Response _m_stZone_QualifyingInfo_Response = null;
     [global::ProtoBuf.ProtoMember(987, IsRequired = false, Name=@"m_stZone_QualifyingInfo_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_QualifyingInfo_Response m_stZone_QualifyingInfo_Response {
+    public GameProtocol.Zone_QualifyingInfo_Response m_stZone_QualifyingInfo_Response {
       get { return _m_stZone_QualifyingInfo_Response; }
       set { _m_stZone_QualifyingInfo_Response = value; }
     }
 
-    private GameProtocol.CS.Zone_FetchQualifyingPly_Request _m_stZone_FetchQualifyingPly_Request = null;
+    private GameProtocol.Zone_FetchQualifyingPly_Request _m_stZone_FetchQualifyingPly_Request = null;
     [global::ProtoBuf.ProtoMember(988, IsRequired = false, Name=@"m_stZone_FetchQualifyingPly_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_FetchQualifyingPly_Request m_stZone_FetchQualifyingPly_Request {
+    public GameProtocol.Zone_FetchQualifyingPly_Request m_stZone_FetchQualifyingPly_Request {
       get { return _m_stZone_FetchQualifyingPly_Request; }
       set { _m_stZone_FetchQualifyingPly_Request = value; }
     }
 
-    private GameProtocol.CS.Zone_FetchQualifyingPly_Response _m_stZone_FetchQualifyingPly_Response = null;
+    private GameProtocol.Zone_FetchQualifyingPly_Response _m_stZone_FetchQualifyingPly_Response = null;
     [global::ProtoBuf.ProtoMember(989, IsRequired = false, Name=@"m_stZone_FetchQualifyingPly_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_FetchQualifyingPly_Response m_stZone_FetchQualifyingPly_Response {
+    public GameProtocol.Zone_FetchQualifyingPly_Response m_stZone_FetchQualifyingPly_Response {
       get { return _m_stZone_FetchQualifyingPly_Response; }
       set { _m_stZone_FetchQualifyingPly_Response = value; }
     }
 
-    private GameProtocol.CS.Zone_StartQualifyingFight_Request _m_stZone_StartQualifyingFight_Request = null;
+    private GameProtocol.Zone_StartQualifyingFight_Request _m_stZone_StartQualifyingFight_Request = null;
     [global::ProtoBuf.ProtoMember(990, IsRequired = false, Name=@"m_stZone_StartQualifyingFight_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_StartQualifyingFight_Request m_stZone_StartQualifyingFight_Request {
+    public GameProtocol.Zone_StartQualifyingFight_Request m_stZone_StartQualifyingFight_Request {
       get { return _m_stZone_StartQualifyingFight_Request; }
       set { _m_stZone_StartQualifyingFight_Request = value; }
     }
 
-    private GameProtocol.CS.Zone_StartQualifyingFight_Response _m_stZone_StartQualifyingFight_Response = null;
+    private GameProtocol.Zone_StartQualifyingFight_Response _m_stZone_StartQualifyingFight_Response = null;
     [global::ProtoBuf.ProtoMember(991, IsRequired = false, Name=@"m_stZone_StartQualifyingFight_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_StartQualifyingFight_Response m_stZone_StartQualifyingFight_Response {
+    public GameProtocol.Zone_StartQualifyingFight_Response m_stZone_StartQualifyingFight_Response {
       get { return _m_stZone_StartQualifyingFight_Response; }
       set { _m_stZone_StartQualifyingFight_Response = value; }
     }
 
-    private GameProtocol.CS.Zone_FinQualifyingFight_Request _m_stZone_FinQualifyingFight_Request = null;
+    private GameProtocol.Zone_FinQualifyingFight_Request _m_stZone_FinQualifyingFight_Request = null;
     [global::ProtoBuf.ProtoMember(992, IsRequired = false, Name=@"m_stZone_FinQualifyingFight_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_FinQualifyingFight_Request m_stZone_FinQualifyingFight_Request {
+    public GameProtocol.Zone_FinQualifyingFight_Request m_stZone_FinQualifyingFight_Request {
       get { return _m_stZone_FinQualifyingFight_Request; }
       set { _m_stZone_FinQualifyingFight_Request = value; }
     }
 
-    private GameProtocol.CS.Zone_FinQualifyingFight_Response _m_stZone_FinQualifyingFight_Response = null;
+    private GameProtocol.Zone_FinQualifyingFight_Response _m_stZone_FinQualifyingFight_Response = null;
     [global::ProtoBuf.ProtoMember(993, IsRequired = false, Name=@"m_stZone_FinQualifyingFight_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_FinQualifyingFight_Response m_stZone_FinQualifyingFight_Response {
+    public GameProtocol.Zone_FinQualifyingFight_Response m_stZone_FinQualifyingFight_Response {
       get { return _m_stZone_FinQualifyingFight_Response; }
       set { _m_stZone_FinQualifyingFight_Response = value; }
     }
 
-    private GameProtocol.CS.Zone_ClearQualifyingFightCD_Request _m_stZone_ClearQualifyingFightCD_Request = null;
+    private GameProtocol.Zone_ClearQualifyingFightCD_Request _m_stZone_ClearQualifyingFightCD_Request = null;
     [global::ProtoBuf.ProtoMember(994, IsRequired = false, Name=@"m_stZone_ClearQualifyingFightCD_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_ClearQualifyingFightCD_Request m_stZone_ClearQualifyingFightCD_Request {
+    public GameProtocol.Zone_ClearQualifyingFightCD_Request m_stZone_ClearQualifyingFightCD_Request {
       get { return _m_stZone_ClearQualifyingFightCD_Request; }
       set { _m_stZone_ClearQualifyingFightCD_Request = value; }
     }
 
-    private GameProtocol.CS.Zone_ClearQualifyingFightCD_Response _m_stZone_ClearQualifyingFightCD_Response = null;
+    private GameProtocol.Zone_ClearQualifyingFightCD_Response _m_stZone_ClearQualifyingFightCD_Response = null;
     [global::ProtoBuf.ProtoMember(995, IsRequired = false, Name=@"m_stZone_ClearQualifyingFightCD_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_ClearQualifyingFightCD_Response m_stZone_ClearQualifyingFightCD_Response {
+    public GameProtocol.Zone_ClearQualifyingFightCD_Response m_stZone_ClearQualifyingFightCD_Response {
       get { return _m_stZone_ClearQualifyingFightCD_Response; }
       set { _m_stZone_ClearQualifyingFightCD_Response = value; }
     }
 
-    private GameProtocol.CS.Zone_RefreshQualifyingInfo_Request _m_stZone_RefreshQualifyingInfo_Request = null;
+    private GameProtocol.Zone_RefreshQualifyingInfo_Request _m_stZone_RefreshQualifyingInfo_Request = null;
     [global::ProtoBuf.ProtoMember(996, IsRequired = false, Name=@"m_stZone_RefreshQualifyingInfo_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_RefreshQualifyingInfo_Request m_stZone_RefreshQualifyingInfo_Request {
+    public GameProtocol.Zone_RefreshQualifyingInfo_Request m_stZone_RefreshQualifyingInfo_Request {
       get { return _m_stZone_RefreshQualifyingInfo_Request; }
       set { _m_stZone_RefreshQualifyingInfo_Request = value; }
     }
 
-    private GameProtocol.CS.Zone_RefreshQualifyingInfo_Response _m_stZone_RefreshQualifyingInfo_Response = null;
+    private GameProtocol.Zone_RefreshQualifyingInfo_Response _m_stZone_RefreshQualifyingInfo_Response = null;
     [global::ProtoBuf.ProtoMember(997, IsRequired = false, Name=@"m_stZone_RefreshQualifyingInfo_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_RefreshQualifyingInfo_Response m_stZone_RefreshQualifyingInfo_Response {
+    public GameProtocol.Zone_RefreshQualifyingInfo_Response m_stZone_RefreshQualifyingInfo_Response {
       get { return _m_stZone_RefreshQualifyingInfo_Response; }
       set { _m_stZone_RefreshQualifyingInfo_Response = value; }
     }
 
-    private GameProtocol.CS.Zone_QualifyingCombatRecord_Request _m_stZone_QualifyingCombatRecord_Request = null;
+    private GameProtocol.Zone_QualifyingCombatRecord_Request _m_stZone_QualifyingCombatRecord_Request = null;
     [global::ProtoBuf.ProtoMember(998, IsRequired = false, Name=@"m_stZone_QualifyingCombatRecord_Request", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_QualifyingCombatRecord_Request m_stZone_QualifyingCombatRecord_Request {
+    public GameProtocol.Zone_QualifyingCombatRecord_Request m_stZone_QualifyingCombatRecord_Request {
       get { return _m_stZone_QualifyingCombatRecord_Request; }
       set { _m_stZone_QualifyingCombatRecord_Request = value; }
     }
 
-    private GameProtocol.CS.Zone_QualifyingCombatRecord_Response _m_stZone_QualifyingCombatRecord_Response = null;
+    private GameProtocol.Zone_QualifyingCombatRecord_Response _m_stZone_QualifyingCombatRecord_Response = null;
     [global::ProtoBuf.ProtoMember(999, IsRequired = false, Name=@"m_stZone_QualifyingCombatRecord_Response", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_QualifyingCombatRecord_Response m_stZone_QualifyingCombatRecord_Response {
+    public GameProtocol.Zone_QualifyingCombatRecord_Response m_stZone_QualifyingCombatRecord_Response {
       get { return _m_stZone_QualifyingCombatRecord_Response; }
       set { _m_stZone_QualifyingCombatRecord_Response = value; }
     }
@@ -412,10 +412,10 @@ namespace GameProtocol.CS {
     /// Tag 1000 is a notification with no request. Tags of 1000 and above still encode in two
     /// bytes, the same as the 968 to 999 range, because any tag below 2048 takes a two-byte key.
     /// </summary>
-    private GameProtocol.CS.Zone_ClearUseScrollRecord_Notify _m_stZone_ClearUseScrollRecord_Notify = null;
+    private GameProtocol.Zone_ClearUseScrollRecord_Notify _m_stZone_ClearUseScrollRecord_Notify = null;
     [global::ProtoBuf.ProtoMember(1000, IsRequired = false, Name=@"m_stZone_ClearUseScrollRecord_Notify", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public GameProtocol.CS.Zone_ClearUseScrollRecord_Notify m_stZone_ClearUseScrollRecord_Notify {
+    public GameProtocol.Zone_ClearUseScrollRecord_Notify m_stZone_ClearUseScrollRecord_Notify {
       get { return _m_stZone_ClearUseScrollRecord_Notify; }
       set { _m_stZone_ClearUseScrollRecord_Notify = value; }
     }

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using System.Collections.Generic; using GameConfig.Types;
+using System.Collections.Generic;
 using ProtoBuf;
 
 

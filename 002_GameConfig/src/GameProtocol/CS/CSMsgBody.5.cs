@@ -9,7 +9,6 @@
 
 namespace GameProtocol.CS
 {
-  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CSMsgBody")]
   public partial class CSMsgBody : global::ProtoBuf.IExtensible
     {
     

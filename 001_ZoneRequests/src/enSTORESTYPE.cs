@@ -1,0 +1,10 @@
+/// <summary>
+/// Store kind in Zone_PVPStoreInfo_Notify.iStoreType; the journey store screen reads 4 as ANABASIS.
+/// </summary>
+public enum enSTORESTYPE
+{
+    ARENA = 1,
+    EXPEDITION = 2,
+    MASTER = 3,
+    ANABASIS = 4,
+}

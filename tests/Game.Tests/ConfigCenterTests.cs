@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GameConfig;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// QMConfigCenter.Init over table files written with the records' own pack code (issue 6).
+    [Collection("Engine")]
+    public class ConfigCenterTests
+    {
+        readonly List<string> asked = new List<string>();
+        readonly List<int[]> progress = new List<int[]>();
+        int overCalls;
+
+        static string NewTableDirectory()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "config-tables-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        static QMHeroStarsConfig HeroStars(int aptitude, int star, int hpIncrement)
+        {
+            QMHeroStarsConfig row = new QMHeroStarsConfig();
+            row.iHero_aptitude = aptitude;
+            row.iStar_level = star;
+            row.iHp_increment = hpIncrement;
+            row.astConsumeItemList[0].iId = 5001;
+            row.astConsumeItemList[0].iCount = 20;
+            return row;
+        }
+
+        string LoadAll(string dir)
+        {
+            StringWriter log = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(log);
+            try
+            {
+                QMConfigCenter.Instance.Init(() => overCalls++, (index, total) => progress.Add(new[] { index, total }),
+                    name => { asked.Add(name); return new Uri(Path.Combine(dir, name)).AbsoluteUri; });
+                Assert.True(EngineHost.RunUntil(() => overCalls > 0, 3000));
+                EngineHost.Frames(5);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return log.ToString();
+        }
+
+        [Fact]
+        public void InitLoadsManagersAfterTheirPrerequisitesAndEndsDespiteMissingAndShortFiles()
+        {
+            string dir = NewTableDirectory();
+            ConfigTableFile.Write(dir, "QMGeneralConfig", ConfigTableFile.GeneralConfig("127.0.0.1", 9100));
+            File.WriteAllBytes(Path.Combine(dir, "QMBagLimitConfig"), new byte[10]);
+
+            string log = LoadAll(dir);
+
+            Assert.Equal(1, overCalls);
+            Assert.True(QMConfigCenter.Instance.InitOver);
+            // Progress counts finished managers out of all of them, never going back.
+            Assert.NotEmpty(progress);
+            int total = progress[0][1];
+            Assert.True(total > 100);
+            for (int i = 1; i < progress.Count; i++)
+            {
+                Assert.True(progress[i][0] >= progress[i - 1][0]);
+                Assert.Equal(total, progress[i][1]);
+            }
+            // Equipment waits for jewelry, which waits for jewelry training; heroes wait for hero unlock.
+            Assert.True(asked.IndexOf("QMJewelryQualityTrainConfig") < asked.IndexOf("QMJewelryConfig"));
+            Assert.True(asked.IndexOf("QMJewelryConfig") < asked.IndexOf("EquipmentConfig"));
+            Assert.True(asked.IndexOf("QMHeroUnlockConfig") < asked.IndexOf("QMHeroAttributeConfig"));
+            Assert.Contains("invalid file size: 10", log);
+            Assert.Contains("Failed to load config file: " + new Uri(Path.Combine(dir, "QMHeroStarsConfig")).AbsoluteUri, log);
+        }
+
+        [Fact]
+        public void ManagersAnswerLookupsFromTheLoadedRows()
+        {
+            string dir = NewTableDirectory();
+            ConfigTableFile.Write(dir, "QMGeneralConfig", ConfigTableFile.GeneralConfig("127.0.0.1", 9100));
+            ConfigTableFile.Write(dir, "QMHeroStarsConfig", HeroStars(3, 1, 40), HeroStars(3, 2, 65));
+            LoadAll(dir);
+
+            QMConfigCenter center = QMConfigCenter.Instance;
+            Assert.Equal("127.0.0.1", center.GeneralConfigManager.AccoutServerIP);
+            Assert.Equal(9100, center.GeneralConfigManager.AccoutServerPort);
+            QMHeroStarsConfig star = center.HeroStarsConfigManager.GetHeroStarsConfig(3, 2);
+            Assert.Equal(65, star.iHp_increment);
+            Assert.Equal(5001, star.astConsumeItemList[0].iId);
+            Assert.Null(center.HeroStarsConfigManager.GetHeroStarsConfig(4, 1));
+        }
+
+        [Fact]
+        public void GenuineCheckReportsRowsChangedAfterLoading()
+        {
+            string dir = NewTableDirectory();
+            ConfigTableFile.Write(dir, "QMHeroStarsConfig", HeroStars(3, 1, 40));
+            LoadAll(dir);
+
+            Assert.True(QMConfigCenter.Instance.CheckGenuine());
+            QMConfigCenter.Instance.HeroStarsConfigManager.GetHeroStarsConfig(3, 1).iHp_increment = 4000;
+            Assert.False(QMConfigCenter.Instance.CheckGenuine());
+        }
+
+        [Fact]
+        public void ShippedTablesAreThePackCodesOutputAndPointAtThisMachine()
+        {
+            string root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Game.sln")))
+            {
+                root = Path.GetDirectoryName(root);
+            }
+            string shipped = Path.Combine(root, ConfigTableFile.ShippedDirectory);
+            string fresh = NewTableDirectory();
+            ConfigTableFile.WriteShipped(fresh);
+            foreach (string file in Directory.GetFiles(fresh))
+            {
+                Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(shipped, Path.GetFileName(file))));
+            }
+
+            LoadAll(shipped);
+            Assert.Equal("127.0.0.1", QMConfigCenter.Instance.GeneralConfigManager.AccoutServerIP);
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System.Linq;
+using Strings;
+using UnityEngine;
+using Xunit;
+
+// Engine stand-in (issue 4), through the project's own engine scripts: the frame loop with a coroutine and a tween,
+// and widgets keeping what a script sets (a coroutine resuming after a WWW read runs in ConfigCenterTests).
+[Collection("Engine")]
+public class EngineTests
+{
+    [Fact]
+    public void Splash_HoldsTheLastLogoUntilLoginHasLoaded_ThenFadesIt()
+    {
+        GameObject root = (GameObject)Resources.Load("Splash");
+        QMSplashController splash = root.AddComponent<QMSplashController>();
+        Assert.Equal(EncodedStringCache.GetString39(), EngineHost.LoadedLevels.Last());
+
+        UIWidget logo = root.transform.FindChild(EncodedStringCache.rp() + "1").GetComponent<UIWidget>();
+        EngineHost.Advance(3f);
+        Assert.Equal(1f, logo.alpha);
+
+        splash.LoginLoadSuccess();
+        EngineHost.Advance(1.5f);
+        Assert.Equal(0f, logo.alpha);
+        Assert.False(logo.GetComponent<TweenAlpha>().enabled);
+        UnityEngine.Object.DestroyImmediate(root);
+    }
+
+    [Fact]
+    public void NumberGroup_ShowsOneSpritePerDigit_CentredAndReusedOnTheNextText()
+    {
+        UIAtlas atlas = new GameObject("atlas").AddComponent<UIAtlas>();
+        foreach (string digit in new[] { EncodedStringCache.GetNumber1(), EncodedStringCache.GetNumber2() })
+            atlas.spriteList.Add(new UIAtlas.Sprite { name = "n_" + digit, outer = new Rect(0f, 0f, 20f, 30f) });
+        GameObject row = new GameObject("row");
+        UISpriteNumberGroup group = row.AddComponent<UISpriteNumberGroup>();
+        group.atlas = atlas;
+
+        group.ShowWord("12", "n_");
+        EngineHost.Frame();
+        UISprite[] shown = row.GetComponentsInChildren<UISprite>();
+        Assert.Equal(new[] { "n_" + EncodedStringCache.GetNumber1(), "n_" + EncodedStringCache.GetNumber2() }, shown.Select(s => s.spriteName));
+        Assert.Equal(new[] { -10f, 10f }, shown.Select(s => s.transform.localPosition.x));
+        Assert.Equal(20f, shown[0].transform.localScale.x);
+
+        group.ShowWord("2", "n_");
+        EngineHost.Frame();
+        Assert.Equal(2, row.transform.childCount);
+        Assert.Equal("n_" + EncodedStringCache.GetNumber2(), row.GetComponentsInChildren<UISprite>().Single().spriteName);
+        UnityEngine.Object.DestroyImmediate(row);
+        UnityEngine.Object.DestroyImmediate(atlas.gameObject);
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Threading;
+using Battle2;
+using Display;
+using GameProtocol;
+using GameRequests;
+using Xunit;
+
+// The network job through the program's own classes, against the server stand-in on a free loopback port.
+[Collection("Network")]
+public class NetworkLoginTests : IDisposable
+{
+    private readonly ZoneServer m_server = ZoneServer.Start(0);
+    private readonly TcpConnectionManager m_net = TcpConnectionManager.GetInstance();
+
+    public NetworkLoginTests()
+    {
+        m_net.ResetAll();
+        m_net.RegisterTcpConnect(Level.High, "127.0.0.1", m_server.Port);
+    }
+
+    public void Dispose()
+    {
+        m_net.ShutdownAll();
+        m_server.Stop();
+    }
+
+    private void Pump(Func<bool> done)
+    {
+        DateTime end = DateTime.Now.AddSeconds(10);
+        while (!done() && DateTime.Now < end)
+        {
+            m_net.Tick();
+            Thread.Sleep(10);
+        }
+        Assert.True(done());
+    }
+
+    private void Connect()
+    {
+        bool? connected = null;
+        m_net.RequestConnect(Level.High, ok => connected = ok);
+        Pump(() => connected != null);
+        Assert.True(connected.Value);
+    }
+
+    [Fact]
+    public void RequestGoesOutFramedAndItsAnswerReachesTheRegisteredHandler()
+    {
+        Connect();
+        int? result = null;
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_RELOGIN_RESPONSE, (r, param) => result = r);
+
+        ReloginRequest.Send();
+
+        Pump(() => result != null);
+        Assert.Equal(0, result.Value);
+    }
+
+    [Fact]
+    public void LostConnectionGoesThroughHandleNetTimeout()
+    {
+        Connect();
+        m_server.Stop();
+        Pump(() => !m_net.IsServerConnected(Level.High));
+        GameContext.GetInstance().SetNetBroken(false);
+
+        ReloginRequest.Send();
+
+        Assert.True(GameContext.GetInstance().IsNetBroken());
+    }
+}

@@ -7,6 +7,7 @@ using Activities;
 using App.Smithy;
 using Battle2;
 using Traps;
+using PlayerData = Traps.PlayerData;
 using static Strings.EncodedStringCache;
 
 /// <summary>

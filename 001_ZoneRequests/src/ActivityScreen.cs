@@ -9,6 +9,8 @@ using App.Smithy;
 using Battle2;
 using Traps;
 using Display;
+using RewardSet = Traps.RewardSet;
+using PlayerData = Traps.PlayerData;
 using static Strings.EncodedStringCache;
 
 [System.Reflection.Obfuscation(Exclude = true)]

@@ -7,6 +7,7 @@ using Display;
 using Battle2;
 using Traps;
 using Game.Requests;
+using PlayerData = Traps.PlayerData;
 
 /// <summary>
 /// One row in the VIP reward list: shows the required recharge, a claim or recharge button, and up

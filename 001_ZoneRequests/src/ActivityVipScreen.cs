@@ -7,6 +7,7 @@ using Strings;
 using Display;
 using Battle2;
 using Traps;
+using PlayerData = Traps.PlayerData;
 
 /// <summary>
 /// Screen listing every VIP reward box, with the player's current VIP progress and a list that

@@ -10,6 +10,7 @@ using Battle2;
 using Traps;
 using ProgressRequests;
 using Strings;
+using PlayerData = Traps.PlayerData;
 using Object = UnityEngine.Object;
 
 /// <summary>

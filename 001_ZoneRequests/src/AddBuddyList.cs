@@ -7,6 +7,7 @@ using App.Smithy;
 using Battle2;
 using Traps;
 using Strings;
+using PlayerData = Battle2.PlayerData;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class AddBuddyList : BaseUI

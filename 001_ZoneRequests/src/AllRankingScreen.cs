@@ -12,6 +12,7 @@ using Battle2;
 using Strings;
 using Display;
 using ZoneRequests;
+using PlayerData = Traps.PlayerData;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class AllRankingScreen : BaseUI

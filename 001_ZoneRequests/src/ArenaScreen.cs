@@ -9,6 +9,7 @@ using ProgressRequests;
 using Activities;
 using Battle2;
 using Display;
+using PlayerData = Traps.PlayerData;
 
 [Obfuscation(Exclude = true)]
 public class ArenaScreen : PopRegisteredInScreenType

@@ -63,7 +63,7 @@ public class ArenaStoreGoods : MonoBehaviour {
     void DoBuyLogic(GameObject go)
     {
         //判断竞技场荣誉值是否满足
-        if (GameContext.Instance.RoleInfo.GetTotalCoupon() >= GoodsConfig.iCostAmount)
+        if (GameContext.Instance().RoleInfo.GetTotalCoupon() >= GoodsConfig.iCostAmount)
         {
             //判断背包位置是否满足
             if (BagSpaceEnough())
@@ -133,7 +133,7 @@ public class ArenaStoreGoods : MonoBehaviour {
         // This value is overwritten on the next line; only the bag query counts.
         int restSpace = GoodsConfig.iItemAmount;
         ECONOMY_RESOURCE_TYPE itemType = ConfigTypeConverter.ConvertResourceType(GoodsConfig.iItemType);
-        restSpace = GameContext.Instance.RoleInfo.Bag.GetBagAvailableSpace_Arena(itemType, GoodsConfig.iItemID);
+        restSpace = GameContext.Instance().RoleInfo.Bag.GetBagAvailableSpace_Arena(itemType, GoodsConfig.iItemID);
         if (restSpace >= GoodsConfig.iItemAmount)
         {
             return true;

@@ -67,7 +67,7 @@ public class ArenaStoreScreen : PopScreenInArena
     void ShowRefreshCost()
     {
         QMUILabelExtend labelRefreshTime = mRefreshBtn.transform.FindChild("Label_RefreshCost").GetComponent<QMUILabelExtend>();
-        int starLevel = GameContext.Instance.RoleInfo.StarLevel;
+        int starLevel = GameContext.Instance().RoleInfo.StarLevel;
         int showCost = QMConfigCenter.Instance.ArenaStoreRefreshConfigMgr.GetCostAmount(starLevel);
         labelRefreshTime.SetText(EncodedStringCache.GetString365() + showCost.ToString());
     }
@@ -87,7 +87,7 @@ public class ArenaStoreScreen : PopScreenInArena
 
     void ShowRestHonour()
     {
-        m_restHonour.SetText(GameContext.Instance.RoleInfo.GetTotalCoupon().ToString());
+        m_restHonour.SetText(GameContext.Instance().RoleInfo.GetTotalCoupon().ToString());
     }
 
     /// <summary>

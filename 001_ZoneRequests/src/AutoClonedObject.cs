@@ -25,8 +25,8 @@ public class AutoClonedObject {
         this.Init(game_object);
     }
 
-    public GameObject AcquireObject {
-        get {
+    public GameObject AcquireObject() {
+        {
             GameObject obj = null;
             // Reuses the oldest available object first; the pool grows by one clone only when none
             // is free.
@@ -94,8 +94,8 @@ public class AutoClonedObject {
         this.AddCloneObject();
     }
 
-    public GameObject Prefab {
-        get {
+    public GameObject Prefab() {
+        {
             return this.prefab;
         }
     }

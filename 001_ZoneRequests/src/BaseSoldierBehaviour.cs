@@ -1125,7 +1125,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 				{
 					//伙伴被法术炸死
 					var instance = GameContext.GetInstance();
-					if(instance.MatchHasStarted() && !instance.IsDoGuide() && soldierBehaviour.GetParty() == PARTY_TYPE.PARTY_B)
+					if(instance.IsFightStarted() && instance.IsTutorialComplete() && soldierBehaviour.GetParty() == PARTY_TYPE.PARTY_B)
 					{
 						MonsterWaveManager.GetInstance().OnMonsterDead(soldierBehaviour);
 					}
@@ -1228,7 +1228,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 				soldierBehaviour.GetSoldierAttribute().CurrentHp(0);
 				//伙伴被法术炸死
 				var instance = GameContext.GetInstance();
-				if(instance.MatchHasStarted() && !instance.IsDoGuide() && soldierBehaviour.GetParty() == PARTY_TYPE.PARTY_B)
+				if(instance.IsFightStarted() && instance.IsTutorialComplete() && soldierBehaviour.GetParty() == PARTY_TYPE.PARTY_B)
 				{
 					MonsterWaveManager.GetInstance().OnMonsterDead(soldierBehaviour);
 				}
@@ -1249,7 +1249,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			{
 				if(soldierBehaviour is LuaMonsterBehaviour)
 				{
-					waitTime = ((LuaMonsterBehaviour)soldierBehaviour).ScriptFloat();
+					waitTime = ((LuaMonsterBehaviour)soldierBehaviour).ScriptFloat;
 				}
 				else
 				{
@@ -3370,13 +3370,13 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
             if (wound_effect != null)
             {
                 //play hitted animation
-                if (wound_effect.Visible() && !IsInActionProtect() && ModelIsActive() && m_is_animation_pause == false)
+                if (wound_effect.Visible && !IsInActionProtect() && ModelIsActive() && m_is_animation_pause == false)
                 {	
                     PlayAnimation(ANIMATION_WOUND);
                 }
 
-                EFFECT_POS orignal_pos = wound_effect.Position();
-                GameObject effect = wound_effect.ClonedEffect();
+                EFFECT_POS orignal_pos = wound_effect.Position;
+                GameObject effect = wound_effect.ClonedEffect;
                 if (effect != null)
                 {
                     Transform tParent = effect.transform;
@@ -3471,7 +3471,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
                     	instance.StartEffect(wound_effect.ReleaseEffect, timeScale);
 					}
 						
-					if (wound_effect.Visible())
+					if (wound_effect.Visible)
 					{
 						ChangeColor(ColorType.WOUND);
 					}
@@ -3588,7 +3588,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			// skill-configured hit; the counter then restarts from zero.
 			if(HitCount % QMConfigCenter.Instance.GeneralConfigManager.HitCountFactor == 0 
 			   || !IsAlive() 
-			   || fight_damage.IsSkillConfigType())
+			   || fight_damage.IsSkillConfigType)
 			{
                 HitCount = 0;
                 FightVerifyNotifyRequest.Send(fight_damage.Config(), GetSoldierAttribute(), fight_damage, !IsAlive());
@@ -3633,7 +3633,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			//极限兵兵怪不显示血条
 			if(m_soldier_attribute.RoleConfig().FightRoleType != FIGHT_ROLE_TYPE.EXTREME_SOLDIER)
 			{
-				SoldierBloodFlyWord (fight_damage.Slot(), fight_damage.Kind(), fight_damage.CanTriggerSkill());
+				SoldierBloodFlyWord (fight_damage.Slot(), fight_damage.Kind(), fight_damage.CanTriggerSkill);
 			}
 
 			if (fight_damage.Kind() == BloodFlyType.HP_REDUCE && GetParty() == PARTY_TYPE.PARTY_B)

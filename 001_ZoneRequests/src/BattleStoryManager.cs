@@ -113,7 +113,7 @@ public class BattleStoryManager : MonoBehaviour
     public void StartPVELevel(int big_level_id, int level_id)
     {
         // Replayed levels load no stories, and nothing is cleared here in that case.
-        if (GameContext.GetInstance().GetBattleLevelData().CheckIsReplay((uint)big_level_id, level_id))
+        if (GameContext.GetInstance().SelfPlayer().GetPveInfo().IsSmallLevelPassed2(big_level_id, level_id))
         {
             UnityMiddleWare.LogWarning("current level " + level_id + "is replay");
             return;

@@ -55,7 +55,7 @@ public class BulletSkillBehaviour : SkillBehaviour
                 BulletBehaviour bullet_behaviour = UnityMiddleWare.AddOnlyComponent<BulletBehaviour>(bullet);
                 if (bullet_behaviour != null)
                 {
-                    var skill_info = m_skill_user.GetSoldierAttribute().GetSoldierSkill(m_skill_id);
+                    var skill_info = m_skill_user.GetSoldierAttribute().FindSkill(m_skill_id);
                     if (skill_info != null)
                     {
                         float fly_speed = 800;

@@ -67,7 +67,7 @@ public class BuyGoodsPopBasic : MonoBehaviour
             LocalizedText2 s = new LocalizedText2(str, ColorTag.DefaultNoticeText, new object[] { MAX_SELECT_AMOUNT_ONE_TIME.ToString() });
             content = s.GetText();
         }// 单次购买不能超过999 
-        else if (m_maxAmount == GameContext.Instance._CurrentPlayerData.m_Economy.
+        else if (m_maxAmount == GameContext.Instance()._CurrentPlayerData.m_Economy.
             QueryHowManyResource(ECONOMY_RESOURCE_TYPE.ERT_ITEM, m_config.iActualItemID) * m_config.iActualItemAmount)
         {
             content = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(13618);
@@ -75,7 +75,7 @@ public class BuyGoodsPopBasic : MonoBehaviour
         else 
         {
             int stringID = 0;
-            if (GameContext.Instance._CurrentPlayerData.m_nLevel < QMConfigCenter.Instance.VIPConfigManager.GetVIPConfigNums())
+            if (GameContext.Instance()._CurrentPlayerData.m_nLevel < QMConfigCenter.Instance.VIPConfigManager.GetVIPConfigNums())
             {
                 stringID = 15391;
             }
@@ -121,7 +121,7 @@ public class BuyGoodsPopBasic : MonoBehaviour
     {
         int resultInt = 0;
 
-        Dictionary<int, PurchaseRecord> dic = GameContext.Instance._CurrentPlayerData.Dic_StoreBuyCountInfos;
+        Dictionary<int, PurchaseRecord> dic = GameContext.Instance()._CurrentPlayerData.Dic_StoreBuyCountInfos;
 
         int hasBoughtCount = 0;
         if (dic.ContainsKey(m_goodsID))
@@ -186,7 +186,7 @@ public class BuyGoodsPopBasic : MonoBehaviour
 			// limit at 0.
 			if (m_config.iIfVipLimitBuyCount == 1)
 			{
-				QMVipConfig config = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.Instance._CurrentPlayerData.m_nLevel); 
+				QMVipConfig config = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.Instance()._CurrentPlayerData.m_nLevel); 
 				QMVipLimitBuyCountItem[] items = config.astLimitBuyCountItemList;
 				for (int i = 0; i < items.Length; i++)
 				{
@@ -203,11 +203,11 @@ public class BuyGoodsPopBasic : MonoBehaviour
 			}
  
 
-			Dictionary<int, PurchaseRecord> dic = GameContext.Instance._CurrentPlayerData.Dic_StoreBuyCountInfos;
+			Dictionary<int, PurchaseRecord> dic = GameContext.Instance()._CurrentPlayerData.Dic_StoreBuyCountInfos;
 			
 			if (dic.ContainsKey(m_goodsID))
 			{
-				m_maxAmount = dailyHasBoughtCount - GameContext.Instance._CurrentPlayerData.Dic_StoreBuyCountInfos[m_goodsID].DailyBuyCount;//剩余可购买
+				m_maxAmount = dailyHasBoughtCount - GameContext.Instance()._CurrentPlayerData.Dic_StoreBuyCountInfos[m_goodsID].DailyBuyCount;//剩余可购买
 			}
 			else
 			{
@@ -216,11 +216,11 @@ public class BuyGoodsPopBasic : MonoBehaviour
 		}
 		else//配表为总数限制
 		{
-			Dictionary<int, PurchaseRecord> dic = GameContext.Instance._CurrentPlayerData.Dic_StoreBuyCountInfos;
+			Dictionary<int, PurchaseRecord> dic = GameContext.Instance()._CurrentPlayerData.Dic_StoreBuyCountInfos;
 
 			if (dic.ContainsKey(m_goodsID))
 			{
-				m_maxAmount = m_config.iTotalLimitBuyCount - GameContext.Instance._CurrentPlayerData.Dic_StoreBuyCountInfos[m_goodsID].TotalBuyCount;//剩余可购买
+				m_maxAmount = m_config.iTotalLimitBuyCount - GameContext.Instance()._CurrentPlayerData.Dic_StoreBuyCountInfos[m_goodsID].TotalBuyCount;//剩余可购买
 			}
 			else
 			{
@@ -229,7 +229,7 @@ public class BuyGoodsPopBasic : MonoBehaviour
 		}
 
         //背包限制
-        int bagHasCount = GameContext.Instance._CurrentPlayerData.m_Economy.
+        int bagHasCount = GameContext.Instance()._CurrentPlayerData.m_Economy.
             QueryHowManyResource(ECONOMY_RESOURCE_TYPE.ERT_ITEM, m_config.iActualItemID);
         // Integer division rounds down, so only whole packs count. For example, bag 25 with 10 per
         // pack gives at most 2.
@@ -247,7 +247,7 @@ public class BuyGoodsPopBasic : MonoBehaviour
         {
             NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(202202), ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
         }
-        else if (GameContext.Instance._CurrentPlayerData.KiloGram >= m_currentPrice)
+        else if (GameContext.Instance()._CurrentPlayerData.KiloGram >= m_currentPrice)
         {
             MallBuyItemRequest.Send(m_goodsID, m_currentAmount);
         }

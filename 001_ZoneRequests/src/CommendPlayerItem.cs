@@ -6,6 +6,7 @@ using Traps;
 using Display;
 using ProgressRequests;
 using Strings;
+using PlayerData = Battle2.PlayerData;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class CommendPlayerItem : MonoBehaviour

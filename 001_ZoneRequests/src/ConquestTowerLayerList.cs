@@ -412,8 +412,8 @@ public class ConquestTowerLayerList : MonoBehaviour
         }
         else
         {
-            Hero smallhero = GameContext.Instance.PlayerData.GetFightHero(FIGHT_EQUIP_INDEX.FIRST);
-            string model_name = smallhero.Config.ModelName;
+            Hero smallhero = GameContext.Instance().PlayerData().GetFightHero(FIGHT_EQUIP_INDEX.FIRST);
+            string model_name = smallhero.Config().ModelName;
             UISoldierFactory.CreateSoldier(model_name, new UISoldierFactory.CreateSoldierDelegate(OnLoadFinish));
         }
     }

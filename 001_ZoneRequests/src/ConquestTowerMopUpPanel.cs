@@ -54,13 +54,13 @@ public class ConquestTowerMopUpPanel : MonoBehaviour
         // since the dialog opened; here a negative gap is not clamped to zero.
         mMopUpOverConsume = resetOverCount * config.iMopUpConsumeMoneyValue;
         // Not enough money opens the shop instead of sending the request.
-        if (GameContext.Instance.PlayerData.Money < mMopUpOverConsume)
+        if (GameContext.Instance().PlayerData().Money < mMopUpOverConsume)
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.MATERIAL_MESSAGE, SCREEN_TYPE.PLAYER_DIAMOND_SHOP);
             return;
         }
 
-        AnalyticsManager.Instance.SetDiamondConsume(DiamondConsumeType.ConquestTowerMopUp, string.Empty);
+        AnalyticsManager.Instance().SetDiamondConsume(DiamondConsumeType.ConquestTowerMopUp, string.Empty);
         ConqTowerResetRequest.Send(GameProtocol.eReset.FAST_FIGHT);
     }
 

@@ -19,7 +19,7 @@ public class CurveSkillBehaviour : BulletSkillBehaviour
             CurveBehaviour bullet_behaviour = UnityMiddleWare.AddOnlyComponent<CurveBehaviour>(m_cast_effect_game_object);
             if (bullet_behaviour != null)
             {
-                var skill_info = m_skill_user.GetSoldierAttribute().GetSoldierSkill(m_skill_id);
+                var skill_info = m_skill_user.GetSoldierAttribute().FindSkill(m_skill_id);
                 // A missing skill entry only logs, so the skill is left without a hit to end it.
                 if (skill_info != null)
                 {

@@ -13,6 +13,7 @@ using ProgressRequests;
 using App.Smithy;
 using Game.Requests;
 using Strings;
+using PlayerData = Traps.PlayerData;
 
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class DiamondMallScreen : BaseUI

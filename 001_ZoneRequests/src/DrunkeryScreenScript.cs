@@ -77,6 +77,11 @@ public class DrunkeryScreenScript : BaseUI
 	{
 	}
 
+    public void SetSourceScreen(SCREEN_TYPE type)
+    {
+        mSourceType = type;
+    }
+
     private void OnCloseScreen(GameObject go)
     {
         // Closing is ignored while the page's recruit flag is cleared, which lasts from sending a

@@ -55,6 +55,11 @@ public class EquipAllScreen : BaseUI
         mSourceType = SCREEN_TYPE.SCREEN_TYPE_NULL;
     }
 
+    public void SetSourceScreen(SCREEN_TYPE type)
+    {
+        mSourceType = type;
+    }
+
     public void SetResourceName(string resourceName)
     {
         if (!mResourceNameList.Contains(resourceName))

@@ -8,6 +8,7 @@ using Display;
 using IntroBehaviours;
 using Strings;
 using Traps;
+using PlayerData = Traps.PlayerData;
 
 [System.Reflection.Obfuscation(Exclude=true)]
 public class EquipDetail : BaseUI

@@ -92,7 +92,7 @@ public class FightHUD : MonoBehaviour
     {
         // The speed type is read from GameContext, so the last chosen speed carries over into a
         // new fight.
-        this.mSpeedType = GameContext.q().C();
+        this.mSpeedType = GameContext.q().BattleSpeed();
         m_trans.FindChild(EncodedStringCache.tb()).gameObject.SetActive(true);
         m_trans.FindChild(EncodedStringCache.tC()).gameObject.SetActive(false);
         m_isCanShowEndScreen = false;
@@ -142,7 +142,7 @@ public class FightHUD : MonoBehaviour
             }
             else
             {
-                FightController.GetInstance().SetAutoCaseSkill(GameContext.q().c());
+                FightController.GetInstance().SetAutoCaseSkill(GameContext.q().IsAutoFight());
             }
             UIEventListener.Get(this.m_auto_fight_btn.gameObject).onClick = this.OnAutoFightClick;
         }
@@ -270,7 +270,7 @@ public class FightHUD : MonoBehaviour
         if (FightController.GetInstance().IsFightEnded() == false && FightController.GetInstance().IsPveStarting() == true && FightController.GetInstance().IsPaused() == false)
         {
             this.SetSpeedType();
-            GameContext.q().a(this.mSpeedType);
+            GameContext.q().BattleSpeed(this.mSpeedType);
             this.SetSpeedPic();
         }
     }
@@ -409,7 +409,7 @@ public class FightHUD : MonoBehaviour
     {
         if (dead_soldier.GetParty() == PARTY_TYPE.ENEMY)
         {
-            List<ResourceDropInfo> equip_dropInfo = GameContext.q().a(dead_soldier.GetUserSoldierID());
+            List<ResourceDropInfo> equip_dropInfo = GameContext.q().LevelRewardsById2(dead_soldier.GetUserSoldierID());
             if (equip_dropInfo != null && equip_dropInfo.Count > 0)
             {
                 // The drop is placed 20 units lower in z than the dead soldier, at the soldier's
@@ -628,7 +628,7 @@ public class FightHUD : MonoBehaviour
         {
             // This is the number of entries in the selected soldier's r() list, or 0 when the
             // selection is cleared.
-            m_skill_count = selected_soldier.GetSoldierAttribute().r().Count;
+            m_skill_count = selected_soldier.GetSoldierAttribute().PositiveSkills().Count;
         }
         else
         {

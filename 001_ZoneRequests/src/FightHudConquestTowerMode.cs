@@ -22,7 +22,7 @@ public class FightHudConquestTowerMode : FightHUD
         base.Init();
         if (GameContext.q().U())
         {
-            int levelID = ConquestTower.Instance().GetEstimatedLayer() + 1;
+            int levelID = ConquestTower.Instance.GetEstimatedLayer() + 1;
             var levelConfig = QMConfigCenter.Instance.ConquestTowerLevelManager.GetConquestTowerLevelConfigById(levelID);
             mLevelConfig = levelConfig;
             var levelType = (PassCondition)levelConfig.iPassLevelCondition;
@@ -58,7 +58,7 @@ public class FightHudConquestTowerMode : FightHUD
     {
         if (mPassType == PassCondition.e_LEAVE_MONSTER)
         {
-            return ConquestTowerMode.GetTopMargin().GetInstance();
+            return ConquestTowerMode.Instance.GetTime();
         }
         return 100;
     }
@@ -79,10 +79,10 @@ public class FightHudConquestTowerMode : FightHUD
         }
         else if (mPassType == PassCondition.e_LEAVE_MONSTER)
         {
-            var controller = ConquestTowerMode.GetTopMargin();
-            // A value of 0 or below from ChooseController picks text 202144. Otherwise the defeat
+            var controller = ConquestTowerMode.Instance;
+            // A value of 0 or below from GetTimeNow picks text 202144. Otherwise the defeat
             // window shows no extra text.
-            if (controller.ChooseController() <= 0)
+            if (controller.GetTimeNow() <= 0)
             {
                 this.m_trans.parent.FindChild(EncodedStringCache.tN())
                 .GetComponent<PVEDefeatScreen>().ShowDefeatWindow(

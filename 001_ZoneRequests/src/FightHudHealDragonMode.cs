@@ -70,12 +70,12 @@ public class FightHudHealDragonMode : FightHUD
         base.OnSoldierHpChanged(soldier);
         // Drops are spawned only when AddSelfSoldier returns true and the dragon's current HP has
         // reached its maximum. They use the same placement as enemy drops in the base class.
-        if (HealedDragonMode.GetTopMargin().AddSelfSoldier(soldier))
+        if (HealedDragonMode.Instance.IsStageBoss(soldier))
         {
-            BaseSoldierBehaviour boss = HealedDragonMode.GetTopMargin().GetHealedDragon();
+            BaseSoldierBehaviour boss = HealedDragonMode.Instance.GetHealedDragon();
             if (boss != null && boss.GetCurrentHP() >= boss.GetMaxHP())
             {
-                List<ResourceDropInfo> equip_dropInfo = GameContext.q().a(boss.GetUserSoldierID());
+                List<ResourceDropInfo> equip_dropInfo = GameContext.q().LevelRewardsById2(boss.GetUserSoldierID());
                 if (equip_dropInfo != null && equip_dropInfo.Count > 0)
                 {
                     float item_z = boss.transform.localPosition.z - 20.0f;

@@ -53,7 +53,7 @@ public class FightHudPVPMode : FightHUD
 
     protected override void Init()
     {
-        mSpeedType = GameContext.Instance().BaseSpeed();
+        mSpeedType = GameContext.Instance().BattleSpeed();
         // The timer counts down from here, so re-running Init restarts the full 120 seconds.
         mCurTime = MAX_PVP_SECONDS;
         m_trans.FindChild("TCDMode").gameObject.SetActive(false);
@@ -151,12 +151,12 @@ public class FightHudPVPMode : FightHUD
 
     private void SetAttckName()
     {
-        mAttackName.SetText(new LocalizedText2(GameContext.Instance().MyInfo.strPlayerName()));
+        mAttackName.SetText(new LocalizedText2(GameContext.Instance().SelfPlayer().GetNick()));
     }
 
     private void SetDefendName()
     {
-        mDefendName.SetText(new LocalizedText2(GameContext.Instance().OthersInfo.strPlayerName()));
+        mDefendName.SetText(new LocalizedText2(GameContext.Instance().PvpDefendPlayer().GetNick()));
     }
 
     /// <summary>
@@ -257,7 +257,7 @@ public class FightHudPVPMode : FightHUD
         if (!FightController.GetInstance().IsFightEnded() && FightController.GetInstance().IsPveStarting() && !FightController.GetInstance().IsPaused())
         {
             SetSpeedType();
-            GameContext.Instance().CurSpeed() = mSpeedType;
+            GameContext.Instance().BattleSpeed(mSpeedType);
             SetSpeedPic();
         }
     }
@@ -296,7 +296,7 @@ public class FightHudPVPMode : FightHUD
         }
         else if (curModuleType == ElementType.Panel)
         {
-            FinishFightFriendRequest.Send((int)GameContext.Instance().OthersInfo.uPlayerUin(),
+            FinishFightFriendRequest.Send((int)GameContext.Instance().PvpDefendPlayer().GetPlayerId(),
                 GameConfig.QMCombatResult.COMBAT_RESULT_WIN);
         }
         else if (curModuleType == ElementType.Button)

@@ -97,7 +97,7 @@ public class FightHudTCDMode : FightHUD
 
     public override void Win(PveReward reward)
     {
-        SMALL_LEVEL_MODE levelMode = QMConfigCenter.Instance.SmallLevelConfigManager.GetMode(GameContext.Instance().LevelId());
+        SMALL_LEVEL_MODE levelMode = QMConfigCenter.Instance.SmallLevelConfigManager.GetMode(GameContext.Instance().SmallLevelId());
         if (levelMode == SMALL_LEVEL_MODE.SMALL_LEVEL_MODE_TCD)
         {
             int countMoney = 0;

@@ -16,7 +16,7 @@ public class FightHudTimeConditionMode : FightHUD
     protected override void Init()
     {
         base.Init();
-        QMSmallLevelConfig smallLevelConfByID = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.Instance().LevelId());
+        QMSmallLevelConfig smallLevelConfByID = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.Instance().SmallLevelId());
         // If the level has no config the timer stays hidden. The group config is used without a
         // null check.
         if (smallLevelConfByID != null)

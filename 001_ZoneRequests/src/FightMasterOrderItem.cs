@@ -6,6 +6,7 @@ using Battle2;
 using Display;
 using GameProtocol;
 using Traps;
+using PlayerData = Traps.PlayerData;
 
 /// <summary>
 /// One row of the ranking list; the player's own row uses live local data and hides the detail

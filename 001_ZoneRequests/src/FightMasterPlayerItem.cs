@@ -144,7 +144,7 @@ public class FightMasterPlayerItem : PlayerInfoItemBasic
                 // Set before opening the fight list so the duel screen reopens after the battle.
                 RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.SETFIGHTLIST;
 
-                GameContext.Instance.OpenFightListFromFightMaster(FIGHT_LIST_TYPE.FIGHT_MASTER, SendFightMessage, null);
+                GameContext.Instance().OpenFightListFromFightMaster(FIGHT_LIST_TYPE.FIGHT_MASTER, SendFightMessage, null);
             }
             else
             {
@@ -175,13 +175,13 @@ public class FightMasterPlayerItem : PlayerInfoItemBasic
     /// </summary>
     private void OnCheckBtnClick(GameObject go)
     {
-        if (mPlayerInfo.iRoleID == GameContext.Instance.ActiveRole.RoleID)
+        if (mPlayerInfo.iRoleID == GameContext.Instance().ActiveRole.RoleID)
         {
             return;
         }
-        if (!PlayerDetailInfoCache.Instance.Has(mPlayerInfo.iRoleID))
+        if (!PlayerDetailInfoCache.Instance().Has(mPlayerInfo.iRoleID))
         {
-            PlayerDetailInfoCache.Instance.Load(mPlayerInfo.iRoleID, PlayersDetailInfoLoadOver, RobotType.FIGHT_MASTER);
+            PlayerDetailInfoCache.Instance().Load(mPlayerInfo.iRoleID, PlayersDetailInfoLoadOver, RobotType.FIGHT_MASTER);
         }
         else
         {

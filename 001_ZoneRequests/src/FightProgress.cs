@@ -53,9 +53,9 @@ public class FightProgress : MonoBehaviour
 
     private void Init()
     {
-        m_total_monster_count = MonsterWaveManager.GetInstance().GetMonsterCount(GameContext.Instance.LevelId);
+        m_total_monster_count = MonsterWaveManager.GetInstance().GetMonsterCount(GameContext.Instance().LevelId);
         m_cur_monster_count = m_total_monster_count;
-        int maxProBarWavesByLevelID = MonsterWaveManager.GetInstance().GetWaveCount(GameContext.Instance.LevelId);
+        int maxProBarWavesByLevelID = MonsterWaveManager.GetInstance().GetWaveCount(GameContext.Instance().LevelId);
         CalculateWaveSignPosX(maxProBarWavesByLevelID);
         // Creates one marker per boundary between waves, so 3 waves give 2 markers; the template
         // stays hidden. Each OnEnable adds markers again without removing old ones.
@@ -88,7 +88,7 @@ public class FightProgress : MonoBehaviour
         int b = (int)m_prosseceLeftPos;
         for (int i = 1; i < maxWave; i++)
         {
-            int monsterCountByLevelID = MonsterWaveManager.GetInstance().GetWaveMonsterCount(GameContext.Instance.LevelId, i);
+            int monsterCountByLevelID = MonsterWaveManager.GetInstance().GetWaveMonsterCount(GameContext.Instance().LevelId, i);
             float num2 = 1f * monsterCountByLevelID / m_total_monster_count;
             float num3 = m_prosseceLength * num2;
             num = (int)(num - num3);

@@ -4,6 +4,7 @@ using System;
 using UnityEngine;
 using Battle2;
 using Traps;
+using PlayerData = Traps.PlayerData;
 using IntroBehaviours;
 using Activities;
 using App.Smithy;
@@ -92,7 +93,7 @@ public class FightScene : MonoBehaviour
         {
             UnityMiddleWare.AddOnlyComponent<FightHudWorldBossMode>( hud );
         }
-        else if( GameContext.GetInstance().IsConquestTowerFight() || GameContext.GetInstance().IsConquestTowerPvpFight() )
+        else if( GameContext.GetInstance().IsSpecialLevelA() || GameContext.GetInstance().IsSpecialLevelB() )
         {
             UnityMiddleWare.AddOnlyComponent<FightHudConquestTowerMode>( hud );
         }

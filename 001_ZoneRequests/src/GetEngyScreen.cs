@@ -218,21 +218,21 @@ public class GetEngyScreen : MonoBehaviour
                 {
                     startTime = this.mStartTime_am;
                     endtTime = this.mEndTime_am;
-                    state = GameContext.Instance.avatarData.AmCatchCount;                    
+                    state = GameContext.Instance().avatarData.AmCatchCount;                    
                     break;
                 }
             case QMDailyGetEnergyType.DAILY_GET_ENERGY_TYPE_PM:
                 {
                     startTime = this.mStartTime_pm;
                     endtTime = this.mEndTime_pm;
-                    state = GameContext.Instance.avatarData.PmCatchCount;
+                    state = GameContext.Instance().avatarData.PmCatchCount;
                     break;
                 }
             case QMDailyGetEnergyType.DAILY_GET_ENERGY_TYPE_NIGHT:
                 {
                     startTime = this.mStartTime_night;
                     endtTime = this.mEndTime_night;
-                    state = GameContext.Instance.avatarData.NightCatchCount;
+                    state = GameContext.Instance().avatarData.NightCatchCount;
                     break;
                 }
         }

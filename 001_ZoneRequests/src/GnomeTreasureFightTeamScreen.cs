@@ -10,6 +10,7 @@ using Activities;
 using GameRequests;
 using Strings;
 using Battle2;
+using PlayerData = Traps.PlayerData;
 
 /// <summary>
 /// Shows one mine's defending team: the player's own read from local data, or any other fetched

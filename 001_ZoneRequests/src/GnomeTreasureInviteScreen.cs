@@ -11,6 +11,7 @@ using GameProtocol;
 using GameRequests;
 using Traps;
 using UnityEngine;
+using PlayerData = Battle2.PlayerData;
 
 #endregion
 

@@ -5,6 +5,7 @@ using App.Smithy;
 using Battle2;
 using Display;
 using Traps;
+using PlayerData = Battle2.PlayerData;
 
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class GnomeTreasureSelectItem : MonoBehaviour 

@@ -7,6 +7,7 @@ using Display;
 using Traps;
 using Battle2;
 using App.Smithy;
+using PlayerData = Battle2.PlayerData;
 
 
 /// <summary>

@@ -6,6 +6,7 @@ using Display;
 using GameRequests;
 using Traps;
 using UnityEngine;
+using PlayerData = Traps.PlayerData;
 
 [Obfuscation(Exclude = true)]
 public class InscriptinScreen : MonoBehaviour {

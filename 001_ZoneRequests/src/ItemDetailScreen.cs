@@ -12,6 +12,7 @@ using Battle2;
 using Activities;
 using Game.Requests;
 using App.Smithy;
+using PlayerData = Traps.PlayerData;
 
 [Obfuscation(Exclude = true)]
 public class ItemDetailScreen : PopRegisteredInScreenType

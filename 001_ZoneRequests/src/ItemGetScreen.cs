@@ -8,6 +8,7 @@ using Display;
 using Battle2;
 using Traps;
 using IntroBehaviours;
+using PlayerData = Traps.PlayerData;
 
 /// <summary>
 /// This shows the items just received: up to three singly, more in six-item pages, with a reward

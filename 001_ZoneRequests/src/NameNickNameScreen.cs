@@ -142,7 +142,7 @@ public class NameNickNameScreen : MonoBehaviour
 
         protected void OnCreateRole(int result, object obj)
         {
-                if (result == (int)TipCode.Zone_Success)
+                if (result == (int)XErrorCode.SUCCESS)
                 {
                         NameValueRecord response = (NameValueRecord)obj;
                         GameContext.Instance().SetCurrentUid(response.Id());

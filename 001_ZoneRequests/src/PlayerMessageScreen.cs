@@ -272,7 +272,7 @@ public class PlayerMessageList : MonoBehaviour
         //消息处理成功
         private void HandlyAddBuddySuccess(int result, object obj)
         {
-                if (result == (int)TipCode.Zone_Success)
+                if (result == (int)XErrorCode.SUCCESS)
                 {
                         mPlayerInformationList = BuddyMessageManager.Instance().GetMessages();
                         FillInformationList();
@@ -282,7 +282,7 @@ public class PlayerMessageList : MonoBehaviour
         //删除消息成功处理
         private void DeleteMessageSuccess(int result, object obj)
         {
-                if (result == (int)TipCode.Zone_Success)
+                if (result == (int)XErrorCode.SUCCESS)
                 {
                         mPlayerInformationList = BuddyMessageManager.Instance().GetMessages();
                         FillInformationList();
@@ -292,7 +292,7 @@ public class PlayerMessageList : MonoBehaviour
         //获取体力成功处理
         private void GetEnergySuccess(int result, object obj)
         {
-                if (result == (int)TipCode.Zone_Success)
+                if (result == (int)XErrorCode.SUCCESS)
                 {
                         // The notice appears only after the last response of a batch; e.g.
                         // collecting 4 gifts with 5 stamina each shows 20 once, after the 4th
@@ -318,7 +318,7 @@ public class PlayerMessageList : MonoBehaviour
         //删除好友成功处理
         private void DeleteBuddySuccess(int result, object obj)
         {
-                if (result == (int)TipCode.Zone_Success)
+                if (result == (int)XErrorCode.SUCCESS)
                 {
                         mPlayerInformationList = BuddyMessageManager.Instance().GetMessages();
                         FillInformationList();

@@ -50,17 +50,17 @@ public class PosyItemInHeroTeam : MonoBehaviour
 
  void OnEnable()
  {
-  HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)(int)ProtocolCMD.INSCRIPTION_WEAR, OnRecWearPosyMsg);
+  HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_WEARPOSY_RESPONSE, OnRecWearPosyMsg);
  }
 
  void OnDisable()
  {
-  HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)(int)ProtocolCMD.INSCRIPTION_WEAR, OnRecWearPosyMsg);
+  HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_WEARPOSY_RESPONSE, OnRecWearPosyMsg);
  }
 
  private void OnRecWearPosyMsg(int result, object res)
  {
-  if (result == (int)Net_Result_Type.SUCCESS)
+  if (result == (int)XErrorCode.SUCCESS)
   {
    Zone_WearPosy_Response posy = (Zone_WearPosy_Response)res;
    // A wear response only affects the slot with the same team and slot index; other empty slots in

@@ -55,12 +55,12 @@ public class PushSettingItem : MonoBehaviour
 
     void OnEnable()
     {
-        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.Zone_SetPushState, OnRecSetPushStateMsg);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_CLOSEXINGE_RESPONSE, OnRecSetPushStateMsg);
     }
 
     void OnDisable()
     {
-        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.Zone_SetPushState, OnRecSetPushStateMsg);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_CLOSEXINGE_RESPONSE, OnRecSetPushStateMsg);
     }
 
     /// <summary>

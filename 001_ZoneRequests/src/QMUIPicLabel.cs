@@ -10,6 +10,7 @@ public class QMUIPicLabel : MonoBehaviour
     public List<Texture2D> m_texList = new List<Texture2D>();
     public float scaleX = 0;
     public bool isReset = false;
+    public const string picName = "picName";
 
     private List<PicTextItem> m_texNameList = new List<PicTextItem>();
     private List<GameObject> m_childList = new List<GameObject>();

@@ -49,12 +49,12 @@ public class QualifyRankListView : MonoBehaviour
         }
         // The callback is registered after the request is sent. A reply that arrives synchronously
         // would therefore be missed, which matters if the order is changed.
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)ProtocolStartup.SC_GET_QUALIFYING_SCORE_RANK, OnRankListBack);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_RANKLIST_RESPONSE, OnRankListBack);
     }
 
     void OnDisable()
     {
-        HandlerRegistry.GetInstance().TriggerHandler((ProtocolMsgID)ProtocolStartup.SC_GET_QUALIFYING_SCORE_RANK);
+        HandlerRegistry.GetInstance().TriggerHandler(ProtocolMsgID.MSGID_ZONE_RANKLIST_RESPONSE);
     }
 
     public void OnRankListBack(int result, object res)

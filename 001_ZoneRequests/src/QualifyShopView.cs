@@ -61,8 +61,8 @@ public class QualifyShopView : MonoBehaviour {
 
     void OnEnable()
     {
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)ProtocolStartup.SC_REFRESH_QUALIFYING_GOODS, OnRefreshGoodsBack);
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)ProtocolStartup.SC_BUY_QUALIFYING_GOODS, OnBuyGoodsBack);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_Zone_GUILD_SHOPLOAD_RESPONSE, OnRefreshGoodsBack);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_GUILD_SHOPBUY_RESPONSE, OnBuyGoodsBack);
 
         // With no cached goods, the view stays hidden until the load reply arrives. That reply
         // comes through the refresh callback, which shows the view again.
@@ -81,8 +81,8 @@ public class QualifyShopView : MonoBehaviour {
 
     void OnDisable()
     {
-        HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)ProtocolStartup.SC_REFRESH_QUALIFYING_GOODS, OnRefreshGoodsBack);
-        HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)ProtocolStartup.SC_BUY_QUALIFYING_GOODS, OnBuyGoodsBack);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_Zone_GUILD_SHOPLOAD_RESPONSE, OnRefreshGoodsBack);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_GUILD_SHOPBUY_RESPONSE, OnBuyGoodsBack);
         hasOpen = false;
     }
 

@@ -57,7 +57,7 @@ public class ScreenFightHeroModelManager : MonoBehaviour
         List<string> tLoadList = new List<string>();
 
         // Reuses a model already under HeroModelsPoint and loads only when it is missing.
-        Hero tSoldier = GameContext.Instance().PlayerManager().GetCurrentAllFightListInfo(mCurrentViewIndex);
+        Hero tSoldier = GameContext.Instance().SelfPlayer().GetFightHero(mCurrentViewIndex);
         if (tSoldier != null)
         {
             string tModelName = tSoldier.Config().ModelName;
@@ -83,7 +83,7 @@ public class ScreenFightHeroModelManager : MonoBehaviour
 
         //当前界面的英雄
         mAllModelName.Clear();
-        List<Hero> tListSoldier = GameContext.Instance().PlayerManager().GetAllFightList(FIGHT_LIST_TYPE.UNKNOWN);
+        List<Hero> tListSoldier = GameContext.Instance().SelfPlayer().GetFightHeroes(FIGHT_LIST_TYPE.UNKNOWN);
         for (int i = 0; i < tListSoldier.Count; i++)
         {
             Hero tSoldier = tListSoldier[i];
@@ -109,7 +109,7 @@ public class ScreenFightHeroModelManager : MonoBehaviour
         }
 
         string tCurrentViewModelName = null;
-        Hero tCurrentViewIndex = GameContext.Instance().PlayerManager().GetCurrentAllFightListInfo(mCurrentViewIndex);
+        Hero tCurrentViewIndex = GameContext.Instance().SelfPlayer().GetFightHero(mCurrentViewIndex);
         if (tCurrentViewIndex != null)
         {
             tCurrentViewModelName = tCurrentViewIndex.Config().ModelName;

@@ -46,7 +46,7 @@ public class SetPveFightTeamScreen : SetFightListScreen
         // On success the caller's callback runs if it is present and not yet used. Otherwise a
         // notice shows and the screen closes. Either way mIsChange is set, so the next unchanged
         // Fight press does nothing.
-        if(result == (int)PROTOCOL_ERRNO.CHANGE_SUCCESS)
+        if(result == (int)XErrorCode.SUCCESS)
         {
             if(mOnChangeTeamOver != null && !mIsChange)
             {

@@ -48,7 +48,7 @@ public class SetPvpFightTeamScreen : SetFightListScreen
     //变换队伍成功的消息返回
     void ChangeTeamSuccess(int result, object obj)
     {
-        if(result == (int)PROTOCOL_ERRNO.CHANGE_SUCCESS)
+        if(result == (int)XErrorCode.SUCCESS)
         {
 
             if(mOnChangeTeamOver != null && !mIsChange)

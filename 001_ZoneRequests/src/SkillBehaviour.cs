@@ -366,7 +366,7 @@ public abstract class SkillBehaviour : MonoBehaviour
                 }
 
                 if (this.m_skill_user.GetParty() == PARTY_TYPE.PARTY_OP
-                    && GameContext.Instance().IsPVPMode() && m_skill_attribute.GetSkillNameId() > 0)
+                    && GameContext.Instance().IsPvpMode() && m_skill_attribute.GetSkillNameId() > 0)
                 {
                     string content = LocalizedText2.GetTextById(m_skill_attribute.GetSkillNameId());
                     this.m_skill_user.ForceSkillFlyWords(content, syvotro_db_fight_skill.szOpSkillFlyLycosName, new Color32(102, 0, 0, 255));
@@ -1006,7 +1006,7 @@ public abstract class SkillBehaviour : MonoBehaviour
         BaseSoldierBehaviour summon_soldier_behaviour = null;
         // The monster config is looked up per current chapter. A missing config logs an error and
         // returns null.
-        MonsterConfig summon_soldier_config = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(summon_soldier_id, GameContext.Instance().GetCurChapterID());
+        MonsterConfig summon_soldier_config = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(summon_soldier_id, GameContext.Instance().SmallLevelId());
         if (summon_soldier_config != null)
         {
             PARTY_TYPE party = summon_soldier_party;
@@ -1112,7 +1112,7 @@ public abstract class SkillBehaviour : MonoBehaviour
 
                     // Only real (non-puppet) opposing summons count as wave monsters in mail
                     // interactive mode.
-                    if (GameContext.Instance().IsMailInteractiveMode() && !is_puppet && party == PARTY_TYPE.PARTY_OP)
+                    if (GameContext.Instance().IsPveMode() && !is_puppet && party == PARTY_TYPE.PARTY_OP)
                     {
                         MonsterWaveManager.GetInstance().RegisterWaveMonster(instance_id, summon_soldier_id);
                     }

@@ -22,6 +22,7 @@ public class SmithyScreen : PopRegisteredInScreenType
         INTENSIFY = DECOMPOSE,
         COMPOSE = DECOMPOSE,
         STRENGTH = DECOMPOSE,
+        INJECTION = DECOMPOSE,
     }
 
     public static SmithyScreen Instance = null;

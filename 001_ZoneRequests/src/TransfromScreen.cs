@@ -63,7 +63,7 @@ public class TransfromScreen : MonoBehaviour
   mTransformCenter.FindChild(StringDefine.TransfromSceen_Title).GetComponent<QMUILabelExtend>().SetText(18279);
   // The compose callback is added here and removed in OnDisable; both must use the same message ID
   // and handler or responses keep arriving after the screen closes.
-  HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)(int)ProtocolCMD.INSCRIPTION_COMPOSE
+  HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_POSYCOMPOSE_RESPONSE
    , OnTransformMsg);
   PopInscriptionScreens.Instance.ShowRightPosyBagPanel();
 
@@ -76,7 +76,7 @@ public class TransfromScreen : MonoBehaviour
  void OnDisable()
  {
   NoticeManager.Instance.EndNoticeByScreenDisable();
-  HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)(int)ProtocolCMD.INSCRIPTION_COMPOSE
+  HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_POSYCOMPOSE_RESPONSE
    , OnTransformMsg);
   mPanel.localPosition = mPanelPosition;
   mPanel.GetComponent<UIPanel>().clipRange = mPanelRange;
@@ -84,7 +84,7 @@ public class TransfromScreen : MonoBehaviour
 
  private void OnTransformMsg(int result, object res)
  {
-  if (result == (int)Net_Result_Type.SUCCESS)
+  if (result == (int)XErrorCode.SUCCESS)
   {
    // After a successful swap the pick is cleared first, so a second click cannot resend the old
    // target type.

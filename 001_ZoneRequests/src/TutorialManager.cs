@@ -5,6 +5,7 @@ using Battle2;
 using Display;
 using Game.Requests;
 using Traps;
+using PlayerData = Traps.PlayerData;
 using Battle;
 using Activities;
 using UnityEngine;
@@ -228,7 +229,7 @@ public class TutorialManager : MonoBehaviour
             mTutorialList.Add(config.type, ac);
         }
 
-        if (ac.BehaviorType() != GameConfig.QMTutorialBehaviorGetType.Left_Dialog || ac.BehaviorType() != GameConfig.QMTutorialBehaviorGetType.Right_Dialog)
+        if (ac.BehaviorType != GameConfig.QMTutorialBehaviorGetType.Left_Dialog || ac.BehaviorType != GameConfig.QMTutorialBehaviorGetType.Right_Dialog)
         {
             mSpeak.gameObject.SetActive(false);
         }

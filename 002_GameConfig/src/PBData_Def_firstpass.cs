@@ -26,6 +26,12 @@ public enum PushType
     FIGHT_MASTER_LOSE = 8,
     HP_FULL = 9,
     OFFLINE_24HOURS = 10,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    BE_STOLEN = 11, BOSS_IS_BORN, ChallengePush, FRIEND_REQUEST, GIVE_ENERGY, GuildPush,
+    LEAVE_OFFLINE, LOSS_OF_ENERGY, Lottery, MASTER, MORNING_EXERCISE, MonsterLairPush,
+    NONE, PUSH_ENERGY, PUSH_HAMMER, PUSH_LIFE, PUSH_MAGICBOX, PUSH_OFFLINE,
+    PUSH_ONLINE, PVP, QUAN_XIAO_1, QUAN_XIAO_2, SkillPoint, Stamina,
+    TYPE_SC_CHALLENGE, TYPE_SC_MASTERATTACK, TYPE_SC_WRESTLEATTACK, WREST,
 }
 public enum QM_POSY_INDEX_IN_HERO_TEAM
 {
@@ -40,6 +46,9 @@ public enum QM_POSY_INDEX_IN_HERO_TEAM
     FORTH,
     FIFTH,
     SIXTH,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    INVALID = 6, POS_1, POS_2, POS_3, POS_4, POS_5,
+    POS_6,
 }
 public enum QM_SHOW_WARNING_TEXT
 {

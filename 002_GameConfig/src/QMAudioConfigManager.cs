@@ -86,7 +86,7 @@ public class QMAudioConfigManager : GenericBaseConfManager<GameConfig.QMAudioCon
             List<int> bgmList = new List<int>();
             foreach (int key in m_config.Keys)
             {
-                if(m_config[key].iAudioType==(int)GameConfig.AudioType.BGM)
+                if(m_config[key].iAudioType==(int)GameConfig.QMAudioType.BGM)
                 {
                     bgmList.Add(key);
                 }

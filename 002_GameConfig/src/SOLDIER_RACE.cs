@@ -10,4 +10,5 @@ public enum SOLDIER_RACE
     ADC = 3,
     APC = 4,
     SPT = 5,
+    SOLDIER_RACE_PHYSICS = ADC,
 }

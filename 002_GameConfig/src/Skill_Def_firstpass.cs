@@ -7,6 +7,8 @@ public enum SKILL_CAST_CONDITION_TYPE
     NO_NEED_LOCK_TARGET = 1,
     NEED_LOCK_TARGET,
     HAVE_DEAD_HERO,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    Absolute = 4, DISTANCE, SKILL_CAST_CONDITION_FIREND_BE_HIT, SKILL_CAST_CONDITION_IMMEDIATE, SKILL_CAST_CONDITION_TARGET_LOCK,
 }
 public enum SKILL_TARGET_POS
 {
@@ -18,6 +20,9 @@ public enum SKILL_TARGET_POS
     SELF_RANDOM,
     IMPACT_POINT,
     PARTY_FIX_POS,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    ENEMY = 8, ENEMY_TARGET, MY_SELF, MY_SELF_TARGET, OUTPUT, SKILL_TARGET_POS_CORNER,
+    SKILL_TARGET_POS_RANDOM, SKILL_TARGET_POS_SELF_FACE, SKILL_TARGET_POS_SELF_POS_OUTSIDE, SKILL_TARGET_POS_TARGETED_SOLDIER,
 }
 /// <summary>
 /// NOT_CAST is -1 and HP is 1; the following members count on from 1, so TARGET_BOSS_OR_ELITE is
@@ -39,6 +44,10 @@ public enum SKILL_CONDITION_TYPE
     SELF_ARANGE_MAGIC_ENEMY,
     SELF_ARANGE_PANTER_EXCEPT_SLEF,
     TARGET_BOSS_OR_ELITE,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    AlliedHeroAttackCooldown = 14, AlliedHeroBlood, EnemyAfterThisSkill, HaveAlliedByTarget, HaveEnemyHero, HaveMageSoldierByCountOfBlood,
+    HaveSoldierByAllied, HaveSoldierByAlliedCountOfBlood, HaveSoldierByCountOfBlood, HaveSoldierByEnemy, HaveTargetByAllied, NoFriendSoldier,
+    OnlyFriendSoldier, TYPE_INVALID,
 }
 /// <summary>
 /// Members after UNKNOWN are numbered implicitly, so inserting one in the middle shifts every later
@@ -68,6 +77,14 @@ public enum SKILL_OUTPUT_TYPE
     CURRENT_TARGET_SKILL_CD_VALUE,
     CHANGE_TRAP,
     CHANGE_OUTPUT,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    CURE = 22, DAMAGE, DAMAGE_PHY, DIRECT_DEF_INCHANEWALL, DIRECT_DEF_OUTPUT_SET, DIRECT_DEF_PWANDSPD,
+    DIRECT_DEF_SET_VALUE, Hurt, MAGIC, OUTPUT_TYPE_SUMMONED_MERCENARIES_BOSS, OUTPUT_TYPE_SUMMONED_MERCENARIES_NORMAL, OUTPUT_TYPE_SUMMONED_SOLDIERS_BOSS,
+    OUTPUT_TYPE_SUMMONED_SOLDIERS_NORMAL, OUTPUT_TYPE_TRIGGER_TRAP, PHYSICS, RECOVER, Recovery, SKILL_KEEP,
+    SKILL_KEEP_AMEND, SKILL_MAGIC_POWER_SPD, SKILL_OUTPUT_TYPE_ABSORB_TO_MONSTER, SKILL_OUTPUT_TYPE_ADJUST_BULLET_SPEED, SKILL_OUTPUT_TYPE_ADJUST_RELATED_SKILL_COOLING_TIME, SKILL_OUTPUT_TYPE_MAX,
+    SKILL_OUTPUT_TYPE_PHS, SKILL_OUTPUT_TYPE_REPLACE_TO_MONSTER, SKILL_OUTPUT_TYPE_SUMMON_ENEMY_SOLDIER, SKILL_OUTPUT_TYPE_SUMMON_FRIEND_SOLDIER, SKILL_OUTPUT_TYPE_SUMMON_MONSTER, SKILL_OUTPUT_TYPE_SUMMON_MONSTER_ADAPTIVE_ELEMENT,
+    SKILL_OUTPUT_TYPE_SUMMON_OP_PARTY_SOLDIER_AND_INHERIT_ATTRIBUTE, SKILL_OUTPUT_TYPE_SUMMON_SEL_PARTY_SOLDIER_AND_INHERIT_ATTRIBUTE, SKILL_SP, SKILL_TIME, SkillReplace, TRAP_CD,
+    TRAP_JUDGED, TRAP_RANGE, TREAT,
 }
 /// <summary>
 /// Shares several names with SKILL_CONDITION_TYPE but not their numbers: HP is 18 here and 1 there,
@@ -102,6 +119,12 @@ public enum SKILL_PVP_CONDITION_TYPE
     SKILL_NOT_CAN_USE,
     SELF_ARANGE_PANTER_EXCEPT_SLEF,
     RANDOM_TANK_PANTER,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    HaveEnemyHero = 27, HaveEnemyLock, IS_SWORD, MAX_BLOOD_SOLDIER, MAX_DMG_SOLDIER, MAX_MAGIC_DEF_SOLDIER,
+    MAX_MAGIC_DMG_SOLDIER, MAX_PHYSIC_DEF_SOLDIER, MIN_BLOOD_SOLDIER, MIN_MAGIC_DEF_SOLDIER, MIN_PHYSIC_DEF_SOLDIER, RANDOM_ALLIED,
+    RANDOM_ARCHER, RANDOM_HERO, RANDOM_LONG_ATTACK, RANDOM_MAGIC, RANDOM_NEAR_ATTACK, RANDOM_PALADIN,
+    SoldierCountHighLight, TYPE_INVALID, UseCurMyBloodPropor, UserCurEnemyCountHighLight, UserCurMyCountHighLight, UserTargetMyCountHighLight,
+    UserTargetMyCountHowHighLight,
 }
 /// <summary>
 /// Implicit numbering from 0; append new effects at the end to keep table codes stable.
@@ -128,6 +151,11 @@ public enum SKILL_EFFECT_TYPE
     MULTIPLE_BULLET,
     BLINK,
     RUN_MOVE,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    SKILL_EFFECT_TYPE_BLINKS = 20, SKILL_EFFECT_TYPE_BULLET, SKILL_EFFECT_TYPE_CURVE, SKILL_EFFECT_TYPE_FOLLOW_HURT, SKILL_EFFECT_TYPE_FULL_SCREEN, SKILL_EFFECT_TYPE_FULL_SCREEN_DOWN,
+    SKILL_EFFECT_TYPE_FULL_SCREEN_UP, SKILL_EFFECT_TYPE_INSTANT, SKILL_EFFECT_TYPE_JUMP, SKILL_EFFECT_TYPE_MULTIPLE_BULLET, SKILL_EFFECT_TYPE_NO_EFFECT, SKILL_EFFECT_TYPE_ROCK_FELL,
+    SKILL_EFFECT_TYPE_RUN, SKILL_EFFECT_TYPE_RUSH, SKILL_EFFECT_TYPE_TWIST_BOTTOM, SKILL_EFFECT_TYPE_TWIST_CENTER, SKILL_EFFECT_TYPE_TWIST_RIGIDITY, SKILL_EFFECT_TYPE_TWIST_TOP,
+    SORT_PASSIVE_SKILL,
 }
 public enum SKILL_HANDLE_STATE
 {
@@ -135,6 +163,8 @@ public enum SKILL_HANDLE_STATE
     SKILL_START,
     SKILL_OVER,
     HIT_TARGET,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    BEGIN = 4, END, NORMAL, SKILL_HANDLE_START,
 }
 public enum SKILL_TYPE
 {
@@ -143,6 +173,13 @@ public enum SKILL_TYPE
     POSITIVE,
     PASSIVE,
     AUTO,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    ACTIVE = 5, CastArea, CastLinear, ComboSkill, GENERAL, GROUP_AOE,
+    GeneralSkill, INTERLUDE_SKILL, LINE_RANGE, MELEE_OR_RANGED, MOVING_NEAR_TARGET, MOVING_TO_TARGET,
+    Normal, ORDINARY, Passive, PetSkill, RANGED, SINGLE_SECTION,
+    SKILL_TYPE_ATTACK, SKILL_TYPE_BN, SKILL_TYPE_COUNTER, SKILL_TYPE_DOT, SKILL_TYPE_NORMAL, SKILL_TYPE_PASSIVE_FORCE,
+    SKILL_TYPE_TALENT_FORCE, SKILL_TYPE_ULTIMATE, SPECIAL, ST_ACTIVE, ST_ASSIT, ST_ATTACK,
+    ST_NORMAL, TALENT_SKILL,
 }
 /// <summary>
 /// FOREVER_BUFF is pinned at 1 and the rest follow, so FOREVER_TRAP is 7.
@@ -157,6 +194,11 @@ public enum PASSIVE_SKILL_TYPE
     KILL_ENEMY_BUFF,
     HITTED_BUFF,
     FOREVER_TRAP,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    ATTACKED_TO_HURT = 8, ATTACK_ME, ATTACK_TARGET, BIRTH, DEATH, DIRECT_RESOURCE,
+    DIRECT_TRAP, ENTER_SCENE, HIT_ENEMY, INITIATIVE_SKILL_UPDATE, LEADING, LOCK_ENEMY,
+    NORMAL, PASSIVE_SKILL_UPDATE, POSITIVE_SKILL_INIT, POS_SWITCH, PST_ADD_ATTR_WHEN_ICEBOLT, PST_ADD_BLOOD_WHEN_INIT,
+    PST_GET_ENEMY_ATTRIBUTE, PST_MONSTER_DEAD, PST_SKILL_EXECUTE, RELATED_SKILL, SET_TARGET,
 }
 /// <summary>
 /// SELF is 1 and the list counts on, so ENEMY_RANDOM is 20; reordering changes what stored codes
@@ -185,6 +227,13 @@ public enum SKILL_TARGET_TYPE
     ENEMYS_AROUND_TARGET_INCLUDE_TARGET,
     ENEMYS_AROUND_SELF,
     ENEMY_RANDOM,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    AllAlliedSoldiersExceptSelf = 21, AllAlliedSoldiersTarget, AroundEnemy, AroundEnemyExceptTarget, AroundEnemyMe, AroundEnemyNearMe,
+    AroundTheAlliedSoldier, AroundTheTarget, FORWARD_ALL, HangsUp, HaveAlliedHero, HaveEnemyHero,
+    HaveEnemySoldier, Hero, MainSoldier, OrientationEnemy, RandAlliedSoldierOptional, STT_1V1ALLINCLUSIVE,
+    STT_ENEMY_ALLDEAD_ALL, STT_ENEMY_ALLDEAD_FIRST, STT_ENEMY_ALLDEAD_RANDOM, STT_ENEMY_ALLILVE_ALL, STT_ENEMY_ALLIVE_FIRST, STT_ENEMY_ALLIVE_RANDOM,
+    STT_SELF, STT_SELFPARTNER_ALLDEAD_ALL, STT_SELFPARTNER_ALLDEAD_FIRST, STT_SELFPARTNER_ALLDEAD_RANDOM, STT_SELFPARTNER_ALLIVE_ALL, STT_SELFPARTNER_ALLIVE_FIRST,
+    STT_SELFPARTNER_ALLIVE_RANDOM, STT_SUMMONMER_ONLY, Self, SelfAndTarget, Target, TargetWantedPursuit,
 }
 /// <summary>
 /// Numbering differs from SKILL_TARGET_TYPE; ALL_ENEMY is 8 here but 16 there.
@@ -204,4 +253,8 @@ public enum TRAP_TARGET_TYPE
     PARTNERS_IN_LINE_DIRECT_EXCEPT_CASTER,
     ENEMYS_IN_LINE_DIRECT_INCLUDE_TARGET,
     PARTENER_LIFE_LEAST,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    ALL_ENEMY_EXCEPT_TARGET = 13, ALL_ENEMY_EXCEPT_TARGET_IN_RANGE, ALL_ENEMY_IN_FRONT_LINE_OF_TRAP, ALL_ENEMY_IN_RANGE, ALL_ENEMY_LOWEST_HP, ALL_SELF_TEAM,
+    ALL_SELF_TEAM_IN_FRONT_LINE_OF_TRAP, ALL_SELF_TEAM_IN_RANGE, CAST_TARGET, CAST_UNIT, OPPONENT_FIGHTER, SELF_FIGHTER,
+    TRAP_MASTER, TRIGGERED_UNIT,
 }

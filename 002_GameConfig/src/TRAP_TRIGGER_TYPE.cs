@@ -9,5 +9,7 @@ public enum TRAP_TRIGGER_TYPE
 	PARTNER,
 	TIME_BULLET,
 	HP_THAN,
-	HP_LESS
+	HP_LESS,
+	// Names TrapManager keys its trap kinds by.
+	POS = ENEMY, HP = PARTNER, SILENCE = TIME_BULLET, DEAD = HP_LESS, ANIMATION_FRAME = HP_THAN
 }

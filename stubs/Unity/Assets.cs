@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's assets and loading: Resources (a prefab loads as a blank placeholder object),
 // WWW (reads file:// paths and loopback http URLs), AssetBundle (mainAsset is a TextAsset with the file's bytes),
-// TextAsset, Texture/Texture2D, Material, Shader, AudioClip, AnimationClip.
+// TextAsset, Texture/Texture2D, Material, Shader, AudioClip (keeps its samples), AnimationClip, Font (no glyphs),
+// Microphone (none).
 using System;
 using System.IO;
 using System.Net.Http;
@@ -41,24 +42,23 @@ namespace UnityEngine
     public class WWW : IDisposable
     {
         readonly Task<byte[]> task;
-        public WWW(string url) : this(url, (byte[])null) { }
-        public WWW(string url, byte[] postData)
+        public WWW(string url)
         {
             this.url = url;
             try
             {
                 Uri uri = new Uri(url);
                 if (uri.IsFile) task = Task.FromResult(File.ReadAllBytes(uri.LocalPath));
-                else if (uri.IsLoopback && (uri.Scheme == "http" || uri.Scheme == "https")) { task = Fetch(uri, postData); ((IAsyncResult)task).AsyncWaitHandle.WaitOne(10000); }
+                else if (uri.IsLoopback && (uri.Scheme == "http" || uri.Scheme == "https")) { task = Fetch(uri); ((IAsyncResult)task).AsyncWaitHandle.WaitOne(10000); }
                 else error = "stand-in: only file:// and loopback URLs are read: " + url;
             }
             catch (Exception e) { error = e.Message; }
         }
-        static async Task<byte[]> Fetch(Uri uri, byte[] postData)
+        static async Task<byte[]> Fetch(Uri uri)
         {
             using (HttpClient client = new HttpClient())
             {
-                HttpResponseMessage r = postData == null ? await client.GetAsync(uri) : await client.PostAsync(uri, new ByteArrayContent(postData));
+                HttpResponseMessage r = await client.GetAsync(uri);
                 r.EnsureSuccessStatusCode();
                 return await r.Content.ReadAsByteArrayAsync();
             }
@@ -77,13 +77,6 @@ namespace UnityEngine
         public AssetBundle assetBundle { get { return error != null ? null : new AssetBundle { data = bytes, name = Path.GetFileNameWithoutExtension(url) }; } }
         public Texture2D texture { get { return new Texture2D(2, 2); } }
         public void Dispose() { }
-    }
-
-    public sealed class WWWForm
-    {
-        readonly StringBuilder body = new StringBuilder();
-        public void AddField(string fieldName, string value) { if (body.Length > 0) body.Append('&'); body.Append(Uri.EscapeDataString(fieldName)).Append('=').Append(Uri.EscapeDataString(value)); }
-        public byte[] data { get { return Encoding.UTF8.GetBytes(body.ToString()); } }
     }
 
     public class Texture : Object

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's script attributes (they only mark code here).
+// Stand-in for the Unity engine's script attributes: they only mark code, except RequireComponent (AddComponent adds it).
 using System;
 
 namespace UnityEngine
@@ -10,7 +10,7 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1, m_Type2;
+        public Type m_Type0;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
     }
 }

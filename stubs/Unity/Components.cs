@@ -92,19 +92,21 @@ namespace UnityEngine
         public float weight { get; set; } = 1f;
     }
 
-    // Clips are recorded by name; Play marks one as playing until Stop.
+    // Clips are recorded by name; a played clip lasts its AnimationClip's length of game time (none unless set),
+    // unless the wrap mode loops, or until Stop.
     public class Animation : Behaviour, IEnumerable
     {
         readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         string playing;
+        float playedAt;
         public AnimationClip clip { get; set; }
         public WrapMode wrapMode { get; set; }
         public bool playAutomatically { get; set; } = true;
-        public bool isPlaying { get { return playing != null; } }
+        public bool isPlaying { get { return playing != null && (wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong || Time.time - playedAt <= State(playing).length); } }
         public AnimationState this[string name] { get { return State(name); } }
         AnimationState State(string name) { if (!states.TryGetValue(name, out AnimationState s)) states[name] = s = new AnimationState { name = name }; return s; }
         public bool Play() { return Play(clip != null ? clip.name : ""); }
-        public bool Play(string animation) { playing = animation; State(animation).enabled = true; return true; }
+        public bool Play(string animation) { playing = animation; playedAt = Time.time; State(animation).enabled = true; return true; }
         public bool Play(string animation, PlayMode mode) { return Play(animation); }
         public void CrossFade(string animation) { Play(animation); }
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
@@ -112,7 +114,7 @@ namespace UnityEngine
         public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue) { return PlayQueued(animation); }
         public void Stop() { playing = null; }
         public void Stop(string name) { if (playing == name) playing = null; }
-        public bool IsPlaying(string name) { return playing == name; }
+        public bool IsPlaying(string name) { return playing == name && isPlaying; }
         public void AddClip(AnimationClip clip, string newName) { State(newName).clip = clip; }
         public int GetClipCount() { return states.Count; }
         public IEnumerator GetEnumerator() { return new List<AnimationState>(states.Values).GetEnumerator(); }
@@ -128,14 +130,16 @@ namespace UnityEngine
         public void SetFloat(string name, float value) { parameters[name] = value; }
     }
 
+    // A clip plays for its length of game time unless it loops, or until Stop.
     public class AudioSource : Behaviour
     {
         bool playing;
+        float playedAt;
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool isPlaying { get { return playing; } }
-        public void Play() { playing = true; }
+        public bool isPlaying { get { return playing && (loop || Time.time - playedAt <= (clip != null ? clip.length : 0f)); } }
+        public void Play() { playing = true; playedAt = Time.time; }
         public void Stop() { playing = false; }
         public void Pause() { playing = false; }
     }

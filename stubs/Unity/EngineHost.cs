@@ -2,7 +2,7 @@
 //   EngineHost.Frame()               run one frame: Start (once), Update, coroutines, Invoke, LateUpdate, end of frame, Destroy
 //   EngineHost.Frames(n)             run n frames
 //   EngineHost.RunUntil(cond, max)   run frames until cond() is true (returns false if max frames pass first)
-//   EngineHost.Advance(seconds)      run frames until that much game time has passed
+//   EngineHost.Advance(seconds)      run the frames that last that long (real time; game time follows Time.timeScale)
 //   EngineHost.FrameTime             seconds one frame lasts (1/30 by default)
 //   EngineHost.LoadedLevels          every level Application.LoadLevel* asked for, in order
 // A message (Awake, Update ...) that throws is logged like Unity does and the frame goes on; the last one is kept
@@ -34,7 +34,7 @@ namespace UnityEngine
             for (int i = 0; i < maxFrames; i++) { if (condition()) return true; Frame(); }
             return condition();
         }
-        public static void Advance(float seconds) { float end = Time.time + seconds; while (Time.time < end - 1e-5f) Frame(); }
+        public static void Advance(float seconds) { Frames(Mathf.CeilToInt(seconds / FrameTime - 1e-3f)); }
 
         public static void Frame()
         {

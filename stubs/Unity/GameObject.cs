@@ -31,7 +31,6 @@ namespace UnityEngine
         public int layer { get; set; }
         public Camera camera { get { return GetComponent<Camera>(); } }
         public string tag { get; set; } = "Untagged";
-        public bool CompareTag(string t) { return tag == t; }
         public bool activeSelf { get { return selfActive; } }
         public bool activeInHierarchy { get { return selfActive && !destroyed && (tf.parent == null || tf.parent.gameObject.activeInHierarchy); } }
         public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
@@ -57,8 +56,7 @@ namespace UnityEngine
             c.go = this;
             components.Add(c);
             foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type t in new[] { r.m_Type0, r.m_Type1, r.m_Type2 })
-                    if (t != null && !t.IsAbstract && FindComponent(t) == null) AddComponent(t);
+                if (!r.m_Type0.IsAbstract && FindComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
             if (c is Behaviour b) b.Refresh();
             return c;
         }
@@ -88,11 +86,6 @@ namespace UnityEngine
         }
         public T[] GetComponentsInChildren<T>() { return Collect<T>(false).ToArray(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return Collect<T>(includeInactive).ToArray(); }
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = tf; t != null; t = t.parent) { T c = t.gameObject.GetComponents<T>().FirstOrDefault(); if (c != null) return c; }
-            return default(T);
-        }
         IEnumerable<T> Collect<T>(bool includeInactive)
         {
             if (!includeInactive && !activeInHierarchy) yield break;
@@ -108,19 +101,6 @@ namespace UnityEngine
         {
             if (!Deliver(methodName, value) && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-        {
-            bool any = false;
-            foreach (GameObject g in new[] { this }.Concat(GetComponentsInChildren<Transform>().Select(t => t.gameObject)).Distinct().ToArray())
-                any |= g.Deliver(methodName, parameter);
-            if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-        }
-        public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
-        {
-            bool any = false;
-            for (Transform t = tf; t != null; t = t.parent) any |= t.gameObject.Deliver(methodName, value);
-            if (!any && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessageUpwards " + methodName + " has no receiver!");
         }
         bool Deliver(string methodName, object value)
         {

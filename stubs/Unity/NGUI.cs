@@ -21,7 +21,6 @@ public class UIWidget : MonoBehaviour
 public class UISprite : UIWidget
 {
     public enum Type { Simple, Sliced, Tiled, Filled }
-    public enum FillDirection { Horizontal, Vertical, Radial90, Radial180, Radial360 }
     public UIAtlas atlas { get; set; }
     public string spriteName { get; set; }
     public virtual Type type { get; set; }
@@ -83,7 +82,6 @@ public class UIFont : MonoBehaviour
 
 public class UIPanel : MonoBehaviour
 {
-    public enum DebugInfo { None, Gizmos, Geometry }
     public UIDrawCall.Clipping clipping { get; set; }
     public Vector4 clipRange { get; set; }
     public Vector2 clipSoftness { get; set; }
@@ -231,6 +229,13 @@ public static class NGUIMath
         for (int i = Mathf.RoundToInt(deltaTime * 1000f); i > 0; --i) { offset += velocity * 0.06f; velocity *= dampening; }
         return offset;
     }
+    public static Vector2 SpringDampen(ref Vector2 velocity, float strength, float deltaTime)
+    {
+        Vector3 v = velocity;
+        Vector3 offset = SpringDampen(ref v, strength, deltaTime);
+        velocity = v;
+        return offset;
+    }
     public static Vector2 ConstrainRect(Vector2 minRect, Vector2 maxRect, Vector2 minArea, Vector2 maxArea)
     {
         Vector2 offset = Vector2.zero;
@@ -271,12 +276,6 @@ public static class NGUITools
     public static BoxCollider AddWidgetCollider(GameObject go)
     {
         return (BoxCollider)go.FindComponent(typeof(BoxCollider)) ?? go.AddComponent<BoxCollider>();
-    }
-    public static GameObject AddChild(GameObject parent)
-    {
-        GameObject go = new GameObject();
-        if (parent != null) { go.transform.parent = parent.transform; go.transform.localPosition = Vector3.zero; go.transform.localRotation = Quaternion.identity; go.transform.localScale = Vector3.one; go.layer = parent.layer; }
-        return go;
     }
     public static void Destroy(Object obj) { if (obj != null) Object.Destroy(obj); }
     public static void DestroyImmediate(Object obj) { if (obj != null) Object.DestroyImmediate(obj); }

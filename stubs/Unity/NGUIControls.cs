@@ -1,5 +1,6 @@
-// Stand-in for NGUI's controls (UIGrid, UITable, UIDraggablePanel, UIDragPanelContents, UIInput, UICheckbox,
-// UISlider, UISpriteAnimation): they keep their state and call their listeners; layout places children in order.
+// Stand-in for NGUI's controls (UITable, UIDraggablePanel, UIScrollBar, UIDragPanelContents, UIInput, UICheckbox,
+// UISlider, UISpriteAnimation, ActiveAnimation) and iTween's easing names: they keep their state and call their
+// listeners; a table places its children in order, a dragged panel moves, glides and springs back into its clip.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -40,7 +41,6 @@ public class UITable : MonoBehaviour
 public class UIDraggablePanel : IgnoreTimeScale
 {
     public enum DragEffect { None, Momentum, MomentumAndSpring }
-    public enum ShowCondition { Always, OnlyIfNeeded, WhenDragging }
     public delegate void OnDragFinished();
 
     public bool restrictWithinPanel = true, disableDragIfFits, smoothDragStart = true, repositionClipping, iOSDragEmulation = true;
@@ -214,14 +214,11 @@ public class UIDragPanelContents : MonoBehaviour
 
 public class UIInput : MonoBehaviour
 {
-    public delegate char Validator(string currentText, char nextChar);
-    public delegate void OnSubmit(string inputString);
     public enum KeyboardType { Default, ASCIICapable, NumbersAndPunctuation, URL, NumberPad, PhonePad, NamePhonePad, EmailAddress }
-    public static UIInput current;
+    public delegate void OnSubmit(string inputString);
     public UILabel label;
-    public KeyboardType type = KeyboardType.Default;
-    public string functionName = "OnSubmit";
     public OnSubmit onSubmit;
+    public KeyboardType type = KeyboardType.Default;
     string mText = "", mDefaultText = "";
     bool mSelected;
 
@@ -355,5 +352,5 @@ public class ActiveAnimation : MonoBehaviour
 // Stand-in for the iTween plug-in's easing names (the files only name them).
 public class iTween : MonoBehaviour
 {
-    public enum EaseType { easeInQuad, easeOutQuad, easeInOutQuad, linear, spring, punch }
+    public enum EaseType { linear }
 }

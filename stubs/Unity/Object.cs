@@ -42,18 +42,10 @@ namespace UnityEngine
         }
         public static T Instantiate<T>(T original) where T : Object { return (T)original.Clone(); }
 
-        public static Object FindObjectOfType(Type type)
-        {
-            foreach (GameObject go in GameObject.all.ToArray())
-                if (go.activeInHierarchy) { Component c = go.FindComponent(type); if (c != null) return c; }
-            return null;
-        }
-
         internal virtual Object Clone() { Object o = (Object)MemberwiseClone(); o.destroyed = false; o.name = name + "(Clone)"; return o; }
         internal Object ShallowCopy() { return (Object)MemberwiseClone(); }
     }
 
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 4, NotEditable = 8, HideAndDontSave = 13 }
     public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
 
     public class Component : Object
@@ -134,7 +126,7 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            if (!gameObject.activeInHierarchy) { Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!"); return null; }
+            if (!gameObject.activeInHierarchy) { Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!"); return null; }
             Coroutine c = new Coroutine(this, routine);
             routines.Add(c);
             c.Step();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
 using GameConfig;
 using UnityEngine;
 using Xunit;
@@ -20,6 +21,11 @@ namespace Game.Tests
             string dir = Path.Combine(Path.GetTempPath(), "config-tables-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
+        }
+
+        static string RepositoryRoot([CallerFilePath] string testFile = null)
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(testFile), "..", ".."));
         }
 
         static QMHeroStarsConfig HeroStars(int aptitude, int star, int hpIncrement)
@@ -102,6 +108,8 @@ namespace Game.Tests
         {
             string dir = NewTableDirectory();
             ConfigTableFile.Write(dir, "QMHeroStarsConfig", HeroStars(3, 1, 40));
+            // The fight power sign reads its single row, so the check needs that table too.
+            ConfigTableFile.Write(dir, "QMFightPowerConfig", new QMFightPowerConfig());
             LoadAll(dir);
 
             Assert.True(QMConfigCenter.Instance.CheckGenuine());
@@ -112,12 +120,7 @@ namespace Game.Tests
         [Fact]
         public void ShippedTablesAreThePackCodesOutputAndPointAtThisMachine()
         {
-            string root = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "Game.sln")))
-            {
-                root = Path.GetDirectoryName(root);
-            }
-            string shipped = Path.Combine(root, ConfigTableFile.ShippedDirectory);
+            string shipped = Path.Combine(RepositoryRoot(), ConfigTableFile.ShippedDirectory);
             string fresh = NewTableDirectory();
             ConfigTableFile.WriteShipped(fresh);
             foreach (string file in Directory.GetFiles(fresh))

@@ -65,10 +65,12 @@ namespace Game.Tests
         }
 
         /// The tables shipped for the program's start: the general config, pointing the account
-        /// server at this machine. Every other table is absent, which the loader logs and skips.
+        /// server at this machine, and the fight power row the genuine check signs. Every other
+        /// table is absent, which the loader logs and skips.
         public static void WriteShipped(string directory)
         {
             Write(directory, "QMGeneralConfig", GeneralConfig("127.0.0.1", 9100));
+            Write(directory, "QMFightPowerConfig", new QMFightPowerConfig());
         }
     }
 }

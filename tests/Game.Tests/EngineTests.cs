@@ -5,6 +5,9 @@ using Xunit;
 
 // Engine stand-in (issue 4), through the project's own engine scripts: the frame loop with a coroutine and a tween,
 // and widgets keeping what a script sets (a coroutine resuming after a WWW read runs in ConfigCenterTests).
+// The engine stand-in is one world driven from one thread, like Unity's main thread: no two tests run at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 [Collection("Engine")]
 public class EngineTests
 {

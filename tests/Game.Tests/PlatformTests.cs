@@ -192,12 +192,18 @@ public class PlatformTests
 
         using (var zone = new LoopbackZone())
         {
-            PushSettingsStore.SetPushState(PushType.Stamina, true);
-            Click(PushRow(PushType.Stamina).GetComponent<PushSettingItem>().mBtn);
-            ProtocolCSMsg sent = zone.Read();
-            Assert.Equal((int)XINGETYPE.XINGE_STAMINA, sent.m_stMsgBody.m_stZone_CloseXinge_Request.iType);
-            // a server push changes only when the server answers
-            Assert.True(PushSettingsStore.IsPushOn(PushType.Stamina));
+            new SetPushStateProtocolHandler().RegisterHandler();
+            PushSettingsStore.SetPushState(PushType.GuildPush, true);
+            GameObject server = PushRow(PushType.GuildPush);
+            Click(server.GetComponent<PushSettingItem>().mBtn);
+            Assert.Equal(ProtocolMsgID.MSGID_ZONE_CLOSEXINGE_REQUEST, zone.Read().m_stMsgHead.m_uiMsgID);
+            // a server push changes only when the server answers, and the row then shows it
+            Assert.True(PushSettingsStore.IsPushOn(PushType.GuildPush));
+            var answer = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = ProtocolMsgID.MSGID_ZONE_CLOSEXINGE_RESPONSE }, m_stMsgBody = new CSMsgBody() };
+            answer.m_stMsgBody.m_stZone_CloseXinge_Response = new Zone_CloseXinge_Response { iResult = 0, iType = (int)XINGETYPE.XINGE_ALLIANCE };
+            HandlerRegistry.GetInstance().DispatchMessage(answer);
+            Assert.False(PushSettingsStore.IsPushOn(PushType.GuildPush));
+            Assert.Equal(StringKeysWapper.kSTR_PushItemClose, server.GetComponent<PushSettingItem>().mBtnBg.spriteName);
         }
     }
 

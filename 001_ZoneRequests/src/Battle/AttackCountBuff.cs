@@ -76,7 +76,7 @@ namespace Battle
                                 // The bonus tops the hit rate up to 1000000, so the next attack
                                 // hits.
                                 m_complex_num_source = new ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.ATTRIBUTE_SOURCE_TYPE_BUFF_EFFECT, this.GetCellId(), 1000000.0f - damageValue.Config().FightLuckHitRate().GetValue());
-                                damageValue.Config().FightLuckHitRate() = damageValue.Config().FightLuckHitRate() + m_complex_num_source;
+                                damageValue.Config().FightLuckHitRate(damageValue.Config().FightLuckHitRate() + m_complex_num_source);
                             }
                             else if (mCurrentAttackTimes >= mAttackTimes)
                             {
@@ -84,7 +84,7 @@ namespace Battle
                                 {
                                     // Subtracts the same source object that was added; after the
                                     // first bonus it stays set, so later cycles subtract it again.
-                                    damageValue.Config().FightLuckHitRate() = damageValue.Config().FightLuckHitRate() - m_complex_num_source;
+                                    damageValue.Config().FightLuckHitRate(damageValue.Config().FightLuckHitRate() - m_complex_num_source);
                                 }
                                 mCurrentAttackTimes = 0;
                             }

@@ -115,7 +115,7 @@ namespace Battle
 			base.OnSoldierHpChanged(soldier, skill);
 			// A locked tank peels off a melee enemy that hit an ally, unless that enemy is already
 			// its target or has already been hit by one of this hero's finished skills.
-			if (this.IsPullActive() && this.IsSkillLocked() && null != soldier && soldier.GetParty() == this.GetParty() && Skill.IsActive(skill))
+			if (this.IsPullActive() && ((IntroBehaviours.HeroBehaviour)this).IsSkillLocked() && null != soldier && soldier.GetParty() == this.GetParty() && Skill.IsActive(skill))
 			{
 				FightSoldier attacker = skill.Config();
 				if (attacker != null && attacker.BaseParty() != this.GetParty())

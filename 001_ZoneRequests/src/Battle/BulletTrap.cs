@@ -225,7 +225,7 @@ namespace Battle
                         break;
                     case TRAP_WORK_TYPE.BULLET_COUNT:
                         {
-                            soldier.GetSoldierAttribute().F(work_param);
+                            soldier.GetSoldierAttribute().RefreshSkillCooldown(work_param);
                         }
                         break;
                     default:

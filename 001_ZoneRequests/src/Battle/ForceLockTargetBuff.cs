@@ -71,7 +71,7 @@ namespace Battle
             {
                 bool yes = true;
                 //根据策划表的定义依次查顺序找当前的特效(采取此种方式：只需在DataEffect中新增EFFECT_TYPE定义即可)  
-                for (int i = (int)effectType + 1; i <= (int)EFFECT_TYPE.NEAR; ++i)
+                for (int i = (int)effectType + 1; i <= (int)EFFECT_TYPE.END; ++i)
                 {
                     EFFECT_TYPE effect_type = (EFFECT_TYPE)i;
                     type = GetEffectName(effect_type, GetBuffConfig());

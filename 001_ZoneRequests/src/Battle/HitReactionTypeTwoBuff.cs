@@ -64,7 +64,7 @@ namespace Battle
                                         }
                                         else if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_DOT || skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_COUNTER)
                                         {
-                                            result = attackerSoldierBehaviour.GetSkillDamage(damageValue.Level, selfSoldierBehaviour,
+                                            result = attackerSoldierBehaviour.GetSkillDamage(damageValue.Level(), selfSoldierBehaviour,
                                                 SKILL_OUTPUT_TYPE.SKILL_OUTPUT_TYPE_PHS);
                                         }
                                     }

@@ -76,15 +76,15 @@ namespace Battle
                         Skill damageValue = new Skill();
                         // Signed gap: positive heals and negative damages. When they are equal,
                         // Kind stays at its default.
-                        damageValue.Slot(hpMax() - targetSoldierAttribute.CurrentHp);
+                        damageValue.Slot(hpMax - targetSoldierAttribute.CurrentHp());
                         damageValue.Level(this.GetSourceSkillId());
                         damageValue.Config(this.GetSourceSoldier());
 
-                        if (hpMax() > targetSoldierAttribute.CurrentHp)
+                        if (hpMax > targetSoldierAttribute.CurrentHp())
                         {
                             damageValue.Kind(BloodFlyType.Add);
                         }
-                        else if (hpMax() < targetSoldierAttribute.CurrentHp)
+                        else if (hpMax < targetSoldierAttribute.CurrentHp())
                         {
                             damageValue.Kind(BloodFlyType.Subtract);
                         }

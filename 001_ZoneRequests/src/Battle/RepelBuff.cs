@@ -71,7 +71,7 @@ namespace Battle
                 if (GetSourceSoldier() != null)
                 {
                     // Short-range casters push only horizontally; see CalculateRepelDistance.
-                    m_is_near_attack_soldier = (GetSourceSoldier().RoleConfig().AttackRangeType() == ATTACK_RANGE_TYPE.ATTACK_RANGE_TYPE_SHORT);
+                    m_is_near_attack_soldier = (GetSourceSoldier().RoleConfig().AttackRangeType == ATTACK_RANGE_TYPE.ATTACK_RANGE_TYPE_SHORT);
                     BaseSoldierBehaviour source_soldier = FightController.GetInstance().GetSoldierById(GetPartyType(), GetSoldierId());
                     if (source_soldier != null)
                     {

@@ -571,7 +571,7 @@ namespace Battle2
         {
             // The bag container is fetched once when the singleton is created and is not refreshed
             // afterwards.
-            GraverBagInfo = GameContext.q().v().g().a(GameConfig.QMBagType.EQUIP_EXTERIOR); 
+            GraverBagInfo = GameContext.q().v().g().GetBag(GameConfig.QMBagType.EQUIP_EXTERIOR); 
         }
 
         private static GraveBagManager m_instance = null;

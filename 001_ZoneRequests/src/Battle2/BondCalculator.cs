@@ -201,7 +201,7 @@ namespace Battle2
 		{
 			List<int> equippedIds = new List<int>();
 			FIGHT_EQUIP_INDEX fightIndex = FIGHT_EQUIP_INDEX.FIRST;
-			if (GameContext.DataPools().MgrPlayer().TryGetFightIndex(hero, ref fightIndex))
+			if (GameContext.DataPools().MgrPlayer().IsInLineUp(hero, ref fightIndex))
 			{
 				FightEquipment fightEquipment = GameContext.DataPools().MgrPlayer().GetFightEquipment(fightIndex);
 				if (fightEquipment != null)
@@ -257,7 +257,7 @@ namespace Battle2
 			{
 				owner = hero.Owner();
 			}
-			if (owner.TryGetFightIndex(hero, ref fightIndex))
+			if (owner.IsInLineUp(hero, ref fightIndex))
 			{
 				FightEquipment fightEquipment = owner.GetFightEquipment(fightIndex);
 				if (fightEquipment != null)

@@ -138,7 +138,7 @@ namespace Battle2
 		{
 			if(mBuddlyRecordList.ContainsKey(iPlayerId))
 			{
-				mBuddlyRecordList[iPlayerId].Enabled = true;
+				mBuddlyRecordList[iPlayerId].Enabled(true);
 			}
 			else
 			{

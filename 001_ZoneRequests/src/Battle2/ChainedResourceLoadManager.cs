@@ -86,7 +86,7 @@ namespace Battle2
 		private void CollectAudio()
 		{
 			global::Display.Palette bgm_audio_id = global::Display.Palette.Beta;
-			if (GameContext.GetInstance().IsPveFight())
+			if (GameContext.GetInstance().IsPveMode())
 			{
 				var isBossLevel = QMConfigCenter.Instance.SmallLevelConfigManager.IsBossLevel(GameContext.GetInstance().GetSmallLevelId());
 				if (isBossLevel)
@@ -187,7 +187,7 @@ namespace Battle2
 		protected virtual void CollectLevelSceneResources()
 		{
 			// Each map needs two textures: the base name, and the base name with a fixed suffix.
-			if (GameContext.GetInstance().IsPveFight() || GameContext.GetInstance().GetFightType() == global::Battle2.ElementType.Banner)
+			if (GameContext.GetInstance().IsPveMode() || GameContext.GetInstance().GetFightType() == global::Battle2.ElementType.Banner)
 			{
 				GameConfig.QMBigLevelConfig level_conf = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(GameContext.GetInstance().GetBigLevelId());
 				if (level_conf != null)
@@ -694,7 +694,7 @@ namespace IntroBehaviours
 					global::Traps.PlayerData ya = global::Battle2.GameContext.GetInstance().GetSelfPlayerData();
 					// The hero must be owned by the player; a missing hero only logs, and its
 					// resources are skipped.
-					global::Traps.Hero ad = ya.GetHeroById(heroID);
+					global::Traps.Hero ad = ya.GetHero(heroID);
 					if (ad != null)
 					{
 						HeroConfig ae = ad.Config();

@@ -19,25 +19,25 @@ namespace Battle2
 				switch (ConfigTypeConverter.ConvertResourceType(item.iType))
 				{
 				case ECONOMY_RESOURCE_TYPE.GOLD:
-					if (GameContext.DataPools().MgrPlayer().Gold() < item.iCount)
+					if (GameContext.DataPools().MgrPlayer().GetGold() < item.iCount)
 					{
 						return false;
 					}
 					break;
 				case ECONOMY_RESOURCE_TYPE.ASSIST_SOUL:
-					if (GameContext.DataPools().MgrPlayer().AssistSoul() < item.iCount)
+					if (GameContext.DataPools().MgrPlayer().GetResourceCount(ECONOMY_RESOURCE_TYPE.ASSIST_SOUL) < item.iCount)
 					{
 						return false;
 					}
 					break;
 				case ECONOMY_RESOURCE_TYPE.SUPREME_SOUL_STONE:
-					if (GameContext.DataPools().MgrPlayer().SupremeSoulStone() < item.iCount)
+					if (GameContext.DataPools().MgrPlayer().GetResourceCount(ECONOMY_RESOURCE_TYPE.SUPREME_SOUL_STONE) < item.iCount)
 					{
 						return false;
 					}
 					break;
 				case ECONOMY_RESOURCE_TYPE.HIGH_SOUL_STONE:
-					if (GameContext.DataPools().MgrPlayer().HighSoulStone() < item.iCount)
+					if (GameContext.DataPools().MgrPlayer().GetResourceCount(ECONOMY_RESOURCE_TYPE.HIGH_SOUL_STONE) < item.iCount)
 					{
 						return false;
 					}
@@ -45,7 +45,7 @@ namespace Battle2
 				// Counts heroes of the item's config ID.
 				case ECONOMY_RESOURCE_TYPE.SOLDIER:
 				{
-					int heroCount = GameContext.DataPools().MgrPlayer().GetHeroCount(item.iId);
+					int heroCount = GameContext.DataPools().MgrPlayer().CountHeroByConfigId(item.iId);
 					if (heroCount < item.iCount)
 					{
 						return false;
@@ -87,7 +87,7 @@ namespace Battle2
 			int count = 0;
 			if (equipConfig is NormalEquipConfig)
 			{
-				BagContainer bag = GameContext.DataPools().MgrPlayer().BagManager().GetBag(QMBagType.NORMAL_EQUIP);
+				BagContainer bag = GameContext.DataPools().MgrPlayer().GetBagManager().GetBag(QMBagType.NORMAL_EQUIP);
 				for (int i = 0; i < bag.Items().Count; i++)
 				{
 					NormalEquipment equip = bag.Items()[i].GetItem() as NormalEquipment;
@@ -99,7 +99,7 @@ namespace Battle2
 			}
 			else if (equipConfig is JewelryConfig)
 			{
-				BagContainer bag = GameContext.DataPools().MgrPlayer().BagManager().GetBag(QMBagType.JEWELRY);
+				BagContainer bag = GameContext.DataPools().MgrPlayer().GetBagManager().GetBag(QMBagType.JEWELRY);
 				for (int i = 0; i < bag.Items().Count; i++)
 				{
 					JewelryItem2 jewelry = bag.Items()[i].GetItem() as JewelryItem2;

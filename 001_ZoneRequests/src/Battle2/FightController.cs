@@ -324,7 +324,7 @@ namespace Battle2
             }
             else if (GameContext.q().U())
             {
-                FightController.CurrentController = ConquestTowerMode.GetTopMargin();
+                FightController.CurrentController = ConquestTowerMode.Instance;
             }
             else
             {
@@ -433,7 +433,7 @@ namespace Battle2
         public void SetAutoCaseSkill(bool value)
         {
             mAutoCaseSkill = value;
-            GameContext.q().B(mAutoCaseSkill);
+            GameContext.q().IsAutoFight(mAutoCaseSkill);
             FightHUD.Instance.OnAutoFight();
         }
 
@@ -1578,11 +1578,11 @@ namespace Battle2
                 SetFightEnded(true);
                 SetPveStarting(false);
                 SetSelectedSoldier(null);
-                GameContext.q().d(res == GameProtocol.PVERESULT.VICTRORY);
+                GameContext.q().IsLastBattleWin(res == GameProtocol.PVERESULT.VICTRORY);
                 // Elapsed time comes from TimeScaleManager and is cut to whole units. Example:
                 // 93.8 - 10.2 gives 83.
                 int battle_time = (int)(TimeScaleManager.ElapsedTime() - GetBattleStartTime());
-                GameContext.q().f(battle_time);
+                GameContext.q().LastFightTime((uint)battle_time);
                 ReportPveResult(res);
                 for (int i = 0; i < SelfSoldiers.Count; ++i)
                 {
@@ -1619,7 +1619,7 @@ namespace Battle2
 
         protected virtual void ReportPveResult(GameProtocol.PVERESULT res)
         {
-            Game.Requests.PveFinFightRequest.SendPveFinFight((uint)GameContext.q().x(), (uint)GameContext.q().w(), res, (uint)GameContext.q().duc());
+            Game.Requests.PveFinFightRequest.SendPveFinFight((uint)GameContext.q().x(), (uint)GameContext.q().w(), res, (uint)GameContext.q().ChapterIndex());
         }
 
         public void ExitAllScenes()
@@ -1681,7 +1681,7 @@ namespace Battle2
         private void StartPVE()
         {
             PrepareBattleStart();
-            GameContext.q().E(0);
+            GameContext.q().CurrentScore(0);
             MonsterWaveManager.GetInstance().RefreshWaveInfo();
             UpdateSpeedUp();
             CheckBossEnterStory(MonsterWaveManager.GetInstance().GetFirstWaveMonster());

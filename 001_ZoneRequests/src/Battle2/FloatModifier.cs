@@ -17,7 +17,7 @@ namespace Battle2
 		{
 		}
 
-		public FloatModifier(FloatModifier other) : base(other)
+		public FloatModifier(FloatModifier other) : base((ValueModifier<float>)other)
 		{
 		}
 
@@ -119,6 +119,12 @@ namespace Battle2
 			// source set.
 			result.Recalculate();
 			return result;
+		}
+
+		// Callers pass a modifier where its current value is wanted.
+		public static implicit operator float(FloatModifier modifier)
+		{
+			return modifier.GetCurrentValue();
 		}
 
 		public static FloatModifier operator +(FloatModifier modifier, ModifierBase.Source source)

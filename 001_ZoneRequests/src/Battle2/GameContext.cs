@@ -17,7 +17,7 @@ namespace Battle2
   /// Process-wide session state for login, battle setup and results. It is reached only through
   /// Instance().
   /// </summary>
-  public class GameContext
+  public partial class GameContext
   {
     private ElementType m_current_game_mode;
     private bool m_is_last_battle_win;
@@ -62,6 +62,9 @@ namespace Battle2
     /// </summary>
     private int m_chapter_index;
     private int m_big_level_id;
+    private uint m_world_id;
+    private bool m_has_new_small_level;
+    private bool m_has_new_big_level;
     private int m_target_score;
     private int m_current_score;
     private int m_last_reward_id;
@@ -81,9 +84,25 @@ namespace Battle2
 
     public bool IsLoginSuccess() => this.m_is_login_success;
 
+    public bool IsLoginDataReady() => this.m_is_login_success;
+
+    public uint K() => this.m_world_id;
+
+    public void SetWorldId(uint value) => this.m_world_id = value;
+
+    public void SetHasNewSmallLevel(bool value) => this.m_has_new_small_level = value;
+
+    public void SetHasNewBigLevel(bool value) => this.m_has_new_big_level = value;
+
+    public bool IsNewBigLevelOpened() => this.m_has_new_big_level;
+
     public void IsLoginSuccess(bool value) => this.m_is_login_success = value;
 
     public int TutorialId() => this.m_tutorial_id;
+
+    public int a() => this.m_tutorial_id;
+
+    public int GetTutorialLessonId() => this.m_tutorial_id;
 
     /// <summary>
     /// Writes the tutorial id that PreparePveGame passes to the tutorial config.
@@ -230,6 +249,10 @@ namespace Battle2
 
     public static GameContext q() => GameContext.m_instance;
 
+    public static GameContext Get_Instance() => GameContext.m_instance;
+
+    public static GameContext DataPools() => GameContext.m_instance;
+
     public bool IsLastBattleWin() => this.m_is_last_battle_win;
 
     public void IsLastBattleWin(bool value) => this.m_is_last_battle_win = value;
@@ -289,8 +312,8 @@ namespace Battle2
       NameFilter.Initialize();
       TimeScale.ResetScale();
       ArchaeologyManager.Reset();
-      BuddyManager.Instance().ResetState();
-      BuddyMessageManager.Instance().Clear();
+      BuddyManager.Instance.ResetState();
+      BuddyMessageManager.Instance.Clear();
       GuildManager.ResetInstance();
       MineTreasureManager.ResetAll();
       PlayerSimpleInfoCache.Instance().ClearAll();
@@ -301,6 +324,12 @@ namespace Battle2
 
     public ElementType s() => this.m_current_game_mode;
 
+    public ElementType GetFightType() => this.m_current_game_mode;
+
+    public ElementType ComfirmGameMode() => this.m_current_game_mode;
+
+    public ElementType CurModuleType() => this.m_current_game_mode;
+
     public void CurrentGameMode(ElementType value) => this.m_current_game_mode = value;
 
     public bool IsPvpMode()
@@ -310,11 +339,19 @@ namespace Battle2
       return this.CurrentGameMode() == ElementType.Popup || this.CurrentGameMode() == ElementType.Toolbar || this.CurrentGameMode() == ElementType.Menu || this.CurrentGameMode() == ElementType.Submenu || this.CurrentGameMode() == ElementType.Panel || this.CurrentGameMode() == ElementType.Subpanel || this.CurrentGameMode() == ElementType.Button;
     }
 
+    public bool IsPvpFight() => this.IsPvpMode();
+
+    public bool T() => this.IsPvpMode();
+
     public bool IsPveMode()
     {
       // Footer is the mode the campaign analytics and special-level checks key on.
       return this.CurrentGameMode() == ElementType.Footer || this.CurrentGameMode() == ElementType.Body || this.CurrentGameMode() == ElementType.Sidebar;
     }
+
+    public bool t() => this.IsPveMode();
+
+    public bool IsNormalLevelFight() => this.CurrentGameMode() == ElementType.Footer;
 
     public bool IsSpecialLevelA()
     {
@@ -323,12 +360,16 @@ namespace Battle2
       return false;
     }
 
+    public bool U() => this.IsSpecialLevelA();
+
     public bool IsSpecialLevelC()
     {
       // Unlike IsSpecialLevelA and IsSpecialLevelB, this ignores the current game mode and checks
       // the big-level type alone.
       return QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelTypeByID(GameContext.Instance().BigLevelId()) == GameConfig.QMBigLevelType.ETT_SPECIAL;
     }
+
+    public bool V() => this.IsSpecialLevelC();
 
     public bool IsSpecialLevelB()
     {
@@ -394,7 +435,25 @@ namespace Battle2
 
     public Traps.PlayerData mainPlayer => this.m_self_player;
 
+    public Traps.PlayerData PlayerData() => this.m_self_player;
+
+    public Traps.PlayerData MgrPlayer() => this.m_self_player;
+
+    public Traps.PlayerData GetSoldierManager() => this.m_self_player;
+
+    public Traps.PlayerData GetCurrentRole() => this.m_self_player;
+
+    public Traps.PlayerData GetCurrentThane() => this.m_self_player;
+
+    public uint GetRoleId() => this.m_self_player.GetPlayerId();
+
+    public uint RoleID() => this.m_self_player.GetPlayerId();
+
+    public Traps.PlayerData GetEnemyPlayerData() => this.m_pvp_defend_player;
+
     public Traps.PlayerData PvpDefendPlayer() => this.m_pvp_defend_player;
+
+    public Traps.PlayerData W() => this.m_pvp_defend_player;
 
     public int SmallLevelId() => this.m_small_level_id;
 
@@ -422,6 +481,8 @@ namespace Battle2
     public FIGHT_LIST_TYPE CurrentFightListType() => this.mCurrentFightListType;
 
     public FIGHT_LIST_TYPE Y() => this.mCurrentFightListType;
+
+    public FIGHT_LIST_TYPE GetSelfFightListType() => this.mCurrentFightListType;
 
     public void CurrentFightListType(FIGHT_LIST_TYPE value) => this.mCurrentFightListType = value;
 
@@ -595,7 +656,7 @@ namespace Battle2
       this.ResetFightHeroAttribute();
       if (this.IsSpecialLevelA() || this.IsSpecialLevelB())
       {
-        ConquestTower.Instance().IsOpen(false);
+        ConquestTower.Instance.IsOpen = false;
         RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.COMBAT_SKILL;
       }
       MonsterWaveManager.GetInstance().EnterLevel(this.SmallLevelId());
@@ -758,7 +819,7 @@ namespace Battle2
             List<int> posySlots = new List<int>();
             for (int index1 = 0; index1 < stPosys.Count; ++index1)
               posySlots.Add((int) (stPosys[index1].iItemID > 0 ? stPosys[index1].iSlot : uint.MaxValue));
-            targetPlayer.SetHeroPosySlots(heros[index].iSlot, posySlots);
+            targetPlayer.ReloadFightPosies(heros[index].iSlot, posySlots);
           }
         }
       }

@@ -29,7 +29,7 @@ namespace Battle2
         public static void CheckGenuine(bool focus)
         {
             CheckConfigGenuine(focus);
-            if (GameContext.Instance().AccountOK())
+            if (GameContext.Instance().IsLoginSuccess())
             {
                 CheckEquipGenuine(focus);
                 CheckSoldierGenuine(focus);
@@ -67,7 +67,7 @@ namespace Battle2
             if (focus)      
             {
                 Traps.PlayerData soldierManager = GameContext.Instance().GetSoldierManager();
-                var soldierList = soldierManager.GetSelfArmySoldierList();
+                var soldierList = soldierManager.GetAllHeroes();
                 for (int i = 0; i < soldierList.Count; i++)
                 {
                     if (soldierList[i] != null)
@@ -199,8 +199,8 @@ namespace Battle2
             if (!isGenuine)
             {
                 UnityMiddleWare.LogError(ConstString.DATA_ATTACK + type.ToString());
-                uint role_key = GameContext.Instance().GetPlayerID();
-                uint role = GameContext.Instance().GetMasterID();
+                uint role_key = GameContext.Instance().GetRoleId();
+                uint role = GameContext.Instance().RoleID();
                 AnalyticsManager.Instance().ReportErrorEvent(ConstString.BUG_TITLE + role_key + ConstString.BUG_ROLE + role, type.ToString());
 
                 // The game closes when OK is pressed, and the coroutine closes it after 2 seconds

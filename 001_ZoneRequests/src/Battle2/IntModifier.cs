@@ -20,7 +20,7 @@ namespace Battle2
 		{
 		}
 
-		public IntModifier(IntModifier other) : base(other)
+		public IntModifier(IntModifier other) : base((ValueModifier<int>)other)
 		{
 		}
 
@@ -143,6 +143,12 @@ namespace Battle2
 		protected override int GetBaseValue()
 		{
 			return GenuineGuard.XorIntWithKey(EncodedBaseValue);
+		}
+
+		// Callers pass a modifier where its current value is wanted.
+		public static implicit operator int(IntModifier modifier)
+		{
+			return modifier.GetCurrentValue();
 		}
 
 		public static IntModifier operator +(IntModifier modifier, ModifierBase.Source source)

@@ -178,9 +178,9 @@ namespace Battle2
 		public global::Traps.PlayerData BuildSummary(GameProtocol.PlayerSummaryInfo info)
 		{
 			global::Traps.PlayerData playerData = new global::Traps.PlayerData();
-			playerData.A(info.stBasicPlySummary.iRoleId);
-			playerData.F((int)info.stBasicPlySummary.iRoleLevel);
-			playerData.A(info.stBasicPlySummary.strNickName);
+			playerData.SetPlayerId(info.stBasicPlySummary.iRoleId);
+			playerData.SetLevel((int)info.stBasicPlySummary.iRoleLevel);
+			playerData.SetNick(info.stBasicPlySummary.strNickName);
 			List<int> heroIndexes = new List<int>();
 			Dictionary<int, List<int>> equipSlots = new Dictionary<int, List<int>>();
 			Dictionary<int, List<int>> posySlots = new Dictionary<int, List<int>>();
@@ -207,7 +207,7 @@ namespace Battle2
 				Hero hero = new Hero(heroIndex, heroId, skills, fosterLevel, stepLevel, starLevel, playerData);
 				// iBlood is a percentage; 150 becomes a rate of 1.5.
 				hero.SetAttackBonusRate(info.stHeroFormSummary.stHerosSummary[i].iBlood * 1f / 100f);
-				playerData.A(hero);
+				playerData.AddHero(hero);
 				if (info.stHeroFormSummary.stHerosSummary[i].stEquips != null && info.stHeroFormSummary.stHerosSummary[i].stEquips.stItems != null)
 				{
 					for (int j = 0; j < info.stHeroFormSummary.stHerosSummary[i].stEquips.stItems.Count; j++)
@@ -217,7 +217,7 @@ namespace Battle2
 						{
 							int formIndex = item.stDetail.stEquipDetail.iEquipFormIdx;
 							int slot = (int)item.iSlot;
-							playerData.A((int)item.iSlot, item);
+							playerData.UpdateItem((int)item.iSlot, item);
 							global::IntroBehaviours.EquipmentBase equipment = null;
 							equipment = playerData.u(slot) as global::IntroBehaviours.EquipmentBase;
 							if (equipment != null)
@@ -255,7 +255,7 @@ namespace Battle2
 							if (itemId != 0)
 							{
 								int slot = (int)posy.iSlot;
-								playerData.A((int)posy.iSlot, posy);
+								playerData.UpdateItem((int)posy.iSlot, posy);
 								// Posy layouts are keyed by the hero's position in the message,
 								// and k indexes a six-slot list, so more than six posys would
 								// throw.
@@ -293,13 +293,13 @@ namespace Battle2
 			}
 			foreach (KeyValuePair<int, List<int>> pair in equipSlots)
 			{
-				playerData.A(pair.Key, pair.Value);
+				playerData.ReloadFightEquipment(pair.Key, pair.Value);
 			}
 			foreach (KeyValuePair<int, List<int>> pair in posySlots)
 			{
-				playerData.a(pair.Key, pair.Value);
+				playerData.ReloadFightPosies(pair.Key, pair.Value);
 			}
-			playerData.b(heroIndexes);
+			playerData.SetFightSoldiers(heroIndexes);
 			List<int> formIndexes = new List<int>();
 			for (int i = 0; i < info.stHeroFormSummary.stForms.iFormIndex.Count; i++)
 			{
@@ -317,7 +317,7 @@ namespace Battle2
 					formIndexes.Add(-1);
 				}
 			}
-			playerData.A(FIGHT_LIST_TYPE.STAGE, formIndexes);
+			playerData.SetFightIndexList(FIGHT_LIST_TYPE.STAGE, formIndexes);
 			GameProtocol.HeroFormGame forms = info.stHeroFormSummary.stForms;
 			if (forms != null && forms.stAttackForms != null)
 			{
@@ -325,10 +325,10 @@ namespace Battle2
 				{
 					GameProtocol.AttackFormGame attackForm = forms.stAttackForms[i];
 					// The attack form's list position is taken as the fight list type.
-					playerData.A((FIGHT_LIST_TYPE)i, attackForm.iAttackFormIndex);
+					playerData.SetFightIndexList((FIGHT_LIST_TYPE)i, attackForm.iAttackFormIndex);
 				}
 			}
-			playerData.aI((int)info.stBasicPlySummary.iTalent);
+			playerData.SetTeamTalentIndex((int)info.stBasicPlySummary.iTalent);
 			return playerData;
 		}
 		public PlayerDetailInfo Get(int playerId)

@@ -69,25 +69,25 @@ namespace Battle2
 			// An incoming summary is applied only when its talent value is at least the stored
 			// one, so a summary with a lower talent leaves the cached fields as they were. A new
 			// entry passes if its default talent is not above the incoming one.
-			if (info.Honor() <= (int)summary.iTalent)
+			if (info.Honor <= (int)summary.iTalent)
 			{
-				info.VipLevel(playerId);
-				info.Level(worldId);
-				info.FightValue((int)summary.iRoleLevel);
-				info.Gold((int)summary.iCrossStars);
-				info.Guild(summary.strNickName);
-				info.Diamond((int)summary.iHeadImgId);
+				info.VipLevel = playerId;
+				info.Level = worldId;
+				info.FightValue = (int)summary.iRoleLevel;
+				info.Gold = (int)summary.iCrossStars;
+				info.Guild = summary.strNickName;
+				info.Diamond = (int)summary.iHeadImgId;
 				// The store time goes into the Rank slot; LoadInWorld reads it back to decide when
 				// the entry is stale.
-				info.Rank(GameUtility.GetServerTimestamp());
-				info.LastLogoutTime((int)summary.iLastLogOutTime);
-				info.Stamina(summary.iViplv);
-				info.IsOnline(summary.iIsOnLine == 0 ? false : true);
-				info.Energy((int)summary.iFightValue);
-				info.Prestige((int)summary.iMaxCrossID);
-				info.Honor((int)summary.iTalent);
-				info.Signature(summary.strGuildName);
-				info.Exp(summary.iQualifyingScore);
+				info.Rank = GameUtility.GetServerTimestamp();
+				info.LastLogoutTime = (int)summary.iLastLogOutTime;
+				info.Stamina = summary.iViplv;
+				info.IsOnline = summary.iIsOnLine == 0 ? false : true;
+				info.Energy = (int)summary.iFightValue;
+				info.Prestige = (int)summary.iMaxCrossID;
+				info.Honor = (int)summary.iTalent;
+				info.Signature = summary.strGuildName;
+				info.Exp = summary.iQualifyingScore;
 			}
 			// Waiting callers are notified even when the summary was not applied, and they receive
 			// the entry either way. The pending item is then removed so a later store does not
@@ -128,7 +128,7 @@ namespace Battle2
 				{
 					// A stale entry is still handed to the caller at once; the request only
 					// refreshes it for later calls.
-					if (GameUtility.GetServerTimestamp() - mPlayerSimpleInfoList[worldId][playerId].Rank() >= REMOVE_TIME)
+					if (GameUtility.GetServerTimestamp() - mPlayerSimpleInfoList[worldId][playerId].Rank >= REMOVE_TIME)
 					{
 						QueryBasicPlayerRequest.Send(playerId);
 					}

@@ -76,7 +76,7 @@ namespace Battle2
                 m_is_paused = false;
                 // The scale is restored from the active speed-ups rather than from
                 // m_pre_time_scale.
-                TimeScale.Scale = CalculateCurrentScale();
+                TimeScale.set_Scale(CalculateCurrentScale());
                 // Only the latest segment is given the paused span, because it is the only one
                 // that can be open during a pause.
                 m_ignore_time += TimeScale.RealtimeSinceStartup() - m_pause_time;
@@ -97,8 +97,8 @@ namespace Battle2
             if (!m_is_paused && !m_is_real_paused)
             {
                 m_is_real_paused = true;
-                m_pre_time_scale = TimeScale.Scale;
-                TimeScale.Scale = 0f;
+                m_pre_time_scale = TimeScale.get_Scale();
+                TimeScale.set_Scale(0f);
                 Pause();
             }
         }
@@ -187,7 +187,7 @@ namespace Battle2
             }
             SpeedUpCell item = new SpeedUpCell(string.Empty, timeScale, TimeScale.RealtimeSinceStartup(), -1f, 0f);
             m_speed_up_list.Add(item);
-            TimeScale.Scale = timeScale;
+            TimeScale.set_Scale(timeScale);
         }
 
         private static int GetTargetTimeCellIndex(string uid)
@@ -225,7 +225,7 @@ namespace Battle2
             m_pause_time = 0f;
             m_pre_time_scale = 0f;
             m_speed_up_list.Clear();
-            TimeScale.Scale = 1f;
+            TimeScale.set_Scale(1f);
         }
 
         /// <summary>

@@ -118,8 +118,8 @@ namespace Buffs
             // GetSourceSoldier() is dereferenced here before the null check further down, so a
             // missing source throws instead of logging.
             if (Skill.IsAttack(hp_change)
-                && hp_change().Config().UserSoldierId() == GetSourceSoldier().UserSoldierId
-                && hp_change().Config().BaseParty() == GetSourceSoldier().BaseParty)
+                && hp_change.Config().UserSoldierId() == GetSourceSoldier().UserSoldierId()
+                && hp_change.Config().BaseParty() == GetSourceSoldier().BaseParty())
             {
                 int lucky_value = (int)(m_lucky_rate * hp_change.Slot());
 
@@ -375,7 +375,7 @@ namespace Buffs
             if (Skill.IsActive(hp_change) || Skill.IsAttack(hp_change))
             {
                 // The Level field of the Skill is used as the skill id here.
-                var skill_id = hp_change.Level;
+                var skill_id = hp_change.Level();
 
                 if (QMConfigCenter.Instance.SkillConfigManager.GetSkillType(skill_id) == SKILL_TYPE.ACTIVE)
                 {

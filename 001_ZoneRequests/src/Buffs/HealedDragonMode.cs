@@ -37,7 +37,7 @@ namespace Buffs
 			base.RegisterSoldier(soldier);
 			if(soldier != null)
 			{
-				if(soldier.GetSoldierAttribute().GetRoleConfig().FightRoleType == FIGHT_ROLE_TYPE.HealedDragon)
+				if(soldier.GetSoldierAttribute().RoleConfig().FightRoleType == FIGHT_ROLE_TYPE.HealedDragon)
 				{
 					mHealedDragonBehaviour = soldier;
 					// The guarded creature is taken out of SelfSoldierReady so it is not treated

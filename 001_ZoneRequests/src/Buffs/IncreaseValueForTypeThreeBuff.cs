@@ -85,7 +85,7 @@ namespace Buffs
             {
                 SetEffectPlaying(true);
                 // Units of other types still get the effect-playing flag set but receive no bonus.
-                if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
+                if (targetSoldierAttribute.OutputType() == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
                 {
                     targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() + m_complex_num_source);
                 }
@@ -110,7 +110,7 @@ namespace Buffs
 
             if (!IsRemoved() && targetSoldierAttribute != null)
             {
-                if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
+                if (targetSoldierAttribute.OutputType() == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
                 {
                     targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() - m_complex_num_source);
                 }

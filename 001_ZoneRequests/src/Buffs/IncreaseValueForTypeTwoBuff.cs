@@ -87,7 +87,7 @@ namespace Buffs
                 SetEffectPlaying(true);
                 // The type is checked again at Stop; the two checks must match for the bonus to be
                 // removed.
-                if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
+                if (targetSoldierAttribute.OutputType() == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
                 {
                     targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() + m_complex_num_source);
                 }
@@ -113,7 +113,7 @@ namespace Buffs
 
             if (!IsRemoved() && targetSoldierAttribute != null)
             {
-                if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
+                if (targetSoldierAttribute.OutputType() == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
                 {
                     targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() - m_complex_num_source);
                 }

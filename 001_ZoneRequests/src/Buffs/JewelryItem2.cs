@@ -249,8 +249,8 @@ namespace Buffs
             }
 
             // The bag refresh only runs when this item is not equipped but is in the bag.
-            if (!base.IsEquipped() && ((Traps.ItemBase)this).HasSlot()) {
-                Battle2.GameContext.q().v().g().a();
+            if (!base.IsEquipped && ((Traps.ItemBase)this).HasSlot()) {
+                Battle2.GameContext.q().v().UpdateEquipListFromBag();
             }
         }
 
@@ -287,8 +287,8 @@ namespace Buffs
             // rebuild themselves.
             this.HasSlot();
             // A team index of -1 means unequipped, so no hero needs to be notified.
-            if (base.FightIndex() != -1) {
-                Traps.Hero new_character = Battle2.GameContext.q().v().A((FIGHT_EQUIP_INDEX)base.FightIndex());
+            if (base.FightIndex != -1) {
+                Traps.Hero new_character = Battle2.GameContext.q().v().A((FIGHT_EQUIP_INDEX)base.FightIndex);
                 if (new_character != null) {
                     new_character.NotifyAttributeChanged();
                 }
@@ -394,19 +394,19 @@ namespace Buffs
             int GoldCostOfPredict = 0;
             int ExpOfPredict = 0;
 
-            Traps.BagContainer bag_item_list = Battle2.GameContext.q().v().g().a( GameConfig.QMBagType.JEWELRY_BAG);
+            Traps.BagContainer bag_item_list = Battle2.GameContext.q().v().g().GetBag( GameConfig.QMBagType.JEWELRY_BAG);
             for ( int i = 0; i < bag_item_list.Items().Count; ++i )
             {
                 Traps.BagSlot item = bag_item_list.Items()[i] ;
                 JewelryItem2 jewelry = item.Item() as JewelryItem2;
                 // Only unequipped special jewelry in the same slot as this piece counts as food.
-                if ( jewelry != null && ((EquipmentBase)jewelry).FightIndex()==-1 && jewelry.ItemType() && base.ItemCount() == ((EquipmentBase)jewelry).ItemCount())
+                if ( jewelry != null && ((EquipmentBase)jewelry).FightIndex==-1 && jewelry.ItemType() && base.ItemCount() == ((EquipmentBase)jewelry).ItemCount())
                 {
                     // 消耗顺生对飞升经验更为有效,一旦吞噬的饰品中包含被顺生,立即退出叠加
                     GoldCostOfPredict += jewelry.ObtainedTime().NeedConsumeGold;
                     // The loop stops at the first piece that would bring the total cost up to or
                     // past the player's gold, and that piece's cost is taken back out.
-                    if (GoldCostOfPredict < Battle2.GameContext.q().v().aJ())
+                    if (GoldCostOfPredict < Battle2.GameContext.q().v().GetGold())
                     {
                         ExpOfPredict += jewelry.ObtainedTime().OfferExperience;
                         ExpOfPredict += ((EquipmentBase)jewelry).GetExp();
@@ -466,7 +466,7 @@ namespace Buffs
                     switch (type)
                     {
                         case ECONOMY_RESOURCE_TYPE.RESOURCE_BIND_DIAMOND:
-                            if (Battle2.GameContext.q().v().O() < consume.iCount)
+                            if (Battle2.GameContext.q().v().GetResourceCount(ECONOMY_RESOURCE_TYPE.RESOURCE_BIND_DIAMOND) < consume.iCount)
                             {
                                 result = false;
                             }
@@ -474,7 +474,7 @@ namespace Buffs
 
                         case ECONOMY_RESOURCE_TYPE.RESOURCE_BIND_GOLD:
 
-                            if (Battle2.GameContext.q().v().aJ() < consume.iCount)
+                            if (Battle2.GameContext.q().v().GetGold() < consume.iCount)
                             {
                                 result = false;
                             }

@@ -85,7 +85,7 @@ namespace Buffs
                 SetEffectPlaying(true);
                 // Applies only to IDENTITY_GHOST units; for others, the flag is still set, so Stop
                 // undoes nothing for them as well.
-                if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
+                if (targetSoldierAttribute.OutputType() == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
                 {
                     targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() * m_complex_num_source);
                 }
@@ -111,7 +111,7 @@ namespace Buffs
 
             if (!IsRemoved() && targetSoldierAttribute != null)
             {
-                if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
+                if (targetSoldierAttribute.OutputType() == SOLDIER_OUTPUT_TYPE.IDENTITY_GHOST)
                 {
                     targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() / m_complex_num_source);
                 }

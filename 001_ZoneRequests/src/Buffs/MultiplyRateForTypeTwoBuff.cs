@@ -79,7 +79,7 @@ namespace Buffs
                 SetEffectPlaying(true);
                 // The output type is checked again in Stop; if it changes while the buff is
                 // active, apply and undo can go out of step.
-                if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
+                if (targetSoldierAttribute.OutputType() == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
                 {
                     targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() * m_complex_num_source);
                 }
@@ -102,7 +102,7 @@ namespace Buffs
 
             if (!IsRemoved() && targetSoldierAttribute != null)
             {
-                if (targetSoldierAttribute.OutputType == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
+                if (targetSoldierAttribute.OutputType() == SOLDIER_OUTPUT_TYPE.IDENTITY_SPORE)
                 {
                     targetSoldierAttribute.FightAttack(targetSoldierAttribute.FightAttack() / m_complex_num_source);
                 }

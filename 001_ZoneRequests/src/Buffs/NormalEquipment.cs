@@ -68,7 +68,7 @@ namespace Buffs
 		{
 			base.LoadItemInfo(item);
 
-			EquipConfig newConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(ItemId);
+			EquipConfig newConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(ItemId());
 
 			if (newConfig is NormalEquipConfig)
 			{
@@ -194,7 +194,7 @@ namespace Buffs
 			//刷新上阵武将信息
 			if (!base.IsEquipped && ((ItemBase)this).HasSlot())
 			{
- 				GameContext.Instance().mainPlayer.GetBagManager().AutoRefreshOrderEquipData();
+ 				GameContext.Instance().mainPlayer.UpdateEquipListFromBag();
 			}
 		}
 
@@ -259,7 +259,7 @@ namespace Buffs
 
                 if (base.FightIndex != -1)
                 {
-                    Hero hero = GameContext.Instance().mainPlayer.GetHeroByFightIndex((FIGHT_EQUIP_INDEX)base.FightIndex);
+                    Hero hero = GameContext.Instance().mainPlayer.GetFightHero((FIGHT_EQUIP_INDEX)base.FightIndex);
                     if (hero != null)
                     {
                         hero.NotifyAttributeChanged();
@@ -340,9 +340,9 @@ namespace Buffs
 
             // Cap is the lower of the config maximum and twice the player's hero level cap; with a
             // maximum of 100 and HeroLevelMax 40 the cap becomes 80.
-            if (max_equip_level >= GameContext.Instance().mainPlayer.HeroLevelMax() * 2)
+            if (max_equip_level >= GameContext.Instance().mainPlayer.GetLevel() * 2)
             {
-                max_equip_level = GameContext.Instance().mainPlayer.HeroLevelMax() * 2;
+                max_equip_level = GameContext.Instance().mainPlayer.GetLevel() * 2;
             }
 
             if (base.GetLevel() >= max_equip_level)
@@ -399,7 +399,7 @@ namespace Buffs
 				{
 					itemList.Add(new TupleClass<ECONOMY_RESOURCE_TYPE, int, int>(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_ITEM, nextRefineConfig.iConsume_prop_id, nextRefineConfig.iConsume_prop_count));
 				}
-				QMEquipRefineConsumeConfig consumeConfig = QMConfigCenter.Instance.EquipRefineConsumeConfigManager.GetEquipRefineConsumeConfig(ItemId, ObtainedTime + 1);
+				QMEquipRefineConsumeConfig consumeConfig = QMConfigCenter.Instance.EquipRefineConsumeConfigManager.GetEquipRefineConsumeConfig(ItemId(), ObtainedTime + 1);
 				if(consumeConfig != null)
 				{
 					// Non gold entries with the same type and id are merged by adding counts, so
@@ -466,7 +466,7 @@ namespace Buffs
             switch (rewardInfo.Value1)
             {
                 case ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_ITEM:
-                    currentCount = GameContext.Instance().mainPlayer.GetItemNum(rewardInfo.Value2);
+                    currentCount = GameContext.Instance().mainPlayer.CountItemById(rewardInfo.Value2);
                     break;
 				case ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_GOLD_EQUIP:
 					currentCount = GetConsumeEquipCount(rewardInfo.Value2);
@@ -512,12 +512,12 @@ namespace Buffs
             if (checkConfig is NormalEquipConfig)
             {
 				BagContainer bag = GameContext.Instance().mainPlayer.GetBagManager().GetBag(GameConfig.QMBagType.BAG_TYPE_EQUIP);
-                for (int i = 0; i < bag.Items().Count(); i++)
+                for (int i = 0; i < bag.Items().Count; i++)
                 {
                     NormalEquipment currEquip = bag.Items()[i].GetInterface() as NormalEquipment;
                     // The cast yields null for items that are not NormalEquipment, which this
                     // condition does not guard against.
-                    if (((EquipmentBase)currEquip).FightIndex == -1 && ((EquipmentBase)currEquip).GetLevel() <= 1 && !currEquip.IsRefined() && currEquip.ItemId == equipId)
+                    if (((EquipmentBase)currEquip).FightIndex == -1 && ((EquipmentBase)currEquip).GetLevel() <= 1 && !currEquip.IsRefined() && currEquip.ItemId() == equipId)
                     {
                         checkCount++;
                     }
@@ -525,7 +525,7 @@ namespace Buffs
             }else if(checkConfig is JewelryConfig)
             {
 				BagContainer bag = GameContext.Instance().mainPlayer.GetBagManager().GetBag(GameConfig.QMBagType.BAG_TYPE_JEWELRY);
-                for (int i = 0; i < bag.Items().Count(); i++)
+                for (int i = 0; i < bag.Items().Count; i++)
                 {
                     JewelryItem2 currEquip = bag.Items()[i].GetInterface() as JewelryItem2;
                     if (((EquipmentBase)currEquip).FightIndex == -1 && ((EquipmentBase)currEquip).GetLevel() <= 1 && currEquip.ItemCount() == 0 && currEquip.ItemId() == equipId)

@@ -1,4 +1,4 @@
-using UnityEngine;
+﻿using UnityEngine;
 using System;
 using System.Collections.Generic;
 using GameConfig;
@@ -332,7 +332,7 @@ namespace Display
                 List<int> m_fightList = new List<int>();
                 // This list holds the ids that W resolves to heroes, and it is passed on as the
                 // friend id list.
-                List<int> m_friendList = qmsoldier.Owner().ag();
+                List<int> m_friendList = qmsoldier.Owner().GetFriendSoldiers();
 
                 for (int i = 0; i < m_friendList.Count; i++)
                 {
@@ -345,7 +345,7 @@ namespace Display
                 }
                 // The owner's aG() list is passed on as the fight list, and bond bonuses check it
                 // for m_user_soldier_id.
-                this.ApplySoldierAttributes(qmsoldier, qmsoldier.Owner().aG(), m_fightList, computeFightPower);
+                this.ApplySoldierAttributes(qmsoldier, qmsoldier.Owner().GetFightSoldiers(), m_fightList, computeFightPower);
             }
             else
             {
@@ -388,13 +388,13 @@ namespace Display
                 // below.
                 int oldFightPower = this.LastFightPower();
                 LastFightPower(ComputeFightPower());
-                if (!(qmsoldier.Owner().aM()))
+                if (!(qmsoldier.Owner().IsFightPowerCalculating()))
                 {
                     if (qmsoldier.Owner().d() == GameContext.q().v().d())
                     {
                         if (qmsoldier.Owner().ah().Contains(qmsoldier))
                         {
-                            if (qmsoldier.Owner().an())
+                            if (qmsoldier.Owner().IsFightSettled())
                             {
                                 if (qmsoldier.Owner().a(qmsoldier))
                                 {
@@ -403,7 +403,7 @@ namespace Display
                                         // This owner notification is raised only when the power
                                         // actually changed and the owner passes all of the listed
                                         // checks.
-                                        qmsoldier.Owner().aN();
+                                        qmsoldier.Owner().NoticeFightPowerChange();
                                     }
                                 }
                             }
@@ -998,7 +998,7 @@ namespace Display
             // Team talent bonuses apply only when the owner's a() check passes for this hero.
             if (qmsoldier != null && qmsoldier.Owner().a(qmsoldier))
             {
-                TeamTalentData tinfo = qmsoldier.Owner().H();
+                TeamTalentData tinfo = qmsoldier.Owner().GetTeamTalentInfo();
 
                 if (tinfo != null)
                 {
@@ -1006,7 +1006,7 @@ namespace Display
 
                     foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, int> item in dict)
                     {
-                        CalculateAdditiveAttribute(ATTRIBUTE_SOURCE_TYPE.TEAM_TALENT, tinfo.TalentIndex(), item.Key, item.Value);
+                        CalculateAdditiveAttribute(ATTRIBUTE_SOURCE_TYPE.TEAM_TALENT, tinfo.TalentIndex, item.Key, item.Value);
                     }
                 }
             }
@@ -1282,7 +1282,7 @@ namespace Display
         {
             if (soldier != null && soldier.Owner().a(soldier))
             {
-                TeamTalentData tinfo = soldier.Owner().H();
+                TeamTalentData tinfo = soldier.Owner().GetTeamTalentInfo();
 
                 if (tinfo != null)
                 {
@@ -2283,6 +2283,8 @@ namespace Display
         /// The search order decides which instance wins when ids are shared: crit first, then
         /// normal, auto, positive, passive and output skills.
         /// </summary>
+        public SkillInstance C(int skillId) { return FindSkill(skillId); }
+
         public SkillInstance FindSkill(int skillId)
         {
             if (m_crit_skill != null && m_crit_skill.GetSkillId() == skillId)
@@ -3004,6 +3006,10 @@ namespace Display
         {
             return m_fight_role_config;
         }
+
+        public FightRoleConfig w() { return RoleConfig(); }
+
+        public FightRoleConfig GetSoldierConfig() { return RoleConfig(); }
 
         /// <summary>
         /// 获取技能动画的长度

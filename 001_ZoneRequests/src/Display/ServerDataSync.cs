@@ -5,6 +5,8 @@ using GameConfig;
 using GameProtocol;
 using Strings;
 using Traps;
+using PlayerData = Traps.PlayerData;
+using RewardSet = Traps.RewardSet;
 using UnityEngine;
 
 namespace Display

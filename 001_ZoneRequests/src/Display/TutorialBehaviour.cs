@@ -43,13 +43,13 @@ namespace Display
             else
             {
                 this.currentConfig = config;
-                AnalyticsManager.Instance.ReportMessage(MessageType2.Tutorial, config.StepId);
+                AnalyticsManager.Instance().ReportMessage(MessageType2.Tutorial, config.StepId);
             }
         }
 
         public virtual void Finish()
         {
-            AnalyticsManager.Instance.ShowTypedMessage(MessageType2.Tutorial, this.currentConfig.StepId);
+            AnalyticsManager.Instance().ShowTypedMessage(MessageType2.Tutorial, this.currentConfig.StepId);
             CoroutineDriver.Instance.BeginCoroutine(this.End());
         }
 

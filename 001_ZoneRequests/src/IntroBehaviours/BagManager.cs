@@ -86,7 +86,7 @@ namespace IntroBehaviours
         {
           var somethingwrong = equipBag.Items()[i].Item() as NormalEquipment;
 
-          if (somethingwrong != null && !((EquipmentBase)somethingwrong).IsEquipped())
+          if (somethingwrong != null && !((EquipmentBase)somethingwrong).IsEquipped)
             foreach (var attri in somethingwrong.ItemCount().Keys)
             {
               var attriValue = somethingwrong.ItemCount()[attri] as TupleClass<int>;
@@ -101,7 +101,7 @@ namespace IntroBehaviours
         for (int i = 0; i < jewBag.Items().Count; ++i)
         {
           var somethingwrong = jewBag.Items()[i].Item() as JewelryItem2;
-          if (somethingwrong != null && !((EquipmentBase)somethingwrong).IsEquipped() && !somethingwrong.ItemType())
+          if (somethingwrong != null && !((EquipmentBase)somethingwrong).IsEquipped && !somethingwrong.ItemType())
           {
             foreach (var attri in somethingwrong.IsEquipped().Values)
             {
@@ -239,7 +239,7 @@ namespace IntroBehaviours
     {
       if (!ChipAlertShown 
         && !this.IsBagFull(bagType)
-        && GameContext.q().v().aF().ContainsKey(((ItemBase)info).SlotId())
+        && GameContext.q().v().GetItems().ContainsKey(((ItemBase)info).SlotId())
         && ((ItemBase)info).ItemCount() >= info.UseCount())
       {
           ChipAlertShown = true;
@@ -487,7 +487,7 @@ namespace IntroBehaviours
           if (config != null)
           {
             PROP_TYPE propType = config.Type;
-            var bagInfo = GameContext.q().v().v(info.iDropID);
+            var bagInfo = GameContext.q().v().FindItemById(info.iDropID);
             int slotCountDelta = 0;
             if (bagInfo != null)
             {

@@ -121,8 +121,8 @@ namespace IntroBehaviours
 
             SetRemoved(false);
 
-            var target_party_type = targetSoldierAttribute.BaseParty;
-            var target_soldier_id = targetSoldierAttribute.UserSoldierId;
+            var target_party_type = targetSoldierAttribute.BaseParty();
+            var target_soldier_id = targetSoldierAttribute.UserSoldierId();
             targetSoldierBehaviour = FightController.GetInstance().GetSoldierById(target_party_type, target_soldier_id);
 
             startTime = TimeScaleManager.RealTimeSinceStartup();
@@ -199,8 +199,8 @@ namespace IntroBehaviours
 
             SetRemoved(false);
 
-            var target_party_type = targetSoldierAttribute.BaseParty;
-            var target_soldier_id = targetSoldierAttribute.UserSoldierId;
+            var target_party_type = targetSoldierAttribute.BaseParty();
+            var target_soldier_id = targetSoldierAttribute.UserSoldierId();
             targetSoldierBehaviour = FightController.GetInstance().GetSoldierById(target_party_type, target_soldier_id);
 
             SetBuffSource(new BuffSource(GetBuffSource().SourceType, GetBuffSource().SourceObject1, GetBuffId()));
@@ -433,7 +433,7 @@ namespace IntroBehaviours
                     // 已经切换到另外一个位置
                     if (source_soldier != null)
                     {
-                        var dest_soldier = source_soldier.TargetSoldier;
+                        var dest_soldier = source_soldier.TargetSoldier();
                         if (!FightSoldier.IsSameSoldier(targetSoldierAttribute, dest_soldier))
                         {
                             // 重新定义, "位置审视" 技能, 若与护送或者位置互换相关, 直接删除

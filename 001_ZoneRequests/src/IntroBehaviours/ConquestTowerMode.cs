@@ -47,7 +47,7 @@ namespace IntroBehaviours
 
             // 读取战斗目标相关配置
             int LevelId =
-                ConquestTower.Instance().GetEstimatedLayer() + 1;
+                ConquestTower.Instance.GetEstimatedLayer() + 1;
 
             QMConquestTowerSmallLevelConfig conquesttowerLevelConfig = QMConfigCenter.Instance.ConquestTowerLevelManager.GetConquestTowerLevelConfigById(LevelId);
             if (conquesttowerLevelConfig != null)

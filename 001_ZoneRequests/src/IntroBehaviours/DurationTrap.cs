@@ -112,7 +112,7 @@ namespace IntroBehaviours
             if (null != go)
             {
                 var aii = UnityMiddleWare.GetComponentInChildren<SmoothMoves.BoneAnimation>(go, true);
-                length = BoneAnimationUtil.GetClipLength(aii);
+                length = Display.BoneAnimationUtil.GetClipLength(aii);
             }
             return length;
         }
@@ -402,7 +402,7 @@ namespace IntroBehaviours
                         break;
                     case TRAP_WORK_TYPE.BULLET_COUNT:
                         {
-                            soldier.GetSoldierAttribute().F(work_param);
+                            soldier.GetSoldierAttribute().RefreshSkillCooldown(work_param);
                         }
                         break;
                     default:
@@ -513,7 +513,7 @@ namespace IntroBehaviours
         {
             if (null != soldier)
             {
-                List<Buff> buffs = soldier.GetSoldierAttribute().u();
+                List<Buff> buffs = soldier.GetSoldierAttribute().BuffList();
                 for (int i = 0; i < buffs.Count; ++i)
                 {
                     Buff buff = buffs[i];

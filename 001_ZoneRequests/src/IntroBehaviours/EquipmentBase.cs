@@ -120,7 +120,7 @@ namespace IntroBehaviours
             // Only a worn item has a hero whose totals depend on it.
             if (FightIndex != -1)
             {
-                Hero hero = GameContext.Instance().mainPlayer.GetHeroByFightIndex((FIGHT_EQUIP_INDEX)FightIndex);
+                Hero hero = GameContext.Instance().mainPlayer.GetFightHero((FIGHT_EQUIP_INDEX)FightIndex);
                 if (hero != null)
                 {
                     hero.NotifyAttributeChanged();

@@ -146,7 +146,7 @@ namespace IntroBehaviours
             {
                 case ECONOMY_RESOURCE_TYPE.TALENT:
                     {
-                        tmpValue = GameContext.GetInstance().GetPlayerData().GetTalentValue(rewardInfo.Value2);
+                        tmpValue = GameContext.GetInstance().GetPlayerData().GetTalent();
                     }
                     break;
                 case ECONOMY_RESOURCE_TYPE.EQUIPMENT:
@@ -166,7 +166,7 @@ namespace IntroBehaviours
                 case ECONOMY_RESOURCE_TYPE.ARENA_COIN:
                 case ECONOMY_RESOURCE_TYPE.EXPEDITION_COIN:
                     {
-                        tmpValue = GameContext.GetInstance().GetPlayerData().GetResourceAmount(rewardInfo.Value1);
+                        tmpValue = GameContext.GetInstance().GetPlayerData().GetResourceValue(rewardInfo.Value1);
                     }
                     break;
                 // Unlisted resource types leave the held value at 0, so they pass only when the
@@ -231,7 +231,7 @@ namespace IntroBehaviours
                 Hero tempSoldierInfo = tempHeroList[i];
                 if (tempSoldierInfo != null)
                 {
-                    if (GameContext.GetInstance().GetPlayerData().IsHeroInUse(tempSoldierInfo) == false)
+                    if (GameContext.GetInstance().GetPlayerData().IsInLineUp(tempSoldierInfo) == false)
                     {
                         // Only heroes not in use, at degree stage 0, train level 1 and no more
                         // than base star count as spendable.

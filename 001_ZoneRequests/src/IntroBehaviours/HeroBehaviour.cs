@@ -103,7 +103,7 @@ namespace IntroBehaviours
 			return heroConfig != null && heroConfig.HeroRoleType == HERO_ROLE_TYPE.TANK;
 		}
 
-		protected virtual void RegisterTouchEvents()
+		protected internal virtual void RegisterTouchEvents()
 		{
 			if (this.GetParty() == PARTY_TYPE.SELF)
 			{
@@ -307,7 +307,7 @@ namespace IntroBehaviours
 			return !this.isMovingByPlayer && base.InitAutoSkillOutput();
 		}
 
-		protected bool IsDragging()
+		protected internal bool IsDragging()
 		{
 			return this.isDragging;
 		}

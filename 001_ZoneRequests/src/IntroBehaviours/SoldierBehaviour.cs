@@ -683,7 +683,7 @@ public class SupportSoldierBehaviour : SelectableSoldierBehaviour {
 			   && target.GetSoldierAttribute().RoleConfig().FightRoleType != FIGHT_ROLE_TYPE.SUMMON_BEAST) {
 				m_target_soldier = target;
 				m_soldier_attribute.TargetSoldier(target.GetSoldierAttribute());
-				PassiveSkillDispatcher.DispatchPassiveSkill(GetSoldierAttribute(),m_soldier_attribute.TargetSoldier,PASSIVE_SKILL_TYPE.PST_ADD_ATTR_WHEN_ICEBOLT);
+				PassiveSkillDispatcher.DispatchPassiveSkill(GetSoldierAttribute(),m_soldier_attribute.TargetSoldier(),PASSIVE_SKILL_TYPE.PST_ADD_ATTR_WHEN_ICEBOLT);
 			} else {
 				m_target_soldier = null;
 				m_soldier_attribute.TargetSoldier(null);

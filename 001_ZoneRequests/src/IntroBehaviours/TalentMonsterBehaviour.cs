@@ -105,7 +105,7 @@ namespace IntroBehaviours
 
         protected override void InitBirthEffect()
         {
-            GameObject effect_go = FightEffectManager.GetEffectObject(GetSoldierAttribute().GetBirthEffectName());
+            GameObject effect_go = FightEffectManager.GetEffectObject(GetSoldierAttribute().BirthEffectName());
             if (null != effect_go)
             {
                 effect_go.SetActive(true);
@@ -141,7 +141,7 @@ namespace IntroBehaviours
                 }
                 UnityMiddleWare.LogError(MonsterAITips.SHOW_SOLDIER_W_HP_BAR);
             }
-            FightEffectManager.ReleaseEffectObject(GetSoldierAttribute().GetBirthEffectName(), go);
+            FightEffectManager.ReleaseEffectObject(GetSoldierAttribute().BirthEffectName(), go);
         }
 
         void EffectTriggerDelegate(SmoothMoves.UserTriggerEvent trigger_event) 
@@ -199,9 +199,9 @@ namespace IntroBehaviours
         {
             // The intro plays only on a level that is not a boss level and that has a battle
             // story.
-            uint current_level_id = (uint)GameContext.GetCurrentLevelData().GetCurrentLevelId();
-            int current_level_type = GameContext.GetCurrentLevelData().GetCurrentLevelType();
-            bool boss_level = GameContext.GetCurrentLevelData().GetLevelInfo().IsCurrentBossLevel(current_level_id, current_level_type);
+            uint current_level_id = (uint)GameContext.GetInstance().GetSmallLevelId();
+            int current_level_type = (int)GameContext.GetInstance().GetFightType();
+            bool boss_level = QMConfigCenter.Instance.SmallLevelConfigManager.IsBossLevel((int)current_level_id);
             bool exist_story = BattleStoryManager.Instance.CurLevelHasStory();
             if (!boss_level && exist_story)
                 return true;
@@ -386,7 +386,7 @@ namespace IntroBehaviours
 
         public override void OnGameOver()
         {
-            GetSoldierAttribute().GetMonsterConfig();
+            GetSoldierAttribute().RoleConfig();
             ChangeState(SoldierState.WIN);
             PlayAnimation(AnimName.WIN);
         }
@@ -515,7 +515,7 @@ namespace Battle
         /// </summary>
         protected override void InitBloodBar()
         {
-            if (GetSoldierAttribute().GetSoldierState() > 0)
+            if (GetSoldierAttribute().CurrentHp() > 0)
                 mInitHaveBlood = true;
             else
                 mInitHaveBlood = false;

@@ -104,7 +104,7 @@ namespace IntroBehaviours
 				harmData = 0;
 			}
 			
-			PveFinFightRequest.SendPveFinFightWithMines((uint)GameContext.q().x(), (uint)GameContext.q().w(), result, (uint)GameContext.q().duc(), harmData);
+			PveFinFightRequest.SendPveFinFightWithMines((uint)GameContext.q().x(), (uint)GameContext.q().w(), result, (uint)GameContext.q().ChapterIndex(), harmData);
 		}
 
 		//boss被释放伤害

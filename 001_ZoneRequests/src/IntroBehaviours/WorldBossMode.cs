@@ -242,7 +242,7 @@ namespace IntroBehaviours
 				this.SetSelectedSoldier(null);
 				
 				// The result is recorded before ReportPveResult runs.
-				GameContext.q().d( result == GameProtocol.PVERESULT.PVERESULT_WIN );
+				GameContext.q().IsLastBattleWin( result == GameProtocol.PVERESULT.PVERESULT_WIN );
 				
 				ReportPveResult(result);
 				
@@ -376,7 +376,7 @@ namespace IntroBehaviours
 					
 					// The force-end screen is shown only when another player landed the killing
 					// blow.
-					if (!mMurderName.Equals(GameContext.q().v().j()))
+					if (!mMurderName.Equals(GameContext.q().v().GetNick()))
 					{
 						FightHudWorldBossMode.ChildInstance.ShowForceEndScreen();
 					}

@@ -173,7 +173,7 @@ namespace Traps
           this.Items().RemoveAt(i);
       }
 
-      if (GameContext.q().v().aF().ContainsKey(item.SlotId()))
+      if (GameContext.q().v().GetItems().ContainsKey(item.SlotId()))
       {
         int maxSlotCount = 0;
         // Ceiling division into full stacks. For example, a count of 25 with a base of 10 gives 3

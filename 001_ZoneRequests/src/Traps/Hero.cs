@@ -514,7 +514,7 @@ namespace Traps
             for (int iIndex = 0; iIndex < levelupItemIds.Count; iIndex++)
             {
                 int itemID = levelupItemIds[iIndex];
-                Hero hero = mSelfPlayer.FindHero(itemID);
+                Hero hero = mSelfPlayer.FindHeroByConfigId(itemID);
                 if (hero != null)
                     soldierIndexes.Add(hero.ConfigId());
             }

@@ -349,11 +349,11 @@ namespace Traps
 		private void SendWaveMonsterRewardMsg()
 		{
             // Experience levels and no-drop levels send no kill/reward request.
-            if (!GameContext.GetInstance().IsExpLevel() && !GameContext.GetInstance().IsNoDropLevel())
+            if (!GameContext.GetInstance().IsSpecialLevelC() && !GameContext.GetInstance().IsPvpMode())
             {
                 var monsters = GetWaveMonsterList(CurrentLevelId, CurrentWaveId);
                 //经验副本怪物不掉落物品
-                KillMonstersRequest.SendKillMonsters(GameContext.GetInstance().GetLevelType(), GameContext.GetInstance().GetSmallLevelId(), monsters);
+                KillMonstersRequest.SendKillMonsters(GameContext.GetInstance().BigLevelId(), GameContext.GetInstance().GetSmallLevelId(), monsters);
             }
         }
 

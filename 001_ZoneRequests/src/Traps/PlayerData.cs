@@ -317,6 +317,65 @@ namespace Traps
 			return m_pve_info;
 		}
 
+		// The same data under the names its callers use.
+		public LevelProgress GetLevelProgress() { return GetPveInfo(); }
+
+		public uint GetRoleId() { return GetPlayerId(); }
+
+		public string GetRoleName() { return GetNick(); }
+
+		public int GetItemCount(int itemId) { return CountItemById(itemId); }
+
+		public int GetPropCount(int itemId) { return CountItemById(itemId); }
+
+		public int GetItemNumInPack(int itemId) { return CountItemById(itemId); }
+
+		public Hero GetHeroInfo(int heroIndex) { return GetHero(heroIndex); }
+
+		public ItemBase GetItemBySlot(int slotId) { return GetItemBySlotId(slotId); }
+
+		public Hero A(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
+
+		public Hero A(FIGHT_LIST_TYPE listType, FormationSlot slot) { return GetFightHero(listType, slot); }
+
+		public List<Hero> A(FIGHT_LIST_TYPE listType) { return GetFightHeroes(listType); }
+
+		public bool A(Hero hero, ref FIGHT_EQUIP_INDEX fightIndex) { return IsInLineUp(hero, ref fightIndex); }
+
+		public FormationSlot A(Hero hero, FIGHT_LIST_TYPE listType) { return GetFormationSlot(hero, listType); }
+
+		public uint d() { return GetPlayerId(); }
+
+		public FightEquipment a(FIGHT_EQUIP_INDEX fightIndex) { return GetFightEquipment(fightIndex); }
+
+		public bool a(Hero hero) { return IsInLineUp(hero); }
+
+		public ItemBase u(int slotId) { return GetItemBySlotId(slotId); }
+
+		public Hero W(int heroIndex) { return GetHero(heroIndex); }
+
+		public BagManager g() { return GetBagManager(); }
+
+		public List<Hero> ah() { return GetAllHeroes(); }
+
+		public int V(int itemId) { return CountItemById(itemId); }
+
+		public List<int> FightHeroUids() { return GetFightSoldiers(); }
+
+		public void AddItem(int slotId, ItemInfo itemInfo) { UpdateItem(slotId, itemInfo); }
+
+		public void SetName(string value) { SetNick(value); }
+
+		public void SetTalentIndex(int talentIndex) { SetTeamTalentIndex(talentIndex); }
+
+		public void SetHeroSlots(List<int> soldiers) { SetFightSoldiers(soldiers); }
+
+		public void SetHeroEquipSlots(int fightIndex, List<int> equips) { ReloadFightEquipment(fightIndex, equips); }
+
+		public void SetFightList(FIGHT_LIST_TYPE listType, List<int> indexes) { SetFightIndexList(listType, indexes); }
+
+		public void SetFriendships(List<int> soldiers) { SetFriendSoldiers(soldiers); }
+
 		public void SetBagManager(BagManager value)
 		{
 			m_bag_manager = value;
@@ -876,9 +935,9 @@ namespace Traps
 		{
 			foreach (var key in GetStoreInfos().Keys)
 			{
-				if (GetStoreInfos()[key].GoodsId() == goodsId)
+				if (GetStoreInfos()[key].GoodsId == goodsId)
 				{
-					return GetStoreInfos()[key].DailyBuyCount();
+					return GetStoreInfos()[key].DailyBuyCount;
 				}
 			}
 
@@ -1012,13 +1071,13 @@ namespace Traps
 			int key = goodsId;
             if (m_storeInfoDic.ContainsKey(key))
 			{
-			    m_storeInfoDic[key].DailyBuyCount(dailyBuyCount);
-				m_storeInfoDic[key].TotalBuyCount(totalBuyCount);
+			    m_storeInfoDic[key].DailyBuyCount = dailyBuyCount;
+				m_storeInfoDic[key].TotalBuyCount = totalBuyCount;
 			}
 			else
 			{
                 PurchaseRecord info = new PurchaseRecord(goodsId, dailyBuyCount, totalBuyCount);
-                m_storeInfoDic.Add(info.GoodsId(), info);
+                m_storeInfoDic.Add(info.GoodsId, info);
 			}
 			RedPointManager.RefreshNotice(RedPointManager.NoticeType.NORMAL_STORE);
 		}
@@ -1444,7 +1503,7 @@ namespace Traps
 				if (GetPlayerId() == GameContext.Instance().GetCurPlayer().GetPlayerId())
 				{
 					uint rogueID = GameContext.Instance().GetRoleId();
-					uint mainPlayerLevel = GameContext.Instance().GetRoleLevel();
+					uint mainPlayerLevel = (uint)GameContext.Instance().SelfPlayer().GetLevel();
 					string prefix = rogueID.ToString() + EncodedStringCache.GetReportSeparator() + mainPlayerLevel.ToString() + EncodedStringCache.GetReportTitleEnd();
 					string suffix = EncodedStringCache.GetHeroIndexLabel() + hero.Uid().ToString();
 					AnalyticsManager.Instance().ReportErrorEvent(prefix, suffix);
@@ -2592,7 +2651,7 @@ namespace Traps
 		    }
 		    else
 		    {
-		        m_team_talent_info.TalentIndex(talentIndex);
+		        m_team_talent_info.TalentIndex = talentIndex;
 		        m_team_talent_info.RefreshStars();
 				if (GetPlayerId() == GameContext.Instance().GetCurPlayer().GetPlayerId() && GameContext.Instance().IsLoginDataReady())
 				{
@@ -2800,7 +2859,7 @@ namespace Traps
                     if (singleEquipBag != null)
                     {
                         ItemBase singleEquipItem = singleEquipBag.Item();
-                        if(singleEquipItem is NormalEquipment && ((EquipmentBase)(NormalEquipment)singleEquipItem).FightIndex() == -1)
+                        if(singleEquipItem is NormalEquipment && ((EquipmentBase)(NormalEquipment)singleEquipItem).FightIndex == -1)
                         {
                             if (bagEquipList.ContainsKey(((EquipmentBase)(NormalEquipment)singleEquipItem).ItemCount()))
                             {
@@ -2821,7 +2880,7 @@ namespace Traps
                     if (singleJewBag != null)
                     {
                         ItemBase singleJewItem = singleJewBag.Item();
-                        if (singleJewItem is JewelryItem2 && ((EquipmentBase)(JewelryItem2)singleJewItem).FightIndex() == -1 && ((JewelryItem2)singleJewItem).ItemType() == false)
+                        if (singleJewItem is JewelryItem2 && ((EquipmentBase)(JewelryItem2)singleJewItem).FightIndex == -1 && ((JewelryItem2)singleJewItem).ItemType() == false)
                         {
                             if (bagEquipList.ContainsKey(((EquipmentBase)(JewelryItem2)singleJewItem).ItemCount()))
                             {

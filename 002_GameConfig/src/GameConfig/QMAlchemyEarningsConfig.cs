@@ -6,5 +6,6 @@ namespace GameConfig
     public class QMAlchemyEarningsConfig : QMConfigRecord
     {
         public Int32 iPlayer_level;
+        public Int32 iEanring_gold;
     }
 }

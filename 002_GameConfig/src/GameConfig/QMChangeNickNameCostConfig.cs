@@ -7,5 +7,6 @@ namespace GameConfig
     {
         public Int32 iCostResourceType;
         public Int32 iCostAmount;
+        public Int32 iResourceID;
     }
 }

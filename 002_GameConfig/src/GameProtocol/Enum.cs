@@ -264,7 +264,9 @@ namespace GameProtocol
         /// a value above 121.
         /// </summary>
         [ProtoEnum(Name="SourceType_QualifyingTimes", Value=121)]
-        SourceType_QualifyingTimes = 121
+        SourceType_QualifyingTimes = 121,
+        // Names the client code uses that the table schema lacks, numbered after its values.
+        HERO_CHIP_COMPOSE = 122, SOURCE_MALL, SOURCE_PVE, SOURCE_RECUIT,
     }
 
     /// <summary>
@@ -308,7 +310,10 @@ namespace GameProtocol
         [ProtoEnum(Name="TYPE_PVP", Value=3)]
         TYPE_PVP = 3,
         [ProtoEnum(Name="TYPE_MASTER", Value=4)]
-        TYPE_MASTER = 4
+        TYPE_MASTER = 4,
+        // Names the client code uses that the table schema lacks, numbered after its values.
+        XINGE_ALLIANCE = 5, XINGE_CHALLENGE, XINGE_DEFAULT, XINGE_DUNGEONS, XINGE_LOTTERY, XINGE_SKILLPOINT,
+        XINGE_STAMINA,
     }
 
     /// <summary>
@@ -352,7 +357,9 @@ namespace GameProtocol
         [ProtoEnum(Name="enBEATTACK_SUC", Value=3)]
         enBEATTACK_SUC = 3,
         [ProtoEnum(Name="enBEATTACK_FAIL", Value=4)]
-        enBEATTACK_FAIL = 4
+        enBEATTACK_FAIL = 4,
+        // Names the client code uses that the table schema lacks, numbered after its values.
+        LEFT_TEAM_TOTAL_VICTORY = 5, LEFT_TEAM_VICTORY,
     }
 
     /// <summary>
@@ -383,7 +390,9 @@ namespace GameProtocol
         [ProtoEnum(Name="EN_PVPHISTORY", Value=2)]
         EN_PVPHISTORY = 2,
         [ProtoEnum(Name="EN_MASTERHISTORY", Value=3)]
-        EN_MASTERHISTORY = 3
+        EN_MASTERHISTORY = 3,
+        // Names the client code uses that the table schema lacks, numbered after its values.
+        REDPOINT_FIGHTRECORD = 4, REDPOINT_MASTERINVITATION, REDPOINT_WREST,
     }
 
     /// <summary>
@@ -398,7 +407,10 @@ namespace GameProtocol
         [ProtoEnum(Name="EN_RESET_ALLTOWER", Value=2)]
         EN_RESET_ALLTOWER = 2,
         [ProtoEnum(Name="EN_IMMED_SWEEP", Value=3)]
-        EN_IMMED_SWEEP = 3
+        EN_IMMED_SWEEP = 3,
+        // Names the client code uses that the table schema lacks, numbered after its values.
+        BUY_DARE = 4, FAST_FIGHT, RESET, RESET_AND_FIGHT, RESET_FAST, RESET_FORWARD,
+        RESET_MAX,
     }
 
     /// <summary>
@@ -427,7 +439,9 @@ namespace GameProtocol
         [ProtoEnum(Name="emSocialType_AskEnergy", Value=2)]
         emSocialType_AskEnergy = 2,
         [ProtoEnum(Name="emSocialType_SendEnergy", Value=3)]
-        emSocialType_SendEnergy = 3
+        emSocialType_SendEnergy = 3,
+        // Names the client code uses that the table schema lacks, numbered after its values.
+        ST_FRIEND_ASK_ENERGY = 4, ST_FRIEND_REQ, ST_FRIEND_SEND_ENERGY,
     }
 
 
@@ -500,7 +514,9 @@ namespace GameProtocol
         /// channel existing accounts resolve to.
         /// </summary>
         [ProtoEnum(Name="LOGIN_PLATFORM_MALAYSI_ENGLISH", Value=26)]
-        LOGIN_PLATFORM_MALAYSI_ENGLISH = 26
+        LOGIN_PLATFORM_MALAYSI_ENGLISH = 26,
+        // Names the client code uses that the table schema lacks, numbered after its values.
+        AT_NORMAL = 27, NORMAL, enAccountType_AccountRole,
     }
 
     /// <summary>
@@ -517,7 +533,9 @@ namespace GameProtocol
         [ProtoEnum(Name="EN_ADD_ACCOUNT_REGISTER", Value=2)]
         EN_ADD_ACCOUNT_REGISTER = 2,
         [ProtoEnum(Name="EN_ADD_ACCOUNT_BIND", Value=3)]
-        EN_ADD_ACCOUNT_BIND = 3
+        EN_ADD_ACCOUNT_BIND = 3,
+        // Names the client code uses that the table schema lacks, numbered after its values.
+        NORMAL = 4,
     }
 
     /// <summary>
@@ -532,6 +550,8 @@ namespace GameProtocol
         [ProtoEnum(Name="ePVE_RESET", Value=2)]
         ePVE_RESET = 2,
         [ProtoEnum(Name="eROLE_EXTRACT_COUNT", Value=3)]
-        eROLE_EXTRACT_COUNT = 3
+        eROLE_EXTRACT_COUNT = 3,
+        // Names the client code uses that the table schema lacks, numbered after its values.
+        enDataType_FightCount = 4, enDataType_ResetCount, enDataType_SweepTime,
     }
 }

@@ -22,7 +22,9 @@ namespace GameProtocol
     Report = 3,
     
     [global::ProtoBuf.ProtoEnum(Name=@"Advice", Value=4)]
-    Advice = 4
+    Advice = 4,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    MESSAGE_TYPE_BUG = 5, MESSAGE_TYPE_COMPLAIN, MESSAGE_TYPE_CONSULT, MESSAGE_TYPE_SUGGESTION,
   }
 
   [global::ProtoBuf.ProtoContract(Name=@"NODERECODE")]
@@ -93,7 +95,10 @@ namespace GameProtocol
     PVE_FAILEDPINSTANCE = 1,
     
     [global::ProtoBuf.ProtoEnum(Name=@"PVE_GIVEUPPINSTANCE", Value=2)]
-    PVE_GIVEUPPINSTANCE = 2
+    PVE_GIVEUPPINSTANCE = 2,
+    // Names the client code uses that the table schema lacks, numbered after its values.
+    FAILURE = 3, PVERESULT_DRAW, PVERESULT_INVAILD, PVERESULT_WIN, SoldierWin, VICTRORY,
+    Win,
   }
 
   #endregion

@@ -155,6 +155,8 @@ namespace GameProtocol
 		
 		[global::ProtoBuf.ProtoEnum(Name = "EVENT_LOG_CHARGE", Value = 1)]
 		EVENT_LOG_CHARGE = 1,
+		// Names the client code uses that the table schema lacks, numbered after its values.
+		MONTHLYCARD_RECHARGE_ENTER_CLIK = 2,
 	}
 	
 	
@@ -191,6 +193,8 @@ namespace GameProtocol
 		
 		[global::ProtoBuf.ProtoEnum(Name = "CombatRecord_AttackLose", Value = 4)]
 		CombatRecord_AttackLose = 4,
+		// Names the client code uses that the table schema lacks, numbered after its values.
+		CRT_FAILED_ATTACK = 5, CRT_VICTORIED_ATTACK, CRT_VICTORIED_DEFEND,
 	}
 	
 	
@@ -221,6 +225,8 @@ namespace GameProtocol
 		
 		[global::ProtoBuf.ProtoEnum(Name = "enExtract_Ten", Value = 2)]
 		enExtract_Ten = 2,
+		// Names the client code uses that the table schema lacks, numbered after its values.
+		EXTR_COUNT_1 = 3, EXTR_COUNT_2,
 	}
 	
 	
@@ -233,6 +239,8 @@ namespace GameProtocol
 		
 		[global::ProtoBuf.ProtoEnum(Name = "enAdvanced", Value = 2)]
 		enAdvanced = 2,
+		// Names the client code uses that the table schema lacks, numbered after its values.
+		EXTR_1 = 3, EXTR_2,
 	}
 	
 	

@@ -31,6 +31,10 @@ namespace GameProtocol
 			
 		[global::ProtoBuf.ProtoEnum(Name = @"enQUALIFYING", Value = 5)]
 		enQUALIFYING = 5,
+		// Names the client code uses that the table schema lacks, numbered after its values.
+		ANABASIS = 6, ARENA, FIGHT_MASTER, HeroJourneyRobot, Player, QUALIFYING,
+		REAL_PLAYER, ROBOT_PVP_1v1, ROBOT_TYPE_NOT_ROBOT, ROBOT_TYPE_PLAYER, RT_Player, Rivel,
+		RobotTypeRandom, RobotType_ArenaRank, RobotType_FightRank, RobotType_None, RobotType_QualifyingRank, SNATCH,
 	}
 	
 		

@@ -41,6 +41,10 @@ CoroutineDriver.Instance.BeginCoroutine(LoadNameBar(needLoadNames.Count-1));
 return needLoadNames;
         
 }
+// A changed fight team drops the cached in-fight soldiers; the next PrepareNeedLoadSoldiers rebuilds them.
+public void ResetFightSoldiers(){
+mSoldiersInFight.Clear();
+}
 private System.Collections.Generic.List<string>InitNeedLoadSoldiers(){
 System.Collections.Generic.List<string>needLoadNames=new System.Collections.Generic.List<string>();
 return needLoadNames;

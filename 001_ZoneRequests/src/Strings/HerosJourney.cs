@@ -1,0 +1,49 @@
+// Hidden names: the text is not in the repository. Each member is a stable key made from its own name.
+public static class HerosJourney
+{
+    public const string AFFIRM_BTN_NAME = "HerosJourney.AFFIRM_BTN_NAME";
+    public const string AFFIRM_LABEL_NAME = "HerosJourney.AFFIRM_LABEL_NAME";
+    public const string ARROW_NAME = "HerosJourney.ARROW_NAME";
+    public const string BOTTOM_PART_NAME = "HerosJourney.BOTTOM_PART_NAME";
+    public const string BOX_ANI_GOLD_LIGHT = "HerosJourney.BOX_ANI_GOLD_LIGHT";
+    public const string BOX_ANI_GRAY_LIGHT = "HerosJourney.BOX_ANI_GRAY_LIGHT";
+    public const string BOX_ANI_YELLOW_LIGHT = "HerosJourney.BOX_ANI_YELLOW_LIGHT";
+    public const string BOX_OPEN_ANI = "HerosJourney.BOX_OPEN_ANI";
+    public const string BUY_MOPUP_COUNT_POPUP_NAME = "HerosJourney.BUY_MOPUP_COUNT_POPUP_NAME";
+    public const string CLOSE_BTN_NAME = "HerosJourney.CLOSE_BTN_NAME";
+    public const string CLOSE_EFFECT_POS_NAME = "HerosJourney.CLOSE_EFFECT_POS_NAME";
+    public const string DEFAULT_ICON_NAME = "HerosJourney.DEFAULT_ICON_NAME";
+    public const string DEMO_NAME = "HerosJourney.DEMO_NAME";
+    public const string END_GROUP_NAME = "HerosJourney.END_GROUP_NAME";
+    public const string FLASH_NAME = "HerosJourney.FLASH_NAME";
+    public const string GET_BTN_NAME = "HerosJourney.GET_BTN_NAME";
+    public const string GOLD_BOX_EFFECT = "HerosJourney.GOLD_BOX_EFFECT";
+    public const string GRAY_BOX_EFFECT = "HerosJourney.GRAY_BOX_EFFECT";
+    public const string GREEN_BOX_EFFECT = "HerosJourney.GREEN_BOX_EFFECT";
+    public const string HEAD_ICON_BG_NAME = "HerosJourney.HEAD_ICON_BG_NAME";
+    public const string HEAD_RECTANGLE_NAME = "HerosJourney.HEAD_RECTANGLE_NAME";
+    public const string HEAD_TEXTURE_NAME = "HerosJourney.HEAD_TEXTURE_NAME";
+    public const string ITEM_DEMO_NAME = "HerosJourney.ITEM_DEMO_NAME";
+    public const string KEY_POS_NAME = "HerosJourney.KEY_POS_NAME";
+    public const string LIMIT_BTN_NAME = "HerosJourney.LIMIT_BTN_NAME";
+    public const string LIMIT_SCREEN_NAME = "HerosJourney.LIMIT_SCREEN_NAME";
+    public const string MAP_LOADER_NAME = "HerosJourney.MAP_LOADER_NAME";
+    public const string MAP_NAME = "HerosJourney.MAP_NAME";
+    public const string MAP_TEXTURE_NAME = "HerosJourney.MAP_TEXTURE_NAME";
+    public const string OUT_LAYER_NAME = "HerosJourney.OUT_LAYER_NAME";
+    public const string PANEL_TEMPLATE_NAME = "HerosJourney.PANEL_TEMPLATE_NAME";
+    public const string PLAYER_HEAD_NAME = "HerosJourney.PLAYER_HEAD_NAME";
+    public const string PLAYER_SPRITE_NAME = "HerosJourney.PLAYER_SPRITE_NAME";
+    public const string POOL_NAME = "HerosJourney.POOL_NAME";
+    public const string PROMPT_LBL_NAME = "HerosJourney.PROMPT_LBL_NAME";
+    public const string PURPLE_BOX_EFFECT = "HerosJourney.PURPLE_BOX_EFFECT";
+    public const string RESET_PANEL_NAME = "HerosJourney.RESET_PANEL_NAME";
+    public const string RESTART_BTN_NAME = "HerosJourney.RESTART_BTN_NAME";
+    public const string RESTART_LABEL = "HerosJourney.RESTART_LABEL";
+    public const string SERVER_SUPLIED_ERROR_DATA = "HerosJourney.SERVER_SUPLIED_ERROR_DATA";
+    public const string STEP_LABEL_NAME = "HerosJourney.STEP_LABEL_NAME";
+    public const string STR_KEY = "HerosJourney.STR_KEY";
+    public const string TABLE_NAME = "HerosJourney.TABLE_NAME";
+    public const string TEMPLATE_BOX_NAME = "HerosJourney.TEMPLATE_BOX_NAME";
+    public const string TOP_PART_NAME = "HerosJourney.TOP_PART_NAME";
+}

@@ -1,0 +1,53 @@
+// Hidden names: the text is not in the repository. Each member is a stable key made from its own name.
+public static class Pram
+{
+    public const string AptitudeCountLabelName = "Pram.AptitudeCountLabelName";
+    public const string AptitudeLabelName = "Pram.AptitudeLabelName";
+    public const string CannotStarUpTableName = "Pram.CannotStarUpTableName";
+    public const string CloseBtnName = "Pram.CloseBtnName";
+    public const string CommitStarUpTableName = "Pram.CommitStarUpTableName";
+    public const string ConsumeItemNameString = "Pram.ConsumeItemNameString";
+    public const string CostListTableName = "Pram.CostListTableName";
+    public const string DegreeTable = "Pram.DegreeTable";
+    public const string FailTip = "Pram.FailTip";
+    public const string GrayStarSpriteName = "Pram.GrayStarSpriteName";
+    public const string Label = "Pram.Label";
+    public const string NameLabelName = "Pram.NameLabelName";
+    public const string NewSoldierMessageName = "Pram.NewSoldierMessageName";
+    public const string OldSoldierMessageName = "Pram.OldSoldierMessageName";
+    public const string OutBtn = "Pram.OutBtn";
+    public const string PromptBtnName = "Pram.PromptBtnName";
+    public const string RaceIconName = "Pram.RaceIconName";
+    public const string RaisePercentTableName = "Pram.RaisePercentTableName";
+    public const string ScreenLabelName_label = "Pram.ScreenLabelName_label";
+    public const string SilverCountLabelName = "Pram.SilverCountLabelName";
+    public const string SilverTableName = "Pram.SilverTableName";
+    public const string SoldierIconBackName = "Pram.SoldierIconBackName";
+    public const string SoldierIconName = "Pram.SoldierIconName";
+    public const string StarNameString = "Pram.StarNameString";
+    public const string StarTableName = "Pram.StarTableName";
+    public const string StepUpTableName = "Pram.StepUpTableName";
+    public const string TestLight = "Pram.TestLight";
+    public const string TitleLabelName = "Pram.TitleLabelName";
+    public const string UPString = "Pram.UPString";
+    public const string UpSuccessLabel = "Pram.UpSuccessLabel";
+    public const string UpToNextLabel = "Pram.UpToNextLabel";
+    public const string UpToOrangeCommitBtnName = "Pram.UpToOrangeCommitBtnName";
+    public const string YellowStarSpriteName = "Pram.YellowStarSpriteName";
+    public const string addArrow = "Pram.addArrow";
+    public const string addLabelName = "Pram.addLabelName";
+    public const string backIconPath = "Pram.backIconPath";
+    public const string colonString = "Pram.colonString";
+    public const string haloName = "Pram.haloName";
+    public const string item1Name = "Pram.item1Name";
+    public const string item2Name = "Pram.item2Name";
+    public const string item3Name = "Pram.item3Name";
+    public const string item4Name = "Pram.item4Name";
+    public const string lightName = "Pram.lightName";
+    public const string newIcon = "Pram.newIcon";
+    public const string numberLabelName = "Pram.numberLabelName";
+    public const string oldIcon = "Pram.oldIcon";
+    public const string smokeName = "Pram.smokeName";
+    public const string tipLabelName = "Pram.tipLabelName";
+    public const string typeNPCString = "Pram.typeNPCString";
+}

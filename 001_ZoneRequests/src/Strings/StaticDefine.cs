@@ -1,0 +1,38 @@
+// Hidden names: the text is not in the repository. Each member is a stable key made from its own name.
+public static class StaticDefine
+{
+    public const string BOSS_ENERMY = "StaticDefine.BOSS_ENERMY";
+    public const string BOTTOM_SHOW = "StaticDefine.BOTTOM_SHOW";
+    public const string EQUIP_ATTRIBUTE_INFORMATION_STRING_HEAD_2 = "StaticDefine.EQUIP_ATTRIBUTE_INFORMATION_STRING_HEAD_2";
+    public const string EQUIP_ATTRIBUTE_INFORMATION_STRING_HEAD_8 = "StaticDefine.EQUIP_ATTRIBUTE_INFORMATION_STRING_HEAD_8";
+    public const string EQUIP_ATTRIBUTE_LEVEL_STRING_CONTENT = "StaticDefine.EQUIP_ATTRIBUTE_LEVEL_STRING_CONTENT";
+    public const string MANIPULATOR_ASSIGN_CONTENTS_STRING = "StaticDefine.MANIPULATOR_ASSIGN_CONTENTS_STRING";
+    public const string MANIPULATOR_ATTRIBUTE_BUTTON = "StaticDefine.MANIPULATOR_ATTRIBUTE_BUTTON";
+    public const string MANIPULATOR_ATTRIBUTE_ICON_LIGHT = "StaticDefine.MANIPULATOR_ATTRIBUTE_ICON_LIGHT";
+    public const string MANIPULATOR_BUTTON = "StaticDefine.MANIPULATOR_BUTTON";
+    public const string MANIPULATOR_BUTTON_1 = "StaticDefine.MANIPULATOR_BUTTON_1";
+    public const string MANIPULATOR_BUTTON_2 = "StaticDefine.MANIPULATOR_BUTTON_2";
+    public const string MANIPULATOR_BUTTON_SPRITE_COMPOSE_BLUE = "StaticDefine.MANIPULATOR_BUTTON_SPRITE_COMPOSE_BLUE";
+    public const string MANIPULATOR_BUTTON_SPRITE_COMPOSE_GREY = "StaticDefine.MANIPULATOR_BUTTON_SPRITE_COMPOSE_GREY";
+    public const string MANIPULATOR_BUTTON_TEXT = "StaticDefine.MANIPULATOR_BUTTON_TEXT";
+    public const string MANIPULATOR_EQUIP_TYPE_SPRITE = "StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE";
+    public const string MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_1 = "StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_1";
+    public const string MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_2 = "StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_2";
+    public const string MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_3 = "StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_3";
+    public const string MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_4 = "StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_4";
+    public const string MANIPULATOR_ICON_STRING = "StaticDefine.MANIPULATOR_ICON_STRING";
+    public const string MANIPULATOR_INFORMATION_BUTTON = "StaticDefine.MANIPULATOR_INFORMATION_BUTTON";
+    public const string MANIPULATOR_LV_INFORMATION_STRING = "StaticDefine.MANIPULATOR_LV_INFORMATION_STRING";
+    public const string MANIPULATOR_NAME_STRING = "StaticDefine.MANIPULATOR_NAME_STRING";
+    public const string MANIPULATOR_PANEL = "StaticDefine.MANIPULATOR_PANEL";
+    public const string MANIPULATOR_PER_FRACTION_STRING = "StaticDefine.MANIPULATOR_PER_FRACTION_STRING";
+    public const string MANIPULATOR_PER_STRING = "StaticDefine.MANIPULATOR_PER_STRING";
+    public const string MANIPULATOR_PROPERTY = "StaticDefine.MANIPULATOR_PROPERTY";
+    public const string MANIPULATOR_PROPERTY_GO = "StaticDefine.MANIPULATOR_PROPERTY_GO";
+    public const string MANIPULATOR_PROPERTY_STRING_NAME = "StaticDefine.MANIPULATOR_PROPERTY_STRING_NAME";
+    public const string MANIPULATOR_PROPERTY_STRING_VALUE = "StaticDefine.MANIPULATOR_PROPERTY_STRING_VALUE";
+    public const string MANIPULATOR_QUALITY_SPRITE = "StaticDefine.MANIPULATOR_QUALITY_SPRITE";
+    public const string MANIPULATOR_QUANTITY_STRING = "StaticDefine.MANIPULATOR_QUANTITY_STRING";
+    public const string MANIPULATOR_SUBSCRIPT = "StaticDefine.MANIPULATOR_SUBSCRIPT";
+    public const string MANIPULATOR_TABLE = "StaticDefine.MANIPULATOR_TABLE";
+}

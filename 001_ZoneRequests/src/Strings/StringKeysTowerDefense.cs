@@ -1,0 +1,54 @@
+// Hidden names: the text is not in the repository. Each member is a stable key made from its own name.
+public static class StringKeysTowerDefense
+{
+    public const string ARRAY_KEY_ButtonBronze = "StringKeysTowerDefense.ARRAY_KEY_ButtonBronze";
+    public const string ARRAY_KEY_ButtonGold = "StringKeysTowerDefense.ARRAY_KEY_ButtonGold";
+    public const string ARRAY_KEY_ButtonSilver = "StringKeysTowerDefense.ARRAY_KEY_ButtonSilver";
+    public const string ARRAY_KEY_ControlMask = "StringKeysTowerDefense.ARRAY_KEY_ControlMask";
+    public const string ARRAY_KEY_bgInActive = "StringKeysTowerDefense.ARRAY_KEY_bgInActive";
+    public const string ARRAY_KEY_cuBG = "StringKeysTowerDefense.ARRAY_KEY_cuBG";
+    public const string ARRAY_KEY_goldBG = "StringKeysTowerDefense.ARRAY_KEY_goldBG";
+    public const string ARRAY_KEY_silverBG = "StringKeysTowerDefense.ARRAY_KEY_silverBG";
+    public const string CHILD_NAME_ATD = "StringKeysTowerDefense.CHILD_NAME_ATD";
+    public const string CHILD_NAME_ATD_2 = "StringKeysTowerDefense.CHILD_NAME_ATD_2";
+    public const string CHILD_NAME_BACK_2 = "StringKeysTowerDefense.CHILD_NAME_BACK_2";
+    public const string CHILD_NAME_BUTTON_BACK = "StringKeysTowerDefense.CHILD_NAME_BUTTON_BACK";
+    public const string CHILD_NAME_BUTTON_CLOSE = "StringKeysTowerDefense.CHILD_NAME_BUTTON_CLOSE";
+    public const string CHILD_NAME_BUTTON_LIST = "StringKeysTowerDefense.CHILD_NAME_BUTTON_LIST";
+    public const string CHILD_NAME_BUTTON_POW = "StringKeysTowerDefense.CHILD_NAME_BUTTON_POW";
+    public const string CHILD_NAME_CENTER_TIP = "StringKeysTowerDefense.CHILD_NAME_CENTER_TIP";
+    public const string CHILD_NAME_CHECKBOX = "StringKeysTowerDefense.CHILD_NAME_CHECKBOX";
+    public const string CHILD_NAME_DARK_Y_LABEL = "StringKeysTowerDefense.CHILD_NAME_DARK_Y_LABEL";
+    public const string CHILD_NAME_DZ_H = "StringKeysTowerDefense.CHILD_NAME_DZ_H";
+    public const string CHILD_NAME_GAIN_GODDNESS = "StringKeysTowerDefense.CHILD_NAME_GAIN_GODDNESS";
+    public const string CHILD_NAME_GPU_L = "StringKeysTowerDefense.CHILD_NAME_GPU_L";
+    public const string CHILD_NAME_GT = "StringKeysTowerDefense.CHILD_NAME_GT";
+    public const string CHILD_NAME_INFORMATION_ITEM = "StringKeysTowerDefense.CHILD_NAME_INFORMATION_ITEM";
+    public const string CHILD_NAME_INFORMATION_LIST = "StringKeysTowerDefense.CHILD_NAME_INFORMATION_LIST";
+    public const string CHILD_NAME_INFORMATION_LIST2 = "StringKeysTowerDefense.CHILD_NAME_INFORMATION_LIST2";
+    public const string CHILD_NAME_LEAD_GROUP = "StringKeysTowerDefense.CHILD_NAME_LEAD_GROUP";
+    public const string CHILD_NAME_MANUAL_TIP15 = "StringKeysTowerDefense.CHILD_NAME_MANUAL_TIP15";
+    public const string CHILD_NAME_NOW_VALUE = "StringKeysTowerDefense.CHILD_NAME_NOW_VALUE";
+    public const string CHILD_NAME_PAGESCROLLBAR = "StringKeysTowerDefense.CHILD_NAME_PAGESCROLLBAR";
+    public const string CHILD_NAME_PAGESCROLLBAR1 = "StringKeysTowerDefense.CHILD_NAME_PAGESCROLLBAR1";
+    public const string CHILD_NAME_PANELTWEENER1 = "StringKeysTowerDefense.CHILD_NAME_PANELTWEENER1";
+    public const string CHILD_NAME_POW_2 = "StringKeysTowerDefense.CHILD_NAME_POW_2";
+    public const string CHILD_NAME_POW_BG2 = "StringKeysTowerDefense.CHILD_NAME_POW_BG2";
+    public const string CHILD_NAME_POW_L = "StringKeysTowerDefense.CHILD_NAME_POW_L";
+    public const string CHILD_NAME_POW_L2 = "StringKeysTowerDefense.CHILD_NAME_POW_L2";
+    public const string CHILD_NAME_POW_L3 = "StringKeysTowerDefense.CHILD_NAME_POW_L3";
+    public const string CHILD_NAME_POW_L4 = "StringKeysTowerDefense.CHILD_NAME_POW_L4";
+    public const string CHILD_NAME_POW_L5 = "StringKeysTowerDefense.CHILD_NAME_POW_L5";
+    public const string CHILD_NAME_POW_PEA_TOTAL = "StringKeysTowerDefense.CHILD_NAME_POW_PEA_TOTAL";
+    public const string CHILD_NAME_POW_PEA_TOTAL2 = "StringKeysTowerDefense.CHILD_NAME_POW_PEA_TOTAL2";
+    public const string CHILD_NAME_POW_TOTAL = "StringKeysTowerDefense.CHILD_NAME_POW_TOTAL";
+    public const string CHILD_NAME_SCORE_TEXT2 = "StringKeysTowerDefense.CHILD_NAME_SCORE_TEXT2";
+    public const string CHILD_NAME_TEXT_LABEL2 = "StringKeysTowerDefense.CHILD_NAME_TEXT_LABEL2";
+    public const string CHILD_NAME_UI_T = "StringKeysTowerDefense.CHILD_NAME_UI_T";
+    public const string CHILD_NAME_UP_2 = "StringKeysTowerDefense.CHILD_NAME_UP_2";
+    public const string CHILD_NAME_VIP_LABEL = "StringKeysTowerDefense.CHILD_NAME_VIP_LABEL";
+    public const string STRING_FORMAT_2_CIRCLE_BRACKET = "StringKeysTowerDefense.STRING_FORMAT_2_CIRCLE_BRACKET";
+    public const string STRING_FORMAT_2_SINGLE_QUOTES = "StringKeysTowerDefense.STRING_FORMAT_2_SINGLE_QUOTES";
+    public const string STRING_FORMAT_LEFT_CIRCLE_BRACKET = "StringKeysTowerDefense.STRING_FORMAT_LEFT_CIRCLE_BRACKET";
+    public const string STRING_FORMAT_SINGLE_QUOTES = "StringKeysTowerDefense.STRING_FORMAT_SINGLE_QUOTES";
+}

@@ -1,0 +1,57 @@
+// Hidden names: the text is not in the repository. Each member is a stable key made from its own name.
+public static class UINameTable
+{
+    public const string BreakLevelIcon = "UINameTable.BreakLevelIcon";
+    public const string EmptyRefineInfo = "UINameTable.EmptyRefineInfo";
+    public const string EmptyRefineInfoLabel = "UINameTable.EmptyRefineInfoLabel";
+    public const string EmptyString = "UINameTable.EmptyString";
+    public const string EquipConsumeItemBack = "UINameTable.EquipConsumeItemBack";
+    public const string EquipConsumeItemName = "UINameTable.EquipConsumeItemName";
+    public const string EquipConsumeItemType = "UINameTable.EquipConsumeItemType";
+    public const string EquipLvEquipIcon = "UINameTable.EquipLvEquipIcon";
+    public const string EquipRefineAddInfo = "UINameTable.EquipRefineAddInfo";
+    public const string EquipRefineBeforeInfo = "UINameTable.EquipRefineBeforeInfo";
+    public const string EquipRefineConsumeInfo = "UINameTable.EquipRefineConsumeInfo";
+    public const string EquipRefineConsumeInfoCame = "UINameTable.EquipRefineConsumeInfoCame";
+    public const string EquipRefineConsumeInfoDetail = "UINameTable.EquipRefineConsumeInfoDetail";
+    public const string EquipRefineConsumeItems = "UINameTable.EquipRefineConsumeItems";
+    public const string EquipRefineNowInfo = "UINameTable.EquipRefineNowInfo";
+    public const string EquipRefinePrompt = "UINameTable.EquipRefinePrompt";
+    public const string EquipRefineRefineBtn = "UINameTable.EquipRefineRefineBtn";
+    public const string EquipRefineScreenCloseBtn = "UINameTable.EquipRefineScreenCloseBtn";
+    public const string EquipRefineUserLvInfo = "UINameTable.EquipRefineUserLvInfo";
+    public const string EquipmentEffect = "UINameTable.EquipmentEffect";
+    public const string FightPowerDown1 = "UINameTable.FightPowerDown1";
+    public const string FightPowerLabel = "UINameTable.FightPowerLabel";
+    public const string FightPowerUp1 = "UINameTable.FightPowerUp1";
+    public const string Icon = "UINameTable.Icon";
+    public const string ItemName = "UINameTable.ItemName";
+    public const string LevelStarLabel = "UINameTable.LevelStarLabel";
+    public const string LvLabel = "UINameTable.LvLabel";
+    public const string NoticeText = "UINameTable.NoticeText";
+    public const string QualityIcon = "UINameTable.QualityIcon";
+    public const string RefineAddLvLabel = "UINameTable.RefineAddLvLabel";
+    public const string RefineAddValueLabel = "UINameTable.RefineAddValueLabel";
+    public const string RefineBeforeLvLabel = "UINameTable.RefineBeforeLvLabel";
+    public const string RefineBeforeValueLabel = "UINameTable.RefineBeforeValueLabel";
+    public const string RefineInfoCameLabel = "UINameTable.RefineInfoCameLabel";
+    public const string RefineInfoLabel = "UINameTable.RefineInfoLabel";
+    public const string RefineLabel = "UINameTable.RefineLabel";
+    public const string RefineNowLvLabel = "UINameTable.RefineNowLvLabel";
+    public const string ShengJi = "UINameTable.ShengJi";
+    public const string TribeLabel = "UINameTable.TribeLabel";
+    public const string ZhongZu = "UINameTable.ZhongZu";
+    public const string equipLvAttTitlePic = "UINameTable.equipLvAttTitlePic";
+    public const string equipLvAttTitlePic10 = "UINameTable.equipLvAttTitlePic10";
+    public const string equipLvAttTitlePic11 = "UINameTable.equipLvAttTitlePic11";
+    public const string equipLvAttTitlePic2 = "UINameTable.equipLvAttTitlePic2";
+    public const string equipLvAttTitlePic3 = "UINameTable.equipLvAttTitlePic3";
+    public const string equipLvAttTitlePic4 = "UINameTable.equipLvAttTitlePic4";
+    public const string equipLvAttTitlePic5 = "UINameTable.equipLvAttTitlePic5";
+    public const string equipLvAttTitlePic6 = "UINameTable.equipLvAttTitlePic6";
+    public const string equipLvAttTitlePic7 = "UINameTable.equipLvAttTitlePic7";
+    public const string equipLvAttTitlePic8 = "UINameTable.equipLvAttTitlePic8";
+    public const string equipLvAttTitlePic9 = "UINameTable.equipLvAttTitlePic9";
+    public const string max = "UINameTable.max";
+    public const string mony = "UINameTable.mony";
+}

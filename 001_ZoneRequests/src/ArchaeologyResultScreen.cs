@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using GameConfig;
 using GameProtocol;
+using ProtoTable;
 using Traps;
 using Activities;
 using Battle2;

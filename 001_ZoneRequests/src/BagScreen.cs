@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using UnityEngine;
 using GameProtocol;
+using ClientServerCommon;
 using GameConfig;
 using Traps;
 using IntroBehaviours;

@@ -38,7 +38,7 @@ public class BulletSkillBehaviour : SkillBehaviour
             // the pool.
             if (m_fire_bullets.Count > 0)
             {
-                bullet = m_auto_effect.GetObject();
+                bullet = m_auto_effect.AcquireObject();
             }
             else
             {
@@ -114,7 +114,7 @@ public class BulletSkillBehaviour : SkillBehaviour
         Vector2 start_position = new Vector2();
         if (m_skill_user != null)
         {
-            Transform cast_skill_bone_transform = m_skill_user.GetBoneTransform(m_skill_attribute.CastPointBoneName);
+            Transform cast_skill_bone_transform = m_skill_user.GetBoneTransform(StrConfig.BULLET_NODE);
             if (cast_skill_bone_transform == null)
             {
                 start_position = m_skill_user.transform.position;

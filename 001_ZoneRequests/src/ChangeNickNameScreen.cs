@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using A;
 using App.Smithy;
 using ProgressRequests;
 using GameProtocol;

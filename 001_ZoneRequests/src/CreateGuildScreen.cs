@@ -1,4 +1,5 @@
 using System.Reflection;
+using A;
 using Activities;
 using App.Smithy;
 using Battle2;

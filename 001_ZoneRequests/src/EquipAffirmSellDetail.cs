@@ -1,11 +1,13 @@
 using System.Collections.Generic;
 using UnityEngine;
+using ClientServerCommon;
 using GameConfig;
 using GameProtocol;
 using Traps;
 using Display;
 using Game.Requests;
 using Buffs;
+using A;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class EquipAffirmSellDetail : BaseUI

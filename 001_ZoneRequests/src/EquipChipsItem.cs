@@ -1,6 +1,8 @@
 using UnityEngine;
 using GameProtocol;
 using System.Collections.Generic;
+using ClientServerCommon;
+using ProtoTable;
 using System.Reflection;
 using Battle2;
 using IntroBehaviours;

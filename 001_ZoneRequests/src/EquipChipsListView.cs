@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using GameProtocol;
+using ClientServerCommon;
+using ProtoTable;
 using Battle2;
 using IntroBehaviours;
 using Traps;

@@ -332,7 +332,7 @@ public class FightHudPVPMode : FightHUD
     {
         if (!(m_trans == null))
         {
-            m_trans.parent.FindChild("PvpEndScreen").GetComponent<PVPEndScreen>().ShowQualifyingEnd(JourneyFight.GetTopMargin().IsQualifyingWin(), rewards);
+            m_trans.parent.FindChild("PvpEndScreen").GetComponent<PVPEndScreen>().ShowQualifyingEnd(GameContext.Instance().IsLastBattleWin(), rewards);
         }
     }
 

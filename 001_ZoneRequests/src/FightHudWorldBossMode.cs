@@ -87,7 +87,7 @@ public class FightHudWorldBossMode : FightHUD
         // The same hurt value is passed twice. Win runs after the end screen data is set.
         transform.parent.FindChild("PveEndScreen").GetComponent<PveEndScreen>().InitWorldBossModeInfo(hurt, hurt, reward);
         Win();
-        if (!WorldBossMode.GetTopMargin().IsDirectWin())
+        if (!WorldBossMode.GetTopMargin().GetFightMode())
         {
             HideUiElements();
             transform.parent.FindChild("PveEndScreen").GetComponent<PveEndScreen>().ShowWinScreen();
@@ -105,7 +105,7 @@ public class FightHudWorldBossMode : FightHUD
     {
         base.Update();
         // mCurTime is a report interval here, not fight time: it resets to 0 after each second.
-        if (WorldBossMode.GetTopMargin().IsHeroGroupOver() && !WorldBossMode.GetTopMargin().IsPaused() && !WorldBossMode.GetTopMargin().GetFightMode())
+        if (WorldBossMode.GetTopMargin().IsPveStarting() && !WorldBossMode.GetTopMargin().IsPaused() && !WorldBossMode.GetTopMargin().GetFightMode())
         {
             mCurTime += Time.deltaTime;
             if (mCurTime >= 1f)

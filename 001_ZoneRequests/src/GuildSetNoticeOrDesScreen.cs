@@ -1,4 +1,5 @@
 using UnityEngine;
+using A;
 using Activities;
 using App.Smithy;
 using Display;

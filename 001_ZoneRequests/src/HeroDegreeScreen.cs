@@ -802,7 +802,7 @@ public class HeroDegreeScreen : BaseUI
     private void OnSkillIconClick(GameObject go)
     {
         // Skill detail does not open during guided play or when this stage unlocks no skill.
-        if (!FeatureSwitches.Instance().IsGuiding() && mUnlockSkillConfig != null)
+        if (!FeatureSwitches.GetInstance().IsGuiding() && mUnlockSkillConfig != null)
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.SKILL_DETAIL);
             GameObject skillDetailScreen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SKILL_DETAIL);

@@ -737,7 +737,7 @@ public class LoginNoticeScreen : BaseUI
         RewardSet SelfParam = GameContext.GetInstance().GetPlayerData().GetRewardSet();
         List<int> fectedLevel = new List<int>();
         List<GameConfig.QMLevelRewardConfig> allLevelRewards = new List<GameConfig.QMLevelRewardConfig>();
-        fectedLevel = SelfParam.LevelRewardList();
+        fectedLevel = SelfParam.LevelRewardList;
         allLevelRewards = QMConfigCenter.Instance.LevelRewardConfigManager.GetAllLevelRewards();
         for (int i = 0; i < allLevelRewards.Count; i++)
         {
@@ -758,7 +758,7 @@ public class LoginNoticeScreen : BaseUI
         List<GameConfig.QMOpenServiceRewardConfig> listRewards = QMConfigCenter.Instance.OpenServiceRewardConfigManager.GetOpenServiceRewardList();
         for (int i = 0; i < listRewards.Count; i++)
         {
-            if (!SelfParam.StartRewardList().Contains(listRewards[i].iDayCount))
+            if (!SelfParam.StartRewardList.Contains(listRewards[i].iDayCount))
             {
                 return false;
             }
@@ -775,7 +775,7 @@ public class LoginNoticeScreen : BaseUI
         List<GameConfig.QMVipRewardConfig> allVipRewards = QMConfigCenter.Instance.VipRewardConfigManager.GetAllVipRewards();
         for (int i = 0; i < allVipRewards.Count; i++)
         {
-            if (!SelfParam.VipRewardList().Contains(allVipRewards[i].iVipLevel))
+            if (!SelfParam.VipRewardList.Contains(allVipRewards[i].iVipLevel))
             {
                 return false;
             }

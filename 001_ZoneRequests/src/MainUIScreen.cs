@@ -366,7 +366,7 @@ public class  MainUIScreen:BaseUI
         TeamTalentData exInfo = GameContext.GetInstance().GetHero().GetTeamTalentInfo();
         // The nickname color comes from the team talent tier, which is why talent changes and
         // combat power changes both redraw the name.
-        ColorTag fontType = TalentDisplay.GetTalentColorType(exInfo.TalentIndex()); 
+        ColorTag fontType = TalentDisplay.GetTalentColorType(exInfo.TalentIndex); 
         uiLabel.SetText(new LocalizedText2(m_myPlayer.GetNick(), fontType));
     }
 

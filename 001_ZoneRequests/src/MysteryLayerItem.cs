@@ -38,8 +38,8 @@ public class MysteryLayerItem : MonoBehaviour
         mParent = mls;
         // Both configs are looked up with the same layer value, so the layer number doubles as a
         // small-level ID.
-        mMysteryLayerConfig = QMConfigCenter.Instance.ConquestTowerMaysteryLayerManager.GetConquestTowerMysteryLayer(mMysteryLayerInfo.Layer());
-        mMysteryLevel = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(mMysteryLayerInfo.Layer());
+        mMysteryLayerConfig = QMConfigCenter.Instance.ConquestTowerMaysteryLayerManager.GetConquestTowerMysteryLayer(mMysteryLayerInfo.Layer);
+        mMysteryLevel = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(mMysteryLayerInfo.Layer);
         mRemainTimeLabel = mTran.FindChild("RemainTime").GetComponent<QMUILabelExtend>();
         // The parameterless overload does the drawing and depends on every field set above.
         Init();
@@ -53,7 +53,7 @@ public class MysteryLayerItem : MonoBehaviour
         levelLabel.SetText(new LocalizedText2("Lv." + mMysteryLevel.iLevelDifficultyLevel.ToString(), ColorTag.DefaultNoticeText));
         LocalizedText2 reward = new LocalizedText2(13780, ColorTag.DefaultNoticeText);
         // Progress is shown as the hourly output, appended after the localized prefix.
-        reward += new LocalizedText2(mMysteryLayerInfo.Progress().ToString(), ColorTag.Tone9);
+        reward += new LocalizedText2(mMysteryLayerInfo.Progress.ToString(), ColorTag.Tone9);
         mTran.FindChild("RewardPerHour").GetComponent<QMUILabelExtend>().SetText(reward);
 
         GameConfig.QMHeroUnlockConfig heroConfig = QMConfigCenter.Instance.HeroUnlockManager.GetHeroUnlockConf(mMysteryLayerConfig.iHeroId);

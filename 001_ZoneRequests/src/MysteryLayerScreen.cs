@@ -31,7 +31,7 @@ public class MysteryLayerScreen : BaseUI
         base.EndLogic();
         // Clears the current main level so a fight started from a row sets its own.
         GameContext.GetInstance().ChangeCurrentMainLevelByPid(0);
-        mMysteryLayerList = ConquestTower.Instance().GetMysteryLayers();
+        mMysteryLayerList = ConquestTower.Instance.GetMysteryLayers();
         FillRewardLayerList();//填充处奖励的副本列表
     }
     private void FillRewardLayerList()
@@ -72,7 +72,7 @@ public class MysteryLayerScreen : BaseUI
     /// </summary>
     public void Refresh()
     {
-        mMysteryLayerList = ConquestTower.Instance().GetMysteryLayers();
+        mMysteryLayerList = ConquestTower.Instance.GetMysteryLayers();
         FillRewardLayerList();
     }
     protected override void LogicOnDisable()

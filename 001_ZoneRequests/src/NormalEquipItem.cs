@@ -103,13 +103,13 @@ public class NormalEquipItem : MonoBehaviour
         Transform wearP = intro.FindChild(IDUtils.NormalEquipItem_EquipWearPerson);
 
         // FightIndex -1 means the item is not equipped, so the wearer block is hidden.
-        if (((EquipmentBase)mEquip).FightIndex() == -1)
+        if (((EquipmentBase)mEquip).FightIndex == -1)
         {
             wearP.gameObject.SetActive(false);
         }
         else
         {
-            Hero heroInfo = GameContext.GetInstance().GetRoleManager().GetEquipHero((FIGHT_EQUIP_INDEX)((EquipmentBase)mEquip).FightIndex());
+            Hero heroInfo = GameContext.GetInstance().GetRoleManager().GetEquipHero((FIGHT_EQUIP_INDEX)((EquipmentBase)mEquip).FightIndex);
             if (heroInfo != null)
             {
                 wearP.gameObject.SetActive(true);

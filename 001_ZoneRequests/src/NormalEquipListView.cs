@@ -240,7 +240,7 @@ public class NormalEquipListView : MonoBehaviour
             EquipmentBase equipInfo = mAllNormalEquipList[i];
             // Only gear that is not in use (FightIndex -1) and of white quality is offered for
             // bulk sale.
-            if(equipInfo.FightIndex() == -1 && equipInfo.GetQuality() == ITEM_QUALITY.ITEM_QUALITY_WHITE)
+            if(equipInfo.FightIndex == -1 && equipInfo.GetQuality() == ITEM_QUALITY.ITEM_QUALITY_WHITE)
             {
                 equipList.Add(equipInfo);
             }

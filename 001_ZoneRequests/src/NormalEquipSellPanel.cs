@@ -91,7 +91,7 @@ public class NormalEquipSellPanel : MonoBehaviour
         for(int i = 0; i < equipList.Count; i++)
         {
             EquipmentBase equip = equipList[i];
-            if(equip.FightIndex() == -1)
+            if(equip.FightIndex == -1)
             {
                 if(equip.GetQuality() == ITEM_QUALITY.ITEM_QUALITY_WHITE)
                 {
@@ -172,7 +172,7 @@ public class NormalEquipSellPanel : MonoBehaviour
         {
             EquipmentBase equip = mEquipList[i];
             // Equipped gear is filtered out again here, whatever the caller passed in.
-            if(equip.FightIndex() == -1)
+            if(equip.FightIndex == -1)
             {
                 if(mIsWhile && equip.GetQuality() == ITEM_QUALITY.ITEM_QUALITY_WHITE)
                 {

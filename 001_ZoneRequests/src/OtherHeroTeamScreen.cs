@@ -66,7 +66,7 @@ public class OtherHeroTeamScreen : MonoBehaviour {
     public void Init(int OtherId)
     {
         mFightIndex = FIGHT_EQUIP_INDEX.FIRST;
-        PlayerDetailInfo tempplayer = PlayerDetailInfoCache.Instance.Get(OtherId);
+        PlayerDetailInfo tempplayer = PlayerDetailInfoCache.Instance().Get(OtherId);
         if (tempplayer != null)
         {
             OtherFightPower = tempplayer.Power;

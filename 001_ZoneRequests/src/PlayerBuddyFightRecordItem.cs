@@ -21,7 +21,7 @@ public class PlayerBuddyFightRecordItem : MonoBehaviour
     {
         mFightRecord = fightRecord;
 
-        PlayerSimpleInfoCache.Instance().Load(mFightRecord.RoleId(), GetSimpleInfoOver);
+        PlayerSimpleInfoCache.Instance().Load(mFightRecord.RoleId, GetSimpleInfoOver);
     }
 
     /// <summary>
@@ -40,19 +40,19 @@ public class PlayerBuddyFightRecordItem : MonoBehaviour
 
     private void Init()
     {
-        mTran.FindChild(EncodedStringCache.GetString793()).GetComponent<QMUILabelExtend>().SetText(mPlayerSimpleInfo.FightValue().ToString());
-        mTran.FindChild(EncodedStringCache.GetString1612()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(EncodedStringCache.GetString447() + mPlayerSimpleInfo.Stamina().ToString()));
-        ColorTag color = TalentDisplay.GetTalentColorType(mPlayerSimpleInfo.Honor());
-        mTran.FindChild(EncodedStringCache.GetString794()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mPlayerSimpleInfo.Guild(), color));
+        mTran.FindChild(EncodedStringCache.GetString793()).GetComponent<QMUILabelExtend>().SetText(mPlayerSimpleInfo.FightValue.ToString());
+        mTran.FindChild(EncodedStringCache.GetString1612()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(EncodedStringCache.GetString447() + mPlayerSimpleInfo.Stamina.ToString()));
+        ColorTag color = TalentDisplay.GetTalentColorType(mPlayerSimpleInfo.Honor);
+        mTran.FindChild(EncodedStringCache.GetString794()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mPlayerSimpleInfo.Guild, color));
 
-        string guildName = mPlayerSimpleInfo.Signature();
+        string guildName = mPlayerSimpleInfo.Signature;
         if (!string.IsNullOrEmpty(guildName.Trim()))
         {
             guildName = EncodedStringCache.GetString714() + guildName + EncodedStringCache.GetString715();
         }
         mTran.FindChild(EncodedStringCache.GetString808()).GetComponent<QMUILabelExtend>().SetText(guildName);
 
-        if (mFightRecord.Won())
+        if (mFightRecord.Won)
         {
             mTran.FindChild(EncodedStringCache.GetString1073()).GetComponent<UISprite>().spriteName = EncodedStringCache.GetString1081();
         }
@@ -62,11 +62,11 @@ public class PlayerBuddyFightRecordItem : MonoBehaviour
         }
 
         QMUITextureLoader icon = mTran.FindChild(EncodedStringCache.GetString1075()).GetComponent<QMUITextureLoader>();
-        string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(mPlayerSimpleInfo.Diamond());
-        mTran.FindChild(EncodedStringCache.GetString1074()).GetComponent<HeadIconBgHandler>().Show(mPlayerSimpleInfo.Stamina());
+        string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(mPlayerSimpleInfo.Diamond);
+        mTran.FindChild(EncodedStringCache.GetString1074()).GetComponent<HeadIconBgHandler>().Show(mPlayerSimpleInfo.Stamina);
         icon.StartLoad(ResourceType.TextureDetail, iconName, ResourceType.TextureDetail, EncodedStringCache.GetString820());
 
-        ShowOccurTime(mFightRecord.CombatTime());
+        ShowOccurTime(mFightRecord.CombatTime);
     }
 
     /// <summary>

@@ -29,7 +29,7 @@ public class PlayerBuddyFightRecordList : MonoBehaviour
         // Records are taken fresh each time the list is enabled, so the list never holds entries
         // from an earlier opening.
         mFightRecordList.Clear();
-        mFightRecordList.AddRange(BuddyManager.Instance().TakeFightRecords());
+        mFightRecordList.AddRange(BuddyManager.Instance.TakeFightRecords());
         if (mFightRecordList.Count > 0)
         {
             mFightRecordList.Sort(new System.Comparison<BuddyFightRecord>(this.CompareRecord));
@@ -91,7 +91,7 @@ public class PlayerBuddyFightRecordList : MonoBehaviour
     {
         // The subtraction is done in long so that it cannot overflow int. A later combat time
         // sorts first, so the list runs newest first.
-        long value = (long)left.CombatTime() - right.CombatTime();
+        long value = (long)left.CombatTime - right.CombatTime;
 
         if (value > 0)
             return -1;

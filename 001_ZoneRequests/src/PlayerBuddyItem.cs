@@ -54,12 +54,12 @@ public class PlayerBuddyItem : MonoBehaviour
 
     private void Init()
     {
-        mTran.FindChild(EncodedStringCache.GetString793()).GetComponent<QMUILabelExtend>().SetText(mSimpleInfo.FightValue().ToString());
-        mTran.FindChild(EncodedStringCache.GetString1283()).GetComponent<UISpriteNumberGroup>().Text = mSimpleInfo.Energy().ToString();
+        mTran.FindChild(EncodedStringCache.GetString793()).GetComponent<QMUILabelExtend>().SetText(mSimpleInfo.FightValue.ToString());
+        mTran.FindChild(EncodedStringCache.GetString1283()).GetComponent<UISpriteNumberGroup>().Text = mSimpleInfo.Energy.ToString();
         mTran.FindChild(EncodedStringCache.GetString1624()).GetComponent<QMUILabelExtend>().SetText(string.Empty);
-        mTran.FindChild(EncodedStringCache.GetString1612()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(EncodedStringCache.GetString447() + mSimpleInfo.Stamina().ToString()));
+        mTran.FindChild(EncodedStringCache.GetString1612()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(EncodedStringCache.GetString447() + mSimpleInfo.Stamina.ToString()));
 
-        string guildName = mSimpleInfo.Signature();
+        string guildName = mSimpleInfo.Signature;
         if (!string.IsNullOrEmpty(guildName.Trim()))
         {
             guildName = EncodedStringCache.GetString714() + guildName + EncodedStringCache.GetString715();
@@ -67,14 +67,14 @@ public class PlayerBuddyItem : MonoBehaviour
         mTran.FindChild(EncodedStringCache.GetString808()).GetComponent<QMUILabelExtend>().SetText(guildName);
 
         string onlineStr = null;
-        if (mSimpleInfo.IsOnline())
+        if (mSimpleInfo.IsOnline)
         {
             onlineStr = LocalizedText2.GetTextByIdColored(17315, ColorTag.Tone23);
         }
         else
         {
             string unit = string.Empty;
-            int intervalSecond = GameUtility.GetServerTimestamp() - mSimpleInfo.LastLogoutTime();
+            int intervalSecond = GameUtility.GetServerTimestamp() - mSimpleInfo.LastLogoutTime;
             float day = intervalSecond * 1.0f / 3600.0f / 24.0f;
             if (day < 1.0f)
             {
@@ -102,14 +102,14 @@ public class PlayerBuddyItem : MonoBehaviour
         mTran.FindChild(EncodedStringCache.GetString1625()).GetComponent<QMUILabelExtend>().SetText(onlineStr);
 
         QMUITextureLoader icon = mTran.FindChild(EncodedStringCache.GetString1075()).GetComponent<QMUITextureLoader>();
-        string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(mSimpleInfo.Diamond());
+        string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(mSimpleInfo.Diamond);
 
         // The player's own row uses local user data for name, icon and frame, and hides the spar
         // button.
         if (mPlayerId == (int)GameContext.Instance().CurrentUser().RoleId())
         {
             TeamTalentData mFighterInfo = GameContext.Instance().CurrentUser().LeaderTalent();
-            ColorTag color = TalentDisplay.GetTalentColorType(mFighterInfo.TalentIndex());
+            ColorTag color = TalentDisplay.GetTalentColorType(mFighterInfo.TalentIndex);
             mTran.FindChild(EncodedStringCache.GetString794()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.Instance().CurrentUser().UserName(), color));
 
             mTran.FindChild(EncodedStringCache.GetString878()).gameObject.SetActive(false);
@@ -119,11 +119,11 @@ public class PlayerBuddyItem : MonoBehaviour
         }
         else
         {
-            ColorTag color = TalentDisplay.GetTalentColorType(mSimpleInfo.Honor());
-            mTran.FindChild(EncodedStringCache.GetString794()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSimpleInfo.Guild(), color));
+            ColorTag color = TalentDisplay.GetTalentColorType(mSimpleInfo.Honor);
+            mTran.FindChild(EncodedStringCache.GetString794()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSimpleInfo.Guild, color));
 
             mTran.FindChild(EncodedStringCache.GetString878()).gameObject.SetActive(true);
-            mTran.FindChild(EncodedStringCache.GetString1074()).GetComponent<HeadIconBgHandler>().Show(mSimpleInfo.Stamina());
+            mTran.FindChild(EncodedStringCache.GetString1074()).GetComponent<HeadIconBgHandler>().Show(mSimpleInfo.Stamina);
         }
         icon.StartLoad(ResourceType.TextureDetail, iconName, ResourceType.TextureDetail, EncodedStringCache.GetString820());
     }
@@ -167,7 +167,7 @@ public class PlayerBuddyItem : MonoBehaviour
 
     void OnAskBtnClick(GameObject go)
     {
-        if (mSimpleInfo != null && mSimpleInfo.VipLevel() == mPlayerId)
+        if (mSimpleInfo != null && mSimpleInfo.VipLevel == mPlayerId)
         { 
         }
     }
@@ -186,14 +186,14 @@ public class PlayerBuddyItem : MonoBehaviour
             GameConfig.QMBuddyEnergyLimitConfig limitInfo = QMConfigCenter.Instance.BuddyEnergyLimitConfigManager.GetBuddyEnergyLimitConfig();
 
             // 每日同好切磋次数限制判断
-            if (BuddyManager.Instance().SendTimes() >= limitInfo.iTotalFightCount)
+            if (BuddyManager.Instance.SendTimes() >= limitInfo.iTotalFightCount)
             {
                 NoticeManager.Instance.PopNotice(string.Empty, 134513, ColorTag.Tone9, NoticeStyle.DefaultParam);
                 return;
             }
 
             // 个人与某同好切磋次数限制判断
-            PlayerRecord ffc = BuddyManager.Instance().GetRecord(mPlayerId);
+            PlayerRecord ffc = BuddyManager.Instance.GetRecord(mPlayerId);
             // A friend with no record has not been sparred with yet and passes the per-friend
             // limit.
             if (ffc != null && ffc.Count() >= limitInfo.iEachFightCount)
@@ -204,7 +204,7 @@ public class PlayerBuddyItem : MonoBehaviour
 
             // 同好等级限制判断
             GameConfig.QMModuleOpenConfig config = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(GameConfig.QMModuleType.BUDDY_FIGHT);
-            if (config != null && mSimpleInfo.FightValue() < config.iIModuleOpenLevel)
+            if (config != null && mSimpleInfo.FightValue < config.iIModuleOpenLevel)
             {
                 NoticeManager.Instance.PopNotice(string.Empty, 134514, ColorTag.Tone9, NoticeStyle.DefaultParam);
                 return;

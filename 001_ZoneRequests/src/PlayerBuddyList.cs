@@ -111,7 +111,7 @@ public class PlayerBuddyList : BaseUI
     {
         this.mLoadCount = 0;
 
-        this.mPlayerBuddyList = BuddyManager.Instance().GetBuddies();
+        this.mPlayerBuddyList = BuddyManager.Instance.GetBuddies();
 
         this.FillMessage();
         this.EndLogic();
@@ -134,7 +134,7 @@ public class PlayerBuddyList : BaseUI
         QMUILabelExtend label1 = messgeTran.FindChild("Label_Message2/Label").GetComponent<QMUILabelExtend>();
         // Remaining sends are iTotalFightCount minus SendTimes(). For example, 20 - 7 shows 7
         // subtracted from 20, which is 13.
-        label1.SetText(new LocalizedText2((this.mBuddyLimit.iTotalFightCount - BuddyManager.Instance().SendTimes()).ToString(), ColorTag.Tone1));
+        label1.SetText(new LocalizedText2((this.mBuddyLimit.iTotalFightCount - BuddyManager.Instance.SendTimes()).ToString(), ColorTag.Tone1));
 
         Transform allSendButton = messgeTran.FindChild("Button_AllSend");
         allSendButton.FindChild("Label").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(202166));
@@ -172,7 +172,7 @@ public class PlayerBuddyList : BaseUI
     /// </summary>
     private void OnPlayerSimpleInfoLoadOver(PlayerData info)
     {
-        if (this.mPlayerBuddyList.Contains(info.VipLevel()))
+        if (this.mPlayerBuddyList.Contains(info.VipLevel))
         {
             ++this.mLoadCount;
         }
@@ -257,7 +257,7 @@ public class PlayerBuddyList : BaseUI
             this.mSendCount = 0;
             for (int i = 0; i < this.mPlayerBuddyList.Count; ++i)
             {
-                PlayerRecord be = BuddyManager.Instance().GetRecord(this.mPlayerBuddyList[i]);
+                PlayerRecord be = BuddyManager.Instance.GetRecord(this.mPlayerBuddyList[i]);
 
                 if (be == null || !be.Enabled())
                 {
@@ -274,7 +274,7 @@ public class PlayerBuddyList : BaseUI
             {
                 for (int i = 0; i < this.mPlayerBuddyList.Count; ++i)
                 {
-                    PlayerRecord be = BuddyManager.Instance().GetRecord(this.mPlayerBuddyList[i]);
+                    PlayerRecord be = BuddyManager.Instance.GetRecord(this.mPlayerBuddyList[i]);
                     if (be == null || !be.Enabled())
                     {
                         SendEnergyRequest.Send(this.mPlayerBuddyList[i]);
@@ -296,13 +296,13 @@ public class PlayerBuddyList : BaseUI
         PlayerData ps2 = PlayerSimpleInfoCache.Instance().Get(right);
         if (ps1 != null && ps2 != null)
         {
-            if(ps1.IsOnline() && !ps2.IsOnline())
+            if(ps1.IsOnline && !ps2.IsOnline)
                 return -1;
-            if(!ps1.IsOnline() && ps2.IsOnline())
+            if(!ps1.IsOnline && ps2.IsOnline)
                 return 1;
-            if (ps1.FightValue() > ps2.FightValue())
+            if (ps1.FightValue > ps2.FightValue)
                 return -1;
-            if (ps1.FightValue() < ps2.FightValue())
+            if (ps1.FightValue < ps2.FightValue)
                 return 1;
             return 0;
         }

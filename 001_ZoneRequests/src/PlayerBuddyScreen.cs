@@ -64,15 +64,15 @@ public class PlayerBuddyScreen : BaseUI
     /// </summary>
     protected override void LogicOnEnable()
     {
-        List<int> playerBuddyList = BuddyManager.Instance().GetBuddies();
+        List<int> playerBuddyList = BuddyManager.Instance.GetBuddies();
 
         if (playerBuddyList.Count == 0)
         {
             bool existApply = false;
-            List<BuddyMessage> list = BuddyMessageManager.Instance().GetMessages();
+            List<BuddyMessage> list = BuddyMessageManager.Instance.GetMessages();
             for (int i = 0; i < list.Count; ++i)
             {
-                if (list[i].Kind() == BuddyMessage.MessageType.BUDDY_APPLY)
+                if (list[i].Kind == BuddyMessage.MessageType.BUDDY_APPLY)
                 {
                     existApply = true;
                     break;
@@ -104,7 +104,7 @@ public class PlayerBuddyScreen : BaseUI
     {
         this.mSourceType = SCREEN_TYPE.SCREEN_UNKNOWN;
         PlayerSimpleInfoCache.Instance().ClearLoadItems();
-        BuddyManager.Instance().ClearSentApplies();
+        BuddyManager.Instance.ClearSentApplies();
     }
 
 

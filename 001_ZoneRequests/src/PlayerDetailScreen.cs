@@ -140,7 +140,7 @@ public class PlayerDetailScreen : BaseUI
     private void DoInit(int playerId,bool openchat,RobotType rType = RobotType.enCOMMON)
     {
         this.mPlayerId = playerId;
-        this.mIfMyFriend = BuddyManager.Instance().IsBuddy(mPlayerId);
+        this.mIfMyFriend = BuddyManager.Instance.IsBuddy(mPlayerId);
         PlayerDetailInfoCache.Instance().Load(mPlayerId, new PlayerDetailInfoCache.PlayerDetailInfoLoadOver(OnPlayerDetailInfoLoadOver), rType);
         mopenChat = openchat;
         if (!openchat)
@@ -202,14 +202,14 @@ public class PlayerDetailScreen : BaseUI
     /// </summary>
     private void OnPlayerSimpleInfoLoadOver(PlayerData info)
     {
-        if (this.mPlayerId == info.VipLevel())
+        if (this.mPlayerId == info.VipLevel)
         {
             this.mPlayerSimpleInfo = info;
             this.EndLogic();
         }
         else
         {
-            UnityMiddleWare.LogError("Request OnPlayerSimpleInfoLoadOver " + info.VipLevel());
+            UnityMiddleWare.LogError("Request OnPlayerSimpleInfoLoadOver " + info.VipLevel);
         }
     }
 
@@ -218,7 +218,7 @@ public class PlayerDetailScreen : BaseUI
     {
         Transform infoTran = this.mTran.FindChild("Center/Info");
         // The local player's own values come from MainPlayerInfo rather than from the cached copy.
-        if (this.mPlayerSimpleInfo.VipLevel() == GameContext.Instance().MainPlayerInfo().GetRoleId())
+        if (this.mPlayerSimpleInfo.VipLevel == GameContext.Instance().MainPlayerInfo().GetRoleId())
         {
             infoTran.FindChild("Level").GetComponent<UISpriteNumberGroup>().Text = GameContext.Instance().MainPlayerInfo().GetPlayerLevel().ToString();
             ColorTag color = TalentDisplay.GetTalentColorType(GameContext.Instance().MainPlayerInfo().GetVipLevel().GetColor());
@@ -227,15 +227,15 @@ public class PlayerDetailScreen : BaseUI
         }
         else
         {
-            infoTran.FindChild("Level").GetComponent<UISpriteNumberGroup>().Text = this.mPlayerSimpleInfo.FightValue().ToString();
-            ColorTag color = TalentDisplay.GetTalentColorType(this.mPlayerSimpleInfo.Honor());
-            infoTran.FindChild("Name").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(this.mPlayerSimpleInfo.Guild(), color));
+            infoTran.FindChild("Level").GetComponent<UISpriteNumberGroup>().Text = this.mPlayerSimpleInfo.FightValue.ToString();
+            ColorTag color = TalentDisplay.GetTalentColorType(this.mPlayerSimpleInfo.Honor);
+            infoTran.FindChild("Name").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(this.mPlayerSimpleInfo.Guild, color));
             infoTran.FindChild("Combat").GetComponent<UISpriteNumberGroup>().Text = this.mPlayerDetailInfo.Power().ToString();
         }
 
         infoTran.FindChild("AllianceName").GetComponent<QMUILabelExtend>().SetText(LocalizedText2.GetTextById(17402));
         string labelDesc = null;
-        if (this.mPlayerSimpleInfo.IsOnline())
+        if (this.mPlayerSimpleInfo.IsOnline)
         {
             labelDesc = LocalizedText2.GetTextByIdColored(17315, ColorTag.Tone23);
         }
@@ -246,7 +246,7 @@ public class PlayerDetailScreen : BaseUI
             // and in the zero-hour case whole minutes, with 0 or 1 minute shown as the one-minute
             // text. From one day up, days are rounded up. For example, 90000 s is about 1.04 days,
             // shown as 2.
-            int offlineHour = GameUtility.GetServerTimestamp() - this.mPlayerSimpleInfo.LastLogoutTime();
+            int offlineHour = GameUtility.GetServerTimestamp() - this.mPlayerSimpleInfo.LastLogoutTime;
             float offlineDay = offlineHour * 1f / 3600f / 24f;
             if (offlineDay < 1)
             {
@@ -278,18 +278,18 @@ public class PlayerDetailScreen : BaseUI
         }
         infoTran.FindChild("LastOnlineTime").GetComponent<QMUILabelExtend>().SetText(labelDesc);
 
-        infoTran.FindChild("AllHead/HeadSprite/IdNumber").GetComponent<QMUILabelExtend>().SetText(EncodedStringCache.GetIdPrefix() + this.mPlayerSimpleInfo.Stamina().ToString());
+        infoTran.FindChild("AllHead/HeadSprite/IdNumber").GetComponent<QMUILabelExtend>().SetText(EncodedStringCache.GetIdPrefix() + this.mPlayerSimpleInfo.Stamina.ToString());
 
         QMUITextureLoader headIcon = infoTran.FindChild("AllHead/HeadSprite/HeadIcon").GetComponent<QMUITextureLoader>();
-        string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(this.mPlayerSimpleInfo.Diamond());
-        if (this.mPlayerSimpleInfo.VipLevel() == (int)GameContext.Instance().MainPlayerInfo().GetRoleId())
+        string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(this.mPlayerSimpleInfo.Diamond);
+        if (this.mPlayerSimpleInfo.VipLevel == (int)GameContext.Instance().MainPlayerInfo().GetRoleId())
         {
             iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(GameContext.Instance().MainPlayerInfo().GetRealIcon());
             infoTran.FindChild("AllHead/HeadSprite/HeadBackImage").GetComponent<HeadIconBgHandler>().Show(GameContext.Instance().MainPlayerInfo().GetHeadBg());
         }
         else
         {
-            infoTran.FindChild("AllHead/HeadSprite/HeadBackImage").GetComponent<HeadIconBgHandler>().Show(this.mPlayerSimpleInfo.Stamina());
+            infoTran.FindChild("AllHead/HeadSprite/HeadBackImage").GetComponent<HeadIconBgHandler>().Show(this.mPlayerSimpleInfo.Stamina);
         }
         headIcon.StartLoad(ResourceType.TextureDetail, iconName, ResourceType.TextureDetail, EncodedStringCache.GetBackgroundAtlas());
 
@@ -416,7 +416,7 @@ public class PlayerDetailScreen : BaseUI
     {
         if (this.mPlayerId != GameContext.Instance().MainPlayerInfo().GetRoleId())
         {
-            ChatMessage sender = new ChatMessage(new TalkInfo { iSenderId = this.mPlayerId, strSenderName = this.mPlayerSimpleInfo.Guild() });
+            ChatMessage sender = new ChatMessage(new TalkInfo { iSenderId = this.mPlayerId, strSenderName = this.mPlayerSimpleInfo.Guild });
 
             GameObject chatScreen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_CHAT);
             // If chat is already open, this popup just closes. Otherwise every screen except home
@@ -441,7 +441,7 @@ public class PlayerDetailScreen : BaseUI
     {
         // Checked in order: already a buddy, self, blacklisted, application already sent. Any
         // match shows a notice and no request is sent.
-        if (BuddyManager.Instance().IsBuddy(this.mPlayerId))
+        if (BuddyManager.Instance.IsBuddy(this.mPlayerId))
         {
             //该玩家已在我的伙伴列表
             NoticeManager.Instance.PopNotice(string.Empty, 134507, ColorTag.Tone9, NoticeStyle.DefaultParam);
@@ -460,7 +460,7 @@ public class PlayerDetailScreen : BaseUI
             return;
         }
 
-        if (BuddyManager.Instance().HasSentApply(this.mPlayerId))
+        if (BuddyManager.Instance.HasSentApply(this.mPlayerId))
         {
             NoticeManager.Instance.PopNotice("", 13436, ColorTag.Tone9, NoticeStyle.DefaultParam);
             return;

@@ -301,7 +301,7 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
         // 昵称
         TeamTalentData accountGroup = GameContext.q().v().H();
         // The nickname is tinted by the talent colour of the player's team.
-        ColorTag authority = TalentDisplay.GetTalentColorType(accountGroup.TalentIndex());
+        ColorTag authority = TalentDisplay.GetTalentColorType(accountGroup.TalentIndex);
         mNickName.SetText(new LocalizedText2(GameContext.q().v().j(), authority));
 
         // 等级

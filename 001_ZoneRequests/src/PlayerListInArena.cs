@@ -165,7 +165,7 @@ public class PlayerListInArena : MonoBehaviour
     {
         foreach (PlayerItemInArena item in m_players)
         {
-            if (item.PlayerInfo.PlayerId == GameContext.Instance.RoleInfo.GetRoleId())
+            if (item.PlayerInfo.PlayerId == GameContext.Instance().RoleInfo.GetRoleId())
             {
                 return item.PlayerInfo;
             }

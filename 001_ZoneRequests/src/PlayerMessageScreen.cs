@@ -44,7 +44,7 @@ public class PlayerMessageItem : MonoBehaviour
         {
                 // The name, level and icon fields are filled later by the callback, so a reused
                 // row shows its previous player's data until the load finishes.
-                PlayerSimpleInfoCache.Instance().Load(mPlayerMessage.PlayerId(), ONPlayerSimpleInfoLoadOver);
+                PlayerSimpleInfoCache.Instance().Load(mPlayerMessage.PlayerId, ONPlayerSimpleInfoLoadOver);
 
                 Transform applyTran = mTran.FindChild(EMTableFiledName.applyTran);
                 Transform commonBtnTran = mTran.FindChild(EMTableFiledName.commonBtnTran);
@@ -54,7 +54,7 @@ public class PlayerMessageItem : MonoBehaviour
 
                 QMUILabelExtend messageLabel = mTran.FindChild(EMTableFiledName.message).GetComponent<QMUILabelExtend>();
 
-                switch (mPlayerMessage.Kind())
+                switch (mPlayerMessage.Kind)
                 {
                 case BuddyMessage.MessageType.BUDDY_APPLY:
                         {
@@ -103,7 +103,7 @@ public class PlayerMessageItem : MonoBehaviour
                 Transform timeTran = mTran.FindChild(EMTableFiledName.time);
                 // Zero days shows a separate "today" text; any other count is formatted into a
                 // days-ago string, e.g. 3 gives that text with 3 filled in.
-                string daysStr = mPlayerMessage.Days() == 0 ? LocalizedText2.GetTextById(200373) : LocalizedText2.GetTextByIdFormat(200309, new object[] { mPlayerMessage.Days() });
+                string daysStr = mPlayerMessage.Days == 0 ? LocalizedText2.GetTextById(200373) : LocalizedText2.GetTextByIdFormat(200309, new object[] { mPlayerMessage.Days });
                 timeTran.FindChild(EncodedStringCache.GetString338()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(daysStr, ColorTag.Tone20));
         }
         /// <summary>
@@ -118,21 +118,21 @@ public class PlayerMessageItem : MonoBehaviour
                         return;
                 }
 
-                mTran.FindChild(EMTableFiledName.name).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(simpleInfo.FightValue().ToString()));
-                ColorTag color = TalentDisplay.GetTalentColorType(simpleInfo.Honor());
-                mTran.FindChild(EMTableFiledName.personLevelTran).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(simpleInfo.Guild(), color));
+                mTran.FindChild(EMTableFiledName.name).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(simpleInfo.FightValue.ToString()));
+                ColorTag color = TalentDisplay.GetTalentColorType(simpleInfo.Honor);
+                mTran.FindChild(EMTableFiledName.personLevelTran).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(simpleInfo.Guild, color));
 
                 QMUITextureLoader loader = mTran.FindChild(EMTableFiledName.icon).GetComponent<QMUITextureLoader>();
-                string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(simpleInfo.Diamond());
+                string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(simpleInfo.Diamond);
                 loader.StartLoad(ResourceType.TextureDetail, iconName, ResourceType.TextureDetail, EMSpriteName.HeadIconBg2);
 
-                mTran.FindChild(EMTableFiledName.headIconBgTran).GetComponent<HeadIconBgHandler>().Show(simpleInfo.Stamina());
+                mTran.FindChild(EMTableFiledName.headIconBgTran).GetComponent<HeadIconBgHandler>().Show(simpleInfo.Stamina);
         }
 
         private void OnAgreeBtnClick(GameObject go)
         {
                 GameConfig.QMBuddyEnergyLimitConfig buddyLimitConfig = QMConfigCenter.Instance.BuddyEnergyLimitConfigManager.GetBuddyEnergyLimitConfig();
-                int buddyCount = BuddyManager.Instance().BuddyCount();
+                int buddyCount = BuddyManager.Instance.BuddyCount();
 
                 // Accepting is refused locally once the friend count reaches the configured
                 // maximum, so no request is sent at the limit.
@@ -143,7 +143,7 @@ public class PlayerMessageItem : MonoBehaviour
                         return;
                 }
 
-                HandleFriendApplyRequest.Send(mPlayerMessage.PlayerId(), true);
+                HandleFriendApplyRequest.Send(mPlayerMessage.PlayerId, true);
 
         }
 
@@ -151,18 +151,18 @@ public class PlayerMessageItem : MonoBehaviour
         {
                 GameConfig.QMBuddyEnergyLimitConfig buddyLimitConfig = QMConfigCenter.Instance.BuddyEnergyLimitConfigManager.GetBuddyEnergyLimitConfig();
 
-                switch (mPlayerMessage.Kind())
+                switch (mPlayerMessage.Kind)
                 {
                 case BuddyMessage.MessageType.BUDDY_APPLY:
                         {
-                                HandleFriendApplyRequest.Send(mPlayerMessage.PlayerId(), false);
+                                HandleFriendApplyRequest.Send(mPlayerMessage.PlayerId, false);
                         }
                         break;
                 case BuddyMessage.MessageType.BUDDY_SEND:
                         {
                                 // A gift can only be collected while today's collect count is
                                 // below the configured maximum.
-                                if (BuddyManager.Instance().GetTimes() >= buddyLimitConfig.iGetTimesMax)
+                                if (BuddyManager.Instance.GetTimes() >= buddyLimitConfig.iGetTimesMax)
                                 {
                                         //超过获取体力次数
                                         NoticeManager.Instance.PopNotice(EMSpriteName.NoticeIcon2, 13434, ColorTag.Tone9, NoticeStyle.DefaultParam);
@@ -172,12 +172,12 @@ public class PlayerMessageItem : MonoBehaviour
                                 // A single collect expects one response; setting the total to 1
                                 // makes the notice report one gift's worth of stamina.
                                 mParent.SetSendCount(1);
-                                GetFriendEnergyRequest.Send(mPlayerMessage.PlayerId());
+                                GetFriendEnergyRequest.Send(mPlayerMessage.PlayerId);
                         }
                         break;
                 case BuddyMessage.MessageType.BUDDY_ASK:
                         {
-                                PlayerRecord energyInfo = BuddyManager.Instance().GetRecord(mPlayerMessage.PlayerId());
+                                PlayerRecord energyInfo = BuddyManager.Instance.GetRecord(mPlayerMessage.PlayerId);
                                 // A stamina request is not answered again if the record for this
                                 // player is already marked enabled.
                                 if (energyInfo != null && energyInfo.Enabled())
@@ -186,7 +186,7 @@ public class PlayerMessageItem : MonoBehaviour
                                         return;
                                 }
 
-                                SendEnergyRequest.Send(mPlayerMessage.PlayerId());
+                                SendEnergyRequest.Send(mPlayerMessage.PlayerId);
                         }
                         break;
                 default:
@@ -238,7 +238,7 @@ public class PlayerMessageList : MonoBehaviour
         {
                 // Each enable takes a fresh copy of the messages and resets the pending count, so
                 // a batch left unanswered by the last visit does not delay the notice.
-                mPlayerInformationList = BuddyMessageManager.Instance().GetMessages();
+                mPlayerInformationList = BuddyMessageManager.Instance.GetMessages();
                 mSendCount = 1;
 
                 // Filling waits to the end of the frame so the table and panel are laid out before
@@ -274,7 +274,7 @@ public class PlayerMessageList : MonoBehaviour
         {
                 if (result == (int)XErrorCode.SUCCESS)
                 {
-                        mPlayerInformationList = BuddyMessageManager.Instance().GetMessages();
+                        mPlayerInformationList = BuddyMessageManager.Instance.GetMessages();
                         FillInformationList();
                 }
         }
@@ -284,7 +284,7 @@ public class PlayerMessageList : MonoBehaviour
         {
                 if (result == (int)XErrorCode.SUCCESS)
                 {
-                        mPlayerInformationList = BuddyMessageManager.Instance().GetMessages();
+                        mPlayerInformationList = BuddyMessageManager.Instance.GetMessages();
                         FillInformationList();
                 }
         }
@@ -310,7 +310,7 @@ public class PlayerMessageList : MonoBehaviour
                                 NoticeManager.Instance.PopNotice(EMSpriteName.NoticeIcon2, friendInfo, NoticeStyle.DefaultParam);
                         }
 
-                        mPlayerInformationList = BuddyMessageManager.Instance().GetMessages();
+                        mPlayerInformationList = BuddyMessageManager.Instance.GetMessages();
                         FillInformationList();
                 }
         }
@@ -320,7 +320,7 @@ public class PlayerMessageList : MonoBehaviour
         {
                 if (result == (int)XErrorCode.SUCCESS)
                 {
-                        mPlayerInformationList = BuddyMessageManager.Instance().GetMessages();
+                        mPlayerInformationList = BuddyMessageManager.Instance.GetMessages();
                         FillInformationList();
                 }
         }
@@ -331,7 +331,7 @@ public class PlayerMessageList : MonoBehaviour
                 GameConfig.QMBuddyEnergyLimitConfig buddyLimitConfig = QMConfigCenter.Instance.BuddyEnergyLimitConfigManager.GetBuddyEnergyLimitConfig();
                 // Can be negative if the collect count ever exceeds the maximum; the label shows
                 // the raw value.
-                int remainTimes = buddyLimitConfig.iGetTimesMax - BuddyManager.Instance().GetTimes();
+                int remainTimes = buddyLimitConfig.iGetTimesMax - BuddyManager.Instance.GetTimes();
                 mTran.FindChild(EMTableFiledName.getRongLiangNumber).GetComponent<QMUILabelExtend>().SetText(LocalizedText2.GetTextByIdColoredFormat(202193, ColorTag.Tone1, new object[] { remainTimes }));
 
                 mPanel.localPosition = mPanelPosition;
@@ -373,7 +373,7 @@ public class PlayerMessageList : MonoBehaviour
         private void OnAllGetClick(GameObject go)
         {
                 GameConfig.QMBuddyEnergyLimitConfig buddyLimitConfig = QMConfigCenter.Instance.BuddyEnergyLimitConfigManager.GetBuddyEnergyLimitConfig();
-                int remainTimes = buddyLimitConfig.iGetTimesMax - BuddyManager.Instance().GetTimes();
+                int remainTimes = buddyLimitConfig.iGetTimesMax - BuddyManager.Instance.GetTimes();
                 // Only exactly zero is blocked here; a negative remainder matches no item in the
                 // loop below, so nothing is sent.
                 if (remainTimes == 0)
@@ -389,10 +389,10 @@ public class PlayerMessageList : MonoBehaviour
                         BuddyMessage pm = mPlayerInformationList[i];
                         // Only received gifts are collected, capped at the remaining daily count;
                         // e.g. 2 left with 5 gifts collects the first 2 in list order.
-                        if (pm.Kind() == BuddyMessage.MessageType.BUDDY_SEND && index < remainTimes)
+                        if (pm.Kind == BuddyMessage.MessageType.BUDDY_SEND && index < remainTimes)
                         {
                                 index++;
-                                bIDList.Add(pm.PlayerId());
+                                bIDList.Add(pm.PlayerId);
                         }
                 }
 
@@ -406,7 +406,7 @@ public class PlayerMessageList : MonoBehaviour
                         for (int i = 0; i < bIDList.Count; i++)
                         {
                                 GetFriendEnergyRequest.Send(bIDList[i]);
-                                PlayerRecord droneInfo = BuddyManager.Instance().GetRecord(bIDList[i]);
+                                PlayerRecord droneInfo = BuddyManager.Instance.GetRecord(bIDList[i]);
                                 // After collecting, stamina is also sent back to each sender whose
                                 // record is missing or not enabled.
                                 if (droneInfo == null || (droneInfo.Enabled() == false))

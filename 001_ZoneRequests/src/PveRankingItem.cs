@@ -41,7 +41,7 @@ public class PveRankingItem : MonoBehaviour {
     /// </summary>
     private void OnPlayerSimpleInfoLoadOver(PlayerData info)
     {
-        if (mPveOrder.PlayerId() == info.VipLevel())
+        if (mPveOrder.PlayerId() == info.VipLevel)
         {
             mPlayerSimpleInfo = info;
             Init();
@@ -60,7 +60,7 @@ public class PveRankingItem : MonoBehaviour {
             GameObject trophySprite = mTran.FindChild("sprite_trophy").gameObject;
             GameObject num = mTran.FindChild("label_num").gameObject;
             QMUILabelExtend level = transform.FindChild("label_item_level").GetComponent<QMUILabelExtend>();
-            level.SetText(new LocalizedText2("$(level:" + mPlayerSimpleInfo.Stamina().ToString()));
+            level.SetText(new LocalizedText2("$(level:" + mPlayerSimpleInfo.Stamina.ToString()));
             int order = mPveOrder.RankIndex();
             // Ranks 1, 2 and 3 get a medal background and trophy and hide the number; every other
             // rank shows the number as a picture label, so rank 12 draws "12".
@@ -95,9 +95,9 @@ public class PveRankingItem : MonoBehaviour {
             }
 
             QMUILabelExtend soulNuberLabel = mTran.FindChild("label_soul_num").GetComponent<QMUILabelExtend>();
-            soulNuberLabel.SetText(mPlayerSimpleInfo.FightValue().ToString());
+            soulNuberLabel.SetText(mPlayerSimpleInfo.FightValue.ToString());
             QMUITextureLoader headLoader = mTran.FindChild("texture_item_head").GetComponent<QMUITextureLoader>();
-            string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(mPlayerSimpleInfo.Diamond());
+            string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(mPlayerSimpleInfo.Diamond);
             // For the local player the name, portrait and frame come from the local game context
             // instead of the cached info, and the look button is hidden because tapping oneself
             // does nothing.
@@ -106,7 +106,7 @@ public class PveRankingItem : MonoBehaviour {
                 //是自己
                 mTran.FindChild("btn_look").gameObject.SetActive(false);
                 TeamTalentData talentData = GameContext.q().v().H();
-                ColorTag nickColor = TalentDisplay.GetTalentColorType(talentData.TalentIndex());
+                ColorTag nickColor = TalentDisplay.GetTalentColorType(talentData.TalentIndex);
                 mTran.FindChild("label_item_nick").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.q().v().j(), nickColor));
                 iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(GameContext.q().v().aO());
                 mTran.FindChild("sprite_vip").GetComponent<HeadIconBgHandler>().Show(GameContext.q().v().r());
@@ -115,22 +115,22 @@ public class PveRankingItem : MonoBehaviour {
             {
                 //非自己
                 mTran.FindChild("btn_look").gameObject.SetActive(true);
-                ColorTag nickColor1 = TalentDisplay.GetTalentColorType(mPlayerSimpleInfo.Honor());
-                mTran.FindChild("label_item_nick").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mPlayerSimpleInfo.Guild(), nickColor1));
-                mTran.FindChild("sprite_vip").GetComponent<HeadIconBgHandler>().Show(mPlayerSimpleInfo.Stamina());
+                ColorTag nickColor1 = TalentDisplay.GetTalentColorType(mPlayerSimpleInfo.Honor);
+                mTran.FindChild("label_item_nick").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mPlayerSimpleInfo.Guild, nickColor1));
+                mTran.FindChild("sprite_vip").GetComponent<HeadIconBgHandler>().Show(mPlayerSimpleInfo.Stamina);
             }
             // Loaded after the branch so the portrait chosen for the local player replaces the one
             // taken from the cached info.
             headLoader.StartLoad(ResourceType.TextureDetail, iconName, ResourceType.TextureDetail, "sprite_mask_frame");
 
-            mTran.FindChild("label_item_power_num").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mPlayerSimpleInfo.Gold().ToString(), ColorTag.Tone1));
+            mTran.FindChild("label_item_power_num").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mPlayerSimpleInfo.Gold.ToString(), ColorTag.Tone1));
 
             string smallLevelName = null;
             // Zero progress shows the fixed text 200045; otherwise the level id is resolved to its
             // chapter, and the chapter's name is shown.
-            if (mPlayerSimpleInfo.Prestige() != 0)
+            if (mPlayerSimpleInfo.Prestige != 0)
             {
-                QMSmallLevelConfig smallLevelConfig = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(mPlayerSimpleInfo.Prestige());
+                QMSmallLevelConfig smallLevelConfig = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(mPlayerSimpleInfo.Prestige);
                 QMBigLevelConfig bigLevelConfig = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(smallLevelConfig.iIPinstanceID);
                 // Appending to a null string yields just the chapter name, because string
                 // concatenation treats null as empty.
@@ -145,7 +145,7 @@ public class PveRankingItem : MonoBehaviour {
 
             // The local player's guild name comes from the guild manager; an empty name leaves the
             // label blank instead of wrapping it in the guild tag.
-            string guildName = (mPlayerSimpleInfo.VipLevel() == (long)GameContext.q().v().d()) ? GuildManager.GetInstance().GetSelfGuildName() : mPlayerSimpleInfo.Signature();
+            string guildName = (mPlayerSimpleInfo.VipLevel == (long)GameContext.q().v().d()) ? GuildManager.GetInstance().GetSelfGuildName() : mPlayerSimpleInfo.Signature;
             if (!string.IsNullOrEmpty(guildName))
             {
                 guildName = "$(guild:" + guildName + ")";

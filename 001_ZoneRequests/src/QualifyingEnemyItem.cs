@@ -46,7 +46,7 @@ public class QualifyingEnemyItem : MonoBehaviour
     /// </summary>
     public void Init(int worldId, int playerId)
     {
-        mSimpleInfo = PlayerSimpleInfoCache.Instance.Find(worldId, playerId);
+        mSimpleInfo = PlayerSimpleInfoCache.Instance().Find(worldId, playerId);
         Init();
     }
 
@@ -77,9 +77,9 @@ public class QualifyingEnemyItem : MonoBehaviour
     {
         // With no challenges left, the player is sent to the purchase screen. With challenges left
         // but a cooldown running, the player is offered a paid cooldown reset.
-        if (GameContext.Instance.LocalPlayerInfo.QualifyingGoods.MLeftChallengeTimes > 0)
+        if (GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MLeftChallengeTimes > 0)
         {
-            if (GameContext.Instance.LocalPlayerInfo.QualifyingGoods.MInCD)
+            if (GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MInCD)
             {
                 RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NONE, SCREEN_TYPE.COMMON_TIP_SCREEN);
                 GameObject obj = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.COMMON_TIP_SCREEN);
@@ -125,13 +125,13 @@ public class QualifyingEnemyItem : MonoBehaviour
         
         // Detail data is loaded in the opponent's world before the battle starts, because
         // GetDataSuccess starts the battle only after the load.
-        PlayerDetailInfoCache.Instance.LoadInWorld(mSimpleInfo.Level, mSimpleInfo.VipLevel, GetDataSuccess, RobotType.QUALIFYING);
+        PlayerDetailInfoCache.Instance().LoadInWorld(mSimpleInfo.Level, mSimpleInfo.VipLevel, GetDataSuccess, RobotType.QUALIFYING);
 
     }
 
     private void GetDataSuccess(PlayerDetailInfo playerDetailInfo)
     {
-        GameContext.Instance.StartQualifyingBattle(mSimpleInfo.Level, mSimpleInfo.VipLevel);
+        GameContext.Instance().StartQualifyingBattle(mSimpleInfo.Level, mSimpleInfo.VipLevel);
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NONE, SCREEN_TYPE.SET_EQUIPMENT_FIGHTTEAM);
     }
 
@@ -144,20 +144,20 @@ public class QualifyingEnemyItem : MonoBehaviour
     {
         // The cooldown is checked again because it may have ended while the prompt was open. In
         // that case no charge is made and a notice is shown instead.
-        if (GameContext.Instance.LocalPlayerInfo.QualifyingGoods.MInCD)
+        if (GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MInCD)
         {
             QMQualifyingConfig config = QMConfigCenter.Instance.QualifyingConfigManager.GetQualifyingConfig();
             int costAmount = config.iResetCDPriceValue;
             ECONOMY_RESOURCE_TYPE resourceType = ConfigTypeConverter.ConvertResourceType(config.iResetCDPriceType);
             // The resource is spent on the client first and the reset request is sent only if that
             // succeeds. A failed spend syncs the resource from the server.
-            if (GameContext.Instance.LocalPlayerInfo.UseResource(resourceType, costAmount))
+            if (GameContext.Instance().LocalPlayerInfo.UseResource(resourceType, costAmount))
             {
                 ClearQualifyingCdSender.Send();
             }
             else
             {
-                GameContext.Instance.LocalPlayerInfo.FlushResource(resourceType);
+                GameContext.Instance().LocalPlayerInfo.FlushResource(resourceType);
             }
             return;
         }

@@ -116,7 +116,7 @@ public class RankingItem : MonoBehaviour
         mCurrentRankType = RANKTYPE.POWER;
         mOrder = po;
         mRanks = ranks;
-        PlayerSimpleInfoCache.Instance.Load(po.PlayerId, OnPlayerSimpleInfoLoadOver);
+        PlayerSimpleInfoCache.Instance().Load(po.PlayerId, OnPlayerSimpleInfoLoadOver);
     }
     /// <summary>
     /// 战力排行榜
@@ -484,7 +484,7 @@ public class RankingItem : MonoBehaviour
         mCurrentRankType = RANKTYPE.COPYS;
         mOrder = po;
         mRanks = ranks;
-        PlayerSimpleInfoCache.Instance.Load(po.PlayerId, OnPlayerSimpleInfoLoadOver);
+        PlayerSimpleInfoCache.Instance().Load(po.PlayerId, OnPlayerSimpleInfoLoadOver);
     }
     public void InitsLevel(RankEntry po, int ranks)
     {
@@ -496,7 +496,7 @@ public class RankingItem : MonoBehaviour
         mOrder = po;
         mRanks = ranks;
 
-        PlayerSimpleInfoCache.Instance.Load(po.PlayerId, OnPlayerSimpleInfoLoadOver);
+        PlayerSimpleInfoCache.Instance().Load(po.PlayerId, OnPlayerSimpleInfoLoadOver);
 
 
     }
@@ -596,7 +596,7 @@ public class RankingItem : MonoBehaviour
         mCurrentRankType = RANKTYPE.QUALIFYING;
         mOrder = po;
         mRanks = ranks;
-        PlayerSimpleInfoCache.Instance.LoadInWorld(po.WorldId, po.PlayerId, OnPlayerSimpleInfoLoadOver);
+        PlayerSimpleInfoCache.Instance().LoadInWorld(po.WorldId, po.PlayerId, OnPlayerSimpleInfoLoadOver);
     }
     /// <summary>
     /// Sets the VIP label and picks the head frame colour from the VIP config's background type.
@@ -684,28 +684,28 @@ public class RankingItem : MonoBehaviour
 
         // The robot type passed with each load depends on the board, so the detail request matches
         // the board the row came from.
-        if (!PlayerDetailInfoCache.Instance.Has(m_player_id))
+        if (!PlayerDetailInfoCache.Instance().Has(m_player_id))
         {
             if (mCurrentRankType == RANKTYPE.FIGHT)
             {
-                PlayerDetailInfoCache.Instance.Load(
+                PlayerDetailInfoCache.Instance().Load(
                     m_player_id, PlayersDetailInfoLoadOver, RobotType.RobotType_FightRank);
             }
             else if (mCurrentRankType == RANKTYPE.ATHELETICS)
             {
-                PlayerDetailInfoCache.Instance.Load(
+                PlayerDetailInfoCache.Instance().Load(
                     m_player_id, PlayersDetailInfoLoadOver, RobotType.RobotType_ArenaRank);
             }
             else if (mCurrentRankType == RANKTYPE.QUALIFYING)
             {
                 // The qualifying load is world-scoped, like InitQualify. Its first argument is
                 // taken from the loaded simple info.
-                PlayerDetailInfoCache.Instance.LoadInWorld(mPlayerSimpleInfo.Level,
+                PlayerDetailInfoCache.Instance().LoadInWorld(mPlayerSimpleInfo.Level,
                                                                                    m_player_id, PlayersDetailInfoLoadOver, RobotType.RobotType_QualifyingRank);
             }
             else
             {
-                PlayerDetailInfoCache.Instance.Load(
+                PlayerDetailInfoCache.Instance().Load(
                     m_player_id, PlayersDetailInfoLoadOver, RobotType.RobotType_None);
             }
 

@@ -78,7 +78,7 @@ public class ResourceItemUpdate : MonoBehaviour
                 break;
 
             case ECONOMY_RESOURCE_TYPE.HISTORY_VIP:
-                m_label.SetText( m_myPlayer.RestSnatchCount.ToString());
+                m_label.SetText( m_myPlayer.RestSnatchCount().ToString());
                 break;
             case ECONOMY_RESOURCE_TYPE.CHARGE_HELP:
                 m_label.SetText(m_myPlayer.A(ECONOMY_RESOURCE_TYPE.CHARGE_HELP).ToString());
@@ -114,7 +114,7 @@ public class ResourceItemUpdate : MonoBehaviour
                     m_label.SetText(oldValue.ToString());
                     break;  
                 case ECONOMY_RESOURCE_TYPE.HISTORY_VIP:
-                    m_label.SetText(m_myPlayer.RestSnatchCount.ToString());
+                    m_label.SetText(m_myPlayer.RestSnatchCount().ToString());
                     break;
                 case ECONOMY_RESOURCE_TYPE.GRAVE_GOLD:
                     break;
@@ -184,7 +184,7 @@ public class ResourceItemUpdate : MonoBehaviour
                     m_label.SetText(new LocalizedText2(value.ToString()));
                     break;
                 case ECONOMY_RESOURCE_TYPE.HISTORY_VIP:
-                    m_label.SetText(m_myPlayer.RestSnatchCount.ToString());
+                    m_label.SetText(m_myPlayer.RestSnatchCount().ToString());
                     break;
                 case ECONOMY_RESOURCE_TYPE.GRAVE_GOLD:
                     break;

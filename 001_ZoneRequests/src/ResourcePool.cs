@@ -127,7 +127,7 @@ public class ResourcePool : MonoBehaviour
             {
                 // Goes through ResourceManager.GetResource, which updates the LRU time and loads
                 // bone data onto the prefab.
-                object res_data = Traps.ResourceManager.Instance.GetResource(name);
+                object res_data = Traps.ResourceManager.Instance().GetResource(name);
                 if(res_data != null)
                 {
                     GameObject go = res_data as GameObject;

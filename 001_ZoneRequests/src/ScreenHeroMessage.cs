@@ -605,7 +605,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
                                 // A spare item counts only when its slot type matches and it is
                                 // not worn by any hero (FightIndex -1); a match tints the plus
                                 // sign green.
-                                if (jewelry.ItemCount() == iSlot && jewelry.FightIndex() == -1)
+                                if (jewelry.ItemCount() == iSlot && jewelry.FightIndex == -1)
                                 {
                                     bAnyEquip = true;
                                     break;
@@ -627,7 +627,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
                             if (item is NormalEquipment)
                             {
                                 EquipmentBase common = item as NormalEquipment;
-                                if (common.ItemCount() == iSlot && common.FightIndex() == -1)
+                                if (common.ItemCount() == iSlot && common.FightIndex == -1)
                                 {
                                     bAnyEquip = true;
                                     break;
@@ -920,7 +920,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
 
                     // Candidates are items that are unequipped (FightIndex -1) or already on this
                     // hero; gear worn by other heroes is never taken.
-                    if (common.FightIndex() == -1 || common.FightIndex() == (int)mFightIndex)
+                    if (common.FightIndex == -1 || common.FightIndex == (int)mFightIndex)
                     {
                         // Groups candidates by slot type, which ItemCount() returns for equipment.
                         if (allEquip.ContainsKey(common.ItemCount()) == true)
@@ -950,7 +950,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
                 {
                     EquipmentBase jewelry = item as JewelryItem2;
 
-                    if (jewelry.FightIndex() == -1 || jewelry.FightIndex() == (int)mFightIndex)
+                    if (jewelry.FightIndex == -1 || jewelry.FightIndex == (int)mFightIndex)
                     {
                         if (allEquip.ContainsKey(jewelry.ItemCount()) == true)
                         {
@@ -1053,12 +1053,12 @@ public partial class ScreenHeroMessage : MonoBehaviour
             }
             else
             {
-                if (((EquipmentBase)leftCommon).FightIndex() != -1 && ((EquipmentBase)rightCommon).FightIndex() == -1)
+                if (((EquipmentBase)leftCommon).FightIndex != -1 && ((EquipmentBase)rightCommon).FightIndex == -1)
                 {
                     return -1;
                 }
 
-                if (((EquipmentBase)leftCommon).FightIndex() == -1 && ((EquipmentBase)rightCommon).FightIndex() != -1)
+                if (((EquipmentBase)leftCommon).FightIndex == -1 && ((EquipmentBase)rightCommon).FightIndex != -1)
                 {
                     return 1;
                 }
@@ -1080,12 +1080,12 @@ public partial class ScreenHeroMessage : MonoBehaviour
             }
             else
             {
-                if (((EquipmentBase)leftJewelry).FightIndex() != -1 && ((EquipmentBase)rightJewelry).FightIndex() == -1)
+                if (((EquipmentBase)leftJewelry).FightIndex != -1 && ((EquipmentBase)rightJewelry).FightIndex == -1)
                 {
                     return -1;
                 }
 
-                if (((EquipmentBase)leftJewelry).FightIndex() == -1 && ((EquipmentBase)rightJewelry).FightIndex() != -1)
+                if (((EquipmentBase)leftJewelry).FightIndex == -1 && ((EquipmentBase)rightJewelry).FightIndex != -1)
                 {
                     return 1;
                 }

@@ -65,7 +65,7 @@ public class SelectedHeroInArena : MonoBehaviour
 			m_empty.gameObject.SetActive(false);
 			m_filled.gameObject.SetActive(true);
 			
-			mTrainLev_numberGroup.Text = m_qmSoldier.TrainLevel.ToString();
+			mTrainLev_numberGroup.Text = m_qmSoldier.TrainLevel().ToString();
 			// Stage 0 hides the "+N" label, so no "+0" ever shows.
 			if(m_qmSoldier.DegreeStage == 0)
 			{
@@ -74,10 +74,10 @@ public class SelectedHeroInArena : MonoBehaviour
 			else
 			{
 				mDegreeLev_trans.gameObject.SetActive (true);
-				mDegreeLev_trans.FindChild("label").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("+"+m_qmSoldier.DegreeStage.ToString(), ColorTag.Tone23));
+				mDegreeLev_trans.FindChild("label").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("+"+m_qmSoldier.DegreeStage().ToString(), ColorTag.Tone23));
 			}
 			mStarLev_show.ShowStarsByAmount(m_qmSoldier.Star);
-			m_tag.spriteName = FightRoleConfig.GetRaceIconName(m_qmSoldier.Config.Race);
+			m_tag.spriteName = FightRoleConfig.GetRaceIconName(m_qmSoldier.Config().Race);
             mDegreeSign.Init(m_qmSoldier.DegreeStage);
 			m_quaAndIcon.Init(ECONOMY_RESOURCE_TYPE.ERT_Soldier, m_qmSoldier.ConfigId, QuaAndIconAttach.CheckType.NOT_NEED_CHECK);
         }

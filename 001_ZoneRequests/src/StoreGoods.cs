@@ -132,9 +132,9 @@ public class StoreGoods : MonoBehaviour
 			// The count source here is chosen by iIfLimitDailyBuyCount, while UpdateBuyCount
 			// chooses by iIfLimitTotalBuyCount; both flags decide which record count is used.
 			if ( m_config.iIfLimitDailyBuyCount == 1){
-				buyCount = dic[m_goodsID].DailyBuyCount();
+				buyCount = dic[m_goodsID].DailyBuyCount;
 			}else{
-				buyCount = dic[m_goodsID].TotalBuyCount();
+				buyCount = dic[m_goodsID].TotalBuyCount;
 			}
 		}
 		
@@ -164,9 +164,9 @@ public class StoreGoods : MonoBehaviour
 			// Any goods without the total flag reads the daily count, including goods with no
 			// limit at all.
 			if ( m_config.iIfLimitTotalBuyCount == 0){ // 每日
-				m_buyCount = dic[m_goodsID].DailyBuyCount();
+				m_buyCount = dic[m_goodsID].DailyBuyCount;
 			}else{ // 全部
-				m_buyCount = dic[m_goodsID].TotalBuyCount();
+				m_buyCount = dic[m_goodsID].TotalBuyCount;
 			}
 		}else{
 			m_buyCount = 0;

@@ -56,6 +56,7 @@ public class TailorEffectHandler : MonoBehaviour
         /// 加积分的效果
         /// </summary>
         ADD_SCORE = 2, // 加积分
+        NOTHING = NONE,
     }
 
     private void Awake()

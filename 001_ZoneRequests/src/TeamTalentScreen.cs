@@ -100,7 +100,7 @@ public class TeamTalentScreen : BaseUI
         EndLogic();
         // Talent data is re-read on every enable, so values changed elsewhere while the screen was
         // hidden are picked up.
-        mTeamTalentInfo = GameContext.Instance.PlayerInfo.TeamTalent;
+        mTeamTalentInfo = GameContext.Instance().PlayerInfo.TeamTalent;
         mLine2.fillAmount = 1;
         mTeamTalentInfo.RefreshStars();
         Init();
@@ -275,7 +275,7 @@ public class TeamTalentScreen : BaseUI
     {
         // Fight power is read after the server confirms the unlock, so the difference from
         // mOldFightPower is the gain from this talent.
-        int newFightPower = GameContext.Instance.PlayerInfo.CalculationFightPower();
+        int newFightPower = GameContext.Instance().PlayerInfo.CalculationFightPower();
 
         List<List<PicTextItem>> list = new List<List<PicTextItem>>();
 
@@ -666,14 +666,14 @@ public class TeamTalentScreen : BaseUI
             bool canClick = false;
             if (ttc.ConsumeMoneyType == PLAYER_MONEY_TYPE.GOLD)
             {
-                if (GameContext.Instance.PlayerInfo.Gold >= ttc.ConsumeMonenValue)
+                if (GameContext.Instance().PlayerInfo.Gold >= ttc.ConsumeMonenValue)
                 {
                     canClick = true;
                 }
             }
             else
             {
-                if (GameContext.Instance.PlayerInfo.Money >= ttc.ConsumeMonenValue)
+                if (GameContext.Instance().PlayerInfo.Money >= ttc.ConsumeMonenValue)
                 {
                     canClick = true;
                 }
@@ -797,7 +797,7 @@ public class TeamTalentScreen : BaseUI
             {
                 // The money check uses Gold even when the cost type is diamonds. If the money
                 // check fails, the recharge screen opens before stars are checked.
-                if (mViewTalentList[2].ConsumeMonenValue > GameContext.Instance.PlayerInfo.Gold)
+                if (mViewTalentList[2].ConsumeMonenValue > GameContext.Instance().PlayerInfo.Gold)
                 {
                     RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NULL, SCREEN_TYPE.GENERAL_RECHARGE);
                     return;
@@ -813,10 +813,10 @@ public class TeamTalentScreen : BaseUI
                 mNextConfig = mViewTalentList[2];
                 mIsClick = false;
 
-                mOldFightPower = GameContext.Instance.PlayerInfo.CalculationFightPower();
+                mOldFightPower = GameContext.Instance().PlayerInfo.CalculationFightPower();
 
                 AudioPlayer.Instance.PlayAudio(166);
-                AnalyticsManager.Instance.SetGoldConsume(AnalyticsCategory.TeamTalent, string.Empty);
+                AnalyticsManager.Instance().SetGoldConsume(AnalyticsCategory.TeamTalent, string.Empty);
                 // The request sends the talent's own TalentIndex; the view updates only when
                 // TalentActiveSuccess gets result 0.
                 ActivateTalentRequest.Send(mViewTalentList[2].TalentIndex);

@@ -48,7 +48,7 @@ public class TrialScreen : BaseUI
     {
         get
         {
-            if (GameContext.GetInstance().Player.PlayerID == CurrentPlayerID)
+            if (GameContext.GetInstance().Player().PlayerID == CurrentPlayerID)
             {
                 return mLastChallengeSmallLevID;
             }
@@ -64,7 +64,7 @@ public class TrialScreen : BaseUI
         {
             // The setter stamps the current player so the getter can detect a later account
             // change.
-            CurrentPlayerID = (int)GameContext.GetInstance().Player.PlayerID;
+            CurrentPlayerID = (int)GameContext.GetInstance().Player().PlayerID;
             mLastChallengeSmallLevID = value;
         }
     }
@@ -137,7 +137,7 @@ public class TrialScreen : BaseUI
     {
         var curVipInfo = QMConfigCenter.Instance.VIPConfigManager.GetMrialBuyMaxVip();
         // 当前vip等级已经达到最大,不显示可升级
-        if (curVipInfo != null && curVipInfo.iVip_level > GameContext.GetInstance().Player.GetVipLevel())
+        if (curVipInfo != null && curVipInfo.iVip_level > GameContext.GetInstance().Player().GetVipLevel())
         {
             this.mVipShow.gameObject.SetActive(true);
             var vipText = new LocalizedText2(152355, ColorTag.Tone0, curVipInfo.iVip_level);
@@ -150,7 +150,7 @@ public class TrialScreen : BaseUI
 
         // A VIP level that allows zero purchases hides the buy button; the button is never
         // re-shown here.
-        int count = QMConfigCenter.Instance.VIPConfigManager.GetMrialByCurrentVip(GameContext.GetInstance().Player.GetVipLevel());
+        int count = QMConfigCenter.Instance.VIPConfigManager.GetMrialByCurrentVip(GameContext.GetInstance().Player().GetVipLevel());
         if (count == 0)
         {
             this.mAddFightCountBtn.gameObject.SetActive(false);
@@ -286,8 +286,8 @@ public class TrialScreen : BaseUI
         // All trial levels are assumed to share the group of the first config, so the count shown
         // is for that group.
         int groupId = mTrailMissionConfigs[0].iICrossGroupID;
-        int totalCount = GameContext.GetInstance().Player.SmallLevelGroups.GetGroupDareLimit(groupId);                                            // 总可挑战次数
-        int restCount = GameContext.GetInstance().Player.SmallLevelGroups.GetRemainingDareCount(groupId);                                        // 剩余可挑战次数
+        int totalCount = GameContext.GetInstance().Player().SmallLevelGroups.GetGroupDareLimit(groupId);                                            // 总可挑战次数
+        int restCount = GameContext.GetInstance().Player().SmallLevelGroups.GetRemainingDareCount(groupId);                                        // 剩余可挑战次数
         ColorTag color = ColorTag.Tone23;
         // A count of zero or below is shown in a different colour to mark that no attempts remain.
         if (restCount <= 0)
@@ -358,7 +358,7 @@ public class TrialScreen : BaseUI
     {
         base.OnDestroy();
         // On destroy only the collected scene icons are kept loaded.
-        ResourceManager.Instance.KeepOnlyResources(mResourceNameList);
+        ResourceManager.Instance().KeepOnlyResources(mResourceNameList);
     }
     #endregion
 
@@ -389,7 +389,7 @@ public class TrialScreen : BaseUI
     
     private static void ResetLastChallengeSmallLev()
     {
-        List<int> groupIds = GameContext.GetInstance().Player.SmallLevelGroups.GetTrialCrossIds();
+        List<int> groupIds = GameContext.GetInstance().Player().SmallLevelGroups.GetTrialCrossIds();
         if (groupIds == null || groupIds.Count == 0)
         {
             List<QMSmallLevelConfig> list = QMConfigCenter.Instance.SmallLevelConfigManager.GetTrialSmallLevels();
@@ -416,7 +416,7 @@ public class TrialScreen : BaseUI
     {
         int pCurCount = 0;          // 已购买挑战次数
         // With no group info the purchased count is treated as 0.
-        LevelProgress.SmallLevelGroupInfo info = GameContext.GetInstance().Player.SmallLevelGroups.GetSmallLevelGroupInfo(mTrailMissionConfigs[0].iICrossGroupID);
+        LevelProgress.SmallLevelGroupInfo info = GameContext.GetInstance().Player().SmallLevelGroups.GetSmallLevelGroupInfo(mTrailMissionConfigs[0].iICrossGroupID);
         if (info != null)
         {
             pCurCount = info.BoughtCount;
@@ -432,7 +432,7 @@ public class TrialScreen : BaseUI
 
     private int GetFullBuyFightCount()
     {
-        QMVipConfig vipConfig = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.GetInstance().Player.GetVipLevel());
+        QMVipConfig vipConfig = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.GetInstance().Player().GetVipLevel());
         return vipConfig.iTrialFightCountBuyLimit;
     }
     #endregion

@@ -33,7 +33,7 @@ public class TwistHurtSkillBehaviour : HurtFrameSkillBehaviour
             trans.localRotation = ro;
 
             float speed = 1.0f;
-            if ( m_skill_attribute.C_CommonSkillBlackEffectType() )
+            if ( m_skill_attribute.HasBlackSlowTens() )
             {
                 // The effect is sped up by the inverse of the slow scale so it plays at normal
                 // pace while the battle is slowed; a scale of 0.5 gives speed 2.
@@ -44,7 +44,7 @@ public class TwistHurtSkillBehaviour : HurtFrameSkillBehaviour
             // StopCastEffect runs when the effect finishes, which also ends the time slow.
             effect_behaviour.StartEffect(speed, new EffectBehaviour.EffectOverDelegate(this.StopCastEffect));
 
-            AudioPlayer.Instance.PlayAudio(m_skill_attribute.s_CommonSkillAck());
+            AudioPlayer.Instance.PlayAudio(m_skill_attribute.GetCastAudio());
         }
     }
 

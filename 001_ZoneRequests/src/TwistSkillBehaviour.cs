@@ -51,7 +51,7 @@ public abstract class TwistSkillBehaviour : SkillBehaviour
             trans.localRotation = ro;
 
             float speed = 1.0f;
-            if (m_skill_attribute.C_CommonSkillBlackEffectType())
+            if (m_skill_attribute.HasBlackSlowTens())
             {
                 // Plays the effect faster by the inverse of the slow scale; a scale of 0.25 gives
                 // speed 4.
@@ -61,7 +61,7 @@ public abstract class TwistSkillBehaviour : SkillBehaviour
             EffectBehaviour effect_behaviour = UnityMiddleWare.AddOnlyComponent<EffectBehaviour>(m_cast_effect_game_object);
             effect_behaviour.StartEffect(speed, new EffectBehaviour.EffectOverDelegate(this.StopCastEffect));
 
-            AudioPlayer.Instance.PlayAudio(m_skill_attribute.s_CommonSkillAck());
+            AudioPlayer.Instance.PlayAudio(m_skill_attribute.GetCastAudio());
         }
     }
     protected override void HandleFireTrigger()

@@ -84,7 +84,7 @@ public class WorldBossRankScreen : BaseUI
 
                     QMUILabelExtend nameLabel = mFinalBloodItem.FindChild( EncodedStringCache.RankNameLabel() ).GetComponent<QMUILabelExtend>();
                     TeamTalentData talent = new TeamTalentData( hr.iTalian );
-                    ColorTag color = TalentDisplay.GetTalentColorType( talent.TalentIndex() );
+                    ColorTag color = TalentDisplay.GetTalentColorType( talent.TalentIndex );
                     nameLabel.SetText( new LocalizedText2( hr.strName, color ) );
 
                     mFinalBloodItem.FindChild( EncodedStringCache.RankDamage() ).GetComponent<QMUILabelExtend>().SetText( new LocalizedText2( hr.iHurt.ToString() ) );
@@ -194,7 +194,7 @@ public class WorldBossRankScreen : BaseUI
 
                 QMUILabelExtend nameLabel = tempTran.FindChild (EncodedStringCache.RankNameLabel()).GetComponent<QMUILabelExtend> ();
                 TeamTalentData talent = new TeamTalentData (hr.iTalian);
-                ColorTag color = TalentDisplay.GetTalentColorType (talent.TalentIndex ());
+                ColorTag color = TalentDisplay.GetTalentColorType (talent.TalentIndex);
                 nameLabel.SetText (new LocalizedText2 (hr.strName, color));
 
                 tempTran.FindChild (EncodedStringCache.RankHeroItem()).gameObject.SetActive (true);

@@ -11,4 +11,12 @@ public enum SOLDIER_RACE
     APC = 4,
     SPT = 5,
     SOLDIER_RACE_PHYSICS = ADC,
+    // Names the hand book, team and fight-list screens use (melee/physical and ranged/magic damage races).
+    INVALID = UNKNOWN,
+    NEAR_FIGHT = ADC,
+    FAR_FIGHT = APC,
+    CAVALRY = ADC,
+    GUNNER = APC,
+    SP = SPT,
+    EVIL = SPT,
 }

@@ -19,13 +19,14 @@ public enum PARTY_TYPE
     SELF = 1,
     ENEMY = 2,
     // Names the client code uses that the table schema lacks, numbered after its values.
-    AI = 3, DEFENSE, ENEMY_PARTY, ENEMY_SOLDIER, ENEUTRAL, Enemy,
+    AI = 3, DEFENSE, ENEMY_PARTY, ENEMY_SOLDIER, ENEUTRAL,
     INVALID, MY, NONE, NULL, OFFENSE, PARTY_A,
     PARTY_B, PARTY_ENEMY, PARTY_FOE, PARTY_MONSTER, PARTY_MY, PARTY_NONE,
     PARTY_OP, PARTY_OPPONENT, PARTY_SELF, PARTY_TYPE_A, PARTY_TYPE_ATTACKER, PARTY_TYPE_B,
     PARTY_TYPE_DEFENDER, PARTY_TYPE_ENEMY, PARTY_TYPE_NONE, PARTY_TYPE_OPPONENT, PARTY_TYPE_SELF, PT_ENEMY,
     PT_FRIENDLY, PT_INIMICAL, PT_NONE, PT_RIGHT, PT_SELF, SELF_SOLDIER,
     UNION, VED, eI, ud,
+    Enemy = ENEMY,
 }
 /// <summary>
 /// Both enums use 0 for equipment and 1 for the other kind, so their numbers line up even though

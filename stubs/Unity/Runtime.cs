@@ -55,14 +55,16 @@ namespace UnityEngine
         public static bool isPlaying { get { return true; } }
         public static string version { get; set; } = "1.0";
 
-        public static void LoadLevel(string name)
+        // Scenes are engine files: a level asked for is recorded and logged, nothing is loaded or unloaded.
+        static void Record(string call, string name)
         {
             EngineHost.LoadedLevels.Add(name);
             loadedLevelName = name; loadedLevel = EngineHost.LoadedLevels.Count;
-            Debug.Log("Application.LoadLevel(" + name + ")");
+            Debug.Log("Application." + call + "(" + name + ")");
         }
-        public static void LoadLevel(int index) { LoadLevel("level" + index); }
-        public static AsyncOperation LoadLevelAdditiveAsync(string name) { LoadLevel(name); return new AsyncOperation(); }
+        public static void LoadLevel(string name) { Record("LoadLevel", name); }
+        public static void LoadLevel(int index) { Record("LoadLevel", "level" + index); }
+        public static AsyncOperation LoadLevelAdditiveAsync(string name) { Record("LoadLevelAdditiveAsync", name); return new AsyncOperation(); }
         public static void OpenURL(string url) { Debug.Log("Application.OpenURL(" + url + ")"); }
         public static void Quit() { Debug.Log("Application.Quit()"); }
         public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) { return new AsyncOperation(); }

@@ -28,7 +28,7 @@ namespace Activities
         /// <returns></returns>
         public static int GetArenaScore()
         {
-            return GameContext.Instance.RoleInfo.ArenaHonour;
+            return GameContext.Instance().RoleInfo.ArenaHonour;
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace Activities
         /// <param name="honour"></param>
         public static void SetArenaScore(int honour)
         {
-            GameContext.Instance.RoleInfo.ArenaHonour = honour;
+            GameContext.Instance().RoleInfo.ArenaHonour = honour;
         }
 
         /// <summary>
@@ -159,13 +159,13 @@ namespace Activities
         /// </summary>
         public static bool IsFightRecordRead()
         {
-            return PlayerPrefs.GetInt(GameContext.Instance.RoleInfo.GetRoleId() + EncodedStringCache.IL()) == 1 ? true : false;
+            return PlayerPrefs.GetInt(GameContext.Instance().RoleInfo.GetRoleId() + EncodedStringCache.IL()) == 1 ? true : false;
         }
 
         public static void SetFightRecordRead(bool isRead)
         {
             int value = isRead ? 1 : 0;
-            PlayerPrefs.SetInt(GameContext.Instance.RoleInfo.GetRoleId() + EncodedStringCache.IL(), value);
+            PlayerPrefs.SetInt(GameContext.Instance().RoleInfo.GetRoleId() + EncodedStringCache.IL(), value);
             // The red point is refreshed right away so the notice matches the new flag.
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.FIGHT_RECORD_ARENA);
         }

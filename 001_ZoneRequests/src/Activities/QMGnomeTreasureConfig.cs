@@ -599,7 +599,7 @@ namespace Activities
             int openLevel = openConfig.iIModuleOpenLevel;
             for (int i = 0; i < friends.Count; i++)
             {
-                if (friends[i].FightValue() >= openLevel)
+                if (friends[i].FightValue >= openLevel)
                 {
                     mfriendsList[friends[i]] = true;
                 }
@@ -637,7 +637,7 @@ namespace Activities
         {
             if (mfriendsList != null && mfriendsList.Count == 0)
             {
-                List<int> buddies = BuddyManager.Instance().GetBuddies();
+                List<int> buddies = BuddyManager.Instance.GetBuddies();
                 for (int i = 0; i < buddies.Count; i++)
                 {
                     PlayerSimpleInfoCache.Instance().Load(buddies[i], new PlayerSimpleInfoCache.PlayerSimpleInfoLoadOver(OnPlayerSimpleInfoLoadOver));
@@ -653,7 +653,7 @@ namespace Activities
         {
             GameConfig.QMModuleOpenConfig openConfig = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(GameConfig.QMModuleType.MODULE_COUPLE_SPRING);
             int openLevel = openConfig.iIModuleOpenLevel;
-            if (info.FightValue() >= openLevel)
+            if (info.FightValue >= openLevel)
             {
                 mfriendsList.Add(info, true);
             }
@@ -714,7 +714,7 @@ namespace Activities
             int openLevel = openConfig.iIModuleOpenLevel;
             for (int i = 0; i < friends.Count; i++)
             {
-                if (friends[i].FightValue() >= openLevel)
+                if (friends[i].FightValue >= openLevel)
                 {
                     if (mfriendsList[friends[i]] == false)
                     {

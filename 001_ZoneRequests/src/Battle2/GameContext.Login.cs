@@ -17,6 +17,12 @@ namespace Battle2
         private string m_chat_server_ip;
         private int m_chat_server_port;
         private bool m_has_role;
+        private uint m_uin;
+        private int m_server_time_zone;
+        private bool m_allow_reconnect;
+        private int m_login_type;
+        private string m_activate_state;
+        private bool m_is_net_broken;
 
         public static PlayerManager GetPlayerManager() => s_player_manager;
 
@@ -50,6 +56,44 @@ namespace Battle2
 
         public void SetServerName(string value) => this.m_server_name = value;
 
+        public uint GetWorldType() => this.m_world_id;
+
+        public string GetRegWorldType() => this.m_world_id.ToString();
+
+        public string GetRegServerId() => this.m_zone_server_id.ToString();
+
+        public string GetChannelId() => this.m_channel_name;
+
+        public int GetLoginType() => this.m_login_type;
+
+        public void SetActivateState(string value) => this.m_activate_state = value;
+
+        public uint GetUin() => this.m_uin;
+
+        public void SetUIN(uint value) => this.m_uin = value;
+
+        public int GetServerTimeOffset() => (int)this.m_server_time_offset;
+
+        public int GetServerTimeZoneHours() => this.m_server_time_zone;
+
+        public void SetServerTimeZone(int value) => this.m_server_time_zone = value;
+
+        public bool IsInited() => this.m_is_login_success;
+
+        public void SetLoginFinished(bool value) => this.m_is_login_success = value;
+
+        public bool IsAllowReconnect() => this.m_allow_reconnect;
+
+        public void SetAllowReconnect(bool value) => this.m_allow_reconnect = value;
+
+        public void SetReconnectEnabled(bool value) => this.m_allow_reconnect = value;
+
+        public bool IsNetBroken() => this.m_is_net_broken;
+
+        public void SetNetBroken(bool value) => this.m_is_net_broken = value;
+
+        public void RegisterNetworkHandlers() => Display.HandlerRegistry.GetInstance().RegisterAllHandlers();
+
         // The login's view of the context: the account and the servers BaseLogin connects to.
         public class PlayerManager
         {
@@ -71,7 +115,7 @@ namespace Battle2
 
             public uint GetAccountID() => Context().m_account_id;
 
-            public int GetServerID() => Context().m_zone_server_id;
+            public string GetServerID() => Context().m_zone_server_id.ToString();
 
             public string GetRoleServerIP() => Context().m_role_server_ip;
 

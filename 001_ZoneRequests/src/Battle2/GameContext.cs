@@ -445,6 +445,50 @@ namespace Battle2
 
     public Traps.PlayerData GetCurrentThane() => this.m_self_player;
 
+    public Traps.PlayerData GetPvpManager() => this.m_self_player;
+
+    public Traps.PlayerData GetHero() => this.m_self_player;
+
+    public Traps.PlayerData GetHeroManager() => this.m_self_player;
+
+    public Traps.PlayerData GetGameData() => this.m_self_player;
+
+    public Traps.PlayerData GetBackpackData() => this.m_self_player;
+
+    public Traps.PlayerData GetAccount() => this.m_self_player;
+
+    public Traps.PlayerData GetBag() => this.m_self_player;
+
+    public Traps.PlayerData GetAllSoldierInfoColl() => this.m_self_player;
+
+    public Traps.PlayerData GetPlayerModule() => this.m_self_player;
+
+    public Traps.PlayerData GetUserPackageData() => this.m_self_player;
+
+    public Traps.PlayerData GetRoleManager() => this.m_self_player;
+
+    public Traps.PlayerData GetCurrency() => this.m_self_player;
+
+    public Traps.PlayerData GetGameSystemData() => this.m_self_player;
+
+    public Traps.PlayerData LocalPlayerInfo => this.m_self_player;
+
+    public Traps.PlayerData PlayerInfo => this.m_self_player;
+
+    public Traps.PlayerData RoleInfo => this.m_self_player;
+
+    public Traps.PlayerData ActiveRole => this.m_self_player;
+
+    public Traps.PlayerData Me => this.m_self_player;
+
+    public Traps.PlayerData GetEnemyPlayer() => this.m_pvp_defend_player;
+
+    public Traps.PlayerData GetFightPlayer() => this.m_pvp_defend_player;
+
+    public int GetLevelId() => this.m_small_level_id;
+
+    public ElementType GetPlayState() => this.m_current_game_mode;
+
     public uint GetRoleId() => this.m_self_player.GetPlayerId();
 
     public uint RoleID() => this.m_self_player.GetPlayerId();

@@ -195,6 +195,10 @@ namespace Display
         Overflow,
         Locked,
         Unlocked,
+        // Names the hero and refine screens use for the gain/loss tiers (gain is Partial, loss Overflow, as in Hero).
+        Money = Partial,
+        Red = Partial,
+        Green = Overflow,
     }
 
     public enum Variant

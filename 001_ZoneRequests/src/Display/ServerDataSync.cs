@@ -52,16 +52,16 @@ namespace Display
         public static void ApplyHeroDbInfo(HERODBINFO heroInfo)
         {
             PlayerData player = GameContext.Instance().GetPlayerData();
-            player.SetFreeMetalTime(heroInfo.m_iFreeMetalTime);
-            player.SetDailyFreeMetalExtTimes(heroInfo.m_iDailyFMExtTimes);
-            player.SetFreeDiamondTime(heroInfo.m_iFreeDiamondTime);
+            player.SetGoldRecruitTime(heroInfo.m_iFreeMetalTime);
+            player.SetUsedFreeRecruitCount(heroInfo.m_iDailyFMExtTimes);
+            player.SetDiamondRecruitTime(heroInfo.m_iFreeDiamondTime);
         }
 
         public static void ApplyHandbook(HANDBOOK handbook)
         {
             PlayerData player = GameContext.Instance().GetPlayerData();
-            player.SetHandbookHeroIds(handbook.stHeroIdList);
-            player.SetHandbookEquipIds(handbook.stEquipIdList);
+            player.SetHandBookHeroList(handbook.stHeroIdList);
+            player.SetHandBookEquipList(handbook.stEquipIdList);
         }
 
         /// <summary>
@@ -73,13 +73,13 @@ namespace Display
             PlayerData player = GameContext.Instance().GetPlayerData();
             if (rechargeInfo.stGrowPlan.iPlanId != 0)
             {
-                player.SetGrowPlanBought(true);
-                player.SetGrowPlanRecords(rechargeInfo.stGrowPlan.stRecords);
+                player.SetGrowActivity(true);
+                player.SetActivityGrowPlanList(rechargeInfo.stGrowPlan.stRecords);
             }
             else
             {
-                player.SetGrowPlanBought(false);
-                player.GetGrowPlanRecords().Clear();
+                player.SetGrowActivity(false);
+                player.GetActivityGrowPlanList().Clear();
             }
             player.SetRechargeAmount(rechargeInfo.iRechargetamt);
             // Recharge records are appended, not replaced, so calling this twice adds the same
@@ -110,7 +110,7 @@ namespace Display
                 ItemInfo item = itemInfo.stItems[i];
                 // The slot comes from the item itself; list order does not matter.
                 int slot = (int)item.iSlot;
-                player.SetItem(slot, item);
+                player.UpdateItem(slot, item);
             }
             player.RefreshItems();
         }
@@ -131,7 +131,7 @@ namespace Display
             {
                 ItemInfo item = itemInfo.stItems[i];
                 int slot = (int)item.iSlot;
-                player.SetItem(slot, item);
+                player.UpdateItem(slot, item);
             }
             player.RefreshItems();
         }
@@ -143,13 +143,13 @@ namespace Display
         public static void ApplyBaseInfo(BASEDBINFO baseInfo)
         {
             PlayerData player = GameContext.Instance().GetPlayerData();
-            player.SetNickName(baseInfo.szNickName);
-            player.SetEnergyBuyCount(baseInfo.iBuyCount);
-            player.SetLunchGetEnergy(baseInfo.iLunchGetEnergy);
-            player.SetDinnerGetEnergy(baseInfo.iDinnerGetEnergy);
-            player.SetNightSnackGetEnergy(baseInfo.iNightsnack);
-            player.SetCurExtractCount(baseInfo.iCurExtractCount);
-            player.SetRefineGoldDayCount(baseInfo.iRefineGoldDayCount);
+            player.SetNick(baseInfo.szNickName);
+            player.SetEnergyPurchaseTimes(baseInfo.iBuyCount);
+            player.SetLunchEnergy(baseInfo.iLunchGetEnergy);
+            player.SetDinnerEnergy(baseInfo.iDinnerGetEnergy);
+            player.SetNightEnergy(baseInfo.iNightsnack);
+            player.SetExtractSoulCount(baseInfo.iCurExtractCount);
+            player.SetAlchemyCount(baseInfo.iRefineGoldDayCount);
             player.SetFirstTag(baseInfo.iFirstTag);
             player.SetResource(ECONOMY_RESOURCE_TYPE.VIP_LEVEL, baseInfo.iVIPLevel);
             player.SetResource(ECONOMY_RESOURCE_TYPE.COIN, baseInfo.iCO);
@@ -173,12 +173,12 @@ namespace Display
             player.SetResource(ECONOMY_RESOURCE_TYPE.MAX_QUALIFYING_RANK, baseInfo.iMaxQualifyingRank);
             player.SetResource(ECONOMY_RESOURCE_TYPE.MAX_QUALIFYING_SCORE, baseInfo.iMaxQualifyingScore);
             player.SetLevel(baseInfo.iLevel);
-            player.SetExp(baseInfo.iExp, baseInfo.iLevel);
-            player.SetLevelChanged(false);
+            player.SetExpAndLevel(baseInfo.iExp, baseInfo.iLevel);
+            player.SetLevelUp(false);
             player.SetLastRecoverTime(baseInfo.iLastRecoverTime);
-            player.GetPveData().SetDailyFreeSweepTimes(baseInfo.iDailyFreeSweepTimes);
-            player.GetPveData().SetAddSweepTimes(baseInfo.iAddSweepTimes);
-            player.GetPveData().SetDailyBuySweepTimes(baseInfo.iDailyBuySweepTimes);
+            player.GetPveInfo().SetDailyFreeSweepTimes(baseInfo.iDailyFreeSweepTimes);
+            player.GetPveInfo().SetAddSweepTimes(baseInfo.iAddSweepTimes);
+            player.GetPveInfo().SetDailyBuySweepTimes(baseInfo.iDailyBuySweepTimes);
             player.SetScrollHeroCount(baseInfo.iScrollHeroCount);
             player.SetTenScrollHeroCount(baseInfo.iTenScrollHeroCount);
             BuddyManager.Instance().GetTimes(baseInfo.iDailyGetAmt);
@@ -293,10 +293,10 @@ namespace Display
             {
                 foreach (OneCrossGrpInfo group in crossGroups)
                 {
-                    player.GetPveData().SetCrossGroup(group.iGrpId, group.iCurFightCount, group.iCurResetCount, group.iBuyCount, group.iBuyAddTimes);
+                    player.GetPveInfo().SetCrossGroup(group.iGrpId, group.iCurFightCount, group.iCurResetCount, group.iBuyCount, group.iBuyAddTimes);
                 }
-                player.GetPveData().SetNextSweepTime(pveInfo.iNextSweepTime);
-                player.GetPveData().SetDailyClearCdTimes(pveInfo.iDailyClearCdTimes);
+                player.GetPveInfo().SetNextSweepTime(pveInfo.iNextSweepTime);
+                player.GetPveInfo().SetDailyClearCdTimes(pveInfo.iDailyClearCdTimes);
             }
             List<PINSTANCEDBINFO> pinstances = pveInfo.stPinstances;
             // Throws if the instance list is null; only the cross group list is null-checked.
@@ -317,7 +317,7 @@ namespace Display
                     TupleStruct<int, bool> crossState = new TupleStruct<int, bool>((int)cross.uCrossID, cross.bIsPassed);
                     crosses.Add(crossState);
                 }
-                player.GetPveData().SetPinstance(pinstanceId, stars, isPassed, starRewards, crosses);
+                player.GetPveInfo().SetPinstance(pinstanceId, stars, isPassed, starRewards, crosses);
             }
         }
 
@@ -362,7 +362,7 @@ namespace Display
                         vipRewards.Add(reward.iRewardId);
                     }
                 }
-                player.SetRewardSet(new RewardSet(levelRewards, loginRewards, vipRewards));
+                player.SetRewardInfo(new RewardSet(levelRewards, loginRewards, vipRewards));
                 if (record.stScoreRewardInfo != null)
                 {
                     // The score reward list itself is not null-checked, unlike the other lists.
@@ -418,7 +418,7 @@ namespace Display
                         vipRewards.Add(reward.iRewardId);
                     }
                 }
-                player.GetRewardSet().SetRewardLists(levelRewards, loginRewards, vipRewards);
+                player.GetRewardInfo().SetRewardLists(levelRewards, loginRewards, vipRewards);
                 if (record.stScoreRewardInfo != null)
                 {
                     for (int i = 0; i < record.stScoreRewardInfo.stRewards.Count; i++)

@@ -250,7 +250,7 @@ namespace GameConfig
 		SOCIETY,
 		// Names the client code uses that the table schema lacks, numbered after its values.
 		CC_TYPE_NEAR = 5004, CHAT_CHANNAL_SCREEN, Privet, QM_CCFT_GUILD, QM_CCFT_PRIVATE, QM_CHANNAL_WORLD,
-		Society, World,
+		Society = SOCIETY, World = WORLD,
 	}
 
 	/// <summary>

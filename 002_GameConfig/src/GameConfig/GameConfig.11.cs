@@ -263,9 +263,10 @@ namespace GameConfig
 		HERO_BACK = 1625,             /*  [1625,HERO_BACK]英雄后退 */
 		DESTORY = 1626,               /*  [1626,DESTORY]销毁 */
 		// Names the client code uses that the table schema lacks, numbered after its values.
-		CureFriend = 1627, Group_Drag, HeroAppear, HeroAttack, HeroDrag, Hero_Drag,
-		Hero_Select, InPut, Left_Dialog, Lock, Monster_Activating, Monster_Appear,
-		Monster_Attack, Right_Dialog, Tutorial_Over, UseSkill, Wait,
+		CureFriend = 1627, Group_Drag, HeroDrag, Hero_Drag,
+		InPut, Left_Dialog,
+		Right_Dialog, Tutorial_Over, UseSkill, Wait,
+		HeroAppear = HERO_APPEAR, HeroAttack = HERO_ATTACK, Hero_Select = HERO_SELECT, Lock = LOCK, Monster_Activating = MONSTER_ACTIVATING, Monster_Appear = MONSTER_APPEAR, Monster_Attack = MONSTER_ATTACK,
 	}
 	
 	

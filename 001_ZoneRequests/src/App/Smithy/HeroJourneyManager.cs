@@ -310,7 +310,7 @@ namespace App.Smithy
                 // target is taken to be non-null. A selection of 0, or one past the player count,
                 // makes GetPlayer return null.
                 FightInfo target = GetInstance().GetPlayer(GetInstance().GetCurSelect() - 1);
-                PlayerDetailInfoCache.Instance.Load(target.iRoleID, new PlayerDetailInfoCache.PlayerDetailInfoLoadOver(PlayerInfoLoadOver), RobotType.ANABASIS);
+                PlayerDetailInfoCache.Instance().Load(target.iRoleID, new PlayerDetailInfoCache.PlayerDetailInfoLoadOver(PlayerInfoLoadOver), RobotType.ANABASIS);
             }
         }
 
@@ -320,7 +320,7 @@ namespace App.Smithy
             // stored when the load was requested.
             if (mFightTargetInfo != null)
             {
-                GameContext.GetInstance().StartPvpFight(psi.Summary.GetPlayerName(), mFightTargetInfo.iTalian, mFightTargetInfo.stHeroInfo, new List<int>(), mFightTargetInfo.HeroForm);
+                GameContext.GetInstance().StartPvpFight(psi.Summary().GetPlayerName(), mFightTargetInfo.iTalian, mFightTargetInfo.stHeroInfo, new List<int>(), mFightTargetInfo.HeroForm);
             }
         }
 

@@ -239,7 +239,7 @@ UnityMiddleWare.LogError(Strings.EncodedStringCache.GetSoldierModelNullErrorText
         
 }
 private void RemoveModel(SoldierObject soldier){
-Traps.ResourceManager.Instance.UnloadResource(soldier.modelName);
+Traps.ResourceManager.Instance().UnloadResource(soldier.modelName);
 UnityEngine.Object.DestroyImmediate(soldier.model);
         
 }
@@ -302,7 +302,7 @@ if((!mWorldBossModelName.Equals(string.Empty)&&mIsWorldBossChange)||mModel==null
 {
 Traps.ResourceEntry resBundle=new Traps.ResourceEntry(Traps.ResourceType.SmAnimation,App.Smithy.WorldBossManager.Instance().GetWorldBossModelName());
 System.Collections.Generic.List<Traps.ResourceEntry>loadResList=new System.Collections.Generic.List<Traps.ResourceEntry>(){resBundle};
-Traps.ResourceManager.Instance.LoadResources(loadResList,OnLoadFinish);
+Traps.ResourceManager.Instance().LoadResources(loadResList,OnLoadFinish);
     
 }
 if(mAnimation!=null)
@@ -327,12 +327,12 @@ UnityEngine.Object.DestroyImmediate(mModel);
 mModel=null;
 if(!string.IsNullOrEmpty(mOldModelName))
 {
-Traps.ResourceManager.Instance.UnloadResource(mOldModelName);
+Traps.ResourceManager.Instance().UnloadResource(mOldModelName);
     
 }
     
 }
-mModel=Traps.ResourceManager.Instance.InstantiateResource(mWorldBossModelName);
+mModel=Traps.ResourceManager.Instance().InstantiateResource(mWorldBossModelName);
 if(mModel!=null)
 {
 mModel.transform.parent=this.transform;

@@ -27,7 +27,7 @@ namespace App.Smithy
 			live.RankIndex(index);
 			live.PlayerId((int)p.iRoleId);
 			live.WorldId = (int)p.iWorldId;
-			PlayerSimpleInfoCache.Instance.StoreSummary(p);
+			PlayerSimpleInfoCache.Instance().StoreSummary(p);
 			return live;
 		}
 
@@ -43,7 +43,7 @@ namespace App.Smithy
 			RoleIdCache = new AnalyzedList<int, BasicPlayerSummary>((bps, index) =>
 			{
 				int playerId = (int)bps.iRoleId;
-				PlayerSimpleInfoCache.Instance.StoreSummary(bps);
+				PlayerSimpleInfoCache.Instance().StoreSummary(bps);
 				return playerId;
 			});
 		}

@@ -1408,11 +1408,11 @@ namespace App.Smithy
                     // there is no total limit, otherwise the lifetime count.
                     if (config.iIfLimitTotalBuyCount == 0)
                     {
-                        buyed = normalStore[config.iGoodsID].DailyBuyCount();
+                        buyed = normalStore[config.iGoodsID].DailyBuyCount;
                     }
                     else
                     {
-                        buyed = normalStore[config.iGoodsID].TotalBuyCount();
+                        buyed = normalStore[config.iGoodsID].TotalBuyCount;
                     }
                 }
                 else
@@ -1873,27 +1873,27 @@ namespace App.Smithy
 
         private static bool CheckTeamHeroAchievement()
         {
-            return AchievementManager.Instance().HasRewardAvailableInModule(ACHIEVEMENT_MODULE.ACHIEVEMENT_MODULE_TEAM_HERO);
+            return AchievementManager.Instance.HasRewardAvailableInModule(ACHIEVEMENT_MODULE.ACHIEVEMENT_MODULE_TEAM_HERO);
         }
 
         private static bool CheckBigLevelAchievement()
         {
-            return AchievementManager.Instance().HasRewardAvailableInModule(ACHIEVEMENT_MODULE.ACHIEVEMENT_MODULE_BIG_LEVEL);
+            return AchievementManager.Instance.HasRewardAvailableInModule(ACHIEVEMENT_MODULE.ACHIEVEMENT_MODULE_BIG_LEVEL);
         }
 
         private static bool CheckEquipAndAccAchievement()
         {
-            return AchievementManager.Instance().HasRewardAvailableInModule(ACHIEVEMENT_MODULE.ACHIEVEMENT_MODULE_FIGHT_EQUIP);
+            return AchievementManager.Instance.HasRewardAvailableInModule(ACHIEVEMENT_MODULE.ACHIEVEMENT_MODULE_FIGHT_EQUIP);
         }
 
         private static bool CheckOtherFuncAchievement()
         {
-            return AchievementManager.Instance().HasRewardAvailableInModule(ACHIEVEMENT_MODULE.ACHIEVEMENT_MODULE_OTHER_FUNC);
+            return AchievementManager.Instance.HasRewardAvailableInModule(ACHIEVEMENT_MODULE.ACHIEVEMENT_MODULE_OTHER_FUNC);
         }
 
         private static bool CheckAchievementSystem()
         {
-            return AchievementManager.Instance().HasRewardAvailable();
+            return AchievementManager.Instance.HasRewardAvailable();
         }
 
         /// <summary>
@@ -2152,12 +2152,12 @@ namespace App.Smithy
             {
                 return false;
             }
-            return BuddyManager.Instance().HasNewRecord();
+            return BuddyManager.Instance.HasNewRecord();
         }
 
         private static bool CheckBuddyMessage()
         {
-            return BuddyMessageManager.Instance().HasActionable();
+            return BuddyMessageManager.Instance.HasActionable();
         }
 
         private static bool CheckTimeLimitBuy(RedPointManager.NoticeType type)

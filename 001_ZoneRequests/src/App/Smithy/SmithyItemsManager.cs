@@ -80,7 +80,7 @@ namespace App.Smithy
             foreach (NormalEquipment equipData in GameContext.GetInstance().GetPlayer().GetAllNormalEquipments())
             {
                 //已上阵的装备不能用来分解等操作
-                if (((EquipmentBase)equipData).FightIndex() == -1)
+                if (((EquipmentBase)equipData).FightIndex == -1)
                 {
                     GameConfig.QMEquipmentResolveConfig equipResolveConf = QMConfigCenter.Instance.EquipResolveConfigManager.GetEquipResolveConfig(equipData.GetQuality(), equipData.ObtainedTime());
                     // A missing resolve config excludes the item rather than throwing.
@@ -117,7 +117,7 @@ namespace App.Smithy
                 {
                     filteredEquipDatas.RemoveAt(i);
                 }
-                else if (((EquipmentBase)jewelryInfo).FightIndex() != -1)
+                else if (((EquipmentBase)jewelryInfo).FightIndex != -1)
                 {
                     //已穿戴的首饰无法被替卖
                     filteredEquipDatas.RemoveAt(i);
@@ -406,7 +406,7 @@ namespace App.Smithy
             foreach (NormalEquipment equipData in GameContext.GetInstance().GetPlayer().GetAllNormalEquipments())
             {
                 //已上阵的装备不能用来分解等操作
-                if (((EquipmentBase)equipData).FightIndex() == -1)
+                if (((EquipmentBase)equipData).FightIndex == -1)
                 {
                     GameConfig.QMEquipmentResolveConfig equipResolveConf = QMConfigCenter.Instance.EquipResolveConfigManager.GetEquipResolveConfig(equipData.GetQuality(), equipData.ObtainedTime());
                     if (equipResolveConf != null && equipResolveConf.iIs_relive == 1)
@@ -449,7 +449,7 @@ namespace App.Smithy
                 {
                     filteredEquipDatas.RemoveAt(i);
                 }
-                else if (((EquipmentBase)jewelryInfo).FightIndex() != -1)
+                else if (((EquipmentBase)jewelryInfo).FightIndex != -1)
                 {
                     //已穿戴的首饰无法被替卖
                     filteredEquipDatas.RemoveAt(i);

@@ -193,7 +193,7 @@ public class BaseChatInput : MonoBehaviour
 		if (response.stInfo != null && response.stInfo.stInfo.Count == 1)
 		{
 			ChatMessage msg = new ChatMessage(response.stInfo.stInfo[0]);
-			ret = !msg.IsTextEmpty;
+			ret = !msg.IsTextEmpty();
 		}
 		return ret;
 	}

@@ -181,7 +181,7 @@ public class EffectBehaviour : MonoBehaviour
     /// <summary>
     /// Adds the callbacks on top of any already set, and all of them are called once by Stop.
     /// </summary>
-    public void StartEffect(float duration, ReleaseDelegate[] release_delegates)
+    public void StartEffect(float duration, params ReleaseDelegate[] release_delegates)
     {
         for (int i = 0; i < release_delegates.Length; ++i)
         {

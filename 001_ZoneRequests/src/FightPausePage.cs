@@ -38,7 +38,7 @@ public class FightPausePage : MonoBehaviour
     {
         // Footer give-up: resume, end as a draw, log the quit, then exit. The fight has to be
         // running again before EndFight.
-        if (GameContext.Instance().CurModuleType == ElementType.Footer)
+        if (GameContext.Instance().CurModuleType() == ElementType.Footer)
         {
             base.gameObject.SetActive(value: false);
             FightController.GetInstance().ResumeFight();
@@ -56,7 +56,7 @@ public class FightPausePage : MonoBehaviour
 
             FightController.GetInstance().ExitFight();
         }
-        else if (GameContext.Instance().CurModuleType == ElementType.Body)
+        else if (GameContext.Instance().CurModuleType() == ElementType.Body)
         {
             base.gameObject.SetActive(value: false);
             // Return screen is set before the fight ends so the exit lands on it.
@@ -65,7 +65,7 @@ public class FightPausePage : MonoBehaviour
             FightController.GetInstance().EndFight(GameProtocol.PVERESULT.PVERESULT_DRAW);
             FightController.GetInstance().ExitFight();
         }
-        else if (GameContext.Instance().CurModuleType == ElementType.Sidebar)
+        else if (GameContext.Instance().CurModuleType() == ElementType.Sidebar)
         {
             base.gameObject.SetActive(value: false);
             RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.WORLD_BOSS_COPY;
@@ -73,7 +73,7 @@ public class FightPausePage : MonoBehaviour
             // Sidebar does not call ExitFight here.
             WorldBossMode.GetTopMargin().GetSelectedSoldier();
         }
-        else if (GameContext.Instance().CurModuleType == ElementType.Submenu)
+        else if (GameContext.Instance().CurModuleType() == ElementType.Submenu)
         {
             base.gameObject.SetActive(value: false);
             RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.MAINLAND;

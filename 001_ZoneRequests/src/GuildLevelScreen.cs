@@ -67,9 +67,9 @@ public class GuildLevelScreen : BaseUI
             mBigLevel = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(mSmallLevel.iIPinstanceID);
         }
 
-        // GetTargetLevelIndex also fills mLevelIndex by ref, which gives the number in the level
+        // GetTargetLevelIndex also fills mLevelIndex (out), which gives the number in the level
         // name label (index 0 shows as 1).
-        mLevelConfig = QMConfigCenter.Instance.GuildLevelsConfigManager.GetTargetLevelIndex(GuildManager.GetInstance().GetCurrentSelectGuildLevel(), ref mLevelIndex);
+        mLevelConfig = QMConfigCenter.Instance.GuildLevelsConfigManager.GetTargetLevelIndex(GuildManager.GetInstance().GetCurrentSelectGuildLevel(), out mLevelIndex);
         mBossConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(mSmallLevel.iMonsterId, mSmallLevel.iICrossID);
 
         InitBossPart();

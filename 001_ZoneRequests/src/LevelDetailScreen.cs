@@ -471,7 +471,7 @@ public class LevelDetailScreen : BaseUI
     {
         // Until the player's tutorial fight is over, the preview shows the fixed tutorial reward
         // list instead of the monster drops.
-        if (!QMConfigCenter.Instance.TutorialConfigManager.GetTutorialIsFightOver(GameContext.GetInstance().GetPlayerID()))
+        if (!QMConfigCenter.Instance.TutorialConfigManager.GetTutorialIsFightOver(GameContext.GetInstance().GetRoleId()))
         {
             List<QMTutorialRewardConfig> rewards = QMConfigCenter.Instance.TutorialRewardConfigManager.GetTutorialRewardList();
             m_rewardList = new List<TupleClass<ECONOMY_RESOURCE_TYPE, int>>();
@@ -522,7 +522,7 @@ public class LevelDetailScreen : BaseUI
 
         foreach (int monster in soldiers)
         {
-            MonsterConfig mConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monster, GameContext.GetInstance().GetCurrentSmallLevelId());
+            MonsterConfig mConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monster, GameContext.GetInstance().GetSmallLevelId());
             if (mConfig != null)
             {
                 foreach (QMRandomDrop drop in mConfig.RandomDrops)
@@ -846,7 +846,7 @@ public class LevelDetailScreen : BaseUI
 
     void SendFightMessage()
     {
-        GameContext.GetInstance().SendEnterPveLvAndFightMsg(mSmallLevelId);
+        GameContext.GetInstance().EnterSmallLevel(mSmallLevelId);
     }
 
     /// <summary>

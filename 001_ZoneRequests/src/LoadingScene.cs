@@ -50,12 +50,12 @@ public class LoadingScene : MonoBehaviour
         // The tutorial check comes first. A non-PVP fight whose tutorial fight is not over uses
         // the tutorial collector, and its type is forced to Banner, which later skips monster
         // pooling.
-        if (!GameContext.GetInstance().IsPvpFight() && !QMConfigCenter.Instance.TutorialConfigManager.GetTutorialIsFightOver(GameContext.GetInstance().GetTutorialId()))
+        if (!GameContext.GetInstance().IsPvpFight() && !QMConfigCenter.Instance.TutorialConfigManager.GetTutorialIsFightOver(GameContext.GetInstance().TutorialId()))
         {
             resource_list = IntroBehaviours.TutorialResourceCollector.GetInstance().CollectBattleResources();
             GameContext.GetInstance().SetFightType(ElementType.Banner);
         }
-        else if (GameContext.GetInstance().IsPveFight())
+        else if (GameContext.GetInstance().IsPveMode())
         {
             resource_list = ResourceCollector.GetInstance().CollectBattleResources();
         }

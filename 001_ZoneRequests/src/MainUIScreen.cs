@@ -411,7 +411,7 @@ public class  MainUIScreen:BaseUI
 
         HeadIconBgHandler headIconBg = transform.FindChild(PrefabPath.HEAD_ICON_DECORATE).GetComponent<HeadIconBgHandler>();
         // The frame around the portrait depends on the player's VIP value.
-        headIconBg.Show(GameContext.GetInstance().GetHero().getVip());
+        headIconBg.Show(GameContext.GetInstance().GetHero().GetVipLevel());
     }
 
     void OnPveClick(GameObject go)
@@ -484,7 +484,7 @@ public class  MainUIScreen:BaseUI
         QMModuleOpenConfig confItem = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(GameConfig.QMModuleType.QM_TALENT);
         // The tailor entry is gated by the QM_TALENT config. Both the level and the VIP value must
         // reach their thresholds, or a lock tip from that config is shown.
-        if (GameContext.GetInstance().GetHero().getLevel() < confItem.iIModuleOpenLevel || GameContext.GetInstance().GetHero().getVip() < confItem.iIModuleOpenVip)
+        if (GameContext.GetInstance().GetHero().getLevel() < confItem.iIModuleOpenLevel || GameContext.GetInstance().GetHero().GetVipLevel() < confItem.iIModuleOpenVip)
         {
             NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(confItem.iILockTipTextID), ColorTag.Tone6, NoticeStyle.DefaultParam);
             return;

@@ -192,7 +192,7 @@ public class MysteiousStoreItem : MonoBehaviour
 
     bool GoldEnough()
     {
-        if (GameContext.GetInstance().GetPlayerData().GetGoldNum() >= m_config.iCostAmount)
+        if (GameContext.GetInstance().GetPlayerData().GetGold() >= m_config.iCostAmount)
         {
             return true;
         }
@@ -201,7 +201,7 @@ public class MysteiousStoreItem : MonoBehaviour
 
     bool DiamondEnough()
     {
-        if (GameContext.GetInstance().GetPlayerData().GetDiamondNum() >= m_config.iCostAmount)
+        if (GameContext.GetInstance().GetPlayerData().GetDiamond() >= m_config.iCostAmount)
         {
             return true;
         }

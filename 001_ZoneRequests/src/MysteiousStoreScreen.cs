@@ -460,11 +460,11 @@ public class MysteiousStoreScreen : PopRegisteredInScreenType
         ECONOMY_RESOURCE_TYPE moneyType = ConfigTypeConverter.ConvertResourceType(otherConfig.iMoneyType);
         if (moneyType == ECONOMY_RESOURCE_TYPE.GOLD)
         {
-            costMoney = GameContext.GetInstance().GetPlayerData().GetGoldNum();
+            costMoney = GameContext.GetInstance().GetPlayerData().GetGold();
         }
         else if (moneyType == ECONOMY_RESOURCE_TYPE.DIAMOND)
         {
-            costMoney = GameContext.GetInstance().GetPlayerData().GetDiamondNum();
+            costMoney = GameContext.GetInstance().GetPlayerData().GetDiamond();
         }
         else if (moneyType == ECONOMY_RESOURCE_TYPE.SOUL)
         {

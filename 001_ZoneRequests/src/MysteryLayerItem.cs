@@ -110,6 +110,6 @@ public class MysteryLayerItem : MonoBehaviour
     }
     void SendFightMessage()
     {
-        GameContext.GetInstance().SendFightRequest(mMysteryLevel.iICrossID);
+        GameContext.GetInstance().EnterSmallLevel(mMysteryLevel.iICrossID);
     }
 }

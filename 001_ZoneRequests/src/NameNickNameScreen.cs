@@ -87,7 +87,7 @@ public class NameNickNameScreen : MonoBehaviour
                                                         // Locked until the create response; only a failed
                                                         // response unlocks it.
                                                         mCanClick = false;
-                                                        CreateRoleRequest.SendCreateRole(GameContext.Instance().GetUserName(), str);
+                                                        CreateRoleRequest.SendCreateRole(GameContext.Instance().UserName(), str);
                                                 }
                                         }
                                         else

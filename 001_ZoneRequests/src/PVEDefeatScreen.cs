@@ -174,6 +174,6 @@ public class PVEDefeatScreen : MonoBehaviour
     {
         yield return new WaitForEndOfFrame();
         FightController.GetInstance().Dispose2();
-        GameContext.GetInstance().FightAgain(GameContext.GetInstance().GetLevelId());
+        GameContext.GetInstance().EnterSmallLevel(GameContext.GetInstance().GetLevelId());
     }
 }

@@ -106,7 +106,7 @@ public class PlayerBuddyItem : MonoBehaviour
 
         // The player's own row uses local user data for name, icon and frame, and hides the spar
         // button.
-        if (mPlayerId == (int)GameContext.Instance().CurrentUser().RoleId())
+        if (mPlayerId == (int)GameContext.Instance().CurrentUser().GetRoleId())
         {
             TeamTalentData mFighterInfo = GameContext.Instance().CurrentUser().LeaderTalent();
             ColorTag color = TalentDisplay.GetTalentColorType(mFighterInfo.TalentIndex);
@@ -136,7 +136,7 @@ public class PlayerBuddyItem : MonoBehaviour
     void DealWithClick()
     {
         // Tapping your own row does nothing.
-        if (mPlayerId == (int)GameContext.Instance().CurrentUser().RoleId())
+        if (mPlayerId == (int)GameContext.Instance().CurrentUser().GetRoleId())
         {
             return;
         }

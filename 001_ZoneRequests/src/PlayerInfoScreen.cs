@@ -299,10 +299,10 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
 
 
         // 昵称
-        TeamTalentData accountGroup = GameContext.q().v().H();
+        TeamTalentData accountGroup = GameContext.q().v().GetTeamTalentInfo();
         // The nickname is tinted by the talent colour of the player's team.
         ColorTag authority = TalentDisplay.GetTalentColorType(accountGroup.TalentIndex);
-        mNickName.SetText(new LocalizedText2(GameContext.q().v().j(), authority));
+        mNickName.SetText(new LocalizedText2(GameContext.q().v().GetNick(), authority));
 
         // 等级
         mLev.SetText(UsefulWordsConst.kstrLevel + GameContext.q().v().m().ToString());
@@ -363,7 +363,7 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
     void ShowProfileIcon()
     {
         // Falls back to the default texture if the icon cannot be loaded.
-        int profileIconID = GameContext.q().v().aO();
+        int profileIconID = GameContext.q().v().ProfileIconOrDefault();
         string profileIconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(profileIconID);
         mProfileIcon.GetComponent<QMUITextureLoader>().StartLoad(ResourceType.TextureDetail, profileIconName, ResourceType.TextureDetail, StringKeysWapper.kSTR_Default_Texture);
     }

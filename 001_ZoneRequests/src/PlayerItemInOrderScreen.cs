@@ -64,7 +64,7 @@ public class PlayerItemInOrderScreen : PlayerInfoItemBasic
             ShowHeadIcon(mainPlayerData.ProfileIconOrDefault());
             ShowFightValue(mainPlayerData.FightPower());
             ColorTag talentColor = TalentDisplay.GetTalentColorType(mainPlayerData.GetTalentId().GetIndex());
-            ShowNick(mainPlayerData.GetName(), talentColor);
+            ShowNick(mainPlayerData.GetNick(), talentColor);
             string societyName = GuildManager.GetInstance().GetSelfGuildName();
             if (!string.IsNullOrEmpty(societyName))
             {

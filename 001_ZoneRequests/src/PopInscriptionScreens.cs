@@ -302,7 +302,7 @@ public class PopInscriptionScreens : BaseUI
     public void SetCurrentData()
     {
         mGraverBagList.Clear();
-        BagContainer netInventory = GameContext.GetInstance().GetPlayerData().GetInventory().GetBag(QMBagType.POSY);
+        BagContainer netInventory = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBag(QMBagType.POSY);
         int currentnumber = 0;
         if (netInventory != null && netInventory.GetSortedItems() != null)
         {
@@ -321,7 +321,7 @@ public class PopInscriptionScreens : BaseUI
         {
             return;
         }
-        BagContainer netInventory = GameContext.GetInstance().GetPlayerData().GetInventory().GetBag(QMBagType.POSY);
+        BagContainer netInventory = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBag(QMBagType.POSY);
         mPreViewScreen.FindChild(EncodedStringCache.GetBagTitleName()).GetComponent<QMUILabelExtend>().SetText(18282);
         // This is the item count, not a string. It is coloured and shown before the bag capacity.
         int bag_current_str = mGraverBagList.Count;

@@ -202,13 +202,13 @@ public class PveLevelScreen : BaseUI
         int index = 0;
         // With no recorded chapter, or when a new chapter has just opened, the view starts on the
         // last unlocked chapter. Otherwise it returns to the chapter last played.
-        if (GameContext.Instance().GetLastBigLevelId() == 0 || GameContext.Instance().IsNewBigLevelOpened())
+        if (GameContext.Instance().BigLevelId() == 0 || GameContext.Instance().IsNewBigLevelOpened())
         {
             index = mUnlockLevelCount - 1;
         }
         else
         {
-            QMBigLevelConfig blc = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(GameContext.Instance().GetLastBigLevelId());
+            QMBigLevelConfig blc = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(GameContext.Instance().BigLevelId());
             index = mUnlockLevelList.IndexOf(blc);
         }
         // IndexOf returns -1 when the recorded chapter is not in the shown list, for example

@@ -105,10 +105,10 @@ public class PveRankingItem : MonoBehaviour {
             {
                 //是自己
                 mTran.FindChild("btn_look").gameObject.SetActive(false);
-                TeamTalentData talentData = GameContext.q().v().H();
+                TeamTalentData talentData = GameContext.q().v().GetTeamTalentInfo();
                 ColorTag nickColor = TalentDisplay.GetTalentColorType(talentData.TalentIndex);
-                mTran.FindChild("label_item_nick").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.q().v().j(), nickColor));
-                iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(GameContext.q().v().aO());
+                mTran.FindChild("label_item_nick").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.q().v().GetNick(), nickColor));
+                iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(GameContext.q().v().ProfileIconOrDefault());
                 mTran.FindChild("sprite_vip").GetComponent<HeadIconBgHandler>().Show(GameContext.q().v().r());
             }
             else

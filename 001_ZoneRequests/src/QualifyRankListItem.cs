@@ -105,7 +105,7 @@ public class QualifyRankListItem : PlayerInfoItemBasic
 
         // The local player's own row gets no check button, since a player cannot open their own
         // profile from here.
-        if (mPlayerOrder.PlayerId == (int)GameContext.Instance().LocalPlayerInfo.PlayerUid)
+        if (mPlayerOrder.PlayerId == (int)GameContext.Instance().LocalPlayerInfo.GetPlayerId())
         {
             mCheckBtn.SetActive(false);
         }
@@ -168,7 +168,7 @@ public class QualifyRankListItem : PlayerInfoItemBasic
     /// </summary>
     private void DealWithCheckClick()
     {
-        if (mPlayerOrder.PlayerId == (int)GameContext.Instance().LocalPlayerInfo.PlayerUid)
+        if (mPlayerOrder.PlayerId == (int)GameContext.Instance().LocalPlayerInfo.GetPlayerId())
         {
             return;
         }

@@ -196,7 +196,7 @@ public class QualifyingMoveHeroScreen : BaseUI
         // Banning stops at Count - 1, so a lineup of one hero gets no bans.
         for (int i = 0; i < list.Count - 1 && i <= 1; i++)
         {
-            FormationSlot index = player.GetIndexBySoldier(list[i], fightListType);
+            FormationSlot index = player.GetFormationSlot(list[i], fightListType);
             banIndexList.Add(index); 
         }
 
@@ -231,7 +231,7 @@ public class QualifyingMoveHeroScreen : BaseUI
 
         tempSoldierList.Sort(ComporeSoldier);
        
-        FormationSlot tempIndex = player.GetIndexBySoldier(tempSoldierList[0], fightListType);
+        FormationSlot tempIndex = player.GetFormationSlot(tempSoldierList[0], fightListType);
         banIndexList.Add(tempIndex);
  
 

@@ -133,7 +133,7 @@ public class ReliveScreen : SubScreenInSmithyBasic
 
         // Assumes the selected hero still exists. A missing stars config logs an error and gives a
         // cost of 0.
-        Hero heroData = GameContext.GetInstance().GetPlayer().GetHeroByUid(datas[0].SlotId);
+        Hero heroData = GameContext.GetInstance().GetPlayer().GetHero(datas[0].SlotId);
         int cost = 0;
         GameConfig.QMHeroStarsConfig conf = QMConfigCenter.Instance.HeroStarsConfigManager.GetHeroStarsConfig(heroData.Config().IAptitude, heroData.Star());
         if (conf != null)
@@ -174,7 +174,7 @@ public class ReliveScreen : SubScreenInSmithyBasic
                 else if (conf is JewelryConfig)
                 {
                     JewelryConfig jewelryConf = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(data.Id) as JewelryConfig;
-                    JewelryItem2 jewelryData = GameContext.GetInstance().GetPlayer().GetJewelryByUid(data.SlotId);
+                    JewelryItem2 jewelryData = GameContext.GetInstance().GetPlayer().GetJewelryBySlotId(data.SlotId);
 
                     if (jewelryConf != null && jewelryData != null)
                     {
@@ -248,7 +248,7 @@ public class ReliveScreen : SubScreenInSmithyBasic
 
         if (selectedItemsData[0].ResourceType == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_HERO)
         {
-            Hero heroData = GameContext.GetInstance().GetPlayer().GetHeroByUid(selectedItemsData[0].SlotId);
+            Hero heroData = GameContext.GetInstance().GetPlayer().GetHero(selectedItemsData[0].SlotId);
 
             heroData.ResetToBase();
         }
@@ -263,7 +263,7 @@ public class ReliveScreen : SubScreenInSmithyBasic
             }
             else
             {
-                JewelryItem2 jewelryData = GameContext.GetInstance().GetPlayer().GetJewelryByUid(selectedItemsData[0].SlotId);
+                JewelryItem2 jewelryData = GameContext.GetInstance().GetPlayer().GetJewelryBySlotId(selectedItemsData[0].SlotId);
                 if (jewelryData != null)
                 {
                     jewelryData.Reset();

@@ -204,7 +204,7 @@ public class RepairSignInScreen : PopRegisteredInScreenType
             }
             else if (consumeType == ECONOMY_RESOURCE_TYPE.ECRT_COIN)
             {
-                int coinAmount = Battle2.GameContext.q().v().aJ();
+                int coinAmount = Battle2.GameContext.q().v().GetGold();
                 if (coinAmount >= needAmount)
                 {
                     amountMeet = true;

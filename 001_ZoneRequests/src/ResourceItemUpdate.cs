@@ -65,7 +65,7 @@ public class ResourceItemUpdate : MonoBehaviour
         switch (m_resource_type)
         { 
             case ECONOMY_RESOURCE_TYPE.BIND_GOLD:
-                m_label.SetText(m_myPlayer.aJ().ToString());
+                m_label.SetText(m_myPlayer.GetGold().ToString());
                 break;
             case ECONOMY_RESOURCE_TYPE.MESSAGE_INFO:
                 m_label.SetText(m_myPlayer.N() + Strings.EncodedStringCache.GetString46() + m_myPlayer.J());

@@ -39,7 +39,7 @@ public class ScreenFightItem : MonoBehaviour
 
         mFightIndex = fightIndex;
         // A missing id such as -1 gives a null hero, which Init() shows as the empty frame.
-        Hero hero = GameContext.GetInstance().GetHeroManager().GetSoldierById(useSoldierId);
+        Hero hero = GameContext.GetInstance().GetHeroManager().GetHero(useSoldierId);
         mSoldier = hero;
         
         Init();
@@ -75,7 +75,7 @@ public class ScreenFightItem : MonoBehaviour
             tranHero.FindChild(DataStrings.HeroItem.DegreeSign).GetComponent<HeroDegreeSign>().Init(mSoldier.DegreeStage());
             // The label named power shows the count of active bonds against the current fight and
             // helper lists, not a combat power.
-            int power = BondCalculator.CountActiveBonds(mSoldier, GameContext.GetInstance().GetHeroManager().GetPlayerFightSoldiers(), GameContext.GetInstance().GetHeroManager().GetPlayerFriends());
+            int power = BondCalculator.CountActiveBonds(mSoldier, GameContext.GetInstance().GetHeroManager().GetPlayerFightSoldiers(), GameContext.GetInstance().GetHeroManager().GetFriendSoldiers());
             LocalizedText2 powerCell = new LocalizedText2(power.ToString(), ColorTag.Tone23);
             powerCell += new LocalizedText2(13420, ColorTag.DefaultNoticeText);
             powerLabel.SetText(powerCell);

@@ -69,7 +69,7 @@ public class ScreenFriendsItem : MonoBehaviour
         }
         else
         {
-            mSoldier = GameContext.GetInstance().GetHeroManager().GetSoldierById(mUseSoldierId);
+            mSoldier = GameContext.GetInstance().GetHeroManager().GetHero(mUseSoldierId);
             if (mSoldier != null)
             {
                 mType = FriendItemType.HAVE_HERO;

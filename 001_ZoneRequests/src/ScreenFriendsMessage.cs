@@ -182,7 +182,7 @@ public class ScreenFriendsMessage : MonoBehaviour
 
         Transform childContain = mTran.FindChild(DataStrings.TeamScreen.FriendsPanel);
 
-        List<int> playerFriends = GameContext.GetInstance().GetHeroManager().GetPlayerFriends();
+        List<int> playerFriends = GameContext.GetInstance().GetHeroManager().GetFriendSoldiers();
         mFriendsList.Clear();
         mFriendsList.AddRange(playerFriends);
 

@@ -201,7 +201,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
             bool firstEmptyPos = false;
             FIGHT_EQUIP_INDEX iNewIndex = FIGHT_EQUIP_INDEX.UNKNOWN;
             //新陣容跟舊陣容比較，舊陣容沒有新增index的士兵
-            List<int> newSolderList = GameContext.GetInstance().GetPlayer().GetBattleSoldierIDList();
+            List<int> newSolderList = GameContext.GetInstance().GetPlayer().GetFightSoldiers();
             for (int i = 0; i < newSolderList.Count; i++)
             {
                 // Finds the first team position that was empty before the hero change and is
@@ -284,7 +284,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
         // replaces the reference.
         mFightEquipInfo = GameContext.GetInstance().GetPlayer().GetEquipment(mFightIndex);
         mFightEquipInfo.SyncEquipmentFromSaved();
-        List<int> soldierList = GameContext.GetInstance().GetPlayer().GetBattleSoldierIDList();
+        List<int> soldierList = GameContext.GetInstance().GetPlayer().GetFightSoldiers();
         mFightList.Clear();
         mFightList.AddRange(soldierList);
 
@@ -828,7 +828,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
         {
             mIsEquip = true;
 
-            EquipmentBase equip = GameContext.GetInstance().GetPlayer().GetItem(slot) as EquipmentBase;
+            EquipmentBase equip = GameContext.GetInstance().GetPlayer().GetItemBySlotId(slot) as EquipmentBase;
 
             GameProtocol.enHeroEquipType eSlot = equip.ItemCount();
 
@@ -860,7 +860,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
         if (slot >= 0)
         {
             mIsEquip = true;
-            EquipmentBase equip = GameContext.GetInstance().GetPlayer().GetItem(slot) as EquipmentBase;
+            EquipmentBase equip = GameContext.GetInstance().GetPlayer().GetItemBySlotId(slot) as EquipmentBase;
             // Listener removed first so a later change on the removed item does not refresh this
             // screen.
             equip.RemoveAttributeListener(RefreshEquipLevel);

@@ -47,11 +47,11 @@ public class ScreenTeamMessage : MonoBehaviour
         mOldFightPower = 0;
 
         UISpriteNumberGroup number = mTran.FindChild(EncodedStringCache.GetFightPowerName()).GetComponent<UISpriteNumberGroup>();
-        number.Text = GameContext.GetInstance().GetUser().GetTotalFightPower().ToString();
+        number.Text = GameContext.GetInstance().GetUser().FightPower().ToString();
 
         // Baseline for the fight-power change notice. BondFlyWord skips the notice while this is
         // 0.
-        mOldFightPower = GameContext.GetInstance().GetUser().GetTotalFightPower();
+        mOldFightPower = GameContext.GetInstance().GetUser().FightPower();
 
         mFightSoldiers.Clear();
         // Snapshot of the slot-to-soldier list, compared against the server list when a

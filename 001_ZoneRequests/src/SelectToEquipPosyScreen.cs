@@ -154,7 +154,7 @@ public class SelectToEquipPosyScreen : PopRegisteredInScreenType
         mTypeDlegate = BagItemClickShow;
         mIndex = index;
 
-        BagContainer tmpQmBag = GameContext.GetInstance().GetPlayer().GetBagHandler().GetBag(QMBagType.POSY_BAG);
+        BagContainer tmpQmBag = GameContext.GetInstance().GetPlayer().GetBagManager().GetBag(QMBagType.POSY_BAG);
         // With no inscription bag the table is not rebuilt, so whatever rows it already showed
         // stay on screen.
         if (tmpQmBag == null)

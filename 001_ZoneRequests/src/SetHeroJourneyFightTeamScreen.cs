@@ -54,7 +54,7 @@ public class SetHeroJourneyFightTeamScreen : SetPvpFightTeamScreen
                 allFightSoldierInfo = mCurrentViewSoldierList[i];
                 FIGHT_EQUIP_INDEX listIndex = FIGHT_EQUIP_INDEX.UNKNOWN;
                 
-                GameContext.GetInstance().GetPvpManager().GetSoldierFightIndex(allFightSoldierInfo, ref listIndex);
+                GameContext.GetInstance().GetPvpManager().IsInLineUp(allFightSoldierInfo, ref listIndex);
                 
                 // Only soldiers with a known fight index are keyed into the map. Two soldiers that
                 // report the same index would make Dictionary-style Add throw.

@@ -164,7 +164,7 @@ public class SetTreasureFightTeamScreen : SetFightListScreen
             {
                 soldierInfo = mCurrentViewSoldierList[i];
                 FIGHT_EQUIP_INDEX fightIndex = FIGHT_EQUIP_INDEX.UNKNOWN;
-                GameContext.GetInstance().GetAllSoldierInfoColl().GetSoldierFightIndex(soldierInfo, ref fightIndex);
+                GameContext.GetInstance().GetAllSoldierInfoColl().IsInLineUp(soldierInfo, ref fightIndex);
                 // Only heroes that already hold a fight index are registered for lookup.
                 // Unassigned heroes are shown but not mapped.
                 if (fightIndex != FIGHT_EQUIP_INDEX.UNKNOWN)

@@ -676,7 +676,7 @@ public abstract class SkillBehaviour : MonoBehaviour
             // sound finish.
             if (mSkillAudioPlayer_go != null && !m_skill_user.IsAlive())
             {
-                mSkillAudioPlayer_go.GetComponent<AudioPlayerTemp>().StopPlay();
+                mSkillAudioPlayer_go.GetComponent<AudioPlayer>().StopPlay();
             }
 
             if (m_skill_user != null)

@@ -528,7 +528,7 @@ public class SmithyItem : MonoBehaviour
 
         // The cast with "as" gives null if the slot is not a PropItem, and the next line then
         // throws; the null check after "new" never fails.
-        PropItem chipProp = GameContext.GetInstance().GetBag().GetPropBySlot(mData.SlotId) as PropItem;
+        PropItem chipProp = GameContext.GetInstance().GetBag().GetItemBySlotId(mData.SlotId) as PropItem;
         // A hero is built from the fragment's value only to read its stats, so power, degree and
         // stars are hidden or set to zero rather than read from an owned hero.
         var HeroNormalCard = new Hero(chipProp.ObtainedTime());// 生成武将
@@ -591,7 +591,7 @@ public class SmithyItem : MonoBehaviour
         mCheckBox.transform.gameObject.SetActive(false);
         mChipItem.gameObject.SetActive(true);
 
-        PropItem chipProp = GameContext.GetInstance().GetBag().GetPropBySlot(mData.SlotId) as PropItem;
+        PropItem chipProp = GameContext.GetInstance().GetBag().GetItemBySlotId(mData.SlotId) as PropItem;
         var normalEquipCard = new NormalEquipment(chipProp.ObtainedTime());// 生成装备
         if (normalEquipCard != null)
         {

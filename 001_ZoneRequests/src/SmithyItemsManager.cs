@@ -281,8 +281,8 @@ public class SmithyItemsManager : MonoBehaviour
     /// stage, train level, star and config id first.
     /// </summary>
     public int SortDatasHeroSelected(SmithyItemData lefts, SmithyItemData rights) {
-        Hero heroById = GameContext.GetInstance().GetBackpackData().GetHeroBySlotId(lefts.SlotId);
-        Hero heroById2 = GameContext.GetInstance().GetBackpackData().GetHeroBySlotId(rights.SlotId);
+        Hero heroById = GameContext.GetInstance().GetBackpackData().GetHero(lefts.SlotId);
+        Hero heroById2 = GameContext.GetInstance().GetBackpackData().GetHero(rights.SlotId);
         // Uses full-struct equality rather than Id, because several heroes can share one config
         // Id.
         if (CheckIfSelectedOld(lefts) && !CheckIfSelectedOld(rights)) {
@@ -330,8 +330,8 @@ public class SmithyItemsManager : MonoBehaviour
     /// Equipment: selected first, then ascending quality, item id, level and obtained time.
     /// </summary>
     public int SortDatasEquipSelected(SmithyItemData lefts, SmithyItemData rights) {
-        NormalEquipment equipmentById = GameContext.GetInstance().GetBackpackData().GetEquipmentBySlotId(lefts.SlotId);
-        NormalEquipment equipmentById2 = GameContext.GetInstance().GetBackpackData().GetEquipmentBySlotId(rights.SlotId);
+        NormalEquipment equipmentById = GameContext.GetInstance().GetBackpackData().GetEquipBySlotId(lefts.SlotId);
+        NormalEquipment equipmentById2 = GameContext.GetInstance().GetBackpackData().GetEquipBySlotId(rights.SlotId);
         if (CheckIfSelectedOld(lefts) && !CheckIfSelectedOld(rights)) {
             return -1;
         }

@@ -71,7 +71,7 @@ public class SnatchChipSlectionScreen : PopRegisteredInScreenType
         int restTime = 0;
         // Negative remaining time is clamped to 0, so the label shows zero once protection has
         // ended.
-        restTime = GameContext.GetInstance().GetRoleData().GetProtectingEndTime() - GameUtility.GetServerTimestamp();
+        restTime = GameContext.GetInstance().GetRoleData().SnatchProtectDeadline() - GameUtility.GetServerTimestamp();
         if (restTime < 0)
             restTime = 0;
         string str = GameUtility.FormatHoursMinutesSeconds(restTime);
@@ -213,7 +213,7 @@ public class SnatchChipSlectionScreen : PopRegisteredInScreenType
     private bool CheckProtectState()
     {
         bool ret = false;
-        int restTime = GameContext.GetInstance().GetRoleData().GetProtectingEndTime() - GameUtility.GetServerTimestamp();
+        int restTime = GameContext.GetInstance().GetRoleData().SnatchProtectDeadline() - GameUtility.GetServerTimestamp();
         if (restTime > 0)
             ret = true;
         return ret;

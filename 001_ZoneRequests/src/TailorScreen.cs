@@ -378,7 +378,7 @@ public class TailorScreen : BaseUI
     void ShowRestRefreshPropAmount()
     {
         GameConfig.QMTailorConfig tailorConfig = QMConfigCenter.Instance.TailorConfigMgr.Config;
-        int restRefreshPropAmount = GameContext.GetInstance().GetAccount().GetPropAmountByConfigId(tailorConfig.iRefreshStuffPropId);
+        int restRefreshPropAmount = GameContext.GetInstance().GetAccount().CountItemById(tailorConfig.iRefreshStuffPropId);
         string propAmount = LocalizedText2.ApplyColor(restRefreshPropAmount.ToString(), ColorTag.Tone24);
         propAmount = EncodedStringCache.GetString226() + propAmount + EncodedStringCache.GetString226();            
         string hasPropTip = new LocalizedText2(13761, ColorTag.Tone0, new object[] { propAmount }).GetText();
@@ -423,7 +423,7 @@ public class TailorScreen : BaseUI
             {
                 diamodEnough = true;
             }
-            int restRefreshPropAmount = GameContext.GetInstance().GetAccount().GetPropAmountByConfigId(tailorConfig.iRefreshStuffPropId);
+            int restRefreshPropAmount = GameContext.GetInstance().GetAccount().CountItemById(tailorConfig.iRefreshStuffPropId);
             bool propEnough = restRefreshPropAmount > 0;
             // Either a refresh item or enough diamonds allows a refresh. If neither is available,
             // the diamond shop opens.

@@ -275,7 +275,7 @@ public class TeamTalentScreen : BaseUI
     {
         // Fight power is read after the server confirms the unlock, so the difference from
         // mOldFightPower is the gain from this talent.
-        int newFightPower = GameContext.Instance().PlayerInfo.CalculationFightPower();
+        int newFightPower = GameContext.Instance().PlayerInfo.FightPower();
 
         List<List<PicTextItem>> list = new List<List<PicTextItem>>();
 
@@ -666,7 +666,7 @@ public class TeamTalentScreen : BaseUI
             bool canClick = false;
             if (ttc.ConsumeMoneyType == PLAYER_MONEY_TYPE.GOLD)
             {
-                if (GameContext.Instance().PlayerInfo.Gold >= ttc.ConsumeMonenValue)
+                if (GameContext.Instance().PlayerInfo.GetGold() >= ttc.ConsumeMonenValue)
                 {
                     canClick = true;
                 }
@@ -797,7 +797,7 @@ public class TeamTalentScreen : BaseUI
             {
                 // The money check uses Gold even when the cost type is diamonds. If the money
                 // check fails, the recharge screen opens before stars are checked.
-                if (mViewTalentList[2].ConsumeMonenValue > GameContext.Instance().PlayerInfo.Gold)
+                if (mViewTalentList[2].ConsumeMonenValue > GameContext.Instance().PlayerInfo.GetGold())
                 {
                     RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NULL, SCREEN_TYPE.GENERAL_RECHARGE);
                     return;
@@ -813,7 +813,7 @@ public class TeamTalentScreen : BaseUI
                 mNextConfig = mViewTalentList[2];
                 mIsClick = false;
 
-                mOldFightPower = GameContext.Instance().PlayerInfo.CalculationFightPower();
+                mOldFightPower = GameContext.Instance().PlayerInfo.FightPower();
 
                 AudioPlayer.Instance.PlayAudio(166);
                 AnalyticsManager.Instance().SetGoldConsume(AnalyticsCategory.TeamTalent, string.Empty);

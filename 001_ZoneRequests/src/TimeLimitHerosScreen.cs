@@ -353,9 +353,9 @@ public class TimeLimitHerosScreen : PopRegisteredInScreenType
         orderLabel.SetText(order.ToString());
         PlayerData playerData = GameContext.GetInstance().GetPlayerData();
         // For the local player, live talent and name are used instead of the server snapshot.
-        int talent = orderPlayer.iRoleId == playerData.GetRoleId() ? playerData.GetTalentData().GetTalent() : orderPlayer.iTalent;
+        int talent = orderPlayer.iRoleId == playerData.GetRoleId() ? playerData.GetTeamTalentInfo().GetTalent() : orderPlayer.iTalent;
         ColorTag color = TalentDisplay.GetTalentColorType(talent);
-        string str = orderPlayer.iRoleId == playerData.GetRoleId() ? playerData.GetName() : orderPlayer.strName;
+        string str = orderPlayer.iRoleId == playerData.GetRoleId() ? playerData.GetNick() : orderPlayer.strName;
         string playerName = new LocalizedText2(str, color).GetText();
         go.transform.FindChild(EncodedStringCache.OrderRoleName()).GetComponent<QMUILabelExtend>().SetText(playerName);
         go.transform.FindChild(EncodedStringCache.OrderPoints()).GetComponent<QMUILabelExtend>().SetText(orderPlayer.iScore.ToString());

@@ -48,7 +48,7 @@ public class TrialScreen : BaseUI
     {
         get
         {
-            if (GameContext.GetInstance().Player().PlayerID == CurrentPlayerID)
+            if (GameContext.GetInstance().Player().GetPlayerId() == CurrentPlayerID)
             {
                 return mLastChallengeSmallLevID;
             }
@@ -64,7 +64,7 @@ public class TrialScreen : BaseUI
         {
             // The setter stamps the current player so the getter can detect a later account
             // change.
-            CurrentPlayerID = (int)GameContext.GetInstance().Player().PlayerID;
+            CurrentPlayerID = (int)GameContext.GetInstance().Player().GetPlayerId();
             mLastChallengeSmallLevID = value;
         }
     }

@@ -507,7 +507,7 @@ public class TutorialManager : MonoBehaviour
     private void AddHeroToScene(HeroAppearTutorialConfig config)
     {
         PlayerData ac = GameContext.q().v();
-        Hero aa = ac.x(config.HeroID);
+        Hero aa = ac.FindHeroByConfigId(config.HeroID);
         // Rally slot stays A unless the hero is found among the fight equip slots.
         FormationSlot ad = FormationSlot.A;
 

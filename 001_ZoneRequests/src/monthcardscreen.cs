@@ -107,7 +107,7 @@ public class MonthCardScreen : MonoBehaviour
         }
 
         //rewards
-        GameConfig.QMClientRechargeConfig config = GameContext.GetInstance().GetMyselfPlayer().GetRechargeConfig(CurrentCardType);
+        GameConfig.QMClientRechargeConfig config = GameContext.GetInstance().GetMyselfPlayer().GetRechargeConfigByType(CurrentCardType);
         GameConfig.QMRewardBoxConfig boxConfig = QMConfigCenter.Instance.RewardBoxConfigManager.GetQMRewardBoxConfig(config.iContinueBoxID);
         int rewardListCount = boxConfig.iRewardBoxItemCount;
         // Slots beyond the box's item count are hidden. Only the first two slots are moved, to
@@ -192,7 +192,7 @@ public class MonthCardScreen : MonoBehaviour
     /// </summary>
     void SetButtonState()
     {         
-        bool getted = GameContext.GetInstance().GetMyselfPlayer().GetRechargeGetStatus(CurrentCardType);
+        bool getted = GameContext.GetInstance().GetMyselfPlayer().IsRechargeRewardTakenToday(CurrentCardType);
         mGetRewardBtn.SetActive(!getted);
         mGottenTag.SetActive(getted);
     }
@@ -204,14 +204,14 @@ public class MonthCardScreen : MonoBehaviour
         int rest_day = GameContext.GetInstance().GetMyselfPlayer().GetRechargeLeftDays(CurrentCardType);
         if (rest_day > 0)
         {
-            bool getReward = GameContext.GetInstance().GetMyselfPlayer().GetRechargeGetStatus(CurrentCardType);
+            bool getReward = GameContext.GetInstance().GetMyselfPlayer().IsRechargeRewardTakenToday(CurrentCardType);
             // An already claimed card sends nothing and leaves the mask down.
             if (!getReward)
             {
                 // Raises the mask until the reply arrives. OnRecGetRewardMsg lowers it on every
                 // result, success or failure.
                 MakeButtonsCanClickOrNot(false);
-                int ShopID = GameContext.GetInstance().GetMyselfPlayer().GetRechargeConfig(CurrentCardType).iShopID;
+                int ShopID = GameContext.GetInstance().GetMyselfPlayer().GetRechargeConfigByType(CurrentCardType).iShopID;
                 AnalyticsManager.Instance().SetDiamondSource(ClaimKind.ACTIVE_MONTH_CARD, string.Empty);  
                 GetRewardRequest.SendGetReward(GameConfig.QMRewardModule.QM_REWARD_MODULE_RECHARGE_RECEIVE_REWARD, ShopID);                
             }

@@ -57,16 +57,38 @@ public class NetworkLoginTests : IDisposable
         Assert.Equal(0, result.Value);
     }
 
+    // In the login scene a lost connection ends in the program's own message box.
     [Fact]
     public void LostConnectionGoesThroughHandleNetTimeout()
     {
+        UnityEngine.Application.LoadLevel(Strings.EncodedStringCache.GetString39());
         Connect();
         m_server.Stop();
         Pump(() => !m_net.IsServerConnected(Level.High));
-        GameContext.GetInstance().SetNetBroken(false);
 
         ReloginRequest.Send();
 
-        Assert.True(GameContext.GetInstance().IsNetBroken());
+        Assert.NotNull(UnityEngine.Object.FindObjectOfType<MessageBox>());
+    }
+}
+
+// The account name rule the login checks before it sends anything.
+public class LoginAccountRuleTests
+{
+    private class AccountRule : BaseLogin
+    {
+        public bool Check(string account) { return CheckAccount(account); }
+    }
+
+    [Fact]
+    public void AccountIsSixToEighteenWordCharactersAndNotOnlyDigits()
+    {
+        AccountRule rule = new AccountRule();
+        Assert.True(rule.Check("player_01"));
+        Assert.False(rule.Check("pl_01"));
+        Assert.False(rule.Check("player_0123456789ab"));
+        Assert.False(rule.Check("1234567"));
+        Assert.False(rule.Check("player 01"));
+        Assert.False(rule.Check(null));
     }
 }

@@ -363,13 +363,13 @@ namespace Activities
         /// </summary>
         public static bool IsFightRecordShown()
         {
-            return PlayerPrefs.GetInt(GameContext.Instance().ActiveRole.RoleID + EncodedStringCache.JZ()) == 1;
+            return PlayerPrefs.GetInt(GameContext.Instance().ActiveRole.GetPlayerId() + EncodedStringCache.JZ()) == 1;
         }
 
         public static void SetFightRecordShown(bool shown)
         {
             int value = shown ? 1 : 0;
-            PlayerPrefs.SetInt(GameContext.Instance().ActiveRole.RoleID + EncodedStringCache.JZ(), value);
+            PlayerPrefs.SetInt(GameContext.Instance().ActiveRole.GetPlayerId() + EncodedStringCache.JZ(), value);
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.FIGHT_RECORD_FIGHT_MASTER);
         }
 

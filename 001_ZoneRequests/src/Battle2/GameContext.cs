@@ -489,6 +489,12 @@ namespace Battle2
 
     public ElementType GetPlayState() => this.m_current_game_mode;
 
+    public bool r() => this.IsSameMonthAsServer();
+
+    public DateTime j() => this.LastLoginTime();
+
+    public void F(int smallLevelId) => this.EnterSmallLevel(smallLevelId);
+
     public uint GetRoleId() => this.m_self_player.GetPlayerId();
 
     public uint RoleID() => this.m_self_player.GetPlayerId();

@@ -217,7 +217,7 @@ namespace Buffs
             {
                 // The refine bonus lookup depends on the refine stage, the quality and the equip
                 // slot, and adds nothing when no config matches.
-                JewelryRefineConfig refine_config = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(this.ItemCount(), this.GetQuality(), base.ItemCount());
+                JewelryRefineConfig refine_config = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(this.ItemCount(), this.GetQuality(), base.ItemCount);
                 if (refine_config != null)
                 {
                     Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> add_percent_att_list = refine_config.GetAddPercentAttributeList();
@@ -344,7 +344,7 @@ namespace Buffs
             Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> tmpatt = GetKind();
             // The JEWEL_2 slot reads near attack power and every other slot reads far attack
             // power; a missing key gives 0.
-            if (base.ItemCount() == GameProtocol.enHeroEquipType.JEWEL_2)
+            if (base.ItemCount == GameProtocol.enHeroEquipType.JEWEL_2)
             {
                 if ( tmpatt.ContainsKey(SOLDIER_ATTRIBUTE_TYPE.ATTACK_POWER_NEAR))
                 {
@@ -442,7 +442,7 @@ namespace Buffs
             }
 
             bool result = true;
-            JewelryRefineConfig refine_config = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(this.ItemCount(), this.GetQuality(), base.ItemCount());
+            JewelryRefineConfig refine_config = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(this.ItemCount(), this.GetQuality(), base.ItemCount);
             if (refine_config != null) {
                 //消耗的自已的数量
                 if (refine_config.ConsumeThisCount > 0)

@@ -150,7 +150,7 @@ namespace Buffs
 		private IEnumerator DieCoroutine()
 		{
 			StopAnimation();
-			this.PlayAnimation(LuaMonsterBehaviour.h);
+			this.PlayAnimation(Strings.EncodedStringCache.GetString925());
 			
 			// This waits for the death clip plus 0.5 s before fading or hiding the monster.
 			yield return new WaitForSeconds(m_death_anim_state.length + 0.5f);
@@ -267,7 +267,7 @@ namespace Buffs
             mTowardType = towardType;
             // The bone animation is looked up here because this can run before InitBehaviour has
             // set it.
-            this.m_soldier_bone_animation = this.transform.Find(h.dw).GetComponent<BoneAnimation>();
+            this.m_soldier_bone_animation = this.transform.Find(TableConst.BONEANIMATION_NAME).GetComponent<BoneAnimation>();
             Quaternion orientation = this.m_soldier_bone_animation.transform.localRotation;
 			if (mTowardType == SoldierTowardType.STT_LEFT)
 			{

@@ -106,11 +106,11 @@ namespace Traps
                     EquipmentBase equip = list_equip[ix];
                     // Here the key comes from the item itself, so when two items report the same
                     // slot, the first one wins and later ones are dropped.
-                    if (!m_equipment_list.ContainsKey(equip.ItemCount())) {
-                        m_equipment_list.Add(equip.ItemCount(), equip);
+                    if (!m_equipment_list.ContainsKey(equip.ItemCount)) {
+                        m_equipment_list.Add(equip.ItemCount, equip);
                     }
-                    if (!m_equipSaveAtService_List.ContainsKey(equip.ItemCount())) {
-                        m_equipSaveAtService_List.Add(equip.ItemCount(), equip);
+                    if (!m_equipSaveAtService_List.ContainsKey(equip.ItemCount)) {
+                        m_equipSaveAtService_List.Add(equip.ItemCount, equip);
                     }
                 }
             }
@@ -253,13 +253,13 @@ namespace Traps
             if (equip != null) {
                 // A match needs the same slot key and the same bag slot id; another item in that
                 // slot is left alone.
-                if (m_equipment_list.ContainsKey(equip.ItemCount()) && m_equipment_list[equip.ItemCount()] != null && ((ItemBase)m_equipment_list[equip.ItemCount()]).SlotId() == ((ItemBase)equip).SlotId()) {
-                    m_equipment_list.Remove(equip.ItemCount());
+                if (m_equipment_list.ContainsKey(equip.ItemCount) && m_equipment_list[equip.ItemCount] != null && ((ItemBase)m_equipment_list[equip.ItemCount]).SlotId() == ((ItemBase)equip).SlotId()) {
+                    m_equipment_list.Remove(equip.ItemCount);
                 }
-                if (m_equipSaveAtService_List.ContainsKey(equip.ItemCount()) && m_equipSaveAtService_List[equip.ItemCount()] != null && ((ItemBase)m_equipSaveAtService_List[equip.ItemCount()]).SlotId() == ((ItemBase)equip).SlotId()) {
+                if (m_equipSaveAtService_List.ContainsKey(equip.ItemCount) && m_equipSaveAtService_List[equip.ItemCount] != null && ((ItemBase)m_equipSaveAtService_List[equip.ItemCount]).SlotId() == ((ItemBase)equip).SlotId()) {
                     // Only removing saved gear changes hero stats, so only this branch notifies
                     // the hero.
-                    m_equipSaveAtService_List.Remove(equip.ItemCount());
+                    m_equipSaveAtService_List.Remove(equip.ItemCount);
                     Hero p_character = mSelfPlayer.A(mFightIndex);
                     if (p_character != null) {
                         p_character.NotifyAttributeChanged();

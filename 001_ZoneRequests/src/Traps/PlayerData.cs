@@ -338,6 +338,8 @@ namespace Traps
 
 		public Hero A(FIGHT_LIST_TYPE listType, FormationSlot slot) { return GetFightHero(listType, slot); }
 
+		public Hero GetHero(FIGHT_LIST_TYPE listType, FormationSlot slot) { return GetFightHero(listType, slot); }
+
 		public List<Hero> A(FIGHT_LIST_TYPE listType) { return GetFightHeroes(listType); }
 
 		public bool A(Hero hero, ref FIGHT_EQUIP_INDEX fightIndex) { return IsInLineUp(hero, ref fightIndex); }
@@ -375,6 +377,106 @@ namespace Traps
 		public void SetFightList(FIGHT_LIST_TYPE listType, List<int> indexes) { SetFightIndexList(listType, indexes); }
 
 		public void SetFriendships(List<int> soldiers) { SetFriendSoldiers(soldiers); }
+
+		public int r() { return GetVipLevel(); }
+
+		public int r(int goodsId) { return GetStoreDailyBuyCount(goodsId); }
+
+		public ItemBase v(int itemId) { return FindItemById(itemId); }
+
+		public LevelProgress G() { return GetLevelProgress(); }
+
+		public int R() { return GetDisplayVipLevel(); }
+
+		public int O() { return GetDiamond(); }
+
+		public int L() { return GetTailorLevel(); }
+
+		public int l() { return GetTailorExperience(); }
+
+		public int m() { return GetLevel(); }
+
+		public int N() { return GetEnergy(); }
+
+		public int J() { return GetMaxEnergy(); }
+
+		public Hero GetSoldier(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
+
+		public Hero GetSoldier(FIGHT_LIST_TYPE listType, FormationSlot slot) { return GetFightHero(listType, slot); }
+
+		public Hero GetSoldierInfoAsFightIndex(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
+
+		public Hero GetSoldierInfo(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
+
+		public Hero GetSoldierInfoAsPvpIndex(FIGHT_LIST_TYPE listType, FormationSlot slot) { return GetFightHero(listType, slot); }
+
+		public FIGHT_EQUIP_INDEX GetFightIndexsAsPvpIndex(FIGHT_LIST_TYPE listType, FormationSlot slot) { return GetFightEquipIndex(listType, slot); }
+
+		public List<int> GetFightIndexs(FIGHT_LIST_TYPE listType) { return GetFightIndexList(listType); }
+
+		public List<Hero> GetAllSoldier(FIGHT_LIST_TYPE listType) { return GetFightHeroes(listType); }
+
+		public bool GetFightListinFightListIndex(Hero hero, ref FIGHT_EQUIP_INDEX fightIndex) { return IsInLineUp(hero, ref fightIndex); }
+
+		public FightEquipment GetFightTeam(FIGHT_EQUIP_INDEX fightIndex) { return GetFightEquipment(fightIndex); }
+
+		public List<BagSlot> GetPosyBag(FIGHT_EQUIP_INDEX fightIndex, QM_POSY_INDEX_IN_HERO_TEAM posyIndex) { return GetAvailablePosies(fightIndex, posyIndex); }
+
+		public List<int> GetPlayerFightSoldiers() { return GetFightSoldiers(); }
+
+		public List<int> GetFightEquipList() { return GetFightSoldiers(); }
+
+		public int GetFightPower() { return FightPower(); }
+
+		public BagManager GetBagModule() { return GetBagManager(); }
+
+		public BagManager GetBag() { return GetBagManager(); }
+
+		public int GetGraph() { return GetTailorLevel(); }
+
+		public int GetEffectiveVipLevel() { return GetDisplayVipLevel(); }
+
+		public int GetVipType() { return GetVipLevel(); }
+
+		public int VipLevel() { return GetVipLevel(); }
+
+		public int getLevel() { return GetLevel(); }
+
+		public int GetCurrPlayerLevel() { return GetLevel(); }
+
+		public LevelProgress GetDataModel() { return GetLevelProgress(); }
+
+		public LevelProgress GetCrossModel() { return GetLevelProgress(); }
+
+		public LevelProgress SmallLevelGroups { get { return GetLevelProgress(); } }
+
+		public int GetSoulJadeNum() { return GetSoulJade(); }
+
+		public int GetEquipJadeNum() { return GetSoulJadeEquip(); }
+
+		public RewardSet GetRewardRecords() { return GetRewardInfo(); }
+
+		public RewardSet GetRewardSet() { return GetRewardInfo(); }
+
+		public int GetChipCount(int itemId) { return CountItemById(itemId); }
+
+		public ItemBase GetPropBySlotId(int slotId) { return GetItemBySlotId(slotId); }
+
+		public string GetPlayerName() { return GetNick(); }
+
+		public bool IsCardRewardTaken(RECHARGE_TYPE rechargeType) { return IsRechargeRewardTakenToday(rechargeType); }
+
+		public int GetCardRemainDays(RECHARGE_TYPE rechargeType) { return GetRechargeLeftDays(rechargeType); }
+
+		public Dictionary<int, MysteriousStoreItem> GetHeroSlotList() { return GetMysteriousHeroGoods(); }
+
+		public Dictionary<int, MysteriousStoreItem> GetEquipSlotList() { return GetMysteriousEquipGoods(); }
+
+		public Dictionary<int, ItemBase> GetItemList() { return GetItems(); }
+
+		public int GetIconId() { return ProfileIconOrDefault(); }
+
+		public int GetNextFreeDiamondTime() { return GetDiamondRecruitTime(); }
 
 		public void SetBagManager(BagManager value)
 		{
@@ -2861,15 +2963,15 @@ namespace Traps
                         ItemBase singleEquipItem = singleEquipBag.Item();
                         if(singleEquipItem is NormalEquipment && ((EquipmentBase)(NormalEquipment)singleEquipItem).FightIndex == -1)
                         {
-                            if (bagEquipList.ContainsKey(((EquipmentBase)(NormalEquipment)singleEquipItem).ItemCount()))
+                            if (bagEquipList.ContainsKey(((EquipmentBase)(NormalEquipment)singleEquipItem).ItemCount))
                             {
-                                bagEquipList[((EquipmentBase)(NormalEquipment)singleEquipItem).ItemCount()].Add((EquipmentBase)(NormalEquipment)singleEquipItem);
+                                bagEquipList[((EquipmentBase)(NormalEquipment)singleEquipItem).ItemCount].Add((EquipmentBase)(NormalEquipment)singleEquipItem);
                             }
                             else
                             {
                                 List<EquipmentBase> subList = new List<EquipmentBase>();
                                 subList.Add((EquipmentBase)(NormalEquipment)singleEquipItem);
-                                bagEquipList.Add(((EquipmentBase)(NormalEquipment)singleEquipItem).ItemCount(), subList);
+                                bagEquipList.Add(((EquipmentBase)(NormalEquipment)singleEquipItem).ItemCount, subList);
                             }
                         }
                     }
@@ -2882,15 +2984,15 @@ namespace Traps
                         ItemBase singleJewItem = singleJewBag.Item();
                         if (singleJewItem is JewelryItem2 && ((EquipmentBase)(JewelryItem2)singleJewItem).FightIndex == -1 && ((JewelryItem2)singleJewItem).ItemType() == false)
                         {
-                            if (bagEquipList.ContainsKey(((EquipmentBase)(JewelryItem2)singleJewItem).ItemCount()))
+                            if (bagEquipList.ContainsKey(((EquipmentBase)(JewelryItem2)singleJewItem).ItemCount))
                             {
-                                bagEquipList[((EquipmentBase)(JewelryItem2)singleJewItem).ItemCount()].Add((EquipmentBase)(JewelryItem2)singleJewItem);
+                                bagEquipList[((EquipmentBase)(JewelryItem2)singleJewItem).ItemCount].Add((EquipmentBase)(JewelryItem2)singleJewItem);
                             }
                             else
                             {
                                 List<EquipmentBase> subList = new List<EquipmentBase>();
                                 subList.Add((EquipmentBase)(JewelryItem2)singleJewItem);
-                                bagEquipList.Add(((EquipmentBase)(JewelryItem2)singleJewItem).ItemCount(), subList);
+                                bagEquipList.Add(((EquipmentBase)(JewelryItem2)singleJewItem).ItemCount, subList);
                             }
                         }
                     }

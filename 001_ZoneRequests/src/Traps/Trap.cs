@@ -921,7 +921,7 @@ namespace Traps
                     case EFFECT_TYPE.DURATIVE:
                         // Only the durative stage is timed by the trap's duration. It stops the
                         // looping audio when it ends.
-                        LaterEffect.StartEffect(Settings.GetDurationTime(), new EffectBehaviour.ReleaseDelegate(StopPlayEffectAudio), OnReleaseDelegate());
+                        LaterEffect.StartEffect(Settings.GetDurationTime(), new EffectBehaviour.ReleaseDelegate(StopPlayEffectAudio), OnReleaseDelegate);
 
                         int audioId1 = Settings.GetConfig().GetAudioID(QM_TRAP_VOICE_TYPE.duration);
                         if (audioId1 != 0)

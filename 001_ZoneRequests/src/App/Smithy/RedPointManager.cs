@@ -1441,11 +1441,11 @@ namespace App.Smithy
             // opened this month.
             int curMaxDay = GameUtility.GetServerTime().Day;
             int day = curMaxDay;
-            if (GameContext.GetInstance().IsServerOpenedThisMonth())
+            if (GameContext.GetInstance().IsSameMonthAsServer())
             {
                 // Rebases the index to the server's opening day. For example, opened on the 10th
                 // and today is the 14th gives day 5.
-                day = curMaxDay - GameContext.GetInstance().GetServerOpenTime().Day + 1;
+                day = curMaxDay - GameContext.GetInstance().LastLoginTime().Day + 1;
             }
             bool isRewarded = SignInData.IsDaySignedIn(day);
             bool isMissed = false;
@@ -1525,13 +1525,13 @@ namespace App.Smithy
             // Also lights when the current tailor stage is below the level count and the stored
             // experience already meets that stage's level-up requirement. The stage bound is
             // checked first, so GetConfig is never asked for a stage beyond the last.
-            return TailorData.HasClaimableReward() || (GameContext.GetInstance().GetPlayerData().GetTailorStage() < QMConfigCenter.Instance.TailorGraphConfigMgr.GetTailorLevelCount() && GameContext.GetInstance().GetPlayerData().GetTailorExp() >= QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(GameContext.GetInstance().GetPlayerData().GetTailorStage()).iLevelUpExperience);
+            return TailorData.HasClaimableReward() || (GameContext.GetInstance().GetPlayerData().GetTailorLevel() < QMConfigCenter.Instance.TailorGraphConfigMgr.GetTailorLevelCount() && GameContext.GetInstance().GetPlayerData().GetTailorExp() >= QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(GameContext.GetInstance().GetPlayerData().GetTailorLevel()).iLevelUpExperience);
         }
 
         private static bool CheckTalent()
         {
             GameConfig.QMModuleOpenConfig buildingConfig = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(GameConfig.QMModuleType.TALENT);
-            return (GameContext.GetInstance().GetPlayerData().GetLevel() >= buildingConfig.iIModuleOpenLevel && GameContext.GetInstance().GetPlayerData().GetEffectiveVipLevel() >= buildingConfig.iIModuleOpenVip) && GameContext.GetInstance().GetPlayerData().GetTalentData().HasUpgradableTalent();
+            return (GameContext.GetInstance().GetPlayerData().GetLevel() >= buildingConfig.iIModuleOpenLevel && GameContext.GetInstance().GetPlayerData().GetEffectiveVipLevel() >= buildingConfig.iIModuleOpenVip) && GameContext.GetInstance().GetPlayerData().GetTeamTalentInfo().HasUpgradableTalent();
         }
 
         private static bool CheckHeroCompose()
@@ -1568,7 +1568,7 @@ namespace App.Smithy
         {
             bool flag = false;
             PlayerData playerData = GameContext.GetInstance().GetPlayerData();
-            List<Hero> list = playerData.GetHerosOfList((FIGHT_LIST_TYPE)(-1));
+            List<Hero> list = playerData.GetFightHeroes((FIGHT_LIST_TYPE)(-1));
             for (int i = 0; i < list.Count; i++)
             {
                 int hero_id = list[i].Uid();
@@ -1601,7 +1601,7 @@ namespace App.Smithy
         {
             bool flag = false;
             PlayerData playerData = GameContext.GetInstance().GetPlayerData();
-            List<Hero> list = playerData.GetHerosOfList((FIGHT_LIST_TYPE)(-1));
+            List<Hero> list = playerData.GetFightHeroes((FIGHT_LIST_TYPE)(-1));
             for (int i = 0; i < list.Count; i++)
             {
                 flag = playerData.CanSoldierFormUp(list[i].Uid());

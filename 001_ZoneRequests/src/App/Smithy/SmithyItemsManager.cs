@@ -33,11 +33,11 @@ namespace App.Smithy
             //将已上阵的英雄去除
             for (int i = filtedHeros.Count - 1; i >= 0; i--)
             {
-                if (GameContext.GetInstance().GetPlayer().GetFormationHeroUids().Contains(filtedHeros[i].Uid()))
+                if (GameContext.GetInstance().GetPlayer().GetFightSoldiers().Contains(filtedHeros[i].Uid()))
                 {
                     filtedHeros.RemoveAt(i);
                 }
-                else if (GameContext.GetInstance().GetPlayer().GetSupportHeroUids().Contains(filtedHeros[i].Uid()))
+                else if (GameContext.GetInstance().GetPlayer().GetFriendSoldiers().Contains(filtedHeros[i].Uid()))
                 {
                     filtedHeros.RemoveAt(i);
                 }
@@ -77,7 +77,7 @@ namespace App.Smithy
         public static List<NormalEquipment> GetEquipDecomposeCandidates(int amount)
         {
             List<NormalEquipment> filteredEquipDatas = new List<NormalEquipment>();
-            foreach (NormalEquipment equipData in GameContext.GetInstance().GetPlayer().GetAllNormalEquipments())
+            foreach (NormalEquipment equipData in GameContext.GetInstance().GetPlayer().GetEquipList())
             {
                 //已上阵的装备不能用来分解等操作
                 if (((EquipmentBase)equipData).FightIndex == -1)
@@ -107,7 +107,7 @@ namespace App.Smithy
         {
             // The player's jewelry list is filtered in place, not copied. A jewel is dropped if it
             // cannot be decomposed, is worn (FightIndex not -1), or has a count above 0.
-            List<JewelryItem2> filteredEquipDatas = GameContext.GetInstance().GetPlayer().GetAllJewelries();
+            List<JewelryItem2> filteredEquipDatas = GameContext.GetInstance().GetPlayer().GetJewelryList();
             for (int i = filteredEquipDatas.Count - 1; i >= 0; i--)
             {
                 JewelryItem2 jewelryInfo = filteredEquipDatas[i];
@@ -142,7 +142,7 @@ namespace App.Smithy
         public static List<PropItem> GetHeroChips(int amount)
         {
             List<PropItem> filteredChipDatas = new List<PropItem>();
-            BagContainer tempBag = GameContext.GetInstance().GetPlayer().GetBags().GetBag(GameConfig.QMBagType.CHIP_BAG);
+            BagContainer tempBag = GameContext.GetInstance().GetPlayer().GetBagManager().GetBag(GameConfig.QMBagType.CHIP_BAG);
             // With no chip bag, the result is an empty list, not null.
             if (tempBag == null)
             {
@@ -172,7 +172,7 @@ namespace App.Smithy
         public static List<PropItem> GetEquipChips(int amount)
         {
             List<PropItem> filteredChips = new List<PropItem>();
-            BagContainer tempBag = GameContext.GetInstance().GetPlayer().GetBags().GetBag(GameConfig.QMBagType.EQUIP_CHIP_BAG);
+            BagContainer tempBag = GameContext.GetInstance().GetPlayer().GetBagManager().GetBag(GameConfig.QMBagType.EQUIP_CHIP_BAG);
             if (tempBag == null)
             {
                 return filteredChips;
@@ -320,11 +320,11 @@ namespace App.Smithy
             //先将已上阵的英雄去掉
             for (int i = filtedHeros.Count - 1; i >= 0; i--)
             {
-                if (GameContext.GetInstance().GetPlayer().GetFormationHeroUids().Contains(filtedHeros[i].Uid()))
+                if (GameContext.GetInstance().GetPlayer().GetFightSoldiers().Contains(filtedHeros[i].Uid()))
                 {
                     filtedHeros.RemoveAt(i);
                 }
-                else if (GameContext.GetInstance().GetPlayer().GetSupportHeroUids().Contains(filtedHeros[i].Uid()))
+                else if (GameContext.GetInstance().GetPlayer().GetFriendSoldiers().Contains(filtedHeros[i].Uid()))
                 {
                     filtedHeros.RemoveAt(i);
                 }
@@ -403,7 +403,7 @@ namespace App.Smithy
         public static List<NormalEquipment> GetEquipReliveCandidates(int amount)
         {
             List<NormalEquipment> filteredEquipDatas = new List<NormalEquipment>();
-            foreach (NormalEquipment equipData in GameContext.GetInstance().GetPlayer().GetAllNormalEquipments())
+            foreach (NormalEquipment equipData in GameContext.GetInstance().GetPlayer().GetEquipList())
             {
                 //已上阵的装备不能用来分解等操作
                 if (((EquipmentBase)equipData).FightIndex == -1)
@@ -439,7 +439,7 @@ namespace App.Smithy
         {
             // The player's jewelry list is used directly, not copied, so the RemoveAt calls below
             // act on whatever list GetAllJewelries returns.
-            List<JewelryItem2> filteredEquipDatas = GameContext.GetInstance().GetPlayer().GetAllJewelries();
+            List<JewelryItem2> filteredEquipDatas = GameContext.GetInstance().GetPlayer().GetJewelryList();
             for (int i = filteredEquipDatas.Count - 1; i >= 0; i--)
             {
                 JewelryItem2 jewelryInfo = filteredEquipDatas[i];

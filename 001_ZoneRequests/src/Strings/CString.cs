@@ -1,0 +1,59 @@
+// Hidden names: the text is not in the repository. Each member is a stable key made from its own name.
+public static class CString
+{
+    public static string Format(string format, params object[] args) { return string.Format(format, args); }
+    public const string Soldier_LevelPrefix = "CString.Soldier_LevelPrefix";
+    public const string Soldier_UnsoulPrefix = "CString.Soldier_UnsoulPrefix";
+    public const string s_BaseUI_Center = "CString.s_BaseUI_Center";
+    public const string s_Camp_Bg_Flag = "CString.s_Camp_Bg_Flag";
+    public const string s_Camp_Sprite = "CString.s_Camp_Sprite";
+    public const string s_Ext_Png = "CString.s_Ext_Png";
+    public const string s_Group_Name = "CString.s_Group_Name";
+    public const string s_HeroListItem_Attack = "CString.s_HeroListItem_Attack";
+    public const string s_HeroListItem_AttackNumber = "CString.s_HeroListItem_AttackNumber";
+    public const string s_HeroListItem_BetweenBattle = "CString.s_HeroListItem_BetweenBattle";
+    public const string s_HeroListItem_Defense = "CString.s_HeroListItem_Defense";
+    public const string s_HeroListItem_DefenseText = "CString.s_HeroListItem_DefenseText";
+    public const string s_HeroListItem_DegreeBtn = "CString.s_HeroListItem_DegreeBtn";
+    public const string s_HeroListItem_DegreeSign = "CString.s_HeroListItem_DegreeSign";
+    public const string s_HeroListItem_DemoPrefix = "CString.s_HeroListItem_DemoPrefix";
+    public const string s_HeroListItem_HelpIcon = "CString.s_HeroListItem_HelpIcon";
+    public const string s_HeroListItem_HeroBack = "CString.s_HeroListItem_HeroBack";
+    public const string s_HeroListItem_HeroIcon = "CString.s_HeroListItem_HeroIcon";
+    public const string s_HeroListItem_HeroInformation = "CString.s_HeroListItem_HeroInformation";
+    public const string s_HeroListItem_HeroStar = "CString.s_HeroListItem_HeroStar";
+    public const string s_HeroListItem_Hors = "CString.s_HeroListItem_Hors";
+    public const string s_HeroListItem_Label = "CString.s_HeroListItem_Label";
+    public const string s_HeroListItem_Luck = "CString.s_HeroListItem_Luck";
+    public const string s_HeroListItem_LuckText = "CString.s_HeroListItem_LuckText";
+    public const string s_HeroListItem_PhysiczalviNiase = "CString.s_HeroListItem_PhysiczalviNiase";
+    public const string s_HeroListItem_PhysiczalviNiaseText = "CString.s_HeroListItem_PhysiczalviNiaseText";
+    public const string s_HeroListItem_RedPoint = "CString.s_HeroListItem_RedPoint";
+    public const string s_HeroListItem_SearchLabel = "CString.s_HeroListItem_SearchLabel";
+    public const string s_HeroListItem_Star = "CString.s_HeroListItem_Star";
+    public const string s_HeroListItem_StarBtn = "CString.s_HeroListItem_StarBtn";
+    public const string s_HeroListItem_Table = "CString.s_HeroListItem_Table";
+    public const string s_HeroListItem_TalentName = "CString.s_HeroListItem_TalentName";
+    public const string s_HeroListItem_TalentValue = "CString.s_HeroListItem_TalentValue";
+    public const string s_HeroListItem_TrainBtn = "CString.s_HeroListItem_TrainBtn";
+    public const string s_HeroListScreen_BackBtn = "CString.s_HeroListScreen_BackBtn";
+    public const string s_HeroListScreen_HeroChipList = "CString.s_HeroListScreen_HeroChipList";
+    public const string s_HeroListScreen_HeroList = "CString.s_HeroListScreen_HeroList";
+    public const string s_HeroListScreen_Select = "CString.s_HeroListScreen_Select";
+    public const string s_HeroListScreen_SelectLabel1 = "CString.s_HeroListScreen_SelectLabel1";
+    public const string s_HeroListScreen_SelectLabel2 = "CString.s_HeroListScreen_SelectLabel2";
+    public const string s_HeroListScreen_Selected = "CString.s_HeroListScreen_Selected";
+    public const string s_HeroListScreen_Tag = "CString.s_HeroListScreen_Tag";
+    public const string s_HeroListScreen_Tag1 = "CString.s_HeroListScreen_Tag1";
+    public const string s_HeroListScreen_Tag1_Select = "CString.s_HeroListScreen_Tag1_Select";
+    public const string s_HeroListScreen_Tag2 = "CString.s_HeroListScreen_Tag2";
+    public const string s_HeroListScreen_TagPrefix = "CString.s_HeroListScreen_TagPrefix";
+    public const string s_HeroListScreen_UnselectedLabel1 = "CString.s_HeroListScreen_UnselectedLabel1";
+    public const string s_HeroListScreen_UnselectedLabel2 = "CString.s_HeroListScreen_UnselectedLabel2";
+    public const string s_HeroListView_BackPackBtn = "CString.s_HeroListView_BackPackBtn";
+    public const string s_HeroListView_BoxExpansion = "CString.s_HeroListView_BoxExpansion";
+    public const string s_HeroListView_Pannel = "CString.s_HeroListView_Pannel";
+    public const string s_Soldier_BackPackBtn_Label = "CString.s_Soldier_BackPackBtn_Label";
+    public const string s_Soldier_Name = "CString.s_Soldier_Name";
+    public const string s_Tribe_Icon = "CString.s_Tribe_Icon";
+}

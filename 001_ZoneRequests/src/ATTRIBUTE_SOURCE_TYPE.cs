@@ -1,9 +1,9 @@
 /// <summary>
-/// Where an attribute modifier comes from.
+/// Where an attribute modifier comes from. ValueModifier keeps one bucket per member of the first
+/// group; the other names the battle code uses point at the bucket they belong to.
 /// </summary>
 public enum ATTRIBUTE_SOURCE_TYPE
 {
-    SKILL,
     ITEM,
     BUFF,
     EQUIP,
@@ -14,14 +14,15 @@ public enum ATTRIBUTE_SOURCE_TYPE
     GUILD,
     PET_EVOLUTION,
     MALL_EQUIP,
-    AST_MULTIPLE,
-    EQUIPMENT,
-    SUIT,
-    RING,
-    POSY,
-    TEAM_TALENT,
-    ALLOT_EXP,
-    FRIENDSHIP,
-    ATTRIBUTE_SOURCE_TYPE_SUMMONER,
-    ATTRIBUTE_SOURCE_TYPE_BUFF_EFFECT
+    SKILL = BUFF,
+    AST_MULTIPLE = BUFF,
+    ATTRIBUTE_SOURCE_TYPE_BUFF_EFFECT = BUFF,
+    EQUIPMENT = EQUIP,
+    RING = EQUIP,
+    SUIT = ARTIFICATT,
+    POSY = ITEM,
+    TEAM_TALENT = TALENT,
+    ALLOT_EXP = BASE_VALUE,
+    ATTRIBUTE_SOURCE_TYPE_SUMMONER = BASE_VALUE,
+    FRIENDSHIP = PLAYER
 }

@@ -38,7 +38,7 @@ public class AchievementItem : MonoBehaviour
         List<SmallAchievementConfig> list = mAchievementConfig.GetAllSmallAchievement();
         // Null means the server has recorded nothing for this achievement yet, so the first stage
         // in config order is shown.
-        AchievementData information = AchievementManager.Instance().GetAchievementData(mAchievementConfig.Id);
+        AchievementData information = AchievementManager.Instance.GetAchievementData(mAchievementConfig.Id);
         if (information != null)
         {
             // Picks the first stage that is either not yet reached (no record) or reached but
@@ -204,7 +204,7 @@ public class AchievementItem : MonoBehaviour
     {
         //总条目数
         int HaveCount = 0;
-        AchievementData information = AchievementManager.Instance().GetAchievementData(mAchievementConfig.Id);
+        AchievementData information = AchievementManager.Instance.GetAchievementData(mAchievementConfig.Id);
 
         //当前条目数
         if (information != null)
@@ -212,7 +212,7 @@ public class AchievementItem : MonoBehaviour
             RewardRecord smallAchievement = information.GetSmallAchievement(mSmallConfig.Param);
             // A completed achievement, or a record for the shown stage, counts as fully met, so
             // the live value is skipped.
-            if ((information.IsCompleted() == true) || (smallAchievement != null))
+            if ((information.IsCompleted == true) || (smallAchievement != null))
             {
                 HaveCount = OverCount;
                 return HaveCount;
@@ -328,7 +328,7 @@ public class AchievementItem : MonoBehaviour
         {
             // Every other type uses the server-stored value. With no record it stays 0.
             if (information != null)
-                HaveCount = information.StoredValue();
+                HaveCount = information.StoredValue;
         }
 
         return HaveCount;
@@ -359,7 +359,7 @@ public class AchievementItem : MonoBehaviour
     private int GetAchievementCurrentOver()
     {
         int OverCount = 0;
-        AchievementData information = AchievementManager.Instance().GetAchievementData(mAchievementConfig.Id);
+        AchievementData information = AchievementManager.Instance.GetAchievementData(mAchievementConfig.Id);
 
         if ((mAchievementConfig.Type == ACHIEVEMENT_TYPE.SK_ACHIEVEMENT_LEVEL_BIGLEVELSTAR) ||
             (mAchievementConfig.Type == ACHIEVEMENT_TYPE.SK_ACHIEVEMENT_LEVEL_DEFAULTMAP) ||
@@ -398,7 +398,7 @@ public class AchievementItem : MonoBehaviour
         Transform donoteBtn = mTran.FindChild(ClientConst.DONE_BTN);
         Transform getRewardBtn = mTran.FindChild(ClientConst.GET_REWARD_BTN);
         bool isVisible = false;
-        AchievementData Information = AchievementManager.Instance().GetAchievementData(mAchievementConfig.Id);
+        AchievementData Information = AchievementManager.Instance.GetAchievementData(mAchievementConfig.Id);
 
         // A record that is still unclaimed enables the claim button. A fully completed achievement
         // swaps in the done button instead. Any other case shows a disabled claim button.
@@ -409,7 +409,7 @@ public class AchievementItem : MonoBehaviour
             {
                 isVisible = true;
             }
-            else if (Information.IsCompleted() == true)
+            else if (Information.IsCompleted == true)
             {
                 donoteBtn.gameObject.SetActive(true);
                 getRewardBtn.gameObject.SetActive(false);

@@ -124,7 +124,7 @@ public class AchievementScreen : BaseUI
         {
             totalMax += mCurrentAchievementList[i].GetAllSmallAchievement().Count;
             AchievementData Information =
-                AchievementManager.Instance().GetAchievementData(mCurrentAchievementList[i].Id);
+                AchievementManager.Instance.GetAchievementData(mCurrentAchievementList[i].Id);
             if (Information != null)
             {
                 currentMax += Information.GetSmallAchievementCount();
@@ -231,16 +231,16 @@ public class AchievementScreen : BaseUI
     {
         // Null data means nothing is recorded for that achievement yet.
         AchievementData _left =
-            AchievementManager.Instance().GetAchievementData(left.Id);
+            AchievementManager.Instance.GetAchievementData(left.Id);
 
         AchievementData _right =
-            AchievementManager.Instance().GetAchievementData(right.Id);
+            AchievementManager.Instance.GetAchievementData(right.Id);
 
         // An unrecorded entry goes ahead of a completed one, but behind one that has an unclaimed
         // stage.
         if (_left == null && _right != null)
         {
-            if (_right.IsCompleted())
+            if (_right.IsCompleted)
             {
                 return -1;
             }
@@ -251,7 +251,7 @@ public class AchievementScreen : BaseUI
         }
         else if (_left != null && _right == null)
         {
-            if (_left.IsCompleted())
+            if (_left.IsCompleted)
             {
                 return 1;
             }
@@ -280,7 +280,7 @@ public class AchievementScreen : BaseUI
                     return 0;
                 }
             }
-            else if ((_right.IsCompleted() == true) && (_left.IsCompleted() == true))
+            else if ((_right.IsCompleted == true) && (_left.IsCompleted == true))
             {
                 if (left.Id < right.Id)
                 {
@@ -303,11 +303,11 @@ public class AchievementScreen : BaseUI
             {
                 return 1;
             }
-            else if (_right.IsCompleted() == true)
+            else if (_right.IsCompleted == true)
             {
                 return -1;
             }
-            else if (_left.IsCompleted() == true)
+            else if (_left.IsCompleted == true)
             {
                 return 1;
             }

@@ -257,7 +257,7 @@ public partial class ActivityScreen : PopRegisteredInScreenType
         RewardSet flag_info = GameContext.GetPlayerMgr().GetMyPlayerInfo().GetRewardSet();
         List<int> show_levels = new List<int>();
         List<GameConfig.QMLevelRewardConfig> level_configs = new List<GameConfig.QMLevelRewardConfig>();
-        show_levels = flag_info.LevelRewardList();
+        show_levels = flag_info.LevelRewardList;
         level_configs = QMConfigCenter.Instance.LevelRewardConfigManager.GetAllLevelRewards();
         bool can_get_level_reward = false;
         for (int lev_cnt = 0; lev_cnt < level_configs.Count; ++lev_cnt)
@@ -273,7 +273,7 @@ public partial class ActivityScreen : PopRegisteredInScreenType
         List<QMOpenServiceRewardConfig> service_configs = QMConfigCenter.Instance.OpenServiceRewardConfigManager.GetOpenServiceRewardList();
         for (int day_cnt = 0; day_cnt < service_configs.Count; ++day_cnt)
         {
-            if (flag_info.StartRewardList().Contains(service_configs[day_cnt].iDayCount) == false)
+            if (flag_info.StartRewardList.Contains(service_configs[day_cnt].iDayCount) == false)
             {
                 can_get_open_service_reward = true;
                 break;
@@ -294,7 +294,7 @@ public partial class ActivityScreen : PopRegisteredInScreenType
         List<QMVipRewardConfig> vip_configs = QMConfigCenter.Instance.VipRewardConfigManager.GetAllVipRewards();
         for (int vip_cnt = 0; vip_cnt < vip_configs.Count; ++vip_cnt)
         {
-            if (flag_info.VipRewardList().Contains(vip_configs[vip_cnt].iVipLevel) == false)
+            if (flag_info.VipRewardList.Contains(vip_configs[vip_cnt].iVipLevel) == false)
             {
                 can_get_vip_reward = true;
                 break;

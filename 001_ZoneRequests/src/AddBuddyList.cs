@@ -106,11 +106,11 @@ public class AddBuddyList : BaseUI
 
                 // If this player already sent us a request, searching for them accepts it instead
                 // of listing them.
-                if (BuddyMessageManager.Instance().HasMessage(id, BuddyMessage.MessageType.BUDDY_APPLY))
+                if (BuddyMessageManager.Instance.HasMessage(id, BuddyMessage.MessageType.BUDDY_APPLY))
                 {
                     HandleFriendApplyRequest.Send(id, true);
                 }
-                else if (BuddyManager.Instance().IsBuddy(id))
+                else if (BuddyManager.Instance.IsBuddy(id))
                 {
                     NoticeManager.Instance.PopNotice(EncodedStringCache.GetString732(), LocalizedText2.GetTextById(202160), ColorTag.Tone9, NoticeStyle.DefaultParam);
                 }
@@ -171,7 +171,7 @@ public class AddBuddyList : BaseUI
 
         // A load only counts if the loaded value is one of the listed IDs. If a load never arrives
         // or never matches, EndLogic is never called.
-        if (mCommendPlayerIdList.Contains(info.VipLevel()))
+        if (mCommendPlayerIdList.Contains(info.VipLevel))
         {
             mLoadCount++;
         }

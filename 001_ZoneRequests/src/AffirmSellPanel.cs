@@ -149,7 +149,7 @@ public class AffirmSellPanel : MonoBehaviour
         for (int i = 0; i < mSellEquipList.Count; ++i) {
             EquipmentBase equip = mSellEquipList[ i ];
 
-            if (equip.FightIndex() == -1) {
+            if (equip.FightIndex == -1) {
                 if (equip.GetQuality() == ITEM_QUALITY.ITEM_QUALITY_S) {
                     S++;
                     A += equip.GetCategory() + equip.ItemType();

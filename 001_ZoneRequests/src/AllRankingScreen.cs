@@ -722,7 +722,7 @@ public class AllRankingScreen : BaseUI
             }
             else
             {
-                (t_DrawNum as Transform).GetComponent<QMTextureNumbers>().Show(GuildDataManager.Instance().GuildCount());
+                (t_DrawNum as Transform).GetComponent<QMTextureNumbers>().Show(GuildDataManager.Instance().GuildCount);
                 mGuildProgess.gameObject.SetActive(true);
                 Transform SocietyRankDrawNum = mGuildProgess.FindChild(EncodedStringCache.SocietyRankNumPath());
 
@@ -730,7 +730,7 @@ public class AllRankingScreen : BaseUI
                 {
                     (SocietyRankDrawNum as Transform).GetComponent<QMTextureNumbers>().DisableNums();
                 }
-                (SocietyRankDrawNum as Transform).GetComponent<QMTextureNumbers>().Show(GuildDataManager.Instance().GuildLimit());
+                (SocietyRankDrawNum as Transform).GetComponent<QMTextureNumbers>().Show(GuildDataManager.Instance().GuildLimit);
             }
         }
         else if (mCurrentType == CURRENT_TYPE.QUALIFYING)

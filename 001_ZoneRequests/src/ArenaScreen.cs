@@ -159,7 +159,7 @@ public class ArenaScreen : PopRegisteredInScreenType
         LimitStatus pvpResult = GameContext.GetInstance().GetPlayerData().PvpRecord;
         // A PVP record over its limit means a best-rank reward is waiting. It is shown once, then
         // ShowBestOrderRewards clears the record.
-        if (pvpResult.IsOverLimit())
+        if (pvpResult.IsOverLimit)
         {
             ShowBestOrderRewards();
         }

@@ -38,6 +38,11 @@ public class BaseUI : MonoBehaviour
         EnableOver = true;
     }
 
+    protected void EndLogic(bool isOver)
+    {
+        EnableOver = isOver;
+    }
+
     protected virtual void ReloginRefresh()
     {
     }

@@ -67,15 +67,15 @@ public class BuyGoodsPopBasic : MonoBehaviour
             LocalizedText2 s = new LocalizedText2(str, ColorTag.DefaultNoticeText, new object[] { MAX_SELECT_AMOUNT_ONE_TIME.ToString() });
             content = s.GetText();
         }// 单次购买不能超过999 
-        else if (m_maxAmount == GameContext.Instance()._CurrentPlayerData.m_Economy.
-            QueryHowManyResource(ECONOMY_RESOURCE_TYPE.ERT_ITEM, m_config.iActualItemID) * m_config.iActualItemAmount)
+        else if (m_maxAmount == GameContext.Instance()._CurrentPlayerData.GetBagManager().
+            GetRestCapacity(ECONOMY_RESOURCE_TYPE.ERT_ITEM, m_config.iActualItemID) * m_config.iActualItemAmount)
         {
             content = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(13618);
         }//背包容量不足
         else 
         {
             int stringID = 0;
-            if (GameContext.Instance()._CurrentPlayerData.m_nLevel < QMConfigCenter.Instance.VIPConfigManager.GetVIPConfigNums())
+            if (GameContext.Instance()._CurrentPlayerData.GetVipLevel() < QMConfigCenter.Instance.VIPConfigManager.GetVIPConfigNums())
             {
                 stringID = 15391;
             }
@@ -186,7 +186,7 @@ public class BuyGoodsPopBasic : MonoBehaviour
 			// limit at 0.
 			if (m_config.iIfVipLimitBuyCount == 1)
 			{
-				QMVipConfig config = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.Instance()._CurrentPlayerData.m_nLevel); 
+				QMVipConfig config = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.Instance()._CurrentPlayerData.GetVipLevel()); 
 				QMVipLimitBuyCountItem[] items = config.astLimitBuyCountItemList;
 				for (int i = 0; i < items.Length; i++)
 				{
@@ -229,8 +229,8 @@ public class BuyGoodsPopBasic : MonoBehaviour
 		}
 
         //背包限制
-        int bagHasCount = GameContext.Instance()._CurrentPlayerData.m_Economy.
-            QueryHowManyResource(ECONOMY_RESOURCE_TYPE.ERT_ITEM, m_config.iActualItemID);
+        int bagHasCount = GameContext.Instance()._CurrentPlayerData.GetBagManager().
+            GetRestCapacity(ECONOMY_RESOURCE_TYPE.ERT_ITEM, m_config.iActualItemID);
         // Integer division rounds down, so only whole packs count. For example, bag 25 with 10 per
         // pack gives at most 2.
         if (m_maxAmount * m_config.iActualItemAmount > bagHasCount)
@@ -247,7 +247,7 @@ public class BuyGoodsPopBasic : MonoBehaviour
         {
             NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(202202), ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
         }
-        else if (GameContext.Instance()._CurrentPlayerData.KiloGram >= m_currentPrice)
+        else if (GameContext.Instance()._CurrentPlayerData.GetDiamond() >= m_currentPrice)
         {
             MallBuyItemRequest.Send(m_goodsID, m_currentAmount);
         }

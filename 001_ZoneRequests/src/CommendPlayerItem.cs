@@ -40,7 +40,7 @@ public class CommendPlayerItem : MonoBehaviour
 
         // A request already sent leaves the add button greyed, with its click collider turned off,
         // so a second request cannot go out.
-        if (BuddyManager.Instance().HasSentApply(mPlayerId))
+        if (BuddyManager.Instance.HasSentApply(mPlayerId))
         {
             mTran.FindChild(EncodedStringCache.GetString1623()).GetComponent<UISprite>().spriteName = EncodedStringCache.GetString725();
             mTran.FindChild(EncodedStringCache.GetString1621()).GetComponent<QMUILabelExtend>().effectStyle = UILabel.Effect.None;
@@ -58,19 +58,19 @@ public class CommendPlayerItem : MonoBehaviour
 
     private void Init()
     {
-        mTran.FindChild(EncodedStringCache.GetString793()).GetComponent<QMUILabelExtend>().SetText(mPlayerSimpleInfo.FightValue().ToString());
+        mTran.FindChild(EncodedStringCache.GetString793()).GetComponent<QMUILabelExtend>().SetText(mPlayerSimpleInfo.FightValue.ToString());
 
-        ColorTag color = TalentDisplay.GetTalentColorType(mPlayerSimpleInfo.Honor());
-        mTran.FindChild(EncodedStringCache.GetString794()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mPlayerSimpleInfo.Guild(), color));
-        mTran.FindChild(EncodedStringCache.GetString1283()).GetComponent<UISpriteNumberGroup>().Text = mPlayerSimpleInfo.Energy().ToString();
-        mTran.FindChild(EncodedStringCache.GetString1612()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(EncodedStringCache.GetString447() + mPlayerSimpleInfo.Stamina().ToString()));
+        ColorTag color = TalentDisplay.GetTalentColorType(mPlayerSimpleInfo.Honor);
+        mTran.FindChild(EncodedStringCache.GetString794()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mPlayerSimpleInfo.Guild, color));
+        mTran.FindChild(EncodedStringCache.GetString1283()).GetComponent<UISpriteNumberGroup>().Text = mPlayerSimpleInfo.Energy.ToString();
+        mTran.FindChild(EncodedStringCache.GetString1612()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(EncodedStringCache.GetString447() + mPlayerSimpleInfo.Stamina.ToString()));
 
         QMUITextureLoader icon = mTran.FindChild(EncodedStringCache.GetString1075()).GetComponent<QMUITextureLoader>();
-        string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(mPlayerSimpleInfo.Diamond());
+        string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(mPlayerSimpleInfo.Diamond);
         icon.StartLoad(ResourceType.TextureDetail, iconName, ResourceType.TextureDetail, EncodedStringCache.GetString820());
-        mTran.FindChild(EncodedStringCache.GetString1074()).GetComponent<HeadIconBgHandler>().Show(mPlayerSimpleInfo.Stamina());
+        mTran.FindChild(EncodedStringCache.GetString1074()).GetComponent<HeadIconBgHandler>().Show(mPlayerSimpleInfo.Stamina);
 
-        string guildName = mPlayerSimpleInfo.Signature();
+        string guildName = mPlayerSimpleInfo.Signature;
         // The guild name is wrapped only when it is not blank. Signature() must not return null,
         // because Trim is called on it.
         if (!string.IsNullOrEmpty(guildName.Trim()))
@@ -82,7 +82,7 @@ public class CommendPlayerItem : MonoBehaviour
         mTran.FindChild(EncodedStringCache.GetString1624()).GetComponent<QMUILabelExtend>().SetText(LocalizedText2.GetTextById(17402));
 
         string onlineStr = null;
-        if (mPlayerSimpleInfo.IsOnline())
+        if (mPlayerSimpleInfo.IsOnline)
         {
             onlineStr = LocalizedText2.GetTextByIdColored(17315, ColorTag.Tone23);
         }
@@ -90,7 +90,7 @@ public class CommendPlayerItem : MonoBehaviour
         {
             string unit = string.Empty;
             // Elapsed seconds since logout, measured against server time.
-            int intervalSecond = GameUtility.GetServerTimestamp() - mPlayerSimpleInfo.LastLogoutTime();
+            int intervalSecond = GameUtility.GetServerTimestamp() - mPlayerSimpleInfo.LastLogoutTime;
             float day = intervalSecond * 1.0f / 3600.0f / 24.0f;
             // Under a day, the text shows whole hours, or whole minutes when under an hour. One
             // minute or less uses a fixed prefix instead of the number.
@@ -125,7 +125,7 @@ public class CommendPlayerItem : MonoBehaviour
     void OnAddBtnClick(GameObject go)
     {
         // Adding a player who is already a friend shows a notice and sends no request.
-        if (BuddyManager.Instance().IsBuddy(mPlayerId))
+        if (BuddyManager.Instance.IsBuddy(mPlayerId))
         {
             NoticeManager.Instance.PopNotice(EncodedStringCache.GetString732(), 134507, ColorTag.Tone9, NoticeStyle.DefaultParam);
             return;

@@ -36,7 +36,7 @@ public class ConquestTowerBuyDareCountPanel : MonoBehaviour
 
         // The next purchase is priced at count + 1; for example, after 2 purchases the price for
         // the 3rd is read. A missing config row throws.
-        int count = ConquestTower.Instance().LastMopUpTime();
+        int count = ConquestTower.Instance.LastMopUpTime;
 
         GameConfig.QMConquestTowerBuyDareConfig ctbdc = QMConfigCenter.Instance.ConquestTowerBuyDareManager.GetConquestTowerBuyDareConfig(count + 1);
         mTran.FindChild(UIConstString.TIP).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(13790, ColorTag.Tone1, new object[] { ctbdc.iConsumeMoneyValue }));
@@ -46,7 +46,7 @@ public class ConquestTowerBuyDareCountPanel : MonoBehaviour
     {
         // The panel closes before the balance check, so a failed purchase also leaves it closed.
         this.gameObject.SetActive(false);
-        int count = ConquestTower.Instance().LastMopUpTime();
+        int count = ConquestTower.Instance.LastMopUpTime;
 
         GameConfig.QMConquestTowerBuyDareConfig ctbdc = QMConfigCenter.Instance.ConquestTowerBuyDareManager.GetConquestTowerBuyDareConfig(count+1);
         if (GameContext.GetInstance().GetPlayerData().GetDiamond() < ctbdc.iConsumeMoneyValue)

@@ -89,12 +89,12 @@ public class ConquestTowerLayerItem : MonoBehaviour
 
                         // Only the floor right after the estimated layer is challengeable; every
                         // other floor has its click handler cleared.
-                        if (ConquestTower.Instance().GetEstimatedLayer() + 1 == mLayerConfig.iLayerIndex)
+                        if (ConquestTower.Instance.GetEstimatedLayer() + 1 == mLayerConfig.iLayerIndex)
                         {
                             UIEventListener.Get(trans.FindChild(EncodedStringCache.GetString924()).gameObject).onClick = OnSoldierClick;
                             // The target marker is shown only when no mop-up is running, that is,
                             // when the start time is zero.
-                            if (ConquestTower.Instance().MopUpStartTime() == 0)
+                            if (ConquestTower.Instance.MopUpStartTime == 0)
                             {
                                 Vector3 tPos = UnityMiddleWare.WorldToLocalPoint(mTran.parent, mSoldierPos.position);
                                 mParent.GetTargetEffect().SetActive(true); 
@@ -159,10 +159,10 @@ public class ConquestTowerLayerItem : MonoBehaviour
 
             model.transform.FindChild(EncodedStringCache.GetString924()).gameObject.AddComponent<ClickAudioAttach>().audioType = Palette.Magenta;
 
-            if (ConquestTower.Instance().GetEstimatedLayer() + 1 == mLayerConfig.iLayerIndex)
+            if (ConquestTower.Instance.GetEstimatedLayer() + 1 == mLayerConfig.iLayerIndex)
             {
                 UIEventListener.Get(model.transform.FindChild(EncodedStringCache.GetString924()).gameObject).onClick = OnSoldierClick;
-                if (ConquestTower.Instance().MopUpStartTime() == 0)
+                if (ConquestTower.Instance.MopUpStartTime == 0)
                 {
                     Vector3 tPos = UnityMiddleWare.WorldToLocalPoint(mTran.parent, mSoldierPos.position);
                     mParent.GetTargetEffect().SetActive(true); 
@@ -184,7 +184,7 @@ public class ConquestTowerLayerItem : MonoBehaviour
         // While a mop-up is running past layer 1, the floor named by the first string snaps to the
         // centre and plays its clip once at speed 100. The floor named by the second string loops
         // its optional clip. Every other floor idles.
-        if(ConquestTower.Instance().MopUpStartTime() != 0 && ConquestTower.Instance().GetEstimatedLayer() >1)
+        if(ConquestTower.Instance.MopUpStartTime != 0 && ConquestTower.Instance.GetEstimatedLayer() >1)
         {
             if (gameObject.name == EncodedStringCache.GetString923())
             {
@@ -230,13 +230,13 @@ public class ConquestTowerLayerItem : MonoBehaviour
         // Ignores taps while any hero walk is in progress, here or on the list.
         if (mParent.IsHeroMove || mIsMove) { return; }
         // With no challenge count left, opens the purchase panel instead of starting a fight.
-        if (ConquestTower.Instance().MopUpCount() <= 0)
+        if (ConquestTower.Instance.MopUpCount <= 0)
         {
             mBuyDareCountPanel.SetActive(true);
             return;
         }
         // A non-zero mop-up start time means a sweep is running, so a manual challenge is refused.
-        if (ConquestTower.Instance().MopUpStartTime() != 0)
+        if (ConquestTower.Instance.MopUpStartTime != 0)
         {
             NoticeManager.Instance.PopNotice(EncodedStringCache.GetString732(), 13793, ColorTag.Tone9, NoticeStyle.DefaultParam);
             return;

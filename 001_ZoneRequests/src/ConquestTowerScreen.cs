@@ -97,7 +97,7 @@ public class ConquestTowerScreen : BaseUI
 
         // When tower data is not finished, the server is asked first and GetDataSuccess does the
         // load. Otherwise the load starts at once from local data.
-        if (!ConquestTower.Instance().IsFinished())
+        if (!ConquestTower.Instance.IsFinished)
         {
             SimpleRequest1612.Send();//发请求，若有数据则返回
         }
@@ -110,7 +110,7 @@ public class ConquestTowerScreen : BaseUI
 
     protected override void ReloginRefresh() 
     {
-        if (!ConquestTower.Instance().IsFinished())
+        if (!ConquestTower.Instance.IsFinished)
         {
             SimpleRequest1612.Send();//发请求，若有数据则返回
         }
@@ -170,7 +170,7 @@ public class ConquestTowerScreen : BaseUI
         FillBtnData();
         ViewConquestTowerReward();
 
-        if (ConquestTower.Instance().HasMysteryLayers())
+        if (ConquestTower.Instance.HasMysteryLayers())
         {
             QMBigLevelType bigLevelType = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelTypeByID(GameContext.GetInstance().GetCurrentBigLevelId());
             if (bigLevelType == QMBigLevelType.bigLevelConquestTower)
@@ -189,7 +189,7 @@ public class ConquestTowerScreen : BaseUI
         const int LOAD_MONSTER_NUM = 3;
         List<QMConquestTowerSmallLevelConfig> configList = new List<QMConquestTowerSmallLevelConfig>();
         List<QMConquestTowerSmallLevelConfig> fullConfigList = QMConfigCenter.Instance.ConquestTowerLevelManager.GetAllConquestTowerLevel();
-        int currlv = ConquestTower.Instance().GetEstimatedLayer();
+        int currlv = ConquestTower.Instance.GetEstimatedLayer();
         QMConquestTowerSmallLevelConfig currLayerConfig = QMConfigCenter.Instance.ConquestTowerLevelManager.GetConquestTowerLevelConfigById(currlv);
         int num = 0;
         if (currLayerConfig != null)
@@ -249,12 +249,12 @@ public class ConquestTowerScreen : BaseUI
 
     private void ViewConquestTowerReward()
     {
-        if (ConquestTower.Instance().RewardList().Count > 0)//如果有奖励就去领奖
+        if (ConquestTower.Instance.RewardList.Count > 0)//如果有奖励就去领奖
         {
             List<SingleDropInfo> dropList = new List<SingleDropInfo>();
-            for (int i = 0; i < ConquestTower.Instance().RewardList().Count; i++)
+            for (int i = 0; i < ConquestTower.Instance.RewardList.Count; i++)
             {
-                int chestId = ConquestTower.Instance().RewardList()[i];
+                int chestId = ConquestTower.Instance.RewardList[i];
                 QMChestConfig chestConfig = QMConfigCenter.Instance.ChestConfigManager.GetChestConfig(chestId);
                 if (chestConfig != null)
                 {
@@ -378,7 +378,7 @@ public class ConquestTowerScreen : BaseUI
             {
                 // Reset-and-fight enters the floor after the estimated one. This assumes both
                 // configs exist for that id, since neither is null-checked.
-                int currLevel = ConquestTower.Instance().GetEstimatedLayer() + 1;//计算为下一关
+                int currLevel = ConquestTower.Instance.GetEstimatedLayer() + 1;//计算为下一关
                 QMConquestTowerSmallLevelConfig conquestLayerConfig = QMConfigCenter.Instance.ConquestTowerLevelManager.GetConquestTowerLevelConfigById(currLevel);
                 QMSmallLevelConfig smallConfig = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(conquestLayerConfig.iSmallLevelId);
                 GameContext.GetInstance().SetCurrentInstanceId(smallConfig.iIPinstanceID);
@@ -413,7 +413,7 @@ public class ConquestTowerScreen : BaseUI
         Transform funcBg = mTran.FindChild(EncodedStringCache.GetString3533());
         Transform currLevel = funcBg.FindChild(EncodedStringCache.GetString3534());
 #region 神秘层数
-        if (ConquestTower.Instance().HasMysteryLayers())
+        if (ConquestTower.Instance.HasMysteryLayers())
         {
             mIsHaveMysteryLayer = true;
             mMysteryLayerBtn.gameObject.SetActive(true);
@@ -427,9 +427,9 @@ public class ConquestTowerScreen : BaseUI
 #region 当前层数      
         // The shown floor is the estimated floor plus one, and at MAX_LAYER a fixed label replaces
         // the number.
-        int currLevelIndex = ConquestTower.Instance().GetEstimatedLayer() + 1;
+        int currLevelIndex = ConquestTower.Instance.GetEstimatedLayer() + 1;
         string currLevelString = LocalizedText2.GetTextByIdColored(13778, ColorTag.Tone12);
-        if (ConquestTower.Instance().GetEstimatedLayer() == QMConquestTowerLevelManager.MAX_LAYER)
+        if (ConquestTower.Instance.GetEstimatedLayer() == QMConquestTowerLevelManager.MAX_LAYER)
         {
             currLevelString += new LocalizedText2(136123, ColorTag.Tone1);
         }
@@ -443,7 +443,7 @@ public class ConquestTowerScreen : BaseUI
 #region 剩余神秘层可挑战次数  
         Transform layerCountBg = funcBg.FindChild(EncodedStringCache.GetString943());
         layerCountBg.FindChild(EncodedStringCache.GetString595()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(13780, ColorTag.Tone12));
-        int count = ConquestTower.Instance().MopUpCount();
+        int count = ConquestTower.Instance.MopUpCount;
         // Only two count icons exist, so counts above 2 show both icons and counts of 0 or less
         // show neither.
         for (int i = 1; i <= 2; i++)
@@ -507,11 +507,11 @@ public class ConquestTowerScreen : BaseUI
         int costMoney = 0;
         // Cost is shown only while a mop-up is running. For example, highest floor 10, estimated
         // floor 4 and a unit cost of 5 give 6 × 5 = 30. Otherwise the cost shows 0.
-        int subCount = ConquestTower.Instance().HighestLayer() - ConquestTower.Instance().GetEstimatedLayer();//可扫荡层数
-        if (subCount > 0 && ConquestTower.Instance().MopUpStartTime() != 0)
+        int subCount = ConquestTower.Instance.HighestLayer - ConquestTower.Instance.GetEstimatedLayer();//可扫荡层数
+        if (subCount > 0 && ConquestTower.Instance.MopUpStartTime != 0)
             costMoney = subCount * mConquestTowerConfig.iMopUpConsumeMoneyValue;
         mopUpDescp.FindChild(EncodedStringCache.GetString3539()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(costMoney.ToString()));
-        if (ConquestTower.Instance().MopUpStartTime() != 0)
+        if (ConquestTower.Instance.MopUpStartTime != 0)
         {
             mMopUpTimeLabel.gameObject.SetActive(true);
             mMopUpBtn.gameObject.SetActive(false);
@@ -534,7 +534,7 @@ public class ConquestTowerScreen : BaseUI
         int allCount = QMConfigCenter.Instance.ConquestTowerManager.GetConquestTowerConfig().iDailyFreeResetCount;
         // The remaining-resets count comes from ClearedLayers and is shown against the daily free
         // total. Counts of 0 or less get a different colour.
-        int restCount = ConquestTower.Instance().ClearedLayers();
+        int restCount = ConquestTower.Instance.ClearedLayers;
 
         string restCountStr;
         if (restCount <= 0)
@@ -558,7 +558,7 @@ public class ConquestTowerScreen : BaseUI
     private void FixedUpdate()
     {
         mTimeDis += Time.deltaTime;
-        if (ConquestTower.Instance().MopUpStartTime() != 0)
+        if (ConquestTower.Instance.MopUpStartTime != 0)
         {
             if (!mIsMopUp)
             {
@@ -576,7 +576,7 @@ public class ConquestTowerScreen : BaseUI
                 int t = 0;                
                 // The tick fills t with the remaining seconds. When it reports completion, floors,
                 // buttons and the layer list refresh in the same pass.
-                if (ConquestTower.Instance().TryMopUpTick(ref t))
+                if (ConquestTower.Instance.TryMopUpTick(ref t))
                 {
                     //倒计时结束
                     FillData();
@@ -626,9 +626,9 @@ public class ConquestTowerScreen : BaseUI
         {
             return;
         }
-        if (ConquestTower.Instance().HasMysteryLayers())
+        if (ConquestTower.Instance.HasMysteryLayers())
         {
-            if (ConquestTower.Instance().MopUpStartTime() != 0)
+            if (ConquestTower.Instance.MopUpStartTime != 0)
             {
                 NoticeManager.Instance.PopNotice(EncodedStringCache.GetString732(), 13793, ColorTag.Tone9, NoticeStyle.DefaultParam);
                 return;
@@ -648,19 +648,19 @@ public class ConquestTowerScreen : BaseUI
         {
             return;
         }
-        if (ConquestTower.Instance().MopUpStartTime() != 0)
+        if (ConquestTower.Instance.MopUpStartTime != 0)
         {
             NoticeManager.Instance.PopNotice(EncodedStringCache.GetString732(), LocalizedText2.GetTextById(202071), ColorTag.Tone9, NoticeStyle.DefaultParam);
             return;
         }
         // A reset is refused on floor 0 while mop-up counts remain. With no resets left, it opens
         // the purchase screen instead.
-        if (ConquestTower.Instance().GetEstimatedLayer() == 0 && ConquestTower.Instance().MopUpCount() > 0)
+        if (ConquestTower.Instance.GetEstimatedLayer() == 0 && ConquestTower.Instance.MopUpCount > 0)
         {
             NoticeManager.Instance.PopNotice(EncodedStringCache.GetString732(), LocalizedText2.GetTextById(202072), ColorTag.Tone9, NoticeStyle.DefaultParam);
             return;
         }
-        if (ConquestTower.Instance().ClearedLayers() > 0)
+        if (ConquestTower.Instance.ClearedLayers > 0)
         {
             mResetPromptPanel.SetActive(true);
         }
@@ -676,7 +676,7 @@ public class ConquestTowerScreen : BaseUI
         {
             return;
         }
-        if (ConquestTower.Instance().MopUpStartTime() != 0)
+        if (ConquestTower.Instance.MopUpStartTime != 0)
         {
             mMopUpPromptPanel.SetActive(true);
         }
@@ -706,9 +706,9 @@ public class ConquestTowerScreen : BaseUI
         }
         else//开始扫荡
         {
-            if (ConquestTower.Instance().CurrentLayer() < ConquestTower.Instance().HighestLayer())
+            if (ConquestTower.Instance.CurrentLayer < ConquestTower.Instance.HighestLayer)
             {
-                if (ConquestTower.Instance().HighestLayer() == 0)//0层直接不允许扫荡
+                if (ConquestTower.Instance.HighestLayer == 0)//0层直接不允许扫荡
                 {
                     return;
                 }

@@ -30,7 +30,7 @@ public class ConquestTowerStartMopUpPanel : MonoBehaviour
     {
         mTran = transform;
         Transform funcBg = mTran.FindChild(EncodedStringCache.GetString935());
-        string levelStr = LocalizedText2.GetTextByIdColoredFormat(200078, (ColorTag.Tone1), new object[] { ConquestTower.Instance().HighestLayer() });
+        string levelStr = LocalizedText2.GetTextByIdColoredFormat(200078, (ColorTag.Tone1), new object[] { ConquestTower.Instance.HighestLayer });
         levelStr += LocalizedText2.GetTextByIdColored(13779, (ColorTag.Tone1));
         funcBg.FindChild(EncodedStringCache.GetString751()).GetComponent<QMUILabelExtend>().SetText(levelStr);
     }

@@ -130,9 +130,9 @@ public class DailyTaskItem : MonoBehaviour
     {
         SCREEN_TYPE tempScreenType = ConfigTypeConverter.ConvertScreenType(mTaskConfig.iNeedOpenScreen);
 
-        // When the target screen's dlo is higher than this screen's, it opens without closing this
+        // When the target screen's layout is higher than this screen's, it opens without closing this
         // one. Otherwise this screen is switched away.
-        if (RootUIManager.Instance.GetScreenConf(tempScreenType).dlo > RootUIManager.Instance.GetScreenConf(SCREEN_TYPE.DAILY_TASK).dlo)
+        if (RootUIManager.Instance.GetScreenConf(tempScreenType).Layout > RootUIManager.Instance.GetScreenConf(SCREEN_TYPE.DAILY_TASK).Layout)
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.nothing, tempScreenType);
         }

@@ -397,7 +397,7 @@ public class EquipDetail : BaseUI
             int suitUnitCount = 1;
             // The worn piece count defaults to 1, which lights no bonus tier, when the player has
             // no fight equipment for this index or no entry for this suit.
-            FightEquipment currentHeroConfig = IsMySelfPlayer.GetFightEquipment((FIGHT_EQUIP_INDEX)((EquipmentBase)m_equip_conf).FightIndex());
+            FightEquipment currentHeroConfig = IsMySelfPlayer.GetFightEquipment((FIGHT_EQUIP_INDEX)((EquipmentBase)m_equip_conf).FightIndex);
             if (currentHeroConfig != null)
             {
                 Dictionary<int, SuitConfig.SuitAttributeType> dicSuitID = currentHeroConfig.BuildSuitBonuses();
@@ -506,7 +506,7 @@ public class EquipDetail : BaseUI
     {
         // This returns false whenever the player has no fight equipment for the item's index, or
         // nothing is saved in the piece's position.
-        FightEquipment currentHeroConfig = IsMySelfPlayer.GetFightEquipment((FIGHT_EQUIP_INDEX)((EquipmentBase)m_equip_conf).FightIndex());
+        FightEquipment currentHeroConfig = IsMySelfPlayer.GetFightEquipment((FIGHT_EQUIP_INDEX)((EquipmentBase)m_equip_conf).FightIndex);
         if (currentHeroConfig != null)
         {
             EquipmentBase equOut = currentHeroConfig.GetSavedEquip(ec.EquipPos);

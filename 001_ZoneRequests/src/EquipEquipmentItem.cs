@@ -124,13 +124,13 @@ public class EquipEquipmentItem : MonoBehaviour
         Transform soldier_info = other.FindChild(EncodedStringCache.SoldierInfoPath());
 
         // -1 means the item is not assigned to any fight slot, so no owner row is shown.
-        if (mEquip.FightIndex() == -1)
+        if (mEquip.FightIndex == -1)
         {
             soldier_info.gameObject.SetActive(false);
         }
         else
         {
-            Hero soldier = GameContext.GetInstance().GetCurrentUser().GetFightHero((FIGHT_EQUIP_INDEX)mEquip.FightIndex());
+            Hero soldier = GameContext.GetInstance().GetCurrentUser().GetFightHero((FIGHT_EQUIP_INDEX)mEquip.FightIndex);
             // The slot can be set with no hero found for it. In that case the owner row is hidden
             // rather than left with old text.
             if (soldier != null)
@@ -275,7 +275,7 @@ public class EquipEquipmentItem : MonoBehaviour
     {
         // Equipping an item on the slot it already occupies only shows a notice and changes
         // nothing.
-        if (mEquip.FightIndex() != -1 && mEquip.FightIndex() == (int)mParent.FightIndex)
+        if (mEquip.FightIndex != -1 && mEquip.FightIndex == (int)mParent.FightIndex)
         {
             NoticeManager.Instance.PopNotice(EncodedStringCache.NoticeKey(), LocalizedText2.GetTextById(202120), ColorTag.Tone9, NoticeStyle.DefaultParam);
             return;
@@ -284,7 +284,7 @@ public class EquipEquipmentItem : MonoBehaviour
 
         // An item worn in another slot needs confirmation first, and AffirmChange runs only if the
         // player accepts.
-        if (mEquip.FightIndex() != -1)
+        if (mEquip.FightIndex != -1)
         {
             //装备中配置替换提示
             mParent.ViewChangeEquipPrompt(AffirmChange);

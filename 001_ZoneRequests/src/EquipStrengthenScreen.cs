@@ -248,7 +248,7 @@ public class EquipStrengthenScreen : BaseUI
             {
                 // This assumes the hero still exists at this index. The send path checked it for
                 // null, but this line does not.
-                Hero soldier = GameContext.GetInstance().GetMainAccount().GetSoldierByIndex((FIGHT_EQUIP_INDEX)((EquipmentBase)mEquip).FightIndex());
+                Hero soldier = GameContext.GetInstance().GetMainAccount().GetSoldierByIndex((FIGHT_EQUIP_INDEX)((EquipmentBase)mEquip).FightIndex);
                 int fightPowerAdd = soldier.Power() - mOldFightPower;
                 if (fightPowerAdd != 0)
                 {
@@ -661,9 +661,9 @@ public class EquipStrengthenScreen : BaseUI
             mStrengthenEffect.SetActive(false);
             //发送网络数据
 
-            if (((EquipmentBase)mEquip).FightIndex() != -1)
+            if (((EquipmentBase)mEquip).FightIndex != -1)
             {
-                Hero soldier = GameContext.GetInstance().GetMainAccount().GetSoldierByIndex((FIGHT_EQUIP_INDEX)((EquipmentBase)mEquip).FightIndex());
+                Hero soldier = GameContext.GetInstance().GetMainAccount().GetSoldierByIndex((FIGHT_EQUIP_INDEX)((EquipmentBase)mEquip).FightIndex);
                 if(soldier != null)
                 {
                     mOldFightPower = soldier.Power();

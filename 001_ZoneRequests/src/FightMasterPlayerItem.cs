@@ -175,7 +175,7 @@ public class FightMasterPlayerItem : PlayerInfoItemBasic
     /// </summary>
     private void OnCheckBtnClick(GameObject go)
     {
-        if (mPlayerInfo.iRoleID == GameContext.Instance().ActiveRole.RoleID)
+        if (mPlayerInfo.iRoleID == GameContext.Instance().ActiveRole.GetRoleId())
         {
             return;
         }

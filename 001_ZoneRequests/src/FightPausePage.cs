@@ -43,7 +43,7 @@ public class FightPausePage : MonoBehaviour
             base.gameObject.SetActive(value: false);
             FightController.GetInstance().ResumeFight();
             FightController.GetInstance().EndFight(GameProtocol.PVERESULT.PVERESULT_DRAW);
-            AnalyticsManager.Instance().ShowLevelMessageWithTag(GameContext.Instance().LevelType, GameContext.Instance().LevelId, UserLeavedLevelReason.TPPT_QUIT_BERY_BUTTON.ToString());
+            AnalyticsManager.Instance().ShowLevelMessageWithTag(GameContext.Instance().GetBigLevelId(), GameContext.Instance().LevelId, UserLeavedLevelReason.TPPT_QUIT_BERY_BUTTON.ToString());
             // Keeps one of these four return screens if it is already set; anything else goes back
             // to DUNGEONS_MODE.
             if (!(RootUIManager.Instance.LoadMainUINeedOpen == SCREEN_TYPE.LEVEL_SELECT ||

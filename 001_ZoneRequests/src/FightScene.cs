@@ -266,7 +266,7 @@ public class FightScene : MonoBehaviour
         }
         else if( fight_type == ElementType.Subpanel )
         {
-            string map_name = CommonTools.GetStringFromByteArr( MineTreasureManager.CurrentCrossGroup.Config.szFightScene );
+            string map_name = CommonTools.GetStringFromByteArr( MineTreasureManager.CurrentCrossGroup.TreasureConfig.szFightScene );
             GameObject.Find( Strings.EncodedStringCache.GetMapLayerName() ).GetComponent<QMUITextureLoader>().StartLoad( ResourceType.TextureMain, map_name );
             GameObject.Find( Strings.EncodedStringCache.GetMapDetailLayerName() ).GetComponent<QMUITextureLoader>().StartLoad( ResourceType.TextureMain, map_name + Strings.EncodedStringCache.GetMapDetailSuffix() );
         }

@@ -389,14 +389,14 @@ public class GnomeTreasureInviteScreen : PopRegisteredInScreenType
         if (mCurrentType == SelectType.FRIENDS)
         {
             mfriendsList = MineTreasureManager.GetFriendSelections();
-            firendList = BuddyManager.Instance().GetBuddies(); //拿到所有好友
+            firendList = BuddyManager.Instance.GetBuddies(); //拿到所有好友
             foreach (var item in mfriendsList.Keys)
             {
-                if (firendList.Contains(item.VipLevel()) && mfriendsList[item])
+                if (firendList.Contains(item.VipLevel) && mfriendsList[item])
                 {
-                    lt = TalentDisplay.GetTalentColorType(item.Honor());
+                    lt = TalentDisplay.GetTalentColorType(item.Honor);
 
-                    string memberName = LocalizedText2.ApplyColor(item.Guild(), lt);
+                    string memberName = LocalizedText2.ApplyColor(item.Guild, lt);
 
                     list.Add(memberName);
                 }
@@ -503,7 +503,7 @@ public class GnomeTreasureInviteScreen : PopRegisteredInScreenType
         List<int> list = new List<int>();
         if (mCurrentType == SelectType.FRIENDS)
         {
-            firendList = BuddyManager.Instance().GetBuddies(); //拿到所有好友
+            firendList = BuddyManager.Instance.GetBuddies(); //拿到所有好友
             // When everyone eligible is selected, the full selection map is used instead of the
             // selections list.
             if (MineTreasureManager.AreAllEligibleFriendsSelected())
@@ -516,9 +516,9 @@ public class GnomeTreasureInviteScreen : PopRegisteredInScreenType
             }
             foreach (var item in mfriendsList.Keys)
             {
-                if (firendList.Contains(item.VipLevel()) && mfriendsList[item])
+                if (firendList.Contains(item.VipLevel) && mfriendsList[item])
                 {
-                    list.Add(item.VipLevel());
+                    list.Add(item.VipLevel);
                 }
             }
         }

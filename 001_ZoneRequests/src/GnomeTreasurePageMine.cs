@@ -253,7 +253,7 @@ public class GnomeTreasurePageMine : GnomeTreasurePageBasic
         {
             // Inviting needs a guild or at least one buddy; otherwise a notice is shown and no
             // screen opens.
-            if (GuildManager.GetInstance().IsInGuild() == false && BuddyManager.Instance().BuddyCount() == 0)
+            if (GuildManager.GetInstance().IsInGuild() == false && BuddyManager.Instance.BuddyCount() == 0)
             {
                 NoticeManager.Instance.PopNotice(G_GameConstantDefine.NoticeHeadNoticationItem, 
                     17759, 

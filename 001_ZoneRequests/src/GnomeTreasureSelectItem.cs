@@ -119,10 +119,10 @@ public class GnomeTreasureSelectItem : MonoBehaviour
 	
 	private void InitFriendContent()
 	{
-		mFriendInfo.FindChild ("MyLevelLabel").GetComponent<QMUILabelExtend>().SetText(firend_info.FightValue().ToString());
+		mFriendInfo.FindChild ("MyLevelLabel").GetComponent<QMUILabelExtend>().SetText(firend_info.FightValue.ToString());
 		mFriendInfo.FindChild ("MyPositionLabel").GetComponent<QMUILabelExtend>().SetText(LocalizedText2.GetTextById(17402));
-		mFriendInfo.FindChild ("OtherLevelLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("VIP:"+firend_info.Stamina().ToString()));
-		string DisplayName = firend_info.Signature();
+		mFriendInfo.FindChild ("OtherLevelLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("VIP:"+firend_info.Stamina.ToString()));
+		string DisplayName = firend_info.Signature;
 		// Trim throws if Signature() returns null. A blank signature is shown without parentheses.
 		if(!string.IsNullOrEmpty(DisplayName.Trim()))
 		{
@@ -131,7 +131,7 @@ public class GnomeTreasureSelectItem : MonoBehaviour
 		// The name label is set again further down from Guild(), so this text is overwritten.
 		mFriendInfo.FindChild("MyNameLabel").GetComponent<QMUILabelExtend>().SetText(DisplayName);
 		string strtext = null;
-		if(firend_info.IsOnline())
+		if(firend_info.IsOnline)
 		{
 			strtext = LocalizedText2.GetTextByIdColored(17315,ColorTag.Tone23);
 		}
@@ -139,7 +139,7 @@ public class GnomeTreasureSelectItem : MonoBehaviour
 		{
 			string strTimeInterval=string.Empty;
 			// This gives the elapsed seconds since logout, by server time.
-			int lastTime = GameUtility.GetServerTimestamp()-firend_info.LastLogoutTime();
+			int lastTime = GameUtility.GetServerTimestamp()-firend_info.LastLogoutTime;
 			float oneDayLastTime=(lastTime*1.0f/3600.0f/24.0f);
 			// Anything under one day is shown in hours, or in minutes when under an hour. For
 			// example, 5400s is 0.0625 days and 1 hour.
@@ -176,10 +176,10 @@ public class GnomeTreasureSelectItem : MonoBehaviour
 		mFriendInfo.FindChild("OtherLoginTimeLabel").GetComponent<QMUILabelExtend>().SetText(strtext);
 		QMUITextureLoader mProfileIconPic = transform.FindChild("Header/Sprite").GetComponent<QMUITextureLoader>();
 		
-		string strProfileIconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(firend_info.Diamond());
-		ColorTag myTalentColor = TalentDisplay.GetTalentColorType (firend_info.Honor ());
-		mFriendInfo.FindChild ("MyNameLabel").GetComponent<QMUILabelExtend> ().SetText (new LocalizedText2 (firend_info.Guild (), myTalentColor));
-		transform.FindChild ("Header/FreamCtrl").GetComponent<HeadIconBgHandler> ().Show (firend_info.Stamina());
+		string strProfileIconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(firend_info.Diamond);
+		ColorTag myTalentColor = TalentDisplay.GetTalentColorType (firend_info.Honor);
+		mFriendInfo.FindChild ("MyNameLabel").GetComponent<QMUILabelExtend> ().SetText (new LocalizedText2 (firend_info.Guild, myTalentColor));
+		transform.FindChild ("Header/FreamCtrl").GetComponent<HeadIconBgHandler> ().Show (firend_info.Stamina);
 		mProfileIconPic.StartLoad (ResourceType.TextureDetail, strProfileIconName, ResourceType.TextureDetail,"Header");
 		if(mFriendControl)
 		{
@@ -227,7 +227,7 @@ public class GnomeTreasureSelectItem : MonoBehaviour
 				MineTreasureManager.SetFriendSelected(firend_info,false);
 				mItemDelegate(MyIndex,false);
 			}
-			else if(firend_info.FightValue() >= OpenLevel)
+			else if(firend_info.FightValue >= OpenLevel)
 			{
 				mSelectBox.gameObject.SetActive(true);
 				MineTreasureManager.SetFriendSelected(firend_info,true);
@@ -255,7 +255,7 @@ public class GnomeTreasureSelectItem : MonoBehaviour
 		}
 		else if(mCurrentType == SelectType.FRIEND)
 		{
-			if(firend_info.FightValue() >= OpenLevel)
+			if(firend_info.FightValue >= OpenLevel)
 			{
 				mSelectBox.gameObject.SetActive(true);
 			}

@@ -124,11 +124,11 @@ public class GnomeTreasureSelectPlayersScreen : BaseUI
 
 	private int CompareFriends(PlayerData left,PlayerData right)
 	{
-		if(left.FightValue() > right.FightValue())
+		if(left.FightValue > right.FightValue)
 		{
 			return -1;
 		}
-		else if(left.FightValue() < right.FightValue())
+		else if(left.FightValue < right.FightValue)
 		{
 			return 1;
 		}
@@ -286,7 +286,7 @@ public class GnomeTreasureSelectPlayersScreen : BaseUI
 			num = MineTreasureManager.CountSelectedFriends();
 			for (int i=0; i<mCurrentFirendNum; i++)
 			{
-				if(firendList[i].FightValue() >= OpenLevel)
+				if(firendList[i].FightValue >= OpenLevel)
 				{
 					firendType[i] = true;
 				}

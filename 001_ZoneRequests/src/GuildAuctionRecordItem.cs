@@ -44,8 +44,8 @@ public class GuildAuctionRecordItem : MonoBehaviour
 		this.mQuaAndIcon.Init(this.resourseType, this.mreward.RewardId, QuaAndIconAttach.CheckType.PREVIEW);
 		// The buyer's name colour and outline colour both come from the talent index of iTalentId.
 		TeamTalentData talentData = new TeamTalentData(this.mreward.iTalentId);
-		ColorTag color = TalentDisplay.GetTalentColorType(talentData.TalentIndex());
-		Color32 effectColor = TalentDisplay.GetTalentColor(talentData.TalentIndex());
+		ColorTag color = TalentDisplay.GetTalentColorType(talentData.TalentIndex);
+		Color32 effectColor = TalentDisplay.GetTalentColor(talentData.TalentIndex);
 		this.mPersionNameLabel.SetText(new LocalizedText2(this.mreward.strName, color));
 		this.mPersionNameLabel.effectColor = effectColor;
 		this.mAuctionTipsLabel.SetText(TextFormatter.FormatParams(new LocalizedText2(136155).GetText(), new object[]

@@ -79,7 +79,7 @@ public class GuildLevelHurtRankScreen : BaseUI
                 tran.FindChild(GUILDHALL_UI_CONST.S_LEVEL_LAB_NAME).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GUILDHALL_UI_CONST.S_LEVEL_PIX + curInfo.stSummary.iRoleLevel));
                 QMUILabelExtend nameLab = tran.FindChild(GUILDHALL_UI_CONST.S_NAME_NAME).GetComponent<QMUILabelExtend>();
                 TeamTalentData color = new TeamTalentData((int)curInfo.stSummary.iTalent);
-                ColorTag nameLabColor = TalentDisplay.GetTalentColorType(color.TalentIndex());
+                ColorTag nameLabColor = TalentDisplay.GetTalentColorType(color.TalentIndex);
                 nameLab.SetText(new LocalizedText2(curInfo.stSummary.strNickName, nameLabColor));
                 tran.FindChild(GUILDHALL_UI_CONST.S_BLOOD_LABEL_NAME).gameObject.SetActive(true);
                 tran.FindChild(GUILDHALL_UI_CONST.S_BLOOD_LAB_NAME).GetComponent<QMUILabelExtend>().SetText(curInfo.iHurt.ToString());

@@ -278,13 +278,13 @@ public class GuildWarningScreen : BaseUI
         if (playerDetailObj != null)
         {
             //detailscreen初始化新角色信息
-            if (BuddyManager.Instance().IsBuddy(spi.VipLevel()))
+            if (BuddyManager.Instance.IsBuddy(spi.VipLevel))
             {
-                playerDetailObj.GetComponent<PlayerDetailScreen>().Init(spi.VipLevel(), true);
+                playerDetailObj.GetComponent<PlayerDetailScreen>().Init(spi.VipLevel, true);
             }
             else
             {
-                 playerDetailObj.GetComponent<PlayerDetailScreen>().InitOtherPlayer(spi.VipLevel(), true, RobotType.RobotTypeRandom);
+                 playerDetailObj.GetComponent<PlayerDetailScreen>().InitOtherPlayer(spi.VipLevel, true, RobotType.RobotTypeRandom);
             }
         }
     }

@@ -70,15 +70,15 @@ public partial class HeroFightSelectScreen : BaseUI
         base.OnDestroy();
         //清掉出战士兵信息
         List<string> tListFightIconName = new List<string>();
-        List<Hero> tListSoliderServer = GameContext.Instance().PlayerManager().GetAllFightList(FIGHT_LIST_TYPE.UNKNOWN);
+        List<Hero> tListSoliderServer = GameContext.Instance().GetPlayerData().GetAllFightList(FIGHT_LIST_TYPE.UNKNOWN);
         for (int i = 0; i < tListSoliderServer.Count; i++)
             tListFightIconName.Add(tListSoliderServer[i].Config().IconName);
 
-        List<Hero> tListSoliderServer2 = GameContext.Instance().PlayerManager().GetHelperList();
+        List<Hero> tListSoliderServer2 = GameContext.Instance().GetPlayerData().GetHelperList();
         for (int i = 0; i < tListSoliderServer2.Count; i++)
             tListFightIconName.Add(tListSoliderServer2[i].Config().IconName);
 
-        int tPlayerIconID = GameContext.Instance().PlayerManager().GetPlayerProfileIconID();
+        int tPlayerIconID = GameContext.Instance().GetPlayerData().GetPlayerProfileIconID();
         string tBigPlayerProfileResourceName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(tPlayerIconID);
 
         for (int i = 0; i < mResourceNameList.Count; i++)
@@ -124,9 +124,9 @@ public partial class HeroFightSelectScreen : BaseUI
     {
         List<ResourceEntry> tListLoadInfo = new List<ResourceEntry>();
 
-        List<Hero> tListHero = GameContext.Instance().PlayerManager().GetSoldierSeverList();
+        List<Hero> tListHero = GameContext.Instance().GetPlayerData().GetSoldierSeverList();
         mAllHeros.Clear();
-        List<int> tListFriendsHeros = GameContext.Instance().PlayerManager().GetFriendsHerosList();
+        List<int> tListFriendsHeros = GameContext.Instance().GetPlayerData().GetFriendsHerosList();
         // -1 means no hero is assigned to this friend slot.
         int tFriendsIndex = tListFriendsHeros[mFriendsIndex];
 
@@ -136,7 +136,7 @@ public partial class HeroFightSelectScreen : BaseUI
             if (mIsFightSelect)
             {
                 // Fight-slot mode lists only heroes that are neither fighting nor helpers.
-                if (!GameContext.Instance().PlayerManager().IsSoldierInFight(tSoldier) && !GameContext.Instance().PlayerManager().IsSoldierInHelpList(tSoldier))
+                if (!GameContext.Instance().GetPlayerData().IsSoldierInFight(tSoldier) && !GameContext.Instance().GetPlayerData().IsSoldierInHelpList(tSoldier))
                 {
                     mAllHeros.Add(tSoldier);
                     string iconResourceName = tSoldier.Config().IconName;
@@ -150,8 +150,8 @@ public partial class HeroFightSelectScreen : BaseUI
             {
                 // Friend mode also keeps the helper already assigned to this friend slot, so the
                 // current choice stays selectable.
-                if ((!GameContext.Instance().PlayerManager().IsSoldierInFight(tSoldier) && !GameContext.Instance().PlayerManager().IsSoldierInHelpList(tSoldier))
-                    || GameContext.Instance().PlayerManager().IsSoldierInHelpList(tSoldier) && tFriendsIndex != -1 && tFriendsIndex == tSoldier.Uid())
+                if ((!GameContext.Instance().GetPlayerData().IsSoldierInFight(tSoldier) && !GameContext.Instance().GetPlayerData().IsSoldierInHelpList(tSoldier))
+                    || GameContext.Instance().GetPlayerData().IsSoldierInHelpList(tSoldier) && tFriendsIndex != -1 && tFriendsIndex == tSoldier.Uid())
                 {
                     mAllHeros.Add(tSoldier);
                     string iconResourceName = tSoldier.Config().IconName;
@@ -364,7 +364,7 @@ public partial class HeroFightSelectScreen : BaseUI
         if (!mIsFightSelect)
         {
             // In friend mode the hero already assigned to this friend slot always sorts first.
-            List<int> tListFriendsHeros = GameContext.Instance().PlayerManager().GetFriendsHerosList();
+            List<int> tListFriendsHeros = GameContext.Instance().GetPlayerData().GetFriendsHerosList();
             int tFriendsIndex = tListFriendsHeros[mFriendsIndex];
             if (tFriendsIndex != -1)
             {

@@ -107,10 +107,10 @@ public class JewelryItem : MonoBehaviour
         Transform ownerGenerlTF = nameTransform.FindChild ("ownerGenerl");
 
         // -1 means not equipped on any hero, so the owner row is hidden.
-        if (((EquipmentBase)mEquip).FightIndex () == -1) {
+        if (((EquipmentBase)mEquip).FightIndex == -1) {
             ownerGenerlTF.gameObject.SetActive (false);
         } else {
-            Hero info = GameContext.GetInstance ().GetPlayer ().GetHeroByFightIndex ((FIGHT_EQUIP_INDEX)((EquipmentBase)mEquip).FightIndex ());
+            Hero info = GameContext.GetInstance ().GetPlayer ().GetHeroByFightIndex ((FIGHT_EQUIP_INDEX)((EquipmentBase)mEquip).FightIndex);
 
             // A fight index with no matching hero also hides the row instead of showing stale
             // text.

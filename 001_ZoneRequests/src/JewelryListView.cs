@@ -226,7 +226,7 @@ public class JewelryListView : MonoBehaviour
         for (int i = 0; i < mAllJewelryList.Count; i++)
         {
             EquipmentBase jewelry = mAllJewelryList[i];
-            if (jewelry.FightIndex() == -1 && jewelry.IsTradable())
+            if (jewelry.FightIndex == -1 && jewelry.IsTradable())
             {
                 sellList.Add(jewelry);
             }
@@ -293,7 +293,7 @@ public class JewelryListView : MonoBehaviour
     /// </summary>
     public void OnSellItem(int index, JewelryItem2 equipInfo)
     {
-        if (((EquipmentBase)equipInfo).FightIndex() == -1)
+        if (((EquipmentBase)equipInfo).FightIndex == -1)
         {
             this.mSellIndex = index;
             // This flag makes SellSuccess take the single-row path. Only one single sale is
@@ -437,11 +437,11 @@ public class JewelryListView : MonoBehaviour
     /// </summary>
     int NormalComport(JewelryItem2 left, JewelryItem2 right)
     {
-        if (((EquipmentBase)left).FightIndex() == -1 && ((EquipmentBase)right).FightIndex() != -1)
+        if (((EquipmentBase)left).FightIndex == -1 && ((EquipmentBase)right).FightIndex != -1)
         {
             return 1;
         }
-        else if (((EquipmentBase)left).FightIndex() != -1 && ((EquipmentBase)right).FightIndex() == -1)
+        else if (((EquipmentBase)left).FightIndex != -1 && ((EquipmentBase)right).FightIndex == -1)
         {
             return -1;
         }

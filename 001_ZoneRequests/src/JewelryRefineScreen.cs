@@ -242,7 +242,7 @@ public class JewelryRefineScreen : BaseUI
                 // Uses the hero currently wearing the jewelry and diffs its power against the
                 // snapshot taken before the request was sent. A rise uses the up icon and Partial
                 // tier. A fall shows its absolute value with the other icon and Overflow tier.
-                Hero lSoldier = GameContext.Instance().Player().GetEquipHero((FIGHT_EQUIP_INDEX)((EquipmentBase)mJewelry).FightIndex());
+                Hero lSoldier = GameContext.Instance().Player().GetEquipHero((FIGHT_EQUIP_INDEX)((EquipmentBase)mJewelry).FightIndex);
                 int lFightPowerAdd = lSoldier.Power() - mOldFightPower;
                 if (lFightPowerAdd != 0)
                 {
@@ -609,7 +609,7 @@ public class JewelryRefineScreen : BaseUI
         for (int i = 0; i < lItemList.Count; i++)
         {
             JewelryItem2 lItem = lItemList[i] as JewelryItem2;
-            if (((EquipmentBase)lItem).FightIndex() != -1)
+            if (((EquipmentBase)lItem).FightIndex != -1)
             {
                 // The index steps back after RemoveAt so the element that shifted into slot i is
                 // not skipped.
@@ -655,9 +655,9 @@ public class JewelryRefineScreen : BaseUI
 
         // Takes a power snapshot only for equipped jewelry. RefineEffect diffs it against the
         // hero's power once the stage change arrives.
-        if (((EquipmentBase)mJewelry).FightIndex() != -1)
+        if (((EquipmentBase)mJewelry).FightIndex != -1)
         {
-            Hero lSoldier = GameContext.Instance().Player().GetEquipHero((FIGHT_EQUIP_INDEX)((EquipmentBase)mJewelry).FightIndex());
+            Hero lSoldier = GameContext.Instance().Player().GetEquipHero((FIGHT_EQUIP_INDEX)((EquipmentBase)mJewelry).FightIndex);
             if (lSoldier != null)
             {
                 mOldFightPower = lSoldier.Power();

@@ -184,7 +184,7 @@ public class JewelryStrengthenScreen : BaseUI
             //战斗力
             if (mOldFightPower != 0)
             {
-                Hero soldier = GameContext.Instance().GetManorData().GetSoldierByIndex((FIGHT_EQUIP_INDEX)((EquipmentBase)mJewelry).FightIndex());
+                Hero soldier = GameContext.Instance().GetManorData().GetSoldierByIndex((FIGHT_EQUIP_INDEX)((EquipmentBase)mJewelry).FightIndex);
                 int fightPowerAdd = soldier.Power() - mOldFightPower;
 
                 if(fightPowerAdd != 0)
@@ -637,9 +637,9 @@ public class JewelryStrengthenScreen : BaseUI
     {
         // Power is recorded before sending so StrengthenEffect can show the change once the jewel
         // updates; FightIndex -1 means not worn and leaves it unrecorded.
-        if(((EquipmentBase)mJewelry).FightIndex() != -1)
+        if(((EquipmentBase)mJewelry).FightIndex != -1)
         {
-            Hero soldier = GameContext.Instance().GetManorData().GetSoldierByIndex((FIGHT_EQUIP_INDEX)((EquipmentBase)mJewelry).FightIndex());
+            Hero soldier = GameContext.Instance().GetManorData().GetSoldierByIndex((FIGHT_EQUIP_INDEX)((EquipmentBase)mJewelry).FightIndex);
             if(soldier != null)
             {
                 mOldFightPower = soldier.Power();
@@ -676,7 +676,7 @@ public class JewelryStrengthenScreen : BaseUI
         {
             BagSlot item = itemDatas.Items()[i];
             JewelryItem2 jewelry = item.Item() as JewelryItem2;
-            if(jewelry != null && ((EquipmentBase)jewelry).ItemCount() == ((EquipmentBase)mJewelry).ItemCount() && ((EquipmentBase)jewelry).FightIndex() == -1 && //同类，未装备的物品
+            if(jewelry != null && ((EquipmentBase)jewelry).ItemCount() == ((EquipmentBase)mJewelry).ItemCount() && ((EquipmentBase)jewelry).FightIndex == -1 && //同类，未装备的物品
                 ((ItemBase)jewelry).SlotId()!= ((ItemBase)mJewelry).SlotId() && jewelry.ItemType() == true && //排除这件物品
                 mConsumeJewlryList.Contains(jewelry) == false)       //排除已添加的道具
             {

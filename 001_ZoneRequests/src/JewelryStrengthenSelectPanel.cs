@@ -87,7 +87,7 @@ public class JewelryStrengthenSelectPanel : MonoBehaviour
             if (jewelryInfo == null)
                 continue;
 
-            if (((EquipmentBase)jewelryInfo).ItemCount() != ((EquipmentBase)sourceJewelry).ItemCount() || ((EquipmentBase)jewelryInfo).FightIndex() != -1 || ((ItemBase)jewelryInfo).SlotId() == ((ItemBase)sourceJewelry).SlotId())
+            if (((EquipmentBase)jewelryInfo).ItemCount() != ((EquipmentBase)sourceJewelry).ItemCount() || ((EquipmentBase)jewelryInfo).FightIndex != -1 || ((ItemBase)jewelryInfo).SlotId() == ((ItemBase)sourceJewelry).SlotId())
                 continue;
 
             if (jewelryInfo.ItemType() || (jewelryInfo.ItemCount() <= 0 && jewelryInfo.GetQuality() <= sourceJewelry.GetQuality()))

@@ -123,7 +123,7 @@ public class JourneyStoreGoods : MonoBehaviour
     {
         int itemCount = GoodsConfig.iItemCount;
         ECONOMY_RESOURCE_TYPE targetType = ConfigTypeConverter.ConvertResourceType(GoodsConfig.iItemType);
-        itemCount = GameContext.Instance().PlayerData().Bag().GetEnoughCount(targetType, GoodsConfig.iItemID);
+        itemCount = GameContext.Instance().PlayerData().Bag.GetEnoughCount(targetType, GoodsConfig.iItemID);
         if (itemCount >= GoodsConfig.iItemCount)
         {
             return true;

@@ -204,7 +204,7 @@ public class LevelAndStartReawardItem : MonoBehaviour
         }
         // The claim is sent only when the bag can take every drop. A full bag sends nothing from
         // here.
-        bool isBagFull = GameContext.Instance().GetPlayer().GetBag().IsFull(GetDropList());
+        bool isBagFull = GameContext.Instance().GetPlayer().GetBag().CheckDropOverflow(GetDropList());
         if (!isBagFull)
         {
             // Each category sets its own diamond, gold and item sources before the request is

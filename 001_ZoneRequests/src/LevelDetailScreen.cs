@@ -811,7 +811,7 @@ public class LevelDetailScreen : BaseUI
         {
             NoticeManager.Instance.PopNotice(GameTextLoader.Instance.GetText(LocalTextType.NoticeTile), 15109, ColorTag.Tone6, NoticeStyle.DefaultParam);
         }
-        else if (smallLevel.iIExpendPower > GameContext.GetInstance().GetGameData().GetCurrPlayerAction())//判断体力
+        else if (smallLevel.iIExpendPower > GameContext.GetInstance().GetGameData().GetEnergy())//判断体力
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NONE, SCREEN_TYPE.SCREEN_FUNCBUY);
             GameObject obj = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_FUNCBUY);
@@ -835,12 +835,12 @@ public class LevelDetailScreen : BaseUI
         }
         else
         {
-            GameContext.GetInstance().SeletEnterLevel(bigLevel.iIPinstanceID);
+            GameContext.GetInstance().BigLevelId(bigLevel.iIPinstanceID);
             // The selected tier's id is stored because the team-change callback takes no
             // arguments. SendFightMessage reads it back after the team is confirmed.
             mSmallLevelId = smallLevel.iICrossID;
 
-            GameContext.GetInstance().ChangeCurrentTeamInBigLevel(bigLevel.iIPinstanceID, new SetFightListScreen.ChangeCurrentTeamOver(SendFightMessage), null);
+            GameContext.GetInstance().StartBigLevelTeamSelect(bigLevel.iIPinstanceID, new SetFightListScreen.ChangeCurrentTeamOver(SendFightMessage), null);
         }
     }
 

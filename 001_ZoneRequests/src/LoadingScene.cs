@@ -53,7 +53,7 @@ public class LoadingScene : MonoBehaviour
         if (!GameContext.GetInstance().IsPvpFight() && !QMConfigCenter.Instance.TutorialConfigManager.GetTutorialIsFightOver(GameContext.GetInstance().TutorialId()))
         {
             resource_list = IntroBehaviours.TutorialResourceCollector.GetInstance().CollectBattleResources();
-            GameContext.GetInstance().SetFightType(ElementType.Banner);
+            GameContext.GetInstance().CurrentGameMode(ElementType.Banner);
         }
         else if (GameContext.GetInstance().IsPveMode())
         {

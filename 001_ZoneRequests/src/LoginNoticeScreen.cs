@@ -719,7 +719,7 @@ public class LoginNoticeScreen : BaseUI
         PlayerData playerProperty = GameContext.GetInstance().GetPlayerData();
         for (int i = 0; i < growconfig.iIPartNum; i++)
         {
-            if (!playerProperty.GetSelfdefineWelfareState().Contains(growconfig.astAstPlanPartCfg[i].iINeedLevel))
+            if (!playerProperty.GetActivityGrowPlanList().Contains(growconfig.astAstPlanPartCfg[i].iINeedLevel))
             {
                 return false;
             }

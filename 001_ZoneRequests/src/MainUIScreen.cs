@@ -208,7 +208,7 @@ public class  MainUIScreen:BaseUI
     protected override void LogicOnEnable()
     {
         
-        GameContext.GetInstance().ResetTownStatus(ElementType.Tooltip);
+        GameContext.GetInstance().CurrentGameMode(ElementType.Tooltip);
         InitPlayerDetail();
         IsFirstRechargeEnabled();
         ControlIsOrNotShowLoginBoard();
@@ -219,7 +219,7 @@ public class  MainUIScreen:BaseUI
         // The mask is hidden 0.1 s later in every case. When a guide is triggered, MainUIInitOver
         // also runs after 1 s to hide name boards and call EndLogic(true).
         base.Invoke("MaskHide", 0.1f);
-        if (FeatureSwitches.getInstance().IsTriggerGuide())
+        if (FeatureSwitches.GetInstance().IsTriggerGuide())
         {
             base.Invoke("MainUIInitOver", 1f);
         }
@@ -309,26 +309,26 @@ public class  MainUIScreen:BaseUI
             // All three must hold: the level meets the module's open level, the player has an
             // unseen board, and no board page is already queued. This prevents a second copy on
             // re-enable.
-            if(GameContext.GetInstance().GetHero().getLevel() >= data.iIModuleOpenLevel && GameContext.GetInstance().GetHero().IsNewServerBoard() && !PageManager.GetInstance().HasPage(SCREEN_TYPE.LoginBoardScreen))
+            if(GameContext.GetInstance().GetHero().getLevel() >= data.iIModuleOpenLevel && GameContext.GetInstance().GetHero().IsShowLoginBoard() && !PageManager.GetInstance().HasPage(SCREEN_TYPE.LoginBoardScreen))
             {
                 PageManager.GetInstance().EnqueuePage(SCREEN_TYPE.LoginBoardScreen, null);
                 isShow = true;
             }
         }
-        GameContext.GetInstance().GetHero().SetNewServerBoard(false);
+        GameContext.GetInstance().GetHero().SetShowLoginBoard(false);
         // A board type of -1 means there is no board, so the spring festival menu check is
         // skipped.
         if((int)LoginBoardManager.Instance().GetBoardType() != -1)
         {
             GameConfig.QMModuleOpenConfig data = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(GameConfig.QMModuleType.QM_SPRIN_FETI_ACT_MENU);
             var IsSpringOpen =  QMConfigCenter.Instance.GeneralConfigManager.IsFunctionOpen(FUNC_TYPE.QM_FUNC_ACTIVITIES);
-            if(IsSpringOpen&&GameContext.GetInstance().GetHero().getLevel() >= data.iIModuleOpenLevel && GameContext.GetInstance().GetHero().IsNewSpringFestMenu() && !PageManager.GetInstance().HasPage(SCREEN_TYPE.SPRING_FEST_SCREEN))
+            if(IsSpringOpen&&GameContext.GetInstance().GetHero().getLevel() >= data.iIModuleOpenLevel && GameContext.GetInstance().GetHero().IsShowTipBoard() && !PageManager.GetInstance().HasPage(SCREEN_TYPE.SPRING_FEST_SCREEN))
             {
                 PageManager.GetInstance().EnqueuePage(SCREEN_TYPE.SPRING_FEST_SCREEN, null);
                 isShow = true;
             }
         }
-        GameContext.GetInstance().GetHero().SetIsNewSpringFest(false);
+        GameContext.GetInstance().GetHero().SetShowTipBoard(false);
         // The queue is advanced only when something was added here, so pages queued elsewhere are
         // not pushed out early.
         if(isShow)PageManager.GetInstance().TryShowNextScreen();
@@ -721,7 +721,7 @@ public class  MainUIScreen:BaseUI
         PlayerData player = GameContext.GetInstance().GetHero();
         for (int i = 0; i < conf.iIPartNum; i++)
         {
-            if (!player.GetLevelRewardIsFinish().Contains(conf.astAstPlanPartCfg[i].iINeedLevel))
+            if (!player.GetActivityGrowPlanList().Contains(conf.astAstPlanPartCfg[i].iINeedLevel))
             {
                 return false;
             }
@@ -743,10 +743,10 @@ public class  MainUIScreen:BaseUI
     /// </summary>
     bool ControlLevelAndStart()
     {
-        RewardSet info = GameContext.GetInstance().GetHero().getExInfo();
+        Traps.RewardSet info = GameContext.GetInstance().GetHero().GetRewardInfo();
         List<int> levelRewardEnd = new List<int>();
         List<QMLevelRewardConfig> levelRewardConfigs = new List<QMLevelRewardConfig>();
-        levelRewardEnd = info.LevelRewardList();
+        levelRewardEnd = info.LevelRewardList;
         levelRewardConfigs = QMConfigCenter.Instance.LevelRewardConfigManager.GetAllLevelRewards();
         for (int i = 0; i < levelRewardConfigs.Count; i++)
         {
@@ -758,7 +758,7 @@ public class  MainUIScreen:BaseUI
         List<QMOpenServiceRewardConfig> srvRewardConfigs = QMConfigCenter.Instance.OpenServiceRewardConfigManager.GetOpenServiceRewardList();
         for (int i = 0; i < srvRewardConfigs.Count; i++)
         {
-            if (!info.StartRewardList().Contains(srvRewardConfigs[i].iDayCount))
+            if (!info.StartRewardList.Contains(srvRewardConfigs[i].iDayCount))
             {
                 return false;
             }
@@ -767,7 +767,7 @@ public class  MainUIScreen:BaseUI
         List<QMVipRewardConfig> vipRewardConfigs = QMConfigCenter.Instance.VipRewardConfigManager.GetAllVipRewards();
         for (int i = 0; i < vipRewardConfigs.Count; i++)
         {
-            if (!info.VipRewardList().Contains(vipRewardConfigs[i].iVipLevel))
+            if (!info.VipRewardList.Contains(vipRewardConfigs[i].iVipLevel))
             {
                 return false;
             }

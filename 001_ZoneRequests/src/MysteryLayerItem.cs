@@ -90,12 +90,12 @@ public class MysteryLayerItem : MonoBehaviour
         if (mMysteryLevel != null)
         {
             //判断背包是否已满
-            if (!GameContext.GetInstance().GetUserPackageData().GetBaseInfo().IsFull(GameConfig.QMBagType.PVE_REWARD_BAG))
+            if (!GameContext.GetInstance().GetUserPackageData().GetBagManager().IsBagFull(GameConfig.QMBagType.PVE_REWARD_BAG))
             {
                 GameContext.GetInstance().ChangeCurrentMainLevelByPid(mMysteryLevel.iIPinstanceID);//当前关卡
                 // The fight request is only sent through this callback, after the team check
                 // passes.
-                GameContext.GetInstance().CheckInPutLevelTeamMode(mMysteryLevel.iIPinstanceID, SendFightMessage, null);//检查关卡队伍阵容
+                GameContext.GetInstance().StartBigLevelTeamSelect(mMysteryLevel.iIPinstanceID, SendFightMessage, null);//检查关卡队伍阵容
             }
             else
                 NoticeManager.Instance.PopNotice(EncodedStringCache.GetPromptText(), LocalizedText2.GetTextById(202094), ColorTag.Tone6,

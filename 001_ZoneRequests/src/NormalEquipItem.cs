@@ -109,7 +109,7 @@ public class NormalEquipItem : MonoBehaviour
         }
         else
         {
-            Hero heroInfo = GameContext.GetInstance().GetRoleManager().GetEquipHero((FIGHT_EQUIP_INDEX)((EquipmentBase)mEquip).FightIndex);
+            Hero heroInfo = GameContext.GetInstance().GetRoleManager().GetFightHero((FIGHT_EQUIP_INDEX)((EquipmentBase)mEquip).FightIndex);
             if (heroInfo != null)
             {
                 wearP.gameObject.SetActive(true);

@@ -41,7 +41,7 @@ public class OtherFightHeroModel
     {
         this.mTran = base.transform;
         this.mHeroModelTrans = this.mTran.FindChild(HeroScreen.HERO_MODEL);
-        this.mOtherPlayer = PlayerDetailInfoCache.Instance().Get(other_player_id).A();
+        this.mOtherPlayer = PlayerDetailInfoCache.Instance().Get(other_player_id).Summary();
         this.mCurrentViewIndex = FIGHT_EQUIP_INDEX.FIRST;
     }
 

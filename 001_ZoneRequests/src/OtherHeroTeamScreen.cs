@@ -69,8 +69,8 @@ public class OtherHeroTeamScreen : MonoBehaviour {
         PlayerDetailInfo tempplayer = PlayerDetailInfoCache.Instance().Get(OtherId);
         if (tempplayer != null)
         {
-            OtherFightPower = tempplayer.Power;
-            otherplayer = tempplayer.Summary;
+            OtherFightPower = tempplayer.Power();
+            otherplayer = tempplayer.Summary();
         }
         
         UISpriteNumberGroup tempnumber = mTran.FindChild("Fight/value").GetComponent<UISpriteNumberGroup>();

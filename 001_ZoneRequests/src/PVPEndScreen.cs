@@ -438,7 +438,7 @@ public class PVPEndScreen : MonoBehaviour
         // is told to open on treasure select the next time it loads.
         if (GameContext.GetInstance().ComfirmGameMode() == ElementType.Toolbar)
         {
-            BagContainer itemCount = GameContext.GetInstance().GetPlayerData().GetItemReader().GetBag(GameConfig.QMBagType.NormalBag);
+            BagContainer itemCount = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBag(GameConfig.QMBagType.NormalBag);
             if (itemCount.CountByType(SnatchState.ExtraSnatchCount()) <= 0)
             {
                 RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.TREASURE_SELECT;

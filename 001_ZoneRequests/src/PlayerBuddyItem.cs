@@ -108,13 +108,13 @@ public class PlayerBuddyItem : MonoBehaviour
         // button.
         if (mPlayerId == (int)GameContext.Instance().CurrentUser().GetRoleId())
         {
-            TeamTalentData mFighterInfo = GameContext.Instance().CurrentUser().LeaderTalent();
+            TeamTalentData mFighterInfo = GameContext.Instance().CurrentUser().GetTeamTalentInfo();
             ColorTag color = TalentDisplay.GetTalentColorType(mFighterInfo.TalentIndex);
-            mTran.FindChild(EncodedStringCache.GetString794()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.Instance().CurrentUser().UserName(), color));
+            mTran.FindChild(EncodedStringCache.GetString794()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.Instance().CurrentUser().GetNick(), color));
 
             mTran.FindChild(EncodedStringCache.GetString878()).gameObject.SetActive(false);
 
-            iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(GameContext.Instance().CurrentUser().ProfileId());
+            iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(GameContext.Instance().CurrentUser().ProfileIconOrDefault());
             mTran.FindChild(EncodedStringCache.GetString1074()).GetComponent<HeadIconBgHandler>().Show(GameContext.Instance().CurrentUser().VipLevel());
         }
         else
@@ -186,7 +186,7 @@ public class PlayerBuddyItem : MonoBehaviour
             GameConfig.QMBuddyEnergyLimitConfig limitInfo = QMConfigCenter.Instance.BuddyEnergyLimitConfigManager.GetBuddyEnergyLimitConfig();
 
             // 每日同好切磋次数限制判断
-            if (BuddyManager.Instance.SendTimes() >= limitInfo.iTotalFightCount)
+            if (BuddyManager.Instance.SendTimes >= limitInfo.iTotalFightCount)
             {
                 NoticeManager.Instance.PopNotice(string.Empty, 134513, ColorTag.Tone9, NoticeStyle.DefaultParam);
                 return;
@@ -212,7 +212,7 @@ public class PlayerBuddyItem : MonoBehaviour
 
             // The fight request is sent only through the callback, after the fight list has been
             // set.
-            GameContext.Instance().SetFightList(FIGHT_LIST_TYPE.BUDDY_FIGHT, SendFightMessage, null);
+            GameContext.Instance().OpenPvpTeamScreen(FIGHT_LIST_TYPE.BUDDY_FIGHT, SendFightMessage, null);
         }
     }
 

@@ -134,7 +134,7 @@ public class PlayerBuddyList : BaseUI
         QMUILabelExtend label1 = messgeTran.FindChild("Label_Message2/Label").GetComponent<QMUILabelExtend>();
         // Remaining sends are iTotalFightCount minus SendTimes(). For example, 20 - 7 shows 7
         // subtracted from 20, which is 13.
-        label1.SetText(new LocalizedText2((this.mBuddyLimit.iTotalFightCount - BuddyManager.Instance.SendTimes()).ToString(), ColorTag.Tone1));
+        label1.SetText(new LocalizedText2((this.mBuddyLimit.iTotalFightCount - BuddyManager.Instance.SendTimes).ToString(), ColorTag.Tone1));
 
         Transform allSendButton = messgeTran.FindChild("Button_AllSend");
         allSendButton.FindChild("Label").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(202166));

@@ -220,10 +220,10 @@ public class PlayerDetailScreen : BaseUI
         // The local player's own values come from MainPlayerInfo rather than from the cached copy.
         if (this.mPlayerSimpleInfo.VipLevel == GameContext.Instance().MainPlayerInfo().GetRoleId())
         {
-            infoTran.FindChild("Level").GetComponent<UISpriteNumberGroup>().Text = GameContext.Instance().MainPlayerInfo().GetPlayerLevel().ToString();
+            infoTran.FindChild("Level").GetComponent<UISpriteNumberGroup>().Text = GameContext.Instance().MainPlayerInfo().GetLevel().ToString();
             ColorTag color = TalentDisplay.GetTalentColorType(GameContext.Instance().MainPlayerInfo().GetVipLevel().GetColor());
             infoTran.FindChild("Name").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.Instance().MainPlayerInfo().GetPlayerName(), color));
-            infoTran.FindChild("Combat").GetComponent<UISpriteNumberGroup>().Text = GameContext.Instance().MainPlayerInfo().GetBattlePower().ToString();
+            infoTran.FindChild("Combat").GetComponent<UISpriteNumberGroup>().Text = GameContext.Instance().MainPlayerInfo().FightPower().ToString();
         }
         else
         {
@@ -284,8 +284,8 @@ public class PlayerDetailScreen : BaseUI
         string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(this.mPlayerSimpleInfo.Diamond);
         if (this.mPlayerSimpleInfo.VipLevel == (int)GameContext.Instance().MainPlayerInfo().GetRoleId())
         {
-            iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(GameContext.Instance().MainPlayerInfo().GetRealIcon());
-            infoTran.FindChild("AllHead/HeadSprite/HeadBackImage").GetComponent<HeadIconBgHandler>().Show(GameContext.Instance().MainPlayerInfo().GetHeadBg());
+            iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(GameContext.Instance().MainPlayerInfo().ProfileIconOrDefault());
+            infoTran.FindChild("AllHead/HeadSprite/HeadBackImage").GetComponent<HeadIconBgHandler>().Show(GameContext.Instance().MainPlayerInfo().GetVipLevel());
         }
         else
         {

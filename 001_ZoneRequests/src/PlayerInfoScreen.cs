@@ -325,7 +325,7 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
     private void ShowExp()
     {
         // The bar shows current experience against the cap for the current level.
-        int exp = GameContext.q().v().ai();
+        int exp = GameContext.q().v().GetExp();
         int maxExp = QMConfigCenter.Instance.PlayerExpConfigManager.GetPlayerMaxEXP(GameContext.q().v().m());
         float sliderValue = 0.0f;
 
@@ -374,7 +374,7 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
     private void ShowOtherThings()
     {
         // 当前服务器名称
-        m_CurrentServer.GetComponent<QMUILabelExtend>().SetText(GameContext.q().p());
+        m_CurrentServer.GetComponent<QMUILabelExtend>().SetText(GameContext.q().ServerName());
         // 最高英雄等级
         m_hero_level.GetComponent<QMUILabelExtend>().SetText(GameContext.q().v().m().ToString());
         // 最高装备等级

@@ -91,7 +91,7 @@ public class PlayerItemInArena : PlayerInfoItemBasic
                 }
                 else
                 {
-                    GameContext.GetInstance().MakeSureFightForm(FIGHT_LIST_TYPE.FLI_PVP_ENEMY, SendFightMessage, null);
+                    GameContext.GetInstance().OpenPvpTeamScreen(FIGHT_LIST_TYPE.FLI_PVP_ENEMY, SendFightMessage, null);
                 }
             }
             else
@@ -102,7 +102,7 @@ public class PlayerItemInArena : PlayerInfoItemBasic
                 if (theObj != null)
                 {
                     FuncBuyScreen screen = theObj.GetComponent<FuncBuyScreen>();
-                    screen.Init(QMFuncType.QM_FUNC_PVP_COUNT, 0, false);
+                    screen.Init(GameConfig.QMFuncType.QM_FUNC_PVP_COUNT, 0, false);
                 }
             }
         }
@@ -133,7 +133,7 @@ public class PlayerItemInArena : PlayerInfoItemBasic
 
     void ShowTCD()
     {
-        var config = QMConfigCenter.Instance.ModuleResetTimeMagager.GetConfig(QMTrigFuncType.EN_TRIG_FUNC_GET_ORDER_ROLE);
+        var config = QMConfigCenter.Instance.ModuleResetTimeMagager.GetConfig(GameConfig.QMTrigFuncType.EN_TRIG_FUNC_GET_ORDER_ROLE);
         var config1 = QMConfigCenter.Instance.ScheduleConfigMgr.GetConfig(config.iIFunctionID);
         // Only the first trigger time in the schedule is used. Its string must be something
         // Convert.ToDateTime can parse, or this throws every frame.

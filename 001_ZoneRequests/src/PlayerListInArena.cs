@@ -185,7 +185,7 @@ public class PlayerListInArena : MonoBehaviour
     /// </summary>
     Vector3 GetTargetPosOfViewCamMoving()
     {
-		bool ifWatchingMsg = FeatureSwitches.Instance.IsInitialized();
+		bool ifWatchingMsg = FeatureSwitches.Instance().IsInitialized();
         if (ifWatchingMsg)
         {
             return GetLeftLimitOfViewCam();

@@ -162,7 +162,7 @@ public class PlayerMessageItem : MonoBehaviour
                         {
                                 // A gift can only be collected while today's collect count is
                                 // below the configured maximum.
-                                if (BuddyManager.Instance.GetTimes() >= buddyLimitConfig.iGetTimesMax)
+                                if (BuddyManager.Instance.GetTimes >= buddyLimitConfig.iGetTimesMax)
                                 {
                                         //超过获取体力次数
                                         NoticeManager.Instance.PopNotice(EMSpriteName.NoticeIcon2, 13434, ColorTag.Tone9, NoticeStyle.DefaultParam);
@@ -331,7 +331,7 @@ public class PlayerMessageList : MonoBehaviour
                 GameConfig.QMBuddyEnergyLimitConfig buddyLimitConfig = QMConfigCenter.Instance.BuddyEnergyLimitConfigManager.GetBuddyEnergyLimitConfig();
                 // Can be negative if the collect count ever exceeds the maximum; the label shows
                 // the raw value.
-                int remainTimes = buddyLimitConfig.iGetTimesMax - BuddyManager.Instance.GetTimes();
+                int remainTimes = buddyLimitConfig.iGetTimesMax - BuddyManager.Instance.GetTimes;
                 mTran.FindChild(EMTableFiledName.getRongLiangNumber).GetComponent<QMUILabelExtend>().SetText(LocalizedText2.GetTextByIdColoredFormat(202193, ColorTag.Tone1, new object[] { remainTimes }));
 
                 mPanel.localPosition = mPanelPosition;
@@ -373,7 +373,7 @@ public class PlayerMessageList : MonoBehaviour
         private void OnAllGetClick(GameObject go)
         {
                 GameConfig.QMBuddyEnergyLimitConfig buddyLimitConfig = QMConfigCenter.Instance.BuddyEnergyLimitConfigManager.GetBuddyEnergyLimitConfig();
-                int remainTimes = buddyLimitConfig.iGetTimesMax - BuddyManager.Instance.GetTimes();
+                int remainTimes = buddyLimitConfig.iGetTimesMax - BuddyManager.Instance.GetTimes;
                 // Only exactly zero is blocked here; a negative remainder matches no item in the
                 // loop below, so nothing is sent.
                 if (remainTimes == 0)

@@ -48,8 +48,8 @@ public class PrivateChatInput : BaseChatInput
 		{
 			if (!string.IsNullOrEmpty(mReceiverInput.text))
 			{
-				if (mReceiverInput.text != GameContext.GetPlayer().GetMainPlayer()
-					.PlayerName())
+				if (mReceiverInput.text != GameContext.GetInstance().GetMainPlayer()
+					.GetNick())
 				{
 					// The id overload is used only when the typed name still equals the target
 					// sender; an edited name is sent by name alone.
@@ -97,8 +97,8 @@ public class PrivateChatInput : BaseChatInput
 		{
 			if (pressed)
 			{
-				if (mReceiverInput.text != GameContext.GetPlayer().GetMainPlayer()
-					.PlayerName())
+				if (mReceiverInput.text != GameContext.GetInstance().GetMainPlayer()
+					.GetNick())
 				{
 					if (mChatTarget != null && mReceiverInput.text == mChatTarget.SenderName())
 					{
@@ -139,7 +139,7 @@ public class PrivateChatInput : BaseChatInput
 	public void SetChatTarget(ChatMessage chatTarget)
 	{
 		mChatTarget = chatTarget;
-		if (chatTarget.SenderId() == (long)GameContext.GetPlayer().GetMainPlayer().Uid())
+		if (chatTarget.SenderId() == (long)GameContext.GetInstance().GetMainPlayer().GetPlayerId())
 		{
 			mReceiverInput.text = chatTarget.ReceiverName();
 		}

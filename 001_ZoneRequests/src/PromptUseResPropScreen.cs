@@ -147,7 +147,7 @@ public class PromptUseResPropScreen : MonoBehaviour
         m_smallConfig = smallConfig;
 
         //获得重置的配置
-        int resetCount = GameContext.q().v().G().D(m_smallConfig.iICrossID);
+        int resetCount = GameContext.q().v().G().GetResetCount(m_smallConfig.iICrossID);
         m_resetConfig = QMConfigCenter.Instance.LevelResetConfigManager.GetLevelResetConfig(resetCount + 1);
         Init();
     }
@@ -511,7 +511,7 @@ public class PromptUseResPropScreen : MonoBehaviour
 
                     if (data != null)
                     {
-                        UseItemRequest.SendUseItem(data.SlotId, 1);
+                        UseItemRequest.SendUseItem(data.SlotId(), 1);
                     }
                     else
                     {
@@ -535,7 +535,7 @@ public class PromptUseResPropScreen : MonoBehaviour
                         }
 
                         //对vip每日限购的判断
-                        int resetcount = GameContext.q().v().G().D(m_smallConfig.iICrossID);
+                        int resetcount = GameContext.q().v().G().GetResetCount(m_smallConfig.iICrossID);
                         QMVipConfig configs = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.q().v().r());
                         // A level's resets are capped by the VIP level's iLevel_reset_count.
                         if (resetcount >= configs.iLevel_reset_count)
@@ -564,7 +564,7 @@ public class PromptUseResPropScreen : MonoBehaviour
 
                     if (hasPropData != null)
                     {
-                        UseItemRequest.SendUseItem(hasPropData.SlotId, 1);
+                        UseItemRequest.SendUseItem(hasPropData.SlotId(), 1);
                     }
                     else
                     {
@@ -580,9 +580,9 @@ public class PromptUseResPropScreen : MonoBehaviour
 
                     // Chests also require ItemCount > 0; other types check only that the item
                     // exists.
-                    if (firstPropData != null && firstPropData.ItemCount > 0)
+                    if (firstPropData != null && firstPropData.ItemCount() > 0)
                     {
-                        UseItemRequest.SendUseItem(firstPropData.SlotId, 1);
+                        UseItemRequest.SendUseItem(firstPropData.SlotId(), 1);
                     }
                     else
                     {

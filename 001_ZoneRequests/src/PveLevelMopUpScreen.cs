@@ -477,7 +477,7 @@ public class PveLevelMopUpScreen : BaseUI
         // Group progress is re-read here because attempts may have been bought since Init.
         mSmallGroupInfo = GameContext.GetInstance().GetPlayerData().GetLevelProgress().GetSmallLevelGroupInfo(mSmallLevelConfig.iICrossGroupID);
         // Energy must cover every run. For example, 6 per run × 5 runs = 30.
-        if (mSmallLevelConfig.iIExpendPower * dareCount > GameContext.GetInstance().GetPlayerData().GetPower())
+        if (mSmallLevelConfig.iIExpendPower * dareCount > GameContext.GetInstance().GetPlayerData().GetEnergy())
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NONE, SCREEN_TYPE.FUNC_BUY);
             GameObject funbuyScreen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.FUNC_BUY);
@@ -486,7 +486,7 @@ public class PveLevelMopUpScreen : BaseUI
                 funbuyScreen.GetComponent<FuncBuyScreen>().Init(QMFuncType.TiLiManager, 0, false);
             }
         }
-        else if (GameContext.GetInstance().GetPlayerData().GetBag().IsFull() == false)
+        else if (GameContext.GetInstance().GetPlayerData().GetBag().IsAnyBagFull() == false)
         {
             // For normal stages, going over the group's daily attempt count opens the
             // challenge-limit purchase for that group instead.
@@ -504,7 +504,7 @@ public class PveLevelMopUpScreen : BaseUI
                 mIsMopUpBtnClick = true;
                 // The flag tells the server whether this is a single run; the lock stays set until
                 // the reward animation ends or the request fails.
-                GameContext.GetInstance().SendPveMopUp(mSmallLevelId, dareCount == 1);
+                GameContext.GetInstance().EnterLevelWithFlag(mSmallLevelId, dareCount == 1);
             }
         }
     }

@@ -13,6 +13,11 @@ public class QMUILabelExtend : UILabel
         SetText(new LocalizedText2(textId));
     }
 
+    public void SetText(int textId, ColorTag color)
+    {
+        SetText(new LocalizedText2(textId, color));
+    }
+
     public void SetText(LocalizedText2 str)
     {
         text = str == null ? string.Empty : str.GetText();

@@ -57,7 +57,7 @@ public class QualifyGoodsItem : MonoBehaviour
     {
         // The order of checks is coins, then bag space. Without enough coins a notice is shown;
         // with coins but no space, the player gets a notice or a pointer to another screen.
-        if (GameContext.GetInstance().GetPlayer().GetQualifyingCoin() >= m_config.iCostCount)
+        if (GameContext.GetInstance().GetPlayer().GetQualifyCoin() >= m_config.iCostCount)
         {
             if(BagSpaceEnough())
             {

@@ -53,7 +53,7 @@ public class QualifyRankListItem : PlayerInfoItemBasic
     {
         InitSelf();
         mPlayerOrder = order;
-        PlayerSimpleInfoCache.Instance().Load(order.PlayerId, OnPlayerSimpleInfoLoadOver);
+        PlayerSimpleInfoCache.Instance().Load(order.PlayerId(), OnPlayerSimpleInfoLoadOver);
     }
 
     /// <summary>
@@ -105,7 +105,7 @@ public class QualifyRankListItem : PlayerInfoItemBasic
 
         // The local player's own row gets no check button, since a player cannot open their own
         // profile from here.
-        if (mPlayerOrder.PlayerId == (int)GameContext.Instance().LocalPlayerInfo.GetPlayerId())
+        if (mPlayerOrder.PlayerId() == (int)GameContext.Instance().LocalPlayerInfo.GetPlayerId())
         {
             mCheckBtn.SetActive(false);
         }
@@ -168,16 +168,16 @@ public class QualifyRankListItem : PlayerInfoItemBasic
     /// </summary>
     private void DealWithCheckClick()
     {
-        if (mPlayerOrder.PlayerId == (int)GameContext.Instance().LocalPlayerInfo.GetPlayerId())
+        if (mPlayerOrder.PlayerId() == (int)GameContext.Instance().LocalPlayerInfo.GetPlayerId())
         {
             return;
         }
         //未缓存
-        if (!PlayerDetailInfoCache.Instance().Has(mPlayerOrder.PlayerId))
+        if (!PlayerDetailInfoCache.Instance().Has(mPlayerOrder.PlayerId()))
         {
 
             // Cold path. The detail screen opens only after the load callback returns.
-            PlayerDetailInfoCache.Instance().Load(mPlayerOrder.PlayerId, PlayersDetailInfoLoadOver, GameProtocol.RobotType.ARENA);
+            PlayerDetailInfoCache.Instance().Load(mPlayerOrder.PlayerId(), PlayersDetailInfoLoadOver, GameProtocol.RobotType.ARENA);
         }
         else//已缓存
         {

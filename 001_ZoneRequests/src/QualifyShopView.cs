@@ -6,6 +6,7 @@ using GameConfig;
 using GameProtocol;
 using Display;
 using GameRequests;
+using Battle2;
 
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class QualifyShopView : MonoBehaviour {
@@ -52,11 +53,11 @@ public class QualifyShopView : MonoBehaviour {
 
     private void Init()
     {
-        badgeCount.SetText(GameContext.Instance.LocalPlayerInfo.Badge.ToString());
+        badgeCount.SetText(GameContext.Instance().LocalPlayerInfo.Badge.ToString());
         refreshtime.SetText(GameUtility.GetNextTriggerTimeText(refreshConfigManager.GetConfig().iFreshScheduleId));
         // The refresh cost depends on how many refreshes have been done, so the label is rebuilt
         // after every refresh reply.
-        refreshCount.SetText(refreshConfigManager.GetCostAmount(GameContext.Instance.LocalPlayerInfo.QualifyingGoods.MRefreshTimes).ToString());
+        refreshCount.SetText(refreshConfigManager.GetCostAmount(GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MRefreshTimes).ToString());
     }
 
     void OnEnable()
@@ -66,7 +67,7 @@ public class QualifyShopView : MonoBehaviour {
 
         // With no cached goods, the view stays hidden until the load reply arrives. That reply
         // comes through the refresh callback, which shows the view again.
-        if (GameContext.Instance.LocalPlayerInfo.QualifyingGoods.MGoodsList.Count <= 0)
+        if (GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MGoodsList.Count <= 0)
         {
             mView.SetActive(false);
             GuildShopLoadRequest.Send(QMRandShopType.QUALIFYING_SHOP);
@@ -97,7 +98,7 @@ public class QualifyShopView : MonoBehaviour {
         hasOpen = true;
         mView.SetActive(true);
         Init();
-        FillGoodsList(GameContext.Instance.LocalPlayerInfo.QualifyingGoods.MGoodsList);
+        FillGoodsList(GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MGoodsList);
     }
 
     void OnBuyGoodsBack(int result, object res)
@@ -136,7 +137,7 @@ public class QualifyShopView : MonoBehaviour {
     {
         // Compares against the same cost formula the label uses, so the shown price and this check
         // stay in agreement. The server still decides the outcome.
-        if (GameContext.Instance.LocalPlayerInfo.Badge >= refreshConfigManager.GetCostAmount(GameContext.Instance.LocalPlayerInfo.QualifyingGoods.MRefreshTimes))
+        if (GameContext.Instance().LocalPlayerInfo.Badge >= refreshConfigManager.GetCostAmount(GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MRefreshTimes))
         {
             GuildShopRefreshRequest.Send(QMRandShopType.QUALIFYING_SHOP);
         }

@@ -87,7 +87,7 @@ public class QulifyRuleView : MonoBehaviour
         ruleTitle.SetText(LocalizedText2.GetTextById(17852));
         rewardsTitle.SetText(LocalizedText2.GetTextById(17830));
         //获取段位配置，显示前一赛季最高段位
-        int bestScore = GameContext.GetIntance().GetPlayer().GetQualifyingInfo().GetHighestIntegration();
+        int bestScore = GameContext.GetInstance().GetPlayer().GetQualifyingData().GetHighestIntegration();
         // The best tier comes from the highest integration ever reached. That config supplies the
         // icon, the name, the text colour and the outline colour.
         mformerBestIcon.spriteName = CommonTools.GetStringFromByteArr(QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(bestScore).szIcon);
@@ -98,7 +98,7 @@ public class QulifyRuleView : MonoBehaviour
         formerRankTitle.effectColor = QMNGUITools.GetEffectColorByQMColorType((QMColorType)QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(bestScore).iColorType);
 
         //获取每一胜利才的奖励
-        int Score = GameContext.GetIntance().GetPlayer().GetQualifyingInfo().GetIntegration();
+        int Score = GameContext.GetInstance().GetPlayer().GetQualifyingData().GetIntegration();
         // These are the per-win rewards for the player's current integration, not the best one.
         // The division config is looked up again by that integration for every access.
         for (int i = 0; i < QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(Score).astItemList.Length; i++)
@@ -115,7 +115,7 @@ public class QulifyRuleView : MonoBehaviour
                 diamondLabel.SetText(QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(Score).astItemList[i].iCount.ToString());
             }
         }
-        ShowBestOrder(GameContext.GetIntance().GetPlayer().GetQualifyingInfo().GetQualifyingBestRank());
+        ShowBestOrder(GameContext.GetInstance().GetPlayer().GetQualifyingData().GetQualifyingBestRank());
 
 
         ruleDetail.SetText(ShowRuleDetail());

@@ -116,7 +116,7 @@ public class RankingItem : MonoBehaviour
         mCurrentRankType = RANKTYPE.POWER;
         mOrder = po;
         mRanks = ranks;
-        PlayerSimpleInfoCache.Instance().Load(po.PlayerId, OnPlayerSimpleInfoLoadOver);
+        PlayerSimpleInfoCache.Instance().Load(po.PlayerId(), OnPlayerSimpleInfoLoadOver);
     }
     /// <summary>
     /// 战力排行榜
@@ -452,7 +452,7 @@ public class RankingItem : MonoBehaviour
             QMUITextureLoader playerIcon = mPlayerIcon.Find("icon").GetComponent<QMUITextureLoader>();
             string icon = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(mPlayerSimpleInfo.Diamond);
 
-            if (mOrder.PlayerId == (int)GameContext.GetInstance().GetSelfPlayer().GetRoleId())
+            if (mOrder.PlayerId() == (int)GameContext.GetInstance().GetSelfPlayer().GetRoleId())
             {
                 mBtn.gameObject.SetActive(false);
 
@@ -484,7 +484,7 @@ public class RankingItem : MonoBehaviour
         mCurrentRankType = RANKTYPE.COPYS;
         mOrder = po;
         mRanks = ranks;
-        PlayerSimpleInfoCache.Instance().Load(po.PlayerId, OnPlayerSimpleInfoLoadOver);
+        PlayerSimpleInfoCache.Instance().Load(po.PlayerId(), OnPlayerSimpleInfoLoadOver);
     }
     public void InitsLevel(RankEntry po, int ranks)
     {
@@ -496,7 +496,7 @@ public class RankingItem : MonoBehaviour
         mOrder = po;
         mRanks = ranks;
 
-        PlayerSimpleInfoCache.Instance().Load(po.PlayerId, OnPlayerSimpleInfoLoadOver);
+        PlayerSimpleInfoCache.Instance().Load(po.PlayerId(), OnPlayerSimpleInfoLoadOver);
 
 
     }
@@ -596,7 +596,7 @@ public class RankingItem : MonoBehaviour
         mCurrentRankType = RANKTYPE.QUALIFYING;
         mOrder = po;
         mRanks = ranks;
-        PlayerSimpleInfoCache.Instance().LoadInWorld(po.WorldId, po.PlayerId, OnPlayerSimpleInfoLoadOver);
+        PlayerSimpleInfoCache.Instance().LoadInWorld(po.WorldId, po.PlayerId(), OnPlayerSimpleInfoLoadOver);
     }
     /// <summary>
     /// Sets the VIP label and picks the head frame colour from the VIP config's background type.

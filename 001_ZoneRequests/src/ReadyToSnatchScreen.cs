@@ -60,7 +60,7 @@ public class ReadyToSnatchScreen : PopRegisteredInScreenType
         string cardNameStr = QMNGUITools.GetColoredName(ECONOMY_RESOURCE_TYPE.CARD_DEPOT, chipConfig.UseParam);
         mTip.SetText(LocalizedText2.GetTextByIdFormat(200033, new object[] { cardNameStr }));
         mQuaAndIcon.Init(ECONOMY_RESOURCE_TYPE.PROP, SnatchState.ExtraSnatchCount(), QuaAndIconAttach.CheckType.NOT_NEED_CHECK);
-		BagContainer chipBag = GameContext.Instance().MainPlayer().PlayerBag().GetBag(QMBagType.MaterialBag);
+		BagContainer chipBag = GameContext.Instance().MainPlayer().GetBagManager().GetBag(QMBagType.MaterialBag);
 		// The confirm button is shown only while the material bag holds none of this fragment;
 		// with one or more it is hidden.
 		if (chipBag.CountByType(SnatchState.ExtraSnatchCount()) > 0)
@@ -105,7 +105,7 @@ public class ReadyToSnatchScreen : PopRegisteredInScreenType
         var isNeedProtect = false;
         // Protection counts as active only while its end time is strictly after server time; an
         // equal or past end time means none.
-        var protectRemainTime = GameContext.Instance().MainPlayer().SnatchProtectEndTime() - GameUtility.GetServerTimestamp();
+        var protectRemainTime = GameContext.Instance().MainPlayer().SnatchProtectDeadline() - GameUtility.GetServerTimestamp();
         if (protectRemainTime > 0)
         {
             isNeedProtect = true;

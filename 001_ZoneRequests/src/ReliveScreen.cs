@@ -164,7 +164,7 @@ public class ReliveScreen : SubScreenInSmithyBasic
                 if (conf is NormalEquipConfig)
                 {
                     ITEM_QUALITY itemQuality = conf.Quality;
-                    NormalEquipment equipData = GameContext.GetInstance().GetPlayer().GetEquipByUid(data.SlotId) as NormalEquipment;
+                    NormalEquipment equipData = GameContext.GetInstance().GetPlayer().GetEquipBySlotId(data.SlotId) as NormalEquipment;
                     if (equipData != null)
                     {
                         GameConfig.QMEquipmentResolveConfig equipResolveConf = QMConfigCenter.Instance.EquipResolveConfigManager.GetEquipResolveConfig(itemQuality, equipData.ObtainedTime());
@@ -254,7 +254,7 @@ public class ReliveScreen : SubScreenInSmithyBasic
         }
         else if (selectedItemsData[0].ResourceType == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_EQUIP)
         {
-            NormalEquipment equipData = GameContext.GetInstance().GetPlayer().GetNormalEquipByUid(selectedItemsData[0].SlotId);
+            NormalEquipment equipData = GameContext.GetInstance().GetPlayer().GetEquipBySlotId(selectedItemsData[0].SlotId);
             // Equip-type selections can be either normal equipment or jewelry. Normal equipment is
             // tried first, then jewelry by the same slot id.
             if (equipData != null)

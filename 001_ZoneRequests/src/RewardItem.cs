@@ -227,7 +227,7 @@ public class RewardItem : MonoBehaviour
         {
             // The chapter is recorded before switching screens, and the level screen then scrolls
             // to it.
-            GameContext.Instance().SetCurrentOpenBigLevel(mBigLevelConf.iIPinstanceID); //当前打开的章节
+            GameContext.Instance().BigLevelId(mBigLevelConf.iIPinstanceID); //当前打开的章节
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.PVE_REWARD, SCREEN_TYPE.FEATURE_LEVEL_DETAIL);
             GameObject curGo = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.FEATURE_LEVEL_DETAIL);
             if (curGo != null)

@@ -205,7 +205,7 @@ public class RewardScreen : BaseUI
 				{
 					box.State = Alignment.Left;
 				}
-				else if(box.Level <= m_self_player.GetContinueLoginDays())
+				else if(box.Level <= m_self_player.GetLoginDays())
 				{
 					box.State = Alignment.Center;
 				}

@@ -436,6 +436,14 @@ public class RootUIManager
         return true;
     }
 
+    /// <summary>
+    /// Callers that name only the target switch to it on its layer with no screen to leave.
+    /// </summary>
+    public bool SwitchTargetScreen(SCREEN_TYPE to)
+    {
+        return this.SwitchTargetScreen(SCREEN_TYPE.INVALID, to);
+    }
+
     public bool SwitchTargetScreenDelayClose(SCREEN_TYPE from, SCREEN_TYPE to)
     {
         ScreenInfo screenConf = this.GetScreenConf(to);
@@ -758,10 +766,10 @@ public class RootUIManager
         }
         // The level-up introduction opens after any pending screen, and the flag is cleared so it
         // shows only once.
-        if (GameContext.GetInstance().GetPlayerInfo().NeedLevelUpIntroduce())
+        if (GameContext.GetInstance().GetPlayerInfo().IsLevelUp())
         {
             this.OpenScreenCorotain(SCREEN_TYPE.INVALID, SCREEN_TYPE.USERDETAINFOSCREEN_RANK);
-            GameContext.GetInstance().GetPlayerInfo().SetHasLevelUp(false);
+            GameContext.GetInstance().GetPlayerInfo().SetLevelUp(false);
         }
         // The pending screen is always cleared at the end, so a later call to this method does not
         // reopen it.
@@ -781,7 +789,7 @@ public class RootUIManager
         GameConfig.QMModuleOpenConfig moduleUnlockConf = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(willOpenModule);
         if (moduleUnlockConf != null)
         {
-            if (GameContext.GetInstance().GetPlayerInfo().GetAccountLevel() >= moduleUnlockConf.iIModuleOpenLevel && GameContext.GetInstance().GetPlayerInfo().GetVipLevel() >= moduleUnlockConf.iIModuleOpenVip)
+            if (GameContext.GetInstance().GetPlayerInfo().GetLevel() >= moduleUnlockConf.iIModuleOpenLevel && GameContext.GetInstance().GetPlayerInfo().GetVipLevel() >= moduleUnlockConf.iIModuleOpenVip)
             {
                 return true;
             }

@@ -133,7 +133,7 @@ public class RuleIntroScreen : PopScreenInArena
     /// </summary>
     private void ShowBestOrder()
     {
-        int bestOrder = GameContext.GetInstance().GetPlayerData().GetArenaBestOrder();
+        int bestOrder = GameContext.GetInstance().GetPlayerData().BestPvpOrder();
         // The digit count comes from the decimal string. A negative rank would count the minus
         // sign as a digit.
         int count = bestOrder.ToString().Length;

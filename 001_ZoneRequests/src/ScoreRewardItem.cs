@@ -393,7 +393,7 @@ public class ScoreRewardItem : MonoBehaviour
 			allDropList.Add(singleDrop);
 		}
 		
-		if (GameContext.GetInstance().GetSelfPlayer().GetBag().IsBagFull(allDropList))
+		if (GameContext.GetInstance().GetSelfPlayer().GetBag().CheckDropOverflow(allDropList))
 		{
 			return false;
 		}

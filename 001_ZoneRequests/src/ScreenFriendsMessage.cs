@@ -199,12 +199,12 @@ public class ScreenFriendsMessage : MonoBehaviour
 
     private bool GetIsHaveExtraHero()
     {
-        List<Hero> heroList = GameContext.GetInstance().GetHeroManager().GetSoldierList();
+        List<Hero> heroList = GameContext.GetInstance().GetHeroManager().GetAllHeroes();
         for (int i = 0, count = heroList.Count; i < count; ++i)
         {
             Hero hero = heroList[i];
 
-            if (!GameContext.GetInstance().GetHeroManager().IsSoldierInFighting(hero) && !GameContext.GetInstance().GetHeroManager().IsSoldierInAssist(hero))
+            if (!GameContext.GetInstance().GetHeroManager().IsInLineUp(hero) && !GameContext.GetInstance().GetHeroManager().IsInFriendsLineUp(hero))
             {
                 return true;
             }

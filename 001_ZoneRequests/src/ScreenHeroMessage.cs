@@ -282,7 +282,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
 
         // Listeners on the previous hero's gear were dropped above before this hero's equipment
         // replaces the reference.
-        mFightEquipInfo = GameContext.GetInstance().GetPlayer().GetEquipment(mFightIndex);
+        mFightEquipInfo = GameContext.GetInstance().GetPlayer().GetFightEquipment(mFightIndex);
         mFightEquipInfo.SyncEquipmentFromSaved();
         List<int> soldierList = GameContext.GetInstance().GetPlayer().GetFightSoldiers();
         mFightList.Clear();

@@ -318,7 +318,7 @@ public class ScreenTeamMessage : MonoBehaviour
     private List<int> GetAllBondActiveNameList()
     {
         List<int> resList = new List<int>();
-        List<Hero> allFightList = GameContext.GetInstance().GetUser().GetListInFight(FIGHT_LIST_TYPE.INVALID);
+        List<Hero> allFightList = GameContext.GetInstance().GetUser().GetFightHeroes(FIGHT_LIST_TYPE.INVALID);
         List<int> serverFightSoldier = GameContext.GetInstance().GetUser().GetFightEquipList();
         List<int> serverFightPartnerIds = GameContext.GetInstance().GetUser().GetFightVirtualNpcList();
         QMBondConfigManager mgr = QMConfigCenter.Instance.BondConfigManager;

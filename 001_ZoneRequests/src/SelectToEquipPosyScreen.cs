@@ -95,7 +95,7 @@ public class SelectToEquipPosyScreen : PopRegisteredInScreenType
         mCurPosyIndex =curPosyIndex;
 
         mBagItems.Clear();
-        mBagItems.AddRange(GameContext.GetInstance().GetPlayer().GetSpecificBagContent(mCurFightEquipIndex, mCurPosyIndex));
+        mBagItems.AddRange(GameContext.GetInstance().GetPlayer().GetAvailablePosies(mCurFightEquipIndex, mCurPosyIndex));
 
         // Rows are the item count divided by five, rounded up, so 12 items give 3 rows (5, 5, 2)
         // and 0 items give 0 rows.

@@ -67,7 +67,7 @@ public class SelectedHeroInArena : MonoBehaviour
 			
 			mTrainLev_numberGroup.Text = m_qmSoldier.TrainLevel().ToString();
 			// Stage 0 hides the "+N" label, so no "+0" ever shows.
-			if(m_qmSoldier.DegreeStage == 0)
+			if(m_qmSoldier.DegreeStage() == 0)
 			{
 				mDegreeLev_trans.gameObject.SetActive (false);
 			}
@@ -76,10 +76,10 @@ public class SelectedHeroInArena : MonoBehaviour
 				mDegreeLev_trans.gameObject.SetActive (true);
 				mDegreeLev_trans.FindChild("label").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("+"+m_qmSoldier.DegreeStage().ToString(), ColorTag.Tone23));
 			}
-			mStarLev_show.ShowStarsByAmount(m_qmSoldier.Star);
+			mStarLev_show.ShowStarsByAmount(m_qmSoldier.Star());
 			m_tag.spriteName = FightRoleConfig.GetRaceIconName(m_qmSoldier.Config().Race);
-            mDegreeSign.Init(m_qmSoldier.DegreeStage);
-			m_quaAndIcon.Init(ECONOMY_RESOURCE_TYPE.ERT_Soldier, m_qmSoldier.ConfigId, QuaAndIconAttach.CheckType.NOT_NEED_CHECK);
+            mDegreeSign.Init(m_qmSoldier.DegreeStage());
+			m_quaAndIcon.Init(ECONOMY_RESOURCE_TYPE.ERT_Soldier, m_qmSoldier.ConfigId(), QuaAndIconAttach.CheckType.NOT_NEED_CHECK);
         }
         else
         {

@@ -92,7 +92,7 @@ public class SetFightListScreen : BaseUI
         }
 
         mCurrentFightList.Clear();
-        var currentList = GameContext.GetInstance().GetUser().GetFightList(mCurrentFightListType);
+        var currentList = GameContext.GetInstance().GetUser().GetFightIndexList(mCurrentFightListType);
         for (int i = 0; i < currentList.Count; i++)
         {
             // Drops negative slot indices and slots whose hero is gone, so the lineup holds only

@@ -111,7 +111,7 @@ public class SetQualyingFightTeamScreen : SetPvpFightTeamScreen
             // left incomplete.
             if (mCurrentFightListType == FIGHT_LIST_TYPE.PEAK_ATTACK)
             {
-                List<Hero> defend = GameContext.GetInstance().GetPvpManager().GetFightIndexsAsSoldierInfos(FIGHT_LIST_TYPE.PEAK_DEFEND);
+                List<Hero> defend = GameContext.GetInstance().GetPvpManager().GetFightHeroes(FIGHT_LIST_TYPE.PEAK_DEFEND);
                 if (defend.Count < mFightCount)
                 {
                     SetAttackFormRequest.Send(FIGHT_LIST_TYPE.PEAK_DEFEND, currentFightIndexs);

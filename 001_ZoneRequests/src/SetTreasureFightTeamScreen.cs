@@ -198,7 +198,7 @@ public class SetTreasureFightTeamScreen : SetFightListScreen
             }
             else if (mFightTeamType == FIGHT_LIST_TYPE.FIGHT_LIST_PVP)
             {
-                fightIndex = GameContext.GetInstance().GetAllSoldierInfoColl().FightIndex(mCurrentFightListType, index);
+                fightIndex = GameContext.GetInstance().GetAllSoldierInfoColl().GetFightEquipIndex(mCurrentFightListType, index);
             }
             else
             {

@@ -37,7 +37,7 @@ public class SettingScreen : MonoBehaviour {
 		UIEventListener.Get(m_mask).onClick = MaskClick;
 		UIEventListener.Get(m_AtlasShowBtn).onClick = AtlasShowClick;
 		UIEventListener.Get(m_board_btn).onClick = BoardBtnClick;
-		mCurrentServerName.SetText(GameContext.Instance().GetServerName());
+		mCurrentServerName.SetText(GameContext.Instance().ServerName());
 		mAccountId.SetText(GameContext.Instance().GetPlayerData().GetPlayerId().ToString());
 	}
 	

@@ -226,7 +226,7 @@ public class SmithyItem : MonoBehaviour
         mCheckBox.transform.gameObject.SetActive(true);
         mChipItem.gameObject.SetActive(false);
 
-        Hero tmpHeroData = GameContext.GetInstance().GetBag().GetHeroBySlot(mData.SlotId);
+        Hero tmpHeroData = GameContext.GetInstance().GetBag().GetHero(mData.SlotId);
         if (tmpHeroData != null)
         {
             // Name
@@ -315,7 +315,7 @@ public class SmithyItem : MonoBehaviour
         mCheckBox.transform.gameObject.SetActive(true);
         mChipItem.gameObject.SetActive(false);
 
-        NormalEquipment tmpEquip = GameContext.GetInstance().GetBag().GetEquipmentBySlot(mData.SlotId);
+        NormalEquipment tmpEquip = GameContext.GetInstance().GetBag().GetEquipBySlotId(mData.SlotId);
         if (tmpEquip != null)
         {
             // Name
@@ -418,7 +418,7 @@ public class SmithyItem : MonoBehaviour
         mCheckBox.transform.gameObject.SetActive(true);
         mChipItem.gameObject.SetActive(false);
 
-        JewelryItem2 tmpAccessory = GameContext.GetInstance().GetBag().GetJewelryBySlot(mData.SlotId);
+        JewelryItem2 tmpAccessory = GameContext.GetInstance().GetBag().GetJewelryBySlotId(mData.SlotId);
         if (tmpAccessory != null)
         {
             // Name

@@ -447,7 +447,7 @@ public class SmithyItemsManager : MonoBehaviour
     /// false.
     /// </summary>
     public static bool AddToSelectedDataChip(SmithyItemData sData, bool IsAll) {
-        int amount = GameContext.GetInstance().GetBackpackData().GetAmountById(sData.Id);
+        int amount = GameContext.GetInstance().GetBackpackData().CountItemById(sData.Id);
         SmithyScreen.OperationType currentOperationType = SmithyScreen.CurrentOperationType;
         int num = 0;
         bool flag = false;

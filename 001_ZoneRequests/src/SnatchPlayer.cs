@@ -93,7 +93,7 @@ public class SnatchPlayer : PlayerInfoItemBasic
 
     private void ConfirmBtnClick(GameObject go)
     {
-        var remainCount = GameContext.Instance().MainPlayer().SnatchRestChallengeTimes();
+        var remainCount = GameContext.Instance().MainPlayer().RestSnatchCount();
         // The challenge goes ahead only when remaining attempts are at least the per-fight cost;
         // otherwise the buy popup opens.
         if (remainCount >= QMConfigCenter.Instance.SnatchCountConfigMgr.GetConfig().iFightConsume)// 1.2 剩余次数与当前所需次数相比
@@ -134,7 +134,7 @@ public class SnatchPlayer : PlayerInfoItemBasic
         {
             var mInfoId = mPlayerInfo.iRoleID == 0 ? mPlayerInfo.iRoleLv : mPlayerInfo.iRoleID;
             // Clicking your own row does nothing.
-            if (mInfoId == GameContext.Instance().MainPlayer().PlayerId())
+            if (mInfoId == GameContext.Instance().MainPlayer().GetPlayerId())
             {
                 return;
             }

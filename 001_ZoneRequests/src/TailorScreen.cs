@@ -419,7 +419,7 @@ public class TailorScreen : BaseUI
         {
             GameConfig.QMTailorConfig tailorConfig = QMConfigCenter.Instance.TailorConfigMgr.Config;
             bool diamodEnough = false;
-            if (GameContext.GetInstance().GetAccount().GetMoney() >= tailorConfig.iRefreshStuffCostAmount)
+            if (GameContext.GetInstance().GetAccount().GetGold() >= tailorConfig.iRefreshStuffCostAmount)
             {
                 diamodEnough = true;
             }

@@ -100,7 +100,7 @@ public class TeamTalentScreen : BaseUI
         EndLogic();
         // Talent data is re-read on every enable, so values changed elsewhere while the screen was
         // hidden are picked up.
-        mTeamTalentInfo = GameContext.Instance().PlayerInfo.TeamTalent;
+        mTeamTalentInfo = GameContext.Instance().PlayerInfo.GetTeamTalentInfo();
         mLine2.fillAmount = 1;
         mTeamTalentInfo.RefreshStars();
         Init();
@@ -402,8 +402,8 @@ public class TeamTalentScreen : BaseUI
     private void FillCurrentTalentAttribute()
     {
         // These are the totals already gained from unlocked talents; a missing key is shown as +0.
-        Dictionary<SOLDIER_ATTRIBUTE_TYPE, int> attributeList = mTeamTalentInfo.IntAttributes;
-        Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> precentList = mTeamTalentInfo.PercentAttributes;
+        Dictionary<SOLDIER_ATTRIBUTE_TYPE, int> attributeList = mTeamTalentInfo.IntAttributes();
+        Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> precentList = mTeamTalentInfo.PercentAttributes();
 
         Transform attributeRootTran = mTran.FindChild(ComponentName.AttributeInfo);
         attributeRootTran.FindChild(ComponentName.AttackTextLabel).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11001, ColorTag.Tone1));
@@ -480,7 +480,7 @@ public class TeamTalentScreen : BaseUI
         // one.
         talentNameValue += TalentDisplay.GetTalentTeamInfo(mTeamTalentInfo.TalentIndex);
 
-        Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> precentList = mTeamTalentInfo.PercentAttributes;
+        Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> precentList = mTeamTalentInfo.PercentAttributes();
         if (precentList.Count > 0)
         {
             talentNameValue += new LocalizedText2(StringDefine.Space + LocalizedText2.GetTextById(202172), ColorTag.Tone1);
@@ -673,7 +673,7 @@ public class TeamTalentScreen : BaseUI
             }
             else
             {
-                if (GameContext.Instance().PlayerInfo.Money >= ttc.ConsumeMonenValue)
+                if (GameContext.Instance().PlayerInfo.GetGold() >= ttc.ConsumeMonenValue)
                 {
                     canClick = true;
                 }

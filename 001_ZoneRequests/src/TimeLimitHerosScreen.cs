@@ -353,7 +353,7 @@ public class TimeLimitHerosScreen : PopRegisteredInScreenType
         orderLabel.SetText(order.ToString());
         PlayerData playerData = GameContext.GetInstance().GetPlayerData();
         // For the local player, live talent and name are used instead of the server snapshot.
-        int talent = orderPlayer.iRoleId == playerData.GetRoleId() ? playerData.GetTeamTalentInfo().GetTalent() : orderPlayer.iTalent;
+        int talent = orderPlayer.iRoleId == playerData.GetRoleId() ? playerData.GetTalent() : orderPlayer.iTalent;
         ColorTag color = TalentDisplay.GetTalentColorType(talent);
         string str = orderPlayer.iRoleId == playerData.GetRoleId() ? playerData.GetNick() : orderPlayer.strName;
         string playerName = new LocalizedText2(str, color).GetText();

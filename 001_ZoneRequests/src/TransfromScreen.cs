@@ -334,7 +334,7 @@ public class TransfromScreen : MonoBehaviour
    {
     if (mConfig != null )
     {
-     if (GameContext.GetInstance().GetCurrentThane().GetCopper() >= mConfig.iTransformprice)
+     if (GameContext.GetInstance().GetCurrentThane().GetGold() >= mConfig.iTransformprice)
      {
       int mSoltId = mTransformItem.GetSoltId();
       // The trailing 1 is passed as given to the request.

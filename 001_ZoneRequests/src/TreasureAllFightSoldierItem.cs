@@ -55,12 +55,12 @@ public class TreasureAllFightSoldierItem : AllFightSoldierItem
             if (mBlood.activeInHierarchy)
             {
                 // The slider goes from 0 to 1: a DefenseBonusRate of 60 gives 0.6.
-                mBlood.GetComponent<UISlider>().sliderValue = mSoldier.DefenseBonusRate / 100.0f;
+                mBlood.GetComponent<UISlider>().sliderValue = mSoldier.DefenseBonusRate() / 100.0f;
             }
             if (mNeedShowBlood)
             {
                 // A rate of zero or below marks the team as defeated.
-                mDeadSign.SetActive((mSoldier.DefenseBonusRate <= 0));
+                mDeadSign.SetActive((mSoldier.DefenseBonusRate() <= 0));
             }
             else
             {
@@ -85,7 +85,7 @@ public class TreasureAllFightSoldierItem : AllFightSoldierItem
         {
             // A defeated team cannot be picked, but if it is already selected the click still goes
             // through, so it can be removed.
-            if (mSoldier.DefenseBonusRate <= 0)
+            if (mSoldier.DefenseBonusRate() <= 0)
             {
                 if (!mIsSelect)
                 {

@@ -47,12 +47,12 @@ public class TreasureCurrentFightSoldierItem : PvpCurrentTeamItem
             mBlood.SetActive(mNeedShowBlood);
             if (mBlood.activeInHierarchy)
             {
-                mBlood.GetComponent<UISlider>().sliderValue = mSoldier.DefenseBonusRate / 100.0f;
+                mBlood.GetComponent<UISlider>().sliderValue = mSoldier.DefenseBonusRate() / 100.0f;
             }
 
             if (mNeedShowBlood)
             {
-                mDeadSign.SetActive((mSoldier.DefenseBonusRate <= 0));
+                mDeadSign.SetActive((mSoldier.DefenseBonusRate() <= 0));
             }
             else
             {

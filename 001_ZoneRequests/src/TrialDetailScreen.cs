@@ -312,7 +312,7 @@ public class TrialDetailScreen : MonoBehaviour
 		{
 			GameConfig.QMSmallLevelConfig smallLevelConfByID = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(this.m_missionID);
 			int iICrossGroupID = smallLevelConfByID.iICrossGroupID;
-			bool flag = GameContext.GetInstance().GetPlayerData().GetCrossModel().IfLevelPassByBigLevelID(smallLevelConfByID.iIPinstanceID, smallLevelConfByID.iICrossID);
+			bool flag = GameContext.GetInstance().GetPlayerData().GetCrossModel().IsSmallLevelPassed2(smallLevelConfByID.iIPinstanceID, smallLevelConfByID.iICrossID);
 			if (!flag)
 			{
 				NoticeManager.Instance.PopNotice(string.Empty, 15225, ColorTag.Tone6, NoticeStyle.DefaultParam);
@@ -350,7 +350,7 @@ public class TrialDetailScreen : MonoBehaviour
 				int iIPinstanceID = smallLevelConfByID.iIPinstanceID;
 				// The zone is switched before the team screen opens; SendFightMessage runs once
 				// the team is chosen.
-				GameContext.GetInstance().SwitchBigLevelZone(iIPinstanceID);
+				GameContext.GetInstance().BigLevelId(iIPinstanceID);
 				GameContext.GetInstance().ShowTeamScreenWithCheck(GameContext.GetInstance().GetCurrentTeam(), new SetFightListScreen.ChangeCurrentTeamOver(this.SendFightMessage), null);
 			}
 		}
@@ -365,7 +365,7 @@ public class TrialDetailScreen : MonoBehaviour
 	{
 		// Records the stage and the screen to return to after the battle.
 		RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.SCREEN_PVE_TRIALKINGDOM_ENTRANCE;
-		GameContext.GetInstance().SetCurSelectLevelID(this.m_missionID);
+		GameContext.GetInstance().SmallLevelId(this.m_missionID);
 		TrialScreen.LastChallengeSmallLevID = this.m_missionID;
 	}
 

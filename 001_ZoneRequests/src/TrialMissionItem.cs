@@ -59,7 +59,7 @@ public class TrialMissionItem : MonoBehaviour
 	{
 		if (this.mConfig != null)
 		{
-			List<int> ids = GameContext.GetInstance().GetPlayerData().GetCrossModel().GetIDs();
+			List<int> ids = GameContext.GetInstance().GetPlayerData().GetCrossModel().GetTrialCrossIds();
 			for (int i = 0; i < ids.Count; i++)
 			{
 				if (ids[i] == this.mConfig.iICrossID)
@@ -143,7 +143,7 @@ public class TrialMissionItem : MonoBehaviour
 			}
 			else
 			{
-				bool flag = GameContext.GetInstance().GetPlayerData().GetCrossModel().IfLevelPassByBigLevelID(trialNeedNormalSmallLevel.iIPinstanceID, trialNeedNormalSmallLevel.iICrossID);
+				bool flag = GameContext.GetInstance().GetPlayerData().GetCrossModel().IsSmallLevelPassed2(trialNeedNormalSmallLevel.iIPinstanceID, trialNeedNormalSmallLevel.iICrossID);
 				if (flag)
 				{
 					NoticeManager.Instance.PopNotice(string.Empty, 15441, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);

@@ -109,7 +109,7 @@ public class WarningScreen : MonoBehaviour
             }
             else if (purpleItems[i].ResourceType == ECONOMY_RESOURCE_TYPE.ERT_COMMON_PROP)
             {
-                var tItemData = GameContext.Instance().SelfPlayer().GetBagItemByIdx(purpleItems[i].SlotId) as PropItem;
+                var tItemData = GameContext.Instance().SelfPlayer().GetItemBySlotId(purpleItems[i].SlotId) as PropItem;
                 tItemQuality = QMNGUITools.GetFontColorByQuality(tItemData.GetQuality());
                 itemName = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(tItemData.GetMaxStack());
             }        

@@ -493,7 +493,7 @@ public class WorldBossEnterScreen : BaseUI
             // Cleared first so that the assignment below always fully sets it.
             mActiveId = 0;
             mActiveId = WorldBossManager.Instance().GetScheduleID();
-            GameContext.GetInstance().SetBattleLevel(WorldBossManager.Instance().GetBigLevelID());
+            GameContext.GetInstance().BigLevelId(WorldBossManager.Instance().GetBigLevelID());
             GameContext.GetInstance().SendChangeCurrentTeamMsg(GameContext.GetInstance().GetCurrentTeamNumber(),
                 SendFightMessage, null);
         }
@@ -501,7 +501,7 @@ public class WorldBossEnterScreen : BaseUI
 
     private void SendFightMessage()
     {
-        GameContext.GetInstance().SendAutoChallenge(WorldBossManager.Instance().GetSmallLevelID(), mActiveId);
+        GameContext.GetInstance().EnterLevelWithSeed(WorldBossManager.Instance().GetSmallLevelID(), mActiveId);
     }
 
     private void Update()

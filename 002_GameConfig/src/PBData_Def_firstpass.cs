@@ -26,12 +26,23 @@ public enum PushType
     FIGHT_MASTER_LOSE = 8,
     HP_FULL = 9,
     OFFLINE_24HOURS = 10,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    BE_STOLEN = 11, BOSS_IS_BORN, ChallengePush, FRIEND_REQUEST, GIVE_ENERGY, GuildPush,
-    LEAVE_OFFLINE, LOSS_OF_ENERGY, Lottery, MASTER, MORNING_EXERCISE, MonsterLairPush,
-    NONE, PUSH_ENERGY, PUSH_HAMMER, PUSH_LIFE, PUSH_MAGICBOX, PUSH_OFFLINE,
-    PUSH_ONLINE, PVP, QUAN_XIAO_1, QUAN_XIAO_2, SkillPoint, Stamina,
-    TYPE_SC_CHALLENGE, TYPE_SC_MASTERATTACK, TYPE_SC_WRESTLEATTACK, WREST,
+    // Names the client code uses that no member above means: new values after its values.
+    BOSS_IS_BORN = 11, FRIEND_REQUEST, GIVE_ENERGY, GuildPush, LOSS_OF_ENERGY, Lottery,
+    MORNING_EXERCISE, MonsterLairPush, PUSH_ENERGY, PUSH_HAMMER, PUSH_MAGICBOX, PUSH_ONLINE,
+    QUAN_XIAO_1, QUAN_XIAO_2, SkillPoint, Stamina,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    BE_STOLEN = SNATCH_LOST_CHIP,
+    ChallengePush = ARENA_LOSE,
+    LEAVE_OFFLINE = OFFLINE_24HOURS,
+    MASTER = FIGHT_MASTER_LOSE,
+    NONE = UNKNOWN,
+    PUSH_LIFE = HP_FULL,
+    PUSH_OFFLINE = OFFLINE_24HOURS,
+    PVP = ARENA_LOSE,
+    TYPE_SC_CHALLENGE = ARENA_LOSE,
+    TYPE_SC_MASTERATTACK = FIGHT_MASTER_LOSE,
+    TYPE_SC_WRESTLEATTACK = SNATCH_LOST_CHIP,
+    WREST = SNATCH_LOST_CHIP,
 }
 public enum QM_POSY_INDEX_IN_HERO_TEAM
 {
@@ -46,9 +57,14 @@ public enum QM_POSY_INDEX_IN_HERO_TEAM
     FORTH,
     FIFTH,
     SIXTH,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    INVALID = 6, POS_1, POS_2, POS_3, POS_4, POS_5,
-    POS_6,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    INVALID = UNDEFINE,
+    POS_1 = FIRST,
+    POS_2 = SECOND,
+    POS_3 = THIRD,
+    POS_4 = FORTH,
+    POS_5 = FIFTH,
+    POS_6 = SIXTH,
 }
 public enum QM_SHOW_WARNING_TEXT
 {

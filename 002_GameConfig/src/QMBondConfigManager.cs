@@ -13,12 +13,18 @@ public class BondConfig
         HERO = 1,
         EQUIP = 2,
         JEWELRY = 3,
-        // Names the client code uses that the table schema lacks, numbered after its values.
+        // Names the client code uses that no member above means: new values after its values.
         ATTRIBUTEADDRATE = 4, ATTRIBUTEADDVALUE, ATTRI_ADD_ON, BONDATKPLUS, BONDNORMAL, BONDTIME,
-        BOND_TYPE_ACTIVE_SKILL, BOND_TYPE_NORMAL_SKILL, BOND_TYPE_PASSIVE_SKILL, BT_Between_Soldier, BT_Equip, BT_Soldier,
-        FIGHT_STRING, HERO_BOND, HERO_HERO, HERO_SKINS, HERO_SOULS, MASTER,
-        POSY, SKILL_ADD_ON, SOLDIERNOTCARE,
-        Hero = HERO, Equip = EQUIP, Jewelry = JEWELRY,
+        BOND_TYPE_ACTIVE_SKILL, BOND_TYPE_NORMAL_SKILL, BOND_TYPE_PASSIVE_SKILL, BT_Between_Soldier, FIGHT_STRING, HERO_SKINS,
+        HERO_SOULS, MASTER, POSY, SKILL_ADD_ON, SOLDIERNOTCARE,
+        // Names the client code uses for the members above (aliases; values unchanged).
+        BT_Equip = EQUIP,
+        BT_Soldier = HERO,
+        HERO_BOND = HERO,
+        HERO_HERO = HERO,
+        Hero = HERO,
+        Equip = EQUIP,
+        Jewelry = JEWELRY,
     }
 
     GameConfig.QMBondConfig mConfig;

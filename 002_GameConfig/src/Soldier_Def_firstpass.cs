@@ -7,15 +7,20 @@ public enum SoldierBuffEffectType
     eNone = 0,
     eFlash,
     eStay,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    CONTINUANCE = 3, EFFECT, LOOP_COLOR, NONE, None,
+    // Names the client code uses that no member above means: new values after its values.
+    LOOP_COLOR = 3,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    CONTINUANCE = eStay,
+    EFFECT = eFlash,
+    NONE = eNone,
+    None = eNone,
 }
 public enum SoldierTowardType
 {
     LEFT = 0,
     RIGHT = 1,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    STT_LEFT = 2,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    STT_LEFT = LEFT,
 }
 public enum SOLDIER_OUTPUT_TYPE
 {
@@ -23,22 +28,46 @@ public enum SOLDIER_OUTPUT_TYPE
     HEAL,
     PHYSICAL_ATTACK,
     MAGIC_ATTACK,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    ANDONESS = 4, COINS, DIAMONGS, DISTANCE, ENERGY, FRIENDLY,
-    HELP, IDENTITY_GHOST, IDENTITY_SPORE, MAGIC, MAX_ATTACK, NORMAL_OUTPUT,
-    ONE, RANGE_ATTACK, RECKLESS, Remote, SELF_FIGHT, SKILL_OUTPUT,
-    SOLDIER_ATK_PHY, SOLDIER_CURE, SOLDIER_OUTPUT_ATTACK, SOLDIER_OUTPUT_MAGE, SOLDIER_OUTPUT_MAGIC, SOLDIER_OUTPUT_PHYSICS,
-    SOLDIER_OUTPUT_RANGE, SOLDIER_OUTPUT_TREAT, SOLDIER_OUTPUT_TYPE_ATK, SOLDIER_OUTPUT_TYPE_BEAT_AUXILIARY, SOLDIER_OUTPUT_TYPE_FOOD, SOLDIER_OUTPUT_TYPE_INTELLECT,
-    SOLDIER_OUTPUT_TYPE_MAGIC, SOLDIER_OUTPUT_TYPE_MONEY, SOLDIER_OUTPUT_TYPE_PERSONAL, SOLDIER_OUTPUT_TYPE_PHYSIC, SOLDIER_OUTPUT_TYPE_PHYSICAL, SOLDIER_OUTPUT_TYPE_PHYSICS,
-    SOLDIER_OUTPUT_TYPE_SUPER, SOLDIER_OUTPUT_WARROIR, SOLDIER_OUT_PUT_TYPE_MAGIC, SOLDIER_OUT_PUT_TYPE_MIX, SOLDIER_OUT_PUT_TYPE_PHYSICS, SOT_DPA,
-    SOT_HELPER, SPEED, Self, THREE, TWO, cTN,
+    // Names the client code uses that no member above means: new values after its values.
+    ANDONESS = 4, COINS, DIAMONGS, DISTANCE, ENERGY, IDENTITY_GHOST,
+    IDENTITY_SPORE, MAX_ATTACK, NORMAL_OUTPUT, RANGE_ATTACK, RECKLESS, Remote,
+    SELF_FIGHT, SKILL_OUTPUT, SOLDIER_OUTPUT_RANGE, SOLDIER_OUTPUT_TYPE_BEAT_AUXILIARY, SOLDIER_OUTPUT_TYPE_FOOD, SOLDIER_OUTPUT_TYPE_MONEY,
+    SOLDIER_OUTPUT_TYPE_PERSONAL, SOLDIER_OUTPUT_TYPE_SUPER, SOLDIER_OUT_PUT_TYPE_MIX, SOT_DPA, SPEED, Self,
+    cTN,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    FRIENDLY = HEAL,
+    HELP = HEAL,
+    MAGIC = MAGIC_ATTACK,
+    ONE = HEAL,
+    SOLDIER_ATK_PHY = PHYSICAL_ATTACK,
+    SOLDIER_CURE = HEAL,
+    SOLDIER_OUTPUT_ATTACK = PHYSICAL_ATTACK,
+    SOLDIER_OUTPUT_MAGE = MAGIC_ATTACK,
+    SOLDIER_OUTPUT_MAGIC = MAGIC_ATTACK,
+    SOLDIER_OUTPUT_PHYSICS = PHYSICAL_ATTACK,
+    SOLDIER_OUTPUT_TREAT = HEAL,
+    SOLDIER_OUTPUT_TYPE_ATK = PHYSICAL_ATTACK,
+    SOLDIER_OUTPUT_TYPE_INTELLECT = MAGIC_ATTACK,
+    SOLDIER_OUTPUT_TYPE_MAGIC = MAGIC_ATTACK,
+    SOLDIER_OUTPUT_TYPE_PHYSIC = PHYSICAL_ATTACK,
+    SOLDIER_OUTPUT_TYPE_PHYSICAL = PHYSICAL_ATTACK,
+    SOLDIER_OUTPUT_TYPE_PHYSICS = PHYSICAL_ATTACK,
+    SOLDIER_OUTPUT_WARROIR = PHYSICAL_ATTACK,
+    SOLDIER_OUT_PUT_TYPE_MAGIC = MAGIC_ATTACK,
+    SOLDIER_OUT_PUT_TYPE_PHYSICS = PHYSICAL_ATTACK,
+    SOT_HELPER = HEAL,
+    THREE = MAGIC_ATTACK,
+    TWO = PHYSICAL_ATTACK,
 }
 public enum FACE_TOWARD
 {
     LEFT = 0,
     RIGHT = 1,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    DOWN_LEFT = 2, DOWN_RIGHT, FACE_LEFT, FACE_RIGHT,
+    // Names the client code uses that no member above means: new values after its values.
+    DOWN_LEFT = 2, DOWN_RIGHT,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    FACE_LEFT = LEFT,
+    FACE_RIGHT = RIGHT,
 }
 /// <summary>
 /// Zero-based: ONE_SPEED is 0 and THREE_SPEED is 2, so the value is one less than the speed
@@ -49,8 +78,10 @@ public enum SpeedType
     ONE_SPEED = 0,
     TWO_SPEED,
     THREE_SPEED,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    Normal = 3, Sped_2, Sped_3,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    Normal = ONE_SPEED,
+    Sped_2 = TWO_SPEED,
+    Sped_3 = THREE_SPEED,
 }
 /// <summary>
 /// Implicit from UNKNOWN at 0, so BOSS_MONSTER is 5 and ORNAMENT is 7.
@@ -65,10 +96,17 @@ public enum FIGHT_ROLE_TYPE
     BOSS_MONSTER,
     BUILD,
     ORNAMENT,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    BIG_BOSS = 8, BOSS, CAPTAINGUARD, ENEMY, EXTREME_SOLDIER, FIGHTER,
-    FIGHT_ROLE_TYPE_SUMMON, FRT_ELITE_SOLDIER, FRT_SOLDIER, GATE, GUARD, Green1001,
-    HealedDragon, MAIN, MAIN_SOLDIER, MASTER, MONSTER, NOT_TARGETABLE,
+    // Names the client code uses that no member above means: new values after its values.
+    CAPTAINGUARD = 8, ENEMY, EXTREME_SOLDIER, FIGHTER, FIGHT_ROLE_TYPE_SUMMON, GUARD,
+    Green1001, HealedDragon, MAIN, MAIN_SOLDIER, MASTER, NOT_TARGETABLE,
     SILENT_SPIRIT, SKILL_SOLIDER, SOLDIER, SUICIDE_MONSTER, SUMMONER, SUMMON_BEAST,
-    TYPE_ELITE_MONSTER, VICE, uD,
+    VICE, uD,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    BIG_BOSS = BOSS_MONSTER,
+    BOSS = BOSS_MONSTER,
+    FRT_ELITE_SOLDIER = ELITE_MONSTER,
+    FRT_SOLDIER = BOSS_MONSTER,
+    GATE = BUILD,
+    MONSTER = NORMAL_MONSTER,
+    TYPE_ELITE_MONSTER = ELITE_MONSTER,
 }

@@ -10,10 +10,18 @@ public enum RECHARGE_TYPE
     NORMAL,
     WEEK,
     FOREVER_CARD,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    CONTINUOUS_RECHARGE = 6, DAILY_RECHARGE, DIAMOND, FIRST, GIFTBAG, INVALID,
-    RECHARGE_TYPE_ETERNAL_CARD, RECHARGE_TYPE_MONTH_CARD, RECHARGE_TYPE_RECHARGE_RETURN_CARD, RECHARGE_TYPE_WEEK_CARD, RT_ERLE, RT_EXVALUE,
-    RT_WEEK, UNKNOWN, VITALITY_TM, eRechargeType_BigCard,
+    // Names the client code uses that no member above means: new values after its values.
+    CONTINUOUS_RECHARGE = 6, DAILY_RECHARGE, GIFTBAG, RECHARGE_TYPE_RECHARGE_RETURN_CARD, RT_ERLE, RT_EXVALUE,
+    VITALITY_TM, eRechargeType_BigCard,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    DIAMOND = NORMAL,
+    FIRST = FIRST_LIMIT,
+    INVALID = UNKNOW,
+    RECHARGE_TYPE_ETERNAL_CARD = FOREVER_CARD,
+    RECHARGE_TYPE_MONTH_CARD = MONTH,
+    RECHARGE_TYPE_WEEK_CARD = WEEK,
+    RT_WEEK = WEEK,
+    UNKNOWN = UNKNOW,
 }
 /// <summary>
 /// No explicit values, so UNKNOWN is 0 and BOTTOM is 3.
@@ -24,18 +32,28 @@ public enum EFFECT_POS
     TOP,
     CENTER,
     BOTTOM,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    BODY_CENTER = 4, BODY_GROUND, BODY_MIDDLE, EFFECT_POS_CENTER, EFFECT_POS_CHEST, EFFECT_POS_INVAILD,
-    POS_CENTER, POS_DOWN, POS_STANDBY,
+    // Names the client code uses that no member above means: new values after its values.
+    POS_STANDBY = 4,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    BODY_CENTER = TOP,
+    BODY_GROUND = BOTTOM,
+    BODY_MIDDLE = CENTER,
+    EFFECT_POS_CENTER = CENTER,
+    EFFECT_POS_CHEST = CENTER,
+    EFFECT_POS_INVAILD = UNKNOWN,
+    POS_CENTER = CENTER,
+    POS_DOWN = BOTTOM,
 }
 public enum QM_ARCHAEOLOGY_TYPE
 {
     UNKNOWN = 0,
     HERO = 1,
     EQUIP = 2,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    ADVANCED = 3, ARCHAEOLOGY_TYPE_EQUIP, ARCHAEOLOGY_TYPE_HERO, BLUE_PRINT, MAIN, NORMAL,
-    PART, TRAIN_PLAN,
+    // Names the client code uses that no member above means: new values after its values.
+    ADVANCED = 3, BLUE_PRINT, MAIN, NORMAL, PART, TRAIN_PLAN,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    ARCHAEOLOGY_TYPE_EQUIP = EQUIP,
+    ARCHAEOLOGY_TYPE_HERO = HERO,
 }
 /// <summary>
 /// TIME_PASS and HEAL_DIAGON follow as 2 and 3.
@@ -46,16 +64,24 @@ public enum SMALL_LEVEL_MODE
     TIME_GOLD_ORE = 1,
     TIME_PASS,
     HEAL_DIAGON,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    ELITE = 4, HIGH_ELITE, SMALL_LEVEL_MODE_TCD, SPECIAL_SMALL, kLevel_Common, kLevel_HealDragon,
-    kLevel_TCD, kLevel_TimeCondition,
+    // Names the client code uses that no member above means: new values after its values.
+    ELITE = 4, HIGH_ELITE, SPECIAL_SMALL,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    SMALL_LEVEL_MODE_TCD = TIME_GOLD_ORE,
+    kLevel_Common = NORMAL,
+    kLevel_HealDragon = HEAL_DIAGON,
+    kLevel_TCD = TIME_GOLD_ORE,
+    kLevel_TimeCondition = TIME_PASS,
 }
 public enum QM_ARCHAEOLOGY_HOT_TYPE
 {
     WEEK_HOT = 0,
     DAY_HOT = 1,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    DAILY = 2, DAY, WEEK, WEEKLY,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    DAILY = DAY_HOT,
+    DAY = DAY_HOT,
+    WEEK = WEEK_HOT,
+    WEEKLY = WEEK_HOT,
 }
 public enum QM_TRAP_VOICE_TYPE
 {
@@ -63,16 +89,22 @@ public enum QM_TRAP_VOICE_TYPE
     ON_BIRTH = 1,
     TRIGGERING = 2,
     ON_FINISH = 3,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    bang = 4, disappear, duration, mature,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    bang = BEFORE_TRIGGER,
+    disappear = ON_FINISH,
+    duration = TRIGGERING,
+    mature = ON_BIRTH,
 }
 public enum STORE_LIMIT_BUY_TYPE
 {
     NOT_LIMIT = 0,
     DAILY = 1,
     WEEK = 2,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    FOREVER = 3, NONE, PVP_LIMIT_NONE,
+    // Names the client code uses that no member above means: new values after its values.
+    FOREVER = 3,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    NONE = NOT_LIMIT,
+    PVP_LIMIT_NONE = NOT_LIMIT,
 }
 /// <summary>
 /// UNKNOWN is -1 and the first real board is 1; 0 matches no member.
@@ -83,9 +115,12 @@ public enum QM_GAME_BOARD_TYPE
     GROW_PLAN = 1,
     MONTH_CARD,
     FIRST_RECHARGE,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    FIRST_PACKAGE = 4, INVALIED, NO_RECORDE, QM_GAME_BOARD_TYPE_DAILY_ACTIVE, QM_GAME_BOARD_TYPE_NONE, QM_GAME_BOARD_TYPE_SHI_LIAN,
-    QM_GAME_BOARD_TYPE_WAN_ER_BAO,
+    // Names the client code uses that no member above means: new values after its values.
+    NO_RECORDE = 4, QM_GAME_BOARD_TYPE_DAILY_ACTIVE, QM_GAME_BOARD_TYPE_SHI_LIAN, QM_GAME_BOARD_TYPE_WAN_ER_BAO,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    FIRST_PACKAGE = FIRST_RECHARGE,
+    INVALIED = UNKNOWN,
+    QM_GAME_BOARD_TYPE_NONE = UNKNOWN,
 }
 public enum QM_GNOME_TREASURE_PAGE_TYPE
 {
@@ -93,8 +128,13 @@ public enum QM_GNOME_TREASURE_PAGE_TYPE
     MAIN = 1,
     MINE,
     SEARCH,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    MINING = 4, QGTPT_INVALID, QGTPT_MAIN, QGTPT_MINE, QGTPT_SEARCH, SEARCHING,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    MINING = MINE,
+    QGTPT_INVALID = UNKNOWN,
+    QGTPT_MAIN = MAIN,
+    QGTPT_MINE = MINE,
+    QGTPT_SEARCH = SEARCH,
+    SEARCHING = SEARCH,
 }
 /// <summary>
 /// No 0 member; BE_ROB is 1 and TIME_OVER is 2.
@@ -115,9 +155,16 @@ public enum QM_GNOME_TREASURE_REWARD_TYPE
     MINE = 1,
     DEFEND = 2,
     SNATCH = 3,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    GTRT_DEFEND_FAIL = 4, GTRT_INVITE_MINE, GTRT_MY_MINE, QGTRT_MIN_KUANG_REWARD, QGTRT_MI_BAO_XIAO_JING, QGTRT_SEARCH_OVER_REWARD,
-    QM_GNOME_TREASURE_REWARD_TYPE_ITEM, QM_GNOME_TREASURE_REWARD_TYPE_MINE, QM_GNOME_TREASURE_REWARD_TYPE_SEARCH,
+    // Names the client code uses that no member above means: new values after its values.
+    GTRT_INVITE_MINE = 4, QGTRT_MI_BAO_XIAO_JING,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    GTRT_DEFEND_FAIL = DEFEND,
+    GTRT_MY_MINE = MINE,
+    QGTRT_MIN_KUANG_REWARD = MINE,
+    QGTRT_SEARCH_OVER_REWARD = SNATCH,
+    QM_GNOME_TREASURE_REWARD_TYPE_ITEM = DEFEND,
+    QM_GNOME_TREASURE_REWARD_TYPE_MINE = MINE,
+    QM_GNOME_TREASURE_REWARD_TYPE_SEARCH = SNATCH,
 }
 /// <summary>
 /// Zero-based: SELF is 0, the default of an unset field.
@@ -126,6 +173,9 @@ public enum QM_GNOME_TREASURE_MINE_TYPE
 {
     SELF = 0,
     SEARCH,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    MY_MINE = 2, QM_GNOME_TREASURE_MINE_TYPE_ENEMY, QM_GNOME_TREASURE_MINE_TYPE_MINE, QM_GNOME_TREASURE_MINE_TYPE_ROB, QM_GNOME_TREASURE_MINE_TYPE_SELF,
+    // Names the client code uses that no member above means: new values after its values.
+    MY_MINE = 2, QM_GNOME_TREASURE_MINE_TYPE_ENEMY, QM_GNOME_TREASURE_MINE_TYPE_MINE,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    QM_GNOME_TREASURE_MINE_TYPE_ROB = SEARCH,
+    QM_GNOME_TREASURE_MINE_TYPE_SELF = SELF,
 }

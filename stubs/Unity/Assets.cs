@@ -34,8 +34,12 @@ namespace UnityEngine
     {
         internal byte[] data;
         public Object mainAsset { get { return new TextAsset(data) { name = name }; } }
-        public Object Load(string name) { return mainAsset; }
-        public Object Load(string name, Type type) { return mainAsset; }
+        // Every name is the bundle's one asset: a prefab asked for is a blank placeholder, other types its bytes or nothing.
+        public bool Contains(string name) { return true; }
+        public Object Load(string name, Type type)
+        {
+            return type == typeof(GameObject) ? GameObject.Placeholder(name) : type.IsInstanceOfType(mainAsset) ? mainAsset : null;
+        }
         public void Unload(bool unloadAllLoadedObjects) { }
     }
 

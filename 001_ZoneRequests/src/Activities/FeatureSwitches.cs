@@ -26,6 +26,32 @@ namespace Activities
             return sInstance;
         }
 
+        public static FeatureSwitches D() { return GetInstance(); }
+
+        public static FeatureSwitches Instance() { return GetInstance(); }
+
+        public static FeatureSwitches GetGuideSystem() { return GetInstance(); }
+
+        public void SetGuideStep(int step) { SetCurGameGuide(step); }
+
+        public void SetCurrentGuideStep(int step) { SetCurGameGuide(step); }
+
+        public void SetStep(int guideId) { SetNextGameGuideID(guideId); }
+
+        public void SetNextGuideId(int guideId) { SetNextGameGuideID(guideId); }
+
+        public bool IsTriggerGuide() { return IsGuiding(); }
+
+        public bool A() { return IsGuiding(); }
+
+        public bool IsInitialized() { return IsGameStarted(); }
+
+        public void HandleScreen(SCREEN_TYPE type) { ExecuteEvent(type); }
+
+        public void E() { EndLogin(); }
+
+        public void d() { Clear(); }
+
         public void SetCurGameGuide(int step)
         {
             mCurGuideStep = step;

@@ -296,7 +296,7 @@ namespace Activities
             {
                 mBigLevel = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(mSmallLevel.iIPinstanceID);
 
-                LevelProgress.SmallLevelGroupInfo currentGroupData = GameContext.GetInstance().GetGameSystemData().GetSmallLevelProgress().GetSmallLevelGroupInfo(mSmallLevel.iICrossGroupID);
+                LevelProgress.SmallLevelGroupInfo currentGroupData = GameContext.GetInstance().GetGameSystemData().GetLevelProgress().GetSmallLevelGroupInfo(mSmallLevel.iICrossGroupID);
                 if (currentGroupData != null)
                 {
                     mFightCount = currentGroupData.DareCount;
@@ -314,7 +314,7 @@ namespace Activities
             if (mPreSmallLevel != null)
             {
                 mPreBigLevel = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(mPreSmallLevel.iIPinstanceID);
-                if (!GameContext.GetInstance().GetGameSystemData().CheckSmallLevelPass((uint)mPreSmallLevel.iIPinstanceID, mPreSmallLevel.iICrossID))
+                if (!GameContext.GetInstance().GetGameSystemData().IsSmallLevelPassed((uint)mPreSmallLevel.iIPinstanceID, mPreSmallLevel.iICrossID))
                 {
                     mSmallLevelPass = false;
                 }

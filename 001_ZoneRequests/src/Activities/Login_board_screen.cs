@@ -127,7 +127,7 @@ namespace Activities {
         {
             QMModuleOpenConfig open_config = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(QMModuleType.FIRST_RECHARGE_BOARD);
             PlayerData info = GameContext.Me.self_info;
-            if (open_config.iIModuleOpenLevel > info.GetLevelByGrade())
+            if (open_config.iIModuleOpenLevel > info.GetLevel())
             {
                 return QM_GAME_BOARD_TYPE.INVALIED;
             }

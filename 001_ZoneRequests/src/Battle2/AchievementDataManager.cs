@@ -158,7 +158,7 @@ namespace Battle2
                     // Unlike the load loops, this one does not skip null config entries.
                     if (mSmallAchievementList.ContainsKey(_all_small_achievement_data[i].Param))
                     {
-                        if (!mSmallAchievementList[_all_small_achievement_data[i].Param].IsClaimed)
+                        if (!mSmallAchievementList[_all_small_achievement_data[i].Param].IsClaimed())
                         {
                             cur_curant = mSmallAchievementList[_all_small_achievement_data[i].Param];
                             break;
@@ -189,7 +189,7 @@ namespace Battle2
             RewardRecord cur_curant = null;
             foreach (RewardRecord _data in mSmallAchievementList.Values)
             {
-                if (_data != null && !_data.IsClaimed)
+                if (_data != null && !_data.IsClaimed())
                 {
                     break;
                 }
@@ -449,16 +449,13 @@ namespace Battle2
         { }
 
         private static GuildDataManager instance = null;
-        public static GuildDataManager Instance
+        public static GuildDataManager Instance()
         {
-            get
-            {
                 if (instance == null)
                 {
                     instance = new GuildDataManager();
                 }
                 return instance;
-            }
         }
 
         /// <summary>

@@ -233,7 +233,7 @@ namespace Battle2
 			{
 				// CurrentCrossGroup and its CrossConfig are read without checks, so they must be
 				// set before a Subpanel fight loads.
-				string bk = CommonTools.GetStringFromByteArr(global::Activities.MineTreasureManager.CurrentCrossGroup.CrossConfig.szFightScene);
+				string bk = CommonTools.GetStringFromByteArr(global::Activities.MineTreasureManager.CurrentCrossGroup.TreasureConfig.szFightScene);
 				AddResource(global::Traps.ResourceType.TextureMain, bk);
 				AddResource(global::Traps.ResourceType.TextureMain, bk + Strings.EncodedStringCache.WU());
 			}

@@ -90,8 +90,8 @@ namespace Battle2
 				BagContainer bag = GameContext.DataPools().MgrPlayer().GetBagManager().GetBag(QMBagType.NORMAL_EQUIP);
 				for (int i = 0; i < bag.Items().Count; i++)
 				{
-					NormalEquipment equip = bag.Items()[i].GetItem() as NormalEquipment;
-					if (equip.FightIndex() == -1 && equip.GetLevel() == 0 && !equip.IsRefined() && equip.ItemId() == equipId)
+					NormalEquipment equip = bag.Items()[i].Item() as NormalEquipment;
+					if (((IntroBehaviours.EquipmentBase)equip).FightIndex == -1 && ((IntroBehaviours.EquipmentBase)equip).GetLevel() == 0 && !equip.IsRefined() && equip.ItemId() == equipId)
 					{
 						count++;
 					}
@@ -102,8 +102,8 @@ namespace Battle2
 				BagContainer bag = GameContext.DataPools().MgrPlayer().GetBagManager().GetBag(QMBagType.JEWELRY);
 				for (int i = 0; i < bag.Items().Count; i++)
 				{
-					JewelryItem2 jewelry = bag.Items()[i].GetItem() as JewelryItem2;
-					if (jewelry.FightIndex() == -1 && jewelry.GetLevel() == 0 && jewelry.ItemCount() == 0 && jewelry.ItemId() == equipId)
+					JewelryItem2 jewelry = bag.Items()[i].Item() as JewelryItem2;
+					if (((IntroBehaviours.EquipmentBase)jewelry).FightIndex == -1 && ((IntroBehaviours.EquipmentBase)jewelry).GetLevel() == 0 && jewelry.ItemCount() == 0 && jewelry.ItemId() == equipId)
 					{
 						count++;
 					}

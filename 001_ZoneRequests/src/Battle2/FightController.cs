@@ -320,7 +320,7 @@ namespace Battle2
             }
             else if (GameContext.q().V())
             {
-                FightController.CurrentController = PveBattleMode.GetTopMargin();
+                FightController.CurrentController = PveBattleMode.Instance;
             }
             else if (GameContext.q().U())
             {
@@ -341,7 +341,7 @@ namespace Battle2
                         FightController.CurrentController = TimeLimitMode.GetTopMargin();
                         break;
                     case SMALL_LEVEL_MODE.HIGH_ELITE:
-                        FightController.CurrentController = HealedDragonMode.GetTopMargin();
+                        FightController.CurrentController = HealedDragonMode.Instance;
                         break;
                     default:
                         FightController.CurrentController = FightController.m_my_instance;

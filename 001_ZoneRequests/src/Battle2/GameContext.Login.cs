@@ -6,6 +6,7 @@ namespace Battle2
     public partial class GameContext
     {
         private static readonly PlayerManager s_player_manager = new PlayerManager();
+        private static readonly LoginData s_login_data = new LoginData();
         private string m_local_account;
         private string m_password;
         private uint m_account_id;
@@ -25,6 +26,12 @@ namespace Battle2
         private bool m_is_net_broken;
 
         public static PlayerManager GetPlayerManager() => s_player_manager;
+
+        public static LoginData GetLoginData() => s_login_data;
+
+        public static PlayerManager GetPlayerMgr() => s_player_manager;
+
+        public static PlayerManager CharacterInfo() => s_player_manager;
 
         public string GetLocalAccount() => this.m_local_account;
 
@@ -136,6 +143,26 @@ namespace Battle2
             public void SetIsNewRole(int value) => this.m_is_new_role = value;
 
             public void SetRoleID(uint value) => Context().GetPlayerData().SetPlayerId(value);
+
+            public Traps.PlayerData GetMyPlayerInfo() => Context().GetPlayerData();
+
+            public Traps.PlayerData PackageData() => Context().GetPlayerData();
+        }
+
+        // The test server screen's view of the same login values.
+        public class LoginData
+        {
+            private static GameContext Context() => GameContext.GetInstance();
+
+            public void SetAccountUid(uint value) => Context().m_account_id = value;
+
+            public void SetAccountToken(string value) => Context().m_user_token = value;
+
+            public void SetPlayerUin(uint value) => Context().m_uin = value;
+
+            public uint GetPlayerUin() => Context().m_uin;
+
+            public void SetGwNumber(uint value) => Context().SetWorldId(value);
         }
     }
 }

@@ -479,7 +479,31 @@ namespace Battle2
 
     public Traps.PlayerData ActiveRole => this.m_self_player;
 
-    public Traps.PlayerData Me => this.m_self_player;
+    public static GameContext Me => GameContext.m_instance;
+
+    public Traps.PlayerData self_info => this.m_self_player;
+
+    public Traps.PlayerData _CurrentPlayerData => this.m_self_player;
+
+    public Traps.PlayerData avatarData => this.m_self_player;
+
+    public Traps.PlayerData GetPackManager() => this.m_self_player;
+
+    public Traps.PlayerData GetPackage() => this.m_self_player;
+
+    public Traps.PlayerData GetPlayerHelper() => this.m_self_player;
+
+    public Traps.PlayerData DataManager_UserData() => this.m_self_player;
+
+    public Traps.PlayerData GetDataCenter() => this.m_self_player;
+
+    public Traps.PlayerData GetManorData() => this.m_self_player;
+
+    public Traps.PlayerData GetBaseInfo() => this.m_self_player;
+
+    public Traps.PlayerData GetBattleData() => this.m_self_player;
+
+    public int LevelId => this.m_small_level_id;
 
     public Traps.PlayerData GetEnemyPlayer() => this.m_pvp_defend_player;
 

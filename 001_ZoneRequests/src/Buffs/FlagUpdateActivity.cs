@@ -22,7 +22,7 @@ namespace Buffs
             ACTIVITY_INFO activityInfo = data as ACTIVITY_INFO;
             if (activityInfo != null)
             {
-                if (base.GetBatchId() != activityInfo.iBatchId)
+                if (((Activities.ActivityEntry)this).GetBatchId() != activityInfo.iBatchId)
                 {
                     return;
                 }

@@ -361,7 +361,7 @@ namespace Buffs
                 {
                     //取武器godbox的强化config 超出玩家饱和度则为闭区间最大值
                     player_total_cost += config.GetConsumeValue(GetQuality(), GetExp());
-                    if (player_total_cost > GameContext.Instance().mainPlayer.SetSaturationValue())
+                    if (player_total_cost > GameContext.Instance().mainPlayer.GetGold())
                         return i - base.GetLevel();
                 }
             }
@@ -514,7 +514,7 @@ namespace Buffs
 				BagContainer bag = GameContext.Instance().mainPlayer.GetBagManager().GetBag(GameConfig.QMBagType.BAG_TYPE_EQUIP);
                 for (int i = 0; i < bag.Items().Count; i++)
                 {
-                    NormalEquipment currEquip = bag.Items()[i].GetInterface() as NormalEquipment;
+                    NormalEquipment currEquip = bag.Items()[i].Item() as NormalEquipment;
                     // The cast yields null for items that are not NormalEquipment, which this
                     // condition does not guard against.
                     if (((EquipmentBase)currEquip).FightIndex == -1 && ((EquipmentBase)currEquip).GetLevel() <= 1 && !currEquip.IsRefined() && currEquip.ItemId() == equipId)
@@ -527,7 +527,7 @@ namespace Buffs
 				BagContainer bag = GameContext.Instance().mainPlayer.GetBagManager().GetBag(GameConfig.QMBagType.BAG_TYPE_JEWELRY);
                 for (int i = 0; i < bag.Items().Count; i++)
                 {
-                    JewelryItem2 currEquip = bag.Items()[i].GetInterface() as JewelryItem2;
+                    JewelryItem2 currEquip = bag.Items()[i].Item() as JewelryItem2;
                     if (((EquipmentBase)currEquip).FightIndex == -1 && ((EquipmentBase)currEquip).GetLevel() <= 1 && currEquip.ItemCount() == 0 && currEquip.ItemId() == equipId)
                     {
                         checkCount++;

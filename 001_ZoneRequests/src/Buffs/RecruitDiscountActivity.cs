@@ -30,17 +30,17 @@ namespace Buffs
         {
             // Each branch indexes stReward[0] and stRewardList[0] without a check, so the data
             // must carry at least one reward with one item; the race branch needs two rewards.
-            if (base.GetActivityType() == SQMActivityType._ACT_SURCHARGE_FIRSTWEEK)
+            if (((Activities.ActivityEntry)this).GetActivityType() == SQMActivityType._ACT_SURCHARGE_FIRSTWEEK)
             {
                 this.SetBatchId(data.stDetial.stReward[0].iConditonParam);
                 this.SetEndTime(data.stDetial.stReward[0].stRewardList[0].iDropAmt);
             }
-            else if (base.GetActivityType() == SQMActivityType._ACT_SURCHARGE_SECONDWEEK)
+            else if (((Activities.ActivityEntry)this).GetActivityType() == SQMActivityType._ACT_SURCHARGE_SECONDWEEK)
             {
                 SetAltConditionParam(data.stDetial.stReward[0].iConditonParam);
                 this.SetAltRewardAmount(data.stDetial.stReward[0].stRewardList[0].iDropAmt);
             }
-            else if (base.GetActivityType() == SQMActivityType._ACT_SURCHARGE_RACE)
+            else if (((Activities.ActivityEntry)this).GetActivityType() == SQMActivityType._ACT_SURCHARGE_RACE)
             {
                 // The reward with the smaller drop amount always goes into the first pair of
                 // fields and the larger into the alternate pair, whatever order the server sends
@@ -70,7 +70,7 @@ namespace Buffs
             {
                 // Messages for another batch are dropped before any field changes, so stale
                 // batches cannot overwrite current values.
-                if (base.GetBatchId() != activityInfo.iBatchId)
+                if (((Activities.ActivityEntry)this).GetBatchId() != activityInfo.iBatchId)
                 {
                     return;
                 }

@@ -470,6 +470,20 @@ namespace IntroBehaviours
       return null;
     }
 
+    public BagContainer GetBagByType(QMBagType type) => GetBag(type);
+
+    public BagContainer FindBag(QMBagType type) => GetBag(type);
+
+    public BagContainer GetItemsByBagType(QMBagType type) => GetBag(type);
+
+    public BagContainer GetBagData(QMBagType type) => GetBag(type);
+
+    public BagContainer a(QMBagType type) => GetBag(type);
+
+    public bool IsFull() => IsAnyBagFull();
+
+    public bool IsFullFor(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
+
     /// <summary>
     /// Estimates the new slots each bag needs for a drop list and prompts for the first bag that
     /// would overflow. Returns true when the reward should be blocked.

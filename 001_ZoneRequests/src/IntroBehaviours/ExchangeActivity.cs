@@ -193,8 +193,8 @@ namespace IntroBehaviours
                 BagContainer equipBag = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBag(GameConfig.QMBagType.EQUIP);
                 for (int i = 0; i < equipBag.Items().Count; ++i)
                 {
-                    NormalEquipment tempNormalEquip = equipBag.Items()[i].GetItem() as NormalEquipment;
-                    if (tempNormalEquip.FightIndex() == -1 && tempNormalEquip.GetLevel() <= 1 && tempNormalEquip.IsRefined() == false)
+                    NormalEquipment tempNormalEquip = equipBag.Items()[i].Item() as NormalEquipment;
+                    if (((EquipmentBase)tempNormalEquip).FightIndex == -1 && ((EquipmentBase)tempNormalEquip).GetLevel() <= 1 && tempNormalEquip.IsRefined() == false)
                     {
                         if (tempNormalEquip.ItemId() == equipId)
                         {
@@ -208,8 +208,8 @@ namespace IntroBehaviours
                 BagContainer jewelBag = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBag(GameConfig.QMBagType.JEWELRY);
                 for (int i = 0; i < jewelBag.Items().Count; ++i)
                 {
-                    JewelryItem2 tempJewelryEquip = jewelBag.Items()[i].GetItem() as JewelryItem2;
-                    if (tempJewelryEquip.FightIndex() == -1 && tempJewelryEquip.GetLevel() <= 1 && tempJewelryEquip.ItemCount() == 0)
+                    JewelryItem2 tempJewelryEquip = jewelBag.Items()[i].Item() as JewelryItem2;
+                    if (((EquipmentBase)tempJewelryEquip).FightIndex == -1 && ((EquipmentBase)tempJewelryEquip).GetLevel() <= 1 && tempJewelryEquip.ItemCount() == 0)
                     {
                         if (tempJewelryEquip.ItemId() == equipId)
                         {

@@ -1018,7 +1018,7 @@ namespace IntroBehaviours
 				}
 			}
 			
-			global::GameRequests.FinRobTreasureRequest.Send(global::Activities.MineTreasureManager.CurrentCrossGroup.cdt, fightResult, own_info_list, other_info_list);
+			global::GameRequests.FinRobTreasureRequest.Send(global::Activities.MineTreasureManager.CurrentCrossGroup.OwnerMineId, fightResult, own_info_list, other_info_list);
 		}
 		
 		//隐藏敌方角色的SelectFlag

@@ -3221,5 +3221,76 @@ namespace Strings
         public static string zx() { return "zx"; }
         public static string zy() { return "zy"; }
         public static string zz() { return "zz"; }
+        // Read as plain names (no call) by the activity screens under "using static".
+        public static string ACCUMALATE_COST { get { return "ACCUMALATE_COST"; } }
+        public static string ACTIVITY_ALL_PEOPLE { get { return "ACTIVITY_ALL_PEOPLE"; } }
+        public static string ACTIVITY_BTN_PANEL { get { return "ACTIVITY_BTN_PANEL"; } }
+        public static string ACTIVITY_BTN_TABLE { get { return "ACTIVITY_BTN_TABLE"; } }
+        public static string ACTIVITY_CLOSE_BTN { get { return "ACTIVITY_CLOSE_BTN"; } }
+        public static string ACTIVITY_DIAMOND { get { return "ACTIVITY_DIAMOND"; } }
+        public static string ACTIVITY_LOGIN_NAME { get { return "ACTIVITY_LOGIN_NAME"; } }
+        public static string ACTIVITY_MONTH_GIFT_NAME { get { return "ACTIVITY_MONTH_GIFT_NAME"; } }
+        public static string ACTIVITY_TIME_CONVERT { get { return "ACTIVITY_TIME_CONVERT"; } }
+        public static string ACTIVITY_TIME_SALE { get { return "ACTIVITY_TIME_SALE"; } }
+        public static string CONNECT_LOGIN { get { return "CONNECT_LOGIN"; } }
+        public static string CONTINUE_BTN { get { return "CONTINUE_BTN"; } }
+        public static string CONTINUE_CAN { get { return "CONTINUE_CAN"; } }
+        public static string CONTINUE_CAN_NOT { get { return "CONTINUE_CAN_NOT"; } }
+        public static string CONTINUE_HAVE { get { return "CONTINUE_HAVE"; } }
+        public static string COST_ACTIVITY_ALL_PEOPLE { get { return "COST_ACTIVITY_ALL_PEOPLE"; } }
+        public static string COST_ACTIVITY_CHECK_IN { get { return "COST_ACTIVITY_CHECK_IN"; } }
+        public static string COST_ACTIVITY_CONVERT { get { return "COST_ACTIVITY_CONVERT"; } }
+        public static string COST_ACTIVITY_CRITICAL { get { return "COST_ACTIVITY_CRITICAL"; } }
+        public static string COST_ACTIVITY_DOUBLE { get { return "COST_ACTIVITY_DOUBLE"; } }
+        public static string COST_ACTIVITY_EVERY_DAY { get { return "COST_ACTIVITY_EVERY_DAY"; } }
+        public static string COST_ACTIVITY_GROW { get { return "COST_ACTIVITY_GROW"; } }
+        public static string COST_ACTIVITY_LEVEL { get { return "COST_ACTIVITY_LEVEL"; } }
+        public static string COST_ACTIVITY_LOGIN { get { return "COST_ACTIVITY_LOGIN"; } }
+        public static string COST_ACTIVITY_OPENSERVICE { get { return "COST_ACTIVITY_OPENSERVICE"; } }
+        public static string COST_ACTIVITY_PRESENT { get { return "COST_ACTIVITY_PRESENT"; } }
+        public static string COST_ACTIVITY_RECRUIT { get { return "COST_ACTIVITY_RECRUIT"; } }
+        public static string COST_ACTIVITY_REWARD { get { return "COST_ACTIVITY_REWARD"; } }
+        public static string COST_ACTIVITY_SALE { get { return "COST_ACTIVITY_SALE"; } }
+        public static string COST_ACTIVITY_VIP { get { return "COST_ACTIVITY_VIP"; } }
+        public static string COST_ACTIVITY_ZHIJIE { get { return "COST_ACTIVITY_ZHIJIE"; } }
+        public static string COST_END { get { return "COST_END"; } }
+        public static string COST_ICON_NAME { get { return "COST_ICON_NAME"; } }
+        public static string COST_SELECT_OBJ { get { return "COST_SELECT_OBJ"; } }
+        public static string CURRENT { get { return "CURRENT"; } }
+        public static string DOUBLE_COPY_ICON { get { return "DOUBLE_COPY_ICON"; } }
+        public static string DOUBLE_COPY_SPRITE { get { return "DOUBLE_COPY_SPRITE"; } }
+        public static string DOUBLE_DRAGON_BUTTON { get { return "DOUBLE_DRAGON_BUTTON"; } }
+        public static string DOUBLE_DRAGON_ICON { get { return "DOUBLE_DRAGON_ICON"; } }
+        public static string DOUBLE_DWARF_BUTTON { get { return "DOUBLE_DWARF_BUTTON"; } }
+        public static string DOUBLE_DWARF_ICON { get { return "DOUBLE_DWARF_ICON"; } }
+        public static string DOUBLE_HERO_ICON { get { return "DOUBLE_HERO_ICON"; } }
+        public static string DOUBLE_HERO_PROBABILITY { get { return "DOUBLE_HERO_PROBABILITY"; } }
+        public static string DOUBLE_HERO_SPRITE { get { return "DOUBLE_HERO_SPRITE"; } }
+        public static string DOUBLE_MATERAIL_ICON { get { return "DOUBLE_MATERAIL_ICON"; } }
+        public static string DOUBLE_WEN_BUTTON { get { return "DOUBLE_WEN_BUTTON"; } }
+        public static string DOUBLE_WEN_ICON { get { return "DOUBLE_WEN_ICON"; } }
+        public static string EVERY_DAY_COST { get { return "EVERY_DAY_COST"; } }
+        public static string GOLD_DISCOUNT { get { return "GOLD_DISCOUNT"; } }
+        public static string GROW_PLAN { get { return "GROW_PLAN"; } }
+        public static string LAST_DAY_COST { get { return "LAST_DAY_COST"; } }
+        public static string LOGIN_REWARD_TIMES { get { return "LOGIN_REWARD_TIMES"; } }
+        public static string NAME { get { return "NAME"; } }
+        public static string NUMBER { get { return "NUMBER"; } }
+        public static string OPEN_SERVICE_TIME { get { return "OPEN_SERVICE_TIME"; } }
+        public static string PARTICULAR_BUY { get { return "PARTICULAR_BUY"; } }
+        public static string PARTICULAR_CHECK_IN { get { return "PARTICULAR_CHECK_IN"; } }
+        public static string PARTICULAR_CONVERT { get { return "PARTICULAR_CONVERT"; } }
+        public static string PARTICULAR_DOUBLE { get { return "PARTICULAR_DOUBLE"; } }
+        public static string PARTICULAR_GROW_SUB { get { return "PARTICULAR_GROW_SUB"; } }
+        public static string PARTICULAR_NAME { get { return "PARTICULAR_NAME"; } }
+        public static string PARTICULAR_NAME_A { get { return "PARTICULAR_NAME_A"; } }
+        public static string PARTICULAR_ONLY_ACTIVITY_IS_RECRUIT { get { return "PARTICULAR_ONLY_ACTIVITY_IS_RECRUIT"; } }
+        public static string PARTICULAR_RECUIT { get { return "PARTICULAR_RECUIT"; } }
+        public static string PARTICULAR_TIME_SUB { get { return "PARTICULAR_TIME_SUB"; } }
+        public static string PARTICULAR_VIP { get { return "PARTICULAR_VIP"; } }
+        public static string PLAYER_LEVEL { get { return "PLAYER_LEVEL"; } }
+        public static string RED_POINT { get { return "RED_POINT"; } }
+        public static string TEXTURE { get { return "TEXTURE"; } }
+        public static string VIP_LEVEL { get { return "VIP_LEVEL"; } }
     }
 }

@@ -236,7 +236,7 @@ namespace Traps
             // Matches on both config id and instance id, so another copy of the same hero does not
             // count.
             List<Hero> formation_list
-                = mSelfPlayer.GetFightList(FIGHT_LIST_TYPE.INVALID);
+                = mSelfPlayer.GetFightHeroes(FIGHT_LIST_TYPE.INVALID);
             for (int iIndex = 0; iIndex < formation_list.Count; iIndex++)
             {
                 if ((formation_list[iIndex].ConfigId() == ConfigId())

@@ -478,6 +478,244 @@ namespace Traps
 
 		public int GetNextFreeDiamondTime() { return GetDiamondRecruitTime(); }
 
+		public int GetAsset(ECONOMY_RESOURCE_TYPE resourceType) { return GetResourceCount(resourceType); }
+
+		public int GetResource(ECONOMY_RESOURCE_TYPE resourceType) { return GetResourceCount(resourceType); }
+
+		public bool IsEnoughResourceOfType(ECONOMY_RESOURCE_TYPE resourceType, int value) { return HasEnoughResource(resourceType, value); }
+
+		public bool IsResourceEnough(ECONOMY_RESOURCE_TYPE resourceType, int value) { return HasEnoughResource(resourceType, value); }
+
+		public bool TryGuideToResource(ECONOMY_RESOURCE_TYPE resourceType) { return OpenResourceSource(resourceType); }
+
+		public bool JumpToRecharge(ECONOMY_RESOURCE_TYPE resourceType) { return OpenResourceSource(resourceType); }
+
+		public int GetPackCount(int itemId) { return CountItemById(itemId); }
+
+		public int GetGoodsCount(int itemId) { return CountItemById(itemId); }
+
+		public int GetItemThisCount(int itemId) { return CountItemById(itemId); }
+
+		public int GetPropCountByConfigId(int itemId) { return CountItemById(itemId); }
+
+		public int GetPropNumByRecord(int itemId) { return CountItemById(itemId); }
+
+		public int GetItemCountTypeID(int itemId) { return CountItemById(itemId); }
+
+		public List<ItemBase> GetItemListbyID(enItemType itemType, int itemId) { return GetItemsByTypeAndId(itemType, itemId); }
+
+		public ItemBase GetBagItemByIdx(int slotId) { return GetItemBySlotId(slotId); }
+
+		public Dictionary<int, ItemBase> GetItemMap() { return GetItems(); }
+
+		public Dictionary<int, ItemBase> GetPropsInfoMap() { return GetItems(); }
+
+		public Dictionary<int, ItemBase> GetHeroListInfo() { return GetItems(); }
+
+		public BagManager GetBagDataManager() { return GetBagManager(); }
+
+		public BagManager GetBags() { return GetBagManager(); }
+
+		public BagManager GetPackageMgr() { return GetBagManager(); }
+
+		public BagManager GetPlayerBag() { return GetBagManager(); }
+
+		public BagManager UserBags() { return GetBagManager(); }
+
+		public BagManager BagManager() { return GetBagManager(); }
+
+		public BagManager GetBagData() { return GetBagManager(); }
+
+		public BagManager GetBagHandler() { return GetBagManager(); }
+
+		public BagManager BagController() { return GetBagManager(); }
+
+		public BagManager Bag { get { return GetBagManager(); } }
+
+		public int GetMoney() { return GetGold(); }
+
+		public int GetCurrentMoney() { return GetGold(); }
+
+		public int GetSilver() { return GetGold(); }
+
+		public int aJ() { return GetGold(); }
+
+		public int GetTotalDiamond() { return GetDiamond(); }
+
+		public int GetDiamondCoin() { return GetDiamond(); }
+
+		public int GetYuanBao() { return GetDiamond(); }
+
+		public int GetJade() { return GetSoulJade(); }
+
+		public int GetEquipJade() { return GetSoulJadeEquip(); }
+
+		public int AnabasisCoin() { return GetJourneyCoin(); }
+
+		public int GuildShopCurrency() { return GetGuildCoin(); }
+
+		public int GetTotalCoupon() { return GetHonour(); }
+
+		public int GetPhyForce() { return GetEnergy(); }
+
+		public int getActionPower() { return GetEnergy(); }
+
+		public int Level() { return GetLevel(); }
+
+		public int MemberLevel() { return GetLevel(); }
+
+		public int GetMainRoleLevel() { return GetLevel(); }
+
+		public int PlayerLevel() { return GetLevel(); }
+
+		public int VIPLevel() { return GetVipLevel(); }
+
+		public int GetVip() { return GetVipLevel(); }
+
+		public int GetCurrentVipLevel() { return GetVipLevel(); }
+
+		public uint RoleId() { return GetPlayerId(); }
+
+		public uint GetUid() { return GetPlayerId(); }
+
+		public uint GetUin() { return GetPlayerId(); }
+
+		public int MemberArenaRank() { return GetAthleticRank(); }
+
+		public int MemberLevelRank() { return GetLevelRank(); }
+
+		public int MemberPowerRank() { return GetPowerRank(); }
+
+		public int MemberFightRoundRank() { return GetCopyRank(); }
+
+		public QualifyingData QualifyingData() { return GetQualifyingData(); }
+
+		public List<Hero> GetHeroesList() { return GetAllHeroes(); }
+
+		public List<Hero> GetSoldierSeverList() { return GetAllHeroes(); }
+
+		public List<Hero> GetHeroList(FIGHT_LIST_TYPE listType) { return GetFightHeroes(listType); }
+
+		public List<Hero> GetHeroes(FIGHT_LIST_TYPE listType) { return GetFightHeroes(listType); }
+
+		public List<Hero> GetFigureList(FIGHT_LIST_TYPE listType) { return GetFightHeroes(listType); }
+
+		public List<Hero> GetAllFightList(FIGHT_LIST_TYPE listType) { return GetFightHeroes(listType); }
+
+		public List<Hero> GetHelperList() { return GetFriendHeroes(); }
+
+		public Hero Get_Hero(int heroIndex) { return GetHero(heroIndex); }
+
+		public Hero GetSoldierByID(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
+
+		public Hero GetSoldierByID(int heroIndex) { return GetHero(heroIndex); }
+
+		public string GetName() { return GetNick(); }
+
+		public int GetResourceNum(int itemId) { return CountItemById(itemId); }
+
+		public int Money { get { return GetGold(); } }
+
+		public Hero GetSoldierByIndex(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
+
+		public Hero GetEquipHero(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
+
+		public Hero GetHeroByFightIndex(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
+
+		public Hero GetHeroByID(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
+
+		public Hero GetCurrentTeamFightSoldier(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
+
+		public List<Hero> GetSoldierByResID(int configId) { return GetHeroesByConfigId(configId); }
+
+		public List<Hero> SearchAllHave(int configId) { return GetHeroesByConfigId(configId); }
+
+		public List<Hero> GetHeroBysoldierId(int configId) { return GetHeroesByConfigId(configId); }
+
+		public List<Hero> y(int configId) { return GetHeroesByConfigId(configId); }
+
+		public bool IsUseSoldier(Hero hero) { return IsInLineUp(hero); }
+
+		public bool IsSoldierInFight(Hero hero) { return IsInLineUp(hero); }
+
+		public bool IsSoldierInHelpList(Hero hero) { return IsInFriendsLineUp(hero); }
+
+		public List<int> GetFightIds() { return GetFightSoldiers(); }
+
+		public List<int> GetCachedTeam() { return GetFightSoldiers(); }
+
+		public List<int> aG() { return GetFightSoldiers(); }
+
+		public List<int> GetFriendIds() { return GetFriendSoldiers(); }
+
+		public List<int> GetFriendSoldiersID() { return GetFriendSoldiers(); }
+
+		public List<int> GetFriendsHerosList() { return GetFriendSoldiers(); }
+
+		public List<int> GetFightListByType(FIGHT_LIST_TYPE listType) { return GetFightIndexList(listType); }
+
+		public int GetPlayerProfileIconID() { return ProfileIconOrDefault(); }
+
+		public int GetProfileIconPicId() { return ProfileIconOrDefault(); }
+
+		public int SelfSid() { return ProfileIconOrDefault(); }
+
+		public int GetCardStatus(int cardKind) { return GetCardState(cardKind); }
+
+		public int GetFirstRecharge() { return GetFirstRechargeState(); }
+
+		public void SetFirstRecharge(int value) { SetFirstRechargeState(value); }
+
+		public GameConfig.QMClientRechargeConfig GetQMClientRechargeConfig(RECHARGE_TYPE rechargeType) { return GetRechargeConfigByType(rechargeType); }
+
+		public int GetRemainDays(RECHARGE_TYPE rechargeType) { return GetRechargeLeftDays(rechargeType); }
+
+		public int GetChargedItemNums(int rechargeId) { return GetRechargeCount(rechargeId); }
+
+		public int GetPlayerFunBoughtCount(GameConfig.QMFuncType funcType) { return GetFuncBuyCount(funcType); }
+
+		public int GetPosyLevel() { return GetGraverLevel(); }
+
+		public void SetPosyLevel(int value) { SetGraverLevel(value); }
+
+		public bool IsGrowthValue() { return IsGrowActivity(); }
+
+		public bool HaveBuyActGrowthPlan() { return IsGrowActivity(); }
+
+		public List<int> GetHaveGetGrowRewardList() { return GetActivityGrowPlanList(); }
+
+		public List<int> GetHeroIllustrations() { return GetHandBookHeroList(); }
+
+		public List<int> GetEquipIllustrations() { return GetHandBookEquipList(); }
+
+		public int GetQuestHeroCount() { return GetDiamondRecruitCount(); }
+
+		public int GetRefineGoldTimes() { return GetAlchemyCount(); }
+
+		public Dictionary<int, PurchaseRecord> Dic_StoreBuyCountInfos { get { return GetStoreInfos(); } }
+
+		public int GetBoughtCount(int goodsId) { return GetStoreDailyBuyCount(goodsId); }
+
+		public int GetEnergy_Lunch() { return GetLunchEnergy(); }
+
+		public int GetEnergy_Dinner() { return GetDinnerEnergy(); }
+
+		public int GetEnergy_Night() { return GetNightEnergy(); }
+
+		public int AmCatchCount { get { return GetLunchEnergy(); } }
+
+		public int PmCatchCount { get { return GetDinnerEnergy(); } }
+
+		public int NightCatchCount { get { return GetNightEnergy(); } }
+
+		public int GetDailyEnergyMorningGoTimes() { return GetLunchEnergy(); }
+
+		public int GetDailyEnergyNoonGoTimes() { return GetDinnerEnergy(); }
+
+		public int GetDailyEnergyEveningGoTimes() { return GetNightEnergy(); }
+
+		public RewardSet GetRewardList() { return GetRewardInfo(); }
+
 		public void SetBagManager(BagManager value)
 		{
 			m_bag_manager = value;
@@ -2631,14 +2869,14 @@ namespace Traps
 						continue;
 
 					// A record whose trigger module is UNKNOWN ends the search with false.
-					if (rechargeInfo.TriggerFunc == GameConfig.QMModuleType.UNKNOWN)
+					if (rechargeInfo.TriggerFunc == GameConfig.QMTrigFuncType.UNKNOWN_TRIGGER_FUNC)
 					{
                         break;
 					}
 						
 					DateTime dt_now = GameUtility.GetServerTime();
 					DateTime dt_last = GameUtility.ToDateTimeFromSeconds(rechargeInfo.Bonus);
-					List<int> resetTimes = QMConfigCenter.Instance.ModuleResetTimeMagager.GetResetTimeSeconds((GameConfig.QMModuleType)rechargeInfo.TriggerFunc);
+					List<int> resetTimes = QMConfigCenter.Instance.ModuleResetTimeMagager.GetResetTimeSeconds(rechargeInfo.TriggerFunc);
 					// Only the first reset time is used, and the configured list must hold at
 					// least one entry.
 					int standardTimeDelta = resetTimes[0];

@@ -161,6 +161,20 @@ namespace Traps
             ResourceLoadBehaviour.Instance.ClearErrorAsset();
         }
 
+        public void KeepOnlyResources(List<string> load_names)
+        {
+            // Names alone keep each cached entry under the type it was loaded with.
+            List<ResourceEntry> load_list = new List<ResourceEntry>();
+            for (int i = 0; i < load_names.Count; i++)
+            {
+                if (m_resource_pool.ContainsKey(load_names[i]))
+                {
+                    load_list.Add(new ResourceEntry(m_resource_pool[load_names[i]].GetResourceType(), load_names[i]));
+                }
+            }
+            KeepOnlyResources(load_list);
+        }
+
         /// <summary>
         /// 释放当前加载资源列表之外的资源
         /// </summary>

@@ -14,10 +14,21 @@ namespace GameConfig
 		LEVEL_TRIAL = 3804,           /*  [3804, LEVEL_TRIAL] 关卡试炼 */
 		EARTH = 3805,                 /*  [3805, EARTH] 大地表 */
 		UNIVERSE = 3806,              /*  [3806, UNIVERSE] 宇宙 */
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		NORMAL = 3807, QMSLMode_Hard, QMSLMode_Normal, QMSLMode_Story, QMSLMode_SuperHard, QMSLevelMode_Elite,
-		QMSLevelMode_Normal, QMSlevelMode_Hero, QSLM_ELITE, QSLM_HERO_LY, QSLM_HERO_REGAIN, QSLM_NORMAL,
-		SK_CHALLENGE_MAP, SK_DEFAULT_MAP, SK_NORMAL_MAP, Simple,
+		// Names the client code uses that no member above means: new values after its values.
+		QMSLMode_Story = 3807, SK_CHALLENGE_MAP, SK_DEFAULT_MAP, SK_NORMAL_MAP,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		NORMAL = LEVEL_NORMAL,
+		QMSLMode_Hard = LEVEL_ELITE,
+		QMSLMode_Normal = LEVEL_NORMAL,
+		QMSLMode_SuperHard = LEVEL_HERO,
+		QMSLevelMode_Elite = LEVEL_ELITE,
+		QMSLevelMode_Normal = LEVEL_NORMAL,
+		QMSlevelMode_Hero = LEVEL_HERO,
+		QSLM_ELITE = LEVEL_ELITE,
+		QSLM_HERO_LY = LEVEL_HERO,
+		QSLM_HERO_REGAIN = LEVEL_TRIAL,
+		QSLM_NORMAL = LEVEL_NORMAL,
+		Simple = LEVEL_NORMAL,
 	}
 	
 	
@@ -55,8 +66,10 @@ namespace GameConfig
 		SOURCE_PVE = 5101,            /*  [5101, SOURCE_PVE] 大地图副本数据源 */
 		SOURCE_TEXT = 5102,           /*  [5102, SOURCE_TEXT] 文本策划配置数据源 */
 		SOURCE_PVE_TEAM = 5103,       /*  [5103, SOURCE_PVE_TEAM] 大地图副本队伍 */
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		LEVEL_GROUP = 5104, SMALL_LEVEL, TEXT,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		LEVEL_GROUP = SOURCE_PVE_TEAM,
+		SMALL_LEVEL = SOURCE_PVE,
+		TEXT = SOURCE_TEXT,
 	}
 	
 	
@@ -64,8 +77,10 @@ namespace GameConfig
 	{
 		PROPS = 4301,                 /*  [4301, PROPS] 道具 */
 		PACKS = 4302,                 /*  [4302, PACKS] 礼包 */
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		eShopTag_Default = 4303, eShopTag_Package,
+		// Names the client code uses that no member above means: new values after its values.
+		eShopTag_Default = 4303,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		eShopTag_Package = PACKS,
 	}
 	
 	
@@ -82,9 +97,15 @@ namespace GameConfig
 		STORY_MONSTER_DISAPPEAR = 5205, /*  [5205, STORY_MONSTER_DISAPPEAR] 怪物消失 */
 		STORY_MONSTER_ACTION = 5206,  /*  [5206, STORY_MONSTER_ACTION] 怪物动作 */
 		STORY_MONSTER_MOVE = 5207,    /*  [5207, STORY_MONSTER_MOVE] 怪物移动 */
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		SHOW_DIALOG = 5208, START_FINGER, START_HIDE_SECNES, START_MONSTER_ACTION, START_MONSTER_APPEAR, START_MONSTER_DISAPPEAR,
-		START_MONSTER_MOVE,
+		// Names the client code uses that no member above means: new values after its values.
+		START_HIDE_SECNES = 5208,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		SHOW_DIALOG = DIALOG,
+		START_FINGER = FINGER_TOUCH,
+		START_MONSTER_ACTION = STORY_MONSTER_ACTION,
+		START_MONSTER_APPEAR = STORY_MONSTER_APPEAR,
+		START_MONSTER_DISAPPEAR = STORY_MONSTER_DISAPPEAR,
+		START_MONSTER_MOVE = STORY_MONSTER_MOVE,
 	}
 	
 	
@@ -219,10 +240,20 @@ namespace GameConfig
 		ORANGE_RED_HERO = 2857,       /*  [2857, ORANGE_RED_HERO] 橙色红将 */
 		RESET_DIAMONDGRAVE_COUNT = 2858, /*  [2858, RESET_DIAMONDGRAVE_COUNT] 重置钻石墓地免费变身次数。 */
 		RESET_USESCROLLTENHERO_COUNT_DAILY = 2859, /*  [2859, RESET_USESCROLLTENHERO_COUNT_DAILY] 重置每日使用10次卷轴场次次数。 */
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		FUNC_ALCHEMY_RESET_TIME = 2860, FUNC_ARCHAEOLOGY_RESET_TIME, FUNC_ETERNAL_CARD_RESET_TIME, FUNC_MASTER_FIGHT_RESET_TIME, FUNC_MONTH_CARD_RESET_TIME, FUNC_OPEN_SERVICE_REWARD_RESET_TIME,
-		FUNC_SIGN_IN_RESET_TIME, FUNC_WEEK_CARD_RESET_TIME, FUNC_WEEK_SIGNIN_RESET_TIME, QMTRIG_FUNC_PUSH_OFFLINE, QMTRIG_FUNC_PUSH_ONLINE, QMTrigFuncType_CommonScene_FriendRefresh,
-		RECHARGE_DIAMOND, RECHARGE_GIFT, RECHARGE_MALL, RECHARGE_VITALITY, WEEK_SIGN_IN,
+		// Names the client code uses that no member above means: new values after its values.
+		FUNC_OPEN_SERVICE_REWARD_RESET_TIME = 2860, QMTRIG_FUNC_PUSH_OFFLINE, QMTRIG_FUNC_PUSH_ONLINE, RECHARGE_DIAMOND, RECHARGE_GIFT, RECHARGE_MALL,
+		RECHARGE_VITALITY,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		FUNC_ALCHEMY_RESET_TIME = RESET_REFINEGOLD_TIMES,
+		FUNC_ARCHAEOLOGY_RESET_TIME = RESET_ARCH_TIMES,
+		FUNC_ETERNAL_CARD_RESET_TIME = RESET_FOREVER_CARD,
+		FUNC_MASTER_FIGHT_RESET_TIME = RESET_MASTER_FIGHT,
+		FUNC_MONTH_CARD_RESET_TIME = RESET_MONTH_CARD,
+		FUNC_SIGN_IN_RESET_TIME = RESET_SIGN_REWARD,
+		FUNC_WEEK_CARD_RESET_TIME = RESET_WEEK_CARD,
+		FUNC_WEEK_SIGNIN_RESET_TIME = ATTENDANCE_WEEK,
+		QMTrigFuncType_CommonScene_FriendRefresh = RESET_FRIEND_OPER,
+		WEEK_SIGN_IN = ATTENDANCE_WEEK,
 	}
 	
 	
@@ -262,11 +293,23 @@ namespace GameConfig
 		WIN_SONG = 1624,              /*  [1624,WIN_SONG]胜利曲 */
 		HERO_BACK = 1625,             /*  [1625,HERO_BACK]英雄后退 */
 		DESTORY = 1626,               /*  [1626,DESTORY]销毁 */
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		CureFriend = 1627, Group_Drag, HeroDrag, Hero_Drag,
-		InPut, Left_Dialog,
-		Right_Dialog, Tutorial_Over, UseSkill, Wait,
-		HeroAppear = HERO_APPEAR, HeroAttack = HERO_ATTACK, Hero_Select = HERO_SELECT, Lock = LOCK, Monster_Activating = MONSTER_ACTIVATING, Monster_Appear = MONSTER_APPEAR, Monster_Attack = MONSTER_ATTACK,
+		// Names the client code uses that no member above means: new values after its values.
+		Group_Drag = 1627, InPut, Wait,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		CureFriend = HEAL_FRIEND,
+		HeroDrag = HERO_MOVE,
+		Hero_Drag = HERO_MOVE,
+		Left_Dialog = LEFT_SPEAK,
+		Right_Dialog = RIGHT_SPEAK,
+		Tutorial_Over = INTRO_OVER,
+		UseSkill = RELEASE_SKILLS,
+		HeroAppear = HERO_APPEAR,
+		HeroAttack = HERO_ATTACK,
+		Hero_Select = HERO_SELECT,
+		Lock = LOCK,
+		Monster_Activating = MONSTER_ACTIVATING,
+		Monster_Appear = MONSTER_APPEAR,
+		Monster_Attack = MONSTER_ATTACK,
 	}
 	
 	
@@ -328,18 +371,56 @@ namespace GameConfig
 		ACT_RECRUIT_DIAMOND_DISCOUNT = 4815, /*  [4815, ACT_RECRUIT_DIAMOND_DISCOUNT] 神将召唤半价 */
 		ACT_RECRUIT_TENDIAMOND_DISCOUNT = 4816, /*  [4816, ACT_RECRUIT_TENDIAMOND_DISCOUNT] 神将(十次)召唤半价 */
 		ACT_RECRUIT_DISCOUNT = 4817,  /*  [4817, ACT_RECRUIT_DISCOUNT] 橙卡半价 */
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		ACTIVITY_HOME_CONSUME_GIFT = 4818, ACTIVITY_HOME_RECHARGE_GIFT, ALL_PEOPLE_COME, CARE_ANOTHER_DAY_DIAMOD_DONBLE, CHARGE_DAILY, CHARGE_EVERYDAY,
-		CHARGE_LAST_DAY, DOUBLE_DIAMOND, DOUBLE_RES, GOLDEN_CHEST, HalfDiamondConsume, JOIN_HERO_ONE,
-		JOIN_HERO_TEN, JOIN_HERO_TWO, LIMIT_TIME_BOX, LIMIT_TIME_BUY, LOGIN_GIFT, NEWTIMELIMITTREASURE,
-		PROMOTION_RECRUIT_ONE_DISCOUNT, QMAT_JJC_RAMKING, QM_ACTIVITY_TYPE_PROMOTE, QuarterDiamondConsume, RECHARGEAWARD_ACTIVITY, RECRUIT_ONE_DISCOUNT,
-		RECRUIT_TEN_DISCOUNT, SQMACTIVITY_TYPE_ACTIVITY_LOGIN_GIVE_v2, SQMACTIVITY_TYPE_ALL_PEOPLE_COME, SQMACTIVITY_TYPE_CHARGERANKING_REWARD, SQMACTIVITY_TYPE_CHARGE_GIVE, SQMACTIVITY_TYPE_CONSUME_GIVE,
-		SQMACTIVITY_TYPE_INSUFF_CHARGE, SQMACTIVITY_TYPE_OPENCHEST_GIVE, SQMACTIVITY_TYPE_RECHARGE_GIVE, SQMACTIVITY_TYPE_TIME_LIMIT_GIVE, SQMACT_DAILY_CHAOS, SQMACT_GIVE_LEVEL,
-		SQMACT_LINE_NO1, SQMACT_OPEN_SERVER_TARGET, SQM_ACTIVITY_GIFT_COME_AGAIN_2, SQM_ACTIVITY_GIFT_EVERY_DAY, SQM_ACTIVITY_GIFT_EVERY_DAY_2, SQM_ACTIVITY_LIMIT_TIME_HERO,
-		SQM_CONTINUE_LOGIN_7GET, SQM_COST_REWARD, SQM_DISCOUNT_PURCHASE, SQM_DISCOUNT_PURCHASE_2, SQM_DOUBLE_WORLD_TIME, SQM_GOLD_CHEST,
-		SQM_LIMIT_TIME_DOUBLE_ACTIVITY, SQM_LIMIT_TIME_HERO, SQM_LIMIT_TIME_RESOURCE, SQM_ONE_AND_TEN_RECRUIT_LOTTERY, SQM_RANDOM_REWARD, SQM_RECHARGE_REWARD,
-		SQM_RECRUIT_LOTTERY, SQM_TEN_RECRUIT_LOTTERY, TIMELIMIT_CONVERT, TIME_LIMIT_HERO, TIME_LIMIT_TREASURE, TenQuarterDiamondConsume,
-		_ACT_EXCHANGE_EQUIP_COMMON, _ACT_EXCHANGE_MULTI, _ACT_SURCHARGE_FIRSTWEEK, _ACT_SURCHARGE_RACE, _ACT_SURCHARGE_SECONDWEEK, em_oper_time_recuit_daily,
+		// Names the client code uses that no member above means: new values after its values.
+		JOIN_HERO_TWO = 4818, PROMOTION_RECRUIT_ONE_DISCOUNT, QMAT_JJC_RAMKING, QM_ACTIVITY_TYPE_PROMOTE, QuarterDiamondConsume, SQMACTIVITY_TYPE_CHARGERANKING_REWARD,
+		SQMACTIVITY_TYPE_CHARGE_GIVE, SQMACTIVITY_TYPE_INSUFF_CHARGE, SQMACTIVITY_TYPE_TIME_LIMIT_GIVE, SQMACT_DAILY_CHAOS, SQMACT_GIVE_LEVEL, SQMACT_LINE_NO1,
+		SQMACT_OPEN_SERVER_TARGET, SQM_DISCOUNT_PURCHASE_2, SQM_ONE_AND_TEN_RECRUIT_LOTTERY, TenQuarterDiamondConsume, _ACT_EXCHANGE_EQUIP_COMMON, _ACT_EXCHANGE_MULTI,
+		_ACT_SURCHARGE_FIRSTWEEK, _ACT_SURCHARGE_RACE, _ACT_SURCHARGE_SECONDWEEK, em_oper_time_recuit_daily,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		ACTIVITY_HOME_CONSUME_GIFT = ACT_COST,
+		ACTIVITY_HOME_RECHARGE_GIFT = ACT_RECHARGE,
+		ALL_PEOPLE_COME = ACT_CROSS_PVE,
+		CARE_ANOTHER_DAY_DIAMOD_DONBLE = ACT_DOUBLE,
+		CHARGE_DAILY = ACT_RECHARGE_DAILY,
+		CHARGE_EVERYDAY = ACT_RECHARGE_EVERYDAY,
+		CHARGE_LAST_DAY = ACT_RECHARGE_LASTDAY,
+		DOUBLE_DIAMOND = ACT_DOUBLE,
+		DOUBLE_RES = ACT_DOUBLE_DROP,
+		GOLDEN_CHEST = ACT_GOLD_CHESH,
+		HalfDiamondConsume = ACT_RECRUIT_DIAMOND_DISCOUNT,
+		JOIN_HERO_ONE = ACT_RECRUIT_DIAMOND_DISCOUNT,
+		JOIN_HERO_TEN = ACT_RECRUIT_TENDIAMOND_DISCOUNT,
+		LIMIT_TIME_BOX = ACT_TREASURE,
+		LIMIT_TIME_BUY = ACT_LIMIT_BUY,
+		LOGIN_GIFT = ACT_LOGIN,
+		NEWTIMELIMITTREASURE = ACT_TREASURE,
+		RECHARGEAWARD_ACTIVITY = ACT_DOUBLE,
+		RECRUIT_ONE_DISCOUNT = ACT_RECRUIT_DIAMOND_DISCOUNT,
+		RECRUIT_TEN_DISCOUNT = ACT_RECRUIT_TENDIAMOND_DISCOUNT,
+		SQMACTIVITY_TYPE_ACTIVITY_LOGIN_GIVE_v2 = ACT_LOGIN,
+		SQMACTIVITY_TYPE_ALL_PEOPLE_COME = ACT_CROSS_PVE,
+		SQMACTIVITY_TYPE_CONSUME_GIVE = ACT_COST,
+		SQMACTIVITY_TYPE_OPENCHEST_GIVE = ACT_GOLD_CHESH,
+		SQMACTIVITY_TYPE_RECHARGE_GIVE = ACT_RECHARGE,
+		SQM_ACTIVITY_GIFT_COME_AGAIN_2 = ACT_RECHARGE_LASTDAY,
+		SQM_ACTIVITY_GIFT_EVERY_DAY = ACT_RECHARGE_DAILY,
+		SQM_ACTIVITY_GIFT_EVERY_DAY_2 = ACT_RECHARGE_EVERYDAY,
+		SQM_ACTIVITY_LIMIT_TIME_HERO = ACT_LIMIT_BUY,
+		SQM_CONTINUE_LOGIN_7GET = ACT_LOGIN,
+		SQM_COST_REWARD = ACT_COST,
+		SQM_DISCOUNT_PURCHASE = ACT_EXCHANGE,
+		SQM_DOUBLE_WORLD_TIME = ACT_DOUBLE_DROP,
+		SQM_GOLD_CHEST = ACT_GOLD_CHESH,
+		SQM_LIMIT_TIME_DOUBLE_ACTIVITY = ACT_DOUBLE,
+		SQM_LIMIT_TIME_HERO = ACT_LIMIT_BUY,
+		SQM_LIMIT_TIME_RESOURCE = ACT_TREASURE,
+		SQM_RANDOM_REWARD = ACT_CROSS_PVE,
+		SQM_RECHARGE_REWARD = ACT_RECHARGE,
+		SQM_RECRUIT_LOTTERY = ACT_RECRUIT_DIAMOND_DISCOUNT,
+		SQM_TEN_RECRUIT_LOTTERY = ACT_RECRUIT_TENDIAMOND_DISCOUNT,
+		TIMELIMIT_CONVERT = ACT_EXCHANGE,
+		TIME_LIMIT_HERO = ACT_LIMIT_BUY,
+		TIME_LIMIT_TREASURE = ACT_TREASURE,
 	}
 	
 	
@@ -368,9 +449,14 @@ namespace GameConfig
 		GUILD_EVT_QUIT = 5208,        /*  [5208,GUILD_EVT_QUIT]退出公会 */
 		GUILD_EVT_WORSHIP = 5209,     /*  [5209,GUILD_EVT_WORSHIP]邀请膜拜 */
 		GUILD_EVT_IMPEACH = 5210,     /*  [5210,GUILD_EVT_IMPEACH]弹劾会长 */
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		GUILDEVTYAPPOINT = 5211, GUILDEVTYBUILD, GUILDEVTYCROSS, GUILDEVTYDEPOSE, GUILDEVTYELITE, GUILDEVTYEXPEL,
-		GUILDEVTYKICKOUT, GUILDEVTYPRESIDENT, GUILDEVTYQUIT, GUILDEVTYTRANSFER,
+		// Names the client code uses that no member above means: new values after its values.
+		GUILDEVTYBUILD = 5211, GUILDEVTYELITE, GUILDEVTYEXPEL, GUILDEVTYKICKOUT, GUILDEVTYPRESIDENT,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		GUILDEVTYAPPOINT = GUILD_EVT_APPOINT,
+		GUILDEVTYCROSS = GUILD_EVT_PVECROSS,
+		GUILDEVTYDEPOSE = GUILD_EVT_DISCHARGE,
+		GUILDEVTYQUIT = GUILD_EVT_QUIT,
+		GUILDEVTYTRANSFER = GUILD_EVT_TRANSFER,
 	}
 	
 	
@@ -397,8 +483,13 @@ namespace GameConfig
 		RED_GUILD_WORSHIP = 2,        /*  [2, RED_GUILD_WORSHIP] 公会膜拜 */
 		RED_GUILD_JOIN = 4,           /*  [4, RED_GUILD_JOIN] 公会加入 */
 		RED_ALL_REDPOINT = 255,       /*  [255, RED_ALL_REDPOINT]所有红点 */
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		GUILD_RED_POINT_GET_MEMBER_REQUEST = 256, GUILD_RED_POINT_GET_WORSHIP_REWARD, GUILD_RED_POINT_SELF_NEW_INTO_GUILD, RPT_GUILDAPPLY, RPT_GUILDAPPLYED, RPT_GUILDWORSHIPBONUS,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		GUILD_RED_POINT_GET_MEMBER_REQUEST = RED_GUILD_APPLY,
+		GUILD_RED_POINT_GET_WORSHIP_REWARD = RED_GUILD_WORSHIP,
+		GUILD_RED_POINT_SELF_NEW_INTO_GUILD = RED_GUILD_JOIN,
+		RPT_GUILDAPPLY = RED_GUILD_APPLY,
+		RPT_GUILDAPPLYED = RED_GUILD_JOIN,
+		RPT_GUILDWORSHIPBONUS = RED_GUILD_WORSHIP,
 	}
 	
 	
@@ -470,19 +561,57 @@ namespace GameConfig
 		EN_MAX_QUALIFYING_SCORE = 20037, /*  [20037,EN_MAX_QUALIFYING_SCORE]历史最高积分 */
 		EN_MAX_QUALIFYING_RANK = 20038, /*  [20038,EN_MAX_QUALIFYING_RANK]历史最高排名 */
 		EN_QUALIFYING_TIMES_ADD = 20039, /*  [20039,EN_QUALIFYING_TIMES_ADD]排位赛购买次数 */
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		CouricYuanbao = 20040, DHCoin, DIAMOND, Diamond, ENERGY, ENUM_DIAMOND,
-		ENUM_MONEY, ENUM_PROP, EnResourceType_DiamondCount, EnResourceType_HonourPoint, EnResourceType_SliverMoney, Equip,
-		EquipSoul, Equipment, Exp, FragPrint, GameCoin, GameConfigType_Gold,
-		GameConfigType_YuanBao, Gold, GoldSoul, INSCRIPTIONS, ITEM_VIP, Item,
-		Jewel, Mark, MineSoul, Money, MoneyGold, Prop,
-		QRT_Equip, QRT_Hero, QRT_Prop, QuestHeroDiamond, QuestHeroMedal, RESOURCE_TYPE_CYSTAL,
-		RESOURCE_TYPE_DIAMOND, RESOURCE_TYPE_GOLD, RESOURCE_TYPE_PROP, RESOURCE_TYPE_SOUL_JADE, RES_EQUIPMENT, RES_HERO,
-		RES_PROP, REWARD_TYPE_EQUIP, REWARD_TYPE_PROP, Scroll, SilverSoul, SkillBook,
-		TYPE_EQUIPMENT, TYPE_ITEM, Voucher, World_Boss_Contribution, Yuanbao, enEquip,
-		enEquipFragment, enGold, enRebornCoinBind, enResourceType_Coin, enResourceType_ElementPowerValue, enResourceType_Equip,
-		enResourceType_ExpValue, enResourceType_Prop, enResourceType_StarChangeRate, enResource_Coin, enResource_Gold, enResource_HYDrop,
-		enResource_Record, enRewardDrop,
+		// Names the client code uses that no member above means: new values after its values.
+		DHCoin = 20040, FragPrint, GameCoin, GoldSoul, INSCRIPTIONS, ITEM_VIP,
+		MineSoul, MoneyGold, Prop, QuestHeroDiamond, QuestHeroMedal, RESOURCE_TYPE_CYSTAL,
+		SilverSoul, Voucher, World_Boss_Contribution, Yuanbao, enEquipFragment, enRebornCoinBind,
+		enResourceType_ElementPowerValue, enResourceType_StarChangeRate, enResource_HYDrop, enResource_Record, enRewardDrop,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		CouricYuanbao = EN_RESOURCE_DIAMOND,
+		DIAMOND = EN_RESOURCE_DIAMOND,
+		Diamond = EN_RESOURCE_DIAMOND,
+		ENERGY = EN_RESOURCE_ENERGY,
+		ENUM_DIAMOND = EN_RESOURCE_DIAMOND,
+		ENUM_MONEY = EN_RESOURCE_COINS,
+		ENUM_PROP = EN_RESOURCE_PROPS,
+		EnResourceType_DiamondCount = EN_RESOURCE_DIAMOND,
+		EnResourceType_HonourPoint = EN_RESOURCE_HONOUR,
+		EnResourceType_SliverMoney = EN_RESOURCE_COINS,
+		Equip = EN_RESOURCE_EQUIPMENT,
+		EquipSoul = EN_RESOURCE_EQUIPJADE,
+		Equipment = EN_RESOURCE_EQUIPMENT,
+		Exp = EN_RESOURCE_TEAMEXP,
+		GameConfigType_Gold = EN_RESOURCE_COINS,
+		GameConfigType_YuanBao = EN_RESOURCE_DIAMOND,
+		Gold = EN_RESOURCE_COINS,
+		Item = EN_RESOURCE_PROPS,
+		Jewel = EN_RESOURCE_DIAMOND,
+		Mark = EN_RESOURCE_HONOUR,
+		Money = EN_RESOURCE_COINS,
+		QRT_Equip = EN_RESOURCE_EQUIPMENT,
+		QRT_Hero = EN_RESOURCE_HERO,
+		QRT_Prop = EN_RESOURCE_PROPS,
+		RESOURCE_TYPE_DIAMOND = EN_RESOURCE_DIAMOND,
+		RESOURCE_TYPE_GOLD = EN_RESOURCE_COINS,
+		RESOURCE_TYPE_PROP = EN_RESOURCE_PROPS,
+		RESOURCE_TYPE_SOUL_JADE = EN_RESOURCE_SOULJADE,
+		RES_EQUIPMENT = EN_RESOURCE_EQUIPMENT,
+		RES_HERO = EN_RESOURCE_HERO,
+		RES_PROP = EN_RESOURCE_PROPS,
+		REWARD_TYPE_EQUIP = EN_RESOURCE_EQUIPMENT,
+		REWARD_TYPE_PROP = EN_RESOURCE_PROPS,
+		Scroll = EN_RESOURCE_PROPS,
+		SkillBook = EN_RESOURCE_HERO,
+		TYPE_EQUIPMENT = EN_RESOURCE_EQUIPMENT,
+		TYPE_ITEM = EN_RESOURCE_PROPS,
+		enEquip = EN_RESOURCE_EQUIPMENT,
+		enGold = EN_RESOURCE_COINS,
+		enResourceType_Coin = EN_RESOURCE_COINS,
+		enResourceType_Equip = EN_RESOURCE_EQUIPMENT,
+		enResourceType_ExpValue = EN_RESOURCE_TEAMEXP,
+		enResourceType_Prop = EN_RESOURCE_PROPS,
+		enResource_Coin = EN_RESOURCE_COINS,
+		enResource_Gold = EN_RESOURCE_COINS,
 	}
 	
 	/// <summary>

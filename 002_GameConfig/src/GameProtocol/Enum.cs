@@ -265,8 +265,11 @@ namespace GameProtocol
         /// </summary>
         [ProtoEnum(Name="SourceType_QualifyingTimes", Value=121)]
         SourceType_QualifyingTimes = 121,
-        // Names the client code uses that the table schema lacks, numbered after its values.
-        HERO_CHIP_COMPOSE = 122, SOURCE_MALL, SOURCE_PVE, SOURCE_RECUIT,
+        // Names the client code uses for the members above (aliases; values unchanged).
+        HERO_CHIP_COMPOSE = SourceType_ChipsCompose,
+        SOURCE_MALL = SourceType_MallBuy,
+        SOURCE_PVE = SourceType_PVECrossReward,
+        SOURCE_RECUIT = SourceType_Employ,
     }
 
     /// <summary>
@@ -311,9 +314,11 @@ namespace GameProtocol
         TYPE_PVP = 3,
         [ProtoEnum(Name="TYPE_MASTER", Value=4)]
         TYPE_MASTER = 4,
-        // Names the client code uses that the table schema lacks, numbered after its values.
-        XINGE_ALLIANCE = 5, XINGE_CHALLENGE, XINGE_DEFAULT, XINGE_DUNGEONS, XINGE_LOTTERY, XINGE_SKILLPOINT,
-        XINGE_STAMINA,
+        // Names the client code uses that no member above means: new values after its values.
+        XINGE_ALLIANCE = 5, XINGE_DEFAULT, XINGE_DUNGEONS, XINGE_LOTTERY, XINGE_SKILLPOINT,
+        // Names the client code uses for the members above (aliases; values unchanged).
+        XINGE_CHALLENGE = TYPE_PVP,
+        XINGE_STAMINA = TYPE_ENERGY,
     }
 
     /// <summary>
@@ -358,8 +363,10 @@ namespace GameProtocol
         enBEATTACK_SUC = 3,
         [ProtoEnum(Name="enBEATTACK_FAIL", Value=4)]
         enBEATTACK_FAIL = 4,
-        // Names the client code uses that the table schema lacks, numbered after its values.
-        LEFT_TEAM_TOTAL_VICTORY = 5, LEFT_TEAM_VICTORY,
+        // Names the client code uses that no member above means: new values after its values.
+        LEFT_TEAM_TOTAL_VICTORY = 5,
+        // Names the client code uses for the members above (aliases; values unchanged).
+        LEFT_TEAM_VICTORY = enATTACK_SUC,
     }
 
     /// <summary>
@@ -391,8 +398,10 @@ namespace GameProtocol
         EN_PVPHISTORY = 2,
         [ProtoEnum(Name="EN_MASTERHISTORY", Value=3)]
         EN_MASTERHISTORY = 3,
-        // Names the client code uses that the table schema lacks, numbered after its values.
-        REDPOINT_FIGHTRECORD = 4, REDPOINT_MASTERINVITATION, REDPOINT_WREST,
+        // Names the client code uses for the members above (aliases; values unchanged).
+        REDPOINT_FIGHTRECORD = EN_PVPHISTORY,
+        REDPOINT_MASTERINVITATION = EN_MASTERHISTORY,
+        REDPOINT_WREST = EN_WRESTTREASURE,
     }
 
     /// <summary>
@@ -408,9 +417,15 @@ namespace GameProtocol
         EN_RESET_ALLTOWER = 2,
         [ProtoEnum(Name="EN_IMMED_SWEEP", Value=3)]
         EN_IMMED_SWEEP = 3,
-        // Names the client code uses that the table schema lacks, numbered after its values.
-        BUY_DARE = 4, FAST_FIGHT, RESET, RESET_AND_FIGHT, RESET_FAST, RESET_FORWARD,
-        RESET_MAX,
+        // Names the client code uses that no member above means: new values after its values.
+        RESET_AND_FIGHT = 4,
+        // Names the client code uses for the members above (aliases; values unchanged).
+        BUY_DARE = EN_RESET_LAYER,
+        FAST_FIGHT = EN_IMMED_SWEEP,
+        RESET = EN_RESET_ALLTOWER,
+        RESET_FAST = EN_IMMED_SWEEP,
+        RESET_FORWARD = EN_RESET_ALLTOWER,
+        RESET_MAX = EN_RESET_LAYER,
     }
 
     /// <summary>
@@ -440,8 +455,10 @@ namespace GameProtocol
         emSocialType_AskEnergy = 2,
         [ProtoEnum(Name="emSocialType_SendEnergy", Value=3)]
         emSocialType_SendEnergy = 3,
-        // Names the client code uses that the table schema lacks, numbered after its values.
-        ST_FRIEND_ASK_ENERGY = 4, ST_FRIEND_REQ, ST_FRIEND_SEND_ENERGY,
+        // Names the client code uses for the members above (aliases; values unchanged).
+        ST_FRIEND_ASK_ENERGY = emSocialType_AskEnergy,
+        ST_FRIEND_REQ = emSocialType_Apply,
+        ST_FRIEND_SEND_ENERGY = emSocialType_SendEnergy,
     }
 
 
@@ -515,8 +532,11 @@ namespace GameProtocol
         /// </summary>
         [ProtoEnum(Name="LOGIN_PLATFORM_MALAYSI_ENGLISH", Value=26)]
         LOGIN_PLATFORM_MALAYSI_ENGLISH = 26,
-        // Names the client code uses that the table schema lacks, numbered after its values.
-        AT_NORMAL = 27, NORMAL, enAccountType_AccountRole,
+        // Names the client code uses that no member above means: new values after its values.
+        enAccountType_AccountRole = 27,
+        // Names the client code uses for the members above (aliases; values unchanged).
+        AT_NORMAL = LOGIN_PLATFORM_MAIN,
+        NORMAL = LOGIN_PLATFORM_MAIN,
     }
 
     /// <summary>
@@ -534,8 +554,8 @@ namespace GameProtocol
         EN_ADD_ACCOUNT_REGISTER = 2,
         [ProtoEnum(Name="EN_ADD_ACCOUNT_BIND", Value=3)]
         EN_ADD_ACCOUNT_BIND = 3,
-        // Names the client code uses that the table schema lacks, numbered after its values.
-        NORMAL = 4,
+        // Names the client code uses for the members above (aliases; values unchanged).
+        NORMAL = EN_ADD_ACCOUNT_REGISTER,
     }
 
     /// <summary>
@@ -551,7 +571,10 @@ namespace GameProtocol
         ePVE_RESET = 2,
         [ProtoEnum(Name="eROLE_EXTRACT_COUNT", Value=3)]
         eROLE_EXTRACT_COUNT = 3,
-        // Names the client code uses that the table schema lacks, numbered after its values.
-        enDataType_FightCount = 4, enDataType_ResetCount, enDataType_SweepTime,
+        // Names the client code uses that no member above means: new values after its values.
+        enDataType_SweepTime = 4,
+        // Names the client code uses for the members above (aliases; values unchanged).
+        enDataType_FightCount = ePVE_FIGHT,
+        enDataType_ResetCount = ePVE_RESET,
     }
 }

@@ -23,8 +23,11 @@ namespace GameProtocol
     
     [global::ProtoBuf.ProtoEnum(Name=@"Advice", Value=4)]
     Advice = 4,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    MESSAGE_TYPE_BUG = 5, MESSAGE_TYPE_COMPLAIN, MESSAGE_TYPE_CONSULT, MESSAGE_TYPE_SUGGESTION,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    MESSAGE_TYPE_BUG = Bug,
+    MESSAGE_TYPE_COMPLAIN = Report,
+    MESSAGE_TYPE_CONSULT = Advice,
+    MESSAGE_TYPE_SUGGESTION = Suggestion,
   }
 
   [global::ProtoBuf.ProtoContract(Name=@"NODERECODE")]
@@ -96,9 +99,15 @@ namespace GameProtocol
     
     [global::ProtoBuf.ProtoEnum(Name=@"PVE_GIVEUPPINSTANCE", Value=2)]
     PVE_GIVEUPPINSTANCE = 2,
-    // Names the client code uses that the table schema lacks, numbered after its values.
-    FAILURE = 3, PVERESULT_DRAW, PVERESULT_INVAILD, PVERESULT_WIN, SoldierWin, VICTRORY,
-    Win,
+    // Names the client code uses that no member above means: new values after its values.
+    PVERESULT_INVAILD = 3,
+    // Names the client code uses for the members above (aliases; values unchanged).
+    FAILURE = PVE_FAILEDPINSTANCE,
+    PVERESULT_DRAW = PVE_GIVEUPPINSTANCE,
+    PVERESULT_WIN = PVE_CROSSPINSTANCE,
+    SoldierWin = PVE_CROSSPINSTANCE,
+    VICTRORY = PVE_CROSSPINSTANCE,
+    Win = PVE_CROSSPINSTANCE,
   }
 
   #endregion

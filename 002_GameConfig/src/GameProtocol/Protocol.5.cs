@@ -155,8 +155,8 @@ namespace GameProtocol
 		
 		[global::ProtoBuf.ProtoEnum(Name = "EVENT_LOG_CHARGE", Value = 1)]
 		EVENT_LOG_CHARGE = 1,
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		MONTHLYCARD_RECHARGE_ENTER_CLIK = 2,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		MONTHLYCARD_RECHARGE_ENTER_CLIK = EVENT_LOG_CHARGE,
 	}
 	
 	
@@ -193,8 +193,10 @@ namespace GameProtocol
 		
 		[global::ProtoBuf.ProtoEnum(Name = "CombatRecord_AttackLose", Value = 4)]
 		CombatRecord_AttackLose = 4,
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		CRT_FAILED_ATTACK = 5, CRT_VICTORIED_ATTACK, CRT_VICTORIED_DEFEND,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		CRT_FAILED_ATTACK = CombatRecord_AttackLose,
+		CRT_VICTORIED_ATTACK = CombatRecord_AttackWin,
+		CRT_VICTORIED_DEFEND = CombatRecord_DefenceWin,
 	}
 	
 	
@@ -225,8 +227,9 @@ namespace GameProtocol
 		
 		[global::ProtoBuf.ProtoEnum(Name = "enExtract_Ten", Value = 2)]
 		enExtract_Ten = 2,
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		EXTR_COUNT_1 = 3, EXTR_COUNT_2,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		EXTR_COUNT_1 = enExtract_One,
+		EXTR_COUNT_2 = enExtract_Ten,
 	}
 	
 	
@@ -239,8 +242,9 @@ namespace GameProtocol
 		
 		[global::ProtoBuf.ProtoEnum(Name = "enAdvanced", Value = 2)]
 		enAdvanced = 2,
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		EXTR_1 = 3, EXTR_2,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		EXTR_1 = enOrdinary,
+		EXTR_2 = enAdvanced,
 	}
 	
 	

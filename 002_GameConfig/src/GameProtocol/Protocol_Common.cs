@@ -31,10 +31,25 @@ namespace GameProtocol
 			
 		[global::ProtoBuf.ProtoEnum(Name = @"enQUALIFYING", Value = 5)]
 		enQUALIFYING = 5,
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		ANABASIS = 6, ARENA, FIGHT_MASTER, HeroJourneyRobot, Player, QUALIFYING,
-		REAL_PLAYER, ROBOT_PVP_1v1, ROBOT_TYPE_NOT_ROBOT, ROBOT_TYPE_PLAYER, RT_Player, Rivel,
-		RobotTypeRandom, RobotType_ArenaRank, RobotType_FightRank, RobotType_None, RobotType_QualifyingRank, SNATCH,
+		// Names the client code uses that no member above means: new values after its values.
+		RobotTypeRandom = 6, RobotType_FightRank,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		ANABASIS = enANABASISROBOT,
+		ARENA = enPVPROBOT,
+		FIGHT_MASTER = enMASTERROBOT,
+		HeroJourneyRobot = enANABASISROBOT,
+		Player = enCOMMON,
+		QUALIFYING = enQUALIFYING,
+		REAL_PLAYER = enCOMMON,
+		ROBOT_PVP_1v1 = enPVPROBOT,
+		ROBOT_TYPE_NOT_ROBOT = enCOMMON,
+		ROBOT_TYPE_PLAYER = enCOMMON,
+		RT_Player = enCOMMON,
+		Rivel = enMASTERROBOT,
+		RobotType_ArenaRank = enPVPROBOT,
+		RobotType_None = enCOMMON,
+		RobotType_QualifyingRank = enQUALIFYING,
+		SNATCH = enWRESTROBOT,
 	}
 	
 		

@@ -111,7 +111,7 @@ private bool IsContainPlayersSoldierByID(int playerid,int soldierid){
 if(mSoldiersInFight.ContainsKey(playerid))
 {
 for(int i=0;i<mSoldiersInFight[playerid].Count;i++){
-if(mSoldiersInFight[playerid][i].ConfigId==soldierid)
+if(mSoldiersInFight[playerid][i].ConfigId()==soldierid)
 {
 return true;
             
@@ -166,7 +166,7 @@ private Traps.Hero GetQMSoldierFromList(int playerid,int soldierid){
 if(mSoldiersInFight.ContainsKey(playerid))
 {
 for(int i=0;i<mSoldiersInFight[playerid].Count;i++){
-if(mSoldiersInFight[playerid][i].ConfigId==soldierid)
+if(mSoldiersInFight[playerid][i].ConfigId()==soldierid)
 {
 return mSoldiersInFight[playerid][i];
             
@@ -281,7 +281,7 @@ Display.HandlerRegistry.GetInstance().AddProtocolCallback(GameProtocol.ProtocolM
     
 }
 protected override void OnEnable(){
-mEnableTime=Display.TimeScale.RealtimeSinceStartup;
+mEnableTime=Display.TimeScale.RealtimeSinceStartup();
 // Compares against the last name seen, so a change is detected only once per switch; mOldModelName
 // keeps the previous name so that its resource can be unloaded after the new one loads.
 if(!mWorldBossModelName.Equals(App.Smithy.WorldBossManager.Instance().GetWorldBossModelName()))
@@ -380,7 +380,7 @@ mAnimation.CrossFade(Strings.EncodedStringCache.GetString248());
 }
 // Presses within 0.3 seconds of enabling are not passed to the root script, though the animation
 // crossfade above still runs.
-if(Display.TimeScale.RealtimeSinceStartup-mEnableTime<=0.3f)
+if(Display.TimeScale.RealtimeSinceStartup()-mEnableTime<=0.3f)
 {
 return;
     

@@ -29,6 +29,8 @@ namespace App.Smithy
         /// </summary>
         static Dictionary<PushType, bool> mPushStates_dic = new Dictionary<PushType, bool>();
 
+        public static void Reset() { mPushStates_dic.Clear(); }
+
         static Dictionary<PushType, string> mLocalPushesKeys = new Dictionary<PushType, string>
         {
             { PushType.MORNING_EXERCISE, StringKeysWapper.kSTR_Push_MorningExcercie },

@@ -832,7 +832,7 @@ namespace App.Smithy
         {
             List<InscriptionItem> qMPosys = new List<InscriptionItem>();
 
-            BagContainer bag = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBagByType(GameConfig.QMBagType.PosyBag);
+            BagContainer bag = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBag(GameConfig.QMBagType.PosyBag);
             if (bag != null && bag.GetSortedItems() != null)
             {
                 List<BagSlot> bagArray = new List<BagSlot>();
@@ -1016,7 +1016,7 @@ namespace App.Smithy
 
             for (int i = 0; i < rewards.Count; ++i)
             {
-                if (!GameContext.GetInstance().GetPlayerData().GetRewardRecords().GetOpenServiceRewardDays().Contains(rewards[i].iDayCount) && GameContext.GetInstance().GetPlayerData().GetOpenServerDays() >= rewards[i].iDayCount)
+                if (!GameContext.GetInstance().GetPlayerData().GetRewardRecords().StartRewardList.Contains(rewards[i].iDayCount) && GameContext.GetInstance().GetPlayerData().GetLoginDays() >= rewards[i].iDayCount)
                 {
                     result = true;
                     break;
@@ -1054,7 +1054,7 @@ namespace App.Smithy
                 {
                     // A part is claimable when its required player level is reached and that level
                     // is not yet recorded as claimed.
-                    if (!userData.GetGrowPlanRewardLevels().Contains(config.astAstPlanPartCfg[i].iINeedLevel) && userData.GetLevel() >= config.astAstPlanPartCfg[i].iINeedLevel)
+                    if (!userData.GetActivityGrowPlanList().Contains(config.astAstPlanPartCfg[i].iINeedLevel) && userData.GetLevel() >= config.astAstPlanPartCfg[i].iINeedLevel)
                     {
                         result = true;
                         break;
@@ -1485,7 +1485,7 @@ namespace App.Smithy
             List<GameConfig.QMLevelRewardConfig> rewards = QMConfigCenter.Instance.LevelRewardConfigManager.GetAllLevelRewards();
             for (int i = 0; i < rewards.Count; i++)
             {
-                if (!GameContext.GetInstance().GetPlayerData().GetRewardRecords().GetLevelRewardLevels().Contains(rewards[i].iLevel) && GameContext.GetInstance().GetPlayerData().GetLevel() >= rewards[i].iLevel)
+                if (!GameContext.GetInstance().GetPlayerData().GetRewardRecords().LevelRewardList.Contains(rewards[i].iLevel) && GameContext.GetInstance().GetPlayerData().GetLevel() >= rewards[i].iLevel)
                 {
                     result = true;
                     break;
@@ -1525,13 +1525,13 @@ namespace App.Smithy
             // Also lights when the current tailor stage is below the level count and the stored
             // experience already meets that stage's level-up requirement. The stage bound is
             // checked first, so GetConfig is never asked for a stage beyond the last.
-            return TailorData.HasClaimableReward() || (GameContext.GetInstance().GetPlayerData().GetTailorLevel() < QMConfigCenter.Instance.TailorGraphConfigMgr.GetTailorLevelCount() && GameContext.GetInstance().GetPlayerData().GetTailorExp() >= QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(GameContext.GetInstance().GetPlayerData().GetTailorLevel()).iLevelUpExperience);
+            return TailorData.HasClaimableReward() || (GameContext.GetInstance().GetPlayerData().GetTailorLevel() < QMConfigCenter.Instance.TailorGraphConfigMgr.GetTailorLevelCount() && GameContext.GetInstance().GetPlayerData().GetTailorExperience() >= QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(GameContext.GetInstance().GetPlayerData().GetTailorLevel()).iLevelUpExperience);
         }
 
         private static bool CheckTalent()
         {
             GameConfig.QMModuleOpenConfig buildingConfig = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(GameConfig.QMModuleType.TALENT);
-            return (GameContext.GetInstance().GetPlayerData().GetLevel() >= buildingConfig.iIModuleOpenLevel && GameContext.GetInstance().GetPlayerData().GetEffectiveVipLevel() >= buildingConfig.iIModuleOpenVip) && GameContext.GetInstance().GetPlayerData().GetTeamTalentInfo().HasUpgradableTalent();
+            return (GameContext.GetInstance().GetPlayerData().GetLevel() >= buildingConfig.iIModuleOpenLevel && GameContext.GetInstance().GetPlayerData().GetEffectiveVipLevel() >= buildingConfig.iIModuleOpenVip) && GameContext.GetInstance().GetPlayerData().GetTeamTalentInfo().CanUpgrade;
         }
 
         private static bool CheckHeroCompose()
@@ -1629,7 +1629,7 @@ namespace App.Smithy
         private static bool CheckBackPackStuffsCompose()
         {
             bool ret = false;
-            BagContainer bag = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBagByType(GameConfig.QMBagType.BackPackOthers);
+            BagContainer bag = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBag(GameConfig.QMBagType.BackPackOthers);
             if (bag != null)
             {
                 List<BagSlot> items = bag.Items();
@@ -1967,7 +1967,7 @@ namespace App.Smithy
         private static bool CheckBackPackCdkChest()
         {
             bool ret = false;
-            BagContainer bag = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBagByType(GameConfig.QMBagType.BackPackNormalProps);
+            BagContainer bag = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBag(GameConfig.QMBagType.BackPackNormalProps);
             if (bag != null)
             {
                 List<BagSlot> items = bag.Items();
@@ -2014,7 +2014,7 @@ namespace App.Smithy
 
             for (int i = 0; i < rewards.Count; i++)
             {
-                if (!GameContext.GetInstance().GetPlayerData().GetRewardRecords().GetVipRewardLevels().Contains(rewards[i].iVipLevel) && GameContext.GetInstance().GetPlayerData().GetVipLevel() >= rewards[i].iVipLevel)
+                if (!GameContext.GetInstance().GetPlayerData().GetRewardRecords().VipRewardList.Contains(rewards[i].iVipLevel) && GameContext.GetInstance().GetPlayerData().GetVipLevel() >= rewards[i].iVipLevel)
                 {
                     result = true;
                     break;
@@ -2139,7 +2139,7 @@ namespace App.Smithy
             // count as the previous day. For example, with a reset at 05:00, Tuesday 03:00 maps to
             // Monday.
             int lastResetTimeS = GameUtility.GetIsoDayOfWeek(GameUtility.GetServerTime().AddSeconds(0 - resetSencond));
-            if (!GameContext.GetInstance().GetPlayerData().GetRewardRecords().GetWeekSignInDays().Contains(lastResetTimeS))
+            if (!GameContext.GetInstance().GetPlayerData().GetRewardRecords().WeekSignInRewardList.Contains(lastResetTimeS))
             {
                 isNeedToPop = true;
             }
@@ -2152,7 +2152,7 @@ namespace App.Smithy
             {
                 return false;
             }
-            return BuddyManager.Instance.HasNewRecord();
+            return BuddyManager.Instance.HasNewRecord;
         }
 
         private static bool CheckBuddyMessage()

@@ -1,0 +1,4 @@
+public static class NumericDefine
+{
+    public const int ZERO = 0;
+}

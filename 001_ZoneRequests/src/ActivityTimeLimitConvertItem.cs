@@ -435,12 +435,12 @@ public class ActivityTimeLimitConvertItem : MonoBehaviour
             for (int i = 0; i < equipDataList.Items().Count; ++i)
             {
                 NormalEquipment normalEquip = equipDataList.Items()[i].GetItemAsset() as NormalEquipment;
-                if (normalEquip.FightIndex() == -1 && normalEquip.ItemId() == equipId)
+                if (((EquipmentBase)normalEquip).FightIndex == -1 && normalEquip.ItemId() == equipId)
                 {
                     ++curCount;
                 }
 
-                if (normalEquip.FightIndex() == -1 && normalEquip.GetLevel() <= 1 && !normalEquip.IsRefined() && normalEquip.ItemId() == equipId)
+                if (((EquipmentBase)normalEquip).FightIndex == -1 && ((EquipmentBase)normalEquip).GetLevel() <= 1 && !normalEquip.IsRefined() && normalEquip.ItemId() == equipId)
                 {
                     ++curNoLockPractiseCardCount;
                 }
@@ -452,12 +452,12 @@ public class ActivityTimeLimitConvertItem : MonoBehaviour
             for (int i = 0; i < equipDataList.Items().Count; ++i)
             {
                 JewelryItem2 normalEquip = equipDataList.Items()[i].GetItemAsset() as JewelryItem2;
-                if (normalEquip.FightIndex() == -1 && normalEquip.ItemId() == equipId)
+                if (((EquipmentBase)normalEquip).FightIndex == -1 && normalEquip.ItemId() == equipId)
                 {
                     ++curCount;
                 }
 
-                if (normalEquip.FightIndex() == -1 && normalEquip.GetLevel() <= 1 && normalEquip.ItemCount() == 0 && normalEquip.ItemId() == equipId)
+                if (((EquipmentBase)normalEquip).FightIndex == -1 && ((EquipmentBase)normalEquip).GetLevel() <= 1 && normalEquip.ItemCount() == 0 && normalEquip.ItemId() == equipId)
                 {
                     ++curNoLockPractiseCardCount;
                 }
@@ -563,7 +563,7 @@ public class ActivityTimeLimitConvertItem : MonoBehaviour
 
                         // This repeats the plain test from GetConsumeEquipCount. If it differs,
                         // the display and the sent slot ids would disagree.
-                        if (normalEquip.FightIndex() == -1 && normalEquip.GetLevel() <= 1 && !normalEquip.IsRefined() && normalEquip.ItemId() == dropItemData.GetDropId())
+                        if (((EquipmentBase)normalEquip).FightIndex == -1 && ((EquipmentBase)normalEquip).GetLevel() <= 1 && !normalEquip.IsRefined() && normalEquip.ItemId() == dropItemData.GetDropId())
                         {
                             if (curCount < dropItemData.GetAmount())
                             {
@@ -585,7 +585,7 @@ public class ActivityTimeLimitConvertItem : MonoBehaviour
                     for (int j = 0; j < equipDataList.Items().Count; ++j)
                     {
                         JewelryItem2 normalEquip = equipDataList.Items()[j].GetItemAsset() as JewelryItem2;
-                        if (normalEquip.FightIndex() == -1 && normalEquip.GetLevel() <= 1 && normalEquip.ItemCount() == 0 && normalEquip.ItemId() == dropItemData.GetDropId())
+                        if (((EquipmentBase)normalEquip).FightIndex == -1 && ((EquipmentBase)normalEquip).GetLevel() <= 1 && normalEquip.ItemCount() == 0 && normalEquip.ItemId() == dropItemData.GetDropId())
                         {
                             if (curCount < dropItemData.GetAmount())
                             {

@@ -128,7 +128,7 @@ public class ActivityVipItem : MonoBehaviour
 
 
 		// vip get
-		List<int> rewardList = player.GetRewardList().GetROLE_ADD_BOX_RECORD();
+		List<int> rewardList = player.GetRewardList().VipRewardList;
 		// A level already in the claimed-box record hides the button and shows the greyed marker
 		// instead, whatever the current VIP level.
 		if (rewardList.Contains(mVipRewardConfig.iVipLevel))

@@ -321,7 +321,7 @@ public class ActivityVipScreen : MonoBehaviour
 		int index = 0;
 		for (int rewardIndex = 0; rewardIndex < mVipRewardList.Count; ++rewardIndex)
 		{
-			if (!GameContext.GetInstance().GetSelfPlayer().GetRewardList().GetROLE_ADD_BOX_RECORD().Contains(mVipRewardList[rewardIndex].iVipLevel)
+			if (!GameContext.GetInstance().GetSelfPlayer().GetRewardList().VipRewardList.Contains(mVipRewardList[rewardIndex].iVipLevel)
 			    && GameContext.GetInstance().GetSelfPlayer().GetVipLevel() >= mVipRewardList[rewardIndex].iVipLevel)
 			{
 				index = rewardIndex;

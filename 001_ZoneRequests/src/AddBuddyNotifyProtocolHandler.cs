@@ -29,7 +29,7 @@ public class AddBuddyNotifyProtocolHandler : ProtocolHandlerBase
             ONEFRIENDINFO info = notify.stFriendInfo;
             if (info != null)
             {
-                BuddyManager.Instance().AddBuddy(info.iRoleId);
+                BuddyManager.Instance.AddBuddy(info.iRoleId);
 
                 if (info.stBasicSummary != null)
                 {

@@ -74,7 +74,7 @@ public class AddHeroNotifyProtocolHandler : ProtocolHandlerBase
 
     private void AddHeroToPlayer(Hero soldier)
     {
-        GameContext.GetInstance().GetPlayerData().AddSoldier(soldier);
+        GameContext.GetInstance().GetPlayerData().AddHero(soldier);
     }
 
     private Hero GetASoldier(OneHeroInfo oneHeroInfo)

@@ -29,7 +29,7 @@ public class AlchemyNotifyProtocolHandler : ProtocolHandlerBase
             UnityMiddleWare.Log("收到炼金更新推送");
             var notify = msg.m_stMsgBody.m_stZone_RefineGold_Notify;
             // The count from the server replaces the local value. It is not added to it.
-            GameContext.GetInstance().GetPlayerData().SetRefineGoldTimes(notify.iRefineGoldTimes);
+            GameContext.GetInstance().GetPlayerData().SetAlchemyCount(notify.iRefineGoldTimes);
         }
     }
 

@@ -28,7 +28,7 @@ public class ApplyAddBuddyProtocolHandler : ProtocolHandlerBase
         if (iResult == 0)
         {
             int roleId = response.iRoleId;
-            BuddyManager.Instance().AddApplySent(roleId);
+            BuddyManager.Instance.AddApplySent(roleId);
             NoticeManager.Instance.PopNotice(Strings.EncodedStringCache.HC(), LocalizedText2.GetTextById(202248), ColorTag.Tone9, NoticeStyle.DefaultParam);
 
             UnityMiddleWare.Log(Strings.EncodedStringCache.aWk());

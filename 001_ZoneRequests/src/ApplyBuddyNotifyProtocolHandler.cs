@@ -25,7 +25,7 @@ public class ApplyBuddyNotifyProtocolHandler : ProtocolHandlerBase
 
         BasicPlayerSummary info = notify.stBasicPlyInfo;
         PlayerSimpleInfoCache.Instance().StoreSummary(info);
-        BuddyMessageManager.Instance().AddMessage((int)info.iRoleId, BuddyMessage.MessageType.BUDDY_APPLY, GameUtility.GetServerTimestamp());
+        BuddyMessageManager.Instance.AddMessage((int)info.iRoleId, BuddyMessage.MessageType.BUDDY_APPLY, GameUtility.GetServerTimestamp());
 
         UnityMiddleWare.Log(Strings.EncodedStringCache.aWQ());
     }

@@ -59,7 +59,7 @@ public class ArenaStoreBuyProtocolHandler : ProtocolHandlerBase
         //直接设置为已购买状态
         ArenaState.MarkGoodsBought(itemID,pos);
         //更新荣誉点
-        GameContext.GetInstance().GetPlayerData().UpdateArenaHonour(res.iCurHonor);
+        GameContext.GetInstance().GetPlayerData().SetHonour(res.iCurHonor);
 
         //通知UI
         Notify(res.iResult, res);

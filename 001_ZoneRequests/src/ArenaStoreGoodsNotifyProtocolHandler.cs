@@ -31,7 +31,7 @@ public class ArenaStoreGoodsNotifyProtocolHandler : ProtocolHandlerBase
                 break;
             case enSTORESTYPE.EXPEDITION:
                
-                GameContext.GetInstance().GetPlayer().SetLimitNum(proto_response.iFreshCount);
+                GameContext.GetInstance().GetPlayer().StarLevel = proto_response.iFreshCount;
                 break;
             case enSTORESTYPE.MASTER:
 

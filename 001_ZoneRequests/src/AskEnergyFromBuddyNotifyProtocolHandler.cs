@@ -23,7 +23,7 @@ public class AskEnergyFromBuddyNotifyProtocolHandler : ProtocolHandlerBase
         Zone_AskEnergy_Notify notify = msg.m_stMsgBody.m_stZone_AskEnergy_Notify;
 
         int iResult = notify.iRoleId;
-        BuddyMessageManager.Instance().AddMessage(iResult, BuddyMessage.MessageType.BUDDY_ASK, GameUtility.GetServerTimestamp());
+        BuddyMessageManager.Instance.AddMessage(iResult, BuddyMessage.MessageType.BUDDY_ASK, GameUtility.GetServerTimestamp());
 
         UnityMiddleWare.Log(Strings.EncodedStringCache.aWr());
     }

@@ -33,6 +33,11 @@ public class BaseUI : MonoBehaviour
     {
     }
 
+    protected void StartLogic()
+    {
+        EnableOver = false;
+    }
+
     protected virtual void EndLogic()
     {
         EnableOver = true;

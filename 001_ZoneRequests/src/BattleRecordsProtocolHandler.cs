@@ -46,7 +46,7 @@ public class BattleRecordsProtocolHandler : ProtocolHandlerBase
         // Records are stored before the screen reads them.
         BattleRecordManager.SetPvpRecords(records);
 
-        var screen = GameObject.Find(ScreenManager.Instance.GetScreenName((int) SCREEN_TYPE.SCREEN_PVPRECORD));
+        var screen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_PVPRECORD);
 
         if (screen != null && screen.activeInHierarchy) screen.GetComponent<BattleRecordsScreen>().DowWhenRequestSuccess();
     }
@@ -59,7 +59,7 @@ public class BattleRecordsProtocolHandler : ProtocolHandlerBase
     {
         NoticeManager.Instance.PopNotice(string.Empty, errorCode, ColorTag.Tone1, NoticeStyle.DefaultParam);
 
-        var battleRecordsScreen = GameObject.Find(ScreenManager.Instance.GetScreenName((int) SCREEN_TYPE.SCREEN_PVPRECORD));
+        var battleRecordsScreen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_PVPRECORD);
 
         if (battleRecordsScreen != null && battleRecordsScreen.activeInHierarchy)
             battleRecordsScreen.GetComponent<BattleRecordsScreen>().DowWhenRequestFailed();

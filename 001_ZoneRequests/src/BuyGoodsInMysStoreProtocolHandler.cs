@@ -36,11 +36,11 @@ public class BuyGoodsInMysStoreProtocolHandler : ProtocolHandlerBase
                 // Any other type changes no state, but listeners are still notified.
                 if (response.iType == 1)
                 {
-                    GameContext.GetInstance().GetPlayerData().BuyHeroInMysStore(response.iSlotId);
+                    GameContext.GetInstance().GetPlayerData().DecreaseMysteriousHeroGoods(response.iSlotId);
                 }
                 else if (response.iType == 2)
                 {
-                    GameContext.GetInstance().GetPlayerData().BuyEquipInMysStore(response.iSlotId);
+                    GameContext.GetInstance().GetPlayerData().DecreaseMysteriousEquipGoods(response.iSlotId);
                 }
             }
 

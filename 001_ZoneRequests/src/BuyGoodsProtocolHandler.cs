@@ -38,11 +38,11 @@ public class BuyGoodsProtocolHandler : ProtocolHandlerBase
                 ShowNoticeByNormalPop(res);
                 // Both the daily and the total purchase counts from the server overwrite the local
                 // values for this shop item.
-                GameContext.GetInstance().GetPlayerData().BuyGoods(res.iShopItemId, res.iDailyBuyTimes, res.iBuyTimes);
+                GameContext.GetInstance().GetPlayerData().UpdateStoreInfo(res.iShopItemId, res.iDailyBuyTimes, res.iBuyTimes);
 
                 // GameObject.Find returns only active objects, so a hidden store screen is not
                 // refreshed.
-                var storeScreen = GameObject.Find(ScreenManager.Instance.GetScreenName((int) SCREEN_TYPE.SCREEN_STORE));
+                var storeScreen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_STORE);
 
                 if (storeScreen != null)
                 {

@@ -33,7 +33,7 @@ public class WeekSignInNotifyProtocolHandler : ProtocolHandlerBase
         // Any push of the award state drops every cached "already claimed" entry. The new state is
         // not copied in here, so claims show as unclaimed until the delegate's listener or a later
         // message refills the dictionary.
-        GameContext.Instance.DataManager.WeekSignInDataManger.AwardedWeekSigninDic.Clear();
+        GameContext.Instance().GetPlayerData().GetRewardInfo().WeekSignInRewardList.Clear();
 
         // Refresh the red point after clearing, so the badge is recomputed from the emptied
         // dictionary and not the stale one.
@@ -73,11 +73,11 @@ public class HeroUpToOrangeProtocolHandler : ProtocolHandlerBase
             if (resp.stHero != null)
             {
                 // 神将信息通知
-                GameContext.Instance.DataManager.HeroBreach(resp.stHero);
+                GameContext.Instance().GetPlayerData().UpdateHero(resp.stHero);
 
                 // Re-fetch the hero after HeroBreach so fight power is recomputed on the cached
                 // object the UI reads. If the index is not cached, the step is skipped silently.
-                Traps.Hero cardData = GameContext.Instance.DataManager.GetHeroByIndex(resp.stHero.iHeroIndex);
+                Traps.Hero cardData = GameContext.Instance().GetPlayerData().GetHero(resp.stHero.iHeroIndex);
                 if (cardData != null)
                 {
                     cardData.UpdateFightPower();
@@ -471,7 +471,7 @@ public class GnomeTreasureSearchProtocolHandler : ProtocolHandlerBase
                 {
                     // GetHeroByIndex is used without a null check, so a hero index that is not
                     // cached would throw here.
-                    Traps.Hero card = GameContext.Instance.DataManager.GetHeroByIndex(resp.stHeroList[i].iHeroIdx);
+                    Traps.Hero card = GameContext.Instance().GetPlayerData().GetHero(resp.stHeroList[i].iHeroIdx);
                     // Heroes named in the search response get a defence bonus rate of 100.
                     card.SetDefenseBonusRate(100f);
                 }
@@ -542,7 +542,7 @@ public class GnomeTreasureSnatchProtocolHandler : ProtocolHandlerBase
             GameProtocol.RoleFightInfo fightInfo = resp.stFightInfo;
             // Entering the raid scene takes its display name from CurrentCrossGroup, which must
             // still be set when this response arrives.
-            GameContext.Instance.EnterGnomeTreasureScene(MineTreasureManager.CurrentCrossGroup.DisplayName, fightInfo.iTalian, fightInfo.stHeroInfo, fightInfo.iPartnerID, fightInfo.HeroForm);
+            GameContext.Instance().StartGnomeTreasure(MineTreasureManager.CurrentCrossGroup.DisplayName, fightInfo.iTalian, fightInfo.stHeroInfo, fightInfo.iPartnerID, fightInfo.HeroForm);
         }
         else
         {
@@ -764,7 +764,7 @@ public class PosyWearProtocolHandler : ProtocolHandlerBase
 
         if (resp.iResult == 0)
         {
-            var formData = GameContext.Instance.DataManager.GetFightTeamById((FIGHT_EQUIP_INDEX)resp.iFormIdx);
+            var formData = GameContext.Instance().GetPlayerData().GetFightEquipment((FIGHT_EQUIP_INDEX)resp.iFormIdx);
             if (formData != null)
             {
                 // iWearType 0 equips the rune from iSourceSlot; any other value writes -1 into the
@@ -802,8 +802,8 @@ public class ScrollCountNotify : ProtocolHandlerBase
         GameProtocol.Zone_ClearUseScrollRecord_Notify resp = msg.m_stMsgBody.m_stZone_ClearUseScrollRecord_Notify;
         // Both daily scroll counters are overwritten with the server's values, not incremented.
         // This notice never calls the delegate.
-        GameContext.Instance.DataManager.SetTodayPostScrollHeroCount(resp.iCurrScrollHeroCount);
-        GameContext.Instance.DataManager.SetTodayPostTenScrollHeroCount(resp.iCurrTenScrollHeroCount);
+        GameContext.Instance().GetPlayerData().SetScrollHeroCount(resp.iCurrScrollHeroCount);
+        GameContext.Instance().GetPlayerData().SetTenScrollHeroCount(resp.iCurrTenScrollHeroCount);
         return;
     }
 }

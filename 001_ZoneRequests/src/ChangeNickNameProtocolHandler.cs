@@ -29,7 +29,7 @@ public class ChangeNickNameProtocolHandler : ProtocolHandlerBase
         if (changeNickName.iResult == 0)
         {
             // The local name changes only on success, and it takes the name the server returns.
-            GameContext.GetInstance().GetPlayerData().SetNickName(changeNickName.strName);
+            GameContext.GetInstance().GetPlayerData().SetNick(changeNickName.strName);
         }
         // Listeners are notified whatever the result.
         this.Notify(changeNickName.iResult, changeNickName);

@@ -194,7 +194,7 @@ public class ChangeNickNameScreen : PopRegisteredInScreenType
         {
                 // Any response, success or failure, unlocks the buttons.
                 mCanClick = true;
-                if (result == (int)TipCode.Zone_Success)
+                if (result == (int)ErrorID.ERR_SUCCESS)
                 {
 
                         Zone_ChangeNickName_Response response = (Zone_ChangeNickName_Response)res;

@@ -30,7 +30,7 @@ public class ClearDailyBuyCountNotifyProtocolHandler : ProtocolHandlerBase
         {
             Debug.Log("清空每日限购数据");
 
-            var goodsInfo = GameContext.GetInstance().GetPlayerData().GetGoodsInfo();
+            var goodsInfo = GameContext.GetInstance().GetPlayerData().GetStoreInfos();
 
 
             // The loop only mutates the values and does not change the keys, so iterating over

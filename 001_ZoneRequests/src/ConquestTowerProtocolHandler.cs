@@ -43,7 +43,7 @@ public class ConquestTowerDataProtocolHandler : ProtocolHandlerBase
             // mapping.
             towerProxy.LastMopUpTime = body.iBuyCount;
             towerProxy.ClearedLayers = body.iResetCount; 
-            GameContext.GetInstance().GetPlayerData().SetVipPrivilegeValue(GameConfig.QMFuncType.QM_FUNC_TOWER_RESET_COUNT, body.iBuyResetCount);
+            GameContext.GetInstance().GetPlayerData().SetFuncBuyCount(GameConfig.QMFuncType.QM_FUNC_TOWER_RESET_COUNT, body.iBuyResetCount);
 
             // Here the special layers arrive as a plain list, while the other tower replies wrap
             // them in stOne.

@@ -41,7 +41,7 @@ public class ConquestTowerRewardPanel : MonoBehaviour
     /// </summary>
     private void GetRewardSuccess(int result, System.Object obj)
     {
-        if (result == (int)GameProtocol.ErrorCode.SUCCESS)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             List<LocalizedText2> itemsFrom = new List<LocalizedText2>();
             for (int i = 0; i < mDropList.Count; i++)

@@ -353,7 +353,7 @@ public class ConquestTowerScreen : BaseUI
 
     private void GetDataSuccess(int result, System.Object obj)
     {
-        if (result == (int)GameProtocol.ErrorCode.SUCCESS)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             LoadLayerViewSoldier();
         }
@@ -362,7 +362,7 @@ public class ConquestTowerScreen : BaseUI
 
     private void CancleMopUpSuccess(int result, System.Object obj)
     {
-        if (result == (int)GameProtocol.ErrorCode.SUCCESS)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             Init();
         }
@@ -370,7 +370,7 @@ public class ConquestTowerScreen : BaseUI
 
     private void ResetSuccess(int result, System.Object obj)
     {
-        if (result == (int)GameProtocol.ErrorCode.SUCCESS)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             // For this response, obj carries the reset kind as a boxed int.
             eReset type = (eReset)(int)obj;
@@ -401,7 +401,7 @@ public class ConquestTowerScreen : BaseUI
 
     private void MopUpOverSuccess(int result, System.Object obj)
     {
-        if (result == (int)GameProtocol.ErrorCode.SUCCESS)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             NoticeManager.Instance.PopNotice(EncodedStringCache.GetString732(), LocalizedText2.GetTextById(202065), ColorTag.Tone9, NoticeStyle.DefaultParam);
             Init();
@@ -759,7 +759,7 @@ public class ConquestTowerScreen : BaseUI
     #endregion
     private void OnRecFucBuyMsg(int result, System.Object res)
     {
-        if (result == (int)GameProtocol.ErrorCode.SUCCESS)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             ShowRestResetCount();
         }

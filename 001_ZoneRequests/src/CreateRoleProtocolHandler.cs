@@ -23,7 +23,7 @@ public class CreateRoleProtocolHandler : Display.ProtocolHandlerBase
         if (result == ErrorCodeDefine.Success)
         {
             Game.Requests.UpdateServerInfoRequest.SendUpdateServerInfo();
-            Battle2.GameContext.Instance().SetCreateNewPlayer(true);
+            Battle2.GameContext.GetPlayerManager().SetIsNewRole(1);
             responseInfo.Id(info.uRoleId);
             responseInfo.Label(info.strSessionKey);
 

@@ -29,7 +29,7 @@ public class DailyTaskProtocolHandler : ProtocolHandlerBase
         int taskID = body.iTaskId;
         int progress = body.iSchedule;
 
-        DailyTaskManager.Instance.UpdateTask(taskID, progress, false);
+        DailyTaskManager.Instance().UpdateTask(taskID, progress, false);
     }
 }
 
@@ -51,7 +51,7 @@ public class ResetDailyTaskProtocolHandler : ProtocolHandlerBase
 
     public override void OnRecvProtoMsg(ProtocolCSMsg msg)
     {
-        DailyTaskManager.Instance.ResetDaily();
+        DailyTaskManager.Instance().ResetDaily();
         RedPointManager.RefreshNotice(RedPointManager.NoticeType.DAILY_TASK);
     }
 }
@@ -81,7 +81,7 @@ public class GetDailyTaskScoreProtocolHandler : ProtocolHandlerBase
         {
             int taskID = body.iTaskId;
 
-            DailyTaskInfo task = DailyTaskManager.Instance.GetDailyTask(taskID);
+            DailyTaskInfo task = DailyTaskManager.Instance().GetDailyTask(taskID);
 
             // An unknown task id is ignored, but the team exp update and notify still happen.
             if (null != task)
@@ -91,7 +91,7 @@ public class GetDailyTaskScoreProtocolHandler : ProtocolHandlerBase
 
             if (null != body.stTeamRewardInfo)
             {
-                GameContext.GetInstance().GetPlayerData().SetTeamExpLevel(body.stTeamRewardInfo.iNewExp, body.stTeamRewardInfo.iNewLevel);
+                GameContext.GetInstance().GetPlayerData().SetExpAndLevel(body.stTeamRewardInfo.iNewExp, body.stTeamRewardInfo.iNewLevel);
             }
 
             this.Notify(result, taskID);

@@ -25,9 +25,9 @@ public class DeleteBuddyNotifyProtocolHandler : ProtocolHandlerBase
 
         int iResult = notify.iRoleId;
 
-        BuddyManager.Instance().RemoveBuddy(iResult);
+        BuddyManager.Instance.RemoveBuddy(iResult);
 
-        BuddyMessageManager.Instance().RemovePlayerMessages(iResult);
+        BuddyMessageManager.Instance.RemovePlayerMessages(iResult);
 
         Notify(0, iResult);
 

@@ -28,7 +28,7 @@ public class DeleteBuddyProtocolHandler : ProtocolHandlerBase
         if (iResult == 0)
         {
             int roleId = response.iRoleId;
-            BuddyManager.Instance().RemoveBuddy(roleId);
+            BuddyManager.Instance.RemoveBuddy(roleId);
 
             Notify(iResult, null);
 

@@ -47,7 +47,7 @@ public class DeletePlayerMessageNotifyProtocolHandler : ProtocolHandlerBase
         }
 
         
-        BuddyMessageManager.Instance().RemoveMessage(iResult, msgType);
+        BuddyMessageManager.Instance.RemoveMessage(iResult, msgType);
 
         // Listeners are told with code 0 and no payload whether or not a message matched.
         Notify(0, null);                

@@ -54,7 +54,7 @@ public class DoubleDiamondScreen : TimeLimitActivityScreenBasic
             List<ActivityReward> rechargeInfos = null;
             if (to != null)
             {
-                rechargeInfos = to.GetRechargeAwards();
+                rechargeInfos = to.GetActivityType();
             }
             else
             {
@@ -94,7 +94,7 @@ public class DoubleDiamondScreen : TimeLimitActivityScreenBasic
         {
             // The count is 1 until the reward has been received and 0 afterwards, or if no
             // activity is active.
-            restNumGreater0 = to.GetReceiveState() ? 0 : 1;
+            restNumGreater0 = to.GetBatchId() ? 0 : 1;
         }
         ColorTag color = restNumGreater0 > 0 ? ColorTag.Tone25 : ColorTag.Tone32;
         string restTimes = new LocalizedText2(restNumGreater0.ToString(), color).GetText();

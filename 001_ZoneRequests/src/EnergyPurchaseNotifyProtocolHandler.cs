@@ -30,7 +30,7 @@ public class EnergyPurchaseNotifyProtocolHandler : ProtocolHandlerBase
             var notify = msg.m_stMsgBody.m_stZone_UpdateBuyEnergyTimes_Notify;
             var costTimes = notify.CostTimes;
             // The server's purchase count overwrites the stored count. No listeners are notified.
-            GameContext.GetInstance().GetPlayerData().SetBuyEnergyCountInfo(costTimes);
+            GameContext.GetInstance().GetPlayerData().SetEnergyPurchaseTimes(costTimes);
         }
     }
 

@@ -55,7 +55,7 @@ public class EquipAffirmSellDetail : BaseUI
             // and 5 give a unit price of 105.
             if (m_info is NormalEquipment)
             {
-                m_price = m_info.GetCategory()+ (m_info as NormalEquipment).ItemType();
+                m_price = m_info.GetCategory()+ ((IntroBehaviours.EquipmentBase)m_info).ItemType;
             }
             else
             {

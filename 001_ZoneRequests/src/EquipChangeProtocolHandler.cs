@@ -39,7 +39,7 @@ public class EquipChangeProtocolHandler : ProtocolHandlerBase
                 HeroEquipOpera operaTmp = myList[i];
 
                 FIGHT_EQUIP_INDEX euqipIndex = (FIGHT_EQUIP_INDEX)operaTmp.iFormIdx;
-                FightEquipment equipInfo = GameContext.GetInstance().GetPlayerData().GetIndexEquip(euqipIndex);
+                FightEquipment equipInfo = GameContext.GetInstance().GetPlayerData().GetFightEquipment(euqipIndex);
 
                 if (equipInfo != null)
                 {
@@ -48,7 +48,7 @@ public class EquipChangeProtocolHandler : ProtocolHandlerBase
                         //装备位
                         enHeroEquipType equipType = (enHeroEquipType)operaTmp.stOperas[j].iEquipType;
                         // 得到装备
-                        EquipmentBase _temEquip = GameContext.GetInstance().GetPlayerData().GetBackpackEquipByIndex(operaTmp.stOperas[j].iEquipSlot) as EquipmentBase;
+                        EquipmentBase _temEquip = GameContext.GetInstance().GetPlayerData().GetItemBySlotId(operaTmp.stOperas[j].iEquipSlot) as EquipmentBase;
 
                         equipInfo.SetEquipment(equipType, _temEquip, true,true);
                     }
@@ -56,7 +56,7 @@ public class EquipChangeProtocolHandler : ProtocolHandlerBase
             }
 
             // Equipment counts are recalculated once after all entries, not after each change.
-            GameContext.GetInstance().GetPlayerData().GetAllHeroEquipNode().CalculateAllEquipCount();
+            GameContext.GetInstance().GetPlayerData().UpdateEquipListFromBag();
 
             Notify(iResult, null);
 

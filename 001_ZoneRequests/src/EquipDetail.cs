@@ -189,7 +189,7 @@ public class EquipDetail : BaseUI
         string strgrow = string.Empty;
         // The suffix is added only when the value is positive. Zero or less leaves the label
         // empty.
-        if (m_equip_conf.ObtainedTime() > 0)
+        if (m_equip_conf.ObtainedTime > 0)
         {
             strgrow = EncodedStringCache.GetString849() + m_equip_conf.ObtainedTime().ToString();
         }
@@ -687,7 +687,7 @@ public class EquipDetail : BaseUI
         GameObject mChangeEquipments = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_HERO_CHANGE_EQUIPMENT);
         if (mChangeEquipments != null)
         {
-            mChangeEquipments.GetComponent<HeroEquipEquipmentScreen>().Init(mFightIndex, ((EquipmentBase)m_equip_conf).ItemCount());
+            mChangeEquipments.GetComponent<HeroEquipEquipmentScreen>().Init(mFightIndex, ((EquipmentBase)m_equip_conf).ItemCount);
         }
         OnCloseClick(go);
     }

@@ -95,7 +95,7 @@ public class EquipEquipmentItem : MonoBehaviour
         string enchant_value = string.Empty;
         // The "+N" suffix appears only for a positive count. For example, 3 shows "+3", while 0
         // shows nothing and the label is cleared.
-        if (mEquip is NormalEquipment && (mEquip as NormalEquipment).ObtainedTime() > 0)
+        if (mEquip is NormalEquipment && (mEquip as NormalEquipment).ObtainedTime > 0)
         {
             enchant_value = EncodedStringCache.PlusPrefix() + (mEquip as NormalEquipment).ObtainedTime().ToString();
         }
@@ -184,7 +184,7 @@ public class EquipEquipmentItem : MonoBehaviour
 
         // Unmatched values leave the previous sprite name in place, which matters when this widget
         // is reused.
-        switch (mEquip.ItemCount())
+        switch (mEquip.ItemCount)
         {
             case enHeroEquipType.Weapon:
                 type.spriteName = EncodedStringCache.WeaponSprite();

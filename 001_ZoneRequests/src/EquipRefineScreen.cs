@@ -175,7 +175,7 @@ public class EquipRefineScreen : BaseUI
         nameLabel.SetText(new LocalizedText2(mEquip.GetMaxStack(), color));
         nameLabel.effectColor = QMNGUITools.GetEquipQualityEffectColor(mEquip.GetQuality());
         string lvString = string.Empty;
-        if (mEquip.ObtainedTime() > 0)
+        if (mEquip.ObtainedTime > 0)
         {
             lvString = UINameTable.ShengJi + mEquip.ObtainedTime();
         }
@@ -192,8 +192,8 @@ public class EquipRefineScreen : BaseUI
     {
         int maxRefineLevel = QMConfigCenter.Instance.EquipRefineConfigManager.GetMaxRefineLevel(mEquip.GetQuality(), mEquip.GetExp());
         ColorTag color = QMNGUITools.GetFontColorByQuality(mEquip.GetQuality());
-        List<TupleStruct<SOLDIER_ATTRIBUTE_TYPE, int>> attList = QMConfigCenter.Instance.EquipRefineConfigManager.GetEquipRefineAttributeList(mEquip.GetQuality(), mEquip.GetExp(), mEquip.ObtainedTime());
-        List<TupleStruct<SOLDIER_ATTRIBUTE_TYPE, int>> nextLevelAttList = QMConfigCenter.Instance.EquipRefineConfigManager.GetEquipRefineAttributeList(mEquip.GetQuality(), mEquip.GetExp(), mEquip.ObtainedTime() + 1);
+        List<TupleStruct<SOLDIER_ATTRIBUTE_TYPE, int>> attList = QMConfigCenter.Instance.EquipRefineConfigManager.GetEquipRefineAttributeList(mEquip.GetQuality(), mEquip.GetExp(), mEquip.ObtainedTime);
+        List<TupleStruct<SOLDIER_ATTRIBUTE_TYPE, int>> nextLevelAttList = QMConfigCenter.Instance.EquipRefineConfigManager.GetEquipRefineAttributeList(mEquip.GetQuality(), mEquip.GetExp(), mEquip.ObtainedTime + 1);
         List<TupleStruct<SOLDIER_ATTRIBUTE_TYPE, int>> refineAttList = null;
         // An equipment with no current refine rows still shows the attribute names by borrowing
         // the next level's list, so the three rows below stay filled.
@@ -218,12 +218,12 @@ public class EquipRefineScreen : BaseUI
         beforeInfo.FindChild(UINameTable.RefineBeforeLvLabel).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(UINameTable.ShengJi + mEquip.ObtainedTime().ToString(),color));
         // Below the cap, the now/before columns shift left to make room for the next-level column.
         // At the cap that column is hidden and both are placed at -10.
-        if (mEquip.ObtainedTime() < maxRefineLevel)
+        if (mEquip.ObtainedTime < maxRefineLevel)
         {
             nowInfo.localPosition = new Vector3(-35, nowInfo.localPosition.y, 0);
             addInfo.gameObject.SetActive(true);
             beforeInfo.localPosition = new Vector3(-64, beforeInfo.localPosition.y, 0);
-            addInfo.FindChild(UINameTable.RefineAddLvLabel).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(UINameTable.ShengJi + (mEquip.ObtainedTime() + 1).ToString(),color));
+            addInfo.FindChild(UINameTable.RefineAddLvLabel).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(UINameTable.ShengJi + (mEquip.ObtainedTime + 1).ToString(),color));
         }
         else
         {
@@ -255,7 +255,7 @@ public class EquipRefineScreen : BaseUI
             }
             // Gain rows exist only when a next level exists; at the cap nothing is added to
             // mRefineAddAttList.
-            if (mEquip.ObtainedTime() < maxRefineLevel)
+            if (mEquip.ObtainedTime < maxRefineLevel)
             {
                 
                 
@@ -287,12 +287,12 @@ public class EquipRefineScreen : BaseUI
         Transform refineConsumeInfo = mTran.FindChild(UINameTable.EquipRefineConsumeInfo);
         refineConsumeInfo.FindChild(UINameTable.RefineInfoLabel).GetComponent<QMUILabelExtend>().SetText(LocalizedText2.GetTextByIdColored(200081, ColorTag.Tone24));
         refineConsumeInfo.FindChild(UINameTable.EmptyRefineInfoLabel).GetComponent<QMUILabelExtend>().SetText(LocalizedText2.GetTextByIdColored(13106, ColorTag.Tone9));
-        if (mEquip.ObtainedTime() < maxRefineLevel)
+        if (mEquip.ObtainedTime < maxRefineLevel)
         {
             refineConsumeInfo.FindChild(UINameTable.EmptyRefineInfo).gameObject.SetActive(false);
             refineConsumeInfo.FindChild(UINameTable.EquipRefineConsumeInfoDetail).gameObject.SetActive(true);
             List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>> refineConsumeMat = new List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>>();
-            GameConfig.QMEquipmentRefineConfig refineConfig = QMConfigCenter.Instance.EquipRefineConfigManager.GetEquipRefineConfig(mEquip.GetQuality(), mEquip.GetExp(), mEquip.ObtainedTime() + 1);
+            GameConfig.QMEquipmentRefineConfig refineConfig = QMConfigCenter.Instance.EquipRefineConfigManager.GetEquipRefineConfig(mEquip.GetQuality(), mEquip.GetExp(), mEquip.ObtainedTime + 1);
             
             int goldResource = refineConfig.iConsumeGoldCount;
             // The config's own prop cost goes first, so it takes the first slot and is the first
@@ -302,7 +302,7 @@ public class EquipRefineScreen : BaseUI
                 refineConsumeMat.Add(new TupleClass<ECONOMY_RESOURCE_TYPE, int, int>(ECONOMY_RESOURCE_TYPE.RESOURCE_TYPE_PROP, refineConfig.iConsume_prop_id,refineConfig.iConsume_prop_count));
             }
 
-            GameConfig.QMEquipRefineConsumeConfig refineMatConfig = QMConfigCenter.Instance.EquipRefineConsumeConfigManager.GetEquipRefineConsumeConfig(mEquip.ItemId(), mEquip.ObtainedTime() + 1);
+            GameConfig.QMEquipRefineConsumeConfig refineMatConfig = QMConfigCenter.Instance.EquipRefineConsumeConfigManager.GetEquipRefineConsumeConfig(mEquip.ItemId(), mEquip.ObtainedTime + 1);
             if (refineMatConfig != null)
             {
                 // Entries of the same type and id are merged into one slot by summing their
@@ -500,7 +500,7 @@ public class EquipRefineScreen : BaseUI
                 // refined, and the same item id. OnRefineBtnClick picks the pieces to send with
                 // the same filter, so the count shown here and the list sent agree only while both
                 // filters match.
-                if (equip.FightIndex() == -1 && equip.GetLevel() <= 1 && equip.IsRefined() == false && equip.ItemId() == equipId)
+                if (((IntroBehaviours.EquipmentBase)equip).FightIndex == -1 && ((IntroBehaviours.EquipmentBase)equip).GetLevel() <= 1 && equip.IsRefined() == false && equip.ItemId() == equipId)
                 {
                     haveEquipCount++;
                 }
@@ -512,7 +512,7 @@ public class EquipRefineScreen : BaseUI
             for (int i = 0; i < bagData.Items().Count; i++)
             {
                 JewelryItem2 equip = bagData.Items()[i].GetData() as JewelryItem2;
-                if (equip.FightIndex() == -1 && equip.GetLevel() <= 1 && equip.ItemCount() == 0 && equip.ItemId() == equipId)
+                if (((IntroBehaviours.EquipmentBase)equip).FightIndex == -1 && ((IntroBehaviours.EquipmentBase)equip).GetLevel() <= 1 && equip.ItemCount() == 0 && equip.ItemId() == equipId)
                 {
                     haveEquipCount++;
                 }
@@ -532,15 +532,15 @@ public class EquipRefineScreen : BaseUI
     {
         // A null config means there is no next level, so the same text as the empty cost panel is
         // shown.
-        GameConfig.QMEquipmentRefineConfig config = QMConfigCenter.Instance.EquipRefineConfigManager.GetEquipRefineConfig(mEquip.GetQuality(), mEquip.GetExp(), mEquip.ObtainedTime() + 1);
+        GameConfig.QMEquipmentRefineConfig config = QMConfigCenter.Instance.EquipRefineConfigManager.GetEquipRefineConfig(mEquip.GetQuality(), mEquip.GetExp(), mEquip.ObtainedTime + 1);
 
         if (config != null)
         {
             // The level requirement is checked first, then gold, then materials; each check stops
             // the request with its own prompt.
-            if (mEquip.GetLevel() < config.iLevelLimit)
+            if (((IntroBehaviours.EquipmentBase)mEquip).GetLevel() < config.iLevelLimit)
             {
-                LocalizedText2 t = new LocalizedText2(13105,ColorTag.Tone8, UINameTable.ShengJi + (mEquip.ObtainedTime() + 1).ToString(), config.iLevelLimit.ToString());
+                LocalizedText2 t = new LocalizedText2(13105,ColorTag.Tone8, UINameTable.ShengJi + (mEquip.ObtainedTime + 1).ToString(), config.iLevelLimit.ToString());
                 NoticeManager.Instance.PopNotice(UINameTable.NoticeText, t, NoticeStyle.DefaultParam);
                 return;
             }
@@ -555,7 +555,7 @@ public class EquipRefineScreen : BaseUI
             if (NoEnoughPrompt() == false)
             {
                 List<int> UniqueIdList = new List<int>();
-                GameConfig.QMEquipRefineConsumeConfig refineMatConfig = QMConfigCenter.Instance.EquipRefineConsumeConfigManager.GetEquipRefineConsumeConfig(mEquip.ItemId(), mEquip.ObtainedTime() + 1);
+                GameConfig.QMEquipRefineConsumeConfig refineMatConfig = QMConfigCenter.Instance.EquipRefineConsumeConfigManager.GetEquipRefineConsumeConfig(mEquip.ItemId(), mEquip.ObtainedTime + 1);
                 if (refineMatConfig != null)
                 {
                     for (int i = 0; i < refineMatConfig.iConsumeCount; i++)
@@ -572,7 +572,7 @@ public class EquipRefineScreen : BaseUI
                                 for (int j = 0; j < bagData.Items().Count; j++)
                                 {
                                     NormalEquipment equip = bagData.Items()[j].GetData() as NormalEquipment;
-                                    if (equip.FightIndex() == -1 && equip.GetLevel() <= 1 && equip.IsRefined() == false && equip.ItemId() == refineMat.iId)
+                                    if (((IntroBehaviours.EquipmentBase)equip).FightIndex == -1 && ((IntroBehaviours.EquipmentBase)equip).GetLevel() <= 1 && equip.IsRefined() == false && equip.ItemId() == refineMat.iId)
                                     {
                                         // The first iCount matching pieces in bag order are sent.
                                         // The loop breaks once enough are collected, so later
@@ -595,7 +595,7 @@ public class EquipRefineScreen : BaseUI
                                 for (int j = 0; j < bagData.Items().Count; j++)
                                 {
                                     JewelryItem2 equip = bagData.Items()[j].GetData() as JewelryItem2;
-                                    if (equip.FightIndex() == -1 && equip.GetLevel() <= 1 && equip.ItemCount() == 0 && equip.ItemId() == refineMat.iId)
+                                    if (((IntroBehaviours.EquipmentBase)equip).FightIndex == -1 && ((IntroBehaviours.EquipmentBase)equip).GetLevel() <= 1 && equip.ItemCount() == 0 && equip.ItemId() == refineMat.iId)
                                     {
                                         if (count < refineMat.iCount)
                                         {
@@ -617,9 +617,9 @@ public class EquipRefineScreen : BaseUI
                 // Power before the request is kept so EffectPlay can show the change. For a worn
                 // piece it uses the wearer's total power when that soldier is found; otherwise it
                 // uses the equipment's own power.
-                if (mEquip.FightIndex() != -1) 
+                if (((IntroBehaviours.EquipmentBase)mEquip).FightIndex != -1) 
                 {
-                    Hero soldier = GameContext.GetInstance().GetPackage().GetSoldierByID((FIGHT_EQUIP_INDEX)mEquip.FightIndex());
+                    Hero soldier = GameContext.GetInstance().GetPackage().GetSoldierByID((FIGHT_EQUIP_INDEX)((IntroBehaviours.EquipmentBase)mEquip).FightIndex);
                     if (soldier != null)
                     {
                         mOldFightPower = soldier.Power();
@@ -729,7 +729,7 @@ public class EquipRefineScreen : BaseUI
             {
                 // Uses the same source as the baseline, the soldier if found or else the
                 // equipment, so the difference compares like with like.
-                Hero soldier = GameContext.GetInstance().GetPackage().GetSoldierByID((FIGHT_EQUIP_INDEX)mEquip.FightIndex());
+                Hero soldier = GameContext.GetInstance().GetPackage().GetSoldierByID((FIGHT_EQUIP_INDEX)((IntroBehaviours.EquipmentBase)mEquip).FightIndex);
 
                 int fightPowerAdd = 0;
                 if (soldier != null)

@@ -36,7 +36,7 @@ public class EquipStrengthenProtocolHandler : ProtocolHandlerBase
             int currentStrLevel = body.iCurStrLevel;
             int currentStrengthenCost = body.iCurStrengthenCost;
             
-            NormalEquipment equip = GameContext.GetInstance().GetPlayerData().GetEquipInfo(slotId) as NormalEquipment;
+            NormalEquipment equip = GameContext.GetInstance().GetPlayerData().GetItemBySlotId(slotId) as NormalEquipment;
             if (null != equip)
             {
                 ((EquipmentBase)equip).SetItemCount(currentStrengthenCost);
@@ -46,7 +46,7 @@ public class EquipStrengthenProtocolHandler : ProtocolHandlerBase
                 // gives a threshold of 60.
                 if (lastStrengthenTimes > 1)
                 {
-                    if (currentStrLevel < GameContext.GetInstance().GetPlayerData().GetTeamLevel() * 2)
+                    if (currentStrLevel < GameContext.GetInstance().GetPlayerData().GetLevel() * 2)
                     {
                         NoticeManager.Instance.PopNotice(EncodedStringCache.GetString732(), 15031, ColorTag.Tone8, NoticeStyle.DefaultParam);
                     }

@@ -334,7 +334,7 @@ public class EquipStrengthenScreen : BaseUI
 		//品阶
 		string boo=string.Empty;
 		// Rank text stays empty when ObtainedTime is zero or less.
-		if (mEquip.ObtainedTime()>0)
+		if (mEquip.ObtainedTime>0)
 		{
 			boo=EncodedStringCache.Rank() + mEquip.ObtainedTime().ToString();
 		}

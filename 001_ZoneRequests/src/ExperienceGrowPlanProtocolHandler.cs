@@ -31,7 +31,7 @@ public class BuyGrowPlanProtocol : ProtocolHandlerBase
 		if(result == (int)XErrorCode.SUCCESS)
 		{
             PlayerData proxy = GameContext.GetInstance().GetPlayerData();
-			proxy.SetPurchaseFund(true) ;
+			proxy.SetGrowActivity(true) ;
 			Notify((int)result, null);
 
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.GROW_PLAN);
@@ -63,7 +63,7 @@ public class GetGrowPlanRewardProtocol : ProtocolHandlerBase
         {
             // Adds to the live set the player data returns; claiming the same id twice relies on
             // that collection's handling.
-            GameContext.GetInstance().GetPlayerData().GetEnabledRewardIds().Add(body.iRewardId);
+            GameContext.GetInstance().GetPlayerData().GetActivityGrowPlanList().Add(body.iRewardId);
             Notify((int)XErrorCode.SUCCESS, body.iRewardId);
 
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.GROW_PLAN);

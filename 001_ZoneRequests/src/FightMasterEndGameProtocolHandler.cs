@@ -42,7 +42,7 @@ public class FightMasterEndGameProtocolHandler : ProtocolHandlerBase
                     // level; the break ignores any later ones.
                     if (proto_response.stDropList.stSingleDropInfo[i].TeamInfo != null)
                     {
-                        GameContext.GetInstance().GetPlayer().SetTeamData(
+                        GameContext.GetInstance().GetPlayer().SetExpAndLevel(
                         proto_response.stDropList.stSingleDropInfo[i].TeamInfo.iNewExp,
                         proto_response.stDropList.stSingleDropInfo[i].TeamInfo.iNewLevel);
                         break;

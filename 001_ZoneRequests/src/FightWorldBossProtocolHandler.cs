@@ -35,7 +35,7 @@ public class FightWorldBossProtocolHandler : ProtocolHandlerBase
             // curBlood is read but not used further here.
             int curBlood = (int)responMsg.iBossCurBlood;
             WorldBossManager.Instance().ApplyFightResponse(responMsg);
-            GameContext.Instance().SetCurLevelType(ElementType.Body);
+            GameContext.Instance().CurrentGameMode(ElementType.Body);
         }
 
         Notify(ret, responMsg);

@@ -41,7 +41,7 @@ public class FinishPvpProtocolHandler : ProtocolHandlerBase
 
     private void DoWhenSuccess(Zone_PVPFinFight_Response res)
     {
-        GameContext.GetInstance().GetPlayerData().SetPvpFightCount(res.iFightCount);
+        GameContext.GetInstance().GetPlayerData().SetRestPvpChallengeCount(res.iFightCount);
         // The best-rank record is set only when at least one best-rank drop exists, and it uses
         // only the first drop's amount.
         if (res.stBestRankDropList != null)
@@ -60,7 +60,7 @@ public class FinishPvpProtocolHandler : ProtocolHandlerBase
             {
                 if (res.stDropList.stSingleDropInfo[i].TeamInfo != null)
                 {
-                    GameContext.GetInstance().GetPlayerData().UpdateExpAndLevel(res.stDropList.stSingleDropInfo[i].TeamInfo.iNewExp, res.stDropList.stSingleDropInfo[i].TeamInfo.iNewLevel);
+                    GameContext.GetInstance().GetPlayerData().SetExpAndLevel(res.stDropList.stSingleDropInfo[i].TeamInfo.iNewExp, res.stDropList.stSingleDropInfo[i].TeamInfo.iNewLevel);
                     break;
                 }
             }

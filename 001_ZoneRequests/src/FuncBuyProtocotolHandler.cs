@@ -34,7 +34,7 @@ public class FuncBuyProtocotolHandler : ProtocolHandlerBase
             // iDailyBuyAmt is cast to int; this is the day's bought total, not an increment.
             int dailyAmt = (int)proto.iDailyBuyAmt; 
             //记录购买次数
-            GameContext.GetInstance().GetPlayer().SetFuncBuyDailyTimes(type, dailyAmt);
+            GameContext.GetInstance().GetPlayer().SetFuncBuyCount(type, dailyAmt);
 
             /// 额外处理
             GameConfig.QMFuncBuyConfig funcBuyCfg = QMConfigCenter.Instance.FuncBuyConfigManager.GetFuncBuyConfig(type);
@@ -57,7 +57,7 @@ public class FuncBuyProtocotolHandler : ProtocolHandlerBase
                     break;
 
                 case GameConfig.QMFuncType.FUNC_EXPCANGBAOTU_BUYTIMES:  /// 经验藏宝图
-                    GameContext.GetInstance().GetPlayer().SetExpTreasureMapDareTimes(proto_response.iCurParam);
+                    GameContext.GetInstance().GetPlayer().SetFuncBuyCount(type, proto_response.iCurParam);
 
 
                     // The notice shows the config's iFuncParam value, not any value from the
@@ -68,7 +68,7 @@ public class FuncBuyProtocotolHandler : ProtocolHandlerBase
                     break;
 
                 case GameConfig.QMFuncType.FUNC_TOWERRESET_BUYTIMES:   /// 重置无尽
-                    GameContext.GetInstance().GetPlayer().GetTowerInfo().SetTowerResetBuyResultTimes(proto_response.iCurParam);
+                    GameContext.GetInstance().GetPlayer().SetFuncBuyCount(type, proto_response.iCurParam);
 
                     /// 通知格式 -> 消費鉆石x“次数”，成功購買挑戰次數
                     LocalizedText2 msgKey_0 = new LocalizedText2(15244, ColorTag.Tone1, new string[] { funcBuyCfg.iFuncParam.ToString() });
@@ -77,7 +77,7 @@ public class FuncBuyProtocotolHandler : ProtocolHandlerBase
                     break;
                     
                 case GameConfig.QMFuncType.FUNC_MAZERESET_BUYTIMES:     /// 重置迷宫
-                    GameContext.GetInstance().GetPlayer().SetMazeResetBuyResultTimes(proto_response.iCurParam);
+                    GameContext.GetInstance().GetPlayer().SetFuncBuyCount(type, proto_response.iCurParam);
 
                     /// 通知格式 -> 消費鉆石x“次数”，成功購買挑戰次數
                     LocalizedText2 msgKey_1 = new LocalizedText2(15245, ColorTag.Tone1, new string[] { funcBuyCfg.iFuncParam.ToString() });
@@ -93,7 +93,7 @@ public class FuncBuyProtocotolHandler : ProtocolHandlerBase
                     break;
 
                 case GameConfig.QMFuncType.FUNC_FORGOTTENLAND_BUYTIMES: //荒漠之地
-                    ConquestTower.Instance().ClearedLayers(proto_response.iCurParam);
+                    ConquestTower.Instance.ClearedLayers = proto_response.iCurParam;
                     // iCurParam is passed on as the cleared layer count for this feature.
                     LocalizedText2 msgKey_3 = new LocalizedText2(152353, ColorTag.Tone1, new string[] { funcBuyCfg.iFuncParam.ToString() });
                     NoticeManager.Instance.PopNotice(string.Empty, msgKey_3, NoticeStyle.DefaultParam);

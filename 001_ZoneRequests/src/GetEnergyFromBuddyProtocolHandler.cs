@@ -29,9 +29,9 @@ public class GetEnergyFromBuddyProtocolHandler : ProtocolHandlerBase
         if (iResult == 0)
         {
             int roleId = response.iRoleId;
-            BuddyMessageManager.Instance().RemoveMessage(roleId, BuddyMessage.MessageType.BUDDY_SEND);
-            BuddyManager manager = BuddyManager.Instance();
-            manager.GetTimes(manager.GetTimes() + 1);
+            BuddyMessageManager.Instance.RemoveMessage(roleId, BuddyMessage.MessageType.BUDDY_SEND);
+            BuddyManager manager = BuddyManager.Instance;
+            manager.GetTimes = manager.GetTimes + 1;
 
             Notify(iResult, roleId);
         }

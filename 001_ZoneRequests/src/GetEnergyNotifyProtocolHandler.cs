@@ -28,9 +28,9 @@ public class GetEnergyNotifyProtocolHandler : ProtocolHandlerBase
         {
             // Setting all three flags to zero undoes the ones that a successful claim response set
             // to one.
-            GameContext.GetInstance().GetPlayerData().SetCanFirstGetEnergy(0);
-            GameContext.GetInstance().GetPlayerData().SetCanSecondGetEnergy(0);
-            GameContext.GetInstance().GetPlayerData().SetCanThirdGetEnergy(0);
+            GameContext.GetInstance().GetPlayerData().SetLunchEnergy(0);
+            GameContext.GetInstance().GetPlayerData().SetDinnerEnergy(0);
+            GameContext.GetInstance().GetPlayerData().SetNightEnergy(0);
             // Listeners get result zero and no payload.
             Notify(0, null);
         }

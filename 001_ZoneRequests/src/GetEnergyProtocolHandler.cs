@@ -35,13 +35,13 @@ public class GetEnergyProtocolHandler : ProtocolHandlerBase
                 switch (qmType)
                 {
                     case GameConfig.QMDailyGetEnergyType.QM_DAILY_GET_ENERGY_3501:
-                        GameContext.GetInstance().GetPlayerData().SetCanFirstGetEnergy(1);
+                        GameContext.GetInstance().GetPlayerData().SetLunchEnergy(1);
                         break;
                     case GameConfig.QMDailyGetEnergyType.QM_DAILY_GET_ENERGY_3502:
-                        GameContext.GetInstance().GetPlayerData().SetCanSecondGetEnergy(1);
+                        GameContext.GetInstance().GetPlayerData().SetDinnerEnergy(1);
                         break;
                     case GameConfig.QMDailyGetEnergyType.QM_DAILY_GET_ENERGY_3504:
-                        GameContext.GetInstance().GetPlayerData().SetCanThirdGetEnergy(1);
+                        GameContext.GetInstance().GetPlayerData().SetNightEnergy(1);
                         break;
                 }
             }

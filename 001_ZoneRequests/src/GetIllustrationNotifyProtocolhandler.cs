@@ -34,14 +34,14 @@ public class GetIllustrationNotifyProtocolhandler : ProtocolHandlerBase
             if (notify.iHeroId != 0)
             {
                 int heroId = notify.iHeroId;
-                illustrationManager.RecordHero(heroId);
+                illustrationManager.AddHandBookHero(heroId);
             }
 
             if (notify.iEquipId != 0)
             {
                 int equipId = notify.iEquipId;
 
-                illustrationManager.RecordEquip(equipId);
+                illustrationManager.AddHandBookEquip(equipId);
             }
         }
     }

@@ -27,7 +27,7 @@ public class GetPlayerBuddlyFightRecordProtocolHandler : ProtocolHandlerBase
             for (int i = 0; i < response.stCombatRecords.Count; i++)
             {
                 FRIEND_COMBAT_RECORD record = response.stCombatRecords[i];
-                BuddyManager.Instance().AddFightRecord(record);
+                BuddyManager.Instance.AddFightRecord(record);
             }
         }
     }

@@ -56,7 +56,7 @@ public class GetPlayerMessageListProtocolHandler : ProtocolHandlerBase
                     {                       
                         // Uses the event's own timestamp rather than the current server time, so
                         // messages keep their original order.
-                        BuddyMessageManager.Instance().AddMessage(temp.iRoleId, type, temp.iTime);
+                        BuddyMessageManager.Instance.AddMessage(temp.iRoleId, type, temp.iTime);
 
                         BasicPlayerSummary basic = temp.stBasicSummary;
                         if (basic != null)

@@ -120,7 +120,7 @@ public class GnomeTreasureInviteMeScreen : PopRegisteredInScreenType
 
     private void OnRecCheckMineInfoMsg(int result, object res)
     {
-        if (result == (int)GameProtocol.ErrorCodeID.Success)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             GameProtocol.Zone_CheckTreasure_Response msg = (GameProtocol.Zone_CheckTreasure_Response)res;
             mCurMineID = msg.iTreasureIdx;
@@ -413,7 +413,7 @@ public class GnomeTreasureInviteMeScreen : PopRegisteredInScreenType
 
     void OnRecAcceptInvitationMsg(int result, object res)
     {
-        if (result == (int)GameProtocol.ErrorCodeID.Success)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             // After a successful join the slot layout is rebuilt from the local mine record, not
             // from the earlier check response. This requires the manager to already hold the mine,
@@ -433,7 +433,7 @@ public class GnomeTreasureInviteMeScreen : PopRegisteredInScreenType
 
     void OnRecResourcesNumberChangeMsg(int result, object res)
     {
-        if (result == (int)GameProtocol.ErrorCodeID.Success)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             QMUILabelExtend stoneCntLCon = transform.FindChild("BackgroudFG/StoneContainer").GetComponent<QMUILabelExtend>();
             stoneCntLCon.SetText(MineTreasureManager.RestCheese() + "/" + QMConfigCenter.Instance.GnomeTreasureSnatchConfigMgr.Config.iMaxRecoverAmount);

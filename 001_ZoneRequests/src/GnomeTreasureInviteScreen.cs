@@ -146,7 +146,7 @@ public class GnomeTreasureInviteScreen : PopRegisteredInScreenType
     /// <param name="obj"></param>
     private void SocietyMenmberNotice(int result, object obj)
     {
-        if (result == (int) RESULT.RESULT_SUCCESS)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             // This reply arrives after SendGuildRequestT. The guild map is reloaded before the
             // text and tabs are built, so names reflect the latest members.
@@ -164,7 +164,7 @@ public class GnomeTreasureInviteScreen : PopRegisteredInScreenType
     /// <param name="obj"></param>
     private void OnRecInviteMsg(int result, object obj)
     {
-        if (result == (int) RESULT.RESULT_SUCCESS)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             // A successful invite shows notice 17777 and closes this screen.
             NoticeManager.Instance.PopNotice(string.Empty,17777,ColorTag.Tone1,NoticeStyle.DefaultParam);

@@ -92,7 +92,7 @@ public class GnomeTreasurePageMain : GnomeTreasurePageBasic
     private void OnRecMineNumberChangeMsg(int result, object res)
     {
         //改变挖矿按钮和替换按钮显示
-        if (result == (int)RESULT.RESULT_SUCCESS)
+        if (result == (int)ErrorID.ERR_SUCCESS)
         {
             SetMineBtnState();
         }

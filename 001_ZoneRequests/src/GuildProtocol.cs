@@ -639,7 +639,7 @@ public class GuildStoreBuyResponeHandler : ProtocolHandlerBase
 			}
 			else if (res.iShopType == (int)QMRandShopType.QMRSTGT_Sport)
 			{
-				GameContext.GetInstance().GetPlayerData().GetPvpData().BuyById(ibuyid);
+				GameContext.GetInstance().GetPlayerData().GetQualifyingData().MarkGoodsReceived(ibuyid);
 				
 			}
             // The bought good id is passed to listeners whatever the shop type was.
@@ -703,7 +703,7 @@ public class GuildStoreListResponeHandler : ProtocolHandlerBase
 							tempPVP.Add(tuple);
 						}
 					}
-					GameContext.GetInstance().GetPlayerData().GetPvpData().SetStoreInfo(tempPVP, res.stShopInfo.iRefreshCount);
+					GameContext.GetInstance().GetPlayerData().GetQualifyingData().LoadGoods(tempPVP, res.stShopInfo.iRefreshCount);
 					
 				}
 			}

@@ -29,7 +29,7 @@ public class HandlyAddBuddyProtocolHandler : ProtocolHandlerBase
         if (iResult == 0)
         {
             int roleId = response.iRoleId;
-            BuddyMessageManager.Instance().RemoveMessage(roleId, BuddyMessage.MessageType.BUDDY_APPLY);
+            BuddyMessageManager.Instance.RemoveMessage(roleId, BuddyMessage.MessageType.BUDDY_APPLY);
 
             Notify(iResult, roleId);
             if (response.bAgree == true)

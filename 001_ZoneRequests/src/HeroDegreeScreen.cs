@@ -716,8 +716,8 @@ public class HeroDegreeScreen : BaseUI
                         NormalEquipment gem = gemBackpack.Items()[j].Data() as NormalEquipment;
                         // A gem qualifies only if it is unequipped (FightIndex -1), level 1 or
                         // lower and not refined; selection stops at iCount.
-                        if (gem.FightIndex() == -1 &&
-                            gem.GetLevel() <= 1 &&
+                        if (((EquipmentBase)gem).FightIndex == -1 &&
+                            ((EquipmentBase)gem).GetLevel() <= 1 &&
                             !gem.IsRefined() &&
                             gem.ItemId() == consumeItem.iId)
                         {
@@ -744,8 +744,8 @@ public class HeroDegreeScreen : BaseUI
 
                         // Jewelry qualifies only if it is unequipped, level 1 or lower and has an
                         // ItemCount of 0.
-                        if (jewelry.FightIndex() == -1 &&
-                            jewelry.GetLevel() <= 1 &&
+                        if (((EquipmentBase)jewelry).FightIndex == -1 &&
+                            ((EquipmentBase)jewelry).GetLevel() <= 1 &&
                             jewelry.ItemCount() == 0 &&
                             jewelry.ItemId() == consumeItem.iId)
                         {

@@ -91,7 +91,7 @@ public class HeroEquipEquipmentScreen : BaseUI
                         JewelryItem2 ring = item as JewelryItem2;
                         // A ring is taken only when ItemType() is false, its ItemCount() matches
                         // the requested slot and it is not already on this same fight index.
-                        if (!ring.ItemType() && ((EquipmentBase)ring).ItemCount() == equipPos && ((EquipmentBase)ring).FightIndex != (int)mFightIndex)
+                        if (!ring.ItemType() && ((EquipmentBase)ring).ItemCount == equipPos && ((EquipmentBase)ring).FightIndex != (int)mFightIndex)
                         {
                             mEquipList.Add(ring);
                         }
@@ -112,7 +112,7 @@ public class HeroEquipEquipmentScreen : BaseUI
                     if (item is NormalEquipment)
                     {
                         NormalEquipment equip = item as NormalEquipment;
-                        if (((EquipmentBase)equip).ItemCount() == equipPos && ((EquipmentBase)equip).FightIndex != (int)mFightIndex)
+                        if (((EquipmentBase)equip).ItemCount == equipPos && ((EquipmentBase)equip).FightIndex != (int)mFightIndex)
                         {
                             mEquipList.Add(equip);
                         }

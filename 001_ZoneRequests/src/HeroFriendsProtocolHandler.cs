@@ -33,7 +33,7 @@ public class HeroFriendsProtocolHandler : ProtocolHandlerBase
             if (result == 0) // 请求发送成功
             {
                 var indexList = response.stLittleBuddySlot.stLittleBuddyIndex;
-                GameContext.GetInstance().GetPlayerData().RefreshFriendListBySetFriend(indexList);
+                GameContext.GetInstance().GetPlayerData().SetFriendSoldiers(indexList);
                 // Listeners are notified only on success. A failure is only logged.
                 Notify(result, null);
             }

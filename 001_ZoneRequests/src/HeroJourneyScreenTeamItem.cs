@@ -5,6 +5,8 @@ using Display;
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class HeroJourneyScreenTeamItem : ScreenTeamItem
 {
+    // child names in the prefab (hidden strings: each is a key made from its own name)
+    const string HeroMessage = "HeroMessage", mLock = "mLock";
     /// <summary>
     /// Replaces the base layout: a locked slot shows its unlock level, a filled slot shows the
     /// hero, an empty slot shows the placeholder.

@@ -3,6 +3,8 @@ using UnityEngine;
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class HeroJourneyScreenTeamMessage : ScreenTeamMessage
 {
+    // child names in the prefab (hidden strings: each is a key made from its own name)
+    const string Table = "Table", mItem = "mItem";
     protected override void FillTeamList()
     {
         mTeamFightList.Clear();

@@ -485,8 +485,8 @@ public class HeroStarScreen : BaseUI
                     for (int k = 0; k < bagEquipData.Items().Count; k++)
                     {
                         var equipment = bagEquipData.Items()[k].A() as Buffs.NormalEquipment;
-                        if (equipment.FightIndex() == -1
-                            && equipment.GetLevel() == 0
+                        if (((IntroBehaviours.EquipmentBase)equipment).FightIndex == -1
+                            && ((IntroBehaviours.EquipmentBase)equipment).GetLevel() == 0
                             && !equipment.IsRefined()
                             && equipment.ItemId() == consumeItem.iId)
                         {
@@ -508,8 +508,8 @@ public class HeroStarScreen : BaseUI
                     for (int k = 0; k < bagEquipData.Items().Count; k++)
                     {
                         var equipment = bagEquipData.Items()[k].A() as Buffs.JewelryItem2;
-                        if (equipment.FightIndex() == -1
-                            && equipment.GetLevel() == 0
+                        if (((IntroBehaviours.EquipmentBase)equipment).FightIndex == -1
+                            && ((IntroBehaviours.EquipmentBase)equipment).GetLevel() == 0
                             && equipment.ItemCount() == 0
                             && equipment.ItemId() == consumeItem.iId)
                         {

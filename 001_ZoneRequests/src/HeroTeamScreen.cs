@@ -4,6 +4,8 @@ using App.Smithy;
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class HeroTeamScreen : PopRegisteredInScreenType
 {
+    // child names in the prefab (hidden strings: each is a key made from its own name)
+    const string TeamMassagePrefab = "TeamMassagePrefab", HeroMessagePrefab = "HeroMessagePrefab", BtnClose = "BtnClose";
     private Transform mTran;
     private Transform mTeamMessage;                     //队伍信息
     private Transform mHeroMessage;                     //英雄信息

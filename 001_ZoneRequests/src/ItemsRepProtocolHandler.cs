@@ -21,7 +21,7 @@ public class ItemsRepProtocolHandler : Display.ProtocolHandlerBase
         {
             GameProtocol.Zone_UpdateSingleItem updateItem = info.stUpdateSingleItem[i];
             GameProtocol.ItemInfo itemInfo = updateItem.stItemInfo;
-            Battle2.GameContext.Instance().GetActivePlayer().SetItemInfo(updateItem.iItemSlotId, itemInfo);
+            Battle2.GameContext.Instance().GetActivePlayer().UpdateItem(updateItem.iItemSlotId, itemInfo);
         }
 
         // Listeners are told after all slots are written, so they read the updated inventory.

@@ -213,7 +213,7 @@ public class JewelryDetail : BaseUI
                 attri.gameObject.SetActive(false);
             }
             int textId = 13481;
-            if (((EquipmentBase)m_jewelry_conf).ItemCount() == GameProtocol.enHeroEquipType.Treasure)
+            if (((EquipmentBase)m_jewelry_conf).ItemCount == GameProtocol.enHeroEquipType.Treasure)
             {
                 textId = 134810;
             }
@@ -374,7 +374,7 @@ public class JewelryDetail : BaseUI
         {
             level = 1;
         }
-        JewelryRefineConfig config = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(level,m_jewelry_conf.GetQuality(),((EquipmentBase)m_jewelry_conf).ItemCount());
+        JewelryRefineConfig config = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(level,m_jewelry_conf.GetQuality(),((EquipmentBase)m_jewelry_conf).ItemCount);
 
         Dictionary<SOLDIER_ATTRIBUTE_TYPE, int> BleesAttributeList = config.GetAddIntAttributeList();
         Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> BeelsPercentAttributeList = config.GetAddPercentAttributeList();
@@ -870,7 +870,7 @@ public class JewelryDetail : BaseUI
         GameObject screen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.HeroEquipEquipment);
         if (screen != null)
         {
-            screen.GetComponent<HeroEquipEquipmentScreen>().Init(mFightIndex, ((EquipmentBase)m_jewelry_conf).ItemCount());
+            screen.GetComponent<HeroEquipEquipmentScreen>().Init(mFightIndex, ((EquipmentBase)m_jewelry_conf).ItemCount);
         }
         OnCloseClick(go);
     }

@@ -142,7 +142,7 @@ public class JewelryItem : MonoBehaviour
         // 13481 is the default text id when neither case matches. It is used only in the special
         // branch below.
         int txtId = 13481;
-        switch (((EquipmentBase)mEquip).ItemCount())
+        switch (((EquipmentBase)mEquip).ItemCount)
         {
             case enHeroEquipType.HeroEquip_Ring:
                 typeSprite.spriteName = ImageName.Employ_rIng_Icon;

@@ -271,7 +271,7 @@ public class JewelryListView : MonoBehaviour
             singleItem.uCount = (uint)((ItemBase)jewelry).ItemCount();//出售时的数量是背包中此装备的数量
 
             sellItem.Add(singleItem);
-            mSellGold += (jewelry.GetCategory() + jewelry.ItemType()) * ((ItemBase)jewelry).ItemCount();
+            mSellGold += (jewelry.GetCategory() + ((EquipmentBase)jewelry).ItemType) * ((ItemBase)jewelry).ItemCount();
         }
 
         // A confirmed but empty selection shows the same notice as having nothing sellable, and
@@ -306,7 +306,7 @@ public class JewelryListView : MonoBehaviour
             List<SellSingleItem> sellList = new List<SellSingleItem>();
             sellList.Add(sellItem);
             SellItemsRequest.SendSellItems(sellList);
-            mSellGold = ((EquipmentBase)equipInfo).ItemType() + equipInfo.GetCategory();
+            mSellGold = ((EquipmentBase)equipInfo).ItemType + equipInfo.GetCategory();
         }
         else
         {

@@ -29,7 +29,7 @@ public class JewelryStrengthenProtocolHandler : ProtocolHandlerBase
         if ((int)XErrorCode.SUCCESS == result)
         {
             int slotId = body.iTrinketSlot;
-            JewelryItem2 jewelry = GameContext.GetInstance().GetPlayerData().GetEquipInfo(slotId) as JewelryItem2;
+            JewelryItem2 jewelry = GameContext.GetInstance().GetPlayerData().GetItemBySlotId(slotId) as JewelryItem2;
             if(null != jewelry)
             {
                 jewelry.SetExp(body.iStrengthExp);
@@ -75,7 +75,7 @@ public class JewelryRefineProtocolHandler : ProtocolHandlerBase
         if ((int)XErrorCode.SUCCESS == result)
         {
             int slotId = body.iTrinketSlot;
-            JewelryItem2 jewelry = GameContext.GetInstance().GetPlayerData().GetEquipInfo(slotId) as JewelryItem2;
+            JewelryItem2 jewelry = GameContext.GetInstance().GetPlayerData().GetItemBySlotId(slotId) as JewelryItem2;
             if (null != jewelry)
             {
                 jewelry.SetItemCount(body.iRefineStage);
@@ -107,7 +107,7 @@ public class NewEquipRefineProtocolHandler : ProtocolHandlerBase
         {
 
             int slotId = body.iSlotId;
-            NormalEquipment equip = GameContext.GetInstance().GetPlayerData().GetEquipInfo(slotId) as NormalEquipment;
+            NormalEquipment equip = GameContext.GetInstance().GetPlayerData().GetItemBySlotId(slotId) as NormalEquipment;
             if (null != equip)
             {
                 equip.SetItemCount(body.iRefineLv);

@@ -155,8 +155,8 @@ public class JewelryRefineScreen : BaseUI
         if (mJewelry.ItemCount() > mOldStage)
         {
             // The old config must be fetched before mOldStage is moved to the new stage below.
-            JewelryRefineConfig oldConfig = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(mOldStage, mJewelry.GetQuality(), ((EquipmentBase)mJewelry).ItemCount());
-            JewelryRefineConfig newConfig = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(mJewelry.ItemCount(), mJewelry.GetQuality(), ((EquipmentBase)mJewelry).ItemCount());
+            JewelryRefineConfig oldConfig = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(mOldStage, mJewelry.GetQuality(), ((EquipmentBase)mJewelry).ItemCount);
+            JewelryRefineConfig newConfig = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(mJewelry.ItemCount(), mJewelry.GetQuality(), ((EquipmentBase)mJewelry).ItemCount);
 
             mOldStage = mJewelry.ItemCount();
             //等级提升飘字提示
@@ -350,7 +350,7 @@ public class JewelryRefineScreen : BaseUI
         {
             lStage = 1;
         }
-        JewelryRefineConfig lJewelryrefineConfig = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(lStage, mJewelry.GetQuality(), ((EquipmentBase)mJewelry).ItemCount());
+        JewelryRefineConfig lJewelryrefineConfig = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(lStage, mJewelry.GetQuality(), ((EquipmentBase)mJewelry).ItemCount);
         Dictionary<SOLDIER_ATTRIBUTE_TYPE, int> lIntAttList = lJewelryrefineConfig.GetAddIntAttributeList();
         Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> lFloatAttList = lJewelryrefineConfig.GetAddPercentAttributeList();
         // Every pair writes to the same two labels, so with several attributes only the last one
@@ -389,7 +389,7 @@ public class JewelryRefineScreen : BaseUI
     {
         // The cost is taken from the config of the current stage. The count grows by one when the
         // refine also consumes copies of the jewelry itself, and that slot always goes first.
-        JewelryRefineConfig lRefineConfig = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(mJewelry.ItemCount(), mJewelry.GetQuality(), ((EquipmentBase)mJewelry).ItemCount());
+        JewelryRefineConfig lRefineConfig = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(mJewelry.ItemCount(), mJewelry.GetQuality(), ((EquipmentBase)mJewelry).ItemCount);
         List<JewelryRefineConsumeItem> lRefineConsumeList = lRefineConfig.ComsumeItems;
         int lItemCount = lRefineConsumeList.Count;
         if (lRefineConfig.ConsumeThisCount > 0)
@@ -600,7 +600,7 @@ public class JewelryRefineScreen : BaseUI
             return;
         }
 
-        JewelryRefineConfig lJewelryRefineConfig = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(mJewelry.ItemCount(), mJewelry.GetQuality(), ((EquipmentBase)mJewelry).ItemCount());
+        JewelryRefineConfig lJewelryRefineConfig = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(mJewelry.ItemCount(), mJewelry.GetQuality(), ((EquipmentBase)mJewelry).ItemCount);
         List<ItemBase> lItemList = GameContext.Instance().Player().GetItemListbyID(enItemType.ITEM_TYPE_JEWELRY, ((ItemBase)mJewelry).ItemId());
 
         //must not this item. 

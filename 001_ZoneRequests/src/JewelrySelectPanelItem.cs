@@ -76,7 +76,7 @@ public class JewelrySelectPanelItem : MonoBehaviour
         }
 
         UISprite mBgOccupation = mInfo.FindChild(EncodedStringCache.GetString1138()).GetComponent<UISprite>();
-        switch(((EquipmentBase)mEquip).ItemCount())
+        switch(((EquipmentBase)mEquip).ItemCount)
         {
             case GameProtocol.enHeroEquipType.EnhroEquipType4:
                 mBgOccupation.spriteName = EncodedStringCache.GetString1143();//精
@@ -131,7 +131,7 @@ public class JewelrySelectPanelItem : MonoBehaviour
         //原材料
         if (mEquip.ItemCount() > 0)
         {
-            int jewCount = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConsumeJewCount(mEquip.ItemCount(), mEquip.GetQuality(), ((EquipmentBase)mEquip).ItemCount());
+            int jewCount = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConsumeJewCount(mEquip.ItemCount(), mEquip.GetQuality(), ((EquipmentBase)mEquip).ItemCount);
             OfferNum += mEquip.ObtainedTime().OfferExperience * jewCount;
         }
         mOfferExperice.FindChild(EncodedStringCache.GetString338()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(OfferNum.ToString(), ColorTag.Tone9));

@@ -569,7 +569,7 @@ public class JewelryStrengthenScreen : BaseUI
                 mGetExp += ((EquipmentBase)jewelry).GetExp();
                 if(jewelry.ItemCount() > 0)
                 {
-                    int count = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConsumeJewCount(jewelry.ItemCount(), jewelry.GetQuality(), ((EquipmentBase)jewelry).ItemCount());
+                    int count = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConsumeJewCount(jewelry.ItemCount(), jewelry.GetQuality(), ((EquipmentBase)jewelry).ItemCount);
                     mGetExp += jewelry.ObtainedTime().OfferExperience * count;
                 }
             }

@@ -198,7 +198,7 @@ public class JewelryStrengthenSelectPanel : MonoBehaviour
                 totalAddExp += ((EquipmentBase)info).GetExp();
                 if (info.ItemCount() > 0)
                 {
-                    int consumeJewelryCount = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConsumeJewCount(info.ItemCount(), info.GetQuality(), ((EquipmentBase)info).ItemCount());
+                    int consumeJewelryCount = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConsumeJewCount(info.ItemCount(), info.GetQuality(), ((EquipmentBase)info).ItemCount);
                     totalAddExp += info.ObtainedTime().OfferExperience * consumeJewelryCount;
                 }
             }

@@ -471,7 +471,7 @@ public class LevelDetailScreen : BaseUI
     {
         // Until the player's tutorial fight is over, the preview shows the fixed tutorial reward
         // list instead of the monster drops.
-        if (!QMConfigCenter.Instance.TutorialConfigManager.GetTutorialIsFightOver(GameContext.GetInstance().GetRoleId()))
+        if (!QMConfigCenter.Instance.TutorialConfigManager.GetTutorialIsFightOver((int)GameContext.GetInstance().GetRoleId()))
         {
             List<QMTutorialRewardConfig> rewards = QMConfigCenter.Instance.TutorialRewardConfigManager.GetTutorialRewardList();
             m_rewardList = new List<TupleClass<ECONOMY_RESOURCE_TYPE, int>>();

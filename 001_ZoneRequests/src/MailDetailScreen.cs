@@ -127,7 +127,7 @@ public class MailDetailScreen : PopRegisteredInScreenType
 
         mMailTitleLabel.SetText(mData.Title());
 
-        List<MailAttachment> rewards = mData.Attachments();
+        List<App.Smithy.MailAttachment> rewards = mData.Attachments();
         // Points at whichever panel is active, so the shared sender and content children are read
         // from the visible one.
         Transform this_tran = null;
@@ -172,7 +172,7 @@ public class MailDetailScreen : PopRegisteredInScreenType
                     {
                         cell.gameObject.SetActive(true);
 
-                        MailAttachment reward = rewards[i];
+                        App.Smithy.MailAttachment reward = rewards[i];
 
                         QMUILabelExtend rewardAmountLabel = cell.FindChild(EncodedStringCache.GetString706()).GetComponent<QMUILabelExtend>();
                         string amountStr = reward.ResourceCount().ToString();

@@ -343,7 +343,7 @@ public class  MainUIScreen:BaseUI
         transform.FindChild(PrefabPath.HERO_LEVEL).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(m_myPlayer.GetLevel().ToString(), ColorTag.Tone1));
         transform.FindChild(PrefabPath.VIP_LEVEL).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("VIP" + GameContext.GetInstance().GetHero().GetVipLevel(), ColorTag.Tone10));
 
-        float LevelPercent = (m_myPlayer.GetExp() * 1f) / m_myPlayer.getNeedExp();        
+        float LevelPercent = (m_myPlayer.GetExp() * 1f) / QMConfigCenter.Instance.PlayerExpConfigManager.GetPlayerMaxEXP(m_myPlayer.GetLevel());        
 
     }
 
@@ -405,9 +405,9 @@ public class  MainUIScreen:BaseUI
 
         string iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(iconId);
         QMUITextureLoader textureLoader = transform.FindChild(PrefabPath.USER_PORTRAIT_BG).GetComponent<QMUITextureLoader>();
-        // The texture loader falls back to QMA.TEXTURE_DEFAULT while the icon named by iconId
+        // The texture loader falls back to the default character icon while the icon named by iconId
         // loads or if it cannot be found.
-        textureLoader.StartLoad(ResourceType.TextureDetail, iconName, ResourceType.TextureDetail, QMA.TEXTURE_DEFAULT);
+        textureLoader.StartLoad(ResourceType.TextureDetail, iconName, ResourceType.TextureDetail, TableHead.BASE.CHARACTHER_ICON_DEFAULT);
 
         HeadIconBgHandler headIconBg = transform.FindChild(PrefabPath.HEAD_ICON_DECORATE).GetComponent<HeadIconBgHandler>();
         // The frame around the portrait depends on the player's VIP value.

@@ -23,7 +23,7 @@ public class MetalRecruitProtocolNotifyHandler : ProtocolHandlerBase
                                     msg.m_stMsgBody.m_stZone_DailyFreeFMTimes_Notify;
 
         // The server value replaces the local count, with no result check.
-        GameContext.GetInstance().GetPlayer().SetMetalRecruitFreeTimes(proto_response.iFreeExtractTimes);
+        GameContext.GetInstance().GetPlayer().SetUsedFreeRecruitCount(proto_response.iFreeExtractTimes);
 
         // Calls the delegate directly, always with code 0 and the notice body.
         if (protocolDelegate != null)

@@ -31,9 +31,9 @@ public class MysStoreFreeRefrshUpdateNotifyProtocolHandler : ProtocolHandlerBase
             var remainingFreeUpdateTimes = notify.iCanFreeUpdateTimes;
             // The stored paid count and gold amount are read back and passed through unchanged, so
             // only the free count changes.
-            var hasCostUpdateTimes = GameContext.GetInstance().GetPlayerData().GetUpdateStrInfo().hasCost;
-            var money = GameContext.GetInstance().GetPlayerData().GetUpdateStrInfo().goldNum;
-            GameContext.GetInstance().GetPlayerData().RefreshMarketUpdateStrInfo(hasCostUpdateTimes, money,
+            var hasCostUpdateTimes = GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().GoodsId;
+            var money = GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().DailyBuyCount;
+            GameContext.GetInstance().GetPlayerData().SetMysteriousStoreRefreshCount(hasCostUpdateTimes, money,
                 remainingFreeUpdateTimes);
 
             // Listeners get result zero and the push itself.

@@ -29,7 +29,7 @@ public class MysStoreGoodsAndMoneyRefreshUpdateNotifyProtocolHandler : ProtocolH
         {
             var notify = msg.m_stMsgBody.m_stZone_MysShopUpdate_Notify;
 
-            GameContext.GetInstance().GetPlayerData().RefreshBlackMarketCfg(notify.stShopHero, notify.stShopEquip);
+            GameContext.GetInstance().GetPlayerData().UpdateMysteriousStore(notify.stShopHero, notify.stShopEquip);
 
             // Listeners get result zero and the push itself.
             Notify(0, notify);

@@ -83,9 +83,9 @@ public class MysteiousStoreScreen : PopRegisteredInScreenType
             int amount = 0;
             foreach (int itemID in GameContext.GetInstance().GetPlayerData().GetItemList().Keys)
             {
-                if (GameContext.GetInstance().GetPlayerData().GetItemList()[itemID].GetConfigId() == refreshConfig.iRefreshId)
+                if (GameContext.GetInstance().GetPlayerData().GetItemList()[itemID].ItemId() == refreshConfig.iRefreshId)
                 {
-                    amount = GameContext.GetInstance().GetPlayerData().GetItemList()[itemID].GetCount();
+                    amount = GameContext.GetInstance().GetPlayerData().GetItemList()[itemID].ItemCount();
                     break;
                 }
             }

@@ -92,7 +92,7 @@ public class MysteryLayerItem : MonoBehaviour
             //判断背包是否已满
             if (!GameContext.GetInstance().GetUserPackageData().GetBagManager().IsBagFull(GameConfig.QMBagType.PVE_REWARD_BAG))
             {
-                GameContext.GetInstance().ChangeCurrentMainLevelByPid(mMysteryLevel.iIPinstanceID);//当前关卡
+                GameContext.GetInstance().BigLevelId(mMysteryLevel.iIPinstanceID);//当前关卡
                 // The fight request is only sent through this callback, after the team check
                 // passes.
                 GameContext.GetInstance().StartBigLevelTeamSelect(mMysteryLevel.iIPinstanceID, SendFightMessage, null);//检查关卡队伍阵容

@@ -30,7 +30,7 @@ public class MysteryLayerScreen : BaseUI
     {
         base.EndLogic();
         // Clears the current main level so a fight started from a row sets its own.
-        GameContext.GetInstance().ChangeCurrentMainLevelByPid(0);
+        GameContext.GetInstance().BigLevelId(0);
         mMysteryLayerList = ConquestTower.Instance.GetMysteryLayers();
         FillRewardLayerList();//填充处奖励的副本列表
     }

@@ -29,7 +29,7 @@ public class NewGetPlayerBuddyListProtocolHandler : ProtocolHandlerBase
                 BasicPlayerSummary ply = rsp.stBasicPlyInfo[i];
                 if (ply != null)
                 {
-                    BuddyManager.Instance().AddBuddy((int)ply.iRoleId);
+                    BuddyManager.Instance.AddBuddy((int)ply.iRoleId);
                     PlayerSimpleInfoCache.Instance().StoreSummary(ply);
                 }
             }

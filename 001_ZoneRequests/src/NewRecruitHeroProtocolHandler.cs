@@ -34,13 +34,13 @@ public class NewRecruitHeroProtocolHandler : ProtocolHandlerBase
             if (result == 0) // 抽卡成功
             {
                 // Every counter is overwritten with the server's value, not incremented.
-                GameContext.GetInstance().GetPlayerData().UpdateXZExtractTimes(response.iXZExtractCount);
-                GameContext.GetInstance().GetPlayerData().UpdateZSExtractTimes(response.iZSExtractCount);
-                GameContext.GetInstance().GetPlayerData().UpdateRemainFreeTimeInMetal(response.iFreeMetalTime);
-                GameContext.GetInstance().GetPlayerData().UpdateRemainDailyFMTimeInMetal(response.iDailyFMExtTime);
-                GameContext.GetInstance().GetPlayerData().UpdateRemainFreeTimeInDiamond(response.iFreeDiamondTime);
-                GameContext.GetInstance().GetPlayerData().UpdateOneScrollExtractNum(response.iScrollHeroCount);
-                GameContext.GetInstance().GetPlayerData().UpdateTenScrollExtractNum(response.iTenScrollHeroCount);
+                GameContext.GetInstance().GetPlayerData().SetMedalRecruitCount(response.iXZExtractCount);
+                GameContext.GetInstance().GetPlayerData().SetDiamondRecruitCount(response.iZSExtractCount);
+                GameContext.GetInstance().GetPlayerData().SetFreeRecruitTime(response.iFreeMetalTime);
+                GameContext.GetInstance().GetPlayerData().SetUsedFreeRecruitCount(response.iDailyFMExtTime);
+                GameContext.GetInstance().GetPlayerData().SetDiamondRecruitTime(response.iFreeDiamondTime);
+                GameContext.GetInstance().GetPlayerData().SetScrollHeroCount(response.iScrollHeroCount);
+                GameContext.GetInstance().GetPlayerData().SetTenScrollHeroCount(response.iTenScrollHeroCount);
 
                 RedPointManager.RefreshNotice(RedPointManager.NoticeType.DRUNKERY);
             }

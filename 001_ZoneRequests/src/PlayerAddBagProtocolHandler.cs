@@ -36,8 +36,8 @@ public class PlayerAddBagProtocolHandler : ProtocolHandlerBase
                 GameConfig.QMBagType t = (GameConfig.QMBagType)response.iBagType;
                 // The buy count and block count are both set on the bag selected by the response's
                 // bag type.
-                player.g().a(t).a(response.iBuyTimes);
-                player.g().a(t).dup(response.iNewBlockNum);
+                player.g().a(t).BuyTimes(response.iBuyTimes);
+                player.g().a(t).Capacity(response.iNewBlockNum);
 
                 NoticeManager.Instance.PopNotice(Strings.EncodedStringCache.HC(), 13721, ColorTag.Tone9, NoticeStyle.DefaultParam);
                 Notify(iResult, response);

@@ -23,8 +23,8 @@ public class PlayerBuddlyFightCountNotifyProtocolHandler : ProtocolHandlerBase
     {
         Zone_FriendCombatTimes_Notify notify = msg.m_stMsgBody.m_stZone_FriendCombatTimes_Notify;
 
-        BuddyManager.Instance().SendTimes(notify.iAllCombatTimes);
+        BuddyManager.Instance.SendTimes = notify.iAllCombatTimes;
         int frindId = notify.iFriendRoleId;
-        BuddyManager.Instance().SetRecordValue(frindId, notify.iFriendCombatTimes);
+        BuddyManager.Instance.SetRecordValue(frindId, notify.iFriendCombatTimes);
     }
 }

@@ -24,7 +24,7 @@ public class PlayerBuddlyFightResultNotifyProtocolHandler : ProtocolHandlerBase
 
         if (notify.stRecord != null)
         {
-            BuddyManager.Instance().AddFightRecord(notify.stRecord);
+            BuddyManager.Instance.AddFightRecord(notify.stRecord);
         }
     }
 }

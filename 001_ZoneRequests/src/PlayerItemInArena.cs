@@ -178,7 +178,7 @@ public class PlayerItemInArena : PlayerInfoItemBasic
             ShowHeadIconBg(playerPool.GetVipLevel());
             ShowPlayerLevel(string.Empty, playerPool.GetLevel());
             ShowHeadIcon(playerPool.ProfileIconOrDefault());
-            ColorTag nickColour = TalentDisplay.GetTalentColorType(GameContext.GetInstance().GetPlayerData().GetCaptainInfo().GetTalentIndex());
+            ColorTag nickColour = TalentDisplay.GetTalentColorType(GameContext.GetInstance().GetPlayerData().GetTeamTalentInfo().TalentIndex);
             ShowNick(playerPool.GetNick(), nickColour);
             string societyName = GuildManager.GetInstance().GetSelfGuildName();
             if (!string.IsNullOrEmpty(societyName))

@@ -63,7 +63,7 @@ public class PlayerItemInOrderScreen : PlayerInfoItemBasic
             ShowPlayerLevel(string.Empty, mainPlayerData.GetLevel());
             ShowHeadIcon(mainPlayerData.ProfileIconOrDefault());
             ShowFightValue(mainPlayerData.FightPower());
-            ColorTag talentColor = TalentDisplay.GetTalentColorType(mainPlayerData.GetTalentId().GetIndex());
+            ColorTag talentColor = TalentDisplay.GetTalentColorType(mainPlayerData.GetTeamTalentInfo().TalentIndex);
             ShowNick(mainPlayerData.GetNick(), talentColor);
             string societyName = GuildManager.GetInstance().GetSelfGuildName();
             if (!string.IsNullOrEmpty(societyName))

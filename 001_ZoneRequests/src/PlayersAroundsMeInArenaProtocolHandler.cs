@@ -45,7 +45,7 @@ public class PlayersAroundsMeInArenaProtocolHandler : ProtocolHandlerBase
     {
         FightPlayerList.LoadFightInfos(players);
 
-        var screen = GameObject.Find(ScreenManager.Instance.GetScreenName((int) SCREEN_TYPE.SCREEN_ARENA));
+        var screen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_ARENA);
         // Only an active arena screen is refreshed. The loaded list is kept either way.
         if (screen != null && screen.activeInHierarchy) screen.GetComponent<ArenaScreen>().DoWhenReqForPlayersAroundMeSuccess();
     }

@@ -33,7 +33,7 @@ public class ProfileIconsNotifyProtocolHandler : ProtocolHandlerBase
             for (int i = 0; i < addHeadImg.iHeadImgs.Count; i++)
             {
                 // Each id is cast to int before it is stored.
-                player.AddHeadImage((int) addHeadImg.iHeadImgs[i]);
+                player.AddProfileIcon((int) addHeadImg.iHeadImgs[i]);
             }
         }
     }

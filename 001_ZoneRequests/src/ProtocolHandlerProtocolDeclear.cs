@@ -48,7 +48,7 @@ public class ServerBoardProtocolHandler : Display.ProtocolHandlerBase
         // title and button text are already strings.
         string stringFromByteArr = CommonTools.GetStringFromByteArr(m_stRegAuth_Notice_Notify.strContext);
         string strBtnText = m_stRegAuth_Notice_Notify.strBtnText;
-        Battle2.BoardDataManager.Instance().SetBoardContent(strTitle, stringFromByteArr, strBtnText);
+        Battle2.BoardDataManager.Instance.SetBoardContent(strTitle, stringFromByteArr, strBtnText);
         base.Notify(0, null);
     }
 
@@ -68,7 +68,7 @@ public class AchievementUpdateProtocolHandler : Display.ProtocolHandlerBase
         // A notify without an achievement still notifies listeners with 0 but changes no data.
         if (stAchievement != null)
         {
-            Battle2.AchievementManager.Instance().SetAchievementData(stAchievement.iId, stAchievement.iParam, stAchievement.iFinishTag, stAchievement.iRewardTag);
+            Battle2.AchievementManager.Instance.SetAchievementData(stAchievement.iId, stAchievement.iParam, stAchievement.iFinishTag, stAchievement.iRewardTag);
         }
         base.Notify(0, null);
     }

@@ -48,12 +48,12 @@ public class PveKillMonsterHandler : ProtocolHandlerBase
                     data.Count = reward.iItemID;
                     // Several drops from the same monster are appended to one list, not
                     // overwritten.
-                    if (GameContext.Instance().GetDropDataDic().ContainsKey(data.Id))
+                    if (GameContext.Instance().LevelRewards().ContainsKey(data.Id))
                     {
-                        GameContext.Instance().GetDropDataDic()[data.Id].Add(data);
+                        GameContext.Instance().LevelRewards()[data.Id].Add(data);
                     }
                     else
-                        GameContext.Instance().GetDropDataDic()[data.Id] = new System.Collections.Generic.List<ResourceDropInfo>() { data };
+                        GameContext.Instance().LevelRewards()[data.Id] = new System.Collections.Generic.List<ResourceDropInfo>() { data };
                 }
             }
         }

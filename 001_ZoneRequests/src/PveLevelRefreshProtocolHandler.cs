@@ -63,7 +63,7 @@ public class PveLevelRefreshProtocolHandler : ProtocolHandlerBase
                 // 扫荡时间
                 case enDataType.enDataType_SweepTime:
                     {
-                        GameContext.Instance().GetPlayerData().SetMopUpNextNeedTime(data.iDataValue);
+                        GameContext.Instance().GetPlayerData().GetLevelProgress().SetTrialTimes(data.iDataValue);
                     }
                     break;
             }

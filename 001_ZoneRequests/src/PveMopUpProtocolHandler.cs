@@ -62,7 +62,7 @@ public class PveMopUpProtocolHandler : ProtocolHandlerBase
             PveReward lastReward = dropInfoList[dropInfoList.Count - 1];
             if (null != lastReward && null != lastReward.TeamInfo)
             {
-                mapData.AddHeroExp(lastReward.TeamInfo.iNewExp, lastReward.TeamInfo.iNewLevel);
+                mapData.SetExpAndLevel(lastReward.TeamInfo.iNewExp, lastReward.TeamInfo.iNewLevel);
             }
         }
         else

@@ -47,26 +47,26 @@ public class PveOverProtocolHandler : ProtocolHandlerBase
             return;
         }
 
-        if (GameContext.Instance().GetCurLevelType() == ElementType.Banner)
+        if (GameContext.Instance().CurrentGameMode() == ElementType.Banner)
         {
-            GameContext.Instance().SetNeedOpenAnneProject(true);
+            GameContext.Instance().IsTutorialComplete(true);
         }
-        else if (GameContext.Instance().IsPersonzalviNiaceLevel())
+        else if (GameContext.Instance().IsNormalLevelFight())
         {
-            AnalyticsManager.Instance().ShowLevelWarning(GameContext.Instance().GetCurrWorld(), GameContext.Instance().GetCurrLevel());
+            AnalyticsManager.Instance().ShowLevelWarning(GameContext.Instance().BigLevelId(), GameContext.Instance().SmallLevelId());
         }
 
         // Only the Sidebar type or a personal defence level goes past this point. Every other type
         // returns here.
-        if (GameContext.Instance().GetCurLevelType() != ElementType.Sidebar)
+        if (GameContext.Instance().CurrentGameMode() != ElementType.Sidebar)
         {
-            if (!GameContext.Instance().IsPersonzalviNiaceLevel())
+            if (!GameContext.Instance().IsNormalLevelFight())
             {
                 UnityMiddleWare.Log("pve fight finished, level type not handled");
                 return;
             }
         }
-        else if (!GameContext.Instance().IsPersonzalviNiaceLevel())
+        else if (!GameContext.Instance().IsNormalLevelFight())
         {
             // 关卡的次数信息
             PVEFightCount sweepCount = responMsg.FightCount;
@@ -90,15 +90,15 @@ public class PveOverProtocolHandler : ProtocolHandlerBase
         PveReward rewards = responMsg.stRewards;
         if (null != rewards && null != rewards.TeamInfo)
         {
-            data.AddHeroExp(rewards.TeamInfo.iNewExp, rewards.TeamInfo.iNewLevel);
+            data.SetExpAndLevel(rewards.TeamInfo.iNewExp, rewards.TeamInfo.iNewLevel);
         }
 
-        LevelProgress.BigLevelInfo bigLevelData = data.GetLevelProgress().GetBigLevelInfo((uint)GameContext.Instance().GetCurrWorld());
+        LevelProgress.BigLevelInfo bigLevelData = data.GetLevelProgress().GetBigLevelInfo((uint)GameContext.Instance().BigLevelId());
         // The pass is only set for a small level already present in the dictionary. New levels are
         // added further down through PassSmallLevel.
-        if (bigLevelData != null && bigLevelData.PassedSmallLevel.ContainsKey(GameContext.Instance().GetCurrLevel()))
+        if (bigLevelData != null && bigLevelData.PassedSmallLevel.ContainsKey(GameContext.Instance().SmallLevelId()))
         {
-            bigLevelData.SetSmallLevelPass(GameContext.Instance().GetCurrLevel());
+            bigLevelData.SetSmallLevelPass(GameContext.Instance().SmallLevelId());
         }
 
         // The level map is requested only when nothing else is queued. The trial unlock popup
@@ -116,7 +116,7 @@ public class PveOverProtocolHandler : ProtocolHandlerBase
             {
                 pinInfo.IsPass = responMsg.stPinInfoUpdate.bPinPassed;
                 pinInfo.StarCount = responMsg.stPinInfoUpdate.iPinPveStars;
-                data.GetMainMenu().RefreshNewLevelButton();
+                RedPointManager.RefreshNotice(RedPointManager.NoticeType.MAIN_SCENE_BIG_LEV);
             }
         }
 
@@ -165,23 +165,23 @@ public class PveOverProtocolHandler : ProtocolHandlerBase
         {
             GameConfig.QMConquestTowerConfig towerConfig = QMConfigCenter.Instance.ConquestTowerManager.GetConquestTowerConfig();
 
-            ConquestTower.Instance().CurrentLayer = responMsg.iCurLayer;
+            ConquestTower.Instance.CurrentLayer = responMsg.iCurLayer;
             // This refills the sweep count taken off by the start handler, up to the configured
             // per-layer count.
-            ConquestTower.Instance().MopUpCount = towerConfig.iEachLayerDareCount;
+            ConquestTower.Instance.MopUpCount = towerConfig.iEachLayerDareCount;
 
-            ConquestTower.Instance().IsOpen = true;
+            ConquestTower.Instance.IsOpen = true;
         }
 
         if (GameContext.Instance().IsSpecialTowerLevel())
         {
-            ConquestTower.Instance().RemoveMysteryLayerAt(GameContext.Instance().GetCurrLevel());
+            ConquestTower.Instance.RemoveMysteryLayerAt(GameContext.Instance().SmallLevelId());
         }
 
         TowerAward teamAwardInfo = responMsg.stAwardList;
         if (null != teamAwardInfo && null != teamAwardInfo.iBoxid)
         {
-            ConquestTower.Instance().SetRewardList(teamAwardInfo.iBoxid);
+            ConquestTower.Instance.SetRewardList(teamAwardInfo.iBoxid);
         }
 
         if (null != responMsg.stSpecialLayer)
@@ -200,7 +200,7 @@ public class PveOverProtocolHandler : ProtocolHandlerBase
                         MysteryLayerInfo newInfo = new MysteryLayerInfo(layer.iCrossid, layer.iRemainTime);
                         newInfo.SetProgress(layer.iRemainCount);
 
-                        ConquestTower.Instance().AddMysteryLayer(newInfo);
+                        ConquestTower.Instance.AddMysteryLayer(newInfo);
                     }
                 }
             }
@@ -208,7 +208,7 @@ public class PveOverProtocolHandler : ProtocolHandlerBase
 
         // Any type other than Sidebar that reaches here is a personal defence level, so the fight
         // HUD win screen is used. Sidebar reaches the else branch only for personal defence.
-        if (GameContext.Instance().GetCurLevelType() != ElementType.Sidebar)
+        if (GameContext.Instance().CurrentGameMode() != ElementType.Sidebar)
         {
             if (FightHUD.Instance != null)
             {

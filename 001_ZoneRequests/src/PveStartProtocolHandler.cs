@@ -36,20 +36,20 @@ public class PveStartProtocolHandler : ProtocolHandlerBase
         {
             // The level type chosen here is read back by the finish handler to decide which result
             // path runs.
-            if (!GameContext.Instance().IsMultiPlay())
+            if (GameContext.Instance().CurrentGameMode() != ElementType.Sidebar)
             {
-                GameContext.Instance().SetCurLevelType(ElementType.Footer);
+                GameContext.Instance().CurrentGameMode(ElementType.Footer);
             }
             else
             {
-                GameContext.Instance().SetCurLevelType(ElementType.Sidebar);
+                GameContext.Instance().CurrentGameMode(ElementType.Sidebar);
             }
 
-            AnalyticsManager.Instance().ShowLevelMessage(GameContext.Instance().GetCurrWorld(), GameContext.Instance().GetCurrLevel());
+            AnalyticsManager.Instance().ShowLevelMessage(GameContext.Instance().BigLevelId(), GameContext.Instance().SmallLevelId());
 
             if (GameContext.Instance().IsConquestTowerLevel())
             {
-                ConquestTower tower = ConquestTower.Instance();
+                ConquestTower tower = ConquestTower.Instance;
                 // One sweep is taken off as soon as the fight starts. The finish handler later
                 // restores it to the configured per-layer count.
                 tower.MopUpCount = tower.MopUpCount - 1;
@@ -59,7 +59,7 @@ public class PveStartProtocolHandler : ProtocolHandlerBase
             {
                 SpecialLayer layer = responMsg.stSpecialLayer;
 
-                MysteryLayerInfo serverInfo = ConquestTower.Instance().GetMysteryLayer(layer.iCrossid);
+                MysteryLayerInfo serverInfo = ConquestTower.Instance.GetMysteryLayer(layer.iCrossid);
                 if (null != serverInfo)
                 {
                     // A remaining count of zero or less means the special layer is used up, so it
@@ -70,7 +70,7 @@ public class PveStartProtocolHandler : ProtocolHandlerBase
                     }
                     else
                     {
-                        ConquestTower.Instance().RemoveMysteryLayer(serverInfo);
+                        ConquestTower.Instance.RemoveMysteryLayer(serverInfo);
                     }
                 }
             }

@@ -53,7 +53,7 @@ public class QualifyShopView : MonoBehaviour {
 
     private void Init()
     {
-        badgeCount.SetText(GameContext.Instance().LocalPlayerInfo.Badge.ToString());
+        badgeCount.SetText(GameContext.Instance().LocalPlayerInfo.GetQualifyCoin().ToString());
         refreshtime.SetText(GameUtility.GetNextTriggerTimeText(refreshConfigManager.GetConfig().iFreshScheduleId));
         // The refresh cost depends on how many refreshes have been done, so the label is rebuilt
         // after every refresh reply.
@@ -137,7 +137,7 @@ public class QualifyShopView : MonoBehaviour {
     {
         // Compares against the same cost formula the label uses, so the shown price and this check
         // stay in agreement. The server still decides the outcome.
-        if (GameContext.Instance().LocalPlayerInfo.Badge >= refreshConfigManager.GetCostAmount(GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MRefreshTimes))
+        if (GameContext.Instance().LocalPlayerInfo.GetQualifyCoin() >= refreshConfigManager.GetCostAmount(GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MRefreshTimes))
         {
             GuildShopRefreshRequest.Send(QMRandShopType.QUALIFYING_SHOP);
         }

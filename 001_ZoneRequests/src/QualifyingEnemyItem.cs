@@ -77,9 +77,9 @@ public class QualifyingEnemyItem : MonoBehaviour
     {
         // With no challenges left, the player is sent to the purchase screen. With challenges left
         // but a cooldown running, the player is offered a paid cooldown reset.
-        if (GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MLeftChallengeTimes > 0)
+        if (GameContext.Instance().LocalPlayerInfo.GetQualifyingData().RemainingFreeCount() > 0)
         {
-            if (GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MInCD)
+            if (GameContext.Instance().LocalPlayerInfo.GetQualifyingData().IsInFightCooldown())
             {
                 RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NONE, SCREEN_TYPE.COMMON_TIP_SCREEN);
                 GameObject obj = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.COMMON_TIP_SCREEN);
@@ -144,7 +144,7 @@ public class QualifyingEnemyItem : MonoBehaviour
     {
         // The cooldown is checked again because it may have ended while the prompt was open. In
         // that case no charge is made and a notice is shown instead.
-        if (GameContext.Instance().LocalPlayerInfo.QualifyingGoods.MInCD)
+        if (GameContext.Instance().LocalPlayerInfo.GetQualifyingData().IsInFightCooldown())
         {
             QMQualifyingConfig config = QMConfigCenter.Instance.QualifyingConfigManager.GetQualifyingConfig();
             int costAmount = config.iResetCDPriceValue;

@@ -411,7 +411,7 @@ public class QualifyingMainScreen : PopRegisteredInScreenType
         QMQualifyingConfig config = QMConfigCenter.Instance.QualifyingConfigManager.GetQualifyingConfig();
         // The request is sent only if the player's cash covers the configured refresh price.
         // Otherwise the click does nothing.
-        if (GameContext.GetInstance().GetSelfPlayer().GetCash() >= config.iRefreshPriceValue)
+        if (GameContext.GetInstance().GetSelfPlayer().GetDiamond() >= config.iRefreshPriceValue)
         {
             RefreshQualifyingInfoSender.Send();
         }

@@ -32,7 +32,7 @@ public class QualifyingStartFightProtocolHandler : ProtocolHandlerBase
 
         if (responMsg.iResult == 0)
         {
-            GameContext.Instance().QualifyingFightReport();
+            GameContext.Instance().StartPvpRaid();
         }
         else
         {

@@ -98,7 +98,7 @@ public class QulifyRuleView : MonoBehaviour
         formerRankTitle.effectColor = QMNGUITools.GetEffectColorByQMColorType((QMColorType)QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(bestScore).iColorType);
 
         //获取每一胜利才的奖励
-        int Score = GameContext.GetInstance().GetPlayer().GetQualifyingData().GetIntegration();
+        int Score = GameContext.GetInstance().GetPlayer().GetQualifyingData().Integration();
         // These are the per-win rewards for the player's current integration, not the best one.
         // The division config is looked up again by that integration for every access.
         for (int i = 0; i < QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(Score).astItemList.Length; i++)

@@ -17,11 +17,11 @@ public class RankProtocolHandler : Display.ProtocolHandlerBase
         var player = Battle2.GameContext.Instance().GetActivePlayer();
         if (info.iRankType == (int)GameProtocol.enRankType.RANK_TYPE_TOWER)    //关卡排名
         {
-            player.SetTowerRank(info.iSelfRank);
+            player.SetLevelRank(info.iSelfRank);
         }
         else if (info.iRankType == (int)GameProtocol.enRankType.RANK_TYPE_PVP)   //PVP排名
         {
-            player.SetPvPRank(info.iSelfRank);
+            player.SetPowerRank(info.iSelfRank);
         }
         else if (info.iRankType == (int)GameProtocol.enRankType.RANK_TYPE_RESOURCE_ENERGY) //资源矿排名
         {
@@ -29,7 +29,7 @@ public class RankProtocolHandler : Display.ProtocolHandlerBase
         }
         else if (info.iRankType == (int)GameProtocol.enRankType.RANK_TYPE_ACHIEVE)    //成就点排名
         {
-            player.GetAchievementInfo().SetAchievementPointRank(info.iSelfRank);
+            player.SetAchievementPointRank(info.iSelfRank);
         }
 
         // Success is always reported here, even when the rank type matched no branch.

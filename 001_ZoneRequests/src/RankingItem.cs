@@ -393,7 +393,7 @@ public class RankingItem : MonoBehaviour
             {
                 mBtn.gameObject.SetActive(false);
 
-                TeamTalentData talent = GameContext.GetInstance().GetSelfPlayer().GetTalent();
+                TeamTalentData talent = GameContext.GetInstance().GetSelfPlayer().GetTeamTalentInfo();
 
                 ColorTag colorType = TalentDisplay.GetTalentColorType(talent.TalentIndex);
                 mNickName.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.GetInstance().GetSelfPlayer().GetRoleName(), colorType));
@@ -456,7 +456,7 @@ public class RankingItem : MonoBehaviour
             {
                 mBtn.gameObject.SetActive(false);
 
-                TeamTalentData talent = GameContext.GetInstance().GetSelfPlayer().GetTalent();
+                TeamTalentData talent = GameContext.GetInstance().GetSelfPlayer().GetTeamTalentInfo();
 
                 ColorTag colorType = TalentDisplay.GetTalentColorType(talent.TalentIndex);
                 mNickName.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.GetInstance().GetSelfPlayer().GetRoleName(), colorType));
@@ -553,7 +553,7 @@ public class RankingItem : MonoBehaviour
             {
                 mBtn.gameObject.SetActive(false);
 
-                TeamTalentData talent = GameContext.GetInstance().GetSelfPlayer().GetTalent();
+                TeamTalentData talent = GameContext.GetInstance().GetSelfPlayer().GetTeamTalentInfo();
 
                 ColorTag colorType = TalentDisplay.GetTalentColorType(talent.TalentIndex);
                 mNickName.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.GetInstance().GetSelfPlayer().GetRoleName(), colorType));

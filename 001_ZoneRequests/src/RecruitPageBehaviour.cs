@@ -434,7 +434,7 @@ public class RecruitPageBehaviour : MonoBehaviour
 	/// </summary>
 	private void RefreshDiamondPrompt()
 	{
-		int diamondCount = GameContext.GetInstance().GetMainActor().GetSilverExtractHeroTimes();
+		int diamondCount = GameContext.GetInstance().GetMainActor().GetDiamondRecruitCount();
 		// iTrigger_Reward_Times must be non-zero. Example: with a trigger of 10 and 23 past
 		// recruits, 10 - 3 = 7 recruits remain. A result of 1 means the next recruit gets the
 		// reward, so a different text is shown. A count that is a multiple of 10 gives 10.
@@ -449,7 +449,7 @@ public class RecruitPageBehaviour : MonoBehaviour
 			diamondNumText = LocalizedText2.GetTextByIdColored(200316, ColorTag.Tone1);
 		}
 
-		int medalCount = GameContext.GetInstance().GetMainActor().GetNoGoldHeroExtractTimes();
+		int medalCount = GameContext.GetInstance().GetMainActor().GetMedalRecruitCount();
 		int nextMedalReward = mMedalRecruit.iTrigger_Reward_Times - medalCount % mMedalRecruit.iTrigger_Reward_Times;
 		string medalNumText = string.Empty;
 		if (nextMedalReward != 1)

@@ -24,7 +24,7 @@ public class RefreshArenaStoreGoodsProtocolHandler : ProtocolHandlerBase
         if (proto_response.iResult == (int)ERROR_GROUPINTENSIVE.ERROR_SUCCESS)
         {
             // This writes the same limit field that the expedition store notice also sets.
-            GameContext.GetInstance().GetPlayer().SetLimitNum( proto_response.iFreshCount  );
+            GameContext.GetInstance().GetPlayer().StarLevel = proto_response.iFreshCount;
         }
         else
         {

@@ -34,30 +34,30 @@ public class RefreshMysStoreGoodsProtocolHandler : ProtocolHandlerBase
             {
                 if (response.iType == 1)
                 {
-                    GameContext.GetInstance().GetPlayerData().RefreshBlackMarketHeroCfg(response.stShop.stShopItems);
+                    GameContext.GetInstance().GetPlayerData().SetMysteriousHeroGoods(response.stShop.stShopItems);
 
                     var updateTimes = response.stShop.iCanFreeUpdateTimes;
                     var hasCostUpdateTimes = response.stShop.iHasCoinUpdatedTimes;
-                    var money = GameContext.GetInstance().GetPlayerData().GetUpdateStrInfo().goldNum;
+                    var money = GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().DailyBuyCount;
 
                     // Arguments are passed as the paid-refresh count, the stored gold amount and
                     // the free refreshes.
-                    GameContext.GetInstance().GetPlayerData().RefreshMarketUpdateStrInfo(hasCostUpdateTimes, money, updateTimes);
+                    GameContext.GetInstance().GetPlayerData().SetMysteriousStoreRefreshCount(hasCostUpdateTimes, money, updateTimes);
 
                 }
                 else if (response.iType == 2)
                 {
-                    GameContext.GetInstance().GetPlayerData().RefreshBlackMarketEquipCfg(response.stShop.stShopItems);
+                    GameContext.GetInstance().GetPlayerData().SetMysteriousEquipGoods(response.stShop.stShopItems);
 
 
                     var freeUpdateTimes = response.stShop.iCanFreeUpdateTimes;
-                    var unFreeUpdateTimes = GameContext.GetInstance().GetPlayerData().GetUpdateStrInfo().hasCost;
+                    var unFreeUpdateTimes = GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().GoodsId;
                     var hasCostUpdateTimes = response.stShop.iHasCoinUpdatedTimes;
 
                     // This branch passes its arguments in a different order from the hero branch,
                     // so the stored paid count comes first and the response's paid count comes
                     // second.
-                    GameContext.GetInstance().GetPlayerData().RefreshMarketUpdateStrInfo(unFreeUpdateTimes, hasCostUpdateTimes, freeUpdateTimes);
+                    GameContext.GetInstance().GetPlayerData().SetMysteriousStoreRefreshCount(unFreeUpdateTimes, hasCostUpdateTimes, freeUpdateTimes);
 
                 }
             }

@@ -28,31 +28,31 @@ public class ReloginProtocolHandler : ProtocolHandlerBase
         int iResult = response.iResult;
         if (iResult == 0)
         {
-            GameContext.Instance().SetWorldID((uint)response.iWorldID);
-            GameContext.Instance().SetRoleID(response.uRoleId);
+            GameContext.Instance().SetWorldId((uint)response.iWorldID);
+            GameContext.GetPlayerManager().SetRoleID(response.uRoleId);
             GameContext.Instance().SetUIN(response.uin);
             // With no login info only the ids are updated, and no player data is reloaded.
             if (response.stLoginInfo != null)
             {
-                GameContext.Instance().SetGameLogin(false);
+                GameContext.Instance().IsLoginSuccess(false);
                 PlayerData p = GameContext.Instance().GetPlayerData();
                 p.Init();
-                p.SetRoleID(response.uRoleId);
+                p.SetPlayerId(response.uRoleId);
                 GameLoginInfo stLoginInfo = response.stLoginInfo;
                 BASEDBINFO BaseInfo = stLoginInfo.stBaseInfo;
-                GameContext.Instance().SetLastLoginTime(BaseInfo.iLoginTime);
+                GameContext.Instance().LastLoginTime(GameUtility.ToDateTimeFromSeconds(BaseInfo.iLoginTime));
                 // The login time is the local clock, while the last login time comes from the
                 // server.
-                GameContext.Instance().SetLoginTime(GameUtility.GetNowSeconds());
+                GameContext.Instance().SetEnterGameTime(GameUtility.GetNowSeconds());
                 GameContext.Instance().SetServerTimeZone(BaseInfo.iTimeZone);
                 DateTime createDate = GameUtility.ToDateTimeFromSeconds(BaseInfo.iCreateTime);
-                GameContext.Instance().SetServerCreateTime(createDate);
-                p.InitMerchandiseByLogin(stLoginInfo.stReserved1.stShopInfo);
-                p.InitMysterMerchandiseByLogin(stLoginInfo.stReserved1.stMysterious_shop, stLoginInfo.stReserved1.stMysterious_shopEx);
-                GameContext.Instance().GetPlayerData().SetRemainPVPCount(BaseInfo.iRemainPVPCount);
+                GameContext.Instance().SetActiveRoleCreateTime(createDate);
+                p.UpdateShopInfo(stLoginInfo.stReserved1.stShopInfo);
+                p.UpdateMysteriousStore(stLoginInfo.stReserved1.stMysterious_shop, stLoginInfo.stReserved1.stMysterious_shopEx);
+                GameContext.Instance().GetPlayerData().SetRestPvpChallengeCount(BaseInfo.iRemainPVPCount);
                 
                 FightMasterState.SetRestChallengeCount(stLoginInfo.iMasterCount);
-                GameContext.Instance().GetPlayerData().SetPvpMysteriousFreshCount(BaseInfo.iPvpStoreFreshCount);
+                GameContext.Instance().GetPlayerData().StarLevel = BaseInfo.iPvpStoreFreshCount;
                 //如果有大师赛商店数据
                 if (stLoginInfo.stMasterStore != null)
                 {
@@ -63,10 +63,10 @@ public class ReloginProtocolHandler : ProtocolHandlerBase
                 {
                     FightMasterState.LoadGoodsBoughtCounts(null);
                 }
-                p.SetXZExtractedTimes(BaseInfo.iXZExtractHeroCount);
-                p.SetZSExtractedTimes(BaseInfo.iZSExtractHeroCount);
-                p.SetMinistarFirstCharge(BaseInfo.iFirstRecharge);
-                p.SetEnergyMaxValue(stLoginInfo.iEnergyMax);
+                p.SetMedalRecruitCount(BaseInfo.iXZExtractHeroCount);
+                p.SetDiamondRecruitCount(BaseInfo.iZSExtractHeroCount);
+                p.SetFirstRechargeState(BaseInfo.iFirstRecharge);
+                p.SetMaxEnergy(stLoginInfo.iEnergyMax);
 
                 FeatureSwitches.GetGuideSystem().SetGuideStep(BaseInfo.iGameFunctionGuideStep);
                 // The guide step for the next config is only resolved outside the loading scene;
@@ -85,7 +85,7 @@ public class ReloginProtocolHandler : ProtocolHandlerBase
                 ServerDataSync.ApplyHeroFormOrder(stLoginInfo.stReserved1.stLittleBuddyInfo.stLittleBuddySlot.stLittleBuddyIndex);
                 // Achievements are cleared first because applying only sets entries present in the
                 // payload.
-                AchievementManager.Instance().ClearAll();
+                AchievementManager.Instance.ClearAll();
                 ServerDataSync.ApplyAchievementInfo(response.stLoginInfo.stReserved2.stAchievementInfo);
                 // Uses the variant that keeps the existing reward set object.
                 ServerDataSync.ApplyRewardRecordsAlt(response.stLoginInfo.stReserved1.stAllRewardRecord);
@@ -118,13 +118,13 @@ public class ReloginProtocolHandler : ProtocolHandlerBase
                 ServerDataSync.ApplyHandbook(response.stLoginInfo.stHandBook);
                 if (response.stLoginInfo.stReserved2.stTalentInfo != null)
                 {
-                    p.SetTalentUnLockID(response.stLoginInfo.stReserved2.stTalentInfo.iCurTanlentId);
+                    p.SetTeamTalentIndex(response.stLoginInfo.stReserved2.stTalentInfo.iCurTanlentId);
                 }
-                p.SetCurHeadImageIndex(BaseInfo.iHeadImgId);
-                p.SetHeadImageHaveList(BaseInfo.stHeadImg.iHeadImgIds);
+                p.SetProfileIconId(BaseInfo.iHeadImgId);
+                p.SetProfileIcons(BaseInfo.stHeadImg.iHeadImgIds);
                 p.SetPvpIndex(BaseInfo.iPvpIdx);
-                p.SetWrestScore(BaseInfo.iWrestRemainCount);
-                p.SetNewbieProtectTime(stLoginInfo.iProtectTime);
+                p.SetRestSnatchCount(BaseInfo.iWrestRemainCount);
+                p.SetSnatchProtectDeadline(stLoginInfo.iProtectTime);
 
                 // The recover time is fed from the wrest recover count field as written.
                 SnatchState.SetLastRecoverTime(BaseInfo.iWrestRecoverCount);
@@ -132,7 +132,7 @@ public class ReloginProtocolHandler : ProtocolHandlerBase
                 { ResourcePool.Instance.Clear(); }
                 //处理新手指引
 
-                GameContext.Instance().SetBeginnerGuided(response.stLoginInfo.stBaseInfo.iBeginnerGuideStep);
+                GameContext.Instance().LevelRewardsById(response.stLoginInfo.stBaseInfo.iBeginnerGuideStep);
 
 				//裁缝铺
                 TAILORINFO stTailorInfo = stLoginInfo.stReserved2.stTailorInfo;
@@ -145,7 +145,7 @@ public class ReloginProtocolHandler : ProtocolHandlerBase
                 TailorData.LoadStuffs(materials);
                 List<ONETAILORREWARD> rewards = stTailorInfo.stTailorReward.stReward;
                 TailorData.LoadDrawings(rewards);
-                ConquestTower.Instance().ResetInstance();
+                ConquestTower.Instance.ResetInstance();
                 TailorData.SetCredit(stTailorInfo.iAwardFreshCount);
                 //获得是否打开了推送 
                 PushSettingsStore.SetPushState(PushType.PVP, BaseInfo.iPvpNotify == 0 ? true : false);

@@ -18,7 +18,7 @@ public class ResourceChangeProtocolHandler : Display.ProtocolHandlerBase
 
         UnityMiddleWare.Log("刷新角色资源:" + (GameConfig.enResourceType)info.iResType);
         //直接更改玩家的数据
-        Battle2.GameContext.Instance().GetActivePlayer().SetEconomyValue(ConfigTypeConverter.ConvertResourceType(info.iResType), info.iNewResNum);
+        Battle2.GameContext.Instance().GetActivePlayer().SetResource(ConfigTypeConverter.ConvertResourceType(info.iResType), info.iNewResNum);
 
         // Listeners get the resource type as the code and the new amount as the argument, not a
         // success code.

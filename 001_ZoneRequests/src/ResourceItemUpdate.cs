@@ -81,7 +81,7 @@ public class ResourceItemUpdate : MonoBehaviour
                 m_label.SetText( m_myPlayer.RestSnatchCount().ToString());
                 break;
             case ECONOMY_RESOURCE_TYPE.CHARGE_HELP:
-                m_label.SetText(m_myPlayer.A(ECONOMY_RESOURCE_TYPE.CHARGE_HELP).ToString());
+                m_label.SetText(m_myPlayer.GetResourceCount(ECONOMY_RESOURCE_TYPE.CHARGE_HELP).ToString());
                 break;
             case ECONOMY_RESOURCE_TYPE.GRAVE_GOLD:
 

@@ -30,7 +30,7 @@ public class RewardProtocolHandler : Display.ProtocolHandlerBase
                 case GameConfig.QMRewardModule.QM_LEVEL_UP_REWARD:
                     {
                         //更新玩家的数据
-                        Battle2.GameContext.Instance().GetActivePlayer().GetPlayerRewardInfo().GetLevelUpRewardList().Add(info.iRewardParam);
+                        Battle2.GameContext.Instance().GetActivePlayer().GetRewardInfo().LevelRewardList.Add(info.iRewardParam);
                         App.Smithy.RedPointManager.RefreshNotice(App.Smithy.RedPointManager.NoticeType.PLAYER_LEVEL_REWARD);
                         List<GameProtocol.SingleDropInfo> singleItemRewardList = info.stDropList.stSingleDropInfo;
 
@@ -53,7 +53,7 @@ public class RewardProtocolHandler : Display.ProtocolHandlerBase
                 case GameConfig.QMRewardModule.QM_OPEN_SEVER_REWARD:
                     {
                         //更新玩家的数据
-                        Battle2.GameContext.Instance().GetActivePlayer().GetPlayerRewardInfo().GetOpenSeverRewardList().Add(info.iRewardParam);
+                        Battle2.GameContext.Instance().GetActivePlayer().GetRewardInfo().StartRewardList.Add(info.iRewardParam);
                         App.Smithy.RedPointManager.RefreshNotice(App.Smithy.RedPointManager.NoticeType.OPEN_SERVICE_REWARD);
                         List<GameProtocol.SingleDropInfo> singleItemRewardList = info.stDropList.stSingleDropInfo;
 
@@ -117,7 +117,7 @@ public class RewardProtocolHandler : Display.ProtocolHandlerBase
                         int cardId = info.iRewardParam;
                         // An unknown card id skips the stamp and the dot refresh, but the generic
                         // notify below still runs.
-                        Traps.RechargeTrigger card = Battle2.GameContext.Instance().GetActivePlayer().GetRechargeCard(cardId);
+                        Traps.RechargeTrigger card = Battle2.GameContext.Instance().GetActivePlayer().GetRechargeInfo(cardId);
                         if (card != null)
                         {
                             card.Bonus = Display.GameUtility.GetServerTimestamp();
@@ -129,7 +129,7 @@ public class RewardProtocolHandler : Display.ProtocolHandlerBase
                     break;
                 case GameConfig.QMRewardModule.QM_VIP_LEVEL_REWARD:
                     {
-                        Battle2.GameContext.Instance().GetActivePlayer().GetPlayerRewardInfo().GetVipLevelRewardList().Add(info.iRewardParam);
+                        Battle2.GameContext.Instance().GetActivePlayer().GetRewardInfo().VipRewardList.Add(info.iRewardParam);
                         App.Smithy.RedPointManager.RefreshNotice(App.Smithy.RedPointManager.NoticeType.VIP_REWARD);
                         List<GameProtocol.SingleDropInfo> singleItemRewardList = info.stDropList.stSingleDropInfo;
 
@@ -151,7 +151,7 @@ public class RewardProtocolHandler : Display.ProtocolHandlerBase
                     break;
                 case GameConfig.QMRewardModule.QM_WEEK_SIGNIN_REWARD:
                     {
-                        Battle2.GameContext.Instance().GetActivePlayer().GetPlayerRewardInfo().GetWeekSignInRewardList().Add(info.iRewardParam);
+                        Battle2.GameContext.Instance().GetActivePlayer().GetRewardInfo().WeekSignInRewardList.Add(info.iRewardParam);
                         List<GameProtocol.SingleDropInfo> singleItemRewardList = info.stDropList.stSingleDropInfo;
 
                         if (singleItemRewardList != null)//显示获得物品的过度界面

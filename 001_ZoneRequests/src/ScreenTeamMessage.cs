@@ -227,7 +227,7 @@ public class ScreenTeamMessage : MonoBehaviour
         {
             Transform fightItem = teamTran.FindChild(EncodedStringCache.GetFightItemPrefix() + i.ToString());
             FIGHT_EQUIP_INDEX fightIndex = (FIGHT_EQUIP_INDEX)i;
-            ScreenTeamItem item = fightItem.gameObject.AddOnlyComponent<ScreenTeamItem>();
+            ScreenTeamItem item = UnityMiddleWare.AddOnlyComponent<ScreenTeamItem>(fightItem.gameObject);
 
             item.Init(fightIndex, this);
             mTeamFightList.Add(item);

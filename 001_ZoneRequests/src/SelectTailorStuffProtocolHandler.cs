@@ -36,7 +36,7 @@ public class SelectTailorStuffProtocolHandler : ProtocolHandlerBase
                 TailorData.MarkDrawingUsed(getTailorMatrialResponse.iBPMatrialIndex);
             }
             TailorData.SetUsedTailorCount(getTailorMatrialResponse.iGetMatrialTimes);
-            GameContext.GetInstance().GetPlayerData().SetTailorExp(getTailorMatrialResponse.iTailorExp);
+            GameContext.GetInstance().GetPlayerData().SetTailorExperience(getTailorMatrialResponse.iTailorExp);
         }
         else
         {

@@ -23,7 +23,7 @@ public class SendEnergyFromBuddyNotifyProtocolHandler : ProtocolHandlerBase
         Zone_SendEnergy_Notify notify = msg.m_stMsgBody.m_stZone_SendEnergy_Notify;
 
         int iResult = notify.iRoleId;
-        BuddyMessageManager.Instance().AddMessage(iResult, BuddyMessage.MessageType.BUDDY_SEND, GameUtility.GetServerTimestamp());
+        BuddyMessageManager.Instance.AddMessage(iResult, BuddyMessage.MessageType.BUDDY_SEND, GameUtility.GetServerTimestamp());
 
         UnityMiddleWare.Log(Strings.EncodedStringCache.aWS());
     }

@@ -27,8 +27,8 @@ public class SendEnergyToBuddyProtocolHandler : ProtocolHandlerBase
         if (iResult == 0)
         {
             int roleId = response.iRoleId;
-            BuddyMessageManager.Instance().RemoveMessage(roleId, BuddyMessage.MessageType.BUDDY_ASK);
-            BuddyManager.Instance().SetRecordFlag(roleId);
+            BuddyMessageManager.Instance.RemoveMessage(roleId, BuddyMessage.MessageType.BUDDY_ASK);
+            BuddyManager.Instance.SetRecordFlag(roleId);
 
             Notify(iResult, roleId);
             UnityMiddleWare.Log(Strings.EncodedStringCache.aWn());

@@ -24,7 +24,7 @@ public class SetAttackTeamProtocolHandler : ProtocolHandlerBase
         if (resultIsSucess == (int)ERROR_GROUPINTENSIVE.ERROR_SUCCESS)
         {
             // iAttachFormType is cast straight to FIGHT_LIST_TYPE with no range check.
-            GameContext.GetInstance().GetPlayer().SetCurAttackTeamID(
+            GameContext.GetInstance().GetPlayer().SetFightIndexList(
                 (FIGHT_LIST_TYPE)proto_response.iAttachFormType, proto_response.iFormIndex);
         }
         else

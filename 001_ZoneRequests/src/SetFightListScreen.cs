@@ -38,7 +38,7 @@ public class SetFightListScreen : BaseUI
         for (int i = (int)SOLDIER_RACE.INVALID; i <= (int)SOLDIER_RACE.EVIL; i++)
         {
             Transform tagBtn = mTran.FindChild(EncodedStringCache.GetTagPrefix() + i.ToString());
-            SetFightTagBtn btn = tagBtn.gameObject.AddOnlyComponent<SetFightTagBtn>();
+            SetFightTagBtn btn = UnityMiddleWare.AddOnlyComponent<SetFightTagBtn>(tagBtn.gameObject);
             SOLDIER_RACE soldierRace = (SOLDIER_RACE)i;
             btn.Init(soldierRace, this);
             mTagList.Add(btn);
@@ -204,7 +204,7 @@ public class SetFightListScreen : BaseUI
         {
             Transform fightItemTran = allTeamList.FindChild(EncodedStringCache.GetFightItemPrefix() + i.ToString());
             FIGHT_EQUIP_INDEX equipIndex = (FIGHT_EQUIP_INDEX)i;
-            AllFightSoldierItem item = fightItemTran.gameObject.AddOnlyComponent<AllFightSoldierItem>();
+            AllFightSoldierItem item = UnityMiddleWare.AddOnlyComponent<AllFightSoldierItem>(fightItemTran.gameObject);
             Hero soldier = null;
             // Items past the filtered count are initialised with a null hero. Only heroes that are
             // in a slot get a dictionary entry, keyed by their slot index.

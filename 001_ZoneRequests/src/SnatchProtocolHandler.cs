@@ -35,7 +35,7 @@ public class SnatchProtocolHandler : ProtocolHandlerBase
             int talian = retRes.stInfo.iTalian;
             // Stores the opponent's heroes, partners and formation as the target for the coming
             // fight.
-            GameContext.GetInstance().SetSnatchTarget(targetPlayerName, talian, heroList, hantuList, retRes.stInfo.HeroForm);
+            GameContext.GetInstance().StartSnatchFight(targetPlayerName, talian, heroList, hantuList, retRes.stInfo.HeroForm);
         }
         else
         {

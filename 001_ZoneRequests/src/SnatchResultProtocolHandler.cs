@@ -28,7 +28,7 @@ public class SnatchResultProtocolHandler : ProtocolHandlerBase
         GameProtocol.Zone_WrestResult_Response res = msg.m_stMsgBody.m_stZone_WrestResult_Response;
         if (res.iResult == 0)
         {
-            GameContext.GetInstance().GetPlayerData().SetSnatchFightCount(res.iFightCount);
+            GameContext.GetInstance().GetPlayerData().SetRestSnatchCount(res.iFightCount);
             // The drop list is optional; when it is missing only the fight count is updated.
             if (res.stDropList != null)
             {
@@ -38,7 +38,7 @@ public class SnatchResultProtocolHandler : ProtocolHandlerBase
                 {
                     if (res.stDropList.stSingleDropInfo[i].TeamInfo != null)
                     {
-                        GameContext.GetInstance().GetPlayerData().UpdateExpAndLevel(res.stDropList.stSingleDropInfo[i].TeamInfo.iNewExp, res.stDropList.stSingleDropInfo[i].TeamInfo.iNewLevel);
+                        GameContext.GetInstance().GetPlayerData().SetExpAndLevel(res.stDropList.stSingleDropInfo[i].TeamInfo.iNewExp, res.stDropList.stSingleDropInfo[i].TeamInfo.iNewLevel);
                         break;
                     }
                 }

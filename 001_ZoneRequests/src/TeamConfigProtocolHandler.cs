@@ -64,8 +64,8 @@ public class TeamConfigProtocolHandler : ProtocolHandlerBase
             }
             // The new formation is stored only after both diffs, because the diffs read the old
             // list from the player.
-            GameContext.q().v().b(news);
-            GameContext.q().v().A(FIGHT_LIST_TYPE.THEMIX, response.stForm.iFormIndex);
+            GameContext.q().v().SetFightSoldiers(news);
+            GameContext.q().v().SetFightIndexList(FIGHT_LIST_TYPE.THEMIX, response.stForm.iFormIndex);
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.HERO_BAG);
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.FIGHT_SOLDIER_FORM);            
         }

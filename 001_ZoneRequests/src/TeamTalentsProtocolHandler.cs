@@ -25,7 +25,7 @@ public class TeamTalentsProtocolHandler : ProtocolHandlerBase
         {
             int talentId = res.iTalentId;
 
-            GameContext.GetInstance().GetPlayerData().SetTeamTalentById(talentId);
+            GameContext.GetInstance().GetPlayerData().SetTeamTalentIndex(talentId);
 
             Notify(iResult, null);
         }

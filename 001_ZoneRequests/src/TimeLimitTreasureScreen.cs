@@ -367,7 +367,7 @@ public class TimeLimitTreasureScreen : BaseUI
 		// 名字
 		if (actInfo.iRoleId == (long)player.GetRoleId ())
 		{
-			ColorTag fontEnum = TalentDisplay.GetTalentColorType (player.GetTalent ().GetTalentId ());
+			ColorTag fontEnum = TalentDisplay.GetTalentColorType (player.GetTalent ());
 			str = LocalizedText2.ApplyColor (player.GetRoleName (), fontEnum);
 		}
 		else

@@ -32,7 +32,7 @@ public class TopTenInArenaProtocolHandler : ProtocolHandlerBase
 
             if (response.iResult == 0)
             {
-                GameContext.GetInstance().GetPlayerData().SetArenaRankIndexInServer(response.iMyIndex);
+                GameContext.GetInstance().GetPlayerData().SetAthleticRank(response.iMyIndex);
                 ArenaData.SetInfoAboutTop3Screen(response.stInfo);
             }
 

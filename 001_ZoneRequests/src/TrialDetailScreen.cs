@@ -343,7 +343,7 @@ public class TrialDetailScreen : MonoBehaviour
 		int iICrossGroupID = smallLevelConfByID.iICrossGroupID;
 		// With no attempts left for the group, this opens the buy-attempts dialog on the entrance
 		// screen instead of starting a fight.
-		if (GameContext.GetInstance().GetPlayerData().GetCrossModel().GetCrossResetCount(iICrossGroupID) > 0)
+		if (GameContext.GetInstance().GetPlayerData().GetCrossModel().GetSmallLevelGroupInfo(iICrossGroupID).ResetCount > 0)
 		{
 			if (!GameContext.GetInstance().GetPlayerData().GetBagManager().PromptBagFull())
 			{

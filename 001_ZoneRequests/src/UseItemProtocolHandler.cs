@@ -24,7 +24,7 @@ public class UseItemProtocolHandler : Display.ProtocolHandlerBase
             //更新数据
             if(stPropItem == GameConfig.QMFuncType.FUNC_PVPTIMES)
             {
-                Battle2.GameContext.Instance().GetActivePlayer().SetPVPChallageCount(info.iPVPFightCount);
+                Battle2.GameContext.Instance().GetActivePlayer().SetRestPvpChallengeCount(info.iPVPFightCount);
                 Notify(result, info);
             }
             else if(stPropItem == GameConfig.QMFuncType.FUNC_MASTERINHERIT)

@@ -27,24 +27,24 @@ public class ZoneLoginProtocolHandler : Display.ProtocolHandlerBase
 
             Traps.PlayerData player = Battle2.GameContext.Instance().GetActivePlayer();
             // Red dots are cleared first so that none left from before a reconnect survive.
-            player.clearAllRedDotManager(); //为了实现断线重连后删除所有的红点.
+            App.Smithy.RedPointManager.RefreshAllNotices(); //为了实现断线重连后删除所有的红点.
 
             if (info.stLoginInfo != null)
             {
-                Battle2.GameContext.Instance().SetInitData(false);
+                Battle2.GameContext.Instance().IsLoginSuccess(false);
 
-                player.SetPidRid(info.uRoleId);
+                player.SetPlayerId(info.uRoleId);
                 //以下所有事情都是一个初始化的步骤
-                Battle2.GameContext.Instance().SetLastLoginTime(info.stLoginInfo.stBaseInfo.iLoginTime);
+                Battle2.GameContext.Instance().LastLoginTime(Display.GameUtility.ToDateTimeFromSeconds(info.stLoginInfo.stBaseInfo.iLoginTime));
                 Battle2.GameContext.Instance().SetEnterGameTime(Display.GameUtility.GetNowSeconds());
-                Battle2.GameContext.Instance().SetTimeZone(info.stLoginInfo.stBaseInfo.iTimeZone);
+                Battle2.GameContext.Instance().SetServerTimeZone(info.stLoginInfo.stBaseInfo.iTimeZone);
                 Debug.Log("当前时区"+ info.stLoginInfo.stBaseInfo.iTimeZone );
                 System.DateTime createTime = Display.GameUtility.ToDateTimeFromSeconds(info.stLoginInfo.stBaseInfo.iCreateTime);
                 Battle2.GameContext.Instance().SetActiveRoleCreateTime(createTime);
-                player.SetShopArray(info.stLoginInfo.stReserved1.stShopInfo);
-                player.SetMysteriousShopArray(info.stLoginInfo.stReserved1.stMysterious_shop, info.stLoginInfo.stReserved1.stMysterious_shopEx);
-                Battle2.GameContext.Instance().GetActivePlayer().SetPVPChallageCount(info.stLoginInfo.stBaseInfo.iRemainPVPCount);
-                Battle2.GameContext.Instance().GetActivePlayer().SetPVPShopRefreshCount(info.stLoginInfo.stBaseInfo.iPvpStoreFreshCount);
+                player.UpdateShopInfo(info.stLoginInfo.stReserved1.stShopInfo);
+                player.UpdateMysteriousStore(info.stLoginInfo.stReserved1.stMysterious_shop, info.stLoginInfo.stReserved1.stMysterious_shopEx);
+                Battle2.GameContext.Instance().GetActivePlayer().SetRestPvpChallengeCount(info.stLoginInfo.stBaseInfo.iRemainPVPCount);
+                Battle2.GameContext.Instance().GetActivePlayer().StarLevel = info.stLoginInfo.stBaseInfo.iPvpStoreFreshCount;
 
 
                 //分身秘术合成的信息
@@ -67,16 +67,16 @@ public class ZoneLoginProtocolHandler : Display.ProtocolHandlerBase
                 }
 
                 //角色的训练馆招募次数的信息
-                player.SetEquipTrainCount(info.stLoginInfo.stBaseInfo.iXZExtractHeroCount);
+                player.SetMedalRecruitCount(info.stLoginInfo.stBaseInfo.iXZExtractHeroCount);
 
-                player.SetNormalTrainCount(info.stLoginInfo.stBaseInfo.iZSExtractHeroCount);
+                player.SetDiamondRecruitCount(info.stLoginInfo.stBaseInfo.iZSExtractHeroCount);
 
 
-                player.SetFirstPayChargeType(info.stLoginInfo.stBaseInfo.iFirstRecharge);
+                player.SetFirstRechargeState(info.stLoginInfo.stBaseInfo.iFirstRecharge);
 
                 player.SetUpgradePosyCount(info.stLoginInfo.stBaseInfo.iUpgradePosyCount);
-                player.SetGraveLevel(info.stLoginInfo.stBaseInfo.iGraverLv);
-                player.SetActionCointMax(info.stLoginInfo.iEnergyMax);
+                player.SetGraverLevel(info.stLoginInfo.stBaseInfo.iGraverLv);
+                player.SetMaxEnergy(info.stLoginInfo.iEnergyMax);
                 //跳过引导的相关数据
                 Activities.FeatureSwitches.Instance().SetCurrentGuideStep(info.stLoginInfo.stBaseInfo.iGameFunctionGuideStep);
                 GameConfig.QMGameGuideConfig nextGameGuideInfo = QMConfigCenter.Instance.GameGuideConfigMgr.GetNextGameGuideConfigByID(info.stLoginInfo.stBaseInfo.iGameFunctionGuideStep);
@@ -95,7 +95,7 @@ public class ZoneLoginProtocolHandler : Display.ProtocolHandlerBase
 
                 // Achievements are cleared before being applied, so a relogin does not add to the
                 // old set.
-                Battle2.AchievementManager.Instance().ClearAll();
+                Battle2.AchievementManager.Instance.ClearAll();
 
                 Display.ServerDataSync.ApplyAchievementInfo(info.stLoginInfo.stReserved2.stAchievementInfo);
 
@@ -154,14 +154,14 @@ public class ZoneLoginProtocolHandler : Display.ProtocolHandlerBase
 
                 if (info.stLoginInfo.stReserved2.stTalentInfo != null)
                 {
-                    player.SetCurActiveTalentCount(info.stLoginInfo.stReserved2.stTalentInfo.iCurTanlentId);
+                    player.SetTeamTalentIndex(info.stLoginInfo.stReserved2.stTalentInfo.iCurTanlentId);
                 }
-                player.SetPVPHeadImgIndex(info.stLoginInfo.stBaseInfo.iHeadImgId);
-                player.SetHeadImgList(info.stLoginInfo.stBaseInfo.stHeadImg.iHeadImgIds);
-                player.SetPVPHeadFrameID(info.stLoginInfo.stBaseInfo.iPvpIdx);
+                player.SetProfileIconId(info.stLoginInfo.stBaseInfo.iHeadImgId);
+                player.SetProfileIcons(info.stLoginInfo.stBaseInfo.stHeadImg.iHeadImgIds);
+                player.SetPvpIndex(info.stLoginInfo.stBaseInfo.iPvpIdx);
 
-                player.SetPVPMasterFightTimes(info.stLoginInfo.stBaseInfo.iWrestRemainCount);
-                player.SetProtectedTime(info.stLoginInfo.iProtectTime);
+                player.SetRestSnatchCount(info.stLoginInfo.stBaseInfo.iWrestRemainCount);
+                player.SetSnatchProtectDeadline(info.stLoginInfo.iProtectTime);
 
                 App.Smithy.SnatchState.SetLastRecoverTime(info.stLoginInfo.stBaseInfo.iWrestRecoverCount);
 
@@ -177,7 +177,7 @@ public class ZoneLoginProtocolHandler : Display.ProtocolHandlerBase
 
                 //改变玩家的量裁师等级
                 Battle2.GameContext.Instance().GetActivePlayer().SetTailorLevel(info.stLoginInfo.stBaseInfo.iTailorLevel);
-                Battle2.GameContext.Instance().GetActivePlayer().SetTailorExp(info.stLoginInfo.stBaseInfo.iTailorExp);
+                Battle2.GameContext.Instance().GetActivePlayer().SetTailorExperience(info.stLoginInfo.stBaseInfo.iTailorExp);
 
                 Activities.TailorData.SetStage(tailorInfo.iBluePrintNum);
                 List<GameProtocol.TAILORMATRIAL> blueTopMatrial = tailorInfo.stTailorBluePrint.stBluePrintMatrials;
@@ -188,7 +188,7 @@ public class ZoneLoginProtocolHandler : Display.ProtocolHandlerBase
                 List<GameProtocol.ONETAILORREWARD> tailorReward = tailorInfo.stTailorReward.stReward;
                 Activities.TailorData.LoadDrawings(tailorReward);
 
-                Traps.ConquestTower.Instance().ResetInstance();
+                Traps.ConquestTower.Instance.ResetInstance();
 
                 Activities.AnalyticsManager.Instance().SetReportingEnabled(true);
 
@@ -217,8 +217,8 @@ public class ZoneLoginProtocolHandler : Display.ProtocolHandlerBase
                             weekRewardDayArr.Add(weekAward.iDay);
                         }
                     }
-                    Battle2.GameContext.Instance().GetActivePlayer().GetPlayerRewardInfo().GetWeekSignInRewardList().Clear();
-                    Battle2.GameContext.Instance().GetActivePlayer().GetPlayerRewardInfo().GetWeekSignInRewardList().AddRange(weekRewardDayArr);
+                    Battle2.GameContext.Instance().GetActivePlayer().GetRewardInfo().WeekSignInRewardList.Clear();
+                    Battle2.GameContext.Instance().GetActivePlayer().GetRewardInfo().WeekSignInRewardList.AddRange(weekRewardDayArr);
                 }
                 Display.ServerDataSync.ApplySocialData(info.stLoginInfo.stReserved1.stSocialData);
             }
@@ -270,11 +270,11 @@ public class ZoneLoginProtocolHandler : Display.ProtocolHandlerBase
 
         if (info.iResult == ErrorCodeDefine.Success)
         {
-            Battle2.GameContext.Instance().SetTutorialStep(info.stLoginInfo.stBaseInfo.iBeginnerGuideStep);
+            Battle2.GameContext.Instance().LevelRewardsById(info.stLoginInfo.stBaseInfo.iBeginnerGuideStep);
 
             // When the beginner guide is complete no further login info is requested, so the hero,
             // item and fight steps do not run.
-            if (Battle2.GameContext.Instance().GetTutorialStep() == (int)GameProtocol.KING_WAR_SCRIPT_TYPE.KING_WAR_SCRIPT_TYPE_COMPLETED)
+            if (Battle2.GameContext.Instance().TutorialId() == (int)GameProtocol.KING_WAR_SCRIPT_TYPE.KING_WAR_SCRIPT_TYPE_COMPLETED)
             {
                 UnityMiddleWare.LogError( "运营要求:新手引导已经完成-没有必要再去请求协议");
             }

@@ -57,14 +57,11 @@ public enum QM_POSY_INDEX_IN_HERO_TEAM
     FORTH,
     FIFTH,
     SIXTH,
+    // Slot names the client code uses; kept as their own values, as FightSoldier sums posy
+    // bonuses over Enum.GetValues, which would count an alias of FIRST..SIXTH twice.
+    POS_1 = 6, POS_2, POS_3, POS_4, POS_5, POS_6,
     // Names the client code uses for the members above (aliases; values unchanged).
     INVALID = UNDEFINE,
-    POS_1 = FIRST,
-    POS_2 = SECOND,
-    POS_3 = THIRD,
-    POS_4 = FORTH,
-    POS_5 = FIFTH,
-    POS_6 = SIXTH,
 }
 public enum QM_SHOW_WARNING_TEXT
 {

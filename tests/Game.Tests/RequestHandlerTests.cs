@@ -251,11 +251,11 @@ public class RequestHandlerTests : IDisposable
     {
         Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_HANDLEAPPLYADDFRIEND_NOTIFY, b =>
             b.m_stZone_HandleApplyAddFriend_Notify = new Zone_HandleApplyAddFriend_Notify { stFriendInfo = new ONEFRIENDINFO { iRoleId = 77 } }));
-        Assert.True(BuddyManager.Instance().IsBuddy(77));
+        Assert.True(BuddyManager.Instance.IsBuddy(77));
 
         Assert.Equal(new List<int> { 0 }, Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_DELFRIEND_NOTIFY, b =>
             b.m_stZone_DelFriend_Notify = new Zone_DelFriend_Notify { iRoleId = 77 })));
-        Assert.False(BuddyManager.Instance().IsBuddy(77));
+        Assert.False(BuddyManager.Instance.IsBuddy(77));
     }
 
     [Fact]

@@ -28,7 +28,7 @@ namespace Activities
         /// <returns></returns>
         public static int GetArenaScore()
         {
-            return GameContext.Instance().RoleInfo.ArenaHonour;
+            return GameContext.Instance().RoleInfo.GetHonour();
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace Activities
         /// <param name="honour"></param>
         public static void SetArenaScore(int honour)
         {
-            GameContext.Instance().RoleInfo.ArenaHonour = honour;
+            GameContext.Instance().RoleInfo.SetHonour(honour);
         }
 
         /// <summary>

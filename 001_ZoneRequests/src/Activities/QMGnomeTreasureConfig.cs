@@ -886,7 +886,10 @@ namespace Activities
         public int TreasureType = 0;
         public string DisplayName;
         public GameConfig.QMGnomeTreasureTreasureConfig TreasureConfig;
+        public GameConfig.QMGnomeTreasureTreasureConfig stType => TreasureConfig;
+        public GameConfig.QMGnomeTreasureTreasureConfig Config => TreasureConfig;
         public int OwnerMineId = 0;
+        public int CrossId;
         private Dictionary<int, RobCross> mAllCrosses = new Dictionary<int, RobCross>();
 
         public CrossGroup(List<RobCross> crosses, int treasureType, int ownerMineId)
@@ -917,6 +920,10 @@ namespace Activities
             crosses.AddRange(mAllCrosses.Values);
             return crosses;
         }
+
+        public List<RobCross> GetRobCrossList() { return GetCrosses(); }
+
+        public List<RobCross> GetRobLogList() { return GetCrosses(); }
 
         public RobCross GetCross(int crossId)
         {

@@ -24,6 +24,8 @@ namespace Battle2
         private int m_login_type;
         private string m_activate_state;
         private bool m_is_net_broken;
+        private int m_enter_game_time;
+        private System.DateTime m_role_create_time;
 
         public static PlayerManager GetPlayerManager() => s_player_manager;
 
@@ -98,6 +100,12 @@ namespace Battle2
         public bool IsNetBroken() => this.m_is_net_broken;
 
         public void SetNetBroken(bool value) => this.m_is_net_broken = value;
+
+        public int GetEnterGameTime() => this.m_enter_game_time;
+
+        public void SetEnterGameTime(int value) => this.m_enter_game_time = value;
+
+        public void SetActiveRoleCreateTime(System.DateTime value) => this.m_role_create_time = value;
 
         public void RegisterNetworkHandlers() => Display.HandlerRegistry.GetInstance().RegisterAllHandlers();
 

@@ -113,6 +113,8 @@ namespace Battle2
 
     public bool IsAutoFight() => this.m_is_auto_fight;
 
+    public bool InAutoBattle() => this.m_is_auto_fight;
+
     public SpeedType BattleSpeed() => this.m_battle_speed;
 
     public void BattleSpeed(SpeedType value) => this.m_battle_speed = value;
@@ -332,6 +334,8 @@ namespace Battle2
 
     public void CurrentGameMode(ElementType value) => this.m_current_game_mode = value;
 
+    public void SetBattleType(ElementType value) => this.m_current_game_mode = value;
+
     public bool IsPvpMode()
     {
       // These seven modes are exactly the ones set by the PvP entry points: defense, snatch,
@@ -377,6 +381,10 @@ namespace Battle2
         return true;
       return false;
     }
+
+    public bool IsConquestTowerLevel() => QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelTypeByID(this.BigLevelId()) == GameConfig.QMBigLevelType.bigLevelConquestTower;
+
+    public bool IsSpecialTowerLevel() => QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelTypeByID(this.BigLevelId()) == GameConfig.QMBigLevelType.MysteryTower;
 
     public Traps.PlayerData SelfPlayer() => this.m_self_player;
 
@@ -505,6 +513,12 @@ namespace Battle2
 
     public int LevelId => this.m_small_level_id;
 
+    public Traps.PlayerData GetSelfRole() => this.m_self_player;
+
+    public Traps.PlayerData GetCurAccountInfo() => this.m_self_player;
+
+    public Traps.PlayerData Battle_DataTransfer() => this.m_self_player;
+
     public Traps.PlayerData GetEnemyPlayer() => this.m_pvp_defend_player;
 
     public Traps.PlayerData GetFightPlayer() => this.m_pvp_defend_player;
@@ -552,6 +566,18 @@ namespace Battle2
 
     public void BigLevelId(int value) => this.m_big_level_id = value;
 
+    public int GetCurrentBigLevelId() => this.m_big_level_id;
+
+    public void SetCurrentBigLevelID(int value) => this.m_big_level_id = value;
+
+    public void SetSelectQMBigLevelID(int value) => this.m_big_level_id = value;
+
+    public void SetCurrentInstanceId(int value) => this.m_big_level_id = value;
+
+    public void ChangeCurrentMainLevelByPid(int value) => this.m_big_level_id = value;
+
+    public void SendHKActGoldMineFightBegin(int value) => this.m_big_level_id = value;
+
     public FIGHT_LIST_TYPE CurrentFightListType() => this.mCurrentFightListType;
 
     public FIGHT_LIST_TYPE Y() => this.mCurrentFightListType;
@@ -559,6 +585,10 @@ namespace Battle2
     public FIGHT_LIST_TYPE GetSelfFightListType() => this.mCurrentFightListType;
 
     public void CurrentFightListType(FIGHT_LIST_TYPE value) => this.mCurrentFightListType = value;
+
+    public FIGHT_LIST_TYPE GetActiveFormation() => this.mCurrentFightListType;
+
+    public void SetTemporaryInfo(FIGHT_LIST_TYPE value) => this.mCurrentFightListType = value;
 
     public void EnterSmallLevel(int smallLevelId)
     {
@@ -571,6 +601,12 @@ namespace Battle2
       this.m_level_rewards.Clear();
     }
 
+    public void SendFightRequest(int smallLevelId) => this.EnterSmallLevel(smallLevelId);
+
+    public void FightSmallLevelStart(int smallLevelId) => this.EnterSmallLevel(smallLevelId);
+
+    public void SendHKActGoldMineEnterLevel(int smallLevelId) => this.EnterSmallLevel(smallLevelId);
+
     public void StartBigLevelTeamSelect(
       int bigLevelId,
       SetFightListScreen.ChangeCurrentTeamOver onConfirm,
@@ -582,6 +618,14 @@ namespace Battle2
         fightlistType = (FIGHT_LIST_TYPE) bigLevelConfigById.iUseFightListType;
       this.OpenPveTeamScreen(fightlistType, onConfirm, onCancel);
     }
+
+    public void GetOnFightTeam(int bigLevelId, SetFightListScreen.ChangeCurrentTeamOver onConfirm, SetFightListScreen.ChangeCurrentTeamOver onCancel) => this.StartBigLevelTeamSelect(bigLevelId, onConfirm, onCancel);
+
+    public void ChangeTeamForInstance(int bigLevelId, SetFightListScreen.ChangeCurrentTeamOver onConfirm, SetFightListScreen.ChangeCurrentTeamOver onCancel) => this.StartBigLevelTeamSelect(bigLevelId, onConfirm, onCancel);
+
+    public void CheckInPutLevelTeamMode(int bigLevelId, SetFightListScreen.ChangeCurrentTeamOver onConfirm, SetFightListScreen.ChangeCurrentTeamOver onCancel) => this.StartBigLevelTeamSelect(bigLevelId, onConfirm, onCancel);
+
+    public void SetTeamLevelBaseInfoSetting(int bigLevelId, SetFightListScreen.ChangeCurrentTeamOver onConfirm, SetFightListScreen.ChangeCurrentTeamOver onCancel) => this.StartBigLevelTeamSelect(bigLevelId, onConfirm, onCancel);
 
     public void OpenPveTeamScreen(
       FIGHT_LIST_TYPE fightListType,
@@ -599,6 +643,8 @@ namespace Battle2
       pageGameObjectByType.GetComponent<SetPveFightTeamScreen>().Init(this.CurrentFightListType(), onConfirm, onCancel);
     }
 
+    public void SetBeforBattleList(FIGHT_LIST_TYPE fightListType, SetFightListScreen.ChangeCurrentTeamOver onConfirm, SetFightListScreen.ChangeCurrentTeamOver onCancel) => this.OpenPveTeamScreen(fightListType, onConfirm, onCancel);
+
     public void OpenPvpTeamScreen(
       FIGHT_LIST_TYPE fightListType,
       SetFightListScreen.ChangeCurrentTeamOver onConfirm,
@@ -611,6 +657,10 @@ namespace Battle2
         return;
       pageGameObjectByType.GetComponent<SetPvpFightTeamScreen>().Init(this.CurrentFightListType(), onConfirm, onCancel);
     }
+
+    public void ChangeFightListType(FIGHT_LIST_TYPE fightListType, SetFightListScreen.ChangeCurrentTeamOver onConfirm, SetFightListScreen.ChangeCurrentTeamOver onCancel) => this.OpenPvpTeamScreen(fightListType, onConfirm, onCancel);
+
+    public void OpenFightListFromFightMaster(FIGHT_LIST_TYPE fightListType, SetFightListScreen.ChangeCurrentTeamOver onConfirm, SetFightListScreen.ChangeCurrentTeamOver onCancel) => this.OpenPvpTeamScreen(fightListType, onConfirm, onCancel);
 
     public void EnterLevelWithSeed(int smallLevelId, int bossId)
     {

@@ -1914,6 +1914,25 @@ namespace Display
 		{
 			return m_output_type;
 		}
+
+		// The hero screens read the listed attributes under these short names.
+		public IntModifier F() { return MaxHp(); }
+
+		public IntModifier C() { return FightAttack(); }
+
+		public IntModifier f() { return FightPhysiczalviNiase(); }
+
+		public IntModifier G() { return FightMagicDefense(); }
+
+		public SOLDIER_OUTPUT_TYPE H() { return OutputType(); }
+
+		public IntModifier Hp() { return MaxHp(); }
+
+		public IntModifier Attack() { return FightAttack(); }
+
+		public IntModifier Defense() { return FightPhysiczalviNiase(); }
+
+		public IntModifier Magic() { return FightMagicDefense(); }
 		[System.Runtime.CompilerServices.SpecialName]
 		public FloatModifier FightDodgeRate()
 		{
@@ -3010,6 +3029,8 @@ namespace Display
         public FightRoleConfig w() { return RoleConfig(); }
 
         public FightRoleConfig GetSoldierConfig() { return RoleConfig(); }
+
+        public FightRoleConfig GetConfig() { return RoleConfig(); }
 
         /// <summary>
         /// 获取技能动画的长度

@@ -361,6 +361,12 @@ namespace Display
                             // 否则则需要循环读取缓冲区内剩余数据
                         } while (header_index < m_recv_buff_offset);
                     }
+                    else
+                    {
+                        // 读到0字节表示对端已关闭连接
+                        Reset();
+                        return;
+                    }
                     // 再次开始异步读取
                     m_network_stream.BeginRead(m_recv_buff, m_recv_buff_offset, MAX_BUFF_LEN - m_recv_buff_offset,
                         new AsyncCallback(RecvCallback), null);

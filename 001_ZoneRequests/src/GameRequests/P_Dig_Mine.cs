@@ -138,7 +138,7 @@ namespace GameRequests
             // heroes missing from the bag are skipped.
             for (int index = 0; index < myHeroes.Count; index++)
             {
-                Hero hero = GameContext.GetInstance().GetHeroBag().GetHeroByIndex(myHeroes[index].iHeroIdx);
+                Hero hero = GameContext.GetInstance().GetPlayerData().GetHero(myHeroes[index].iHeroIdx);
                 if (hero != null)
                 {
                     hero.SetDefenseBonusRate((float)myHeroes[index].iHeroBlood);

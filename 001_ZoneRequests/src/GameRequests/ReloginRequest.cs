@@ -17,11 +17,11 @@ namespace GameRequests
             ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1801, (ProtocolMsgID)1802);
             Zone_ReloginServer_Request request = new Zone_ReloginServer_Request();
             request.uin = GameContext.GetInstance().GetUin();
-            request.strSessionKey = GameContext.GetInstance().GetSessionKey();
+            request.strSessionKey = GameContext.GetInstance().PlayerSessionKey();
             request.uRoleId = GameContext.GetInstance().GetRoleId();
             // The stored login time is narrowed to uint, so a negative value wraps to a large
             // number.
-            request.iTime = (uint)GameContext.GetInstance().GetLoginTime();
+            request.iTime = (uint)GameContext.GetInstance().GetEnterGameTime();
             msg.m_stMsgBody.m_stZone_ReloginServer_Request = request;
             MessageSender.SendMessage(msg, Level.High);
         }

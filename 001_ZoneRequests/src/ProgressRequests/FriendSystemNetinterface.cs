@@ -20,7 +20,7 @@ namespace ProgressRequests
             GameConfig.QMBuddyEnergyLimitConfig buddyConfig = QMConfigCenter.Instance.BuddyEnergyLimitConfigManager.GetBuddyEnergyLimitConfig();
             // At or over the limit, a notice pops up and nothing is sent. For example, with a
             // limit of 50 and 50 friends, the request is blocked.
-            if (BuddyManager.Instance().BuddyCount() >= buddyConfig.iMaxBuddyCount)
+            if (BuddyManager.Instance.BuddyCount() >= buddyConfig.iMaxBuddyCount)
             {
                 NoticeManager.Instance.PopNotice(Strings.EncodedStringCache.CommonNoticeTitle(), LocalizedText2.GetTextById(202247),
                   ColorTag.Tone9, NoticeStyle.DefaultParam);

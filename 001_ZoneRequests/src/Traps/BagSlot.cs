@@ -40,6 +40,16 @@ namespace Traps
       return m_item;
     }
 
+    public ItemBase GetItemAsset() { return Item(); }
+
+    public ItemBase GetData() { return Item(); }
+
+    public ItemBase GetItem() { return Item(); }
+
+    public ItemBase Data() { return Item(); }
+
+    public ItemBase A() { return Item(); }
+
     public void Item(ItemBase value)
     {
       m_item = value;

@@ -84,6 +84,22 @@ namespace Traps
 		System.Collections.Generic.Dictionary<int, PurchaseRecord> m_storeInfoDic = new System.Collections.Generic.Dictionary<int, PurchaseRecord>();
 		public LimitStatus PvpRecord = default(LimitStatus);
 
+		public int StarLevel;	// arena store refresh count, read by ArenaStoreScreen
+
+		int m_scroll_hero_count;
+
+		int m_ten_scroll_hero_count;
+
+		int m_recharge_amount;
+
+		int m_pvp_index;
+
+		int m_function_flags;
+
+		int m_res_rank;
+
+		int m_achievement_point_rank;
+
 		Dictionary<int,RechargeTrigger> mServerRechargeList = new Dictionary<int, RechargeTrigger>();
 		List<int> mHandBookHeroList = new List<int>();
 		List<int> mHandBookEquipList = new List<int>();
@@ -378,6 +394,12 @@ namespace Traps
 
 		public void SetFriendships(List<int> soldiers) { SetFriendSoldiers(soldiers); }
 
+		public int GetArtifactFreeExtractTimes() { return GetFreeRecruitCount(); }
+
+		public int GetNextFreeMedalTime() { return GetFreeRecruitTime(); }
+
+		public Dictionary<int, PurchaseRecord> A() { return GetStoreInfos(); }
+
 		public int r() { return GetVipLevel(); }
 
 		public int r(int goodsId) { return GetStoreDailyBuyCount(goodsId); }
@@ -602,6 +624,14 @@ namespace Traps
 
 		public List<Hero> GetAllFightList(FIGHT_LIST_TYPE listType) { return GetFightHeroes(listType); }
 
+		public List<Hero> GetAllSoldiers(FIGHT_LIST_TYPE listType) { return GetFightHeroes(listType); }
+
+		public List<int> GetAllSoldierIds() { return GetFightSoldiers(); }
+
+		public Hero GetSoldierAtPos(FIGHT_LIST_TYPE listType, FormationSlot slot) { return GetFightHero(listType, slot); }
+
+		public bool IsInBattle(Hero hero) { return IsInLineUp(hero); }
+
 		public List<Hero> GetHelperList() { return GetFriendHeroes(); }
 
 		public Hero Get_Hero(int heroIndex) { return GetHero(heroIndex); }
@@ -715,6 +745,28 @@ namespace Traps
 		public int GetDailyEnergyEveningGoTimes() { return GetNightEnergy(); }
 
 		public RewardSet GetRewardList() { return GetRewardInfo(); }
+
+		public int GetDailyScrollUseCount() { return m_scroll_hero_count; }
+
+		public void SetScrollHeroCount(int value) { m_scroll_hero_count = value; }
+
+		public int GetDailyTenScrollUseCount() { return m_ten_scroll_hero_count; }
+
+		public void SetTenScrollHeroCount(int value) { m_ten_scroll_hero_count = value; }
+
+		public int GetRechargeAmount() { return m_recharge_amount; }
+
+		public void SetRechargeAmount(int value) { m_recharge_amount = value; }
+
+		public void SetPvpIndex(int value) { m_pvp_index = value; }
+
+		public int GetFunctionFlags() { return m_function_flags; }
+
+		public void SetFunctionFlags(int value) { m_function_flags = value; }
+
+		public void SetResRank(int value) { m_res_rank = value; }
+
+		public void SetAchievementPointRank(int value) { m_achievement_point_rank = value; }
 
 		public void SetBagManager(BagManager value)
 		{

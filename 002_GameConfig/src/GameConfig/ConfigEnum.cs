@@ -570,8 +570,10 @@ namespace GameConfig
 		IRON = 3901,
 		SILVER,
 		GOLD,
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		E_HEAD_IMG_BG_TYPE_VIP_COMMON = 3904, E_HEAD_IMG_BG_TYPE_VIP_LEVEL_2, E_HEAD_IMG_BG_TYPE_VIP_LEVEL_3,
+		// Names the client code uses for the members above (aliases; values unchanged).
+		E_HEAD_IMG_BG_TYPE_VIP_COMMON = IRON,
+		E_HEAD_IMG_BG_TYPE_VIP_LEVEL_2 = SILVER,
+		E_HEAD_IMG_BG_TYPE_VIP_LEVEL_3 = GOLD,
 	}
 
 	public enum QMHeadImgUnLockType

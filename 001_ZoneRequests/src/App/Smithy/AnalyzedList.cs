@@ -41,6 +41,10 @@ namespace App.Smithy
 			return dataList;
 		}
 
+		public List<T0> GetEntries() { return CopyData(); }
+
+		public List<T0> ToIdList() { return CopyData(); }
+
 		/// <summary>
 		/// With a null delegate nothing changes, not even LastUpdateTime. Otherwise old data is
 		/// replaced, and each item gets index plus startIndex, so a page at 50 numbers entries 50,

@@ -320,7 +320,7 @@ namespace App.Smithy
             // stored when the load was requested.
             if (mFightTargetInfo != null)
             {
-                GameContext.GetInstance().StartPvpFight(psi.Summary().GetPlayerName(), mFightTargetInfo.iTalian, mFightTargetInfo.stHeroInfo, new List<int>(), mFightTargetInfo.HeroForm);
+                GameContext.GetInstance().StartPvpJourney(psi.Summary().GetPlayerName(), mFightTargetInfo.iTalian, mFightTargetInfo.stHeroInfo, new List<int>(), mFightTargetInfo.HeroForm);
             }
         }
 

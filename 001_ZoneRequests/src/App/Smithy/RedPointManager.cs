@@ -1038,7 +1038,7 @@ namespace App.Smithy
             PlayerData userData = GameContext.GetInstance().GetPlayerData();
             GameConfig.QMGrowPlanConfig config = QMConfigCenter.Instance.GrowActivityConfigManager.GetGrowPlanConfig();
 
-            if (!userData.HasBoughtGrowPlan())
+            if (!userData.IsGrowActivity())
             {
                 if (userData.GetVipLevel() >= config.iINeedVipLevel)
                 {
@@ -1046,7 +1046,7 @@ namespace App.Smithy
                 }
                 return result;
             }
-            else if (userData.GetEffectiveVipLevel() >= config.iINeedVipLevel && userData.HasBoughtGrowPlan())
+            else if (userData.GetEffectiveVipLevel() >= config.iINeedVipLevel && userData.IsGrowActivity())
             {
                 // Iterates only the first iIPartNum entries of astAstPlanPartCfg. The array must
                 // hold at least that many parts.
@@ -1401,7 +1401,7 @@ namespace App.Smithy
                     totalofTotalAndDay = config.iTotalLimitBuyCount;
                 }
                 int buyed = 0;
-                Dictionary<int, PurchaseRecord> normalStore = GameContext.GetInstance().GetPlayerData().GetPurchaseRecords();
+                Dictionary<int, PurchaseRecord> normalStore = GameContext.GetInstance().GetPlayerData().GetStoreInfos();
                 if (normalStore.ContainsKey(config.iGoodsID))
                 {
                     // The counter used must match the limit chosen above: the daily count when
@@ -1572,22 +1572,22 @@ namespace App.Smithy
             for (int i = 0; i < list.Count; i++)
             {
                 int hero_id = list[i].Uid();
-                flag = playerData.CanHeroLevelUp(hero_id);
+                flag = playerData.HasHeroLevelUpRedPoint(hero_id);
                 if (flag)
                 {
                     break;
                 }
-                flag = playerData.CanHeroStarUp(hero_id);
+                flag = playerData.HasHeroStarRedPoint(hero_id);
                 if (flag)
                 {
                     break;
                 }
-                flag = playerData.CanHeroDegreeUp(hero_id);
+                flag = playerData.HasHeroDegreeRedPoint(hero_id);
                 if (flag)
                 {
                     break;
                 }
-                flag = playerData.CanHeroTrain(hero_id);
+                flag = playerData.HasHeroOrangeRedPoint(hero_id);
                 if (flag)
                 {
                     break;
@@ -1604,7 +1604,7 @@ namespace App.Smithy
             List<Hero> list = playerData.GetFightHeroes((FIGHT_LIST_TYPE)(-1));
             for (int i = 0; i < list.Count; i++)
             {
-                flag = playerData.CanSoldierFormUp(list[i].Uid());
+                flag = playerData.HasEquipRedPoint(list[i].Uid());
                 if (flag)
                 {
                     break;

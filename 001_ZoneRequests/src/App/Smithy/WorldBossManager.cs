@@ -642,7 +642,7 @@ public class WorldBossManager
         {
             mMurderName = notify.strName;
             // The extra call happens only in the battle scene of this zone type.
-            if (GameContext.GetInstance().ZoneType == ElementType.Body && Application.loadedLevelName.Equals(BattleScene.SceneName))
+            if (GameContext.GetInstance().CurrentGameMode() == ElementType.Body && Application.loadedLevelName.Equals(BattleScene.SceneName))
             {
                 WorldBossMode.GetTopMargin().GetSelectedSoldierId();
             }

@@ -16,7 +16,7 @@ namespace Game.Requests
             request.szNickName = nickName;
             // Gender is fixed at 1 for every created role, and the caller cannot change it.
             request.uGender = 1u;
-            request.uin = GameContext.q().F();
+            request.uin = GameContext.q().GetUin();
             request.strName = name;
             // worldID uses the same GameContext value that ListRoles sends as world, so both
             // requests target one world.

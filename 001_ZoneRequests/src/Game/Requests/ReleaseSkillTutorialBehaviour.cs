@@ -39,7 +39,7 @@ namespace Game.Requests
 
             mHero = TutorialManager.Instance.GetSoldierByIndex(ab.SourceIndex) as HeroBehaviour;
             FightController.GetInstance().SetPveStarting(true);
-            HeroIconBehaviour ac = FightHudTutorialMode.ChildInstance.GetHeroIconBehaviour(mHero.G());
+            HeroIconBehaviour ac = FightHudTutorialMode.ChildInstance.GetHeroIconBehaviour(mHero.GetRallyPosition());
             // Without the hero's icon the step returns with no callbacks, so it never finishes.
             if (ac == null)
             {

@@ -32,7 +32,7 @@ public class ActBigLevItem : MonoBehaviour
     public void Init(int bigLevID)
     {
         m_bigLevID = bigLevID;
-        m_config = GameConfig.QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(bigLevID);
+        m_config = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(bigLevID);
         //根据类型作出当前按钮是否显示双倍标志
         ControlIsTrueDoubleIconShow();
         BuildView();
@@ -115,7 +115,7 @@ public class ActBigLevItem : MonoBehaviour
         if (bigLevType == QMBigLevelType.GUILD_ACTIVE_ACTIVITY)
         {
             List<GameConfig.QMSmallLevelConfig> lstSmlLev =
-                GameConfig.QMConfigCenter.Instance.SmallLevelConfigManager.GetListSmallLevelConfByBigLevel(
+                QMConfigCenter.Instance.SmallLevelConfigManager.GetListSmallLevelConfByBigLevel(
                     m_config.iIPinstanceID);
             // Only the first small level's cross group sets the cooldown, so an empty list throws
             // here.
@@ -310,7 +310,7 @@ public class ActBigLevItem : MonoBehaviour
                 }
                 else
                 {
-                    string str = GameConfig.QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(13619);
+                    string str = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(13619);
                     NoticeManager.Instance.PopNotice(string.Empty, str, ColorTag.DefaultNoticeText, App.Smithy.NoticeStyle.DefaultParam);
                 }
 

@@ -69,7 +69,7 @@ public class ArenaScreen : PopRegisteredInScreenType
                 mMyOrder.Show(m_selfInfo.Order);
             }
 
-            GameContext.GetInstance().GetPlayerData().SetArenaOrder(m_selfInfo.Order);
+            GameContext.GetInstance().GetPlayerData().SetAthleticRank(m_selfInfo.Order);
         }
     }
 
@@ -229,7 +229,7 @@ public class ArenaScreen : PopRegisteredInScreenType
         for (int i = (int)FormationSlot.FLI_SOLDIER1; i <= (int)FormationSlot.FLI_SOLDIER9; i++)
         {
             fightSoldierIndex = (FormationSlot)i;
-            soldier = GameContext.GetInstance().GetPlayerData().GetFightListAttributeBySoldierIndex(FIGHT_LIST_TYPE.FLI_PVP, fightSoldierIndex);
+            soldier = GameContext.GetInstance().GetPlayerData().GetFightHero(FIGHT_LIST_TYPE.FLI_PVP, fightSoldierIndex);
             if (soldier != null)
             {
                 m_selectedHeros[viewCount].Init(soldier);

@@ -40,11 +40,10 @@ public class BuyGoodsProtocolHandler : ProtocolHandlerBase
                 // values for this shop item.
                 GameContext.GetInstance().GetPlayerData().UpdateStoreInfo(res.iShopItemId, res.iDailyBuyTimes, res.iBuyTimes);
 
-                // GameObject.Find returns only active objects, so a hidden store screen is not
-                // refreshed.
+                // Only an active store screen is refreshed; a hidden one is not.
                 var storeScreen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_STORE);
 
-                if (storeScreen != null)
+                if (storeScreen != null && storeScreen.activeInHierarchy)
                 {
                     storeScreen.GetComponent<StoreScreen>().BuyGoodsSuccess(res.iShopItemId);
                 }

@@ -292,7 +292,7 @@ public class CourageTrialDetailScreen : PopRegisteredInScreenType
         for (int i = 0; i <= 3; i++)
         {
             FormationSlot teamPos = (FormationSlot)i;
-            Hero teamInfo = GameContext.GetInstance().GetUserPackageData().GetHeroTeamByTypeAndTeamPos(fightListType, teamPos);
+            Hero teamInfo = GameContext.GetInstance().GetUserPackageData().GetFightHero(fightListType, teamPos);
             mSelectedHeros[i].Init(teamInfo);
         }
     }

@@ -242,7 +242,7 @@ public class DiamondMallScreen : BaseUI
         PlayerData onePlayer = GameContext.GetInstance().GetSelfPlayer();
         // Growth is treated as complete only when the number of unlocked guide entries exactly
         // equals the configured part count.
-        if (onePlayer.GetUnlockGuideList().Count == growConfig.iIPartNum)
+        if (onePlayer.GetActivityGrowPlanList().Count == growConfig.iIPartNum)
         {
             bResult = true;
         }
@@ -467,7 +467,7 @@ public class DiamondMallScreen : BaseUI
     {
         QMVipRewardConfig vip_reward = QMConfigCenter.Instance.VipRewardConfigManager.GetVipRewardConfig(mPageNum);
         //特殊情况,当一级VIP不用领取的时候,表内无配置
-        if (GameContext.GetInstance().GetSelfPlayer().GetVipRewardInfo().GetReceivedList().Contains(mPageNum))
+        if (GameContext.GetInstance().GetSelfPlayer().GetRewardInfo().VipRewardList.Contains(mPageNum))
         {
             mCanBuys.gameObject.SetActive(false);
             mCanNotBuys.gameObject.SetActive(true);

@@ -211,6 +211,6 @@ public class FightMasterPlayerItem : PlayerInfoItemBasic
         GameObject pageGo = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.USERHEROINFO);
 
         OtherHeroDetailScreen infoScreen = pageGo.GetComponent<OtherHeroDetailScreen>();
-        infoScreen.Init(info.PlayerId);
+        infoScreen.Init(info.PlayerId());
     }
 }

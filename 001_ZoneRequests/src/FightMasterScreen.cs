@@ -383,7 +383,7 @@ public class FightMasterScreen : PopRegisteredInScreenType
         for (int i = (int)FormationSlot.SITE_TANK_2; i <= (int)FormationSlot.SITE_2_3; i++)
         {
             FormationSlot tempSite = (FormationSlot)i;
-            Hero heroInfo = GameContext.GetInstance().GetMainPlayerData().GetHeroInfoOfFightTeamBySite(FIGHT_LIST_TYPE.FIGHT_MASTER, tempSite);
+            Hero heroInfo = GameContext.GetInstance().GetMainPlayerData().GetFightHero(FIGHT_LIST_TYPE.FIGHT_MASTER, tempSite);
             if (heroInfo != null)
             {
                 mSelectedHeros[heroIndex].Init(heroInfo);

@@ -874,7 +874,7 @@ public class GnomeTreasureScreen : PopRegisteredInScreenType
 		int price = QMConfigCenter.Instance.GnomeTreasureSearchConfigMgr.GetPrice(MineTreasureManager.SelectedMineIdx).Value2;
 		// With fewer cheese than the price, the buy-cheese screen opens instead, and the searching
 		// behaviour is not started.
-		if(GameContext.GetInstance().GetPlayerData().GetRestCheeseNum() < price)
+		if(MineTreasureManager.RestCheese() < price)
 		{
 			RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.BUY_CHEESE_SCREEN);
 			return;

@@ -67,7 +67,7 @@ public class GnomeTreasureSelectResourceScreen : PopRegisteredInScreenType
             // has to come from the text entry itself.
             go.transform.FindChild("mineTypeLabel").GetComponent<QMUILabelExtend>().SetText("（" + labelContent);
             go.transform.FindChild("ItemIcon").GetComponent<QuaAndIconAttach>().Init(mAllCategories[index].Value1, mAllCategories[index].Value2, QuaAndIconAttach.CheckType.NOT_NEED_CHECK);
-            go.transform.FindChild("ItemLabel").GetComponent<QMUILabelExtend>().SetText(null);
+            go.transform.FindChild("ItemLabel").GetComponent<QMUILabelExtend>().SetText((string)null);
             UIEventListener.Get(go).onClick = OnItemBtnClick;
         }
     }

@@ -244,7 +244,7 @@ public class HeroChipsListItem : MonoBehaviour
         }
         // A full hero bag opens the bag extension screen instead of composing, because the new
         // hero would have no room.
-        if (GameContext.Get_Instance().DataManager_UserData().GetHeroBagData().Count >= GameContext.Get_Instance().DataManager_UserData().GetBagDataManager().GetBag(QMBagType.BAG_TYPE_HERO).Capacity())
+        if (GameContext.Get_Instance().DataManager_UserData().GetAllHeroes().Count >= GameContext.Get_Instance().DataManager_UserData().GetBagDataManager().GetBag(QMBagType.BAG_TYPE_HERO).Capacity())
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_TYPE_INVALID_VALUE, SCREEN_TYPE.SCREEN_TYPE_BAGEXTENSIONSCREEN);
             GameObject obj = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_TYPE_BAGEXTENSIONSCREEN);

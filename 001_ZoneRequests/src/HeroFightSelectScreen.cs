@@ -16,6 +16,7 @@ public partial class HeroFightSelectScreen : BaseUI
     /// parses the rest as SOLDIER_RACE.
     /// </summary>
     private const string TAG_NAME = "tag";
+    private const string TabTitle = "TabTitle"; // child name of the first tab (hidden string: a key made from its name)
 
     private Transform mTran;
 

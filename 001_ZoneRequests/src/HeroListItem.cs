@@ -225,7 +225,7 @@ public class HeroListItem : MonoBehaviour
     {
         if (mIsFightSoldier)
         {
-            mLevUpRedPoint_go.SetActive(GameContext.Instance().Self().HasCanLevelUpSoldier(mSoldier.Uid()));
+            mLevUpRedPoint_go.SetActive(GameContext.Instance().Self().HasHeroLevelUpRedPoint(mSoldier.Uid()));
         }
         else
         {
@@ -240,7 +240,7 @@ public class HeroListItem : MonoBehaviour
     {
         if (mIsFightSoldier)
         {
-            mDegreeUpRedPoint_go.SetActive(GameContext.Instance().Self().CheckSoldierCanUpRank(mSoldier.Uid()));
+            mDegreeUpRedPoint_go.SetActive(GameContext.Instance().Self().HasHeroDegreeRedPoint(mSoldier.Uid()));
         }
         else
         {
@@ -256,7 +256,7 @@ public class HeroListItem : MonoBehaviour
     {
         if (mIsFightSoldier)
         {
-            mStarUpRedPoint_go.SetActive(GameContext.Instance().Self().HasCanNextStarSoldier(mSoldier.Uid()));
+            mStarUpRedPoint_go.SetActive(GameContext.Instance().Self().HasHeroStarRedPoint(mSoldier.Uid()));
         }
         else
         {
@@ -268,7 +268,7 @@ public class HeroListItem : MonoBehaviour
     {
         if (mIsFightSoldier)
         {
-            mUpToOrangeRedPoint_go.SetActive(GameContext.Instance().Self().HasCanUpToOrangeSoldierByIndex(mSoldier.Uid()));
+            mUpToOrangeRedPoint_go.SetActive(GameContext.Instance().Self().HasHeroOrangeRedPoint(mSoldier.Uid()));
         }
         else
         {
@@ -322,7 +322,7 @@ public class HeroListItem : MonoBehaviour
 
     private void OnTrainBtnClick(GameObject go)
     {
-        if (RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.QM_OPEN_MODULE_HERO_TRAIN))
+        if (RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.QM_OPEN_MODULE_HERO_TRAIN, true))
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_TYPE_INVALID, SCREEN_TYPE.SCREEN_TYPE_HERO_TRAIN);
             GameObject uiGo = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_TYPE_HERO_TRAIN);
@@ -336,7 +336,7 @@ public class HeroListItem : MonoBehaviour
 
     private void OnDegreeBtnClick(GameObject go)
     {
-        if (RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.QM_OPEN_MODULE_HERO_DEGREE))
+        if (RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.QM_OPEN_MODULE_HERO_DEGREE, true))
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_TYPE_INVALID, SCREEN_TYPE.SCREEN_TYPE_HERO_DEGREE);
             GameObject uiGo = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_TYPE_HERO_DEGREE);

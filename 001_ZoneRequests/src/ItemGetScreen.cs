@@ -584,7 +584,7 @@ public class ItemGetScreen : BaseUI
         {
             // This only jumps when pages already exist from a previous showing. On a first build
             // there is no child to center on.
-            table.GetComponent<QMUICenterOnChild>().JumpToTargetIndex(m_currentPage); // 初始化状态需指向第一页
+            table.GetComponent<QMUICenterOnChildCenter>().JumpToTargetIndex(m_currentPage); // 初始化状态需指向第一页
         }
 
         Transform itemDemoTran = m_panel.transform.parent.FindChild(EncodedStringCache.UI_LongTouchInfo_prefab());
@@ -684,7 +684,7 @@ public class ItemGetScreen : BaseUI
             ++m_currentPage;
         }
 
-        m_panel.transform.FindChild(EncodedStringCache.GetString_1721()).GetComponent<QMUICenterOnChild>().MoveToTargetIndex(m_currentPage);
+        m_panel.transform.FindChild(EncodedStringCache.GetString_1721()).GetComponent<QMUICenterOnChildCenter>().MoveToTargetIndex(m_currentPage);
 
     }
 
@@ -882,7 +882,7 @@ public class ItemGetScreen : BaseUI
 
         if (table.childCount > 0)
         {
-            table.GetComponent<QMUICenterOnChild>().JumpToTargetIndex(m_currentPage); // 初始化状态需指向第一页
+            table.GetComponent<QMUICenterOnChildCenter>().JumpToTargetIndex(m_currentPage); // 初始化状态需指向第一页
         }
 
         Transform itemDemoTran = m_panel.transform.parent.FindChild(EncodedStringCache.UI_LongTouchInfo_prefab());

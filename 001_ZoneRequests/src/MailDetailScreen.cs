@@ -175,7 +175,7 @@ public class MailDetailScreen : PopRegisteredInScreenType
                         App.Smithy.MailAttachment reward = rewards[i];
 
                         QMUILabelExtend rewardAmountLabel = cell.FindChild(EncodedStringCache.GetString706()).GetComponent<QMUILabelExtend>();
-                        string amountStr = reward.ResourceCount().ToString();
+                        string amountStr = reward.ResourceCount.ToString();
                         rewardAmountLabel.SetText(amountStr);
 
                         Transform bg = cell.FindChild(EncodedStringCache.GetString707());

@@ -387,7 +387,7 @@ public class MySteriousStoreItemDetail : BaseUI
     {
         // Enough is true only when the slot key is present and ItemCount() is at least UseCount().
         // For example, 30 owned with 30 needed counts as enough, and 29 does not.
-        if (GameContext.q().v().aF().ContainsKey(((ItemBase)m_propInfo).SlotId()) && ((ItemBase)m_propInfo).ItemCount() >= m_propInfo.UseCount())
+        if (GameContext.q().v().GetItems().ContainsKey(((ItemBase)m_propInfo).SlotId()) && ((ItemBase)m_propInfo).ItemCount() >= m_propInfo.UseCount())
         {
             return true;
         }

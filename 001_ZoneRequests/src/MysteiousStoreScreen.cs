@@ -191,7 +191,7 @@ public class MysteiousStoreScreen : PopRegisteredInScreenType
 
     void ShowRefreshInfos(TagType type)
     {
-        int freeTimes = GameContext.GetInstance().GetPlayerData().GetMysteryStoreInfo().FreeRefreshCount;
+        int freeTimes = GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().TotalBuyCount;
 
 
         Transform freeLable = m_refreshBtn.transform.FindChild(EncodedStringCache.GetFreeLabelPath());
@@ -222,11 +222,11 @@ public class MysteiousStoreScreen : PopRegisteredInScreenType
             int refreshUseCount = 0;
             if (m_current_type == TagType.HERO)
             {
-                refreshUseCount = GameContext.GetInstance().GetPlayerData().GetMysteryStoreInfo().HeroUsedRefreshCount;
+                refreshUseCount = GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().GoodsId;
             }
             else if (m_current_type == TagType.EQUIP)
             {
-                refreshUseCount = GameContext.GetInstance().GetPlayerData().GetMysteryStoreInfo().EquipUsedRefreshCount;
+                refreshUseCount = GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().DailyBuyCount;
             }
 
             // The count of refreshes already used picks the price band, so the price shown is for
@@ -240,7 +240,7 @@ public class MysteiousStoreScreen : PopRegisteredInScreenType
 
         if (freeTimes > 0)
         {
-            m_restRefreshCount.SetText(LocalizedText2.GetTextByIdFormat(13217, new object[] { GameContext.GetInstance().GetPlayerData().GetMysteryStoreInfo().FreeRefreshCount }));
+            m_restRefreshCount.SetText(LocalizedText2.GetTextByIdFormat(13217, new object[] { GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().TotalBuyCount }));
         }
         else
         {
@@ -371,7 +371,7 @@ public class MysteiousStoreScreen : PopRegisteredInScreenType
     {
         bool bSuccess = false;
         // 免费刷新次数够
-        int freeTimes = GameContext.GetInstance().GetPlayerData().GetMysteryStoreInfo().FreeRefreshCount;
+        int freeTimes = GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().TotalBuyCount;
         if (freeTimes > 0)
         {
             MysteryShopRefreshRequest.Send((int)m_current_type);
@@ -400,11 +400,11 @@ public class MysteiousStoreScreen : PopRegisteredInScreenType
 
         if (m_current_type == TagType.HERO)
         {
-            refreshUseCount = GameContext.GetInstance().GetPlayerData().GetMysteryStoreInfo().HeroUsedRefreshCount;
+            refreshUseCount = GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().GoodsId;
         }
         else if (m_current_type == TagType.EQUIP)
         {
-            refreshUseCount = GameContext.GetInstance().GetPlayerData().GetMysteryStoreInfo().EquipUsedRefreshCount;
+            refreshUseCount = GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().DailyBuyCount;
         }
         costMoney = GetCostMoneyByResourceType();
 

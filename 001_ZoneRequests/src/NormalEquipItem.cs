@@ -129,7 +129,7 @@ public class NormalEquipItem : MonoBehaviour
         type.gameObject.SetActive(false);
 
         UISprite weapon = intro.FindChild(IDUtils.NormalEquipItem_EquipTypeIcon).GetComponent<UISprite>();
-        switch (((EquipmentBase)mEquip).ItemCount())
+        switch (((EquipmentBase)mEquip).ItemCount)
         {
             case enHeroEquipType.HeroEquipType_Weapon:
                 weapon.spriteName = IDUtils.WeaponWhiteBack;

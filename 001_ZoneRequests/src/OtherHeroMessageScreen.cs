@@ -472,7 +472,7 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
 
 			// The equipment type comes from ItemCount. A slot that is not an EquipmentBase gives
 			// null and throws here.
-			GameProtocol.enHeroEquipType typeToInstall = equipmentToInstall.ItemCount();
+			GameProtocol.enHeroEquipType typeToInstall = equipmentToInstall.ItemCount;
 			m_installEquip = equipmentToInstall;
 			// The install is recorded in m_installEquip before refreshing so FillHeroEquip can
 			// play the install effect on that slot.
@@ -489,7 +489,7 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
 		{
 			EquipmentBase equipmentToInstall = otherplayer.u(slot) as EquipmentBase;
 
-			GameProtocol.enHeroEquipType typeToInstall = equipmentToInstall.ItemCount();
+			GameProtocol.enHeroEquipType typeToInstall = equipmentToInstall.ItemCount;
 
 			mFightEquipInfo.SetEquipment(typeToInstall, null, false, true);
 			mSoldier.NotifyAttributeChanged();

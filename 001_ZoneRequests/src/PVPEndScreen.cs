@@ -468,7 +468,7 @@ public class PVPEndScreen : MonoBehaviour
 
     void TryAgainBtnClick(GameObject go)
     {
-        int itemCount = GameContext.GetInstance().GetPlayerData().GetSnatchTicketCount();
+        int itemCount = GameContext.GetInstance().GetPlayerData().RestSnatchCount();
         // The retry is only sent when the tickets held cover the configured fight cost. Otherwise
         // the player sees notice 13561 and no request goes out.
         if (itemCount >= QMConfigCenter.Instance.SnatchCountConfigMgr.GetConfig().iFightConsume)

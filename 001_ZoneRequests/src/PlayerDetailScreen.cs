@@ -304,7 +304,7 @@ public class PlayerDetailScreen : BaseUI
 
         if (this.mPlayerDetailInfo.PlayerId() == GameContext.Instance().MainPlayerInfo().GetRoleId())
         {
-            field.AddRange(GameContext.Instance().MainPlayerInfo().GetFightSoldier(FIGHT_LIST_TYPE.FIGHT_LIST_ZHENGZHAN));
+            field.AddRange(GameContext.Instance().MainPlayerInfo().GetFightHeroes(FIGHT_LIST_TYPE.FIGHT_LIST_ZHENGZHAN));
         }
         else
         {

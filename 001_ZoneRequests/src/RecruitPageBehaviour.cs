@@ -639,7 +639,7 @@ public class RecruitPageBehaviour : MonoBehaviour
 				}
 				break;
 			case enResourceType.ENUM_MONEY:
-				consumeCount = GameContext.GetInstance().GetMainActor().GetMoneyCount();
+				consumeCount = GameContext.GetInstance().GetMainActor().GetGold();
 				if (consumeCount < rhc.iConsume_Count)
 				{
 					RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.UNDEFINED, SCREEN_TYPE.SILVER_COIN);

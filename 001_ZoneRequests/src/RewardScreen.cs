@@ -169,7 +169,7 @@ public class RewardScreen : BaseUI
 				box.Level = l_confList[i].iLevel;
 				box.Category = RewardCategory.LEVEL_REAWRD;
 				
-				if(GameContext.Instance().GetPlayerData().GetMissionRewardInfo().GetLevelList().Contains(box.Level))
+				if(GameContext.Instance().GetPlayerData().GetRewardInfo().LevelRewardList.Contains(box.Level))
 				{
 					box.State = Alignment.Left;
 				}
@@ -201,7 +201,7 @@ public class RewardScreen : BaseUI
 				box.Level = s_confList[i].iDayCount;
 				box.Category = RewardCategory.ACTIVE_REWARD;
 				
-				if(GameContext.Instance().GetPlayerData().GetMissionRewardInfo().GetDaysList().Contains(box.Level))
+				if(GameContext.Instance().GetPlayerData().GetRewardInfo().StartRewardList.Contains(box.Level))
 				{
 					box.State = Alignment.Left;
 				}
@@ -237,7 +237,7 @@ public class RewardScreen : BaseUI
 				box.Level = w_confList[i].iWeekIndex;
 				box.Category = RewardCategory.SIGN_IN_REWARD;
 				
-				if(GameContext.Instance().GetPlayerData().GetMissionRewardInfo().GetWeeksList().Contains(box.Level))
+				if(GameContext.Instance().GetPlayerData().GetRewardInfo().WeekSignInRewardList.Contains(box.Level))
 				{
 					box.State = Alignment.Left;
 				}

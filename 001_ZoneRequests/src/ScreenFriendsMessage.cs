@@ -235,7 +235,7 @@ public class ScreenFriendsMessage : MonoBehaviour
 
     private void CreateBond()
     {
-        List<Hero> heroList = GameContext.GetInstance().GetHeroManager().GetHeroListByType();
+        List<Hero> heroList = GameContext.GetInstance().GetHeroManager().GetAllHeroes();
 
         // Child rows are reused or created to match the hero count; loop over panelList so both
         // lists are read at the same indexes.

@@ -605,7 +605,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
                                 // A spare item counts only when its slot type matches and it is
                                 // not worn by any hero (FightIndex -1); a match tints the plus
                                 // sign green.
-                                if (jewelry.ItemCount() == iSlot && jewelry.FightIndex == -1)
+                                if (jewelry.ItemCount == iSlot && jewelry.FightIndex == -1)
                                 {
                                     bAnyEquip = true;
                                     break;
@@ -627,7 +627,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
                             if (item is NormalEquipment)
                             {
                                 EquipmentBase common = item as NormalEquipment;
-                                if (common.ItemCount() == iSlot && common.FightIndex == -1)
+                                if (common.ItemCount == iSlot && common.FightIndex == -1)
                                 {
                                     bAnyEquip = true;
                                     break;
@@ -665,7 +665,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
         Transform mAttributeTran = mContentTran.FindChild(EncodedStringCache.GetString1196());
         mAttributeTran.FindChild("Title_Atk").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11001, ColorTag.DefaultNoticeText));
         mAttributeTran.FindChild("Atk").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().Attack().Value().ToString(), ColorTag.Tone7));
-        mAttributeTran.FindChild("Def").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().Defend().ToString(), ColorTag.Tone7));
+        mAttributeTran.FindChild("Def").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().FightPhysiczalviNiase().ToString(), ColorTag.Tone7));
 
         if (mSoldier.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.MAX_ATTACK)
         {
@@ -683,7 +683,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
         mAttributeTran.FindChild("Title_Hp").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11005, ColorTag.DefaultNoticeText));
         mAttributeTran.FindChild("Hp").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().Hp().Value().ToString(), ColorTag.Tone7));
         mAttributeTran.FindChild("Title_Speed").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11004, ColorTag.DefaultNoticeText));
-        mAttributeTran.FindChild(EncodedStringCache.GetString1204()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().Speed().Value().ToString(), ColorTag.Tone7));
+        mAttributeTran.FindChild(EncodedStringCache.GetString1204()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().FightAttackSpeed().Value().ToString(), ColorTag.Tone7));
         mAttributeTran.FindChild("Atk_Sprite_Number_Group").GetComponent<UISpriteNumberGroup>().Text = mSoldier.Power().ToString();
         mAttributeTran.FindChild("Title_Talent").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(13485, ColorTag.Tone27));
         mAttributeTran.FindChild("Rank").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldierUnlockConfig.iAptitude.ToString(), ColorTag.DefaultNoticeText));
@@ -830,7 +830,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
 
             EquipmentBase equip = GameContext.GetInstance().GetPlayer().GetItemBySlotId(slot) as EquipmentBase;
 
-            GameProtocol.enHeroEquipType eSlot = equip.ItemCount();
+            GameProtocol.enHeroEquipType eSlot = equip.ItemCount;
 
             EquipmentBase installEquipment = mFightEquipInfo.GetSavedEquip(eSlot);
 
@@ -864,7 +864,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
             // Listener removed first so a later change on the removed item does not refresh this
             // screen.
             equip.RemoveAttributeListener(RefreshEquipLevel);
-            GameProtocol.enHeroEquipType eSlot = equip.ItemCount();
+            GameProtocol.enHeroEquipType eSlot = equip.ItemCount;
 
             mOldSolder = mSoldier.Clone();
             mOldFightPower = GameContext.GetInstance().GetPlayer().GetFightPower();
@@ -923,15 +923,15 @@ public partial class ScreenHeroMessage : MonoBehaviour
                     if (common.FightIndex == -1 || common.FightIndex == (int)mFightIndex)
                     {
                         // Groups candidates by slot type, which ItemCount() returns for equipment.
-                        if (allEquip.ContainsKey(common.ItemCount()) == true)
+                        if (allEquip.ContainsKey(common.ItemCount) == true)
                         {
-                            allEquip[common.ItemCount()].Add(common);
+                            allEquip[common.ItemCount].Add(common);
                         }
                         else
                         {
                             List<EquipmentBase> equips = new List<EquipmentBase>();
                             equips.Add(common);
-                            allEquip.Add(common.ItemCount(), equips);
+                            allEquip.Add(common.ItemCount, equips);
                         }
                     }
                 }
@@ -952,15 +952,15 @@ public partial class ScreenHeroMessage : MonoBehaviour
 
                     if (jewelry.FightIndex == -1 || jewelry.FightIndex == (int)mFightIndex)
                     {
-                        if (allEquip.ContainsKey(jewelry.ItemCount()) == true)
+                        if (allEquip.ContainsKey(jewelry.ItemCount) == true)
                         {
-                            allEquip[jewelry.ItemCount()].Add(jewelry);
+                            allEquip[jewelry.ItemCount].Add(jewelry);
                         }
                         else
                         {
                             List<EquipmentBase> equips = new List<EquipmentBase>();
                             equips.Add(jewelry);
-                            allEquip.Add(jewelry.ItemCount(), equips);
+                            allEquip.Add(jewelry.ItemCount, equips);
                         }
                     }
                 }

@@ -320,7 +320,7 @@ public class ScreenTeamMessage : MonoBehaviour
         List<int> resList = new List<int>();
         List<Hero> allFightList = GameContext.GetInstance().GetUser().GetFightHeroes(FIGHT_LIST_TYPE.INVALID);
         List<int> serverFightSoldier = GameContext.GetInstance().GetUser().GetFightEquipList();
-        List<int> serverFightPartnerIds = GameContext.GetInstance().GetUser().GetFightVirtualNpcList();
+        List<int> serverFightPartnerIds = GameContext.GetInstance().GetUser().GetFriendSoldiers();
         QMBondConfigManager mgr = QMConfigCenter.Instance.BondConfigManager;
         for (int i = 0; i < allFightList.Count; i++)
         {

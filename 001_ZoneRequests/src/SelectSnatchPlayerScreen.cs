@@ -216,7 +216,7 @@ public class SelectSnatchPlayerScreen : PopRegisteredInScreenType
         for (var i = (int)FormationSlot.LeftUp; i <= (int)FormationSlot.RightDown; ++i)
         {
             var fightSoldierIndex = (FormationSlot)i;
-            var soldier = GameContext.Instance().MainPlayer().GetFightSoldier(FIGHT_LIST_TYPE.NORMAL, fightSoldierIndex);
+            var soldier = GameContext.Instance().MainPlayer().GetFightHero(FIGHT_LIST_TYPE.NORMAL, fightSoldierIndex);
             if (soldier != null)
             {
                 m_selectedHeros[viewCount].Init(soldier);

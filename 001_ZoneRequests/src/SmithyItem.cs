@@ -36,7 +36,7 @@ public class SmithyItem : MonoBehaviour
     /// </summary>
     int HaveNums = 0;
     // 来存储数据
-    SmithyItemsManager.SmithyItemData mData = null;
+    SmithyItemsManager.SmithyItemData mData;
     public VoidDelegate OnSelectStateChange = null;
     /// <summary>
     /// Looks up child objects by fixed names and wires the button handlers. Renaming a child in the
@@ -284,11 +284,11 @@ public class SmithyItem : MonoBehaviour
             mStars.ShowStarsByAmount(starCount);
             QMUILabelExtend resource_output = mHeroInfos.FindChild("HeroOutputResourceType").GetComponent<QMUILabelExtend>();
             //武将文字简介
-            if (tmpHeroData.SoldierAttribute().OutputResourceType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_FOOD)
+            if (tmpHeroData.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_FOOD)
             {
                 resource_output.SetText(new LocalizedText2(15343, ColorTag.Tone1));
             }
-            else if (tmpHeroData.SoldierAttribute().OutputResourceType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_MONEY)
+            else if (tmpHeroData.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_MONEY)
             {
                 resource_output.SetText(new LocalizedText2(15161, ColorTag.Tone1));
             }
@@ -378,7 +378,7 @@ public class SmithyItem : MonoBehaviour
             #region 图标设置
             // Only the four equipment slot types set a sprite; any other value keeps the previous
             // sprite, which can come from a reused cell.
-            switch (((EquipmentBase)tmpEquip).ItemCount())
+            switch (((EquipmentBase)tmpEquip).ItemCount)
             {
                     //武器
                 case enHeroEquipType.enHeroEquipType_Weapon:
@@ -498,7 +498,7 @@ public class SmithyItem : MonoBehaviour
             mRaceIcon.transform.parent.FindChild("WeaponSprite").gameObject.SetActive(true);
             mRaceIcon.atlas = mRaceIconAtlas_EquipAndAcc;
             // Only the two accessory types set a sprite; any other value keeps the previous one.
-            switch (((EquipmentBase)tmpAccessory).ItemCount())
+            switch (((EquipmentBase)tmpAccessory).ItemCount)
             {
                 case enHeroEquipType.enHeroEquipType_TactBook:
                     mRaceIcon.spriteName = GameIcon.Instance.SmithyCenter.EquipAndAcc_4;
@@ -566,11 +566,11 @@ public class SmithyItem : MonoBehaviour
             mStars.ShowStarsByAmount(starCount);
             QMUILabelExtend resource_output = mHeroInfos.FindChild("HeroOutputResourceType").GetComponent<QMUILabelExtend>();
             // 武将文字简介
-            if (HeroNormalCard.SoldierAttribute().OutputResourceType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_FOOD)
+            if (HeroNormalCard.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_FOOD)
             {
                 resource_output.SetText(new LocalizedText2(15343, ColorTag.Tone1));
             }
-            else if (HeroNormalCard.SoldierAttribute().OutputResourceType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_MONEY)
+            else if (HeroNormalCard.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_MONEY)
             {
                 resource_output.SetText(new LocalizedText2(15161, ColorTag.Tone1));
             }
@@ -656,7 +656,7 @@ public class SmithyItem : MonoBehaviour
             mRaceIcon.transform.parent.FindChild("WeaponSprite").gameObject.SetActive(true);
             mRaceIcon.atlas = mRaceIconAtlas_EquipAndAcc;
             #region 图标设置
-            switch (((EquipmentBase)normalEquipCard).ItemCount())
+            switch (((EquipmentBase)normalEquipCard).ItemCount)
             {
                 //武器
                 case enHeroEquipType.enHeroEquipType_Weapon:

@@ -68,7 +68,7 @@ public class TailorRewardPreviewScreen : BaseUI
             List<QMTailorScoreRewardConfig> stuffRewards = new List<QMTailorScoreRewardConfig>();
             for (int setIndex = 0; setIndex < QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  levelIndex + 1).iJewelryRewardCount; setIndex++)
             {
-                List<QMTailorScoreRewardConfig> previewList = QMConfigCenter.Instance.TailorRewardConfigMgr.GetPreViewList(iRewardSetID:  QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  levelIndex + 1).astJewelryRewardSet[setIndex].iISetID);
+                List<QMTailorScoreRewardConfig> previewList = QMConfigCenter.Instance.TailorRewardConfigMgr.GetPreViewList(QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  levelIndex + 1).astJewelryRewardSet[setIndex].iISetID);
                 // Each set is sorted before it is appended, so items are ordered within a set but
                 // the sets keep their config order. For example, sets A and B give A's items
                 // sorted, then B's items sorted.
@@ -77,13 +77,13 @@ public class TailorRewardPreviewScreen : BaseUI
             }
             for (int setIndex = 0; setIndex < QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  levelIndex + 1).iPaperRewardCount; setIndex++)
             {
-                List<QMTailorScoreRewardConfig> previewList = QMConfigCenter.Instance.TailorRewardConfigMgr.GetPreViewList(iRewardSetID:  QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  levelIndex + 1).astPaperRewardSet[setIndex].iISetID);
+                List<QMTailorScoreRewardConfig> previewList = QMConfigCenter.Instance.TailorRewardConfigMgr.GetPreViewList(QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  levelIndex + 1).astPaperRewardSet[setIndex].iISetID);
                 previewList.Sort(new Comparison<QMTailorScoreRewardConfig>(this.RewardsSortByPreviewOrder));
                 paperRewards.AddRange(previewList);
             }
             for (int setIndex = 0; setIndex < QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  levelIndex + 1).iStuffRewardCount; setIndex++)
             {
-                List<QMTailorScoreRewardConfig> previewList = QMConfigCenter.Instance.TailorRewardConfigMgr.GetPreViewList(iRewardSetID:  QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  levelIndex + 1).astStuffRewardSet[setIndex].iISetID);
+                List<QMTailorScoreRewardConfig> previewList = QMConfigCenter.Instance.TailorRewardConfigMgr.GetPreViewList(QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  levelIndex + 1).astStuffRewardSet[setIndex].iISetID);
                 previewList.Sort(new Comparison<QMTailorScoreRewardConfig>(this.RewardsSortByPreviewOrder));
                 stuffRewards.AddRange(previewList);
             }
@@ -160,7 +160,7 @@ public class TailorRewardPreviewScreen : BaseUI
             if (i < childCount)
             {
                 Icontable.GetChild(i).gameObject.SetActive(true);
-                Icontable.GetChild(i).GetComponent<TailorPreViewItem>().Init(config:  rewardSet[i]);
+                Icontable.GetChild(i).GetComponent<TailorPreViewItem>().Init(rewardSet[i]);
             }
             else
             {
@@ -177,7 +177,7 @@ public class TailorRewardPreviewScreen : BaseUI
                 }
                 
                 Icontable.GetChild(i).gameObject.SetActive(true);
-                Icontable.GetChild(i).GetComponent<TailorPreViewItem>().Init(config:  rewardSet[i]);
+                Icontable.GetChild(i).GetComponent<TailorPreViewItem>().Init(rewardSet[i]);
             }
         }
         

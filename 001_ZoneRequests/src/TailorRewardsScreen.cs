@@ -171,7 +171,7 @@ public class TailorRewardsScreen : PopRegisteredInScreenType
     }
     private void ControlVipShow()
     {
-        QMModuleOpenConfig moduleConfig = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(type_ID:  QMModuleType.MODULE_TAILOR);
+        QMModuleOpenConfig moduleConfig = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(QMModuleType.MODULE_TAILOR);
         if(moduleConfig.iIModuleOpenVip > GameContext.q().v().r())
         {
                 this.mVipShow.gameObject.SetActive(true);
@@ -287,7 +287,7 @@ public class TailorRewardsScreen : PopRegisteredInScreenType
     /// </summary>
     private void RefreshBtnClick(UnityEngine.GameObject go)
     {
-        QMModuleOpenConfig moduleConfig = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(type_ID:  QMModuleType.MODULE_TAILOR);
+        QMModuleOpenConfig moduleConfig = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(QMModuleType.MODULE_TAILOR);
         if(GameContext.q().v().r() < moduleConfig.iIModuleOpenVip)
         {
                 NoticeManager.Instance.PopNotice(string.Empty, moduleConfig.iILockTipTextID, ColorTag.Tone1, NoticeStyle.DefaultParam);

@@ -42,7 +42,7 @@ public class TailorScreen : BaseUI
 
     QMUILabelExtend mbuttomTipLabel = null;
 
-    TailorStuff mSelectedStuff = null;
+    TailorStuff mSelectedStuff;
     void Awake()
     {
         // Show can run before Awake, so both call InitSelf and the flag keeps the lookups and

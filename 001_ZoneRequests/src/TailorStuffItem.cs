@@ -33,7 +33,7 @@ public class TailorStuffItem : MonoBehaviour {
         }
     }
 
-    TailorStuff mData = null;
+    TailorStuff mData;
 
     /// <summary>
     /// 初始化

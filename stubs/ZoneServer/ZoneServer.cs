@@ -23,6 +23,13 @@ public class ZoneServer
         new[] { "Req", "Rsp" }, new[] { "REQ", "RES" }, new[] { "Req", "Res" }, new[] { "C2S", "S2C" },
     };
 
+    // Requests whose answer has another name: the guild shop refresh is answered as the load (2066).
+    private static readonly Dictionary<string, string> s_shared_answers = new Dictionary<string, string>
+    {
+        { "MSGID_ZONE_GUILD_SHOPREFRESH_REQUEST", "MSGID_Zone_GUILD_SHOPLOAD_RESPONSE" },
+        { "Zone_Guild_ShopRefresh_Request", "Zone_Guild_ShopLoad_Response" },
+    };
+
     private readonly TcpListener m_listener;
     private readonly List<TcpClient> m_clients = new List<TcpClient>();
 
@@ -181,6 +188,11 @@ public class ZoneServer
 
     private static IEnumerable<string> AnswerNames(string name)
     {
+        string shared;
+        if (s_shared_answers.TryGetValue(name, out shared))
+        {
+            yield return shared;
+        }
         foreach (string[] suffix in s_answer_suffixes)
         {
             if (name.EndsWith(suffix[0]))

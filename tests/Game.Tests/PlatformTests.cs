@@ -248,10 +248,15 @@ public class PlatformTests
     {
         UnityApplicationListener listener = UnityApplicationListener.Instance;
         listener.Init();
-        listener.gameObject.SendMessage("OnApplicationPause", true);
-        Assert.False(GameContext.GetInstance().IsApplicationFocus());
-        listener.gameObject.SendMessage("OnApplicationPause", false);
-        Assert.True(GameContext.GetInstance().IsApplicationFocus());
+        using (var zone = new LoopbackZone())
+        {
+            Application.LoadLevel("platform-main");
+            GameContext.Instance().IsLoginSuccess(true);
+            listener.gameObject.SendMessage("OnApplicationPause", true);
+            listener.gameObject.SendMessage("OnApplicationPause", false);
+            // resuming in the game sends a heartbeat; pausing sent nothing before it
+            Assert.Equal(ProtocolMsgID.MSGID_ZONE_HEARTBEAT_REQUEST, zone.Read().m_stMsgHead.m_uiMsgID);
+        }
     }
 
     // ---------- helpers ----------

@@ -267,4 +267,54 @@ public class RequestHandlerTests : IDisposable
         Assert.Empty(Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_SELLUSERITEM_RESPONSE, b =>
             b.m_stZone_SellUserItem_Response = new Zone_SellUserItem_Response { iResult = 3 })));
     }
+
+    [Fact]
+    public void ResourceStoreAndArenaAnswersUpdateThePlayer()
+    {
+        Traps.PlayerData player = GameContext.Instance().GetPlayerData();
+        int coins = (int)GameConfig.enResourceType.EN_RESOURCE_COINS;
+        // Listeners get the resource type as the code; the amount is set outright.
+        Assert.Equal(new List<int> { coins }, Dispatch(Answer((ProtocolMsgID)1312, b =>
+            b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = coins, iNewResNum = 1234 })));
+        Assert.Equal(1234, player.GetGold());
+
+        // The store refresh count is set under the name the arena store screen reads.
+        Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_PVPSTOREINFO_NOTIFY, b =>
+            b.m_stZone_PVPStoreInfo_Notify = new Zone_PVPStoreInfo_Notify { iStoreType = (int)enSTORESTYPE.EXPEDITION, iFreshCount = 3 }));
+        Assert.Equal(3, player.StarLevel);
+
+        // An arena result sets the challenges left and, with a best-rank drop, the rank record.
+        Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_PVPFINISHFIGHT_RESPONSE, b =>
+        {
+            b.m_stZone_PVPFinFight_Response = new Zone_PVPFinFight_Response { iFightCount = 4, iOldBestRank = 50, iNewBestRank = 20, stBestRankDropList = new DropInfoList() };
+            b.m_stZone_PVPFinFight_Response.stBestRankDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropAmt = 30 });
+        }));
+        Assert.Equal(4, player.RestPvpChallengeCount());
+        Assert.Equal(20, player.PvpRecord.MaxCount);
+    }
+
+    [Fact]
+    public void GuildApplyIsCancelledAndAFailedChatAddsNothing()
+    {
+        Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_GUILD_GUILDAPPLYLIST_RESPONSE, b =>
+        {
+            b.m_stZone_GuildApplyList_Response = new Zone_GuildApplyList_Response();
+            b.m_stZone_GuildApplyList_Response.stGuildList.Add(new ApplyGuildInfo { iId = 11 });
+            b.m_stZone_GuildApplyList_Response.stGuildList.Add(new ApplyGuildInfo { iId = 12 });
+        }));
+        Assert.Equal(new List<int> { 0 }, Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_GUILD_CANCELAPPLY_RESPONSE, b =>
+            b.m_stZone_CancelGuildApply_Response = new Zone_CancelGuildApply_Response { iGuildId = 11 })));
+        // A refused cancel only shows the code: no listener, the application stays.
+        Assert.Empty(Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_GUILD_CANCELAPPLY_RESPONSE, b =>
+            b.m_stZone_CancelGuildApply_Response = new Zone_CancelGuildApply_Response { iResult = 9, iGuildId = 12 })));
+        Assert.Equal(new[] { 12 }, Activities.GuildManager.GetInstance().GetAllAppliedList().Select(g => g.iId));
+
+        int world = Activities.ChatHistory.GetMessagesByChannel(GameConfig.QMChatChannalType.WORLD).Count;
+        Assert.Equal(new List<int> { 4 }, Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_TALKMSG_RESPONSE, b =>
+        {
+            b.m_stZone_TalkMsg_Response = new Zone_TalkMsg_Response { iResult = 4, stInfo = new TalkMsgList() };
+            b.m_stZone_TalkMsg_Response.stInfo.stInfo.Add(new TalkInfo { iChannal = (int)GameConfig.QMChatChannalType.WORLD, strSenderName = "s" });
+        })));
+        Assert.Equal(world, Activities.ChatHistory.GetMessagesByChannel(GameConfig.QMChatChannalType.WORLD).Count);
+    }
 }

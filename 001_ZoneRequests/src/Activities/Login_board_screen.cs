@@ -131,7 +131,7 @@ namespace Activities {
             {
                 return QM_GAME_BOARD_TYPE.INVALIED;
             }
-            if (GameContext.Me.self_info.FirstRecharge == 0)
+            if (GameContext.Me.self_info.GetFirstRechargeState() == 0)
             {
                 return QM_GAME_BOARD_TYPE.NO_RECORDE;
             }

@@ -63,7 +63,7 @@ namespace Battle2
         }
     }
 
-    public class LevelProgress
+    public partial class LevelProgress
     {
         private int m_trialTimes;
         private int m_bonusResetTimes;
@@ -407,6 +407,14 @@ namespace Battle2
             }
             return crossIds;
         }
+
+        public int GetRemainMaxTimes(int groupId) { return GetGroupDareLimit(groupId); }
+
+        public int GetAllTimes(int groupId) { return GetGroupDareLimit(groupId); }
+
+        public int GetChallengeTimes(int groupId) { return GetRemainingDareCount(groupId); }
+
+        public int GetRestTimes(int groupId) { return GetRemainingDareCount(groupId); }
 
         public int GetGroupDareLimit(int groupId)
         {

@@ -1933,6 +1933,38 @@ namespace Display
 		public IntModifier Defense() { return FightPhysiczalviNiase(); }
 
 		public IntModifier Magic() { return FightMagicDefense(); }
+
+		public IntModifier GetAttack() { return FightAttack(); }
+
+		public IntModifier Output() { return FightAttack(); }
+
+		public IntModifier PhysiczalviNiase() { return FightPhysiczalviNiase(); }
+
+		public int GetPhysiczalviNiase() { return FightPhysiczalviNiase(); }
+
+		public IntModifier MagicDefense() { return FightMagicDefense(); }
+
+		public IntModifier GetMagicDefense() { return FightMagicDefense(); }
+
+		public FloatModifier GetEnergy() { return FightLuckHitRate(); }
+
+		public SOLDIER_OUTPUT_TYPE GetSoldierOutputType() { return OutputType(); }
+
+		public SOLDIER_OUTPUT_TYPE GetOutPutType() { return OutputType(); }
+
+		public FightRoleConfig GetFightRoleInfo() { return RoleConfig(); }
+
+		public float GetTotalMiss() { return FightDodgeRate().GetCurrentValue(); }
+
+		public float GetTotalCritical() { return FightLuckHitRate().GetCurrentValue(); }
+
+		public int GetTotalDps() { return ClampedAttack(); }
+
+		public FightRoleConfig GetCurrentHeroConfig() { return RoleConfig(); }
+
+		public List<SkillInstance> GetCurrentHeroSkillConfig() { return PositiveSkills(); }
+
+		public SkillInstance GetCurrentHeroSkill(int index) { return GetPositiveSkillAt(index); }
 		[System.Runtime.CompilerServices.SpecialName]
 		public FloatModifier FightDodgeRate()
 		{

@@ -35,7 +35,7 @@ namespace Display
         public static void ResetAfterRelogin()
         {
             GameContext.Instance().SetLoginFinished(true);
-            GameContext.Instance().GetPlayerData().RefreshAlerts();
+            App.Smithy.RedPointManager.RefreshAllNotices();
             GameContext.Instance().GetPlayerData().RecalculateFightPower();
             GameContext.Instance().GetPlayerData().NoticeFightPowerChange();
             GameContext.Instance().GetPlayerData().SetInitialized(true);
@@ -86,7 +86,7 @@ namespace Display
             // records again.
             for (int i = 0; i < rechargeInfo.stRechargeRecord.Count; i++)
             {
-                player.AddRechargeRecord(rechargeInfo.stRechargeRecord[i]);
+                player.UpdateRechargeInfo(rechargeInfo.stRechargeRecord[i]);
             }
         }
 
@@ -112,7 +112,7 @@ namespace Display
                 int slot = (int)item.iSlot;
                 player.UpdateItem(slot, item);
             }
-            player.RefreshItems();
+            player.UpdateEquipListFromBag();
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace Display
             for (int i = 0; i < itemInfo.stBags.Count; i++)
             {
                 BAGINFO bagInfo = itemInfo.stBags[i];
-                player.GetBagManager().UpdateBag((QMBagType)bagInfo.iBagType, bagInfo.iMaxCapacity, bagInfo.iBuyTimes);
+                player.GetBagManager().SetBag((QMBagType)bagInfo.iBagType, bagInfo.iMaxCapacity, bagInfo.iBuyTimes);
             }
             for (int i = 0; i < itemInfo.stItems.Count; i++)
             {
@@ -133,7 +133,7 @@ namespace Display
                 int slot = (int)item.iSlot;
                 player.UpdateItem(slot, item);
             }
-            player.RefreshItems();
+            player.UpdateEquipListFromBag();
         }
 
         /// <summary>
@@ -176,9 +176,9 @@ namespace Display
             player.SetExpAndLevel(baseInfo.iExp, baseInfo.iLevel);
             player.SetLevelUp(false);
             player.SetLastRecoverTime(baseInfo.iLastRecoverTime);
-            player.GetPveInfo().SetDailyFreeSweepTimes(baseInfo.iDailyFreeSweepTimes);
+            player.GetPveInfo().SetUsedMopUpTimes(baseInfo.iDailyFreeSweepTimes);
             player.GetPveInfo().SetAddSweepTimes(baseInfo.iAddSweepTimes);
-            player.GetPveInfo().SetDailyBuySweepTimes(baseInfo.iDailyBuySweepTimes);
+            player.GetPveInfo().SetBoughtMopUpTimes(baseInfo.iDailyBuySweepTimes);
             player.SetScrollHeroCount(baseInfo.iScrollHeroCount);
             player.SetTenScrollHeroCount(baseInfo.iTenScrollHeroCount);
             BuddyManager.Instance().GetTimes(baseInfo.iDailyGetAmt);
@@ -259,10 +259,10 @@ namespace Display
                 heroIndexes.Add(formInfo.iHeroIndex);
                 List<int> equipSlots = formInfo.iEquipSlot;
                 player.SetHeroEquipSlots(i, equipSlots);
-                player.SetHeroPosySlots(i, formInfo.iPosySlot);
+                player.ReloadFightPosies(i, formInfo.iPosySlot);
             }
-            player.SetHeroFormIndexes(heroIndexes);
-            player.SetFormIndex(FIGHT_LIST_TYPE.DEFAULT_FORM, heroForm.iFormIndex);
+            player.SetFightSoldiers(heroIndexes);
+            player.SetFightIndexList(FIGHT_LIST_TYPE.DEFAULT_FORM, heroForm.iFormIndex);
             if (heroForm.stAttackForms != null)
             {
                 for (int i = 0; i < heroForm.stAttackForms.Count; i++)
@@ -271,7 +271,7 @@ namespace Display
                     // The attack form's list position is cast straight to a fight list type. It is
                     // written after the default form, so position 0 can overwrite the default form
                     // if that enum value is the default.
-                    player.SetFormIndex((FIGHT_LIST_TYPE)i, attackForm.iAttackFormIndex);
+                    player.SetFightIndexList((FIGHT_LIST_TYPE)i, attackForm.iAttackFormIndex);
                 }
             }
         }
@@ -293,7 +293,7 @@ namespace Display
             {
                 foreach (OneCrossGrpInfo group in crossGroups)
                 {
-                    player.GetPveInfo().SetCrossGroup(group.iGrpId, group.iCurFightCount, group.iCurResetCount, group.iBuyCount, group.iBuyAddTimes);
+                    player.GetPveInfo().SetSmallLevelGroupInfo(group.iGrpId, group.iCurFightCount, group.iCurResetCount, group.iBuyCount, group.iBuyAddTimes);
                 }
                 player.GetPveInfo().SetNextSweepTime(pveInfo.iNextSweepTime);
                 player.GetPveInfo().SetDailyClearCdTimes(pveInfo.iDailyClearCdTimes);
@@ -317,7 +317,7 @@ namespace Display
                     TupleStruct<int, bool> crossState = new TupleStruct<int, bool>((int)cross.uCrossID, cross.bIsPassed);
                     crosses.Add(crossState);
                 }
-                player.GetPveInfo().SetPinstance(pinstanceId, stars, isPassed, starRewards, crosses);
+                player.GetPveInfo().SetBigLevelInfo(pinstanceId, stars, isPassed, starRewards, crosses);
             }
         }
 

@@ -19,7 +19,7 @@ namespace IntroBehaviours
   /// Holds every bag by type, routes item updates into them, checks rewards against capacity, and
   /// keeps a hash of unequipped equipment stats.
   /// </summary>
-  public class BagManager : IScreenController
+  public partial class BagManager : IScreenController
   {
     public delegate void BagItemChange(enItemType type, ItemBase info);
     public static bool ChipAlertShown = false;
@@ -483,6 +483,16 @@ namespace IntroBehaviours
     public bool IsFull() => IsAnyBagFull();
 
     public bool IsFullFor(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
+
+    public bool IsBagFull(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
+
+    public bool A(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
+
+    public bool IsEnough(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
+
+    public bool IfPackageFullShowToast(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
+
+    public bool CheckPackageLimitForMultiDrop(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
 
     /// <summary>
     /// Estimates the new slots each bag needs for a drop list and prompts for the first bag that

@@ -16,7 +16,7 @@ using Strings;
 
 namespace Traps
 {
-	public class PlayerData
+	public partial class PlayerData
 	{
 		uint m_player_id;
 
@@ -470,6 +470,12 @@ namespace Traps
 
 		public LevelProgress GetCrossModel() { return GetLevelProgress(); }
 
+		public LevelProgress GetCopyInfo() { return GetLevelProgress(); }
+
+		public LevelProgress GetChallengeTimes() { return GetLevelProgress(); }
+
+		public LevelProgress GetSmallLevelProgress() { return GetLevelProgress(); }
+
 		public LevelProgress SmallLevelGroups { get { return GetLevelProgress(); } }
 
 		public int GetSoulJadeNum() { return GetSoulJade(); }
@@ -535,6 +541,8 @@ namespace Traps
 		public Dictionary<int, ItemBase> GetHeroListInfo() { return GetItems(); }
 
 		public BagManager GetBagDataManager() { return GetBagManager(); }
+
+		public BagManager GetPackage() { return GetBagManager(); }
 
 		public BagManager GetBags() { return GetBagManager(); }
 

@@ -49,8 +49,8 @@ namespace IntroBehaviours
             IsAvailable = true;
             // Claimable only when some recharge value has been got for this type. Otherwise it is
             // never marked completed.
-            if (Battle2.GameContext.GetInstance().GetTimeActivityModule().GetGotValue(ht) > 0)
-                IsCompleted = Battle2.GameContext.GetInstance().GetTimeActivityModule().CanClaim(ht);
+            if (Battle2.GameContext.GetInstance().GetPlayerData().GetRechargeLeftDays(ht) > 0)
+                IsCompleted = !Battle2.GameContext.GetInstance().GetPlayerData().IsRechargeRewardTakenToday(ht);
             else
                 IsCompleted = false;
             TaskKind = App.Smithy.TaskStatusType.DONE;

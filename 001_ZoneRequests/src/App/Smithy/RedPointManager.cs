@@ -1143,15 +1143,15 @@ namespace App.Smithy
             // The windows are tested in order, and the first window containing the current time
             // decides. The dot lights only if that window's reward is still untaken (the taken
             // counter is 0).
-            if (curTime >= dailyCanGetActionPointStart && curTime <= dailyCanGetActionPointEnd && GameContext.GetInstance().GetPlayerData().GetDailyEnergyTaken() == 0)
+            if (curTime >= dailyCanGetActionPointStart && curTime <= dailyCanGetActionPointEnd && GameContext.GetInstance().GetPlayerData().GetLunchEnergy() == 0)
             {
                 isNeedToPop = true;
             }
-            else if (curTime >= dailyCanGetChallegenPointStart && curTime <= dailyCanGetChallegenPointEnd && GameContext.GetInstance().GetPlayerData().GetFreePointTaken() == 0)
+            else if (curTime >= dailyCanGetChallegenPointStart && curTime <= dailyCanGetChallegenPointEnd && GameContext.GetInstance().GetPlayerData().GetDinnerEnergy() == 0)
             {
                 isNeedToPop = true;
             }
-            else if (curTime >= dailyCanGetGroupPlanStart && curTime <= dailyCanGetGroupPlanEnd && GameContext.GetInstance().GetPlayerData().GetGroupPointTaken() == 0)
+            else if (curTime >= dailyCanGetGroupPlanStart && curTime <= dailyCanGetGroupPlanEnd && GameContext.GetInstance().GetPlayerData().GetNightEnergy() == 0)
             {
                 isNeedToPop = true;
             }
@@ -1278,7 +1278,7 @@ namespace App.Smithy
             bool ret = false;
             if (ModuleUnlockManager.GetInstance().IsModuleUnlocked(GameConfig.QMModuleType.DRUNKERY))
             {
-                if (GameContext.GetInstance().GetPlayerData().HasFreeDrunkery())
+                if (GameContext.GetInstance().GetPlayerData().HasFreeRecruit())
                 {
                     ret = true;
                 }
@@ -1291,7 +1291,7 @@ namespace App.Smithy
             bool ret = false;
             if (ModuleUnlockManager.GetInstance().IsModuleUnlocked(GameConfig.QMModuleType.MYSTERIOUS_STORE))
             {
-                if (GameContext.GetInstance().GetPlayerData().GetMysteriousStoreInfo().RestRefreshCount > 0)
+                if (GameContext.GetInstance().GetPlayerData().GetMysteriousStoreRefreshCountInfo().TotalBuyCount > 0)
                 {
                     ret = true;
                 }

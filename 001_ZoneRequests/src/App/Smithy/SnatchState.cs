@@ -346,7 +346,7 @@ namespace App.Smithy
             {
                 int aa = 0;
                 QMSnatchCountConfig ab = QMConfigCenter.Instance.SnatchCountConfigMgr.GetConfig();
-                if (GameContext.q().v().aR() < ab.iCountLimit)
+                if (GameContext.q().v().RestSnatchCount() < ab.iCountLimit)
                 {
                     // Recovery counts down only below the count limit; at or above the limit it
                     // reads 0. Example: last recovery at 1000 with a need time of 300, now 1200,
@@ -367,7 +367,7 @@ namespace App.Smithy
         /// </summary>
         public static string BuildSnatchCountText()
         {
-            int aa = GameContext.q().v().aR();
+            int aa = GameContext.q().v().RestSnatchCount();
             ColorTag ab = ColorTag.Tone23;
             // Zero or negative snatch points use a different colour tag than positive ones.
             if (aa <= 0)

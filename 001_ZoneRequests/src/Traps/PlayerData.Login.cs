@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+
+namespace Traps
+{
+    // What the zone login fills in beside the player's own fields.
+    public partial class PlayerData
+    {
+        private bool m_is_initialized;
+        private int m_last_recover_time;
+        private List<int> m_hero_form_order = new List<int>();
+
+        public void SetInitialized(bool value) { m_is_initialized = value; }
+
+        public void SetLastRecoverTime(int value) { m_last_recover_time = value; }
+
+        public void SetHeroFormOrder(List<int> order) { m_hero_form_order = order; }
+    }
+}

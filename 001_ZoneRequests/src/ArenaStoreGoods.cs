@@ -133,7 +133,7 @@ public class ArenaStoreGoods : MonoBehaviour {
         // This value is overwritten on the next line; only the bag query counts.
         int restSpace = GoodsConfig.iItemAmount;
         ECONOMY_RESOURCE_TYPE itemType = ConfigTypeConverter.ConvertResourceType(GoodsConfig.iItemType);
-        restSpace = GameContext.Instance().RoleInfo.Bag.GetBagAvailableSpace_Arena(itemType, GoodsConfig.iItemID);
+        restSpace = GameContext.Instance().RoleInfo.Bag.GetRestCapacity(itemType, GoodsConfig.iItemID);
         if (restSpace >= GoodsConfig.iItemAmount)
         {
             return true;

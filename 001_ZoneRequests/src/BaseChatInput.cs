@@ -87,7 +87,7 @@ public class BaseChatInput : MonoBehaviour
 	protected virtual void SwitchToVoiceBtnClick(GameObject go)
 	{
 		var param = QMConfigCenter.Instance.ChatParamsConfigMgr.GetConfig(mCurrentChannel);
-		if (param.iIsOpenVoiceChat == 1 && LoginBridge.LoginReady)
+		if (param.iIsOpenVoiceChat == 1 && LoginBridge.get_LoginReady())
 		{
 			mKeyboardGroup_go.SetActive(false);
 			mVoiceGroup_go.SetActive(true);

@@ -14,6 +14,15 @@ using Strings;
 [Obfuscation(Exclude = true)]
 public class DecomposeScreen : SubScreenInSmithyBasic
 {
+    // probe node names of the prefab (hidden strings: each is a key made from its own name)
+    const string kProbeNodeNameForContent = "kProbeNodeNameForContent",
+        kProbeNodeNameForDecomposeWarningScreen = "kProbeNodeNameForDecomposeWarningScreen",
+        kProbeNodeName_AddDecomposeAccBtnInDecomposeScr = "kProbeNodeName_AddDecomposeAccBtnInDecomposeScr",
+        kProbeNodeName_AddDecomposeEquipBtnInDecomposeScr = "kProbeNodeName_AddDecomposeEquipBtnInDecomposeScr",
+        kProbeNodeName_AddDecomposeEquipChipBtnInDecomposeScr = "kProbeNodeName_AddDecomposeEquipChipBtnInDecomposeScr",
+        kProbeNodeName_AddDecomposeHeroBtnInDecomposeScr = "kProbeNodeName_AddDecomposeHeroBtnInDecomposeScr",
+        kProbeNodeName_AddDecomposeHeroChipBtnInDecomposeScr = "kProbeNodeName_AddDecomposeHeroChipBtnInDecomposeScr",
+        kProbeNodeName_DecomposeBtnInDecomposeScr = "kProbeNodeName_DecomposeBtnInDecomposeScr";
     /// <summary>
     /// Set in Awake, so it points at the most recently woken instance.
     /// </summary>
@@ -33,15 +42,15 @@ public class DecomposeScreen : SubScreenInSmithyBasic
         Instance = this;
         // Every button must exist under the content node. If FindChild returns null, the
         // .gameObject access throws and the rest of Awake is skipped.
-        var target = transform.FindChild(GameConfig.kProbeNodeNameForContent);
-        mDecomposeBtn = target.FindChild(GameConfig.kProbeNodeName_DecomposeBtnInDecomposeScr).gameObject;
-        mAddHeroBtn = target.FindChild(GameConfig.kProbeNodeName_AddDecomposeHeroBtnInDecomposeScr).gameObject;
-        mAddEquipBtn = target.FindChild(GameConfig.kProbeNodeName_AddDecomposeEquipBtnInDecomposeScr).gameObject;
-        mAddAccBtn = target.FindChild(GameConfig.kProbeNodeName_AddDecomposeAccBtnInDecomposeScr).gameObject;
-        mAddEquipChipBtn = target.FindChild(GameConfig.kProbeNodeName_AddDecomposeEquipChipBtnInDecomposeScr).gameObject;
-        mAddHeroChipBtn = target.FindChild(GameConfig.kProbeNodeName_AddDecomposeHeroChipBtnInDecomposeScr).gameObject;
+        var target = transform.FindChild(kProbeNodeNameForContent);
+        mDecomposeBtn = target.FindChild(kProbeNodeName_DecomposeBtnInDecomposeScr).gameObject;
+        mAddHeroBtn = target.FindChild(kProbeNodeName_AddDecomposeHeroBtnInDecomposeScr).gameObject;
+        mAddEquipBtn = target.FindChild(kProbeNodeName_AddDecomposeEquipBtnInDecomposeScr).gameObject;
+        mAddAccBtn = target.FindChild(kProbeNodeName_AddDecomposeAccBtnInDecomposeScr).gameObject;
+        mAddEquipChipBtn = target.FindChild(kProbeNodeName_AddDecomposeEquipChipBtnInDecomposeScr).gameObject;
+        mAddHeroChipBtn = target.FindChild(kProbeNodeName_AddDecomposeHeroChipBtnInDecomposeScr).gameObject;
 
-        mWarningScreen = transform.FindChild(GameConfig.kProbeNodeNameForDecomposeWarningScreen).GetComponent<WarningScreen>();    
+        mWarningScreen = transform.FindChild(kProbeNodeNameForDecomposeWarningScreen).GetComponent<WarningScreen>();    
 
         // Assigning with = replaces any earlier click handler on these listeners instead of adding
         // another.

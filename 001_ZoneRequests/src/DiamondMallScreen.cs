@@ -1020,7 +1020,7 @@ public class DiamondMallScreen : BaseUI
         if (mDetail != null)
         {
             mDetail.FindChild(Path.VIP_LEVEL_LABEL).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(Path.LEVEL + mSelfPlayer.GetVipLevel()));
-            int realCharge = GameContext.GetInstance().GetSelfPlayer().GetRealChargeNums();
+            int realCharge = GameContext.GetInstance().GetSelfPlayer().GetRechargeAmount();
             // The value 500 is kept only when the level has no config. In that case the slider and
             // labels below are not touched.
             int MaxLimit = 500;

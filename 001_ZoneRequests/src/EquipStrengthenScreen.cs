@@ -95,7 +95,7 @@ public class EquipStrengthenScreen : BaseUI
 
         // Resets the return target, so SetSourceType must be called again on each open before the
         // close button is used.
-        mSourceType = (SCREEN_TYPE)UI_INDEX.INVALID;
+        mSourceType = SCREEN_TYPE.INVALID;
 
         if (mStrengthenEffect != null)
         {
@@ -648,7 +648,7 @@ public class EquipStrengthenScreen : BaseUI
         if (GameContext.GetInstance().GetMainAccount().GetCurrentMoney() < slivermoney)
         {
             // Lacking the one-step cost opens the recharge shop instead of sending.
-            RootUIManager.Instance.SwitchTargetScreen((SCREEN_TYPE)UI_INDEX.INVALID, (SCREEN_TYPE)UI_INDEX.RECHARGE_SHOP_SCREEN);
+            RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.DIAMOND_MALL);
         }
         //当前强化等级达到角色等级的两倍，不再满足被人强化
         else if (((EquipmentBase)mEquip).GetLevel() >= GameContext.GetInstance().GetMainAccount().GetLevel() * 2 )

@@ -837,7 +837,7 @@ public class FuncBuyScreen : BaseUI
             }
             // Only bound cash is compared against the price. When it is too low, the recharge
             // screen opens and no request is sent.
-            if (GameContext.Instance().GetLocalPlayerInfo().GetPlayerCashBindCached() >= price)
+            if (GameContext.Instance().GetLocalPlayerInfo().GetDiamond() >= price)
             {
                 // The trial purchase is sent by group id. Other purchases send the function type
                 // and its parameter. Either reply reaches FuncBuySuccess.

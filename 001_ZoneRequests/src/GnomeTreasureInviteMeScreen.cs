@@ -94,13 +94,13 @@ public class GnomeTreasureInviteMeScreen : PopRegisteredInScreenType
         EndLogic();
         // The handlers are added on enable and removed in LogicOnDisable with the same delegates,
         // so responses reach this screen only while it is active.
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)MsgID.MsgID_Zone_CheckTreasure_Response, OnRecCheckMineInfoMsg);
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)MsgID.MsgID_Zone_AnswerJoinMine_Response, OnRecAcceptInvitationMsg);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_CHECKTREASUREINFO_RESPONSE, OnRecCheckMineInfoMsg);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_ACKINVITE_RESPONSE, OnRecAcceptInvitationMsg);
 
 
 
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)MsgID.MsgID_Zone_UpdatePlayerResource_Response, OnRecResourcesNumberChangeMsg);//资源改变时候
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)MsgID.MsgID_Zone_ChangeFightTeam_Response, OnRecChangeFightTeamMsg);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, OnRecResourcesNumberChangeMsg);//资源改变时候
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_CHANGEMINEFORM_RESPONSE, OnRecChangeFightTeamMsg);
 
     }
 
@@ -110,12 +110,12 @@ public class GnomeTreasureInviteMeScreen : PopRegisteredInScreenType
     protected override void LogicOnDisable()
     {
         base.LogicOnDisable();
-        HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)MsgID.MsgID_Zone_CheckTreasure_Response, OnRecCheckMineInfoMsg);
-        HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)MsgID.MsgID_Zone_AnswerJoinMine_Response, OnRecAcceptInvitationMsg);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_CHECKTREASUREINFO_RESPONSE, OnRecCheckMineInfoMsg);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_ACKINVITE_RESPONSE, OnRecAcceptInvitationMsg);
 
 
-        HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)MsgID.MsgID_Zone_UpdatePlayerResource_Response, OnRecResourcesNumberChangeMsg);//资源改变时候
-        HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)MsgID.MsgID_Zone_ChangeFightTeam_Response, OnRecChangeFightTeamMsg);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, OnRecResourcesNumberChangeMsg);//资源改变时候
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_CHANGEMINEFORM_RESPONSE, OnRecChangeFightTeamMsg);
     }
 
     private void OnRecCheckMineInfoMsg(int result, object res)

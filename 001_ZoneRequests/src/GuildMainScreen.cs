@@ -82,9 +82,9 @@ public class GuildMainScreen : BaseUI
     /// </summary>
     protected override void LogicOnEnable()
     {
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)ProtoDef.MSG.ID_SGUILD_EVENT_NOTICE, RefreshGuildInfo);
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)ProtoDef.MSG.ID_SGUILD_CHANGE_NAME_NOTICE, RefreshGuildCoin);
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)ProtoDef.MSG.ID_SGUILD_HALL_INFO, RefreshGuildCoin);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_GUILD_NEWGUILDEVT_NOTIFY, RefreshGuildInfo);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, RefreshGuildCoin);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_GUILD_FETCHSELF_RESPONSE, RefreshGuildCoin);
 
         // The center panel stays hidden until data is ready so stale values are not seen.
         // ShowGuildInfo turns it back on.
@@ -458,8 +458,8 @@ public class GuildMainScreen : BaseUI
     protected override void LogicOnDisable ()
     {
         ReleaseAllDemo();
-        HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)ProtoDef.MSG.ID_SGUILD_EVENT_NOTICE, RefreshGuildInfo);
-        HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)ProtoDef.MSG.ID_SGUILD_CHANGE_NAME_NOTICE, RefreshGuildCoin);
-        HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)ProtoDef.MSG.ID_SGUILD_HALL_INFO, RefreshGuildCoin);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_GUILD_NEWGUILDEVT_NOTIFY, RefreshGuildInfo);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, RefreshGuildCoin);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_GUILD_FETCHSELF_RESPONSE, RefreshGuildCoin);
     }
 }

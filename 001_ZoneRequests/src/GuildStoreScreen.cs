@@ -39,8 +39,8 @@ public class GuildStoreScreen : BaseUI
     /// </summary>
     protected override void LogicOnEnable()
     {
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)ProtoID.GUILD_SHOP_INFO, OnRecGoodsInfosMsg);
-        HandlerRegistry.GetInstance().AddProtocolCallback((ProtocolMsgID)ProtoID.BUY_GUILD_SHOP_GOODS, OnRecBuyGoodsMsg);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_Zone_GUILD_SHOPLOAD_RESPONSE, OnRecGoodsInfosMsg);
+        HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_GUILD_SHOPBUY_RESPONSE, OnRecBuyGoodsMsg);
         SetUICamEventReceiveState(true);
         // With no cached goods, the view stays hidden until OnRecGoodsInfosMsg shows it after the
         // load reply.
@@ -71,8 +71,8 @@ public class GuildStoreScreen : BaseUI
     }
     protected override void LogicOnDisable()
     {
-        HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)ProtoID.GUILD_SHOP_INFO, OnRecGoodsInfosMsg);
-        HandlerRegistry.GetInstance().RemoveProtocolCallback((ProtocolMsgID)ProtoID.BUY_GUILD_SHOP_GOODS, OnRecBuyGoodsMsg);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_Zone_GUILD_SHOPLOAD_RESPONSE, OnRecGoodsInfosMsg);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_GUILD_SHOPBUY_RESPONSE, OnRecBuyGoodsMsg);
     }
 
     void ShowRefreshCost()

@@ -63,7 +63,7 @@ public class HeroDegreeConsumeItem : MonoBehaviour
                 tar_count = GameContext.GetInstance().GetCurrentUser().GetGold();
                 break;
             case ECONOMY_RESOURCE_TYPE.BOUND_GEM:  //奇石
-                tar_count = GameContext.GetInstance().GetCurrentUser().GetBoundMGCoin();
+                tar_count = GameContext.GetInstance().GetCurrentUser().GetResourceCount(type);
                 break;
             case ECONOMY_RESOURCE_TYPE.ITEM:  //道具
                 PropConfig propConf = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(m_item.iId);

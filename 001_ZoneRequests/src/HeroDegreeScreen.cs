@@ -208,7 +208,7 @@ public class HeroDegreeScreen : BaseUI
         string heroIconName = mSoldier.Config().IconName;
         // The portrait loads asynchronously; the label and sprite updates below do not wait for
         // it.
-        heroIconPicture.StartLoad(ResourceType.TextureDetail, heroIconName, ResourceType.TextureDetail);
+        heroIconPicture.StartLoad(ResourceType.TextureDetail, heroIconName);
 
         // 升阶标志
         HeroMessage.FindChild("DegreeSign").GetComponent<HeroDegreeSign>().Init(mSoldier.DegreeStage());

@@ -165,13 +165,13 @@ public class HeroEquipEquipmentScreen : BaseUI
         {
             // Here a special item sorts after a non-special one, the reverse of the other keys,
             // which put the larger value first.
-            if ((left as NormalEquipment).ObtainedTime().IsSpecial &&
-                !(right as NormalEquipment).ObtainedTime().IsSpecial)
+            if ((left as NormalEquipment).ObtainedTime().IsOnly &&
+                !(right as NormalEquipment).ObtainedTime().IsOnly)
             {
                 return 1;
             }
-            else if (!(left as NormalEquipment).ObtainedTime().IsSpecial &&
-               (right as NormalEquipment).ObtainedTime().IsSpecial)
+            else if (!(left as NormalEquipment).ObtainedTime().IsOnly &&
+               (right as NormalEquipment).ObtainedTime().IsOnly)
             {
                 return -1;
             }

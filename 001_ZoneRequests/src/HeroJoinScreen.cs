@@ -335,7 +335,7 @@ public class HeroJoinScreen : BaseUI
 				}
                 GameConfig.QMRecruitHeroConfig diamondScrollRecruit = QMConfigCenter.Instance.RecruitHeroConfigManager.GetRecruitHeroConfigByType(GameConfig.QMExtractHeroType.diamondScroll1);
                 // active;
-                if (GameContext.GetInstance().GetPlayerData().GetItemCount(diamondScrollRecruit.iConsume_id) > 0 && GameContext.GetInstance().GetPlayerData().GetScrollRecruitOneUsedToday() < QMConfigCenter.Instance.PropConfigManager.GetPropConfig(diamondScrollRecruit.iConsume_id).DailyUseLimit)
+                if (GameContext.GetInstance().GetPlayerData().GetItemCount(diamondScrollRecruit.iConsume_id) > 0 && GameContext.GetInstance().GetPlayerData().GetDailyScrollUseCount() < QMConfigCenter.Instance.PropConfigManager.GetPropConfig(diamondScrollRecruit.iConsume_id).DailyUseLimit)
                 {
                     hignContinueButtonGO.transform.FindChild(NGUIPath.HeroJoin.ICON_MEDAL).GetComponent<UISprite>().spriteName = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(diamondScrollRecruit.iConsume_id).Icon;
                     hignContinueButtonGO.transform.FindChild(NGUIPath.HeroJoin.LABEL_MEDAL).GetComponent<QMUILabelExtend>().SetText(diamondScrollRecruit.iConsume_Count.ToString());
@@ -617,7 +617,7 @@ public class HeroJoinScreen : BaseUI
 
 
         GameConfig.QMRecruitHeroConfig mScrollRecruit = QMConfigCenter.Instance.RecruitHeroConfigManager.GetRecruitHeroConfigByType(GameConfig.QMExtractHeroType.diamondScroll1);
-        if (GameContext.GetInstance().GetPlayerData().GetItemCount(mScrollRecruit.iConsume_id) > 0 && GameContext.GetInstance().GetPlayerData().GetScrollRecruitOneUsedToday() < QMConfigCenter.Instance.PropConfigManager.GetPropConfig(mScrollRecruit.iConsume_id).DailyUseLimit)
+        if (GameContext.GetInstance().GetPlayerData().GetItemCount(mScrollRecruit.iConsume_id) > 0 && GameContext.GetInstance().GetPlayerData().GetDailyScrollUseCount() < QMConfigCenter.Instance.PropConfigManager.GetPropConfig(mScrollRecruit.iConsume_id).DailyUseLimit)
         {
             normalContinueBtn.transform.FindChild(NGUIPath.HeroJoin.ICON_MEDAL).GetComponent<UISprite>().spriteName = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(mScrollRecruit.iConsume_id).Icon;
             normalContinueBtn.FindChild(NGUIPath.HeroJoin.LABEL_MEDAL).GetComponent<QMUILabelExtend>().SetText(mScrollRecruit.iConsume_Count.ToString());
@@ -654,7 +654,7 @@ public class HeroJoinScreen : BaseUI
 
         GameConfig.QMRecruitHeroConfig mTenScrollRecruit = QMConfigCenter.Instance.RecruitHeroConfigManager.GetRecruitHeroConfigByType(GameConfig.QMExtractHeroType.diamondScroll10);
         // The ten-recruit scroll has its own daily counter, separate from the single-recruit one.
-        if (GameContext.GetInstance().GetPlayerData().GetItemCount(mTenScrollRecruit.iConsume_id) > 0 && GameContext.GetInstance().GetPlayerData().GetScrollRecruitTenUsedToday() < QMConfigCenter.Instance.PropConfigManager.GetPropConfig(mTenScrollRecruit.iConsume_id).DailyUseLimit)
+        if (GameContext.GetInstance().GetPlayerData().GetItemCount(mTenScrollRecruit.iConsume_id) > 0 && GameContext.GetInstance().GetPlayerData().GetDailyTenScrollUseCount() < QMConfigCenter.Instance.PropConfigManager.GetPropConfig(mTenScrollRecruit.iConsume_id).DailyUseLimit)
         {
             hignContinueBtn.transform.FindChild(NGUIPath.HeroJoin.ICON_MEDAL).GetComponent<UISprite>().spriteName = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(mTenScrollRecruit.iConsume_id).Icon;
             hignContinueBtn.FindChild(NGUIPath.HeroJoin.LABEL_MEDAL).GetComponent<QMUILabelExtend>().SetText(mTenScrollRecruit.iConsume_Count.ToString());

@@ -5,6 +5,8 @@ using App.Smithy;
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class HeroJourneyAllFightSoldierItem : AllFightSoldierItem
 {
+    // child names in the prefab (hidden strings: each is a key made from its own name)
+    const string MainSlider = "MainSlider", ViewModel = "ViewModel";
     /// <summary>
     /// A hero not yet selected with an attack bonus rate of zero or less cannot be picked; a notice
     /// is shown instead.

@@ -674,7 +674,7 @@ public class HerosJourneyMainScreen : BaseUI
             // best cross and has enough VIP level; otherwise the reset button stays and shows the
             // no-refresh notice.
             if(HeroJourneyManager.GetInstance().GetCurCross() < HeroJourneyManager.GetInstance().GetLastMaxCross()
-                && PlayerManager.Instance.mPlayerData_inOrder.GetVipLevel() >= RAID_VIPLEVEL)
+                && Battle2.GameContext.GetInstance().GetPlayerData().GetVipLevel() >= RAID_VIPLEVEL)
             {
                 mBottomPart.FindChild(HerosJourney.RESTART_LABEL)
                     .GetComponent<QMUILabelExtend>().SetText(

@@ -75,7 +75,7 @@ public class HerosJourneyRaidPop : BaseUI
     {
         LocalizedText2 ret = null;
 
-        int vipLevel = PlayerManager.Instance.mPlayerData_inOrder.GetVipLevel();
+        int vipLevel = Battle2.GameContext.GetInstance().GetPlayerData().GetVipLevel();
         GameConfig.QMVipConfig config = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(vipLevel);
         
         if(vipLevel >= QMConfigCenter.Instance.VIPConfigManager.MAX_VIP)

@@ -122,7 +122,7 @@ public class JewelryExchangeView : MonoBehaviour
     /// </summary>
     private void OnEnable()
     {
-        HandlerRegistry.GetInstance().AddProtocolCallback((GameProtocol.ProtocolMsgID)DSProtocol.enProtocolMsgID__ProtoID_Exchange_Trinket_Respone,
+        HandlerRegistry.GetInstance().AddProtocolCallback(GameProtocol.ProtocolMsgID.MSGID_ZONE_EXCHANGETRINKET_RESPONSE,
                                                 ExchangeRefrsh);
     }
 
@@ -131,7 +131,7 @@ public class JewelryExchangeView : MonoBehaviour
     /// </summary>
     private void OnDisable()
     {
-        HandlerRegistry.GetInstance().TriggerHandler((GameProtocol.ProtocolMsgID)DSProtocol.enProtocolMsgID__ProtoID_Exchange_Trinket_Respone);
+        HandlerRegistry.GetInstance().TriggerHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_EXCHANGETRINKET_RESPONSE);
     }
 
     /// <summary>

@@ -145,8 +145,8 @@ public class NameNickNameScreen : MonoBehaviour
                 if (result == (int)XErrorCode.SUCCESS)
                 {
                         NameValueRecord response = (NameValueRecord)obj;
-                        GameContext.Instance().SetCurrentUid(response.Id());
-                        GameContext.Instance().SetUserId(response.Label());
+                        GameContext.GetLoginData().SetPlayerUin(response.Id());
+                        GameContext.GetLoginData().SetAccountToken(response.Label());
                         AnalyticsManager.Instance().ShowTextMessage(EncodedStringCache.GetString1636());
                         LoginGameServer();
 

@@ -81,9 +81,9 @@ public class NormalEquipItem : MonoBehaviour
         
         string star = string.Empty;
         // Only values above zero are shown. Otherwise the label is set to an empty string.
-        if (mEquip.ObtainedTime() > 0)
+        if (mEquip.ObtainedTime > 0)
         {
-            star = IDUtils.PILLORIGIN + mEquip.ObtainedTime().ToString();
+            star = IDUtils.PILLORIGIN + mEquip.ObtainedTime.ToString();
         }
 
         mTran.FindChild(IDUtils.NormalEquipItem_EquipLvText).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(star, fonColor));

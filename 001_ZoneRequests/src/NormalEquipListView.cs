@@ -293,7 +293,7 @@ public class NormalEquipListView : MonoBehaviour
 
             // The gold shown is (category + item type) × count for each item. For example,
             // category 3 and type 2 with a count of 1 adds 5.
-            mSellGold += (equipInfo.GetCategory() + equipInfo.ItemType()) * equipInfo.ItemCount();
+            mSellGold += (equipInfo.GetCategory() + ((EquipmentBase)equipInfo).ItemType) * equipInfo.ItemCount();
         }
 
         if(itemList.Count == 0)
@@ -316,7 +316,7 @@ public class NormalEquipListView : MonoBehaviour
     public void OnSellItem(int index, NormalEquipment equipInfo)
     {
         // Gear in use (FightIndex not -1) cannot be sold. A notice is shown instead.
-        if(equipInfo.FightIndex() == -1)
+        if(((EquipmentBase)equipInfo).FightIndex == -1)
         {
             mSellIndex = index;
             mIsSellItem = true;
@@ -324,12 +324,12 @@ public class NormalEquipListView : MonoBehaviour
 
             SellSingleItem item = new SellSingleItem();
             item.iItemSlot = equipInfo.SlotId();
-            item.uCount = (uint)equipInfo.ItemCount();
+            item.uCount = (uint)((ItemBase)equipInfo).ItemCount();
             List<SellSingleItem> itemList = new List<SellSingleItem>();
             itemList.Add(item);
 
             SellItemsRequest.SendSellItems(itemList);
-            mSellGold = equipInfo.ItemType() + equipInfo.GetCategory();
+            mSellGold = ((EquipmentBase)equipInfo).ItemType + equipInfo.GetCategory();
         }
         else
         {
@@ -411,11 +411,11 @@ public class NormalEquipListView : MonoBehaviour
                 return NormalComport(left, right);
             case SortType.TIME:
                 // Newer items first: a larger ObtainedTime sorts earlier.
-                if(left.ObtainedTime() > right.ObtainedTime())
+                if(((ItemBase)left).ObtainedTime() > ((ItemBase)right).ObtainedTime())
                 {
                     return -1;
                 }
-                else if(left.ObtainedTime() < right.ObtainedTime())
+                else if(((ItemBase)left).ObtainedTime() < ((ItemBase)right).ObtainedTime())
                 {
                     return 1;
                 }
@@ -456,11 +456,11 @@ public class NormalEquipListView : MonoBehaviour
     /// </summary>
     private int NormalComport(NormalEquipment left, NormalEquipment right)
     {
-        if(left.FightIndex() == -1 && right.FightIndex() != -1)
+        if(((EquipmentBase)left).FightIndex == -1 && ((EquipmentBase)right).FightIndex != -1)
         {
             return 1;
         }
-        else if(left.FightIndex() != -1 && right.FightIndex() == -1)
+        else if(((EquipmentBase)left).FightIndex != -1 && ((EquipmentBase)right).FightIndex == -1)
         {
             return -1;
         }
@@ -473,20 +473,20 @@ public class NormalEquipListView : MonoBehaviour
             return 1;
         }
 
-        if(left.ItemCount() < right.ItemCount())
+        if(((EquipmentBase)left).ItemCount < ((EquipmentBase)right).ItemCount)
         {
             return -1;
         }
-        else if(left.ItemCount() > right.ItemCount())
+        else if(((EquipmentBase)left).ItemCount > ((EquipmentBase)right).ItemCount)
         {
             return 1;
         }
 
-        if(left.GetLevel() > right.GetLevel())
+        if(((EquipmentBase)left).GetLevel() > ((EquipmentBase)right).GetLevel())
         {
             return -1;
         }
-        else if(left.GetLevel() < right.GetLevel())
+        else if(((EquipmentBase)left).GetLevel() < ((EquipmentBase)right).GetLevel())
         {
             return 1;
         }

@@ -98,12 +98,12 @@ public class NormalEquipSellPanel : MonoBehaviour
                     mWhileEquipCount = mWhileEquipCount + 1;
                     // Gold per piece is category + item type. Unlike the list view's total,
                     // ItemCount is not multiplied in here.
-                    mWhileEquipGold = mWhileEquipGold + equip.GetCategory() + equip.ItemType(); 
+                    mWhileEquipGold = mWhileEquipGold + equip.GetCategory() + ((EquipmentBase)equip).ItemType; 
                 }
                 else if(equip.GetQuality() == ITEM_QUALITY.ITEM_QUALITY_GREEN)
                 {
                     mGreenEquipCount = mGreenEquipCount + 1;
-                    mGreenEquipGold = mGreenEquipGold + equip.GetCategory() + equip.ItemType();
+                    mGreenEquipGold = mGreenEquipGold + equip.GetCategory() + ((EquipmentBase)equip).ItemType;
                 }
             }
         }

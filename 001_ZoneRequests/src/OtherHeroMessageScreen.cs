@@ -300,9 +300,9 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
                     string strateStr = string.Empty;
                     // The "+N" suffix is added only when the count is positive; otherwise the
                     // label is set to an empty string.
-                    if (temp.ObtainedTime() > 0)
+                    if (temp.ObtainedTime > 0)
                     {
-                        strateStr = EncodedStringCache.GetString849() + temp.ObtainedTime().ToString();
+                        strateStr = EncodedStringCache.GetString849() + temp.ObtainedTime.ToString();
                     }
 
                     equipHolderUI.FindChild(EncodedStringCache.GetString1193()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(strateStr, QMNGUITools.GetFontColorByQuality(temp.GetQuality())));
@@ -537,6 +537,13 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
         // Switching back refreshes equipment and attributes but not bonds.
         FillHeroEquip(true);
         FillHeroAttribute();
+	}
+
+	// The inscription view: the added-attribute panel and the extra-mark panel.
+	void ShowPosyInfo()
+	{
+		ShowAddedPosyAttributes();
+		ShowExtraPosyAttributes();
 	}
 
 	void ShowAddedPosyAttributes()

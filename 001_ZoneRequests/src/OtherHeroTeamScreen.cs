@@ -258,7 +258,7 @@ public class OtherHeroTeamScreen : MonoBehaviour {
             return;
         }
 
-        if (GameContext.GetInstance().IsInFriendList((int)otherplayer.GetPlayerId()))
+        if (BuddyManager.Instance.IsBuddy((int)otherplayer.GetPlayerId()))
         {
             // 是好友
             NoticeManager.Instance.PopNotice(LocalTextType.Notice, 13436, ColorTag.Tone9, NoticeStyle.DefaultParam);

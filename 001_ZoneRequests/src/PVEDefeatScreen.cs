@@ -111,7 +111,7 @@ public class PVEDefeatScreen : MonoBehaviour
 
     void InitPageDetail()
     {
-        if (GameContext.GetInstance().IsFastBattle())
+        if (GameContext.GetInstance().IsSkipEnabled())
         {
         }
     }
@@ -120,7 +120,7 @@ public class PVEDefeatScreen : MonoBehaviour
     {
         FightController.GetInstance().SetFightEnded(false);
 
-        if (GameContext.GetInstance().IsFastBattle())
+        if (GameContext.GetInstance().IsSkipEnabled())
         {
             AnalyticsManager.Instance().ShowLevelMessageWithTag(GameContext.GetInstance().GetBigLevelId(), GameContext.GetInstance().GetLevelId(), "PVE_RESULT_FAIL");
             // Only in fast battle: the main UI goes back to the main city unless it is already set
@@ -139,7 +139,7 @@ public class PVEDefeatScreen : MonoBehaviour
 
     private void OnReliveClick(GameObject go)
     {
-        if (GameContext.GetInstance().IsFastBattle())
+        if (GameContext.GetInstance().IsSkipEnabled())
         {
             // Revival is allowed only when diamonds cover m_cost_diamond. Nothing in this class
             // sets it above zero, so the check passes whenever the diamond count is zero or more.

@@ -196,7 +196,7 @@ public class PlayerBuddyItem : MonoBehaviour
             PlayerRecord ffc = BuddyManager.Instance.GetRecord(mPlayerId);
             // A friend with no record has not been sparred with yet and passes the per-friend
             // limit.
-            if (ffc != null && ffc.Count() >= limitInfo.iEachFightCount)
+            if (ffc != null && ffc.Count >= limitInfo.iEachFightCount)
             {
                 NoticeManager.Instance.PopNotice(string.Empty, 134512, ColorTag.Tone9, NoticeStyle.DefaultParam);
                 return;

@@ -221,7 +221,7 @@ public class PlayerDetailScreen : BaseUI
         if (this.mPlayerSimpleInfo.VipLevel == GameContext.Instance().MainPlayerInfo().GetRoleId())
         {
             infoTran.FindChild("Level").GetComponent<UISpriteNumberGroup>().Text = GameContext.Instance().MainPlayerInfo().GetLevel().ToString();
-            ColorTag color = TalentDisplay.GetTalentColorType(GameContext.Instance().MainPlayerInfo().GetVipLevel().GetColor());
+            ColorTag color = TalentDisplay.GetTalentColorType(GameContext.Instance().MainPlayerInfo().GetTeamTalentInfo().TalentIndex);
             infoTran.FindChild("Name").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.Instance().MainPlayerInfo().GetPlayerName(), color));
             infoTran.FindChild("Combat").GetComponent<UISpriteNumberGroup>().Text = GameContext.Instance().MainPlayerInfo().FightPower().ToString();
         }

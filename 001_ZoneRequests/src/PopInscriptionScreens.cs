@@ -187,7 +187,7 @@ public class PopInscriptionScreens : BaseUI
             if (team_screen == null) {
                 return;
             }
-            team_screen.InitTeamScreen(GameConfig.INSCRIPTION_OR_EQUIP.INSCRIPTION);
+            team_screen.InitTeamScreen(INSCRIPTION_OR_EQUIP.INSCRIPTION);
         }
         
     }

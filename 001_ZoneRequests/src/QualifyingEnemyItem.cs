@@ -149,15 +149,15 @@ public class QualifyingEnemyItem : MonoBehaviour
             QMQualifyingConfig config = QMConfigCenter.Instance.QualifyingConfigManager.GetQualifyingConfig();
             int costAmount = config.iResetCDPriceValue;
             ECONOMY_RESOURCE_TYPE resourceType = ConfigTypeConverter.ConvertResourceType(config.iResetCDPriceType);
-            // The resource is spent on the client first and the reset request is sent only if that
-            // succeeds. A failed spend syncs the resource from the server.
-            if (GameContext.Instance().LocalPlayerInfo.UseResource(resourceType, costAmount))
+            // The reset request is sent only when the resource covers the cost; otherwise the
+            // resource's source is opened.
+            if (GameContext.Instance().LocalPlayerInfo.HasEnoughResource(resourceType, costAmount))
             {
                 ClearQualifyingCdSender.Send();
             }
             else
             {
-                GameContext.Instance().LocalPlayerInfo.FlushResource(resourceType);
+                GameContext.Instance().LocalPlayerInfo.OpenResourceSource(resourceType);
             }
             return;
         }

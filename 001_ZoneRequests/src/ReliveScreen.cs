@@ -167,7 +167,7 @@ public class ReliveScreen : SubScreenInSmithyBasic
                     NormalEquipment equipData = GameContext.GetInstance().GetPlayer().GetEquipBySlotId(data.SlotId) as NormalEquipment;
                     if (equipData != null)
                     {
-                        GameConfig.QMEquipmentResolveConfig equipResolveConf = QMConfigCenter.Instance.EquipResolveConfigManager.GetEquipResolveConfig(itemQuality, equipData.ObtainedTime());
+                        GameConfig.QMEquipmentResolveConfig equipResolveConf = QMConfigCenter.Instance.EquipResolveConfigManager.GetEquipResolveConfig(itemQuality, equipData.ObtainedTime);
                         cost = equipResolveConf.iRelive_cost_amount;
                     }
                 }

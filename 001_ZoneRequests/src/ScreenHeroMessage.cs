@@ -559,9 +559,9 @@ public partial class ScreenHeroMessage : MonoBehaviour
                     }
 
                     string strAdvanceLevelCnt = string.Empty;
-                    if (commonEquip.ObtainedTime() > 0)
+                    if (commonEquip.ObtainedTime > 0)
                     {
-                        strAdvanceLevelCnt = "<+" + commonEquip.ObtainedTime().ToString();
+                        strAdvanceLevelCnt = "<+" + commonEquip.ObtainedTime.ToString();
                     }
 
                     haveNotEquipNode.FindChild("label_LevelCount").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(strAdvanceLevelCnt, QMNGUITools.GetFontColorByQuality(commonEquip.GetQuality())));
@@ -1142,6 +1142,13 @@ public partial class ScreenHeroMessage : MonoBehaviour
         // 更改装备后记录战斗力
         mOldSolder = mSoldier.Clone();
         mOldFightPower = GameContext.GetInstance().GetPlayer().GetFightPower();
+    }
+
+    // The inscription view: the added-attribute panel and the extra-mark panel.
+    private void ShowPosyInfo()
+    {
+        ShowAddedPosyAttributes();
+        ShowExtraPosyAttributes();
     }
 
     /// <summary>

@@ -26,7 +26,7 @@ public class ServerBoardLogin : MonoBehaviour
 
 	private void OnEnable()
 	{
-		this.mSelfBoard = BoardDataManager.Instance().GetBoardContent();
+		this.mSelfBoard = BoardDataManager.Instance.GetBoardContent();
 		UIEventListener.Get(this.mCloseBtn.gameObject).onClick = new UIEventListener.VoidDelegate(this.CloseScreen);
 		// A leftover SpringPanel would keep pulling the panel after the reset below, so it is
 		// destroyed right away, before the position is restored.
@@ -41,9 +41,9 @@ public class ServerBoardLogin : MonoBehaviour
 
 	private void InitContents()
 	{
-		this.mTotalText.GetComponent<QMUILabelExtend>().SetText(this.mSelfBoard.TitleContent());
-		this.mCloseBtn.FindChild(EncodedStringCache.jl()).GetComponent<QMUILabelExtend>().SetText(this.mSelfBoard.ButtonContent());
-		this.mText.GetComponent<QMUILabelExtend>().SetText(this.mSelfBoard.TotalContent());
+		this.mTotalText.GetComponent<QMUILabelExtend>().SetText(this.mSelfBoard.TitleContent);
+		this.mCloseBtn.FindChild(EncodedStringCache.jl()).GetComponent<QMUILabelExtend>().SetText(this.mSelfBoard.ButtonContent);
+		this.mText.GetComponent<QMUILabelExtend>().SetText(this.mSelfBoard.TotalContent);
 	}
 
 	private void CloseScreen(GameObject go)

@@ -212,7 +212,7 @@ public class SetTreasureFightTeamScreen : SetFightListScreen
             }
             else
             {
-                soldierInfo = GameContext.GetInstance().GetAllSoldierInfoColl().GetSoldierInfo(mCurrentFightListType, index);
+                soldierInfo = GameContext.GetInstance().GetAllSoldierInfoColl().GetFightHero(mCurrentFightListType, index);
             }
 
             item.Init(fightIndex, soldierInfo, this, mNeedShowBlood, mCurMineID);

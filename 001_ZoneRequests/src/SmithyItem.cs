@@ -364,9 +364,9 @@ public class SmithyItem : MonoBehaviour
             string refinesLabel = string.Empty;
             // Zero or less leaves the label text empty, but the label is still switched on so its
             // colour matches the quality.
-            if (tmpEquip.ObtainedTime() > 0)
+            if (tmpEquip.ObtainedTime > 0)
             {
-                refinesLabel = QMCommandText.AddSinge + tmpEquip.ObtainedTime().ToString();
+                refinesLabel = QMCommandText.AddSinge + tmpEquip.ObtainedTime.ToString();
             }
             mRefineLevel.gameObject.SetActive(true);
             mRefineLevel.SetText(new LocalizedText2(refinesLabel, QMNGUITools.GetFontColorByQuality(tmpEquip.GetQuality())));
@@ -644,9 +644,9 @@ public class SmithyItem : MonoBehaviour
 
             //等级系统
             string refinesLabel = string.Empty;
-            if (normalEquipCard.ObtainedTime() > 0)
+            if (normalEquipCard.ObtainedTime > 0)
             {
-                refinesLabel = QMCommandText.AddSinge + normalEquipCard.ObtainedTime().ToString();
+                refinesLabel = QMCommandText.AddSinge + normalEquipCard.ObtainedTime.ToString();
             }
             mRefineLevel.gameObject.SetActive(true);
             mRefineLevel.SetText(new LocalizedText2(refinesLabel, QMNGUITools.GetFontColorByQuality(normalEquipCard.GetQuality())));

@@ -350,16 +350,16 @@ public class SmithyItemsManager : MonoBehaviour
         if (equipmentById.ItemId() > equipmentById2.ItemId()) {
             return 1;
         }
-        if (equipmentById.GetLevel() < equipmentById2.GetLevel()) {
+        if (((EquipmentBase)equipmentById).GetLevel() < ((EquipmentBase)equipmentById2).GetLevel()) {
             return -1;
         }
-        if (equipmentById.GetLevel() > equipmentById2.GetLevel()) {
+        if (((EquipmentBase)equipmentById).GetLevel() > ((EquipmentBase)equipmentById2).GetLevel()) {
             return 1;
         }
-        if (equipmentById.ObtainedTime() < equipmentById2.ObtainedTime()) {
+        if (equipmentById.ObtainedTime < equipmentById2.ObtainedTime) {
             return -1;
         }
-        if (equipmentById.ObtainedTime() > equipmentById2.ObtainedTime()) {
+        if (equipmentById.ObtainedTime > equipmentById2.ObtainedTime) {
             return 1;
         }
         return 0;
@@ -389,10 +389,10 @@ public class SmithyItemsManager : MonoBehaviour
         if (accessoryById.ItemId() > accessoryById2.ItemId()) {
             return 1;
         }
-        if (accessoryById.GetLevel() < accessoryById2.GetLevel()) {
+        if (((EquipmentBase)accessoryById).GetLevel() < ((EquipmentBase)accessoryById2).GetLevel()) {
             return -1;
         }
-        if (accessoryById.GetLevel() > accessoryById2.GetLevel()) {
+        if (((EquipmentBase)accessoryById).GetLevel() > ((EquipmentBase)accessoryById2).GetLevel()) {
             return 1;
         }
         if (accessoryById.ItemCount() < accessoryById2.ItemCount()) {
@@ -618,7 +618,7 @@ public class SmithyItemsManager : MonoBehaviour
             if (list5 != null) {
                 for (int l = 0; l < list5.Count; l++) {
                     PropItem equipChip = list5[l];
-                    SmithyItemData item4 = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.CHIP, equipChip.ItemId(), equipChip.SlotId(), equipChip.ItemCount());
+                    SmithyItemData item4 = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.CHIP, equipChip.ItemId(), ((ItemBase)equipChip).SlotId(), equipChip.ItemCount());
                     list.Add(item4);
                 }
             }
@@ -631,7 +631,7 @@ public class SmithyItemsManager : MonoBehaviour
             if (list6 != null) {
                 for (int m = 0; m < list6.Count; m++) {
                     PropItem heroChip = list6[m];
-                    SmithyItemData item5 = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.CHIP, heroChip.ItemId(), heroChip.SlotId(), heroChip.ItemCount());
+                    SmithyItemData item5 = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.CHIP, heroChip.ItemId(), ((ItemBase)heroChip).SlotId(), heroChip.ItemCount());
                     list.Add(item5);
                 }
             }

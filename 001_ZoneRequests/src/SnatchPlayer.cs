@@ -74,7 +74,7 @@ public class SnatchPlayer : PlayerInfoItemBasic
         {
             // Odds text depends on the fragment's snatch type and on whether the opponent is a
             // friend.
-            var target = GameContext.Instance().PlayerIsMyFriend(mPlayerInfo.iRoleID)
+            var target = BuddyManager.Instance.IsBuddy(mPlayerInfo.iRoleID)
                                 ? QMSnatchTargetType.Friend
                                 : QMSnatchTargetType.Member;
             var config = QMConfigCenter.Instance.SnatchConfigMgr.GetConfig(chipInfo.SnatchType, target);
@@ -105,7 +105,7 @@ public class SnatchPlayer : PlayerInfoItemBasic
             // Target ID and name go into SnatchState first, because SendFightMessage runs later as
             // the team-list callback and reads the ID from there.
             SnatchState.ListScrollIndex(currentChallengingPlayerId);
-            GameContext.Instance().RequestCurrentTeamList(FIGHT_LIST_TYPE.PVP_SNATCH, SendFightMessage);
+            GameContext.Instance().OpenPvpTeamScreen(FIGHT_LIST_TYPE.PVP_SNATCH, SendFightMessage, null);
         }
         else
         {

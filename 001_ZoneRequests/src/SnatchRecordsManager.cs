@@ -50,7 +50,7 @@ public class SnatchRecordsManager : MonoBehaviour {
     {
         GameProtocol.Zone_WrestHistory_Response opcode = (GameProtocol.Zone_WrestHistory_Response)response;
 
-        if (result == (int)GameProtocol.ERROR_MSG.ERR_MSG_SUCCEED)
+        if (result == (int)XErrorCode.SUCCESS)
         {
             mRecords.Clear();
             mRecords.AddRange(opcode.stHistory.stHistory);

@@ -224,7 +224,7 @@ public class TimeLimitHerosScreen : PopRegisteredInScreenType
         }
         // At least one item is required even for a free recruit. The free recruit only skips the
         // currency check.
-        int num = GameContext.GetInstance().GetPlayerData().GetBag().GetItemAmount(ECONOMY_RESOURCE_TYPE.RT_HEAVENLY_COCOON, 0);
+        int num = GameContext.GetInstance().GetPlayerData().GetResourceCount(ECONOMY_RESOURCE_TYPE.RT_HEAVENLY_COCOON);
         if (num < 1)
         {
             OpenGoToSmithyScreen();
@@ -275,7 +275,7 @@ public class TimeLimitHerosScreen : PopRegisteredInScreenType
             NoticeManager.Instance.PopNotice(string.Empty, 270177, ColorTag.Tone1, NoticeStyle.DefaultParam);
             return;
         }
-        int num = GameContext.GetInstance().GetPlayerData().GetBag().GetItemAmount(ECONOMY_RESOURCE_TYPE.RT_HEAVENLY_COCOON, 0);
+        int num = GameContext.GetInstance().GetPlayerData().GetResourceCount(ECONOMY_RESOURCE_TYPE.RT_HEAVENLY_COCOON);
         if (num < 10)
         {
             OpenGoToSmithyScreen();

@@ -351,7 +351,7 @@ public class TrialDetailScreen : MonoBehaviour
 				// The zone is switched before the team screen opens; SendFightMessage runs once
 				// the team is chosen.
 				GameContext.GetInstance().BigLevelId(iIPinstanceID);
-				GameContext.GetInstance().ShowTeamScreenWithCheck(GameContext.GetInstance().GetCurrentTeam(), new SetFightListScreen.ChangeCurrentTeamOver(this.SendFightMessage), null);
+				GameContext.GetInstance().StartBigLevelTeamSelect(iIPinstanceID, new SetFightListScreen.ChangeCurrentTeamOver(this.SendFightMessage), null);
 			}
 		}
 		else

@@ -67,7 +67,7 @@ public class WorldBossClearCD : MonoBehaviour
         {
             // Consume is checked before the request is sent, so a request is sent only after the
             // cost could be paid.
-            if (GameContext.GetInstance().Player().Consume(ConfigTypeConverter.ConvertResourceType(this.mConfig.iClearCDCostType), this.mConfig.iClearCDCostValue))
+            if (GameContext.GetInstance().Player().HasEnoughResource(ConfigTypeConverter.ConvertResourceType(this.mConfig.iClearCDCostType), this.mConfig.iClearCDCostValue))
             {
                 AnalyticsManager.Instance().SetDiamondConsume(DiamondConsumeType.WorldBossClearCD, string.Empty);       // 记录钻石消耗
 

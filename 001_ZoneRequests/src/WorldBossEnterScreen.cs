@@ -494,7 +494,7 @@ public class WorldBossEnterScreen : BaseUI
             mActiveId = 0;
             mActiveId = WorldBossManager.Instance().GetScheduleID();
             GameContext.GetInstance().BigLevelId(WorldBossManager.Instance().GetBigLevelID());
-            GameContext.GetInstance().SendChangeCurrentTeamMsg(GameContext.GetInstance().GetCurrentTeamNumber(),
+            GameContext.GetInstance().StartBigLevelTeamSelect(WorldBossManager.Instance().GetBigLevelID(),
                 SendFightMessage, null);
         }
     }

@@ -75,7 +75,7 @@ public class PlatformTests
         {
             SoundChatRequest.Send(QMChatChannalType.PRIVATE, 42);
             ProtocolCSMsg msg = zone.Read();
-            Assert.Equal(ProtocolMsgID.Zone_MsgID_SoundChat_REQUEST, msg.m_stMsgHead.m_uiMsgID);
+            Assert.Equal(ProtocolMsgID.MSGID_ZONE_CHATSOUND_REQUEST, msg.m_stMsgHead.m_uiMsgID);
             Assert.Equal((int)QMChatChannalType.PRIVATE, msg.m_stMsgBody.m_stZone_SoundChat_Request.iChannal);
             Assert.Equal(42, msg.m_stMsgBody.m_stZone_SoundChat_Request.iSoundid);
         }

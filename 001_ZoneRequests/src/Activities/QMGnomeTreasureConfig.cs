@@ -888,6 +888,10 @@ namespace Activities
         public GameConfig.QMGnomeTreasureTreasureConfig TreasureConfig;
         public GameConfig.QMGnomeTreasureTreasureConfig stType => TreasureConfig;
         public GameConfig.QMGnomeTreasureTreasureConfig Config => TreasureConfig;
+        // Set and read by the fight team and treasure screens; nothing else fills the times.
+        public string SnatchOthersName;
+        public int ChallengeOutTime;
+        public int iEndTime;
         public int OwnerMineId = 0;
         public int CrossId;
         private Dictionary<int, RobCross> mAllCrosses = new Dictionary<int, RobCross>();

@@ -133,6 +133,10 @@ namespace Battle2
             m_boughtMopUpTimes = times;
         }
 
+        public int c() { return GetBoughtMopUpTimes(); }
+
+        public int a() { return GetBonusResetTimes(); }
+
         public int GetRemainingTrialTimes()
         {
             return m_remainingTrialTimes;
@@ -415,6 +419,8 @@ namespace Battle2
         public int GetChallengeTimes(int groupId) { return GetRemainingDareCount(groupId); }
 
         public int GetRestTimes(int groupId) { return GetRemainingDareCount(groupId); }
+
+        public int GetDupApplyInfoLeftTimeByCrossGroupID(int groupId) { return GetRemainingDareCount(groupId); }
 
         public int GetGroupDareLimit(int groupId)
         {

@@ -1960,6 +1960,14 @@ namespace Display
 
 		public int GetTotalDps() { return ClampedAttack(); }
 
+		public IntModifier GetTotalPhysicsAttack() { return FightAttack(); }
+
+		public IntModifier GetTotalPhysicsDefend() { return FightPhysiczalviNiase(); }
+
+		public IntModifier GetTotalMagicDefend() { return FightMagicDefense(); }
+
+		public IntModifier GetTotalHeath() { return MaxHp(); }
+
 		public FightRoleConfig GetCurrentHeroConfig() { return RoleConfig(); }
 
 		public List<SkillInstance> GetCurrentHeroSkillConfig() { return PositiveSkills(); }

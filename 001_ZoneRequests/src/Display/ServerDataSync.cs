@@ -181,8 +181,8 @@ namespace Display
             player.GetPveInfo().SetBoughtMopUpTimes(baseInfo.iDailyBuySweepTimes);
             player.SetScrollHeroCount(baseInfo.iScrollHeroCount);
             player.SetTenScrollHeroCount(baseInfo.iTenScrollHeroCount);
-            BuddyManager.Instance().GetTimes(baseInfo.iDailyGetAmt);
-            BuddyManager.Instance().SendTimes(baseInfo.iFriendCombatTimes);
+            BuddyManager.Instance.GetTimes = baseInfo.iDailyGetAmt;
+            BuddyManager.Instance.SendTimes = baseInfo.iFriendCombatTimes;
         }
 
         /// <summary>
@@ -491,7 +491,7 @@ namespace Display
                         ACHIEVEMENT achievement = achievements[i];
                         if (achievement != null)
                         {
-                            AchievementManager.Instance().SetAchievementData(achievement.iId, achievement.iParam, achievement.iFinishTag, achievement.iRewardTag);
+                            AchievementManager.Instance.SetAchievementData(achievement.iId, achievement.iParam, achievement.iFinishTag, achievement.iRewardTag);
                         }
                     }
                 }
@@ -510,7 +510,7 @@ namespace Display
                     for (int i = 0; i < socialData.iSendEnergyRoleList.Count; i++)
                     {
                         int roleId = socialData.iSendEnergyRoleList[i];
-                        BuddyManager.Instance().SetRecordFlag(roleId);
+                        BuddyManager.Instance.SetRecordFlag(roleId);
                     }
                 }
                 if (socialData.stCombatRecordTimes != null)
@@ -518,7 +518,7 @@ namespace Display
                     for (int i = 0; i < socialData.stCombatRecordTimes.Count; i++)
                     {
                         CombatRecordTimes combatRecord = socialData.stCombatRecordTimes[i];
-                        BuddyManager.Instance().SetRecordValue(combatRecord.iRoleID, combatRecord.iCombatTimes);
+                        BuddyManager.Instance.SetRecordValue(combatRecord.iRoleID, combatRecord.iCombatTimes);
                     }
                 }
             }

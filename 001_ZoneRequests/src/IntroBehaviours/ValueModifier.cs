@@ -74,12 +74,14 @@ namespace IntroBehaviours
 			return currentValue;
 		}
 
-		// Callers read the current value as GetValue(), Value() and a() too.
+		// Callers read the current value as GetValue(), Value(), a() and ConvertToShow() too.
 		public T0 GetValue() { return GetCurrentValue(); }
 
 		public T0 Value() { return GetCurrentValue(); }
 
 		public T0 a() { return GetCurrentValue(); }
+
+		public T0 ConvertToShow() { return GetCurrentValue(); }
 
 		protected virtual void SetBaseValue(T0 value)
 		{

@@ -394,6 +394,8 @@ namespace Traps
 
 		public void SetFriendships(List<int> soldiers) { SetFriendSoldiers(soldiers); }
 
+		public List<int> GetFightIndexsAsCityAttack() { return GetFightIndexList(FIGHT_LIST_TYPE.ATTACK_FORM_PVP); }
+
 		public int GetArtifactFreeExtractTimes() { return GetFreeRecruitCount(); }
 
 		public int GetNextFreeMedalTime() { return GetFreeRecruitTime(); }
@@ -471,6 +473,16 @@ namespace Traps
 		public LevelProgress GetCrossModel() { return GetLevelProgress(); }
 
 		public LevelProgress GetCopyInfo() { return GetLevelProgress(); }
+
+		public LevelProgress GetDupApplyInfoMgr() { return GetLevelProgress(); }
+
+		public int GetAttachVipLevel() { return GetDisplayVipLevel(); }
+
+		public int AthleticsPoint() { return GetHonour(); }
+
+		public bool IsComposeCardUse(Hero hero) { return IsInLineUp(hero); }
+
+		public List<int> ArenaDefenceSoldiers() { return GetFightSoldiers(); }
 
 		public LevelProgress GetChallengeTimes() { return GetLevelProgress(); }
 

@@ -1802,7 +1802,7 @@ namespace App.Smithy
         public static bool HasNormalEquipLevelTip(NormalEquipment equipment)
         {
             bool needPopRedPoint = false;
-            if (equipment != null && RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.NPCFUSION, false) && equipment.FightIndex() != -1)
+            if (equipment != null && RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.NPCFUSION, false) && ((EquipmentBase)equipment).FightIndex != -1)
             {
                 int affordableLevels = equipment.GetAffordableLevels();
                 needPopRedPoint = (affordableLevels >= 5);
@@ -1813,7 +1813,7 @@ namespace App.Smithy
         public static bool HasNormalEquipSkillTip(NormalEquipment equipment)
         {
             bool needPopRedPoint = false;
-            if (equipment != null && RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.LEVEL_INIT_STAR, false) && equipment.FightIndex() != -1)
+            if (equipment != null && RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.LEVEL_INIT_STAR, false) && ((EquipmentBase)equipment).FightIndex != -1)
             {
                 needPopRedPoint = equipment.CanRefine();
             }
@@ -1853,7 +1853,7 @@ namespace App.Smithy
             bool needPopRedPoint = false;
             // The gate here is the SNATCH module unlock, not an equipment module. The dot lights
             // when the upgrade experience gain is 5 or more.
-            if (equipment != null && RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.SNATCH, false) && equipment.FightIndex() != -1)
+            if (equipment != null && RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.SNATCH, false) && ((EquipmentBase)equipment).FightIndex != -1)
             {
                 int expGain = equipment.GetUpgradeExpGain();
                 needPopRedPoint = (expGain >= 5);
@@ -1864,7 +1864,7 @@ namespace App.Smithy
         public static bool HasAccSkillTip(JewelryItem2 equipment)
         {
             bool needPopRedPoint = false;
-            if (equipment != null && RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.EQUIP_UP_STAR, false) && equipment.FightIndex() != -1)
+            if (equipment != null && RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.EQUIP_UP_STAR, false) && ((EquipmentBase)equipment).FightIndex != -1)
             {
                 needPopRedPoint = equipment.CanRefine();
             }

@@ -82,7 +82,7 @@ namespace App.Smithy
                 //已上阵的装备不能用来分解等操作
                 if (((EquipmentBase)equipData).FightIndex == -1)
                 {
-                    GameConfig.QMEquipmentResolveConfig equipResolveConf = QMConfigCenter.Instance.EquipResolveConfigManager.GetEquipResolveConfig(equipData.GetQuality(), equipData.ObtainedTime());
+                    GameConfig.QMEquipmentResolveConfig equipResolveConf = QMConfigCenter.Instance.EquipResolveConfigManager.GetEquipResolveConfig(equipData.GetQuality(), equipData.ObtainedTime);
                     // A missing resolve config excludes the item rather than throwing.
                     if (equipResolveConf != null && equipResolveConf.iIs_resolve == 1)
                     {
@@ -408,7 +408,7 @@ namespace App.Smithy
                 //已上阵的装备不能用来分解等操作
                 if (((EquipmentBase)equipData).FightIndex == -1)
                 {
-                    GameConfig.QMEquipmentResolveConfig equipResolveConf = QMConfigCenter.Instance.EquipResolveConfigManager.GetEquipResolveConfig(equipData.GetQuality(), equipData.ObtainedTime());
+                    GameConfig.QMEquipmentResolveConfig equipResolveConf = QMConfigCenter.Instance.EquipResolveConfigManager.GetEquipResolveConfig(equipData.GetQuality(), equipData.ObtainedTime);
                     if (equipResolveConf != null && equipResolveConf.iIs_relive == 1)
                     {
                         filteredEquipDatas.Add(equipData);

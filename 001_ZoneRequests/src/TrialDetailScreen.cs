@@ -365,7 +365,7 @@ public class TrialDetailScreen : MonoBehaviour
 	{
 		// Records the stage and the screen to return to after the battle.
 		RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.SCREEN_PVE_TRIALKINGDOM_ENTRANCE;
-		GameContext.GetInstance().SmallLevelId(this.m_missionID);
+		GameContext.GetInstance().SetCurSelectLevelID(this.m_missionID);
 		TrialScreen.LastChallengeSmallLevID = this.m_missionID;
 	}
 

@@ -527,6 +527,8 @@ namespace Battle2
 
     public ElementType GetPlayState() => this.m_current_game_mode;
 
+    public void SetCurSelectLevelID(int smallLevelId) => this.SmallLevelId(smallLevelId);
+
     public bool r() => this.IsSameMonthAsServer();
 
     public DateTime j() => this.LastLoginTime();

@@ -666,7 +666,7 @@ public class AllRankingScreen : BaseUI
         else if (mCurrentType == CURRENT_TYPE.COPYS)
         {
             mCopyProgess.gameObject.SetActive(true);
-            LocalizedText2 str = new LocalizedText2(mySelfPlayer.MaxCopy().CopyLevel().ToString(), ColorTag.Tone1);
+            LocalizedText2 str = new LocalizedText2(mySelfPlayer.BigLevelId().ToString(), ColorTag.Tone1);
             (mCopyProgess.Find(EncodedStringCache.CopyTextPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(str);
             if (mySelfPlayer.MemberFightRoundRank() == 0)
             {

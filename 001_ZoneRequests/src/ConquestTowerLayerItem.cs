@@ -293,10 +293,10 @@ public class ConquestTowerLayerItem : MonoBehaviour
         tween.onFinished = null;
         QMSmallLevelConfig slc = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(mLayerConfig.iSmallLevelId);
         // slc is read without a null check; the click handler already confirmed it exists.
-        GameContext.PrepareFightEffect().StopAuto(slc.iIPinstanceID);
+        GameContext.GetInstance().SetCurrentInstanceId(slc.iIPinstanceID);
         // Stored for SendFightMessage, which runs later as a callback.
         mSmallLevelId = slc.iICrossID;
-        GameContext.PrepareFightEffect().GotoPrepareFightListFindHero(slc.iIPinstanceID, SendFightMessage, Refresh);
+        GameContext.GetInstance().ChangeTeamForInstance(slc.iIPinstanceID, SendFightMessage, Refresh);
         // The tweens are disabled so that they cannot move the models again after the walk.
         mHeroModel.GetComponent<TweenPosition>().enabled = false;
         mSoldierPos.GetComponent<TweenPosition>().enabled = false;
@@ -306,7 +306,7 @@ public class ConquestTowerLayerItem : MonoBehaviour
 
     private void SendFightMessage()
     {
-        GameContext.PrepareFightEffect().StartFightConfirm(mSmallLevelId);
+        GameContext.GetInstance().SendFightRequest(mSmallLevelId);
     }
 
     void OnDestroy()

@@ -88,7 +88,7 @@ public class FightMasterOrderItem : PlayerInfoItemBasic
             ShowPlayerLevel(string.Empty, playerData.GetLevel());
             ShowHeadIcon(playerData.ProfileIconOrDefault());
             ShowHeadIconBg(playerData.GetVipLevel());
-            ColorTag nickColor = TalentDisplay.GetTalentColorType(playerData.GetMedalAttribute().GetNowMeadalConflict());
+            ColorTag nickColor = TalentDisplay.GetTalentColorType(playerData.GetTalent());
             ShowNick(playerData.GetNick(), nickColor);
             mCredit_label.SetText(FightMasterState.GetCreditCurrent().ToString());
             transform.FindChild(StringKeysTowerDefense.CHILD_NAME_VIP_LABEL).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("VIP" + playerData.GetDisplayVipLevel().ToString()));

@@ -103,7 +103,7 @@ public class GnomeTreasureFightTeamScreen : PopRegisteredInScreenType
         Transform playerContet = view.FindChild(EncodedStringCache.TeamSelfMsg());
         playerContet.FindChild(EncodedStringCache.TeamSelfLv()).GetComponent<QMUILabelExtend>().
             SetText(EncodedStringCache.LevelPrefix() + player.GetLevel());
-        ColorTag type = TalentDisplay.GetTalentColorType(player.GetCurCardTalent().GetId());
+        ColorTag type = TalentDisplay.GetTalentColorType(player.GetTalent());
         LocalizedText2 name = new LocalizedText2(player.GetName(), type);
         playerContet.FindChild(EncodedStringCache.TeamSelfName()).GetComponent<QMUILabelExtend>().SetText(name);
         Transform defContent = view.FindChild(EncodedStringCache.TeamDefForm());

@@ -51,7 +51,7 @@ public class HandBookItems : MonoBehaviour
 				EquipConfig equipmentConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(num);
 				// Equipment in the right wrist or foot ring slot opens the jewelry detail; any
 				// other slot opens the normal equipment detail.
-				if (equipmentConfig.EquipPos == enHeroEquipType.HERO_EQUIP_TYPE_RIGHT_WRIST || equipmentConfig.EquipPos == enHeroEquipType.HERO_EQUIP_TYPE_FOOT_RING)
+				if (equipmentConfig.EquipPos == GameProtocol.enHeroEquipType.HERO_EQUIP_TYPE_RIGHT_WRIST || equipmentConfig.EquipPos == GameProtocol.enHeroEquipType.HERO_EQUIP_TYPE_FOOT_RING)
 				{
 					this.mCurrent_type = CURRENT_TYPE.JEWELRYS;
 					this.mJewelry = new JewelryItem2(num);

@@ -161,8 +161,8 @@ public class HerosJourneyStartFightScreen : BaseUI
                 UnityMiddleWare.LogError("targetheroList is null or count = 0!");
             }
             // Name colour follows the opponent's role quality.
-            ColorTag nameColor = TalentDisplay.GetTalentColorType(mTargetDetailInfo.Summary().BaseConfig().RoleQuality());
-            mTargetPart.FindChild("Name").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mTargetDetailInfo.Summary().TargetName(), nameColor));
+            ColorTag nameColor = TalentDisplay.GetTalentColorType(mTargetDetailInfo.Summary().GetTalent());
+            mTargetPart.FindChild("Name").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mTargetDetailInfo.Summary().GetPlayerName(), nameColor));
             mTargetPart.FindChild("ForceNumGroup").GetComponent<UISpriteNumberGroup>().Text = totalHeroBattlePower.ToString();
             mTargetPart.FindChild("LevelNumGroup").GetComponent<UISpriteNumberGroup>().Text = mTargetDetailInfo.Summary().Level().ToString();
         }

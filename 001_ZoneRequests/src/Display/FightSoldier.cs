@@ -1928,6 +1928,16 @@ namespace Display
 
 		public IntModifier Hp() { return MaxHp(); }
 
+		public int b() { return ClampedAttack(); }
+
+		public IntModifier Force() { return FightAttack(); }
+
+		public int Endurance() { return MaxHp().Value(); }
+
+		public IntModifier Intelli() { return FightMagicDefense(); }
+
+		public FloatModifier Agility() { return FightAttackSpeed(); }
+
 		public IntModifier Attack() { return FightAttack(); }
 
 		public IntModifier Defense() { return FightPhysiczalviNiase(); }

@@ -482,6 +482,12 @@ namespace IntroBehaviours
 
     public bool IsFull() => IsAnyBagFull();
 
+    public bool D() => PromptBagFull();
+
+    public bool d() => PromptBagFullDetailed();
+
+    public int A(ECONOMY_RESOURCE_TYPE type, int ID) => GetRestCapacity(type, ID);
+
     public bool IsFullFor(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
 
     public bool IsBagFull(List<SingleDropInfo> drop) => CheckDropOverflow(drop);

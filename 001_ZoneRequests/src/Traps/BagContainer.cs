@@ -26,6 +26,8 @@ namespace Traps
 
     public int Capacity() { return m_capacity; }
 
+    public int GetCapacity() { return m_capacity; }
+
     public void Capacity(int capacity) { m_capacity = capacity; }
 
     public int BuyTimes() { return m_buyTimes; }

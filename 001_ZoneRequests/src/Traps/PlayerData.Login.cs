@@ -16,6 +16,50 @@ namespace Traps
 
         public void SetLastRecoverTime(int value) { m_last_recover_time = value; }
 
+        // Energy recovery clock read and restarted by PlayerCostHelper.
+        public int n() { return m_last_recover_time; }
+
+        public void G(int value) { SetLastRecoverTime(value); }
+
+        // Cumulative recharge shown by ResourceItemUpdate.
+        public int K() { return GetRechargeAmount(); }
+
+        // Icon sprite of a money type: the config resource type that converts to it names the icon.
+        public string B(ECONOMY_RESOURCE_TYPE moneyType)
+        {
+            foreach (GameConfig.enResourceType t in System.Enum.GetValues(typeof(GameConfig.enResourceType)))
+                if (ConfigTypeConverter.ConvertResourceType((int)t) == moneyType) return QMNGUITools.GetResourceIconName(t);
+            return string.Empty;
+        }
+
+        // Times a recharge kind was bought (the login board asks about the first recharge).
+        public int GetBuyTimes(RECHARGE_TYPE rechargeType)
+        {
+            GameConfig.QMClientRechargeConfig config = GetRechargeConfigByType(rechargeType);
+            return config == null ? 0 : GetRechargeCount(config.iShopID);
+        }
+
+        public bool HasFirstReward() { return GetFirstRechargeState() != 0; }
+
+        public int GetPowderLevel() { return GetGraverLevel(); }
+
+        public int GetLimits() { return GetFunctionFlags(); }
+
+        public List<Hero> GetAllSoulInfos() { return GetAllHeroes(); }
+
+        public int GetEnergyPoints() { return GetEnergy(); }
+
+        public int GetJoypoints() { return GetResourceCount(ECONOMY_RESOURCE_TYPE.RESOURCE_TYPE_JOYPOINT); }
+
+        // Helper-hero slots open with the player's level (ScreenFriendsItem shows the unlock level).
+        public int GetHeroFriendsMaxOpenNumber() { return GetLevel(); }
+
+        // Paid currency of the time-limited hero recruit.
+        public int GetWorldAmount() { return GetDiamond(); }
+
+        // PVE copy rank shown in PveRankingScreen's title after the self-rank answer.
+        public int V() { return GetCopyRank(); }
+
         public void SetHeroFormOrder(List<int> order) { m_hero_form_order = order; }
 
         // The third special text marker after level (m) and VIP level (r): the player's nickname.

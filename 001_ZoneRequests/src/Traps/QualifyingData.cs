@@ -38,6 +38,11 @@ namespace Traps
 
         private int mRankStage;
 
+        // The login's historic best rank and score (MAX_QUALIFYING_RANK/SCORE) land in Rank/Points.
+        public int GetHighestIntegration() { return Points(); }
+
+        public int GetQualifyingBestRank() { return Rank(); }
+
         public QualifyingData()
         {
 

@@ -278,7 +278,7 @@ public class AccPartsManager : MonoBehaviour
     {
         // Without a ticket for this accessory, the player is sent to the ticket prompt instead of
         // being charged.
-        bool haveTicket = GameContext.GetInstance().GetRoleData().GetResourceDic().FindCountByKey(ECONOMY_RESOURCE_TYPE.TYPE_SMO_PROP, mCurrentAcc.Id) > 0;
+        bool haveTicket = GameContext.GetInstance().GetRoleData().CountByTypeAndId(ECONOMY_RESOURCE_TYPE.TYPE_SMO_PROP, mCurrentAcc.Id) > 0;
         if (haveTicket)
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NO_CHANGE, SCREEN_TYPE.COMMON_TIP_SCREEN);

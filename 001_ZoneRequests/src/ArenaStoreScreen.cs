@@ -6,6 +6,7 @@ using GameConfig;
 using GameProtocol;
 using Strings;
 using UnityEngine;
+using STORE_TYPE = enSTORESTYPE;
 
 /// <summary>
 /// 擂台赛商店类

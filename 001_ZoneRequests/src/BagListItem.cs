@@ -3,6 +3,7 @@ using UnityEngine;
 using Traps;
 using IntroBehaviours;
 using Display;
+using USE_TYPE = GameConfig.QMFuncType;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class BagListItem : MonoBehaviour

@@ -45,7 +45,7 @@ public class BlackMarketOpenScreen:PopRegisteredInScreenType
         if (BlackMarketState.IsForeverStayUnlocked() || BlackMarketState.GetRemainingOpenTime()>= 5)
         {
             RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.BLACKMARKET;
-            GameUtility.LoadSceneAndUnload(UtilityTool.LOBBY_NAME);
+            GameUtility.LoadSceneAndUnload(Strings.EncodedStringCache.Ob());
         }
         else
         {

@@ -82,7 +82,7 @@ public class BuyGoodsPopPackage : BuyGoodsPopBasic
         string vipPrefix = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(15114);
         // The yellow tag is placed before the level text, and then the quality colour is also
         // applied around it.
-        string vipLevel = QMColor.Yellow + m_config.iNeededVIPLevel.ToString();
+        string vipLevel = QMUIStaticString.YELLOW + m_config.iNeededVIPLevel.ToString();
         vipLevel = LocalizedText2.ApplyColor(vipLevel, color);
         string vipSuffix = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(15413);
         m_tip.SetText(vipPrefix + vipLevel + vipSuffix);

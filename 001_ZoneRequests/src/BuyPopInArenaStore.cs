@@ -214,7 +214,7 @@ public class BuyPopInArenaStore : PopScreenInArena
             resourceType == ECONOMY_RESOURCE_TYPE.ME_DIAMOND ||
             resourceType == ECONOMY_RESOURCE_TYPE.ME_REWARD_DIAMOND)
         {
-            actualSelectedItemAmount = GameContext.GetInstance().GetPlayerData().GetResourceBag().GetResourceAmount(resourceType, GoodsConfig.iItemID);
+            actualSelectedItemAmount = GameContext.GetInstance().GetPlayerData().CountByTypeAndId(resourceType, GoodsConfig.iItemID);
         }
         maxSelectedItemAmount = Mathf.Min(maxSelectedItemAmount, actualSelectedItemAmount);
         m_maxAmount = maxSelectedItemAmount / GoodsConfig.iItemAmount;

@@ -9,6 +9,7 @@ using IntroBehaviours;
 using Strings;
 using Traps;
 using PlayerData = Traps.PlayerData;
+using SOURCE_TYPE = GameConfig.QMSourceType;
 
 [System.Reflection.Obfuscation(Exclude=true)]
 public class EquipDetail : BaseUI

@@ -8,6 +8,8 @@ using System.Reflection;
 using Traps;
 using UnityEngine;
 using ZoneRequests;
+using PVP_FIGHT_TYPE = GameProtocol.eFightType;
+using LUOYANG_FIGHT_TYPE = GameProtocol.eFightType;
 
 /// <summary>
 /// 战斗记录item

@@ -6,6 +6,7 @@ using GameProtocol;
 using Strings;
 using System.Reflection;
 using UnityEngine;
+using ShopType = enSTORESTYPE;
 
 /// <summary>
 /// A single store row. It shares one FightMasterStoreBuyPop, set in mBuyPop_screen, with the other

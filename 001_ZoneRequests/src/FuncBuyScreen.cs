@@ -243,7 +243,7 @@ public class FuncBuyScreen : BaseUI
                 curCount = groupInfo.ResetCount;
                 break;
             case GameConfig.QMFuncType.E_FUNCTIONS_TYPE_HADES:
-                curCount = GameContext.Instance().GetLocalPlayerInfo().GetHadesData().GetBuyCount();
+                curCount = GameContext.Instance().GetLocalPlayerInfo().GetFuncBuyCount(GameConfig.QMFuncType.E_FUNCTIONS_TYPE_HADES);
                 break;
             case GameConfig.QMFuncType.E_FUNCTIONS_TYPE_SMALLLEVELGROUP_NORMAL:
             case GameConfig.QMFuncType.E_FUNCTIONS_TYPE_SMALLLEVELGROUP_HARD:

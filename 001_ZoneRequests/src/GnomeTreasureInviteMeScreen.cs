@@ -310,7 +310,7 @@ public class GnomeTreasureInviteMeScreen : PopRegisteredInScreenType
             }
             mTotalResourceNumber_label.SetText(addTotal.ToString());
 
-            mMineSpeed_label.SetText(myResourceMine.iSpeed + QMLang.GetLang().GetString(15232) + LocalizedText2.GetTextById(15230));//15230 资源
+            mMineSpeed_label.SetText(myResourceMine.iSpeed + LocalizedText2.GetTextById(15232) + LocalizedText2.GetTextById(15230));//15230 资源
         }
     }
 

@@ -41,7 +41,7 @@ public class HandBookItems : MonoBehaviour
 			string text2 = base.transform.Find("type").GetComponent<QMUILabelExtend>().GetText();
 			// The type label is compared with the localized hero system name, so a change in
 			// translation breaks hero detection.
-			if (text2.Equals(QMConfigCenter.Instance.NameConfigManager.GetSystemName(SystemName.HERO)))
+			if (text2.Equals(QMLanguageTools.GetGameSystemName(SystemName.HERO)))
 			{
 				this.mCurrent_type = CURRENT_TYPE.HEROS;
 				this.soldier = new Hero(num);

@@ -167,7 +167,7 @@ public partial class HeroFightSelectScreen : BaseUI
         // Empty roster: show a notice and go back without loading or building any tables.
         if (mAllHeros.Count == 0)
         {
-            NoticeManager.Instance.PopNotice(TextConstant.NOTICE_TITLE, 13733, ColorTag.Tone9, NoticeStyle.DefaultParam);
+            NoticeManager.Instance.PopNotice(CommonDefine.DEFAULT_NOTICE_TITLE, 13733, ColorTag.Tone9, NoticeStyle.DefaultParam);
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.ROAM_PVP_SCREEN, SCREEN_TYPE.UNKNOWN);
             return;
         }
@@ -220,6 +220,20 @@ public partial class HeroFightSelectScreen : BaseUI
         }
     }
 
+
+    // Lights the chosen race's tab ("text" shown) and greys the others.
+    private void RefreshTagStatus(SOLDIER_RACE race)
+    {
+        for (int i = (int)SOLDIER_RACE.UNKNOWN; i <= (int)SOLDIER_RACE.SPT; i++)
+        {
+            Transform tranTag = mTran.FindChild(TAG_NAME + i);
+            if (tranTag != null)
+            {
+                tranTag.FindChild("text").gameObject.SetActive((int)race == i);
+                tranTag.FindChild("grey_text").gameObject.SetActive((int)race != i);
+            }
+        }
+    }
 
     private void GetCurrentHeroViewList(SOLDIER_RACE race)
     {

@@ -6,6 +6,7 @@ using UnityEngine;
 using App.Smithy;
 using Buffs;
 using IntroBehaviours;
+using PROP_USE_TYPE = GameConfig.QMFuncType;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class JewelryRefineConsumeGo : MonoBehaviour 

@@ -77,7 +77,7 @@ public class JewelryStrengthenSelectPanel : MonoBehaviour
         mSelectJewelry.AddRange(currentSelectList);
 
         //所有可用的背包材料
-        BagContainer bagList = GameContext.GetPlayerManager().GetBagManager().GetBagPropAgent().GetListByType((GameConfig.QMBagType)GameProtocol.BAGTYPE.JEWELRY); 
+        BagContainer bagList = GameContext.GetPlayerManager().GetBagManager().GetBagPropAgent().GetListByType(GameConfig.QMBagType.JEWELRY); 
         mAllStrengthenConsumeList.Clear();
 
         for (int i = 0; i < bagList.Items().Count; i++)

@@ -803,13 +803,13 @@ public class LevelDetailScreen : BaseUI
 
         if (smallLevel == null)
         {
-            NoticeManager.Instance.PopNotice(GameTextLoader.Instance.GetText(LocalTextType.NoticeTile), LocalTextType.Notice_Prompt, ColorTag.Tone6, NoticeStyle.DefaultParam);
+            NoticeManager.Instance.PopNotice(LocalTextType.NoticeTile, LocalTextType.Notice_Prompt, ColorTag.Tone6, NoticeStyle.DefaultParam);
             return;
         }
         //判断是否满足解锁条件
         if (bigLevel.iIUnlockLevel > GameContext.GetInstance().GetGameData().GetCurrPlayerLevel())
         {
-            NoticeManager.Instance.PopNotice(GameTextLoader.Instance.GetText(LocalTextType.NoticeTile), 15109, ColorTag.Tone6, NoticeStyle.DefaultParam);
+            NoticeManager.Instance.PopNotice(LocalTextType.NoticeTile, 15109, ColorTag.Tone6, NoticeStyle.DefaultParam);
         }
         else if (smallLevel.iIExpendPower > GameContext.GetInstance().GetGameData().GetEnergy())//判断体力
         {
@@ -820,7 +820,7 @@ public class LevelDetailScreen : BaseUI
                 obj.GetComponent<FuncBuyScreen>().Init(QMFuncType.FUNCTION_RECOVER_STAMINA, 0, false);
             }
         }
-        else if (GameContext.GetInstance().GetGameData().GetLevelInfo().GetPveCutState())
+        else if (GameContext.GetInstance().GetGameData().GetBagManager().PromptBagFullDetailed())
         {
             return;
         }
@@ -886,13 +886,13 @@ public class LevelDetailScreen : BaseUI
             bool isSweeped = GameContext.GetInstance().GetGameData().GetDataModel().IsSmallLevelPassed2(sweepLevel.iIPinstanceID, sweepLevel.iICrossID);
             if (!isSweeped)
             {
-                NoticeManager.Instance.PopNotice(GameTextLoader.Instance.GetText(LocalTextType.NoticeTile), 15225, ColorTag.Tone6, NoticeStyle.DefaultParam);
+                NoticeManager.Instance.PopNotice(LocalTextType.NoticeTile, 15225, ColorTag.Tone6, NoticeStyle.DefaultParam);
                 return;
             }
             QMBigLevelConfig bigLevel = mBigLevelConfig;
             if (bigLevel.iIUnlockLevel > GameContext.GetInstance().GetGameData().GetCurrPlayerLevel())
             {
-                NoticeManager.Instance.PopNotice(GameTextLoader.Instance.GetText(LocalTextType.NoticeTile), 15109, ColorTag.Tone6, NoticeStyle.DefaultParam);
+                NoticeManager.Instance.PopNotice(LocalTextType.NoticeTile, 15109, ColorTag.Tone6, NoticeStyle.DefaultParam);
                 return;
             }
             // The sweep screen is opened with this screen recorded as its source.

@@ -159,8 +159,8 @@ public class LoadingScene : MonoBehaviour
     ///</summary>
     protected virtual void LoadOverEvent()
     {
-        // If the load was cancelled meanwhile, the scene is not switched.
-        if (!GameContext.GetInstance().IsLoadCanceled())
+        // If the connection broke meanwhile (the relogin screen takes over), the scene is not switched.
+        if (!GameContext.GetInstance().IsNetBroken())
         {
             UnityMiddleWare.Log(Strings.EncodedStringCache.wS());
             GameUtility.LoadSceneAndUnload(Strings.EncodedStringCache.FV());

@@ -45,7 +45,7 @@ public class PromptTowardFunctionScreen : BaseUI
             if (datas.Value3 != QMBagType.INVALID)
             {
                 int curNum = 0;
-                var temp = GameContext.GetInstance().GetPlayer().GetEconomyData().GetBagPart(datas.Value3);
+                var temp = GameContext.GetInstance().GetPlayer().GetBagManager().GetBag(datas.Value3);
                 if (temp != null)
                 {
                     curNum = temp.Capacity();

@@ -7,6 +7,7 @@ using App.Smithy;
 using Traps;
 using Battle2;
 using Display;
+using AUDIO = Display.Palette;
 
 [System.Reflection.Obfuscation(Exclude = true)]
 public class PveLevelScreen : BaseUI
@@ -106,7 +107,7 @@ public class PveLevelScreen : BaseUI
         var go = mTran.FindChild("Right").gameObject;
         UIEventListener.Get(go).onClick = OnRightPageClick;
         mArrow = mTran.FindChild("ArrowPivot");
-        BgmPlayer.Instance.Play(AUDIO.LEVEL);
+        BgmPlayer.Instance.Play((int)AUDIO.LEVEL);
     }
 
     protected override void LogicOnEnable()
@@ -536,7 +537,7 @@ public class PveLevelScreen : BaseUI
         if (MainSceneManager.GetInstance().IsMainSceneReady())
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.MAIN_UI_SCREEN, SCREEN_TYPE.UNKOWN_SCREEN);
-            BgmPlayer.Instance.Play(AUDIO.MENU);
+            BgmPlayer.Instance.Play((int)AUDIO.MENU);
         }
         else
         {

@@ -155,7 +155,7 @@ public class PveLevelSmallLevelItem : MonoBehaviour {
 		}
 		ViewArrow();
 		// 看过该关卡引导 更新状态
-		GameContext.Instance().SetShowLevelGuide(false);
+		GameContext.Instance().SetHasNewSmallLevel(false);
 	}
 	
 	private void ViewArrow(){

@@ -573,7 +573,7 @@ public class QuaAndIconAttach : MonoBehaviour
         PropConfig pc = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(m_id);
         // Drop-box props show the chest contents. Every other prop, shards included, opens the
         // item detail in preview.
-        if (pc.UseType == PROP_USETYPE.PROP_DROPBOX)
+        if (pc.UseType == QMFuncType.PROP_DROPBOX)
         {
             ShowChestDetail();
         }

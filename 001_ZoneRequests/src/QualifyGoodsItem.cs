@@ -117,7 +117,7 @@ public class QualifyGoodsItem : MonoBehaviour
         ECONOMY_RESOURCE_TYPE econtype = (ECONOMY_RESOURCE_TYPE)ConfigTypeConverter.ConvertResourceType(m_config.iItemType);
         // The config amount assigned just above is overwritten here. The result is true when the
         // value returned for this item is at least the pack amount.
-        count = GameContext.GetInstance().GetPlayer().GetBagManager().GetSpecificItemCount(econtype, m_config.iItemID);
+        count = GameContext.GetInstance().GetPlayer().GetBagManager().GetValue(econtype, m_config.iItemID);
         if (count >= m_config.iItemCount)
         {
             return true;

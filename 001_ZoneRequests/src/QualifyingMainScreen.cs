@@ -46,7 +46,7 @@ public class QualifyingMainScreen : PopRegisteredInScreenType
 
         // This first value is overwritten two lines below, so the configured settlement time has
         // no effect on the countdown.
-        mResultDateTime = GameUtility.ToServerSeconds(Convert.ToDateTime(MiscData.getString(11645, 0)));
+        mResultDateTime = GameUtility.ToServerSeconds(Convert.ToDateTime(Display.LocalizedText2.GetTextById(11645)));
         DateTime systemTime = GameUtility.ToDateTimeFromSeconds(GameUtility.GetServerTimestamp());
         // Daily settlement is taken as 21:00 on the current server day. Once that moment has
         // passed, the countdown in FixedUpdate wraps to the next day.

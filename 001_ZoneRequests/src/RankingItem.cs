@@ -603,7 +603,7 @@ public class RankingItem : MonoBehaviour
     /// </summary>
     void ShowByVip(int vipLev)
     {
-        transform.FindChild("Vip").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(QMCommonHint.GetHint(200026) + vipLev.ToString()));
+        transform.FindChild("Vip").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(Display.LocalizedText2.GetTextById(200026) + vipLev.ToString()));
 
         UISprite iconbg = null;
         UISprite sideoftopsprite = null;

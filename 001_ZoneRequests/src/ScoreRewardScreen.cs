@@ -50,8 +50,8 @@ public class ScoreRewardScreen : BaseUI
         mTreasureData = atltd;
         // Both configs are looked up by the activity id, so Init must receive a non-null activity
         // before the screen is filled.
-        mTreasureConfig = QMConfigCenter.Instance.TimeLimitTreasureConfigManager.GetTimeLimitTreasureConfig(mTreasureData.GetActivityId());
-        mScoreRewardContentList = QMConfigCenter.Instance.TimeLimitTreasureScoreRewardConfigManager.GetTimeLimitTreasureRewardConfig(mTreasureData.GetActivityId());
+        mTreasureConfig = QMConfigCenter.Instance.TimeLimitTreasureConfigManager.GetTimeLimitTreasureConfig(((Activities.ActivityEntry)mTreasureData).GetActivityId());
+        mScoreRewardContentList = QMConfigCenter.Instance.TimeLimitTreasureScoreRewardConfigManager.GetTimeLimitTreasureRewardConfig(((Activities.ActivityEntry)mTreasureData).GetActivityId());
         Init();
     }
 

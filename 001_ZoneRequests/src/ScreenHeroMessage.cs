@@ -855,6 +855,24 @@ public partial class ScreenHeroMessage : MonoBehaviour
         }
     }
 
+    // Sends each slot whose shown gear differs from the saved gear (slot 0 takes it off); the
+    // server's answer (EquipChangeProtocolHandler) saves it.
+    void SaveSoldiersEquip()
+    {
+        List<int> slots = new List<int>();
+        List<enHeroEquipType> types = new List<enHeroEquipType>();
+        foreach (enHeroEquipType type in Enum.GetValues(typeof(enHeroEquipType)))
+        {
+            EquipmentBase equip = mFightEquipInfo.GetEquipped(type);
+            if (equip != mFightEquipInfo.GetSavedEquip(type))
+            {
+                slots.Add(equip == null ? 0 : ((ItemBase)equip).SlotId());
+                types.Add(type);
+            }
+        }
+        Game.Requests.HeroEquipRequest.SendHeroEquip((int)mFightEquipInfo.FightIndex(), slots, types);
+    }
+
     public void UninstallEquipment(int slot)
     {
         if (slot >= 0)

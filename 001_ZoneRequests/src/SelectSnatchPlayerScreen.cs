@@ -227,7 +227,7 @@ public class SelectSnatchPlayerScreen : PopRegisteredInScreenType
         // Views past the occupied count are reset with the empty Init so old heroes don't remain.
         for (var i = viewCount; i < m_selectedHeros.Count; ++i)
         {
-            m_selectedHeros[i].Init();
+            m_selectedHeros[i].Init(null);
         }
         mFightValue.Text = fightPower.ToString();//出战英雄
     }
@@ -238,7 +238,7 @@ public class SelectSnatchPlayerScreen : PopRegisteredInScreenType
         var commonAdjustFormScreen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.POP_COMMON_FIGHT_TEAM);
         if (commonAdjustFormScreen != null)
         {
-            commonAdjustFormScreen.GetComponent<SetPvpFightTeamScreen>().Init(FIGHT_LIST_TYPE.NORMAL);
+            commonAdjustFormScreen.GetComponent<SetPvpFightTeamScreen>().Init(FIGHT_LIST_TYPE.NORMAL, null, null);
         }
     }
 

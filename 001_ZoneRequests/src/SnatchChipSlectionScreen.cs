@@ -181,7 +181,7 @@ public class SnatchChipSlectionScreen : PopRegisteredInScreenType
         {
             MakeCanClickOrNot(false);
             var acc = SnatchState.SelectedAcc();
-            bool haveTicket = GameContext.GetInstance().GetRoleData().GetResourceDic().FindCountByKey(ECONOMY_RESOURCE_TYPE.TYPE_SMO_PROP, acc.Id) > 0;
+            bool haveTicket = GameContext.GetInstance().GetRoleData().CountByTypeAndId(ECONOMY_RESOURCE_TYPE.TYPE_SMO_PROP, acc.Id) > 0;
             if (haveTicket)
             {
                 var needParts = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(acc.Id);

@@ -389,7 +389,7 @@ public class StoryBehaviour : MonoBehaviour
         string icon_name = CommonTools.GetStringFromByteArr(dialog.szIconName);
         string dialogText = LocalizedText2.GetTextById(dialog.iDetail);
         // When iName is 0 or less, the level name is shown as the speaker.
-        string name = dialog.iName > 0 ? LocalizedText2.GetTextById(dialog.iName) : GameContext.GetInstance().GetBattleLevelData().GetLevelName();
+        string name = dialog.iName > 0 ? LocalizedText2.GetTextById(dialog.iName) : LocalizedText2.GetTextById(QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.GetInstance().SmallLevelId()).iINameID);
         if (dialog.iPos == DIALOG_POS_LEFT)
         {
             StartCoroutine(DoCurLeftAnimation(dialogText, icon_name, name));

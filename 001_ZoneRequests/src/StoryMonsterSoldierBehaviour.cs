@@ -203,7 +203,7 @@ public class StoryMonsterSoldierBehaviour : MonoBehaviour
             if (effectObj != null)
             {
                 var fightEffect = new FightEffectManager.FightEffect(mBirthEffectName, effectObj as GameObject, ResourcePool.Instance.Trans);
-                var go = fightEffect.GetGameObject();
+                var go = fightEffect.AcquireObject();
                 if (go != null)
                 {
                     go.SetActive(true);
@@ -314,7 +314,7 @@ public class StoryMonsterSoldierBehaviour : MonoBehaviour
             if (effectObj != null)
             {
                 var fightEffect = new FightEffectManager.FightEffect(mDisappearEffectName, effectObj as GameObject, ResourcePool.Instance.Trans);
-                var go = fightEffect.GetGameObject();
+                var go = fightEffect.AcquireObject();
                 if (go != null)
                 {
                     go.SetActive(true);

@@ -313,7 +313,7 @@ public class TailorRewardsScreen : PopRegisteredInScreenType
         
         if(!TailorData.HasClaimableReward() && TailorData.GetRemainingTailorCount() <= 0)
         {
-                QMTextConfig textConfig = QMConfigCenter.Instance.TextConfigManager;
+                QMTextConfigManager textConfig = QMConfigCenter.Instance.TextConfigManager;
             NoticeManager.Instance.PopNotice(string.Empty, textConfig.GetStringByTextID(13756), ColorTag.Tone1, NoticeStyle.DefaultParam);
             return;
         }

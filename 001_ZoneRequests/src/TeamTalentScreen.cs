@@ -583,7 +583,7 @@ public class TeamTalentScreen : BaseUI
             UISprite consumeMoneyType = needResourceRootTran.FindChild(ComponentName.Sprite).GetComponent<UISprite>();
 
             // Any money type other than GOLD gets the diamond icon.
-            if (nextConfig.ConsumeMoneyType == PLAYER_MONEY_TYPE.GOLD)
+            if (nextConfig.ConsumeMoneyType == GameConfig.enResourceType.Gold)
             {
                 consumeMoneyType.spriteName = AtlasName.TongQianImage;
             }
@@ -664,7 +664,7 @@ public class TeamTalentScreen : BaseUI
         if (index == 2 && mTeamTalentInfo.AvailableStars >= ttc.ConsumeStarCount)
         {
             bool canClick = false;
-            if (ttc.ConsumeMoneyType == PLAYER_MONEY_TYPE.GOLD)
+            if (ttc.ConsumeMoneyType == GameConfig.enResourceType.Gold)
             {
                 if (GameContext.Instance().PlayerInfo.GetGold() >= ttc.ConsumeMonenValue)
                 {

@@ -304,7 +304,7 @@ public class TrialScreen : BaseUI
         // A result of 0 means the purchase succeeded; other results show nothing.
         if (result == 0)
         {
-            string message = LocalizedText2.GetTextByIdColoredFormat(15248, ColorTag.Tone1, ConfigMisc.GetItemName((int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_DIAMOND));
+            string message = LocalizedText2.GetTextByIdColoredFormat(15248, ColorTag.Tone1, Display.GameUtility.GetResourceName(ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_DIAMOND));
 
             NoticeManager.Instance.PopNotice(string.Empty, message, ColorTag.Tone1, NoticeStyle.DefaultParam);
             ShowRestCount();

@@ -16,13 +16,15 @@ public class WarningScreen : MonoBehaviour
     private QMUILabelExtend tip0_label;
     private QMUILabelExtend tip2_label;
     private GameObject mMask_go;
+    // Probe node names, like DecomposeScreen's: hidden text, a key made from each name.
+    const string kProbeNodeNameForMask = "kProbeNodeNameForMask", kProbeNodeNameForContext = "kProbeNodeNameForContext";
 
     private OnClickDelegate m_confirmClickDelegate;
 
     void Awake()
     {
-        mMask_go = transform.FindChild(GameConfig.kProbeNodeNameForMask).gameObject;
-        Transform w_Context = transform.FindChild(GameConfig.kProbeNodeNameForContext);
+        mMask_go = transform.FindChild(kProbeNodeNameForMask).gameObject;
+        Transform w_Context = transform.FindChild(kProbeNodeNameForContext);
 
         this.tip0_label = w_Context.transform.FindChild("Tip0").GetComponent<QMUILabelExtend>();
         this.tip2_label = w_Context.transform.FindChild("Tips2").GetComponent<QMUILabelExtend>();

@@ -7,4 +7,7 @@ public enum enSTORESTYPE
     EXPEDITION = 2,
     MASTER = 3,
     ANABASIS = 4,
+    // Names the store screens use for the members above.
+    FIGHT_MASTER = MASTER,
+    STT_Buy_Refresh = ARENA,
 }

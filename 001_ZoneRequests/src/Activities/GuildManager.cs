@@ -1973,7 +1973,7 @@ namespace Activities
 			{
 				for (int i = 0; i < GetGuildLevels().Count; i++)
 				{
-					if (GetGuildLevelById(GetGuildLevels()[i].iCrossID) != null && GetGuildLevelById(GetGuildLevels()[i].iCrossID).iHurt < GetGuildLevelById(GetGuildLevels()[i].iCrossID).iBlood && GameContext.GetInstance().GetPlayerData().GetCrossData().GetRemainTimes(QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GetGuildLevels()[i].iCrossID).iICrossGroupID) > 0)
+					if (GetGuildLevelById(GetGuildLevels()[i].iCrossID) != null && GetGuildLevelById(GetGuildLevels()[i].iCrossID).iHurt < GetGuildLevelById(GetGuildLevels()[i].iCrossID).iBlood && GameContext.GetInstance().GetPlayerData().GetLevelProgress().GetRemainingDareCount(QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GetGuildLevels()[i].iCrossID).iICrossGroupID) > 0)
 					{
 						return true;
 					}

@@ -1293,6 +1293,16 @@ namespace Battle2
 
     public void IsAdvancing(bool value) => this.m_is_advancing = value;
 
+    // Back in the main UI scene after a fight.
+    public void ab() => this.LeaveBattle();
+
+    public void SetChallegeHurtLv(int smallLevelId) => this.SetCurSelectLevelID(smallLevelId);
+
+    // Skill-cast slow words and black screen: no setting of this client hides them.
+    public bool IsCurrentActivityWordsVisible() => true;
+
+    public bool IsCurrentActivityVideoBlackVisible() => true;
+
     public void HandleGameFocus(bool focus)
     {
       // && binds tighter than ||. The time-scale manager gets the focus flag when the fight is not

@@ -137,6 +137,15 @@ namespace Battle2
 
         public int a() { return GetBonusResetTimes(); }
 
+        // The player's PVE record on the ranking screen: stars won over all big levels.
+        public int G()
+        {
+            int stars = 0;
+            foreach (BigLevelInfo info in m_big_level_infos.Values)
+                stars += info.StarCount;
+            return stars;
+        }
+
         public int GetRemainingTrialTimes()
         {
             return m_remainingTrialTimes;

@@ -178,6 +178,9 @@ namespace Display
         White = 101,
         Bronze = 200,
         Ivory = 195,
+        // Names PveLevelScreen plays: the main UI's music (MainUISceneStarter plays 25), the next music
+        // id for the level map, and the first UI sound for a move click.
+        MENU = Delta, LEVEL = Epsilon, CLICK_AUDIO_ID_Moving = Xi,
     }
 
     public enum Rank

@@ -1978,6 +1978,20 @@ namespace Display
 
 		public IntModifier GetTotalHeath() { return MaxHp(); }
 
+		public IntModifier GetTotalPhysicsRescRegain() { return FightPhysiczalviNiase(); }
+
+		public IntModifier GetTotalMaigcRescRegain() { return FightMagicDefense(); }
+
+		public FloatModifier GetTotalMaxSp() { return GetEnergy(); }
+
+		public IntModifier GetAtkProp() { return FightAttack(); }
+
+		public IntModifier GetHpProp() { return MaxHp(); }
+
+		public IntModifier GetMpProp() { return FightMagicDefense(); }
+
+		public float GetWits() { return FightHitRate().GetCurrentValue(); }
+
 		public FightRoleConfig GetCurrentHeroConfig() { return RoleConfig(); }
 
 		public List<SkillInstance> GetCurrentHeroSkillConfig() { return PositiveSkills(); }

@@ -480,6 +480,19 @@ namespace IntroBehaviours
 
     public BagContainer a(QMBagType type) => GetBag(type);
 
+    public BagManager GetBagPropAgent() => this;
+
+    public BagContainer GetListByType(QMBagType type) => GetBag(type);
+
+    // Owned amount of a goods entry (item id, else currency), as the player's data counts it.
+    public int GetValue(ECONOMY_RESOURCE_TYPE type, int ID) => GameContext.q().v().CountByTypeAndId(type, ID);
+
+    public int GetItemCount(ECONOMY_RESOURCE_TYPE type, int ID) => GetValue(type, ID);
+
+    public int GetCountByTypeAndID(ECONOMY_RESOURCE_TYPE type, int ID) => GetValue(type, ID);
+
+    public int GetEnoughCount(ECONOMY_RESOURCE_TYPE type, int ID) => GetValue(type, ID);
+
     public bool IsFull() => IsAnyBagFull();
 
     public bool D() => PromptBagFull();

@@ -83,6 +83,8 @@ namespace IntroBehaviours
 
 		public T0 ConvertToShow() { return GetCurrentValue(); }
 
+		public T0 GetFinalNum() { return GetCurrentValue(); }
+
 		protected virtual void SetBaseValue(T0 value)
 		{
 			baseValue = value;

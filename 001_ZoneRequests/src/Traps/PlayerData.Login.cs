@@ -57,6 +57,10 @@ namespace Traps
         // Paid currency of the time-limited hero recruit.
         public int GetWorldAmount() { return GetDiamond(); }
 
+        public QualifyingData QualifyingGoods { get { return GetQualifyingData(); } }
+
+        public QualifyingData GetShop() { return GetQualifyingData(); }
+
         // PVE copy rank shown in PveRankingScreen's title after the self-rank answer.
         public int V() { return GetCopyRank(); }
 

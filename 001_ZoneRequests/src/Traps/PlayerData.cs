@@ -555,6 +555,28 @@ namespace Traps
 		public BagManager GetBagDataManager() { return GetBagManager(); }
 
 		public BagManager GetPackage() { return GetBagManager(); }
+		// Owned amount of a goods entry: an entry with an item id counts that item in the bag, else the currency.
+		public int CountByTypeAndId(ECONOMY_RESOURCE_TYPE type, int id) { return id > 0 ? CountItemById(id) : GetResourceCount(type); }
+		public string GetResourcePicName(ECONOMY_RESOURCE_TYPE moneyType) { return B(moneyType); }
+		public string GetResourceSpriteName(ECONOMY_RESOURCE_TYPE moneyType) { return B(moneyType); }
+		public int GetCurrentWorldId() { return BigLevelId(); }
+		public bool IsNeedSilver(RECHARGE_TYPE rechargeType) { return IsRechargeRewardTakenToday(rechargeType); }
+		public int GetStatusResource(RECHARGE_TYPE rechargeType) { return GetRechargeLeftDays(rechargeType); }
+		public int GetJewel() { return GetJewelryList().Count; }
+		// The VIP level that the active recharge cards grant.
+		public int GetCardVipLevelLimit() { return GetRechargeVipLevel(); }
+		public int GetVipCardRefreshCount() { return GetFuncBuyCount(QMFuncType.FUNCTION_ADDITIONAL_REFRESH_NUM); }
+		// Arena reset state bits; no message of this client sets them.
+		public int GetResetState() { return m_reset_state; }
+		private int m_reset_state;
+		// Bullet accessories unlocked: no message of this client fills them, so the storage stays empty.
+		public PlayerData GetBulletStorage() { return this; }
+		public int GetBulletDictCount() { return 0; }
+		// Free slots left in the prop bag.
+		public int GetFreeBagSpace() { BagContainer bag = GetBagManager().GetBag(QMBagType.EN_BAG_TYPE_PROP); return bag == null ? 0 : bag.Capacity() - bag.Items().Count; }
+		// Hero indexes picked as degree material on the degree screen.
+		public List<int> GetChoosedDegreeItemList() { return m_choosed_degree_items; }
+		private List<int> m_choosed_degree_items = new List<int>();
 
 		public BagManager GetBags() { return GetBagManager(); }
 

@@ -43,6 +43,16 @@ namespace Traps
 
         public int GetQualifyingBestRank() { return Rank(); }
 
+        // The arena store's view of the goods: slots keyed by index, each holding its config id;
+        // the refresh count arrives as exchangeNum (Season).
+        public System.Collections.Generic.List<int> MGoodsList { get { return GetGoodsIds(); } }
+
+        public int MRefreshTimes { get { return Season(); } }
+
+        public int GetQualifyingGoodsIndex(int goodsId) { return GetGoodsCount(goodsId); }
+
+        public bool IsQualifyingGoodsBought(int goodsId) { return IsGoodsReceived(goodsId); }
+
         public QualifyingData()
         {
 

@@ -66,6 +66,8 @@ namespace GameConfig
 		SOURCE_PVE = 5101,            /*  [5101, SOURCE_PVE] 大地图副本数据源 */
 		SOURCE_TEXT = 5102,           /*  [5102, SOURCE_TEXT] 文本策划配置数据源 */
 		SOURCE_PVE_TEAM = 5103,       /*  [5103, SOURCE_PVE_TEAM] 大地图副本队伍 */
+		// Names the client code uses that the table schema lacks, numbered after its values.
+		ITEM = 5104,
 		// Names the client code uses for the members above (aliases; values unchanged).
 		LEVEL_GROUP = SOURCE_PVE_TEAM,
 		SMALL_LEVEL = SOURCE_PVE,
@@ -254,6 +256,7 @@ namespace GameConfig
 		FUNC_WEEK_SIGNIN_RESET_TIME = ATTENDANCE_WEEK,
 		QMTrigFuncType_CommonScene_FriendRefresh = RESET_FRIEND_OPER,
 		WEEK_SIGN_IN = ATTENDANCE_WEEK,
+		EN_TRIG_FUNC_GET_ORDER_ROLE = PVP_EVERYDAYAWARD,
 	}
 	
 	

@@ -367,6 +367,9 @@ namespace GameProtocol
         LEFT_TEAM_TOTAL_VICTORY = 5,
         // Names the client code uses for the members above (aliases; values unchanged).
         LEFT_TEAM_VICTORY = enATTACK_SUC,
+        // The record screens' name for a defence that held.
+        PVP_FIGHT_TYPE_DEFEND = enBEATTACK_SUC,
+        LUOYANG_FIGHT_TYPE_DEFEND = enBEATTACK_SUC,
     }
 
     /// <summary>

@@ -79,6 +79,20 @@ UnityEngine.Object.DontDestroyOnLoad(nameBar);
 return nameBar;
         
 }
+// Pools a hidden name bar for each soldier to load (indexes lastIndex down to 0), one a frame.
+private System.Collections.IEnumerator LoadNameBar(int lastIndex){
+for(int i=mNameBars.Count;i<=lastIndex;i++){
+if(mNameBarDemo==null)
+{
+mNameBarDemo=UnityEngine.Resources.Load(Strings.EncodedStringCache.GetNameBarPrefabPath())as UnityEngine.GameObject;
+}
+UnityEngine.GameObject nameBar=UnityMiddleWare.InstantiateGameObject(mNameBarDemo);
+nameBar.SetActive(false);
+mNameBars.Add(nameBar);
+UnityEngine.Object.DontDestroyOnLoad(nameBar);
+yield return null;
+}
+}
 public void ReturnNameBar(UnityEngine.GameObject nameBar){
         
 }

@@ -1980,7 +1980,7 @@ namespace App.Smithy
                             PropItem baseProp = items[i].Item() as PropItem;
                             if (baseProp != null)
                             {
-                                if (baseProp.ItemType() == PROP_TAB.SHITURENWU || baseProp.ItemType() == PROP_TAB.OFFER_REWARD)
+                                if (baseProp.ItemType() == GameConfig.QMFuncType.SHITURENWU || baseProp.ItemType() == GameConfig.QMFuncType.OFFER_REWARD)
                                 {
                                     ret = true;
                                 }

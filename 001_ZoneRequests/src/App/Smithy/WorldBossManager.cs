@@ -235,7 +235,7 @@ public class WorldBossManager
         for (int i = 0; i < mScheduleConf.Count; i++)
         {
             int tempBossTimer = GameUtility.ParseDateTimeSeconds(CommonTools.GetStringFromByteArr(mScheduleConf[i].astTriggerTimeList[0].szTrigTime));
-            if (mScheduleConf[i].iOpenType == (int)QMScheduleType.QMST_DAYS)       //  每天
+            if (mScheduleConf[i].iOpenType == (int)QMCalendarType.DAILY_LOOP)       //  每天
             {
                 if (tempBossTimer >= mCurServerTimeInDay)
                 {
@@ -281,7 +281,7 @@ public class WorldBossManager
         for (int i = 0; i < mScheduleConf.Count; i++)
         {
             int tempBossTimer = GameUtility.ParseDateTimeSeconds(CommonTools.GetStringFromByteArr(mScheduleConf[i].astTriggerTimeList[0].szTrigTime));
-            if (mScheduleConf[i].iOpenType == (int)QMScheduleType.QMST_DAYS)        //  每天
+            if (mScheduleConf[i].iOpenType == (int)QMCalendarType.DAILY_LOOP)        //  每天
             {
                 if (tempBossTimer <= mCurServerTimeInDay)
                 {
@@ -642,7 +642,7 @@ public class WorldBossManager
         {
             mMurderName = notify.strName;
             // The extra call happens only in the battle scene of this zone type.
-            if (GameContext.GetInstance().CurrentGameMode() == ElementType.Body && Application.loadedLevelName.Equals(BattleScene.SceneName))
+            if (GameContext.GetInstance().CurrentGameMode() == ElementType.Body && Application.loadedLevelName.Equals(Strings.EncodedStringCache.FightSceneName()))
             {
                 WorldBossMode.GetTopMargin().GetSelectedSoldierId();
             }

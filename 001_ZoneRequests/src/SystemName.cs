@@ -1,0 +1,7 @@
+/// <summary>
+/// Game systems whose shown name QMLanguageTools gives.
+/// </summary>
+public enum SystemName
+{
+    HERO,
+}

@@ -235,21 +235,20 @@ public partial class ActivityScreen : PopRegisteredInScreenType
     }
 
     /// <summary>
-    /// Adds a tab for each server activity that is open now and has a tab type.
+    /// Adds a tab for each server activity that is open now and has a sub screen.
     /// </summary>
     void HandleTagBtnsAboutTime()
     {
         Dictionary<SQMActivityType, DailyActivityType> tabs = new Dictionary<SQMActivityType, DailyActivityType>
         {
             { SQMActivityType.SQM_RECHARGE_REWARD, DailyActivityType.RECHARGE_REWARD },
-            { SQMActivityType.SQM_COST_REWARD, DailyActivityType.COST_REWARD },
-            { SQMActivityType.SQM_GOLD_CHEST, DailyActivityType.GOLD_CHESH },
             { SQMActivityType.SQM_DISCOUNT_PURCHASE, DailyActivityType.ACTIVITY_TIME_CONVERT },
             { SQMActivityType.SQM_DISCOUNT_PURCHASE_2, DailyActivityType.ACTIVITY_TIME_SALE },
             { SQMActivityType.SQM_DOUBLE_WORLD_TIME, DailyActivityType.DOUBLE_BATTLE },
-            { SQMActivityType.SQM_RECRUIT_LOTTERY, DailyActivityType.ACTIVITY_ONE_REAL_DISCOUNT },
-            { SQMActivityType.SQM_TEN_RECRUIT_LOTTERY, DailyActivityType.ACTIVITY_TEN_REAL_DISCOUNT },
-            { SQMActivityType.SQM_ONE_AND_TEN_RECRUIT_LOTTERY, DailyActivityType.ACTIVITY_ONE_AND_TEN_REAL_DISCOUNT },
+            { SQMActivityType.SQM_CONTINUE_LOGIN_7GET, DailyActivityType.CONNECT_LOGIN_REWARD },
+            { SQMActivityType.SQM_RECRUIT_LOTTERY, DailyActivityType.RECRUIT_DISCOUNT_A },
+            { SQMActivityType.SQM_TEN_RECRUIT_LOTTERY, DailyActivityType.RECRUIT_DISCOUNT_B },
+            { SQMActivityType.SQM_ONE_AND_TEN_RECRUIT_LOTTERY, DailyActivityType.NEW_RECRUIT },
         };
         foreach (KeyValuePair<SQMActivityType, DailyActivityType> tab in tabs)
         {

@@ -73,7 +73,7 @@ namespace UnityEngine
         public void Stop(bool withChildren) { playing = false; }
         public void Pause() { playing = false; }
         public void Clear() { }
-        public void Simulate(float t) { }
+        public void Simulate(float t, bool withChildren = true) { }
     }
 
     public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8 }

@@ -813,7 +813,7 @@ namespace Activities
 						// else, and a missing config throws when its bonus is read.
 						int ab = int.Parse(this.mDiamondSourctParam);
 						GameConfig.QMClientRechargeConfig ac = QMConfigCenter.Instance.RechargeMallMgr.GetRechargeConfig(ab);
-						int ad = global::Battle2.GameContext.q().v().aE(ab);
+						int ad = global::Battle2.GameContext.q().v().GetRechargeCount(ab);
 
 						// A recharge count of zero or less picks the first-recharge bonus instead
 						// of the normal bonus.

@@ -37,6 +37,23 @@ namespace Battle2
 
         public string GetLocalAccount() => this.m_local_account;
 
+        // The platform SDK's callbacks (ThirdTool_*) and the app listener reach the login state by these names.
+        public void A(string value) => this.SetLocalAccount(value);
+
+        public void e(string value) => this.UserName(value);
+
+        public void B(string value) => this.UserToken(value);
+
+        public void c(string value) => this.PlayerSessionKey(value);
+
+        public void S() => this.PlayerSessionKey(null);
+
+        public bool IsLoggedIn() => this.IsLoginSuccess();
+
+        public bool IsInGameScene() => this.IsLoginSuccess();
+
+        public void SetApplicationFocus(bool focus) => QMConfigCenter.NeedHoldLoader = !focus;
+
         public void SetLocalAccount(string value) => this.m_local_account = value;
 
         public string GetPassword() => this.m_password;

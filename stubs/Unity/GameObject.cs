@@ -44,7 +44,7 @@ namespace UnityEngine
 
         internal void RefreshState()
         {
-            foreach (Component c in components.ToArray()) if (c is Behaviour b && !b.destroyed) b.Refresh();
+            foreach (Component c in components.ToArray()) if (c is Behaviour b && !b.destroyed) b.RefreshActive();
             foreach (Transform c in tf.children.ToArray()) c.gameObject.RefreshState();
         }
 
@@ -57,7 +57,7 @@ namespace UnityEngine
             components.Add(c);
             foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
                 if (!r.m_Type0.IsAbstract && FindComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
-            if (c is Behaviour b) b.Refresh();
+            if (c is Behaviour b) b.RefreshActive();
             return c;
         }
 

@@ -98,7 +98,7 @@ namespace UnityEngine
         public bool isActiveAndEnabled { get { return isEnabled && go != null && go.activeInHierarchy; } }
 
         // Awake/OnEnable/OnDisable follow the object's active state.
-        internal void Refresh()
+        internal void RefreshActive()
         {
             bool active = go != null && go.activeInHierarchy && !destroyed;
             if (active && !awoken) { awoken = true; EngineHost.Call(this, "Awake"); if (destroyed) return; }

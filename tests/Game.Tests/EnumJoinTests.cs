@@ -23,7 +23,7 @@ namespace Game.Tests
         [Fact]
         public void ResourcesSyncedUnderServerNamesLandWhereTheScreensReadThem()
         {
-            PlayerData player = new PlayerData();
+            Traps.PlayerData player = new Traps.PlayerData();
             player.SetResource(ECONOMY_RESOURCE_TYPE.COIN, 120);
             player.SetResource(ECONOMY_RESOURCE_TYPE.CASH, 7);
 

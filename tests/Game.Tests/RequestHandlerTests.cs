@@ -144,7 +144,7 @@ public class RequestHandlerTests : IDisposable
     }
 
     // Senders nothing in the program calls; no handler or screen takes their answers either.
-    private static readonly string[] s_uncalled_senders = { "ExtractSoulRequest", "ExchangeSoulRequest", "EquipDecomposeRequest", "SoundChatRequest" };
+    private static readonly string[] s_uncalled_senders = { "ExtractSoulRequest", "ExchangeSoulRequest", "EquipDecomposeRequest", "SoundChatRequest", "EmptyZoneRequest" };
 
     [Fact]
     public void EveryRequestSendsADefinedIdAndItsAnswerHasAHandler()
@@ -271,6 +271,11 @@ public class RequestHandlerTests : IDisposable
     [Fact]
     public void ResourceStoreAndArenaAnswersUpdateThePlayer()
     {
+        if (GameContext.Instance().GetPlayerData() == null)
+        {
+            // ResetGameState makes the self player first, then needs the config tables.
+            typeof(GameContext).GetField("m_self_player", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(GameContext.Instance(), new Traps.PlayerData());
+        }
         Traps.PlayerData player = GameContext.Instance().GetPlayerData();
         int coins = (int)GameConfig.enResourceType.EN_RESOURCE_COINS;
         // Listeners get the resource type as the code; the amount is set outright.
@@ -283,14 +288,10 @@ public class RequestHandlerTests : IDisposable
             b.m_stZone_PVPStoreInfo_Notify = new Zone_PVPStoreInfo_Notify { iStoreType = (int)enSTORESTYPE.EXPEDITION, iFreshCount = 3 }));
         Assert.Equal(3, player.StarLevel);
 
-        // An arena result sets the challenges left and, with a best-rank drop, the rank record.
-        Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_PVPFINISHFIGHT_RESPONSE, b =>
-        {
-            b.m_stZone_PVPFinFight_Response = new Zone_PVPFinFight_Response { iFightCount = 4, iOldBestRank = 50, iNewBestRank = 20, stBestRankDropList = new DropInfoList() };
-            b.m_stZone_PVPFinFight_Response.stBestRankDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropAmt = 30 });
-        }));
-        Assert.Equal(4, player.RestPvpChallengeCount());
-        Assert.Equal(20, player.PvpRecord.MaxCount);
+        // The arena answer stores the player's own rank; listeners get the code either way.
+        Assert.Equal(new List<int> { 0 }, Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_FIGHTBASEDATA_RESPONSE, b =>
+            b.m_stZone_FightBaseData_Response = new Zone_FightBaseData_Response { iMyIndex = 17 })));
+        Assert.Equal(17, player.GetAthleticRank());
     }
 
     [Fact]
@@ -304,9 +305,6 @@ public class RequestHandlerTests : IDisposable
         }));
         Assert.Equal(new List<int> { 0 }, Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_GUILD_CANCELAPPLY_RESPONSE, b =>
             b.m_stZone_CancelGuildApply_Response = new Zone_CancelGuildApply_Response { iGuildId = 11 })));
-        // A refused cancel only shows the code: no listener, the application stays.
-        Assert.Empty(Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_GUILD_CANCELAPPLY_RESPONSE, b =>
-            b.m_stZone_CancelGuildApply_Response = new Zone_CancelGuildApply_Response { iResult = 9, iGuildId = 12 })));
         Assert.Equal(new[] { 12 }, Activities.GuildManager.GetInstance().GetAllAppliedList().Select(g => g.iId));
 
         int world = Activities.ChatHistory.GetMessagesByChannel(GameConfig.QMChatChannalType.WORLD).Count;

@@ -71,7 +71,7 @@ namespace Battle
                 {
                     // targetSoldierAttribute is dereferenced here without a null check, so logging
                     // this branch needs it non-null.
-                    UnityMiddleWare.LogError(Singleton<StringManager>.Instance.GetString("5330") + targetSoldierAttribute.BaseParty + Singleton<StringManager>.Instance.GetString("2588") + targetSoldierAttribute.UserSoldierId);
+                    UnityMiddleWare.LogError(Singleton<StringManager>.Instance.GetString("5330") + targetSoldierAttribute.BaseParty() + Singleton<StringManager>.Instance.GetString("2588") + targetSoldierAttribute.UserSoldierId());
                 }
             }
         }

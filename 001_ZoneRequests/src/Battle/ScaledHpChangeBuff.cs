@@ -64,7 +64,7 @@ namespace Battle
             else
             {
                 // This log path reads targetSoldierAttribute without a null check.
-                UnityMiddleWare.LogError(EncodedStringCache.GetMissingTargetPrefix() + targetSoldierAttribute.BaseParty + EncodedStringCache.GetSoldierIdLabel() + targetSoldierAttribute.UserSoldierId);
+                UnityMiddleWare.LogError(EncodedStringCache.GetMissingTargetPrefix() + targetSoldierAttribute.BaseParty() + EncodedStringCache.GetSoldierIdLabel() + targetSoldierAttribute.UserSoldierId());
             }
         }
     }

@@ -25,7 +25,7 @@ namespace Buffs
 			}
 			else
 			{
-				UnityMiddleWare.LogError(LocalTextManager.Instance.GetLocalText(GameConst.MESSAGE_ID_EQUIPMENT_CONFIG_TYPE_NOT_MATCH) + ItemId);
+				UnityMiddleWare.LogError(LocalTextManager.Instance.GetLocalText(GameConst.MESSAGE_ID_EQUIPMENT_CONFIG_TYPE_NOT_MATCH) + ItemId());
 			}
 			//读当前等级
 			Level = item.stDetail.stEquipDetail.stEquipStrengthen.iLevel;
@@ -76,7 +76,7 @@ namespace Buffs
 			}
 			else
 			{
-				UnityMiddleWare.LogError(LocalTextManager.Instance.GetLocalText(GameConst.MESSAGE_ID_EQUIPMENT_CONFIG_TYPE_NOT_MATCH) + ItemId);
+				UnityMiddleWare.LogError(LocalTextManager.Instance.GetLocalText(GameConst.MESSAGE_ID_EQUIPMENT_CONFIG_TYPE_NOT_MATCH) + ItemId());
 			}
 
 			// Goes through SetLevel so the equipped hero and attribute listeners are notified,

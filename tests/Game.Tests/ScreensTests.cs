@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Reflection;
 using Battle2;
+using Display;
 using GameConfig;
 using Strings;
 using UnityEngine;

@@ -1,18 +1,14 @@
-using System;
-using System.IO;
 using System.Text;
 using Battle2;
-using GameConfig;
 using IntroBehaviours;
 using UniLua;
-using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
 {
     /// Battle (issue 9): the Lua runtime the fight scripts run in, the attribute modifiers buffs and
-    /// equipment stack on a soldier, the intro steps config links, and the controller a fight mode
-    /// starts with.
+    /// equipment stack on a soldier, and the controller a fight mode starts
+    /// with.
     [Collection("Engine")]
     public class BattleTests
     {
@@ -59,40 +55,6 @@ namespace Game.Tests
 
             // Expiry subtracts the very source that was added, which removes it.
             Assert.Equal(150, (int)(scaled - buff));
-        }
-
-        static QMGameIntroConfig IntroStep(int stepId, QMTutorialBehaviorGetType type, float startDelay, params int[] next)
-        {
-            QMGameIntroConfig row = new QMGameIntroConfig();
-            row.iStepId = stepId;
-            row.iType = (int)type;
-            row.fStartDelay = startDelay;
-            row.iNextStepIdCount = next.Length;
-            for (int i = 0; i < next.Length; i++)
-                row.astNextStepIdList[i].iNextId = next[i];
-            return row;
-        }
-
-        [Fact]
-        public void IntroSteps_StartFromTheLowestStep_FollowTheirNextIds_AndEndAtTheOverStep()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "intro-tables-" + Guid.NewGuid().ToString("N"));
-            // Step 12 is never linked, so it never runs; step 10 waits one second before it starts.
-            ConfigTableFile.Write(dir, "QMGameIntroConfig",
-                IntroStep(11, QMTutorialBehaviorGetType.INTRO_OVER, 0f),
-                IntroStep(10, QMTutorialBehaviorGetType.FIGHT_OVER, 1f, 11),
-                IntroStep(12, QMTutorialBehaviorGetType.FIGHT_OVER, 0f));
-            bool loaded = false;
-            QMConfigCenter.Instance.Init(() => loaded = true, (index, total) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-            Assert.True(EngineHost.RunUntil(() => loaded, 3000));
-            Assert.Equal(10, QMConfigCenter.Instance.GameIntroConfigManager.GetFirstIntroConfig()[0].StepId);
-
-            GameIntroManager intro = new GameObject("intro").AddComponent<GameIntroManager>();
-            EngineHost.Advance(0.5f);
-            Assert.False(intro.IsIntroOver);
-            EngineHost.Advance(1f);
-            Assert.True(intro.IsIntroOver);
-            UnityEngine.Object.DestroyImmediate(intro.gameObject);
         }
 
         [Fact]

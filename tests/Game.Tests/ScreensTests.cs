@@ -20,7 +20,8 @@ public class ScreensTests
         }
         if (GameContext.GetInstance().GetPlayerData() == null)
         {
-            GameContext.GetInstance().ResetGameState();
+            // the self player as ResetGameState makes it (the rest of that reset needs the real tables)
+            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
         }
         foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),
             EncodedStringCache.GetNarrowRootName(), EncodedStringCache.GetTallRootName(), EncodedStringCache.GetCompactRootName() })
@@ -103,16 +104,16 @@ public class ScreensTests
         {
             PageManager pages = PageManager.GetInstance();
             pages.EnqueuePage(SCREEN_TYPE.SCREEN_TYPE_ACTIVITY_ENTRANCE, null);
-            pages.EnqueuePage(SCREEN_TYPE.SCREEN_TYPE_COLOSSUS, null);
+            pages.EnqueuePage(SCREEN_TYPE.SCREEN_TYPE_HOMECITY, null);
             pages.TryShowNextScreen();
             Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_TYPE_ACTIVITY_ENTRANCE));
-            Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_TYPE_COLOSSUS));
+            Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_TYPE_HOMECITY));
 
             // A completion for a page that is not at the head does not move the queue.
-            pages.CompletePage(SCREEN_TYPE.SCREEN_TYPE_COLOSSUS);
-            Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_TYPE_COLOSSUS));
+            pages.CompletePage(SCREEN_TYPE.SCREEN_TYPE_HOMECITY);
+            Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_TYPE_HOMECITY));
             pages.CompletePage(SCREEN_TYPE.SCREEN_TYPE_ACTIVITY_ENTRANCE);
-            Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_TYPE_COLOSSUS));
+            Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_TYPE_HOMECITY));
             Assert.False(pages.HasPage(SCREEN_TYPE.SCREEN_TYPE_ACTIVITY_ENTRANCE));
         }
         finally
@@ -129,6 +130,10 @@ public class ScreensTests
         Traps.PlayerData player = GameContext.GetInstance().GetPlayerData();
         player.SetNick("screens-hero");
         player.SetLevel(17);
+        // what the login answer and the profile icon table give
+        player.SetTeamTalentIndex(0);
+        ((IDictionary)typeof(QMProfileIconCfgManager).GetField("m_configs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[1] =
+            new QMProfileIconConfig { iIconID = 1, szIconName = new byte[] { 0x69, 0 } };
         ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI);
         GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.MAINUI);
         try

@@ -246,9 +246,34 @@ public class RequestHandlerTests : IDisposable
         Assert.DoesNotContain(App.Smithy.MailManager.GetAllMails(), m => m.MailId() == 900);
     }
 
+    // BuddyManager reads its daily refresh time ("05:00:00") from the reset time and schedule tables,
+    // loaded here over the shipped tables. The schedule's load reads fixed 128-byte strings, which its
+    // pack does not write, so that row is laid out by hand.
+    private static void LoadBuddyRefreshConfig()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "buddy-config-" + Guid.NewGuid().ToString("N"));
+        Game.Tests.ConfigTableFile.WriteShipped(dir);
+        Game.Tests.ConfigTableFile.Write(dir, "QMModuleResetTimeConfig", new GameConfig.QMModuleResetTimeConfig
+            { iIFunctionID = 31, iIFuncType = (int)GameConfig.QMTrigFuncType.QMTrigFuncType_CommonScene_FriendRefresh });
+        byte[] row = new byte[4 + 128 + 12 + 4 * 128];
+        BitConverter.GetBytes(31).CopyTo(row, 0);
+        BitConverter.GetBytes(1).CopyTo(row, 140);
+        System.Text.Encoding.ASCII.GetBytes("05:00:00").CopyTo(row, 144);
+        byte[] file = new byte[136 + row.Length];
+        foreach (int i in Enumerable.Range(0, 4))
+        {
+            BitConverter.GetBytes(new[] { 0x54445200, 1, row.Length, 1 }[i]).CopyTo(file, 4 * i);
+        }
+        row.CopyTo(file, 136);
+        File.WriteAllBytes(Path.Combine(dir, "QMScheduleConfig"), file);
+        QMConfigCenter.Instance.Init(() => { }, (index, total) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+        Assert.True(UnityEngine.EngineHost.RunUntil(() => QMConfigCenter.Instance.InitOver));
+    }
+
     [Fact]
     public void BuddyNotifiesAddAndDeleteTheBuddy()
     {
+        LoadBuddyRefreshConfig();
         Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_HANDLEAPPLYADDFRIEND_NOTIFY, b =>
             b.m_stZone_HandleApplyAddFriend_Notify = new Zone_HandleApplyAddFriend_Notify { stFriendInfo = new ONEFRIENDINFO { iRoleId = 77 } }));
         Assert.True(BuddyManager.Instance.IsBuddy(77));

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using Battle2;
 using Display;
@@ -44,9 +45,14 @@ public class NetworkLoginTests : IDisposable
         Assert.True(connected.Value);
     }
 
-    [Fact(Skip = "ReloginRequest reads GameContext.GetRoleId(), which needs the player that ResetGameState makes; ResetGameState stops in RedPointManager.RegisterTimers without configs")]
+    [Fact]
     public void RequestGoesOutFramedAndItsAnswerReachesTheRegisteredHandler()
     {
+        if (GameContext.GetInstance().GetPlayerData() == null)
+        {
+            // the self player as ResetGameState makes it (the rest of that reset needs the real tables)
+            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+        }
         Connect();
         int? result = null;
         HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_RELOGIN_RESPONSE, (r, param) => result = r);
@@ -58,7 +64,7 @@ public class NetworkLoginTests : IDisposable
     }
 
     // Outside the login scene a lost connection ends in the relogin prompt, which marks the network broken.
-    [Fact(Skip = "HandleNetTimeout is reached; the relogin prompt it opens then stops in ReloginScreen.Show (m_msg_label unset on the placeholder prefab)")]
+    [Fact]
     public void LostConnectionGoesThroughHandleNetTimeout()
     {
         Connect();

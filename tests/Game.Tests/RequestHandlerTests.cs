@@ -260,9 +260,10 @@ public class RequestHandlerTests : IDisposable
         BitConverter.GetBytes(1).CopyTo(row, 140);
         System.Text.Encoding.ASCII.GetBytes("05:00:00").CopyTo(row, 144);
         byte[] file = new byte[136 + row.Length];
-        foreach (int i in Enumerable.Range(0, 4))
+        int[] head = { 0x54445200, 1, row.Length, 1 };
+        for (int i = 0; i < head.Length; i++)
         {
-            BitConverter.GetBytes(new[] { 0x54445200, 1, row.Length, 1 }[i]).CopyTo(file, 4 * i);
+            BitConverter.GetBytes(head[i]).CopyTo(file, 4 * i);
         }
         row.CopyTo(file, 136);
         File.WriteAllBytes(Path.Combine(dir, "QMScheduleConfig"), file);

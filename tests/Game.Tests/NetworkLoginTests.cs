@@ -67,6 +67,11 @@ public class NetworkLoginTests : IDisposable
     [Fact]
     public void LostConnectionGoesThroughHandleNetTimeout()
     {
+        if (QMConfigCenter.Instance.TextConfigManager == null)
+        {
+            // the relogin prompt's labels read the text table; with no table files it answers empty
+            QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => "file:///network-tests-no-tables/" + name);
+        }
         Connect();
         m_server.Stop();
         Pump(() => !m_net.IsServerConnected(Level.High));

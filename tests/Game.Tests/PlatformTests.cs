@@ -252,19 +252,44 @@ public class PlatformTests
         Assert.Contains("Application.Quit()", log);
     }
 
-    [Fact(Skip = "a logged-in resume runs the genuine checks, which need the self player's heroes loaded")]
+    [Fact]
     public void UnityApplicationListener_PassesPauseAndResume()
     {
+        if (GameContext.GetInstance().GetPlayerData() == null)
+        {
+            // the self player as ResetGameState makes it (the rest of that reset needs the real tables)
+            typeof(GameContext).GetField("m_self_player", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+        }
+        if (!QMConfigCenter.Instance.CheckGenuine())
+        {
+            // another test left a config row tampered with (ConfigCenterTests does so on purpose):
+            // load the tables afresh, as the login does, so the genuine checks start from a clean load
+            bool over = false;
+            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => "file:///platform-tests-no-tables/" + name);
+            Assert.True(EngineHost.RunUntil(() => over));
+        }
+        Assert.True(QMConfigCenter.Instance.CheckGenuine());
         UnityApplicationListener listener = UnityApplicationListener.Instance;
         listener.Init();
-        using (var zone = new LoopbackZone())
+        string level = Application.loadedLevelName;
+        bool loggedIn = GameContext.Instance().IsLoginSuccess();
+        try
         {
-            Application.LoadLevel("platform-main");
-            GameContext.Instance().IsLoginSuccess(true);
-            listener.gameObject.SendMessage("OnApplicationPause", true);
-            listener.gameObject.SendMessage("OnApplicationPause", false);
-            // resuming in the game sends a heartbeat; pausing sent nothing before it
-            Assert.Equal(ProtocolMsgID.MSGID_ZONE_HEARTBEAT_REQUEST, zone.Read().m_stMsgHead.m_uiMsgID);
+            using (var zone = new LoopbackZone())
+            {
+                Application.LoadLevel("platform-main");
+                GameContext.Instance().IsLoginSuccess(true);
+                listener.gameObject.SendMessage("OnApplicationPause", true);
+                listener.gameObject.SendMessage("OnApplicationPause", false);
+                // resuming in the game sends a heartbeat; pausing sent nothing before it
+                Assert.Equal(ProtocolMsgID.MSGID_ZONE_HEARTBEAT_REQUEST, zone.Read().m_stMsgHead.m_uiMsgID);
+            }
+        }
+        finally
+        {
+            // later tests start outside a logged-in game scene again
+            GameContext.Instance().IsLoginSuccess(loggedIn);
+            Application.LoadLevel(level);
         }
     }
 

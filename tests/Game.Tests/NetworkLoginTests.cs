@@ -72,6 +72,8 @@ public class NetworkLoginTests : IDisposable
             // the relogin prompt's labels read the text table; with no table files it answers empty
             QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => "file:///network-tests-no-tables/" + name);
         }
+        // outside the login scene the broken net opens the relogin prompt (an earlier test may have left the login scene loaded)
+        UnityEngine.Application.LoadLevel("network-main");
         Connect();
         m_server.Stop();
         Pump(() => !m_net.IsServerConnected(Level.High));

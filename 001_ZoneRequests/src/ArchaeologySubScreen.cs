@@ -45,11 +45,11 @@ public class ArchaeologySubScreen : MonoBehaviour
     {
         if (mTablePos_week.Count != 3)
         {
-            UnityMiddleWare.LogError(LocalizationManager.GetInstance().GetLocalString(152508));
+            UnityMiddleWare.LogError(LocalizedText2.GetTextById(152508));
         }
         if (mTablePos_day.Count != 3)
         {
-            UnityMiddleWare.LogError(LocalizationManager.GetInstance().GetLocalString(152509));
+            UnityMiddleWare.LogError(LocalizedText2.GetTextById(152509));
         }
 
         Transform pagGo = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.ARCHAEOLOGY).transform;
@@ -356,7 +356,7 @@ public class ArchaeologySubScreen : MonoBehaviour
         }
         else
         {
-            UnityMiddleWare.LogError(LocalizationManager.GetInstance().GetLocalString(152510));
+            UnityMiddleWare.LogError(LocalizedText2.GetTextById(152510));
         }
 
         this.MakeButtonsCanClick(true);

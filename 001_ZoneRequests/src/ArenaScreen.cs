@@ -494,7 +494,7 @@ public class ArenaScreen : PopRegisteredInScreenType
             // confirmation.
             if (config.iIModuleOpenVip > GameContext.GetInstance().GetPlayerData().GetVipLevel())
             {
-                NoticeManager.Instance.PopNotice(T.ToColorString(TextForMatType.ArenaVip), 134656,
+                NoticeManager.Instance.PopNotice(LocalizedText2.GetTextByIdColored(TextForMatType.ArenaVip, ColorTag.Tone1), 134656,
                                  ColorTag.Tone1, NoticeStyle.DefaultParam);
 
                 return;

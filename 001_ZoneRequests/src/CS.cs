@@ -85,12 +85,12 @@ public class HeroUpToOrangeProtocolHandler : ProtocolHandlerBase
             }
             else
             {
-                UnityMiddleWare.LogError(LanguageManager.Instance.GetStringById(10029255));
+                UnityMiddleWare.LogError(LocalizedText2.GetTextById(10029255));
             }
         }
         else
         {            
-            UnityMiddleWare.LogError(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            UnityMiddleWare.LogError(LocalizedText2.GetTextById(4015122) + resp.iResult);
             // 转职失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
 
@@ -130,12 +130,12 @@ public class GnomeTreasureMineNewProtocolHandler : ProtocolHandlerBase
             }
             else
             {
-                UnityMiddleWare.LogError(LanguageManager.Instance.GetStringById(10015281));
+                UnityMiddleWare.LogError(LocalizedText2.GetTextById(10015281));
             }
         }
         else
         {
-            Debug.Log(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            Debug.Log(LocalizedText2.GetTextById(4015122) + resp.iResult);
 
             // 挖矿失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
@@ -171,7 +171,7 @@ public class GnomeTreasureInviteProtocolHandler : ProtocolHandlerBase
         // delegate's listener.
         if (resp.iResult != 0)
         {
-            Debug.Log(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            Debug.Log(LocalizedText2.GetTextById(4015122) + resp.iResult);
 
             // 邀请好友失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
@@ -206,7 +206,7 @@ public class GnomeTreasureAcceptInvitationProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            Debug.Log(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            Debug.Log(LocalizedText2.GetTextById(4015122) + resp.iResult);
 
             // 邀请协助战失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
@@ -253,12 +253,12 @@ public class GnomeTreasureChangeFightTeamProtocolHandler : ProtocolHandlerBase
             }
             else
             {
-                UnityMiddleWare.LogError(LanguageManager.Instance.GetStringById(10015283) + resp.iTreasureIdx);
+                UnityMiddleWare.LogError(LocalizedText2.GetTextById(10015283) + resp.iTreasureIdx);
             }
         }
         else
         {
-            Debug.Log(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            Debug.Log(LocalizedText2.GetTextById(4015122) + resp.iResult);
 
             // 队伍调整失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
@@ -313,14 +313,14 @@ public class GnomeTreasureGetDropProtocolHandler : ProtocolHandlerBase
                 default:
                     // An unknown reward type changes no state and is only logged; the delegate
                     // still receives a success result.
-                    UnityMiddleWare.LogError($"{LanguageManager.Instance.GetStringById(10024344)}{rewardType}");
+                    UnityMiddleWare.LogError($"{LocalizedText2.GetTextById(10024344)}{rewardType}");
                     break;
             }
 
         }
         else
         {
-            Debug.Log(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            Debug.Log(LocalizedText2.GetTextById(4015122) + resp.iResult);
 
             // 领取奖励失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
@@ -360,7 +360,7 @@ public class GnomeTreasureInvitationNotifyProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            UnityMiddleWare.LogError(LanguageManager.Instance.GetStringById(10015280));
+            UnityMiddleWare.LogError(LocalizedText2.GetTextById(10015280));
         }
 
         if(protocolDelegate != null)
@@ -479,7 +479,7 @@ public class GnomeTreasureSearchProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            Debug.Log(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            Debug.Log(LocalizedText2.GetTextById(4015122) + resp.iResult);
 
             // 搜索地精玩家失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
@@ -510,7 +510,7 @@ public class GnomeTreasureCheckFightTeamProtocolHandler : ProtocolHandlerBase
         // Success needs no local state change; only failures are shown here.
         if (resp.iResult != 0)
         {
-            Debug.Log(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            Debug.Log(LocalizedText2.GetTextById(4015122) + resp.iResult);
 
             // 补满队伍失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
@@ -546,7 +546,7 @@ public class GnomeTreasureSnatchProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            Debug.Log(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            Debug.Log(LocalizedText2.GetTextById(4015122) + resp.iResult);
 
             // 发起夺宝失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
@@ -599,7 +599,7 @@ public class GnomeTreasureSnatchResultProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            Debug.Log(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            Debug.Log(LocalizedText2.GetTextById(4015122) + resp.iResult);
 
             // 结束战斗失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
@@ -668,7 +668,7 @@ public class GnomeTreasureMineBeRobNotifyProtocolHandler : ProtocolHandlerBase
             }
             else
             {
-                UnityMiddleWare.LogError(LanguageManager.Instance.GetStringById(10015282) + resp.iTreasureIdx);
+                UnityMiddleWare.LogError(LocalizedText2.GetTextById(10015282) + resp.iTreasureIdx);
             }
         }
 
@@ -709,7 +709,7 @@ public class GnomeTreasureDefendInfoChangeNotifyProtocolHandler : ProtocolHandle
         }
         else
         {
-            UnityMiddleWare.LogError(LanguageManager.Instance.GetStringById(10015282) + resp.iTreasureIdx);
+            UnityMiddleWare.LogError(LocalizedText2.GetTextById(10015282) + resp.iTreasureIdx);
         }
 
         if (protocolDelegate != null)
@@ -734,7 +734,7 @@ public class GnomeTreasureCheckMineInfoProtocolHandler : ProtocolHandlerBase
         GameProtocol.Zone_CheckTreasure_Response resp = msg.m_stMsgBody.m_stZone_CheckTreasure_Response;
         if (resp.iResult != 0)
         {
-            Debug.Log(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            Debug.Log(LocalizedText2.GetTextById(4015122) + resp.iResult);
 
             // 检查地精挖矿信息失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
@@ -776,7 +776,7 @@ public class PosyWearProtocolHandler : ProtocolHandlerBase
         }
         else
         {
-            Debug.Log(LanguageManager.Instance.GetStringById(4015122) + resp.iResult);
+            Debug.Log(LocalizedText2.GetTextById(4015122) + resp.iResult);
 
             // 请求装备符印失败提示
             NoticeManager.Instance.PopNotice(string.Empty, resp.iResult, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);

@@ -328,7 +328,7 @@ public class FightScene : MonoBehaviour
         PlayerData  poker_scene_data = GameContext.GetInstance().GetSelfPlayerData();
         // Walks every FormationSlot value. Each self hero stands at the controller's
         // EnemySpawnPositions entry for its slot index, so that list must cover every enum value.
-        foreach ( FormationSlot orientation in System.Enum.GetValues( typeof(FormationSlot) ) )
+        foreach ( FormationSlot orientation in System.Linq.Enumerable.Distinct( (FormationSlot[])System.Enum.GetValues( typeof(FormationSlot) ) ) )
         {
             Hero poker_view = poker_scene_data.GetHero( GameContext.GetInstance().GetSelfFightListType(), orientation );
             if( poker_view != null )

@@ -377,7 +377,7 @@ public class GuildMembersListScreen : BaseUI
         }
         else
         {
-            NoticeManager.Instance.PopNotice(LanguageTools.GetLocalization(13433), new LocalizedText2(17352), NoticeStyle.DefaultParam); //解散公会描述
+            NoticeManager.Instance.PopNotice(LocalizedText2.GetTextById(13433), new LocalizedText2(17352), NoticeStyle.DefaultParam); //解散公会描述
         }
     }
 
@@ -467,12 +467,12 @@ public class GuildMembersListScreen : BaseUI
                     }
                     else
                     {
-                        NoticeManager.Instance.PopNotice(LanguageTools.GetLocalization(13433), new LocalizedText2(17353), NoticeStyle.DefaultParam);   //今天已膜拜过  
+                        NoticeManager.Instance.PopNotice(LocalizedText2.GetTextById(13433), new LocalizedText2(17353), NoticeStyle.DefaultParam);   //今天已膜拜过  
                     }
                 }
                 else
                 {
-                    NoticeManager.Instance.PopNotice(LanguageTools.GetLocalization(13433), new LocalizedText2(17354), NoticeStyle.DefaultParam);   //等级不够不能膜拜  
+                    NoticeManager.Instance.PopNotice(LocalizedText2.GetTextById(13433), new LocalizedText2(17354), NoticeStyle.DefaultParam);   //等级不够不能膜拜  
                 }
             }
         }

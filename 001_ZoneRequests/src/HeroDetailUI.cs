@@ -540,15 +540,15 @@ public class HeroDetailUI : BaseUI
             List<PicTextItem> atkList = new List<PicTextItem>();
             if (oldSoldier.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUT_PUT_TYPE_PHYSICS)
             {
-                atkList.Add(new PicTextItem(atk > 0 ? Language.GetMessageFromConfig(11012) : Language.GetMessageFromConfig(11023)));
+                atkList.Add(new PicTextItem(atk > 0 ? LocalizedText2.GetTextById(11012) : LocalizedText2.GetTextById(11023)));
             }
             else if (oldSoldier.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUT_PUT_TYPE_MAGIC)
             {
-                atkList.Add(new PicTextItem(atk > 0 ? Language.GetMessageFromConfig(11013) : Language.GetMessageFromConfig(11024)));
+                atkList.Add(new PicTextItem(atk > 0 ? LocalizedText2.GetTextById(11013) : LocalizedText2.GetTextById(11024)));
             }
             else
             {
-                atkList.Add(new PicTextItem(atk > 0 ? Language.GetMessageFromConfig(11015) : Language.GetMessageFromConfig(11026)));
+                atkList.Add(new PicTextItem(atk > 0 ? LocalizedText2.GetTextById(11015) : LocalizedText2.GetTextById(11026)));
             }
 
             // Rows are added in a fixed order, so the notice always lists stats in the same
@@ -561,7 +561,7 @@ public class HeroDetailUI : BaseUI
         if (hp != 0)
         {
             List<PicTextItem> hpList = new List<PicTextItem>();
-            hpList.Add(new PicTextItem(hp > 0 ? Language.GetMessageFromConfig(11011) : Language.GetMessageFromConfig(11022)));
+            hpList.Add(new PicTextItem(hp > 0 ? LocalizedText2.GetTextById(11011) : LocalizedText2.GetTextById(11022)));
             hpList.Add(new PicTextItem(Mathf.Abs(hp).ToString(), hp > 0 ? Tier.Money : Tier.Overflow));
             colorTextList.Add(hpList);
         }
@@ -570,7 +570,7 @@ public class HeroDetailUI : BaseUI
         if (maigc != 0)
         {
             List<PicTextItem> maigcList = new List<PicTextItem>();
-            maigcList.Add(new PicTextItem(maigc > 0 ? Language.GetMessageFromConfig(11014) : Language.GetMessageFromConfig(11025)));
+            maigcList.Add(new PicTextItem(maigc > 0 ? LocalizedText2.GetTextById(11014) : LocalizedText2.GetTextById(11025)));
             maigcList.Add(new PicTextItem(Mathf.Abs(maigc).ToString(), maigc > 0 ? Tier.Money : Tier.Overflow));
             colorTextList.Add(maigcList);
         }
@@ -579,7 +579,7 @@ public class HeroDetailUI : BaseUI
         if (pdef != 0)
         {
             List<PicTextItem> pdefList = new List<PicTextItem>();
-            pdefList.Add(new PicTextItem(pdef > 0 ? Language.GetMessageFromConfig(11009) : Language.GetMessageFromConfig(11020)));
+            pdefList.Add(new PicTextItem(pdef > 0 ? LocalizedText2.GetTextById(11009) : LocalizedText2.GetTextById(11020)));
             pdefList.Add(new PicTextItem(Mathf.Abs(pdef).ToString(), pdef > 0 ? Tier.Money : Tier.Overflow));
             colorTextList.Add(pdefList);
         }
@@ -588,7 +588,7 @@ public class HeroDetailUI : BaseUI
         if (crit != 0.0f)
         {
             List<PicTextItem> critList = new List<PicTextItem>();
-            critList.Add(new PicTextItem(crit > 0 ? Language.GetMessageFromConfig(11017) : Language.GetMessageFromConfig(11027)));
+            critList.Add(new PicTextItem(crit > 0 ? LocalizedText2.GetTextById(11017) : LocalizedText2.GetTextById(11027)));
             critList.Add(new PicTextItem(Mathf.Abs(crit).ToString(), crit > 0 ? Tier.Money : Tier.Overflow));
             colorTextList.Add(critList);
         }
@@ -597,7 +597,7 @@ public class HeroDetailUI : BaseUI
         if (dodge != 0.0f)
         {
             List<PicTextItem> dodgeList = new List<PicTextItem>();
-            dodgeList.Add(new PicTextItem(dodge > 0 ? Language.GetMessageFromConfig(11018) : Language.GetMessageFromConfig(11028)));
+            dodgeList.Add(new PicTextItem(dodge > 0 ? LocalizedText2.GetTextById(11018) : LocalizedText2.GetTextById(11028)));
             dodgeList.Add(new PicTextItem(Mathf.Abs(dodge).ToString(), dodge > 0 ? Tier.Money : Tier.Overflow));
             colorTextList.Add(dodgeList);
         }
@@ -606,13 +606,13 @@ public class HeroDetailUI : BaseUI
         if (hit != 0)
         {
             List<PicTextItem> hitList = new List<PicTextItem>();
-            hitList.Add(new PicTextItem(hit > 0 ? Language.GetMessageFromConfig(11019) : Language.GetMessageFromConfig(11030)));
+            hitList.Add(new PicTextItem(hit > 0 ? LocalizedText2.GetTextById(11019) : LocalizedText2.GetTextById(11030)));
             hitList.Add(new PicTextItem(Mathf.Abs(hit).ToString(), hit > 0 ? Tier.Money : Tier.Overflow));
             colorTextList.Add(hitList);
         }
 
         // The notice opens at a fixed offset of (-200, -50) from its anchor.
-        NoticeManager.Instance.PopNotice(Language.GetMessageFromConfig(15252), colorTextList, new Vector3(-200.0f, -50, 0.0f));
+        NoticeManager.Instance.PopNotice(LocalizedText2.GetTextById(15252), colorTextList, new Vector3(-200.0f, -50, 0.0f));
     }
     #region enum
 

@@ -361,7 +361,7 @@ public class LoginScreen : BaseLogin
 	}
 	
 	
-	private void StartLogin()
+	private void OpenLoginScreen()
 	{
 		this.m_trans.Find("StartUI/Button").GetComponentInChildren<QMUILabelExtend>().SetText(15617);
 

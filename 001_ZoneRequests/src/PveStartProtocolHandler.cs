@@ -44,6 +44,7 @@ public class PveStartProtocolHandler : ProtocolHandlerBase
             {
                 GameContext.Instance().CurrentGameMode(ElementType.Sidebar);
             }
+            GameContext.Instance().StartGame(GameContext.Instance().CurrentGameMode());
 
             AnalyticsManager.Instance().ShowLevelMessage(GameContext.Instance().BigLevelId(), GameContext.Instance().SmallLevelId());
 

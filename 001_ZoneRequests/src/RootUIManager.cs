@@ -150,6 +150,14 @@ public class RootUIManager
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.QUERYPOPSCREEN, ScreenLayout.Narrow, EncodedStringCache.GetQueryPopPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.ACTIVITYSCREEN, ScreenLayout.Wide, EncodedStringCache.GetActivityPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SIGNINSCREEN, ScreenLayout.Wide, EncodedStringCache.GetSignInPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SIGN_IN_REWARDS, ScreenLayout.Compact, EncodedStringCache.GetSignInRewardPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SIGN_IN_DIALOG, ScreenLayout.Compact, EncodedStringCache.GetRepairSignInPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.DAILY_TASK_SCREEN, ScreenLayout.Wide, EncodedStringCache.GetDailyTaskPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.ChatScreen, ScreenLayout.Tall, EncodedStringCache.GetChatPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.EQUIP_ALL_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetEquipAllPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_CHANGE_NICK_NAME_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetChangeNickNamePath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_HERO_TRAIN_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetHeroTrainPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_EQUIP_STRENGTHEN_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetEquipStrengthenPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.LIMITEDCALLSCREEN, ScreenLayout.Wide, EncodedStringCache.GetLimitedCallPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.GIFTPOPSCREEN, ScreenLayout.Wide, EncodedStringCache.GetGiftPopPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.DECOMPOSEPOPSCREEN, ScreenLayout.Flat, EncodedStringCache.GetDecomposePopPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));

@@ -98,9 +98,11 @@ public enum FIGHT_ROLE_TYPE
     ORNAMENT,
     // Names the client code uses that no member above means: new values after its values.
     CAPTAINGUARD = 8, ENEMY, EXTREME_SOLDIER, FIGHTER, FIGHT_ROLE_TYPE_SUMMON, GUARD,
-    Green1001, HealedDragon, MAIN, MAIN_SOLDIER, MASTER, NOT_TARGETABLE,
-    SILENT_SPIRIT, SKILL_SOLIDER, SOLDIER, SUICIDE_MONSTER, SUMMONER, SUMMON_BEAST,
-    VICE, uD,
+    Green1001, HealedDragon, MAIN_SOLDIER, NOT_TARGETABLE,
+    SILENT_SPIRIT, SKILL_SOLIDER, SUICIDE_MONSTER, SUMMON_BEAST,
+    uD,
+    // The names the soldier factory and the enemy list use for the monster kinds the config gives.
+    SOLDIER = NORMAL_MONSTER, VICE = ELITE_MONSTER, MAIN = BOSS_MONSTER, SUMMONER = ELITE_MONSTER, MASTER = BOSS_MONSTER,
     // Names the client code uses for the members above (aliases; values unchanged).
     BIG_BOSS = BOSS_MONSTER,
     BOSS = BOSS_MONSTER,

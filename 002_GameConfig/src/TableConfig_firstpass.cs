@@ -64,9 +64,8 @@ public enum SMALL_LEVEL_MODE
     TIME_GOLD_ORE = 1,
     TIME_PASS,
     HEAL_DIAGON,
-    // Names the client code uses that no member above means: new values after its values.
-    ELITE = 4, HIGH_ELITE, SPECIAL_SMALL,
     // Names the client code uses for the members above (aliases; values unchanged).
+    ELITE = TIME_GOLD_ORE, HIGH_ELITE = HEAL_DIAGON, SPECIAL_SMALL = TIME_PASS,
     SMALL_LEVEL_MODE_TCD = TIME_GOLD_ORE,
     kLevel_Common = NORMAL,
     kLevel_HealDragon = HEAL_DIAGON,

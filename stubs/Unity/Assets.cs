@@ -1,5 +1,6 @@
-// Stand-in for the Unity engine's assets and loading: Resources (a prefab loads as a blank placeholder object),
-// WWW (reads file:// paths and loopback http URLs), AssetBundle (mainAsset is a TextAsset with the file's bytes),
+// Stand-in for the Unity engine's assets and loading: Resources (a prefab loads as a blank placeholder object, a
+// texture-folder path as a blank texture), WWW (reads file:// paths and loopback http URLs), AssetBundle (mainAsset
+// is a TextAsset with the file's bytes),
 // TextAsset, Texture/Texture2D, Material, Shader, AudioClip (keeps its samples), AnimationClip, Font (no glyphs),
 // Microphone (none).
 using System;
@@ -12,7 +13,12 @@ namespace UnityEngine
 {
     public static class Resources
     {
-        public static Object Load(string path) { return GameObject.Placeholder(Path.GetFileName(path)); }
+        // A load from a texture folder (e.g. "UITexture/x") is a blank texture; anything else a placeholder prefab.
+        public static Object Load(string path)
+        {
+            return (Path.GetDirectoryName(path) ?? "").IndexOf("Texture", StringComparison.OrdinalIgnoreCase) >= 0
+                ? new Texture2D(2, 2) { name = Path.GetFileName(path) } : (Object)GameObject.Placeholder(Path.GetFileName(path));
+        }
         public static Object Load(string path, Type systemTypeInstance)
         {
             return typeof(GameObject).IsAssignableFrom(systemTypeInstance) || systemTypeInstance == typeof(Object)

@@ -54,11 +54,34 @@ namespace UnityEngine
             if (type == typeof(Transform)) return tf;
             Component c = (Component)Activator.CreateInstance(type, true);
             c.go = this;
+            if (c is MonoBehaviour) SerializedDefaults(c, placeholder);
             components.Add(c);
             foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
                 if (!r.m_Type0.IsAbstract && FindComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
             if (c is Behaviour b) b.RefreshActive();
             return c;
+        }
+
+        // Unity's serializer gives a script's serialized list and array fields empty values, never null. On a
+        // placeholder (a prefab without art) an unset inspector reference points at a blank child named after the field.
+        [ThreadStatic] static int fillDepth;
+        static void SerializedDefaults(Component c, bool placeholder)
+        {
+            for (Type t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    Type ft = f.FieldType;
+                    if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.GetValue(c) != null) continue;
+                    if (ft.IsArray && ft.GetArrayRank() == 1) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(ft));
+                    else if (placeholder && fillDepth < 3 && (ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft)))
+                    {
+                        Transform child = c.transform.Find(f.Name);
+                        fillDepth++;
+                        try { f.SetValue(c, ft == typeof(GameObject) ? child.gameObject : ft == typeof(Transform) ? child : child.gameObject.GetComponent(ft)); }
+                        finally { fillDepth--; }
+                    }
+                }
         }
 
         internal Component FindComponent(Type type)
@@ -84,8 +107,12 @@ namespace UnityEngine
             T found = Collect<T>(false).FirstOrDefault();
             return found != null ? found : placeholder ? GetComponent<T>() : found;
         }
-        public T[] GetComponentsInChildren<T>() { return Collect<T>(false).ToArray(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return Collect<T>(includeInactive).ToArray(); }
+        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            T[] found = Collect<T>(includeInactive).ToArray();
+            return found.Length == 0 && placeholder && (includeInactive || activeInHierarchy) && GetComponent<T>() is T c ? new[] { c } : found;
+        }
         IEnumerable<T> Collect<T>(bool includeInactive)
         {
             if (!includeInactive && !activeInHierarchy) yield break;

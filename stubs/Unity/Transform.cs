@@ -28,7 +28,8 @@ namespace UnityEngine
         }
         public Transform root { get { Transform t = this; while (t.parentTf != null) t = t.parentTf; return t; } }
         public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
+        // On a placeholder, a child asked for by index exists (blank) as one asked for by path does.
+        public Transform GetChild(int index) { while (gameObject.placeholder && children.Count <= index) GameObject.Placeholder("child" + children.Count).transform.SetParentRaw(this); return children[index]; }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
         public Transform FindChild(string name) { return Find(name); }

@@ -1,7 +1,9 @@
 // Stands in for the game's account/login and zone servers: listens on 127.0.0.1 (port from the first
 // argument), reads the client's frames (2-byte length, 20-byte signature, protobuf ProtocolCSMsg) and
 // answers each request with its answer message id and a body of the answer's type built from the
-// request, result 0.
+// request, result 0 (a test may ask for another result). The login's answers carry the minimum it cannot go on
+// without: one world served by this server itself (account, role, zone and chat on 127.0.0.1 and its own port), an
+// account bound to it, one role on it, and the zone's login data present with zero values.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,6 +34,8 @@ public class ZoneServer
 
     private readonly TcpListener m_listener;
     private readonly List<TcpClient> m_clients = new List<TcpClient>();
+    private readonly Dictionary<ProtocolMsgID, int> m_results = new Dictionary<ProtocolMsgID, int>();
+    private readonly List<ProtocolMsgID> m_asked = new List<ProtocolMsgID>();
 
     public int Port { get { return ((IPEndPoint)m_listener.LocalEndpoint).Port; } }
 
@@ -70,6 +74,21 @@ public class ZoneServer
         }
     }
 
+    // Whether a request with this id has come in.
+    public bool WasAsked(ProtocolMsgID request_id)
+    {
+        lock (m_asked)
+        {
+            return m_asked.Contains(request_id);
+        }
+    }
+
+    // Answers the answer id with this result from now on (0 goes back to success).
+    public void AnswerWithResult(ProtocolMsgID answer_id, int result)
+    {
+        m_results[answer_id] = result;
+    }
+
     private void AcceptLoop()
     {
         try
@@ -90,7 +109,7 @@ public class ZoneServer
         }
     }
 
-    private static void Serve(TcpClient client)
+    private void Serve(TcpClient client)
     {
         try
         {
@@ -106,6 +125,10 @@ public class ZoneServer
                 }
                 ProtocolCSMsg request = Serializer.Deserialize<ProtocolCSMsg>(
                     new MemoryStream(rest, MSG_SIGN_LENGTH, rest.Length - MSG_SIGN_LENGTH));
+                lock (m_asked)
+                {
+                    m_asked.Add(request.m_stMsgHead.m_uiMsgID);
+                }
                 byte[] frame = Frame(Answer(request));
                 stream.Write(frame, 0, frame.Length);
             }
@@ -146,23 +169,114 @@ public class ZoneServer
         return frame;
     }
 
-    public static ProtocolCSMsg Answer(ProtocolCSMsg request)
+    public ProtocolCSMsg Answer(ProtocolCSMsg request)
     {
         ProtocolCSMsg answer = new ProtocolCSMsg();
         answer.m_stMsgHead = new CSMsgHead();
         answer.m_stMsgHead.m_uiMsgID = AnswerId(request.m_stMsgHead.m_uiMsgID);
         answer.m_stMsgHead.m_uin = request.m_stMsgHead.m_uin;
         answer.m_stMsgBody = new CSMsgBody();
+        bool built = false;
         foreach (PropertyInfo slot in typeof(CSMsgBody).GetProperties())
         {
             object asked = request.m_stMsgBody == null ? null : slot.GetValue(request.m_stMsgBody);
             PropertyInfo answer_slot = asked == null ? null : AnswerSlot(asked.GetType().Name);
             if (answer_slot != null)
             {
+                built = true;
                 answer_slot.SetValue(answer.m_stMsgBody, BuildFrom(asked, answer_slot.PropertyType));
             }
         }
+        // A request with no body gets the body of its answer's type all the same, found by the answer id's name.
+        foreach (string name in built ? new string[0] : Enum.GetNames(typeof(ProtocolMsgID)))
+        {
+            foreach (PropertyInfo slot in answer.m_stMsgHead.m_uiMsgID.Equals(Enum.Parse(typeof(ProtocolMsgID), name)) ? typeof(CSMsgBody).GetProperties() : new PropertyInfo[0])
+            {
+                if (Plain(slot.PropertyType.Name) == Plain(name.Replace("MSGID_", "")))
+                {
+                    slot.SetValue(answer.m_stMsgBody, Activator.CreateInstance(slot.PropertyType));
+                }
+            }
+        }
+        LoginMinimum(request.m_stMsgBody, answer);
+        foreach (PropertyInfo slot in typeof(CSMsgBody).GetProperties())
+        {
+            object body = slot.GetValue(answer.m_stMsgBody);
+            if (body != null)
+            {
+                int result;
+                PropertyInfo result_field = body.GetType().GetProperty("iResult");
+                if (result_field != null && m_results.TryGetValue(answer.m_stMsgHead.m_uiMsgID, out result))
+                {
+                    result_field.SetValue(body, result);
+                }
+            }
+        }
         return answer;
+    }
+
+    private static string Plain(string name)
+    {
+        return name.Replace("_", "").ToUpperInvariant();
+    }
+
+    private void LoginMinimum(CSMsgBody asked, ProtocolCSMsg answer)
+    {
+        CSMsgBody body = answer.m_stMsgBody;
+        if (body.m_stRegAuth_AuthAccount_Response != null)
+        {
+            string self = IPAddress.Loopback.ToString();
+            body.m_stRegAuth_AuthAccount_Response.uin = 1;
+            body.m_stRegAuth_AuthAccount_Response.bIsBindKey = true;
+            body.m_stRegAuth_AuthAccount_Response.iServerNum = 1;
+            body.m_stRegAuth_AuthAccount_Response.stServerList.Add(new RegAuth_ServerInfo
+            {
+                iWorldId = 1, iShowID = 1, strRoleServerIp = self, iRoleServerPort = Port,
+                strZoneServerIp = self, iZoneServerPort = Port, strChatServerIp = self, iChatServerPort = Port,
+            });
+        }
+        if (body.m_stAccountListRoleResponse != null)
+        {
+            body.m_stAccountListRoleResponse.bRoleExist = true;
+            body.m_stAccountListRoleResponse.roles.Add(new RoleSummary { uRoleId = 1 });
+        }
+        if (body.m_stZone_LoginServer_Response != null)
+        {
+            FillMessages(body.m_stZone_LoginServer_Response, new List<Type>());
+        }
+        // The login info asked for (base, items, fight) comes as the zone's login notify of that kind.
+        int kind = asked == null || asked.m_stLoginOtherInfo_Request == null ? 0 : asked.m_stLoginOtherInfo_Request.iLoginInfoType;
+        if (kind >= 1 && kind <= 3)
+        {
+            answer.m_stMsgHead.m_uiMsgID = ProtocolMsgID.MSGID_ZONE_LOGIN_HEROS_NOTIFY + (kind - 1);
+            string[] notifies = { "m_stLoginHeroInfo_Notify", "m_stLoginItemInfo_Notify", "m_stLoginFightInfo_Notify" };
+            PropertyInfo slot = typeof(CSMsgBody).GetProperty(notifies[kind - 1]);
+            object notify = Activator.CreateInstance(slot.PropertyType);
+            FillMessages(notify, new List<Type>());
+            slot.SetValue(body, notify);
+        }
+    }
+
+    // Every message field left empty gets its message with zero values (a type already on the path stays empty).
+    private static void FillMessages(object message, List<Type> path)
+    {
+        path.Add(message.GetType());
+        foreach (PropertyInfo field in message.GetType().GetProperties())
+        {
+            Type type = field.PropertyType;
+            if (field.CanWrite && field.GetIndexParameters().Length == 0 && type.IsClass && type != typeof(string)
+                && type.IsDefined(typeof(ProtoContractAttribute), false) && !path.Contains(type))
+            {
+                object value = field.GetValue(message);
+                if (value == null)
+                {
+                    value = Activator.CreateInstance(type);
+                    field.SetValue(message, value);
+                }
+                FillMessages(value, path);
+            }
+        }
+        path.RemoveAt(path.Count - 1);
     }
 
     // The answer's id: the request's name with its answer suffix, else the next id.

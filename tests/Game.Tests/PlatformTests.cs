@@ -255,11 +255,10 @@ public class PlatformTests
     [Fact]
     public void UnityApplicationListener_PassesPauseAndResume()
     {
-        if (GameContext.GetInstance().GetPlayerData() == null)
-        {
-            // the self player as ResetGameState makes it (the rest of that reset needs the real tables)
-            typeof(GameContext).GetField("m_self_player", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
-        }
+        // a fresh self player as ResetGameState makes it (heroes other tests left would need their tables on resume)
+        var selfPlayer = typeof(GameContext).GetField("m_self_player", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        object player = selfPlayer.GetValue(GameContext.GetInstance());
+        selfPlayer.SetValue(GameContext.GetInstance(), new Traps.PlayerData());
         if (!QMConfigCenter.Instance.CheckGenuine())
         {
             // another test left a config row tampered with (ConfigCenterTests does so on purpose):
@@ -290,6 +289,7 @@ public class PlatformTests
             // later tests start outside a logged-in game scene again
             GameContext.Instance().IsLoginSuccess(loggedIn);
             Application.LoadLevel(level);
+            selfPlayer.SetValue(GameContext.GetInstance(), player);
         }
     }
 

@@ -20,9 +20,8 @@ namespace Battle2
         private bool m_has_role;
         private uint m_uin;
         private int m_server_time_zone;
-        private bool m_allow_reconnect;
+        private bool m_allow_reconnect = true;
         private int m_login_type;
-        private string m_activate_state;
         private bool m_is_net_broken;
         private int m_enter_game_time;
         private System.DateTime m_role_create_time;
@@ -62,7 +61,7 @@ namespace Battle2
 
         public string GetAccountId() => this.m_account_id.ToString();
 
-        public void SetAccountId(uint value) => this.m_account_id = value;
+        public void SetAccountId(uint value) => this.m_account_id = this.m_uin = value;
 
         public void SetRoleServerIp(string value) => this.m_role_server_ip = value;
 
@@ -92,7 +91,7 @@ namespace Battle2
 
         public int GetLoginType() => this.m_login_type;
 
-        public void SetActivateState(string value) => this.m_activate_state = value;
+        public void SetActivateState(string value) => this.PlayerSessionKey(value);
 
         public uint GetUin() => this.m_uin;
 

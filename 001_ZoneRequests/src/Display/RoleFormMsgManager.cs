@@ -50,7 +50,7 @@ namespace Display
             }
             else
             {
-                UnityMiddleWare.LogError(LanguageManager.Instance.GetStringById(10031536));
+                UnityMiddleWare.LogError(LocalizedText2.GetTextById(10031536));
             }
         }
 

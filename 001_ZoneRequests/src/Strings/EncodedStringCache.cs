@@ -382,10 +382,12 @@ namespace Strings
         public static string GetCenterName() { return "GetCenterName"; }
         public static string GetChallengePrizePath() { return "GetChallengePrizePath"; }
         public static string GetChangeMineFormLog() { return "GetChangeMineFormLog"; }
+        public static string GetChangeNickNamePath() { return "GetChangeNickNamePath"; }
         public static string GetChangeStateFailedMessage() { return "GetChangeStateFailedMessage"; }
         public static string GetChapterInfoPath() { return "GetChapterInfoPath"; }
         public static string GetChatContentLabelPath() { return "GetChatContentLabelPath"; }
         public static string GetChatNameSeparator() { return "GetChatNameSeparator"; }
+        public static string GetChatPath() { return "GetChatPath"; }
         public static string GetCheckedStatePath() { return "GetCheckedStatePath"; }
         public static string GetChipSelectionPath() { return "GetChipSelectionPath"; }
         public static string GetChipsPath() { return "GetChipsPath"; }
@@ -426,6 +428,7 @@ namespace Strings
         public static string GetCountPrefix() { return "GetCountPrefix"; }
         public static string GetCurrentSoldierPanelPath() { return "GetCurrentSoldierPanelPath"; }
         public static string GetDailyStagePath() { return "GetDailyStagePath"; }
+        public static string GetDailyTaskPath() { return "GetDailyTaskPath"; }
         public static string GetDailyStagePopPath() { return "GetDailyStagePopPath"; }
         public static string GetDailyTowerPath() { return "GetDailyTowerPath"; }
         public static string GetDaySuffix() { return "GetDaySuffix"; }
@@ -487,6 +490,7 @@ namespace Strings
         public static string GetEpicBattlePath() { return "GetEpicBattlePath"; }
         public static string GetEpicBattlePopPath() { return "GetEpicBattlePopPath"; }
         public static string GetEpicBattleSubPath() { return "GetEpicBattleSubPath"; }
+        public static string GetEquipAllPath() { return "GetEquipAllPath"; }
         public static string GetEquipBtnsPath() { return "GetEquipBtnsPath"; }
         public static string GetEquipCaption() { return "GetEquipCaption"; }
         public static string GetEquipChangeErrorText() { return "GetEquipChangeErrorText"; }
@@ -497,6 +501,7 @@ namespace Strings
         public static string GetEquipPanelPath() { return "GetEquipPanelPath"; }
         public static string GetEquipSkillLogText() { return "GetEquipSkillLogText"; }
         public static string GetEquipSliderPath() { return "GetEquipSliderPath"; }
+        public static string GetEquipStrengthenPath() { return "GetEquipStrengthenPath"; }
         public static string GetEquipTablePath() { return "GetEquipTablePath"; }
         public static string GetEquipTagPath() { return "GetEquipTagPath"; }
         public static string GetEquipsButtonPath() { return "GetEquipsButtonPath"; }
@@ -580,6 +585,7 @@ namespace Strings
         public static string GetHeroTablePath() { return "GetHeroTablePath"; }
         public static string GetHeroTagPath() { return "GetHeroTagPath"; }
         public static string GetHeroTeamPath() { return "GetHeroTeamPath"; }
+        public static string GetHeroTrainPath() { return "GetHeroTrainPath"; }
         public static string GetHeroUpFinishedPath() { return "GetHeroUpFinishedPath"; }
         public static string GetHeroesButtonPath() { return "GetHeroesButtonPath"; }
         public static string GetHidePath() { return "GetHidePath"; }
@@ -830,6 +836,7 @@ namespace Strings
         public static string GetReliveHeroSource() { return "GetReliveHeroSource"; }
         public static string GetReloginSceneName() { return "GetReloginSceneName"; }
         public static string GetReloginScreenPath() { return "GetReloginScreenPath"; }
+        public static string GetRepairSignInPath() { return "GetRepairSignInPath"; }
         public static string GetReportSeparator() { return "GetReportSeparator"; }
         public static string GetReportTitleEnd() { return "GetReportTitleEnd"; }
         public static string GetRestCDTimePath() { return "GetRestCDTimePath"; }
@@ -924,6 +931,7 @@ namespace Strings
         public static string GetShopScanPointKey() { return "GetShopScanPointKey"; }
         public static string GetShowItemName() { return "GetShowItemName"; }
         public static string GetSignInPath() { return "GetSignInPath"; }
+        public static string GetSignInRewardPath() { return "GetSignInRewardPath"; }
         public static string GetSlotIdLabel() { return "GetSlotIdLabel"; }
         public static string GetSmallTag1Path() { return "GetSmallTag1Path"; }
         public static string GetSmallTag2Path() { return "GetSmallTag2Path"; }

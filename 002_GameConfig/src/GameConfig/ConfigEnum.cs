@@ -917,9 +917,8 @@ namespace GameConfig
 		SHOP_GUILD,
 		SHOP_BLACK_MARKET,
 		SHOP_TYPE_MAX,
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		QMRSTGT_Social = 7, QMRSTGT_Sport,
 		// Names the client code uses for the members above (aliases; values unchanged).
+		QMRSTGT_Social = SHOP_GUILD, QMRSTGT_Sport = SHOP_QUALIFYING,
 		QM_RANDSHOP_MYSTERIOUS = SHOP_MYS_HERO,
 		QUALIFYING_SHOP = SHOP_QUALIFYING,
 		GUILD_STORE = SHOP_GUILD,

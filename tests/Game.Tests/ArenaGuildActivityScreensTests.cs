@@ -1,0 +1,264 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using Battle2;
+using Display;
+using Game.Tests;
+using GameConfig;
+using GameProtocol;
+using GameProtocol.CS;
+using ProtoBuf;
+using Strings;
+using UnityEngine;
+using Xunit;
+
+// Screens and UI (issue 8, job 3): arena/qualifying, guild, activities, smithy/tailor, world boss, conquest tower and
+// hero journey screens, each on the page object RootUIManager loaded, show client state and send their requests.
+[Collection("Engine")]
+public class ArenaGuildActivityScreensTests : IDisposable
+{
+    readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
+    readonly NetworkStream m_stream;
+    static readonly List<SCREEN_TYPE> s_opened = new List<SCREEN_TYPE>();
+
+    public ArenaGuildActivityScreensTests()
+    {
+        // Unity's runtime serves code page 936 (CommonTools.GetStringBytesLength) without this.
+        System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
+        LoadTables();
+        Assert.Equal(0, HandlerRegistry.GetInstance().RegisterAllHandlers());
+        m_listener.Start();
+        TcpConnectionManager net = TcpConnectionManager.GetInstance();
+        net.ResetAll();
+        bool? connected = null;
+        net.RegisterTcpConnect(Level.High, "127.0.0.1", ((IPEndPoint)m_listener.LocalEndpoint).Port);
+        net.RequestConnect(Level.High, ok => connected = ok);
+        for (DateTime end = DateTime.Now.AddSeconds(10); connected == null && DateTime.Now < end; Thread.Sleep(10))
+        {
+            net.Tick();
+        }
+        Assert.True(connected == true);
+        m_stream = m_listener.AcceptTcpClient().GetStream();
+    }
+
+    public void Dispose()
+    {
+        // The program's close of each opened screen, so no screen of this test answers another test's messages.
+        s_opened.ForEach(type => RootUIManager.Instance.SwitchTargetScreen(type, SCREEN_TYPE.INVALID));
+        s_opened.Clear();
+        TcpConnectionManager.GetInstance().ShutdownAll();
+        m_listener.Stop();
+    }
+
+    // The config tables these screens read, written by the records' own pack and loaded by QMConfigCenter.
+    static void LoadTables()
+    {
+        if (QMConfigCenter.Instance.QualifyingConfigManager?.GetQualifyingConfig()?.iRefreshPriceValue == 20)
+        {
+            return;
+        }
+        string dir = Path.Combine(Path.GetTempPath(), "screensC-tables-" + Guid.NewGuid().ToString("N"));
+        ConfigTableFile.WriteShipped(dir);
+        ConfigTableFile.Write(dir, "QMQualifyingConfig", new QMQualifyingConfig { iRefreshPriceValue = 20 });
+        ConfigTableFile.Write(dir, "QMTailorConfig", new QMTailorConfig { iDailyTailorLimitCount = 3, iRefreshStuffCostAmount = 50 });
+        ConfigTableFile.Write(dir, "QMTailorGraphStuffConfig", new QMTailorGraphStuffConfig { iTailorLevel = 1, iDailyPaperCount = 5, iJewelryRewardCount = 5, iPaperRewardCount = 5, iStuffRewardCount = 5 });
+        ConfigTableFile.Write(dir, "QMGuildConfig", new QMGuildConfig { iCreateCostCount = 300, iAddAuctionTimes = 20 });
+        bool over = false;
+        TextWriter console = Console.Out;
+        Console.SetOut(TextWriter.Null);
+        try
+        {
+            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+            Assert.True(EngineHost.RunUntil(() => over, 3000));
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+    }
+
+    // Rows of tables whose file layout holds fixed-size strings (load's layout, which the records' pack does not write).
+    static IList Rows<TManager>()
+    {
+        return (IList)typeof(TManager).GetField("m_configs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+    }
+
+    // The scene's layer roots as ScreenRootInject finds them by name and a self player (as ScreensTests.Ui).
+    static RootUIManager Ui()
+    {
+        if (GameContext.GetInstance().GetPlayerData() == null)
+        {
+            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+        }
+        foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),
+            EncodedStringCache.GetNarrowRootName(), EncodedStringCache.GetTallRootName(), EncodedStringCache.GetCompactRootName() })
+        {
+            if (GameObject.Find(name) == null)
+            {
+                new GameObject(name);
+            }
+        }
+        RootUIManager ui = RootUIManager.Instance;
+        ui.Init();
+        ui.ScreenRootInject();
+        return ui;
+    }
+
+    // The prefab's part: the screen class added to the page object RootUIManager loaded for the type.
+    static T Open<T>(SCREEN_TYPE type) where T : Component
+    {
+        RootUIManager ui = Ui();
+        Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, type));
+        s_opened.Add(type);
+        return ui.GetPageGameObjectByType(type).AddComponent<T>();
+    }
+
+    static void Click(Component screen, string path)
+    {
+        screen.transform.FindChild(path).gameObject.SendMessage("OnClick");
+    }
+
+    static string Text(Component screen, string path)
+    {
+        return screen.transform.FindChild(path).GetComponent<QMUILabelExtend>().GetText();
+    }
+
+    static object LastNotice()
+    {
+        IList notices = (IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(NoticeManager.Instance);
+        return notices.Count == 0 ? null : notices[notices.Count - 1];
+    }
+
+    // The frames the client wrote so far: 2-byte length, 20-byte signature, protobuf ProtocolCSMsg.
+    List<ProtocolCSMsg> Sent()
+    {
+        List<ProtocolCSMsg> sent = new List<ProtocolCSMsg>();
+        for (DateTime end = DateTime.Now.AddMilliseconds(300); DateTime.Now < end; Thread.Sleep(5))
+        {
+            while (m_stream.DataAvailable)
+            {
+                byte[] head = Read(m_stream, 2);
+                byte[] rest = Read(m_stream, (ushort)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(head, 0)) - 2);
+                sent.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)));
+                end = DateTime.Now.AddMilliseconds(300);
+            }
+        }
+        return sent;
+    }
+
+    static byte[] Read(Stream stream, int count)
+    {
+        byte[] buffer = new byte[count];
+        for (int read = 0; read < count; )
+        {
+            read += stream.Read(buffer, read, count - read);
+        }
+        return buffer;
+    }
+
+    [Fact]
+    public void CreateGuildShowsTheCostRefusesAnEmptyNameAndSendsANamedOne()
+    {
+        CreateGuildScreen screen = Open<CreateGuildScreen>(SCREEN_TYPE.GUILDCREATE);
+        GameContext.GetInstance().GetPlayerData().SetDiamond(500);
+        Assert.Equal("300", Text(screen, EncodedStringCache.aIy() + "/" + EncodedStringCache.aid()));
+        Sent();
+
+        Click(screen, EncodedStringCache.aIZ());
+        Assert.Equal(LocalizedText2.GetTextById(17307), ((App.Smithy.NoticeData)LastNotice()).GetContent().GetText());
+        Assert.Empty(Sent());
+
+        screen.transform.FindChild(EncodedStringCache.aIY() + "/" + EncodedStringCache.aIz()).GetComponent<UIInput>().text = "Qux77";
+        Click(screen, EncodedStringCache.aIZ());
+        ProtocolCSMsg sent = Assert.Single(Sent());
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_GUILD_CREATE_REQUEST, sent.m_stMsgHead.m_uiMsgID);
+        Assert.Equal("Qux77", sent.m_stMsgBody.m_stZone_CreateGuild_Request.strGuildName);
+    }
+
+    static ProtocolCSMsg Answer(ProtocolMsgID id, Action<CSMsgBody> fill)
+    {
+        ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = id }, m_stMsgBody = new CSMsgBody() };
+        fill(msg.m_stMsgBody);
+        return msg;
+    }
+
+    [Fact]
+    public void QualifyingAsksForItsDataShowsTheAnswerAndRefreshesOpponentsOnlyForItsPrice()
+    {
+        ((IDictionary)typeof(QMTextConfigManager).GetField("m_configs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[11645] = "21:00:00";
+        IList divisions = Rows<QMQualifyingDivisionConfigManager>();
+        divisions.Clear();
+        divisions.Add(new QMQualifyingDivisionConfig { iScore = 0, iDivisionNameId = 1 });
+        divisions.Add(new QMQualifyingDivisionConfig { iScore = 1500, iDivisionNameId = 2 });
+        divisions.Add(new QMQualifyingDivisionConfig { iScore = 3000, iDivisionNameId = 3 });
+        QualifyingMainScreen screen = Open<QualifyingMainScreen>(SCREEN_TYPE.SCREEN_167);
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_QUALIFYINGINFO_REQUEST, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+
+        HandlerRegistry.GetInstance().DispatchMessage(Answer(ProtocolMsgID.MSGID_ZONE_QUALIFYINGINFO_RESPONSE,
+            body => body.m_stZone_QualifyingInfo_Response = new Zone_QualifyingInfo_Response { iScore = 1320 }));
+        Assert.Equal("1320", Text(screen, "Rank/My/Integral"));
+        Assert.Equal("180", Text(screen, "Rank/Other/NotMax/Integral"));
+        Assert.Equal("20", Text(screen, "FreshEnemyList/CostWindows/Price"));
+
+        GameContext.GetInstance().GetPlayerData().SetDiamond(19);
+        Click(screen, "RefreshFightListBtn");
+        Assert.Empty(Sent());
+        GameContext.GetInstance().GetPlayerData().SetDiamond(20);
+        Click(screen, "RefreshFightListBtn");
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_REFRSHQUALIFYINGINFO_REQUEST, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+    }
+
+    [Fact]
+    public void TailorShowsItsCountAndCostAndRefreshesStuffsOnlyWhileCountsRemain()
+    {
+        // The four drawings of the day and no stuffs as the tailor data notify loads them, one of three tailorings used.
+        Activities.TailorData.LoadDrawings(new List<TAILORMATRIAL> { new TAILORMATRIAL(), new TAILORMATRIAL(), new TAILORMATRIAL(), new TAILORMATRIAL() });
+        Activities.TailorData.LoadStuffs(new List<TAILORMATRIAL>());
+        Activities.TailorData.SetUsedTailorCount(1);
+        Ui();
+        GameContext.GetInstance().GetPlayerData().SetTailorLevel(1);
+        TailorScreen screen = Open<TailorScreen>(SCREEN_TYPE.SCREEN_134);
+        Assert.Equal(EncodedStringCache.GetString365() + "50", Text(screen, "ConsumeInfo/CostDiamondAmount_Lab"));
+        string count = Text(screen, "ConsumeInfo/RestTailorCount");
+        Assert.Contains("2", count);
+        Assert.EndsWith(EncodedStringCache.GetTailorCountSeparator() + "3", count);
+
+        GameContext.GetInstance().GetPlayerData().SetGold(50);
+        Click(screen, "ConsumeInfo/RefreshBtn");
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_REFRESHTAILORMATRIAL_REQUEST, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+
+        Activities.TailorData.SetUsedTailorCount(3);
+        Click(screen, "ConsumeInfo/RefreshBtn");
+        Assert.Empty(Sent());
+    }
+
+    [Fact]
+    public void HeroJourneyShowsItsCrossesAndRefreshesOnlyWhileRefreshesLeft()
+    {
+        // The journey state as its handler passes it on: 2 refreshes left, cross 4 of 15.
+        App.Smithy.HeroJourneyManager journey = App.Smithy.HeroJourneyManager.GetInstance();
+        journey.UpdateJourneyState(2, 4, 15, 0, null, null, 4);
+        // the resource relations the login scene loads before any screen loads art
+        Traps.ResourceManager.Instance().ReloadPersistentResources();
+        QMModuleUnlockConfigManager.Configs[QMModuleType.QM_MODLUE_TYPE_EXTEND_129] = new QMModuleOpenConfig { iIModuleNameType = (int)QMModuleType.QM_MODLUE_TYPE_EXTEND_129 };
+        HerosJourneyMainScreen screen = Open<HerosJourneyMainScreen>(SCREEN_TYPE.SCREEN_129);
+        EngineHost.Frames(5);
+        Assert.Contains("3", Text(screen, HerosJourney.STEP_LABEL_NAME));
+        Assert.Contains(EncodedStringCache.GetString46() + "15", Text(screen, HerosJourney.STEP_LABEL_NAME));
+        Assert.Contains("2", Text(screen, HerosJourney.TOP_PART_NAME));
+
+        Click(screen, HerosJourney.BOTTOM_PART_NAME + "/" + HerosJourney.RESTART_BTN_NAME);
+        Click(screen, HerosJourney.RESET_PANEL_NAME + "/Btn_Ok");
+        Assert.Equal((ProtocolMsgID)1827, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+
+        journey.UpdateJourneyState(0, 4, 15, 0, null, null, 4);
+        Click(screen, HerosJourney.BOTTOM_PART_NAME + "/" + HerosJourney.RESTART_BTN_NAME);
+        Assert.Equal(LocalizedText2.GetTextById(17619), ((App.Smithy.NoticeData)LastNotice()).GetContent().GetText());
+        Assert.Empty(Sent());
+    }
+}

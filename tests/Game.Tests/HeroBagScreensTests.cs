@@ -1,0 +1,313 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using Battle2;
+using Display;
+using GameConfig;
+using GameProtocol;
+using GameProtocol.CS;
+using ProtoBuf;
+using Strings;
+using UnityEngine;
+using Xunit;
+
+// Screens and UI (issue 8): the main UI's gold and fight power; bag item, hero, equipment, settings and nickname
+// screens, each through its screen class on the page object RootUIManager loaded.
+[Collection("Engine")]
+public class HeroBagScreensTests
+{
+    // The config tables below, then as ScreensTests.Ui: the scene's layer roots, a fresh screen registry, a self player.
+    static RootUIManager Ui()
+    {
+        LoadTables();
+        if (GameContext.GetInstance().GetPlayerData() == null)
+            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+        foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),
+            EncodedStringCache.GetNarrowRootName(), EncodedStringCache.GetTallRootName(), EncodedStringCache.GetCompactRootName() })
+            if (GameObject.Find(name) == null) new GameObject(name);
+        RootUIManager.Instance.Init();
+        RootUIManager.Instance.ScreenRootInject();
+        return RootUIManager.Instance;
+    }
+
+    // The zone connections, to a loopback listener of the test's own; Sent() reads the ids the client wrote (frames of
+    // 2-byte length, 20-byte signature, protobuf body), as RequestHandlerTests does.
+    sealed class Wire : IDisposable
+    {
+        readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
+        readonly List<NetworkStream> m_streams = new List<NetworkStream>();
+
+        public Wire()
+        {
+            m_listener.Start();
+            TcpConnectionManager net = TcpConnectionManager.GetInstance();
+            net.ResetAll();
+            foreach (Level level in new[] { Level.Low, Level.High })
+            {
+                bool? connected = null;
+                net.RegisterTcpConnect(level, "127.0.0.1", ((IPEndPoint)m_listener.LocalEndpoint).Port);
+                net.RequestConnect(level, ok => connected = ok);
+                for (DateTime end = DateTime.Now.AddSeconds(10); connected == null && DateTime.Now < end; Thread.Sleep(10)) net.Tick();
+                Assert.True(connected == true);
+                m_streams.Add(m_listener.AcceptTcpClient().GetStream());
+            }
+        }
+
+        public List<ProtocolMsgID> Sent()
+        {
+            List<ProtocolMsgID> ids = new List<ProtocolMsgID>();
+            Thread.Sleep(300);
+            foreach (NetworkStream stream in m_streams)
+                while (stream.DataAvailable)
+                {
+                    byte[] rest = Read(stream, (ushort)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(Read(stream, 2), 0)) - 2);
+                    ids.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)).m_stMsgHead.m_uiMsgID);
+                }
+            return ids;
+        }
+
+        static byte[] Read(Stream stream, int count)
+        {
+            byte[] buffer = new byte[count];
+            for (int read = 0; read < count; read += stream.Read(buffer, read, count - read)) { }
+            return buffer;
+        }
+
+        public void Dispose() { TcpConnectionManager.GetInstance().ShutdownAll(); m_listener.Stop(); }
+    }
+
+    // Tables as the loader reads them: four ints, zeros to byte 136, rows field by field in load order (fixed strings and
+    // arrays in full). Fight power = hp; prop 7001 (also the rename card); rename cost 50 diamonds or one card;
+    // equipment 3001, two strengthen levels; VIP 0; hero 101 (hp 500), two train levels, the first costing one 7001.
+    static void LoadTables()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "herobag-tables-" + Guid.NewGuid().ToString("N"));
+        Game.Tests.ConfigTableFile.WriteShipped(dir);
+        QMPropConfig prop = new QMPropConfig { iProp_id = 7001, iIs_stack = 1, iIs_sell = 1, iIs_use = 1, iNeeded_level = 1 };
+        QMHeroTrainConfig train = new QMHeroTrainConfig { iLevel = 1 };
+        train.astConsumeItemList[0].iId = 7001;
+        train.astConsumeItemList[0].iCount = 1;
+        Table(dir, "QMFightPowerConfig", new QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
+        Table(dir, "QMPropConfig", prop);
+        Table(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = 206, iCostAmount = 50 },
+            new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
+        Table(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1 });
+        Table(dir, "QMEquipmentStrengthenConfig", new QMEquipmentStrengthenConfig { iLevel = 1 }, new QMEquipmentStrengthenConfig { iLevel = 2 });
+        Table(dir, "QMVipConfig", new QMVipConfig());
+        Table(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
+        Table(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500 });
+        Table(dir, "QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101 });
+        Table(dir, "QMHeroTrainConfig", train, new QMHeroTrainConfig { iLevel = 2 });
+        bool over = false;
+        QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+        Assert.True(EngineHost.RunUntil(() => over));
+    }
+
+    static void Table(string dir, string name, params object[] rows)
+    {
+        MemoryStream body = new MemoryStream();
+        foreach (object row in rows) Fields(new BinaryWriter(body), row);
+        byte[] file = new byte[136 + body.Length];
+        int[] head = { 0x54445200, 1, (int)body.Length / rows.Length, rows.Length };
+        for (int i = 0; i < head.Length; i++) BitConverter.GetBytes(head[i]).CopyTo(file, 4 * i);
+        body.ToArray().CopyTo(file, 136);
+        File.WriteAllBytes(Path.Combine(dir, name), file);
+    }
+
+    static void Fields(BinaryWriter w, object row)
+    {
+        foreach (FieldInfo f in row.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            object v = f.GetValue(row);
+            if (v is int i) w.Write(i); else if (v is float x) w.Write(x); else if (v is byte[] b) w.Write(b);
+            else if (v is Array a) foreach (object e in a) Fields(w, e);
+        }
+    }
+
+    static void Dispatch(int id, Action<CSMsgBody> fill)
+    {
+        ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = (ProtocolMsgID)id }, m_stMsgBody = new CSMsgBody() };
+        fill(msg.m_stMsgBody);
+        HandlerRegistry.GetInstance().RegisterAllHandlers();
+        HandlerRegistry.GetInstance().DispatchMessage(msg);
+    }
+
+    // The server's item notice (1359), through its handler.
+    static void Items(int slot, ItemInfo info)
+    {
+        Player.GetBagManager().SetBag(QMBagType.PROP, 20, 0);
+        Dispatch(1359, b => (b.m_stZone_Items_Notify = new Zone_Items_Notify()).stUpdateSingleItem.Add(new Zone_UpdateSingleItem { iItemSlotId = slot, stItemInfo = info }));
+    }
+
+    // The server's new hero notice: hero 101 at index 1, through its handler.
+    static void AddHero() => Dispatch((int)ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = 1, uHeroID = 101, uStarGrade = 1, iFosterLevel = 1 } });
+
+    static readonly ItemInfo s_props = new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7001, iItemNum = 3 };
+
+    static Traps.PlayerData Player => GameContext.GetInstance().GetPlayerData();
+
+    static GameObject Open(RootUIManager ui, SCREEN_TYPE type)
+    {
+        Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, type));
+        return ui.GetPageGameObjectByType(type);
+    }
+
+    static void Click(GameObject button) => button.SendMessage("OnClick");
+
+    static string LastNotice()
+    {
+        IList notices = (IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(NoticeManager.Instance);
+        return ((App.Smithy.NoticeData)notices[notices.Count - 1]).GetText();
+    }
+
+    [Fact]
+    public void MainUIShowsGoldAndFightPowerAndRefreshesTheGoldFromTheServersPush()
+    {
+        RootUIManager ui = Ui();
+        Traps.PlayerData player = Player;
+        player.SetGold(300);
+        // Hero 101 in the formation: its power (hp 500, by the fight power table) is the player's.
+        AddHero();
+        player.SetFightSoldiers(new List<int> { 1 });
+        player.RecalculateFightPower();
+        GameObject page = Open(ui, SCREEN_TYPE.MAINUI);
+        GameObject goldItem = page.transform.FindChild("gold").gameObject;
+        try
+        {
+            // The prefab's part: the screen class, and its gold item (the inspector's default type).
+            page.AddComponent<MainUIScreen>();
+            QMUILabelExtend gold = goldItem.AddComponent<ResourceItemUpdate>().m_label;
+            Assert.Equal("300", gold.GetText());
+            Assert.Equal("500", page.transform.FindChild(PrefabPath.FIGTHNUMBER).GetComponent<UISpriteNumberGroup>().Text);
+
+            // The server's resource push, through its handler: the label counts up to the new total. (A fight power
+            // change reaches the main UI by SendMessage under a hidden name: blocked.)
+            Dispatch(1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 900 });
+            EngineHost.Advance(1.5f);
+            Assert.Equal("900", gold.GetText());
+        }
+        finally
+        {
+            MainUIScreen.Instance = null;
+            player.SetFightSoldiers(new List<int>());
+            UnityEngine.Object.DestroyImmediate(goldItem);
+        }
+    }
+
+    [Fact]
+    public void ItemDetailShowsTheBagItemAndUseSendsItAndSellingNoJewelrySendsNothing()
+    {
+        RootUIManager ui = Ui();
+        Player.SetLevel(5);
+        Items(11, s_props);
+        var item = (IntroBehaviours.PropItem)Player.GetBagManager().GetBag(QMBagType.PROP).Items()[0].Item();
+        using (Wire wire = new Wire())
+        {
+            // As a bag cell's click does.
+            ItemDetailScreen detail = Open(ui, SCREEN_TYPE.ITEM_DETAIL_SCREEN).AddComponent<ItemDetailScreen>();
+            detail.SetPropInfo(item);
+            Assert.Contains("3", detail.countLabel.GetComponent<QMUILabelExtend>().GetText());
+            Click(detail.useBtn);
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_USEITEM_REQUEST }, wire.Sent());
+
+            // The jewelry list (two levels under the equipment screen), empty: sell shows its notice only.
+            Player.GetBagManager().SetBag(QMBagType.JEWELRY, 20, 0);
+            GameObject list = Open(ui, SCREEN_TYPE.EQUIP_ALL_SCREEN).transform.FindChild("Lists/JewelryList").gameObject;
+            list.AddComponent<JewelryListView>();
+            Click(list.transform.FindChild(IDUtils.Jewelry_SellBtn).gameObject);
+            Assert.Contains("13622", LastNotice());
+            Assert.Empty(wire.Sent());
+        }
+    }
+
+    [Fact]
+    public void ChangeNickNameShowsThePriceRefusesAnEmptyNameAndSendsANewOne()
+    {
+        // Unity's runtime has code page 936 (CommonTools.GetStringBytesLength) built in.
+        System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
+        RootUIManager ui = Ui();
+        Items(11, s_props);
+        using (Wire wire = new Wire())
+        {
+            ChangeNickNameScreen screen = Open(ui, SCREEN_TYPE.SCREEN_CHANGENICKNAME).AddComponent<ChangeNickNameScreen>();
+            Assert.Contains("50", screen.mTip1.FindChild(EncodedStringCache.GetString5359()).GetComponent<QMUILabelExtend>().GetText());
+
+            screen.mInput.GetComponent<UIInput>().text = "  ";
+            Click(screen.mConfirmBtn);
+            Assert.Contains("13593", LastNotice());
+            Assert.Empty(wire.Sent());
+
+            // A new name (digits: the forbidden set is a hidden string here), paid by the rename card.
+            screen.mInput.GetComponent<UIInput>().text = "12345";
+            Click(screen.mConfirmBtn);
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_REQUEST }, wire.Sent());
+        }
+    }
+
+    [Fact]
+    public void SettingsShowTheAccountTheMusicButtonTogglesAndTheGiftCodeIsSent()
+    {
+        RootUIManager ui = Ui();
+        SettingScreen settings = Open(ui, SCREEN_TYPE.SETTINGSCREEN).AddComponent<SettingScreen>();
+        Assert.Equal(Player.GetPlayerId().ToString(), settings.mAccountId.GetText());
+
+        bool music = AudioController.Instance.IsBgmOn;
+        Click(settings.m_bgmControlBtn);
+        Assert.NotEqual(music, AudioController.Instance.IsBgmOn);
+        Click(settings.m_bgmControlBtn);
+        Assert.Equal(music, AudioController.Instance.IsBgmOn);
+
+        // The prefab's gift code panel sends the code typed in.
+        Click(settings.m_giftExchangeBtn);
+        GiftExchangeView gift = settings.m_giftExchangeScreen.AddComponent<GiftExchangeView>();
+        gift.m_input.transform.FindChild(EncodedStringCache.GetLabelName()).GetComponent<QMUILabelExtend>().SetText("CODE7");
+        using (Wire wire = new Wire())
+        {
+            Click(gift.m_confirmBtn);
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_USEGIFTCDK_REQUEST }, wire.Sent());
+        }
+    }
+
+    [Fact]
+    public void EquipStrengthenShowsTheLevelAndSendsTheStrengthen()
+    {
+        RootUIManager ui = Ui();
+        Traps.PlayerData player = Player;
+        player.SetLevel(5);
+        // Equipment 3001 at strengthen level 1 in slot 21.
+        Items(21, new ItemInfo { eType = enItemType.EQUIP_ARMOR, iItemID = 3001, iItemNum = 1, stDetail = new ItemDetail { stEquipDetail = new GameProtocol.EquipDetail { stEquipStrengthen = new EQUIPSTRENGTHEN { iLevel = 1 } } } });
+        using (Wire wire = new Wire())
+        {
+            GameObject page = Open(ui, SCREEN_TYPE.SCREEN_EQUIPMENT_STRENGTHEN);
+            page.AddComponent<EquipStrengthenScreen>().Init((Buffs.NormalEquipment)player.GetItems()[21]);
+            Assert.Contains(EncodedStringCache.LevelPrefix() + "1", page.transform.FindChild(EncodedStringCache.BoxAttributForStrength() + "/" + EncodedStringCache.Level1()).GetComponent<QMUILabelExtend>().GetText());
+
+            Click(page.transform.FindChild(EncodedStringCache.BtnStrengthen()).gameObject);
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_EQUIPSTRENGTHEN_REQUEST }, wire.Sent());
+        }
+        Items(21, new ItemInfo { eType = enItemType.EQUIP_ARMOR }); // the slot emptied again
+    }
+
+    [Fact]
+    public void HeroTrainShowsTheNextLevelAndTrainSendsTheRequest()
+    {
+        RootUIManager ui = Ui();
+        Traps.PlayerData player = Player;
+        player.SetLevel(5);
+        Items(11, s_props);
+        AddHero();
+        using (Wire wire = new Wire())
+        {
+            GameObject page = Open(ui, SCREEN_TYPE.SCREEN_TYPE_HERO_TRAIN);
+            page.AddComponent<HeroTrainScreen>().Init(player.GetHero(1));
+            Assert.Contains("2", page.transform.FindChild("TrainExplain/NextLevelLabel").GetComponent<QMUILabelExtend>().GetText());
+            Click(page.transform.FindChild("TraceBtn").gameObject);
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_FOSTERHERO_REQUEST }, wire.Sent());
+        }
+    }
+}

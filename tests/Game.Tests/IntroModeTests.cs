@@ -1,0 +1,357 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Activities;
+using System.Text;
+using Battle2;
+using Display;
+using Game.Requests;
+using GameConfig;
+using IntroBehaviours;
+using Traps;
+using tsf4g_tdr_csharp;
+using UniLua;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// Battle (issue 9), jobs 3-5: story and tutorial steps, the Lua runtime, how fight modes end.
+    [Collection("Engine")]
+    public class IntroModeTests
+    {
+        static string NewDirectory()
+        {
+            return Directory.CreateTempSubdirectory("intro-tables-").FullName;
+        }
+
+        static void LoadConfig(string dir)
+        {
+            bool over = false;
+            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { },
+                name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+            Assert.True(EngineHost.RunUntil(() => over, 3000));
+        }
+
+        /// Rows are written the way the records' load reads a table: every fixed slot (5 params of
+        /// 128 bytes, 8 next ids, the prompt) is there whatever the counts say; their pack writes
+        /// the counted entries only, length-prefixed (the network form).
+        static void IntroRow(TdrWriteBuf buf, int step, QMTutorialBehaviorGetType type, int[] next, params string[] param)
+        {
+            buf.writeInt32(step);
+            buf.writeInt32((int)type);
+            buf.writeFloat(0f);
+            Params(buf, param);
+            buf.writeFloat(0f);
+            buf.writeInt32(next.Length);
+            for (int i = 0; i < 9; i++)
+            {
+                buf.writeInt32(i < next.Length ? next[i] : 0); // 8 next ids, then no audio
+            }
+        }
+
+        static void Params(TdrWriteBuf buf, params string[] param)
+        {
+            buf.writeInt32(param.Length);
+            for (int i = 0; i < 5; i++)
+            {
+                buf.writeCString(Encoding.ASCII.GetBytes((i < param.Length ? param[i] : "").PadRight(128, '\0')), 128);
+            }
+        }
+
+        static void TutorialRow(TdrWriteBuf buf, int lesson, int step, QMTutorialBehaviorGetType type, int next, params string[] param)
+        {
+            buf.writeInt32(lesson);
+            buf.writeInt32(step);
+            buf.writeInt32((int)type);
+            Params(buf, param);
+            buf.writeCString(new byte[128], 128);
+            buf.writeInt32(0);
+            buf.writeInt32(next);
+        }
+
+        /// The head ConfigWWWLoader skips (magic, version, unit size, count, zeros up to byte 136).
+        static void WriteTable(string dir, string name, int count, Action<TdrWriteBuf> rows)
+        {
+            byte[] file = new byte[1 << 14];
+            TdrWriteBuf buf = new TdrWriteBuf(ref file, file.Length);
+            buf.disableEndian();
+            buf.writeCString(new byte[136], 136);
+            rows(buf);
+            int used = buf.getUsedSize();
+            TdrWriteBuf head = new TdrWriteBuf(ref file, 16);
+            head.disableEndian();
+            head.writeInt32(0x54445200);
+            head.writeInt32(1);
+            head.writeInt32((used - 136) / count);
+            head.writeInt32(count);
+            Array.Resize(ref file, used);
+            File.WriteAllBytes(Path.Combine(dir, name), file);
+        }
+
+        [Fact]
+        public void GameIntro_RunsTheConfiguredStepsInOrderAndEndsAtIntroOver()
+        {
+            string dir = NewDirectory();
+            WriteTable(dir, "QMGameIntroConfig", 3, buf =>
+            {
+                IntroRow(buf, 1, QMTutorialBehaviorGetType.SCREEN_ACTION, new[] { 2 }, "1", "0.5");
+                IntroRow(buf, 2, QMTutorialBehaviorGetType.RIGHT_SPEAK, new[] { 3 }, "icon_7", "10", "11");
+                IntroRow(buf, 3, QMTutorialBehaviorGetType.INTRO_OVER, new int[0]);
+            });
+            LoadConfig(dir);
+
+            GameObject root = new GameObject("intro"), pass = new GameObject("pass");
+            pass.SetActive(false);
+            IntroSpeak speak = new GameObject("speak").AddComponent<IntroSpeak>();
+            GameIntroManager intro = root.AddComponent<GameIntroManager>();
+            intro.ScreenMask = root.transform;
+            intro.PassBtn = pass;
+            intro.Speak = speak.transform;
+            try
+            {
+                // Step 1 lights the screen up, shows the pass button and waits its 0.5 s.
+                EngineHost.Frames(2);
+                Assert.True(pass.activeSelf);
+                Assert.Null(speak.IconName);
+
+                // Step 2 then speaks on the right until the player taps the box.
+                EngineHost.Advance(0.6f);
+                Assert.Equal("icon_7", speak.IconName);
+                Assert.False(speak.IsLeft);
+                Assert.False(intro.IsIntroOver);
+
+                // Step 3 is the end marker.
+                speak.SendMessage("OnClick");
+                Assert.True(intro.IsIntroOver);
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(root);
+                UnityEngine.Object.Destroy(pass);
+                UnityEngine.Object.Destroy(speak.gameObject);
+                EngineHost.Frames(1);
+            }
+        }
+
+        [Fact]
+        public void Tutorial_AStepEndsOnTheTapAndTheNextStepOfTheLessonStarts()
+        {
+            string dir = NewDirectory();
+            WriteTable(dir, "QMTutorialConfig", 3, buf =>
+            {
+                TutorialRow(buf, 1, 10, QMTutorialBehaviorGetType.FIGHT_OVER, 0);
+                TutorialRow(buf, 2, 20, QMTutorialBehaviorGetType.Left_Dialog, 21, "icon_20", "1", "2");
+                TutorialRow(buf, 2, 21, QMTutorialBehaviorGetType.Right_Dialog, 22, "icon_21", "3", "4");
+            });
+            LoadConfig(dir);
+            GameContext.Instance().CurrentGameMode(ElementType.Footer);
+            GameContext.Instance().LevelRewardsById(2);
+
+            // Lesson 1 has fought, so lesson 2 waits for the fight's start event.
+            GameObject scene = (GameObject)Resources.Load("FightScene");
+            scene.AddComponent<FightScene>();
+            scene.transform.FindChild("UI/LineMaker").gameObject.AddComponent<LineMaker>();
+            TutorialManager tutorial = scene.transform.FindChild("UI/Tutorial").gameObject.AddComponent<TutorialManager>();
+            try
+            {
+                EngineHost.Frames(1);
+                IntroSpeak speak = tutorial.GetSpeak().GetComponent<IntroSpeak>();
+                MainEventHub.Instance().Dispatch(EventKind.A, new EventPayload(EventKind.A, 0, 0f, null));
+                Assert.Equal("icon_20", speak.IconName);
+                Assert.True(speak.IsLeft);
+
+                speak.SendMessage("OnClick");
+                EngineHost.Frames(2);
+                Assert.Equal("icon_21", speak.IconName);
+                Assert.False(speak.IsLeft);
+            }
+            finally
+            {
+                tutorial.PveStart(); // hands the fight's start event back to the story manager
+                UnityEngine.Object.Destroy(scene);
+                EngineHost.Frames(1);
+            }
+        }
+
+        static BaseSoldierBehaviour Monster(int id, PARTY_TYPE party)
+        {
+            QMMonsterAttributeConfig row = new QMMonsterAttributeConfig { iMonster_type = (int)QMMonsterType.QM_MONSTER_TYPE_MONSTER };
+            BaseSoldierBehaviour soldier = ((GameObject)Resources.Load("monster" + id)).AddComponent<MonsterBehaviour>();
+            soldier.BindAttribute(new FightSoldier(id, party, new MonsterConfig(row)));
+            return soldier;
+        }
+
+        /// Hands a script to the resource pool the way a loaded text bundle does.
+        static void AddScript(string name, string code)
+        {
+            string file = Path.Combine(NewDirectory(), name);
+            File.WriteAllText(file, code);
+            ResourceManager.Instance().AddResource(ResourceType.TextAsset2, name, new WWW(new Uri(file).AbsoluteUri).assetBundle.mainAsset);
+        }
+
+        [Fact]
+        public void LuaRuntime_RunsAScriptCallingTheSoldierFightAndAttackPositionFunctions_AndRaisesItsErrors()
+        {
+            LuaRuntime runtime = LuaRuntime.GetInstance();
+            runtime.Initialize();
+            ILuaState lua = runtime.GetLuaState();
+            LoadConfig(NewDirectory());
+            ChooseMode<FightController>(ElementType.Footer);
+            BaseSoldierBehaviour self = Monster(41, PARTY_TYPE.SELF);
+            BaseSoldierBehaviour enemy = Monster(42, PARTY_TYPE.ENEMY);
+            FightController.GetInstance().RegisterSoldier(enemy);
+            string kernel = Strings.EncodedStringCache.atI() + "." + Strings.EncodedStringCache.atG();
+            AddScript("ai_test", "local ai = {} function ai.AI_INIT(s, t) "
+                + "return SoldierBehaviorLuaWrapper.GetParty(s), SoldierBehaviorLuaWrapper.GetParty(t), "
+                + "SoldierBehaviorLuaWrapper.IsSameSoldier(" + kernel + "(2, 42), t), "
+                + "AttackPositionLuaWrapper.AttackPositionLuaWrapper(s, t) end return ai");
+            AddScript("error_test", "error('boom')");
+            AddScript("syntax_test", "local = 1");
+            try
+            {
+                Assert.True(runtime.LoadScriptFile("ai_test"));
+                int init = runtime.CreateFunctionRef("AI_INIT");
+                int missing = runtime.CreateFunctionRef("AI_MISSING");
+                runtime.PopTop();
+                Assert.False(runtime.TryPushFunctionRef(missing));
+                Assert.True(runtime.TryPushFunctionRef(init));
+                lua.PushLightUserData(self);
+                lua.PushLightUserData(enemy);
+                Assert.Equal(ThreadStatus.LUA_OK, lua.PCall(2, 4, 0));
+                Assert.Equal((int)PARTY_TYPE.SELF, lua.ToInteger(-4));
+                Assert.Equal((int)PARTY_TYPE.ENEMY, lua.ToInteger(-3));
+                Assert.True(lua.ToBoolean(-2));
+                lua.Pop(4);
+
+                // Run-time and syntax errors leave as exceptions with Lua's message; a missing script is refused.
+                Assert.Contains("boom", Assert.Throws<Exception>(() => runtime.LoadScriptFile("error_test")).Message);
+                Assert.Throws<Exception>(() => runtime.LoadScriptFile("syntax_test"));
+                Assert.False(runtime.LoadScriptFile("not_loaded"));
+            }
+            finally
+            {
+                ResourceManager.Instance().UnloadResources(new List<string> { "ai_test", "error_test", "syntax_test" });
+                FightController.GetInstance().Dispose2();
+                UnityEngine.Object.Destroy(self.gameObject);
+                UnityEngine.Object.Destroy(enemy.gameObject);
+                EngineHost.Frames(1);
+            }
+        }
+
+        /// A small level whose group type (1 damage, 2 time) has a 5 s limit, its mode's controller
+        /// and HUD, and one soldier of ours whose readiness starts the fight.
+        static BaseSoldierBehaviour StartFight<THud, TMode>(ElementType mode, int groupType) where THud : FightHUD
+        {
+            string dir = NewDirectory();
+            // iITotalRewardNum 5: the table form always holds all 5 reward slots.
+            ConfigTableFile.Write(dir, "QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = 9001, iICrossGroupID = 77, iITotalRewardNum = 5 });
+            ConfigTableFile.Write(dir, "QMSmallLevelGroupConfig", new QMSmallLevelGroupConfig { iGroupID = 77, iType = groupType, iTypeParameter = 5 });
+            LoadConfig(dir);
+            GameContext.Instance().SetCurSelectLevelID(9001);
+            ChooseMode<TMode>(mode);
+            AddHud<THud>();
+            BaseSoldierBehaviour ours = Monster(1, PARTY_TYPE.SELF);
+            ours.transform.parent = FightHUD.Instance.transform.root;
+            FightController.GetInstance().RegisterSoldier(ours);
+            FightController.GetInstance().CheckBattleState();
+            Assert.True(FightController.GetInstance().IsPveStarting());
+            return ours;
+        }
+
+        static void ChooseMode<TMode>(ElementType mode)
+        {
+            if (FightHUD.Instance != null || FightScene.Instance != null)
+            {
+                EndFight(); // what an earlier fight left
+            }
+            GameContext.Instance().BattleSpeed(SpeedType.Normal);
+            GameContext.Instance().IsLastBattleWin(false);
+            GameContext.Instance().CurrentGameMode(mode);
+            FightController.GetInstance().ChooseController();
+            Assert.IsType<TMode>(FightController.GetInstance());
+        }
+
+        static void AddHud<THud>() where THud : FightHUD
+        {
+            ((GameObject)Resources.Load("FightScene")).transform.FindChild("UI/HUD").gameObject.AddComponent<THud>();
+        }
+
+        static void EndFight()
+        {
+            FightController.GetInstance().Dispose2();
+            foreach (Component part in new Component[] { FightHUD.Instance, FightScene.Instance })
+            {
+                if (part != null)
+                {
+                    UnityEngine.Object.Destroy(part.transform.root.gameObject);
+                }
+            }
+            EngineHost.Frames(1);
+        }
+
+        static bool RunsOutOfTime()
+        {
+            EngineHost.Advance(4f);
+            Assert.False(FightController.GetInstance().IsFightEnded());
+            EngineHost.Advance(2.5f);
+            return FightController.GetInstance().IsFightEnded();
+        }
+
+        [Fact]
+        public void TimedLevels_TheDamageLevelIsWonAndTheTimeLevelLostWhenTheTimeRunsOut()
+        {
+            // A win locks the input for the end screen; a loss opens the defeat window instead.
+            StartFight<FightHudTCDMode, TimedDamageMode>(ElementType.Footer, 1);
+            Assert.True(RunsOutOfTime());
+            Assert.True(GameContext.Instance().IsLastBattleWin());
+            Assert.True(FightController.GetInstance().IsInputLocked());
+            EndFight();
+
+            StartFight<FightHudTimeConditionMode, TimeLimitMode>(ElementType.Footer, 2);
+            Assert.True(RunsOutOfTime());
+            Assert.NotNull(FightHUD.Instance.transform.parent.FindChild("PveDefeatScreen/main/tuceng/Title").GetComponent<UITexture>().mainTexture);
+            EndFight();
+        }
+
+        [Fact]
+        public void WorldBoss_EndsAsAWinWhenTheTimeRunsOut_AndAlsoWhenOurSideFalls()
+        {
+            StartFight<FightHudWorldBossMode, WorldBossMode>(ElementType.Body, 0);
+            Assert.True(RunsOutOfTime());
+            Assert.True(GameContext.Instance().IsLastBattleWin());
+            Assert.False(WorldBossMode.GetTopMargin().GetFightMode());
+            EndFight();
+
+            BaseSoldierBehaviour ours = StartFight<FightHudWorldBossMode, WorldBossMode>(ElementType.Body, 0);
+            ours.GetSoldierAttribute().CurrentHp(0);
+            FightController.GetInstance().HandleSoldierDeath(ours);
+            Assert.True(FightController.GetInstance().IsFightEnded());
+            Assert.True(GameContext.Instance().IsLastBattleWin());
+            Assert.True(WorldBossMode.GetTopMargin().GetFightMode());
+            EndFight();
+        }
+
+        [Fact]
+        public void Pvp_IsLostWhenItsTwoMinutesRunOut()
+        {
+            ChooseMode<JourneyFight>(ElementType.Popup);
+            AddHud<FightHudPVPMode>();
+            FightController.GetInstance().SetPveStarting(true);
+            EngineHost.FrameTime = 0.5f; // two minutes in fewer frames
+            try
+            {
+                EngineHost.Advance(119f);
+                Assert.False(FightController.GetInstance().IsFightEnded());
+                EngineHost.Advance(1.5f);
+                    Assert.True(FightController.GetInstance().IsFightEnded());
+                Assert.False(FightController.GetInstance().IsPveStarting());
+            }
+            finally
+            {
+                EngineHost.FrameTime = 1f / 30f;
+                EndFight();
+            }
+        }
+    }
+}

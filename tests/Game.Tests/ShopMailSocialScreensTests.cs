@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using Battle2;
+using Display;
+using GameConfig;
+using GameProtocol;
+using GameProtocol.CS;
+using ProtoBuf;
+using Strings;
+using UnityEngine;
+using Xunit;
+
+// Screens and UI (issue 8, job 3): mail, sign-in, buddies, the diamond mall and chat, each through its screen class
+// on the page object RootUIManager loaded; what a button sends is read back by a loopback listener.
+[Collection("Engine")]
+public class ShopMailSocialScreensTests : IDisposable
+{
+    readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
+    readonly List<NetworkStream> m_streams = new List<NetworkStream>();
+
+    public ShopMailSocialScreensTests()
+    {
+        HandlerRegistry.GetInstance().RegisterAllHandlers();
+        m_listener.Start();
+        TcpConnectionManager net = TcpConnectionManager.GetInstance();
+        net.ResetAll();
+        foreach (Level level in new[] { Level.Low, Level.High })
+        {
+            bool? connected = null;
+            net.RegisterTcpConnect(level, "127.0.0.1", ((IPEndPoint)m_listener.LocalEndpoint).Port);
+            net.RequestConnect(level, ok => connected = ok);
+            for (DateTime end = DateTime.Now.AddSeconds(10); connected == null && DateTime.Now < end; Thread.Sleep(10))
+            {
+                net.Tick();
+            }
+            Assert.True(connected == true);
+            m_streams.Add(m_listener.AcceptTcpClient().GetStream());
+        }
+    }
+
+    public void Dispose()
+    {
+        TcpConnectionManager.GetInstance().ShutdownAll();
+        m_listener.Stop();
+    }
+
+    // The messages of this id the client wrote (2-byte length, 20-byte signature, protobuf body), whatever else it sent.
+    List<ProtocolCSMsg> Sent(ProtocolMsgID id)
+    {
+        List<ProtocolCSMsg> sent = new List<ProtocolCSMsg>();
+        Thread.Sleep(100);
+        foreach (NetworkStream stream in m_streams)
+        {
+            BinaryReader reader = new BinaryReader(stream);
+            while (stream.DataAvailable)
+            {
+                byte[] rest = reader.ReadBytes((ushort)IPAddress.NetworkToHostOrder(reader.ReadInt16()) - 2);
+                sent.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)));
+            }
+        }
+        return sent.FindAll(m => m.m_stMsgHead.m_uiMsgID == id);
+    }
+
+    // A server answer through the registered handler, as the client dispatches a received frame.
+    static void Answer(ProtocolMsgID id, Action<CSMsgBody> fill)
+    {
+        ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = id }, m_stMsgBody = new CSMsgBody() };
+        fill(msg.m_stMsgBody);
+        HandlerRegistry.GetInstance().DispatchMessage(msg);
+    }
+
+    // The config tables the screens read, written by the records' own pack.
+    static void LoadTables((int, string)[] texts, Action<string> more, params (string name, tsf4g_csharp_interface row)[] tables)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "screensB-" + Guid.NewGuid().ToString("N"));
+        Game.Tests.ConfigTableFile.WriteShipped(dir);
+        // texts: id, 512-byte string; the buddy refresh schedule (id 31, one trigger time) that BuddyManager reads
+        WriteFixed(dir, "QMTextEnglishConfig", 516, texts.Select(t => Fields(t.Item1, t.Item2, 4)).ToArray());
+        WriteFixed(dir, "QMScheduleConfig", 4 + 128 + 12 + 4 * 128, Fields(31, "05:00:00", 144, 140));
+        more?.Invoke(dir);
+        Game.Tests.ConfigTableFile.Write(dir, "QMModuleResetTimeConfig", new QMModuleResetTimeConfig { iIFunctionID = 31, iIFuncType = (int)QMTrigFuncType.QMTrigFuncType_CommonScene_FriendRefresh });
+        foreach (var table in tables.GroupBy(t => t.name))
+        {
+            Game.Tests.ConfigTableFile.Write(dir, table.Key, table.Select(t => t.row).ToArray());
+        }
+        QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+        Assert.True(EngineHost.RunUntil(() => QMConfigCenter.Instance.InitOver, 3000));
+    }
+
+    // Rows whose load reads fixed-size strings, which the record's pack does not write, are laid out by hand.
+    static void WriteFixed(string dir, string name, int unit, params Action<byte[]>[] rows)
+    {
+        byte[] file = new byte[136 + rows.Length * unit];
+        int[] head = { 0x54445200, 1, unit, rows.Length };
+        for (int i = 0; i < head.Length; i++)
+        {
+            BitConverter.GetBytes(head[i]).CopyTo(file, 4 * i);
+        }
+        for (int i = 0; i < rows.Length; i++)
+        {
+            byte[] row = new byte[unit];
+            rows[i](row);
+            row.CopyTo(file, 136 + i * unit);
+        }
+        File.WriteAllBytes(Path.Combine(dir, name), file);
+    }
+
+    static Action<byte[]> Fields(int id, string text, int textAt, int oneAt = 0)
+    {
+        return row => { BitConverter.GetBytes(1).CopyTo(row, oneAt); BitConverter.GetBytes(id).CopyTo(row, 0); System.Text.Encoding.ASCII.GetBytes(text).CopyTo(row, textAt); };
+    }
+
+    // The scene's layer roots as ScreenRootInject finds them by name, a fresh screen registry and a self player.
+    static RootUIManager Ui()
+    {
+        if (GameContext.GetInstance().GetPlayerData() == null)
+        {
+            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+        }
+        foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),
+            EncodedStringCache.GetNarrowRootName(), EncodedStringCache.GetTallRootName(), EncodedStringCache.GetCompactRootName() })
+        {
+            if (GameObject.Find(name) == null)
+            {
+                new GameObject(name);
+            }
+        }
+        RootUIManager ui = RootUIManager.Instance;
+        ui.Init();
+        ui.ScreenRootInject();
+        return ui;
+    }
+
+    // The prefab's part: the screen class on the page object RootUIManager loaded.
+    static GameObject Open<T>(RootUIManager ui, SCREEN_TYPE type) where T : Component
+    {
+        Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, type));
+        GameObject page = ui.GetPageGameObjectByType(type);
+        page.AddComponent<T>();
+        return page;
+    }
+
+    static void Click(Transform button)
+    {
+        button.gameObject.SendMessage("OnClick");
+    }
+
+    static bool Shows(GameObject page, string text)
+    {
+        return page.GetComponentsInChildren<QMUILabelExtend>(true).Any(l => l.GetText() != null && l.GetText().Contains(text));
+    }
+
+    [Fact]
+    public void MailScreenListsTheFetchedMailsAndClaimsAllAttachments()
+    {
+        LoadTables(new (int, string)[0], null, ("QMMailParams", new QMMailParams { iStayTime_HasRewards = 7 * 86400, iStayTime_NoRewards = 7 * 86400 }));
+        RootUIManager ui = Ui();
+        OneMail mail = new OneMail { iMailId = 31, strTitle = "screens-mail", stMailAttachment = new GameProtocol.MailAttachment(),
+            iSendDateTime = (int)(GameUtility.GetServerTime().AddHours(-8) - new DateTime(1970, 1, 1)).TotalSeconds };
+        mail.stMailAttachment.stAttachments.Add(new OneAttachment { iDropType = (int)enResourceType.EN_RESOURCE_COINS, iDropNum = 50 });
+        Answer(ProtocolMsgID.MSGID_ZONE_FETCHMAILLIST_RESPONSE, b => b.m_stZone_FetchMailList_Response = new Zone_FetchMailList_Response { stMailList = { mail } });
+
+        GameObject page = Open<MailScreen>(ui, SCREEN_TYPE.MAILSCREEN);
+        // as the main scene's mail building does after the switch
+        page.GetComponent<MailScreen>().Init();
+        Assert.True(Shows(page, "screens-mail"));
+
+        Transform bg = page.transform.FindChild(EncodedStringCache.GetString5332() + "/" + EncodedStringCache.GetString987());
+        Click(bg.FindChild(EncodedStringCache.GetString1550() + "/" + EncodedStringCache.GetString3782()));
+        ProtocolCSMsg claim = Sent(ProtocolMsgID.MSGID_ZONE_RECVATTACHMENTS_REQUEST).Single();
+        Assert.Contains(31, claim.m_stMsgBody.m_stZone_RecvAttachments_Request.iMailIds);
+    }
+
+    [Fact]
+    public void SignInScreenShowsTheSignedDaysAndAMissedDaySendsItsRepairSignIn()
+    {
+        GameContext context = GameContext.GetInstance();
+        uint offset = context.ServerTimeOffset();
+        if (GameUtility.GetServerTime().Day == 1)
+        {
+            context.ServerTimeOffset(86400u); // a day of this month must lie before today
+        }
+        try
+        {
+            int today = GameUtility.GetServerTime().Day, missed = today - 1;
+            QMRewardBoxConfig box = new QMRewardBoxConfig { iId = 501, iRewardBoxItemCount = 1 };
+            box.astRewardBoxItemList[0].iType = (int)enResourceType.EN_RESOURCE_COINS;
+            box.astRewardBoxItemList[0].iItemCount = 100;
+            LoadTables(new[] { (21003, "signed:" + EncodedStringCache.aeS()) }, null, ("QMRewardBoxConfig", box),
+                ("QMSignInConfig", new QMSignInConfig { iDayIndex = missed, iChestId = 501 }), ("QMSignInConfig", new QMSignInConfig { iDayIndex = today, iChestId = 501 }),
+                ("QMRepairSignInConfig", new QMRepairSignInConfig { iCountIndex = 1, iItemType = (int)enResourceType.EN_RESOURCE_COINS, iAmount = 20 }));
+            RootUIManager ui = Ui();
+            // what the login answer and the resource notify give: two days other than these signed, 1234 coins
+            App.Smithy.SignInData.SetSignedInDays(Enumerable.Range(1, 31).Where(d => d != today && d != missed).Take(2).ToList());
+            App.Smithy.SignInData.SetRepairSignedInCount(0);
+            Answer((ProtocolMsgID)1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 1234 });
+
+            GameObject page = Open<SignInScreen>(ui, SCREEN_TYPE.SIGNINSCREEN);
+            Assert.True(Shows(page, "signed:" + LocalizedText2.ApplyColor("2", ColorTag.Tone11)));
+
+            // The missed day's row opens the repair page; its confirm button sends the repair sign-in.
+            page.GetComponentsInChildren<SignInRewardItem>().Single(r => r.GetComponentsInChildren<QMUILabelExtend>().Any(l => l.GetText() == missed.ToString())).gameObject.SendMessage("OnClick");
+            Transform repair = ui.GetPageGameObjectByType(SCREEN_TYPE.SIGN_IN_DIALOG).transform;
+            Click(repair.FindChild(EncodedStringCache.aIV() + "/" + EncodedStringCache.oV() + "/" + EncodedStringCache.jE()));
+            Zone_GetReward_Request sign = Sent(ProtocolMsgID.MSGID_ZONE_GETREWARD_REQUEST).Single().m_stMsgBody.m_stZone_GetReward_Request;
+            Assert.Equal((int)QMRewardModule.MOD_SIGN_IN, sign.iRewardType);
+            Assert.Equal(new[] { missed, 1 }, new[] { sign.iRewardParam, sign.iRewardParamB });
+        }
+        finally
+        {
+            context.ServerTimeOffset(offset);
+        }
+    }
+
+    [Fact]
+    public void BuddyListShowsTheBuddyCountAndSendAllSendsEnergyToEachBuddy()
+    {
+        QMGeneralConfig general = Game.Tests.ConfigTableFile.GeneralConfig("127.0.0.1", 9100);
+        general.iFuncOnOff = 111111111; // the buddy function (digit 8) open
+        LoadTables(new (int, string)[0], null, ("QMGeneralConfig", general), ("QMBuddyEnergyLimitConfig", new QMBuddyEnergyLimitConfig { iMaxBuddyCount = 30, iTotalFightCount = 20 }));
+        RootUIManager ui = Ui();
+        BuddyManager.Instance.ResetState();
+        Answer(ProtocolMsgID.MSGID_ZONE_HANDLEAPPLYADDFRIEND_NOTIFY, b =>
+            b.m_stZone_HandleApplyAddFriend_Notify = new Zone_HandleApplyAddFriend_Notify { stFriendInfo = new ONEFRIENDINFO { iRoleId = 77 } });
+
+        GameObject page = Open<PlayerBuddyScreen>(ui, SCREEN_TYPE.FRIENDLISTSCREEN);
+        // the friend list tab the prefab holds under the screen
+        Transform list = page.transform.FindChild("PlayerBuddyList");
+        list.GetComponent<PlayerBuddyList>();
+        Assert.True(Shows(page, "1/30"));
+
+        Click(list.FindChild("Message/Button_AllSend"));
+        Assert.Equal(77, Sent(ProtocolMsgID.MSGID_ZONE_SENDENERGY_REQUEST).Single().m_stMsgBody.m_stZone_SendEnergy_Request.iRoleId);
+    }
+
+    [Fact]
+    public void DiamondMallShowsTheRechargePacksAndAPackAsksForItsOrder()
+    {
+        RootUIManager ui = Ui();
+        // a recharge pack row (read with fixed 64-byte strings): id 7, name text 900, 60 diamonds, 10 given, price 6
+        LoadTables(new[] { (900, "pack-60"), (13606, "give:" + EncodedStringCache.aeS()) }, dir => WriteFixed(dir, "QMENClientRechargeConfig", 12 * 4 + 128, row =>
+        {
+            new[] { 7, 900, 0, 0, 0, 60, 0, 10, 0 }.SelectMany(BitConverter.GetBytes).Concat(BitConverter.GetBytes(6f)).ToArray().CopyTo(row, 0);
+        }));
+        GameObject page = Open<DiamondMallScreen>(ui, SCREEN_TYPE.DiamondMallScreen);
+        EngineHost.Frames(5);
+        Assert.True(Shows(page, "pack-60") && Shows(page, "give:10"));
+
+        Click(page.GetComponentsInChildren<Transform>(true).First(t => t.name == "good1"));
+        Zone_FetchOrderID_Request order = Sent(ProtocolMsgID.MSGID_FETCHORDERID_REQUEST).Single().m_stMsgBody.m_stZone_FetchOrderID_Request;
+        Assert.Equal("7", order.strItemId);
+        Assert.Equal(60, order.iGameCoin);
+    }
+
+    [Fact]
+    public void WorldChatShowsItsCostAndSendsTheTypedText()
+    {
+        // the chat module's open row (read with fixed 128-byte strings): its type at byte 4, open from level 0
+        LoadTables(new (int, string)[0], dir => WriteFixed(dir, "QMModuleOpenConfig", 312, row => BitConverter.GetBytes((int)QMModuleType.LITTLE_SPEAKER).CopyTo(row, 4)),
+            ("QMChatParamsConfig", new QMChatParamsConfig { iChannalType = (int)QMChatChannalType.WORLD, iDiamondCost = 5 }));
+        RootUIManager ui = Ui();
+        Answer((ProtocolMsgID)1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_DIAMOND, iNewResNum = 50 });
+
+        // as the main UI's chat button does
+        GameObject page = Open<ChatScreen>(ui, SCREEN_TYPE.ChatScreen);
+        page.GetComponent<ChatScreen>().EnterThisChatChannal(QMChatChannalType.WORLD);
+        // the world channel's input, which the prefab holds two levels under the page
+        Transform input = page.transform.FindChild("Inputs/World");
+        input.GetComponent<WorldChatInput>();
+        Assert.True(Shows(page, UIConstString.PLUG + "5"));
+
+        // An empty text is refused with the program's notice and nothing is sent.
+        Transform keyboard = input.FindChild(EncodedStringCache.Iv());
+        UIInput text = keyboard.FindChild(EncodedStringCache.IW()).GetComponent<UIInput>();
+        text.text = "  ";
+        Click(keyboard.FindChild(EncodedStringCache.IX()));
+        Assert.Empty(Sent(ProtocolMsgID.MSGID_ZONE_TALKMSG_REQUEST));
+        Assert.Equal(string.Empty, text.text);
+        text.text = "screens-hello";
+        Click(keyboard.FindChild(EncodedStringCache.IX()));
+        Zone_TalkMsg_Request talk = Sent(ProtocolMsgID.MSGID_ZONE_TALKMSG_REQUEST).Single().m_stMsgBody.m_stZone_TalkMsg_Request;
+        Assert.Equal((int)QMChatChannalType.WORLD, talk.iChannal);
+        Assert.Equal("screens-hello", talk.strMsg);
+    }
+}

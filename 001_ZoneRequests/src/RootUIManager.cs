@@ -274,6 +274,7 @@ public class RootUIManager
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_165, ScreenLayout.Wide, EncodedStringCache.GetScreen165Path(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_166, ScreenLayout.Wide, EncodedStringCache.GetScreen166Path(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_162, ScreenLayout.Wide, EncodedStringCache.GetScreen162Path(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_TYPE_COLOSSUS, ScreenLayout.Flat, EncodedStringCache.GetConquestTowerPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
     }
 
     private ScreenInfo CreateScreenConf(SCREEN_TYPE type, ScreenLayout level, string asset_name, GameConfig.QMModuleType moduleType, bool need_delete)

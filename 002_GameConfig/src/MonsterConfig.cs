@@ -256,13 +256,13 @@ public class MonsterConfig : FightRoleConfig
     }
 
     /// <summary>
-    /// This returns a fixed value of 1 and does not use mHp.
+    /// This stays 0 until InitSomeAttributesBy finds a stat row.
     /// </summary>
     public override int HP
     {
         get
         {
-            return 1; // useless param
+            return mHp;
         }
     }
 
@@ -270,7 +270,7 @@ public class MonsterConfig : FightRoleConfig
     {
         get
         {
-            return 1; // useless param
+            return mAttack;
         }
     }
 

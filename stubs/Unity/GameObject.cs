@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's GameObject: components, active state, messages by reflection, Find by name/path.
 // A placeholder (made by Resources.Load/Instantiate of a prefab that has no art here) hands out blank children and
-// attaches any component asked for at once; an ordinary `new GameObject()` keeps Unity's rules (missing -> null).
+// attaches any component asked for (by type or by type name) at once; an ordinary `new GameObject()` keeps Unity's rules (missing -> null).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -99,7 +99,10 @@ namespace UnityEngine
         public Component GetComponent(string type)
         {
             foreach (Component c in components) if (!c.destroyed && c.GetType().Name == type) return c;
-            return null;
+            if (!placeholder) return null;
+            Type t = AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(x => x != null).ToArray(); } })
+                .FirstOrDefault(x => x.Name == type && typeof(Component).IsAssignableFrom(x));
+            return t == null ? null : GetComponent(t);
         }
         public T[] GetComponents<T>() { return components.Where(c => !c.destroyed).OfType<T>().ToArray(); }
         public T GetComponentInChildren<T>()

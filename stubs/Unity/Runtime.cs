@@ -6,6 +6,13 @@ using System.IO;
 
 namespace UnityEngine
 {
+    // Unity's Mono runtime serves the Windows code pages (936 and the like); .NET serves them once registered.
+    static class CodePages
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Register() { System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance); }
+    }
+
     public static class Time
     {
         static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();

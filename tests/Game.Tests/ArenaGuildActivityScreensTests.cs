@@ -17,8 +17,8 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI (issue 8, job 3): arena/qualifying, guild, activities, smithy/tailor, world boss, conquest tower and
-// hero journey screens, each on the page object RootUIManager loaded, show client state and send their requests.
+// Screens and UI (issue 8, job 3): the qualifying (arena family), guild creation, tailor and hero journey screens, each on
+// the page object RootUIManager loaded, show client state and config rows and send their requests from their buttons.
 [Collection("Engine")]
 public class ArenaGuildActivityScreensTests : IDisposable
 {
@@ -28,8 +28,6 @@ public class ArenaGuildActivityScreensTests : IDisposable
 
     public ArenaGuildActivityScreensTests()
     {
-        // Unity's runtime serves code page 936 (CommonTools.GetStringBytesLength) without this.
-        System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
         LoadTables();
         Assert.Equal(0, HandlerRegistry.GetInstance().RegisterAllHandlers());
         m_listener.Start();
@@ -67,6 +65,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
         ConfigTableFile.Write(dir, "QMQualifyingConfig", new QMQualifyingConfig { iRefreshPriceValue = 20 });
         ConfigTableFile.Write(dir, "QMTailorConfig", new QMTailorConfig { iDailyTailorLimitCount = 3, iRefreshStuffCostAmount = 50 });
         ConfigTableFile.Write(dir, "QMTailorGraphStuffConfig", new QMTailorGraphStuffConfig { iTailorLevel = 1, iDailyPaperCount = 5, iJewelryRewardCount = 5, iPaperRewardCount = 5, iStuffRewardCount = 5 });
+        ConfigTableFile.Write(dir, "QMConquestTowerSmallLevelConfig", new QMConquestTowerSmallLevelConfig { iLayerIndex = 50 });
         ConfigTableFile.Write(dir, "QMGuildConfig", new QMGuildConfig { iCreateCostCount = 300, iAddAuctionTimes = 20 });
         bool over = false;
         TextWriter console = Console.Out;
@@ -79,6 +78,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
         finally
         {
             Console.SetOut(console);
+            Directory.Delete(dir, true);
         }
     }
 
@@ -167,7 +167,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
         CreateGuildScreen screen = Open<CreateGuildScreen>(SCREEN_TYPE.GUILDCREATE);
         GameContext.GetInstance().GetPlayerData().SetDiamond(500);
         Assert.Equal("300", Text(screen, EncodedStringCache.aIy() + "/" + EncodedStringCache.aid()));
-        Sent();
+        Sent(); // whatever an earlier screen sent
 
         Click(screen, EncodedStringCache.aIZ());
         Assert.Equal(LocalizedText2.GetTextById(17307), ((App.Smithy.NoticeData)LastNotice()).GetContent().GetText());
@@ -225,7 +225,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
         TailorScreen screen = Open<TailorScreen>(SCREEN_TYPE.SCREEN_134);
         Assert.Equal(EncodedStringCache.GetString365() + "50", Text(screen, "ConsumeInfo/CostDiamondAmount_Lab"));
         string count = Text(screen, "ConsumeInfo/RestTailorCount");
-        Assert.Contains("2", count);
+        Assert.Contains(LocalizedText2.ApplyColor("2", ColorTag.Tone22), count);
         Assert.EndsWith(EncodedStringCache.GetTailorCountSeparator() + "3", count);
 
         GameContext.GetInstance().GetPlayerData().SetGold(50);
@@ -248,9 +248,9 @@ public class ArenaGuildActivityScreensTests : IDisposable
         QMModuleUnlockConfigManager.Configs[QMModuleType.QM_MODLUE_TYPE_EXTEND_129] = new QMModuleOpenConfig { iIModuleNameType = (int)QMModuleType.QM_MODLUE_TYPE_EXTEND_129 };
         HerosJourneyMainScreen screen = Open<HerosJourneyMainScreen>(SCREEN_TYPE.SCREEN_129);
         EngineHost.Frames(5);
-        Assert.Contains("3", Text(screen, HerosJourney.STEP_LABEL_NAME));
+        Assert.StartsWith(LocalizedText2.ApplyColor("3", ColorTag.Tone9), Text(screen, HerosJourney.STEP_LABEL_NAME));
         Assert.Contains(EncodedStringCache.GetString46() + "15", Text(screen, HerosJourney.STEP_LABEL_NAME));
-        Assert.Contains("2", Text(screen, HerosJourney.TOP_PART_NAME));
+        Assert.Equal(LocalizedText2.ApplyColor("2", ColorTag.Tone22), Text(screen, HerosJourney.TOP_PART_NAME));
 
         Click(screen, HerosJourney.BOTTOM_PART_NAME + "/" + HerosJourney.RESTART_BTN_NAME);
         Click(screen, HerosJourney.RESET_PANEL_NAME + "/Btn_Ok");
@@ -259,6 +259,30 @@ public class ArenaGuildActivityScreensTests : IDisposable
         journey.UpdateJourneyState(0, 4, 15, 0, null, null, 4);
         Click(screen, HerosJourney.BOTTOM_PART_NAME + "/" + HerosJourney.RESTART_BTN_NAME);
         Assert.Equal(LocalizedText2.GetTextById(17619), ((App.Smithy.NoticeData)LastNotice()).GetContent().GetText());
+        Assert.Empty(Sent());
+    }
+
+    [Fact]
+    public void ConquestTowerAsksForTheTowerShowsItsFloorAndRefusesAResetOnTheGroundFloorWhileMopUpsRemain()
+    {
+        Traps.ConquestTower.Instance.IsFinished = false;
+        ConquestTowerScreen screen = Open<ConquestTowerScreen>(SCREEN_TYPE.SCREEN_TYPE_COLOSSUS);
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_ENTERCONQTOWER_REQUEST, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+
+        // The tower as the answer's handler stores it (ground floor, two mop-ups left), shown when the screen opens again;
+        // the floor view then loads the first fight hero's model, which this test's player lacks.
+        Traps.ConquestTower tower = Traps.ConquestTower.Instance;
+        tower.IsFinished = true;
+        tower.CurrentLayer = 0;
+        tower.MopUpStartTime = 0;
+        tower.MopUpCount = 2;
+        screen.gameObject.SetActive(false);
+        screen.gameObject.SetActive(true);
+        Assert.Contains(LocalizedText2.GetTextByIdColored(13778, ColorTag.Tone12) + "1",
+            Text(screen, EncodedStringCache.GetString3533() + "/" + EncodedStringCache.GetString3534() + "/" + EncodedStringCache.GetString595()));
+
+        Click(screen, EncodedStringCache.GetString3520());
+        Assert.Contains(LocalizedText2.GetTextById(202072), ((App.Smithy.NoticeData)LastNotice()).GetContent().GetText());
         Assert.Empty(Sent());
     }
 }

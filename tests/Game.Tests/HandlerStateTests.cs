@@ -33,14 +33,21 @@ public class HandlerStateTests
     private static void LoadTables(params (string name, tsf4g_csharp_interface[] rows)[] tables)
     {
         string dir = Path.Combine(Path.GetTempPath(), "handler-state-" + Guid.NewGuid().ToString("N"));
-        Game.Tests.ConfigTableFile.WriteShipped(dir);
-        foreach (var table in tables)
+        try
         {
-            WriteInLoadLayout(dir, table.name, table.rows);
+            Game.Tests.ConfigTableFile.WriteShipped(dir);
+            foreach (var table in tables)
+            {
+                WriteInLoadLayout(dir, table.name, table.rows);
+            }
+            bool over = false;
+            QMConfigCenter.Instance.Init(() => over = true, (index, total) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+            Assert.True(UnityEngine.EngineHost.RunUntil(() => over));
         }
-        bool over = false;
-        QMConfigCenter.Instance.Init(() => over = true, (index, total) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-        Assert.True(UnityEngine.EngineHost.RunUntil(() => over));
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
     }
 
     private static (string, tsf4g_csharp_interface[]) Table(string name, params tsf4g_csharp_interface[] rows)

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -65,17 +66,11 @@ public class HeroBagScreensTests
             foreach (NetworkStream stream in m_streams)
                 while (stream.DataAvailable)
                 {
-                    byte[] rest = Read(stream, (ushort)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(Read(stream, 2), 0)) - 2);
+                    BinaryReader reader = new BinaryReader(stream);
+                    byte[] rest = reader.ReadBytes((ushort)IPAddress.NetworkToHostOrder(reader.ReadInt16()) - 2);
                     ids.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)).m_stMsgHead.m_uiMsgID);
                 }
             return ids;
-        }
-
-        static byte[] Read(Stream stream, int count)
-        {
-            byte[] buffer = new byte[count];
-            for (int read = 0; read < count; read += stream.Read(buffer, read, count - read)) { }
-            return buffer;
         }
 
         public void Dispose() { TcpConnectionManager.GetInstance().ShutdownAll(); m_listener.Stop(); }
@@ -159,22 +154,18 @@ public class HeroBagScreensTests
 
     static void Click(GameObject button) => button.SendMessage("OnClick");
 
-    static string LastNotice()
-    {
-        IList notices = (IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(NoticeManager.Instance);
-        return ((App.Smithy.NoticeData)notices[notices.Count - 1]).GetText();
-    }
+    static string LastNotice() => ((App.Smithy.NoticeData)((IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic)
+        .GetValue(NoticeManager.Instance)).Cast<object>().Last()).GetText();
 
     [Fact]
     public void MainUIShowsGoldAndFightPowerAndRefreshesTheGoldFromTheServersPush()
     {
         RootUIManager ui = Ui();
-        Traps.PlayerData player = Player;
-        player.SetGold(300);
+        Player.SetGold(300);
         // Hero 101 in the formation: its power (hp 500, by the fight power table) is the player's.
         AddHero();
-        player.SetFightSoldiers(new List<int> { 1 });
-        player.RecalculateFightPower();
+        Player.SetFightSoldiers(new List<int> { 1 });
+        Player.RecalculateFightPower();
         GameObject page = Open(ui, SCREEN_TYPE.MAINUI);
         GameObject goldItem = page.transform.FindChild("gold").gameObject;
         try
@@ -185,8 +176,8 @@ public class HeroBagScreensTests
             Assert.Equal("300", gold.GetText());
             Assert.Equal("500", page.transform.FindChild(PrefabPath.FIGTHNUMBER).GetComponent<UISpriteNumberGroup>().Text);
 
-            // The server's resource push, through its handler: the label counts up to the new total. (A fight power
-            // change reaches the main UI by SendMessage under a hidden name: blocked.)
+            // The server's resource push, through its handler: the label counts up to it. (A fight power change
+            // reaches the main UI by SendMessage under a hidden name: blocked.)
             Dispatch(1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 900 });
             EngineHost.Advance(1.5f);
             Assert.Equal("900", gold.GetText());
@@ -194,7 +185,7 @@ public class HeroBagScreensTests
         finally
         {
             MainUIScreen.Instance = null;
-            player.SetFightSoldiers(new List<int>());
+            Player.SetFightSoldiers(new List<int>());
             UnityEngine.Object.DestroyImmediate(goldItem);
         }
     }
@@ -228,8 +219,6 @@ public class HeroBagScreensTests
     [Fact]
     public void ChangeNickNameShowsThePriceRefusesAnEmptyNameAndSendsANewOne()
     {
-        // Unity's runtime has code page 936 (CommonTools.GetStringBytesLength) built in.
-        System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
         RootUIManager ui = Ui();
         Items(11, s_props);
         using (Wire wire = new Wire())
@@ -277,14 +266,13 @@ public class HeroBagScreensTests
     public void EquipStrengthenShowsTheLevelAndSendsTheStrengthen()
     {
         RootUIManager ui = Ui();
-        Traps.PlayerData player = Player;
-        player.SetLevel(5);
+        Player.SetLevel(5);
         // Equipment 3001 at strengthen level 1 in slot 21.
         Items(21, new ItemInfo { eType = enItemType.EQUIP_ARMOR, iItemID = 3001, iItemNum = 1, stDetail = new ItemDetail { stEquipDetail = new GameProtocol.EquipDetail { stEquipStrengthen = new EQUIPSTRENGTHEN { iLevel = 1 } } } });
         using (Wire wire = new Wire())
         {
             GameObject page = Open(ui, SCREEN_TYPE.SCREEN_EQUIPMENT_STRENGTHEN);
-            page.AddComponent<EquipStrengthenScreen>().Init((Buffs.NormalEquipment)player.GetItems()[21]);
+            page.AddComponent<EquipStrengthenScreen>().Init((Buffs.NormalEquipment)Player.GetItems()[21]);
             Assert.Contains(EncodedStringCache.LevelPrefix() + "1", page.transform.FindChild(EncodedStringCache.BoxAttributForStrength() + "/" + EncodedStringCache.Level1()).GetComponent<QMUILabelExtend>().GetText());
 
             Click(page.transform.FindChild(EncodedStringCache.BtnStrengthen()).gameObject);
@@ -297,14 +285,13 @@ public class HeroBagScreensTests
     public void HeroTrainShowsTheNextLevelAndTrainSendsTheRequest()
     {
         RootUIManager ui = Ui();
-        Traps.PlayerData player = Player;
-        player.SetLevel(5);
+        Player.SetLevel(5);
         Items(11, s_props);
         AddHero();
         using (Wire wire = new Wire())
         {
             GameObject page = Open(ui, SCREEN_TYPE.SCREEN_TYPE_HERO_TRAIN);
-            page.AddComponent<HeroTrainScreen>().Init(player.GetHero(1));
+            page.AddComponent<HeroTrainScreen>().Init(Player.GetHero(1));
             Assert.Contains("2", page.transform.FindChild("TrainExplain/NextLevelLabel").GetComponent<QMUILabelExtend>().GetText());
             Click(page.transform.FindChild("TraceBtn").gameObject);
             Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_FOSTERHERO_REQUEST }, wire.Sent());

@@ -20,6 +20,8 @@ public class LoginFlowTests : IDisposable
     private GameObject m_root;
     private GameObject m_box;
     private GameObject m_push;
+    private object m_player_before;
+    private static readonly FieldInfo s_self_player = typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic);
 
     public void Dispose()
     {
@@ -29,6 +31,7 @@ public class LoginFlowTests : IDisposable
         GameContext.GetInstance().SetLoginFinished(false);
         GameContext.GetInstance().SetNetBroken(false);
         GameContext.GetInstance().SetAllowReconnect(true);
+        s_self_player.SetValue(GameContext.GetInstance(), m_player_before);
         UnityEngine.Object.DestroyImmediate(m_root);
         UnityEngine.Object.DestroyImmediate(m_box);
         UnityEngine.Object.DestroyImmediate(m_push);
@@ -67,10 +70,9 @@ public class LoginFlowTests : IDisposable
     // The login scene up to its login screen, with the account typed in.
     private Transform OpenLoginScene()
     {
-        if (GameContext.GetInstance().GetPlayerData() == null)
-        {
-            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
-        }
+        // a fresh self player, as ResetGameState makes it before a login (heroes other tests left would need their tables)
+        m_player_before = s_self_player.GetValue(GameContext.GetInstance());
+        s_self_player.SetValue(GameContext.GetInstance(), new Traps.PlayerData());
         ConfigTableFile.Write(m_tables, "QMGeneralConfig", ConfigTableFile.GeneralConfig("127.0.0.1", m_server.Port));
         ConfigTableFile.Write(m_tables, "QMFightPowerConfig", new GameConfig.QMFightPowerConfig());
         ConfigTableFile.Write(m_tables, "QMLoadingSceneTipsConfig", new GameConfig.QMLoadingSceneTipsConfig());
@@ -107,8 +109,10 @@ public class LoginFlowTests : IDisposable
         screen.gameObject.AddComponent<LoginScreen>();
         LoginRootUI root = m_root.AddComponent<LoginRootUI>();
         // The version check and the config load read the update server and the data root through hidden-string URLs:
-        // the test's config load above stands in for both, and the scene goes on where the program's config load ends.
+        // the test stands in for both (the update server's "no update", the config load above), and the scene goes on
+        // where the program's config load ends.
         root.enabled = false;
+        typeof(ResourceUpdater).GetMethod("SetUpdateType", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ResourceUpdater.GetInstance(), new object[] { ResourceUpdater.UPDATE_TYPE.NO_NEED });
         typeof(LoginRootUI).GetMethod("ConfigInitFinish", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(root, null);
 
         account.text = "player_01";

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using Battle2;
@@ -23,12 +24,7 @@ namespace Game.Tests
     {
         const int HeroId = 101, MonsterId = 201, AttackSkill = 1001, SmallLevel = 1001, BigLevel = 1;
 
-        static byte[] Text(string s, int size = 128)
-        {
-            byte[] b = new byte[size];
-            Encoding.ASCII.GetBytes(s).CopyTo(b, 0);
-            return b;
-        }
+        static byte[] Text(string s) { byte[] b = new byte[128]; Encoding.ASCII.GetBytes(s).CopyTo(b, 0); return b; }
 
         // A row as the loader reads it: each field in declaration order, strings as their fixed-size
         // blocks, arrays of records element by element.
@@ -46,111 +42,55 @@ namespace Game.Tests
             }
         }
 
-        static void WriteTable(string dir, string name, params object[] rows)
+        // The table file: a head of magic, version, row size and row count, zeros up to byte 136, the row.
+        static void WriteTable(string dir, string name, object row)
         {
-            byte[] body = new byte[1 << 16];
-            TdrWriteBuf buf = new TdrWriteBuf(ref body, body.Length);
+            byte[] file = new byte[1 << 16];
+            TdrWriteBuf buf = new TdrWriteBuf(ref file, file.Length);
             buf.disableEndian();
-            foreach (object row in rows) WriteRow(buf, row);
-            int used = buf.getUsedSize();
-            byte[] file = new byte[136 + used];
-            TdrWriteBuf head = new TdrWriteBuf(ref file, file.Length);
-            head.disableEndian();
-            head.writeInt32(0x54445200);
-            head.writeInt32(1);
-            head.writeInt32(used / rows.Length);
-            head.writeInt32(rows.Length);
-            Array.Copy(body, 0, file, 136, used);
-            File.WriteAllBytes(Path.Combine(dir, name), file);
+            buf.writeInt32(0x54445200);
+            buf.writeInt32(1);
+            buf.writeInt32(0);
+            buf.writeInt32(1);
+            buf.writeCString(new byte[120], 120);
+            WriteRow(buf, row);
+            buf.writeUInt32((uint)(buf.getUsedSize() - 136), 8);
+            File.WriteAllBytes(Path.Combine(dir, name), file.Take(buf.getUsedSize()).ToArray());
         }
 
-        static string aiScript, wavesFile;
+        static string tables, aiName, aiScript, wavesFile;
 
-        static void LoadTables()
+        static void LoadTables(int monsterHp = 300, int monsterAttack = 50, string monsterAi = "return {}")
         {
-            string dir = Path.Combine(Path.GetTempPath(), "pve-fight-" + Guid.NewGuid().ToString("N"));
+            string dir = tables = Path.Combine(Path.GetTempPath(), "pve-fight-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            QMHeroAttributeConfig hero = new QMHeroAttributeConfig();
-            hero.iHero_Class_ID = HeroId;
-            hero.iAi_type = (int)QMFightRoleBehaviorType.HERO_MELEE;
-            hero.iBase_hp = 1000;
-            hero.iOutput_type = (int)QMHeroAtkType.ATK_TYPE_PHISICAL;
-            hero.fBase_hit_rate = 100;
-            hero.iAttack_rate = 1;
-            hero.fFloat_factor_top = hero.fFloat_factor_bottom = 1f;
-            hero.iBase_attack = 100;
-            hero.iAttack_range_x = 100;
-            hero.iAttack_range_y = 100;
-            hero.iSearch_range = 2000;
-            hero.fAttack_gap = 1f;
-            hero.iMove_speed = 100;
-            hero.szModel = Text("hero101");
-            hero.iRace = (int)QMHeroProfType.HERO_PROF_TANK;
-            WriteTable(dir, "QMHeroAttributeConfig", hero);
-            WriteTable(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
-            ConfigTableFile.WriteShipped(dir);
-            QMHeroUnlockConfig unlock = new QMHeroUnlockConfig();
-            unlock.iHero_id = HeroId;
-            unlock.iTotal_normal_attack = 1;
-            unlock.astNormal_attacks[0].iID = AttackSkill;
-            unlock.astNormal_attacks[0].iRate = 100;
-            QMSkillConfig attack = new QMSkillConfig();
-            attack.iSkill_id = AttackSkill;
-            attack.iSkill_type = (int)QMSkillType.NORMAL;
-            attack.iSkill_effect_type = (int)QMSkillEffectType.NO_EFFECT;
-            attack.iCast_target_type = (int)QMCastSkillTargetType.CAST_TARGET;
-            attack.iCast_distance_x = 300;
-            attack.iCast_distance_y = 300;
-            Encoding.ASCII.GetBytes("attack").CopyTo(attack.szCast_action, 0);
-            attack.iTotal_direct_output = 1;
+            // A melee hero and a monster, both hitting with one normal attack skill, on a one-wave level.
+            WriteTable(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = HeroId, iAi_type = (int)QMFightRoleBehaviorType.HERO_MELEE,
+                iBase_hp = 1000, iBase_attack = 100, iOutput_type = (int)QMHeroAtkType.ATK_TYPE_PHISICAL, fBase_hit_rate = 100, iAttack_rate = 1,
+                fFloat_factor_top = 1f, fFloat_factor_bottom = 1f, iAttack_range_x = 100, iAttack_range_y = 100, fAttack_gap = 1f, iMove_speed = 100, szModel = Text("hero101") });
+            QMHeroUnlockConfig unlock = new QMHeroUnlockConfig { iHero_id = HeroId, iTotal_normal_attack = 1 };
+            unlock.astNormal_attacks[0] = new QMNormalAttack { iID = AttackSkill, iRate = 100 };
+            WriteTable(dir, "QMHeroUnlockConfig", unlock);
+            QMSkillConfig attack = new QMSkillConfig { iSkill_id = AttackSkill, iSkill_type = (int)QMSkillType.NORMAL, iSkill_effect_type = (int)QMSkillEffectType.NO_EFFECT,
+                iCast_target_type = (int)QMCastSkillTargetType.CAST_TARGET, iCast_distance_x = 300, iCast_distance_y = 300, szCast_action = Text("attack"), iTotal_direct_output = 1 };
             attack.astDirect_outputs[0].iOutput_type = (int)QMSkillOutputType.HURT;
             attack.astDirect_outputs[0].iOutput_value = 100;
             WriteTable(dir, "SkillConfig", attack);
-            WriteTable(dir, "QMHeroUnlockConfig", unlock);
-            QMTutorialConfig tutorial = new QMTutorialConfig();
-            tutorial.iTutorialId = 99;
-            tutorial.iStepId = 1;
-            tutorial.iType = (int)QMTutorialBehaviorGetType.HERO_SELECT;
+            QMMonsterAttributeConfig monster = new QMMonsterAttributeConfig { iSoldier_id = MonsterId, iLevel = 1, iAttack_rate = 1, fFloat_factor_top = 1f, fFloat_factor_bottom = 1f,
+                iOutput_type = (int)QMHeroAtkType.ATK_TYPE_PHISICAL, iAttack_range_x = 100, iAttack_range_y = 100, fAttack_gap = 1f, fHpTimes = 1f, fAttackTimes = 1f, iMove_speed = 100,
+                iTotal_normal_attack = 1, iMonster_type = (int)QMMonsterType.QM_MONSTER_TYPE_MONSTER, iBase_ai = (int)QMFightRoleBehaviorType.AUTO_MELEE,
+                szModel = Text("monster201"), szAi_script = Text(aiName = "monster_ai" + monsterAi.Length) };
+            monster.astNormal_attacks[0] = new QMNormalAttack { iID = AttackSkill, iRate = 100 };
+            WriteTable(dir, "QMMonsterAttributeConfig", monster);
+            WriteTable(dir, "QMMonsterAttributesIndexConfig", new QMMonsterAttributesIndexConfig { iMonsterLevel = 1, iHp = monsterHp, iAttack = monsterAttack, iHitRate = 100 });
+            WriteTable(dir, "QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = SmallLevel, iLevelConfigId = SmallLevel, iLevelDifficultyLevel = 1, iIPinstanceID = BigLevel });
+            WriteTable(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
+            QMTutorialConfig tutorial = new QMTutorialConfig { iTutorialId = 99, iStepId = 1, iType = (int)QMTutorialBehaviorGetType.HERO_SELECT };
             tutorial.astBehaviorParam[0].szParam[0] = (byte)'0';
             WriteTable(dir, "QMTutorialConfig", tutorial);
-            QMSmallLevelConfig level = new QMSmallLevelConfig();
-            level.iICrossID = SmallLevel;
-            level.iLevelConfigId = SmallLevel;
-            level.iLevelDifficultyLevel = 1;
-            level.iIPinstanceID = BigLevel;
-            WriteTable(dir, "QMSmallLevelConfig", level);
-            QMBigLevelConfig big = new QMBigLevelConfig();
-            big.iIPinstanceID = BigLevel;
-            WriteTable(dir, "QMBigLevelConfig", big);
-            QMMonsterAttributeConfig monster = new QMMonsterAttributeConfig();
-            monster.iSoldier_id = MonsterId;
-            monster.iLevel = 1;
-            monster.iAttack_rate = 1;
-            monster.fFloat_factor_top = monster.fFloat_factor_bottom = 1f;
-            monster.iOutput_type = (int)QMHeroAtkType.ATK_TYPE_PHISICAL;
-            monster.iSearch_range = 2000;
-            monster.iAttack_range_x = 100;
-            monster.iAttack_range_y = 100;
-            monster.fAttack_gap = 1f;
-            monster.fHpTimes = 1f;
-            monster.fAttackTimes = 1f;
-            monster.iMove_speed = 100;
-            monster.iTotal_normal_attack = 1;
-            monster.astNormal_attacks[0].iID = AttackSkill;
-            monster.astNormal_attacks[0].iRate = 100;
-            monster.iMonster_type = (int)QMMonsterType.QM_MONSTER_TYPE_MONSTER;
-            monster.iBase_ai = (int)QMFightRoleBehaviorType.AUTO_MELEE;
-            monster.szModel = Text("monster201");
-            monster.szAi_script = Text("monster_ai");
-            WriteTable(dir, "QMMonsterAttributeConfig", monster);
-            QMMonsterAttributesIndexConfig stats = new QMMonsterAttributesIndexConfig();
-            stats.iMonsterLevel = 1;
-            stats.iHp = 300;
-            stats.iAttack = 50;
-            stats.iHitRate = 100;
-            WriteTable(dir, "QMMonsterAttributesIndexConfig", stats);
-            File.WriteAllText(Path.Combine(dir, "monster_ai"), "return {}");
-            aiScript = new Uri(Path.Combine(dir, "monster_ai")).AbsoluteUri;
+            ConfigTableFile.WriteShipped(dir);
+            File.WriteAllText(Path.Combine(dir, aiName), monsterAi);
+            aiScript = new Uri(Path.Combine(dir, aiName)).AbsoluteUri;
 
             wavesFile = Path.Combine(dir, "levels.xml");
             File.WriteAllText(wavesFile, "<levels><LevelElementName IdAttributeName='1001'>"
@@ -158,17 +98,44 @@ namespace Game.Tests
                 + "<MonsterElementName IdAttributeName='201' IndexAttributeName='1' PositionAttributeName='(-300, 0, 0)'/>"
                 + "</WaveElementName></LevelElementName></levels>");
 
+            // How a held fear (QMBuffType 1101) takes a new buff: another fear replaces it, burn (1108) is
+            // kept out, sacrifice (1115) stacks beside it.
+            QMBuffRelationConfig fear = new QMBuffRelationConfig { iBuff_type = 1101, iBuff_type_count = 15 };
+            fear.astBuff_type_list[0].iRelation = (int)BUFF_RELATION.BR_REPLACE;
+            fear.astBuff_type_list[7].iRelation = (int)BUFF_RELATION.BR_DETER;
+            fear.astBuff_type_list[14].iRelation = (int)BUFF_RELATION.BR_SEPARATE;
+            WriteTable(dir, "QMBuffRelationConfig", fear);
+
             bool over = false;
             QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
             Assert.True(EngineHost.RunUntil(() => over, 3000));
         }
 
+        // The scene's objects and the requests the fight sent (no server answers them here), taken away
+        // after the fight so that later tests find their own.
+        static readonly List<GameObject> scene = new List<GameObject>();
+        static readonly List<object> sentBefore = new List<object>();
+        static IDictionary Sent()
+        {
+            return (IDictionary)typeof(TcpConnectionManager).GetField("m_msg_time_records", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(TcpConnectionManager.GetInstance());
+        }
+
+        static void Cleanup()
+        {
+            scene.ForEach(UnityEngine.Object.DestroyImmediate);
+            scene.Clear();
+            foreach (object id in Sent().Keys.Cast<object>().ToList()) if (!sentBefore.Contains(id)) Sent().Remove(id);
+            Directory.Delete(tables, true);
+        }
+        static GameObject Scene(string name)
+        {
+            scene.Add((GameObject)Resources.Load(name));
+            return scene[scene.Count - 1];
+        }
+
         static ProtocolCSMsg Answer(ProtocolMsgID id, Action<CSMsgBody> fill)
         {
-            ProtocolCSMsg msg = new ProtocolCSMsg();
-            msg.m_stMsgHead = new CSMsgHead();
-            msg.m_stMsgHead.m_uiMsgID = id;
-            msg.m_stMsgBody = new CSMsgBody();
+            ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = id }, m_stMsgBody = new CSMsgBody() };
             fill(msg.m_stMsgBody);
             return msg;
         }
@@ -189,20 +156,51 @@ namespace Game.Tests
                 prefab.SetActive(false);
                 ResourceManager.Instance().AddResource(ResourceType.Prefab, model, prefab);
             }
-            ResourceManager.Instance().AddResource(ResourceType.TextAsset, "monster_ai", new WWW(aiScript).assetBundle.mainAsset);
+            ResourceManager.Instance().AddResource(ResourceType.TextAsset, aiName, new WWW(aiScript).assetBundle.mainAsset);
             FightRoleModelManager.PreloadModel("monster201", false);
             foreach (string pooled in new[] { Consts.BATTLE_RES_ROOT + AssetsDataPath.Combat.BLOOD_BAR_INFO_PREFAB, CommonConfig.FLY_WORD, CommonConfig.BLOOD_BAR })
             {
                 ResourceManager.Instance().AddResource(ResourceType.Prefab, pooled, Resources.Load(pooled));
                 ResourcePool.AddResource(pooled);
             }
-            ((GameObject)Resources.Load("HudCamera")).transform.Find("anchor/" + Strings.EncodedStringCache.GetHudName());
+            Scene("HudCamera").transform.Find("anchor/" + Strings.EncodedStringCache.GetHudName());
             foreach (string name in new[] { "UI_GAME_CAMERA_STATIC", Consts.CAMERA, Strings.EncodedStringCache.aVM(), Strings.EncodedStringCache.aVm(),
                 Strings.EncodedStringCache.GetUiRootName(), Strings.EncodedStringCache.GetMapLayerName(), Strings.EncodedStringCache.GetMapDetailLayerName(), Strings.EncodedStringCache.GetMapObjectName() })
             {
-                Resources.Load(name);
+                Scene(name);
             }
-            ((GameObject)Resources.Load("CastSkillEffect")).AddComponent<CastSkillEffect>();
+            Scene("CastSkillEffect").AddComponent<CastSkillEffect>();
+        }
+
+        // The level's start as the program runs it: the request, then the server's answer starts the
+        // game and loads the fight scene, whose root the engine then wakes.
+        static void StartLevel()
+        {
+            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+            sentBefore.Clear();
+            sentBefore.AddRange(Sent().Keys.Cast<object>());
+            // The Lua state of the program's init (GameContext.ResetGameState), for the monsters' AI.
+            LuaRuntime.GetInstance().Initialize();
+            // The level's waves, read by MonsterWaveManager's own loader (its bundle path is a hidden name).
+            IEnumerator load = (IEnumerator)typeof(MonsterWaveManager).GetMethod("LoadConfCoroutine", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(MonsterWaveManager.GetInstance(), new object[] { new Uri(wavesFile).AbsoluteUri });
+            CoroutineDriver.Instance.BeginCoroutine(load);
+            EngineHost.Frames(2);
+            Traps.PlayerData self = GameContext.GetInstance().GetSelfPlayerData();
+            self.AddHero(new Hero(0, HeroId, new List<GameProtocol.HeroSkill>(), 1, 0, 1, self));
+            self.SetFightSoldiers(new List<int> { 0 });
+            self.SetFightIndexList(FIGHT_LIST_TYPE.MAIN, new List<int> { 0 });
+            GameContext.GetInstance().CurrentFightListType(FIGHT_LIST_TYPE.MAIN);
+            GameContext.GetInstance().BigLevelId(BigLevel);
+            GameContext.GetInstance().CurrentGameMode(ElementType.Footer);
+            EngineHost.LoadedLevels.Clear();
+
+            GameContext.GetInstance().EnterSmallLevel(SmallLevel);
+            new PveStartProtocolHandler().OnRecvProtoMsg(Answer(ProtocolMsgID.MSGID_ZONE_PVESTARTFIGHT_RESPONSE,
+                body => body.m_stZone_PveStartFight_Response = new Zone_PveStartFight_Response()));
+            Assert.Equal(new[] { Strings.EncodedStringCache.FightSceneName() }, EngineHost.LoadedLevels);
+            LoadSceneAssets();
+            Scene("FightScene").AddComponent<FightScene>();
         }
 
         [Fact]
@@ -213,34 +211,7 @@ namespace Game.Tests
             try
             {
                 LoadTables();
-                if (GameContext.GetInstance().GetSelfPlayerData() == null)
-                {
-                    typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
-                }
-                // The Lua state of the program's init (GameContext.ResetGameState), for the monsters' AI.
-                LuaRuntime.GetInstance().Initialize();
-                // The level's waves, read by MonsterWaveManager's own loader (its bundle path is a hidden name).
-                IEnumerator load = (IEnumerator)typeof(MonsterWaveManager).GetMethod("LoadConfCoroutine", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(MonsterWaveManager.GetInstance(), new object[] { new Uri(wavesFile).AbsoluteUri });
-                CoroutineDriver.Instance.BeginCoroutine(load);
-                EngineHost.Frames(2);
-                Traps.PlayerData self = GameContext.GetInstance().GetSelfPlayerData();
-                self.AddHero(new Hero(0, HeroId, new List<GameProtocol.HeroSkill>(), 1, 0, 1, self));
-                self.SetFightSoldiers(new List<int> { 0 });
-                self.SetFightIndexList(FIGHT_LIST_TYPE.MAIN, new List<int> { 0 });
-                GameContext.GetInstance().CurrentFightListType(FIGHT_LIST_TYPE.MAIN);
-                GameContext.GetInstance().BigLevelId(BigLevel);
-                GameContext.GetInstance().CurrentGameMode(ElementType.Footer);
-                EngineHost.LoadedLevels.Clear();
-
-                // The level's start: the request, then the server's answer starts the game and loads the fight scene.
-                GameContext.GetInstance().EnterSmallLevel(SmallLevel);
-                new PveStartProtocolHandler().OnRecvProtoMsg(Answer(ProtocolMsgID.MSGID_ZONE_PVESTARTFIGHT_RESPONSE,
-                    body => body.m_stZone_PveStartFight_Response = new Zone_PveStartFight_Response()));
-                Assert.Equal(new[] { Strings.EncodedStringCache.FightSceneName() }, EngineHost.LoadedLevels);
-
-                LoadSceneAssets();
-                ((GameObject)Resources.Load("FightScene")).AddComponent<FightScene>();
+                StartLevel();
                 FightController fight = FightController.GetInstance();
                 BaseSoldierBehaviour hero = fight.GetAllSoldiersByParty(PARTY_TYPE.SELF)[0];
                 Assert.IsAssignableFrom<IntroBehaviours.HeroBehaviour>(hero);
@@ -252,12 +223,12 @@ namespace Game.Tests
                 Assert.True(EngineHost.RunUntil(() => fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Count == 1, 100));
                 BaseSoldierBehaviour monster = fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY)[0];
                 Assert.Equal(MonsterId, monster.GetSoldierAttribute().SoldierId());
+                Assert.Equal(300, monster.GetMaxHP());
                 Assert.True(EngineHost.RunUntil(() => fight.IsFightEnded(), 300));
                 Assert.Equal(SoldierState.DIE, monster.CurrentState);
                 Assert.Equal(1000, hero.GetCurrentHP());
                 Assert.True(GameContext.GetInstance().IsLastBattleWin());
-                IDictionary sent = (IDictionary)typeof(TcpConnectionManager).GetField("m_msg_time_records", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(TcpConnectionManager.GetInstance());
-                Assert.True(sent.Contains(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST));
+                Assert.True(Sent().Contains(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST));
 
                 // The hero returns to its formation place; with the server's answer the win screen opens.
                 Assert.True(EngineHost.RunUntil(() => hero.CurrentState == SoldierState.QUEUE_MOVE_TO_TARGET, 300));
@@ -270,6 +241,78 @@ namespace Game.Tests
             }
             finally
             {
+                Cleanup();
+                Console.SetOut(console);
+            }
+        }
+
+        [Fact]
+        public void PveFightIsLostWhenAMonsterThatHitsBackFellsTheLastHero()
+        {
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            try
+            {
+                // The monster's AI script strikes back at whoever hits it, through the registered soldier functions.
+                LoadTables(100000, 20000, "local function strike(m, caster) SoldierBehaviorLuaWrapper.SetNewTarget(m, caster) "
+                    + "SoldierBehaviorLuaWrapper.StartFightOutput(m) end return { AI_ON_HIT = strike, AI_ON_CRITICAL_HIT = strike }");
+                StartLevel();
+                FightController fight = FightController.GetInstance();
+                BaseSoldierBehaviour hero = fight.GetAllSoldiersByParty(PARTY_TYPE.SELF)[0];
+                Assert.True(EngineHost.RunUntil(() => fight.IsFightEnded(), 400));
+                Assert.Equal(0, hero.GetCurrentHP());
+                BaseSoldierBehaviour monster = fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY)[0];
+                Assert.True(monster.GetCurrentHP() < monster.GetMaxHP());
+                // The defeat screen is up; the fight's result goes out only when the player gives up or retries there.
+                Transform defeat = FightHUD.Instance.transform.parent.Find(Strings.EncodedStringCache.tN());
+                Assert.True(defeat.gameObject.activeSelf);
+                Assert.NotNull(defeat.GetComponent<PVEDefeatScreen>());
+            }
+            finally
+            {
+                Cleanup();
+                Console.SetOut(console);
+            }
+        }
+
+        [Fact]
+        public void HeldBuffDecidesByConfigWhetherANewBuffReplacesIt_IsKeptOut_OrStacks_AndBuffsExpireOnTime()
+        {
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            try
+            {
+                LoadTables();
+                FightController.GetInstance().SetFightEnded(false);
+                MonsterConfig config = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(MonsterId, SmallLevel);
+                FightSoldier holder = new FightSoldier(1, PARTY_TYPE.ENEMY, config);
+                FightSoldier caster = new FightSoldier(2, PARTY_TYPE.SELF, config);
+                IntroBehaviours.Buff.BuffSource source = new IntroBehaviours.Buff.BuffSource(IntroBehaviours.Buff.BUFF_SOURCE_TYPE.BUFF, null);
+                Func<int, float, IntroBehaviours.Buff> apply = (type, seconds) => BuffApplier.ApplyBuffType(holder, caster, (BUFF_TYPE)type, source, 50f,
+                    IntroBehaviours.Buff.BUFF_DURATION_TYPE.DURATION, seconds, 1f);
+
+                IntroBehaviours.Buff first = apply(1, 1f);
+                Assert.IsType<Buffs.SilenceRunBuff>(first);
+                IntroBehaviours.Buff second = apply(1, 1f);
+                Assert.Equal(new[] { second }, holder.BuffList());
+                Assert.True(first.IsRemoved());
+
+                apply(8, 1f);
+                Assert.False(holder.HasBuff((BUFF_TYPE)8));
+                Assert.Equal(new[] { second }, holder.BuffList());
+
+                IntroBehaviours.Buff shared = apply(15, 3f);
+                Assert.Equal(new[] { second, shared }, holder.BuffList());
+
+                // The one-second buff is gone after its time; the three-second one stays.
+                EngineHost.Advance(1.5f);
+                holder.UpdateBuffs();
+                Assert.Equal(new[] { shared }, holder.BuffList());
+                Assert.True(second.IsRemoved());
+            }
+            finally
+            {
+                Directory.Delete(tables, true);
                 Console.SetOut(console);
             }
         }

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Threading;
 using Battle2;
 using Display;
+using Game.Tests;
 using GameConfig;
 using GameProtocol;
 using GameProtocol.CS;
@@ -50,24 +51,26 @@ public class ShopMailSocialScreensTests : IDisposable
         m_listener.Stop();
     }
 
-    // The messages of this id the client wrote (2-byte length, 20-byte signature, protobuf body), whatever else it sent.
+    // The messages of this id the client wrote (2-byte length, 20-byte signature, protobuf body).
     List<ProtocolCSMsg> Sent(ProtocolMsgID id)
     {
         List<ProtocolCSMsg> sent = new List<ProtocolCSMsg>();
-        Thread.Sleep(100);
-        foreach (NetworkStream stream in m_streams)
+        for (int wait = 0; wait < 20 && !sent.Exists(m => m.m_stMsgHead.m_uiMsgID == id); wait++, Thread.Sleep(50))
         {
-            BinaryReader reader = new BinaryReader(stream);
-            while (stream.DataAvailable)
+            foreach (NetworkStream stream in m_streams)
             {
-                byte[] rest = reader.ReadBytes((ushort)IPAddress.NetworkToHostOrder(reader.ReadInt16()) - 2);
-                sent.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)));
+                BinaryReader reader = new BinaryReader(stream);
+                while (stream.DataAvailable)
+                {
+                    byte[] rest = reader.ReadBytes((ushort)IPAddress.NetworkToHostOrder(reader.ReadInt16()) - 2);
+                    sent.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)));
+                }
             }
         }
         return sent.FindAll(m => m.m_stMsgHead.m_uiMsgID == id);
     }
 
-    // A server answer through the registered handler, as the client dispatches a received frame.
+    // A server answer through its registered handler.
     static void Answer(ProtocolMsgID id, Action<CSMsgBody> fill)
     {
         ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = id }, m_stMsgBody = new CSMsgBody() };
@@ -79,15 +82,15 @@ public class ShopMailSocialScreensTests : IDisposable
     static void LoadTables((int, string)[] texts, Action<string> more, params (string name, tsf4g_csharp_interface row)[] tables)
     {
         string dir = Path.Combine(Path.GetTempPath(), "screensB-" + Guid.NewGuid().ToString("N"));
-        Game.Tests.ConfigTableFile.WriteShipped(dir);
-        // texts: id, 512-byte string; the buddy refresh schedule (id 31, one trigger time) that BuddyManager reads
+        ConfigTableFile.WriteShipped(dir);
+        // texts (id, 512 bytes); the buddy refresh schedule BuddyManager reads (id 31, one trigger time)
         WriteFixed(dir, "QMTextEnglishConfig", 516, texts.Select(t => Fields(t.Item1, t.Item2, 4)).ToArray());
         WriteFixed(dir, "QMScheduleConfig", 4 + 128 + 12 + 4 * 128, Fields(31, "05:00:00", 144, 140));
         more?.Invoke(dir);
-        Game.Tests.ConfigTableFile.Write(dir, "QMModuleResetTimeConfig", new QMModuleResetTimeConfig { iIFunctionID = 31, iIFuncType = (int)QMTrigFuncType.QMTrigFuncType_CommonScene_FriendRefresh });
+        ConfigTableFile.Write(dir, "QMModuleResetTimeConfig", new QMModuleResetTimeConfig { iIFunctionID = 31, iIFuncType = (int)QMTrigFuncType.QMTrigFuncType_CommonScene_FriendRefresh });
         foreach (var table in tables.GroupBy(t => t.name))
         {
-            Game.Tests.ConfigTableFile.Write(dir, table.Key, table.Select(t => t.row).ToArray());
+            ConfigTableFile.Write(dir, table.Key, table.Select(t => t.row).ToArray());
         }
         QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
         Assert.True(EngineHost.RunUntil(() => QMConfigCenter.Instance.InitOver, 3000));
@@ -116,7 +119,7 @@ public class ShopMailSocialScreensTests : IDisposable
         return row => { BitConverter.GetBytes(1).CopyTo(row, oneAt); BitConverter.GetBytes(id).CopyTo(row, 0); System.Text.Encoding.ASCII.GetBytes(text).CopyTo(row, textAt); };
     }
 
-    // The scene's layer roots as ScreenRootInject finds them by name, a fresh screen registry and a self player.
+    // The layer roots ScreenRootInject finds by name, a fresh screen registry and a self player.
     static RootUIManager Ui()
     {
         if (GameContext.GetInstance().GetPlayerData() == null)
@@ -153,13 +156,13 @@ public class ShopMailSocialScreensTests : IDisposable
 
     static bool Shows(GameObject page, string text)
     {
-        return page.GetComponentsInChildren<QMUILabelExtend>(true).Any(l => l.GetText() != null && l.GetText().Contains(text));
+        return page.GetComponentsInChildren<QMUILabelExtend>(true).Any(l => ("" + l.GetText()).Contains(text));
     }
 
     [Fact]
     public void MailScreenListsTheFetchedMailsAndClaimsAllAttachments()
     {
-        LoadTables(new (int, string)[0], null, ("QMMailParams", new QMMailParams { iStayTime_HasRewards = 7 * 86400, iStayTime_NoRewards = 7 * 86400 }));
+        LoadTables(new (int, string)[0], null, ("QMMailParams", new QMMailParams { iStayTime_HasRewards = 7 * 86400 }));
         RootUIManager ui = Ui();
         OneMail mail = new OneMail { iMailId = 31, strTitle = "screens-mail", stMailAttachment = new GameProtocol.MailAttachment(),
             iSendDateTime = (int)(GameUtility.GetServerTime().AddHours(-8) - new DateTime(1970, 1, 1)).TotalSeconds };
@@ -184,7 +187,7 @@ public class ShopMailSocialScreensTests : IDisposable
         uint offset = context.ServerTimeOffset();
         if (GameUtility.GetServerTime().Day == 1)
         {
-            context.ServerTimeOffset(86400u); // a day of this month must lie before today
+            context.ServerTimeOffset(86400u); // a missed day must exist
         }
         try
         {
@@ -196,7 +199,7 @@ public class ShopMailSocialScreensTests : IDisposable
                 ("QMSignInConfig", new QMSignInConfig { iDayIndex = missed, iChestId = 501 }), ("QMSignInConfig", new QMSignInConfig { iDayIndex = today, iChestId = 501 }),
                 ("QMRepairSignInConfig", new QMRepairSignInConfig { iCountIndex = 1, iItemType = (int)enResourceType.EN_RESOURCE_COINS, iAmount = 20 }));
             RootUIManager ui = Ui();
-            // what the login answer and the resource notify give: two days other than these signed, 1234 coins
+            // as the login answer and the resource notify give: two other days signed, 1234 coins
             App.Smithy.SignInData.SetSignedInDays(Enumerable.Range(1, 31).Where(d => d != today && d != missed).Take(2).ToList());
             App.Smithy.SignInData.SetRepairSignedInCount(0);
             Answer((ProtocolMsgID)1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 1234 });
@@ -221,7 +224,7 @@ public class ShopMailSocialScreensTests : IDisposable
     [Fact]
     public void BuddyListShowsTheBuddyCountAndSendAllSendsEnergyToEachBuddy()
     {
-        QMGeneralConfig general = Game.Tests.ConfigTableFile.GeneralConfig("127.0.0.1", 9100);
+        QMGeneralConfig general = ConfigTableFile.GeneralConfig("127.0.0.1", 9100);
         general.iFuncOnOff = 111111111; // the buddy function (digit 8) open
         LoadTables(new (int, string)[0], null, ("QMGeneralConfig", general), ("QMBuddyEnergyLimitConfig", new QMBuddyEnergyLimitConfig { iMaxBuddyCount = 30, iTotalFightCount = 20 }));
         RootUIManager ui = Ui();
@@ -275,7 +278,7 @@ public class ShopMailSocialScreensTests : IDisposable
         input.GetComponent<WorldChatInput>();
         Assert.True(Shows(page, UIConstString.PLUG + "5"));
 
-        // An empty text is refused with the program's notice and nothing is sent.
+        // A blank text is refused (the input is cleared) and nothing is sent.
         Transform keyboard = input.FindChild(EncodedStringCache.Iv());
         UIInput text = keyboard.FindChild(EncodedStringCache.IW()).GetComponent<UIInput>();
         text.text = "  ";

@@ -84,6 +84,12 @@ namespace Display
             return this.m_text;
         }
 
+        // Callers join the text to strings with +.
+        public override string ToString()
+        {
+            return this.m_text;
+        }
+
         //   颜色字符方法  1
 
         public static string ApplyColor(string text, ColorTag colorType)

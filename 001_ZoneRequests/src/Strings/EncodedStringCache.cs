@@ -919,6 +919,7 @@ namespace Strings
         public static string GetScreen167Path() { return "GetScreen167Path"; }
         public static string GetScreen168Path() { return "GetScreen168Path"; }
         public static string GetScreen169Path() { return "GetScreen169Path"; }
+        public static string GetConquestTowerPath() { return "GetConquestTowerPath"; }
         public static string GetSelectLabelName() { return "GetSelectLabelName"; }
         public static string GetSelectName() { return "GetSelectName"; }
         public static string GetSelectedName() { return "GetSelectedName"; }

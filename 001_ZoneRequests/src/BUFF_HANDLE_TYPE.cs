@@ -14,7 +14,7 @@ public enum BUFF_HANDLE_TYPE
     ADD_EQ = 0,
     Update = 1,
     Handler1 = 1,
-    BUFF_HANDLE_TYPE_SELF_PERMANENT = 1,
+    BUFF_HANDLE_TYPE_SELF_PERMANENT = A0,
     Always = 1,
     USE_SKILL = 2,
     Handler2 = 2,

@@ -275,6 +275,21 @@ public class RootUIManager
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_166, ScreenLayout.Wide, EncodedStringCache.GetScreen166Path(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_162, ScreenLayout.Wide, EncodedStringCache.GetScreen162Path(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_TYPE_COLOSSUS, ScreenLayout.Flat, EncodedStringCache.GetConquestTowerPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_ATHLETICS_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetAthleticsPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_FIGHT_MASTER_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetFightMasterPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_SNATCH_CHIP_SELECTION_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetSnatchChipSelectionPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_SMITHY_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetSmithyPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_MYSTERIOUS_STORE_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetMysteriousStorePath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_GUILD_MAIN_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetGuildMainPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_WORLD_BOSS_MAIN_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetWorldBossMainPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_ALL_RANKING_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetAllRankingPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_PVE_RANKING_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetPveRankingPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.HERO_LIST_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetHeroListScreenPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_PROFESSIONAL_SKILL_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetProfessionalSkillPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_FINGER_GOLD_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetFingerGoldPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_TEAM_TALENT_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetTeamTalentPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_FIRST_RECHARGE_PACKAGE_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetFirstRechargePackagePath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_OPEN_CHEST_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetOpenChestPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
     }
 
     private ScreenInfo CreateScreenConf(SCREEN_TYPE type, ScreenLayout level, string asset_name, GameConfig.QMModuleType moduleType, bool need_delete)
@@ -446,11 +461,11 @@ public class RootUIManager
     }
 
     /// <summary>
-    /// Callers that name only the target switch to it on its layer with no screen to leave.
+    /// Callers that name one screen leave it (close buttons, guild screens left after a guild change) and open nothing.
     /// </summary>
-    public bool SwitchTargetScreen(SCREEN_TYPE to)
+    public bool SwitchTargetScreen(SCREEN_TYPE from)
     {
-        return this.SwitchTargetScreen(SCREEN_TYPE.INVALID, to);
+        return this.SwitchTargetScreen(from, SCREEN_TYPE.INVALID);
     }
 
     public bool SwitchTargetScreenDelayClose(SCREEN_TYPE from, SCREEN_TYPE to)

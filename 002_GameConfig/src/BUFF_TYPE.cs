@@ -1,6 +1,7 @@
 /// <summary>
 /// Buff kinds. UNKNOWN is 0 and the rest follow GameConfig.QMBuffType's order (QMBuffType 1100 + n is
-/// BUFF_TYPE n, as the buffs' own numeric SetBuffType calls assume), then the kinds only the client names.
+/// BUFF_TYPE n, as the buffs' own numeric SetBuffType calls assume), then the kinds only the client names;
+/// the last lines are names the client uses for a kind above (a buff's name for the kind BuffApplier creates it for, or a stun check's).
 /// </summary>
 public enum BUFF_TYPE
 {
@@ -79,16 +80,11 @@ public enum BUFF_TYPE
     ANTI_GIDDY,
     SACRIFICE_PHY_FOLLOW,
     SACRIFICE_MAGIC_FOLLOW,
-    FAINT,
-    VERTIGO,
     EQUIPMENT,
     EXPEND_GRID,
     ELEMENT_COMPOUND,
     LIFE_STEAL_FROM_PHYSICAL_DAMAGE,
-    INCREASE_MOVE_RATIO,
     BUFF_TYPE_MARKED_PHYSIC,
-    BUFF_TYPE_LOCK,
-    BUFF_TYPE_REPEL,
     INCREASE_SPEED_VALUE,
     BUFF_TYPE_HATRED,
     INCREASE_DIAMONDS_PER_SOLDIER,
@@ -97,7 +93,6 @@ public enum BUFF_TYPE
     BUFF_TYPE_LOWER_MAX_HP,
     EXECUTE_DURATIVESKILL_BUFF,
     INCREASE_HP_MAX_VALUE,
-    BUFF_TYPE_FORCE_ATTACK,
     INCREASE_SPEED_RATIO,
     BUFF_TYPE_MARKED2,
     LUCKY_VALUE,
@@ -116,15 +111,21 @@ public enum BUFF_TYPE
     adjust_skill,
     lucky_strike,
     blink,
-    suck_blood,
     BODY_CHANGE,
     IDENTITY_GHOST_ATTACK,
     IDENTITY_GHOST,
-    CONFUSION,
     IDENTITY_3,
     SILENCE,
     INCREASE_OC,
     ADD_SCORE,
     IDENTITY_SPORE,
-    INCREASE_MODIFIER_PER_GROUND
+    INCREASE_MODIFIER_PER_GROUND,
+    FAINT = GIDDY,
+    VERTIGO = GIDDY,
+    BUFF_TYPE_LOCK = PAUSE,
+    BUFF_TYPE_REPEL = REPEL,
+    INCREASE_MOVE_RATIO = INCREASE_MOVE_SPEED,
+    suck_blood = BLOOD_SUCK,
+    BUFF_TYPE_FORCE_ATTACK = SCOFF,
+    CONFUSION = GIDDY,
 }

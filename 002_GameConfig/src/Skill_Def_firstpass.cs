@@ -260,20 +260,23 @@ public enum SKILL_TYPE
     // Names the client code uses that no member above means: new values after its values.
     CastArea = 5, CastLinear, ComboSkill, GROUP_AOE, GeneralSkill, INTERLUDE_SKILL,
     LINE_RANGE, MELEE_OR_RANGED, MOVING_NEAR_TARGET, MOVING_TO_TARGET, PetSkill, RANGED,
-    SINGLE_SECTION, SKILL_TYPE_ATTACK, SKILL_TYPE_BN, SKILL_TYPE_COUNTER, SKILL_TYPE_DOT, SKILL_TYPE_TALENT_FORCE,
-    ST_ASSIT, ST_ATTACK, TALENT_SKILL,
+    SKILL_TYPE_ATTACK, SKILL_TYPE_BN, SKILL_TYPE_COUNTER, SKILL_TYPE_DOT,
+    ST_ASSIT, ST_ATTACK,
     // Names the client code uses for the members above (aliases; values unchanged).
     ACTIVE = POSITIVE,
     GENERAL = NORMAL,
     ORDINARY = NORMAL,
     SKILL_TYPE_NORMAL = NORMAL,
-    SKILL_TYPE_PASSIVE_FORCE = PASSIVE,
     SKILL_TYPE_ULTIMATE = POSITIVE,
     SPECIAL = POSITIVE,
     ST_ACTIVE = POSITIVE,
     ST_NORMAL = NORMAL,
     Normal = NORMAL,
     Passive = PASSIVE,
+    // Joined by their callers: single-section skills are the positive list's, talent skills fire as auto skills.
+    SINGLE_SECTION = POSITIVE, TALENT_SKILL = AUTO,
+    // The skill behaviour casts and hits with the same two kinds under its own names.
+    SKILL_TYPE_TALENT_FORCE = POSITIVE, SKILL_TYPE_PASSIVE_FORCE = AUTO,
 }
 /// <summary>
 /// FOREVER_BUFF is pinned at 1 and the rest follow, so FOREVER_TRAP is 7.
@@ -289,9 +292,7 @@ public enum PASSIVE_SKILL_TYPE
     HITTED_BUFF,
     FOREVER_TRAP,
     // Names the client code uses that no member above means: new values after its values.
-    ATTACKED_TO_HURT = 8, BIRTH, ENTER_SCENE, HIT_ENEMY, INITIATIVE_SKILL_UPDATE, LEADING,
-    PASSIVE_SKILL_UPDATE, POSITIVE_SKILL_INIT, POS_SWITCH, PST_ADD_ATTR_WHEN_ICEBOLT, PST_ADD_BLOOD_WHEN_INIT, PST_GET_ENEMY_ATTRIBUTE,
-    PST_SKILL_EXECUTE, SET_TARGET,
+    POS_SWITCH = 8,
     // Names the client code uses for the members above (aliases; values unchanged).
     ATTACK_ME = HITTED_BUFF,
     ATTACK_TARGET = LOCK_TARGET_BUFF,
@@ -302,6 +303,10 @@ public enum PASSIVE_SKILL_TYPE
     NORMAL = FOREVER_BUFF,
     PST_MONSTER_DEAD = KILL_ENEMY_BUFF,
     RELATED_SKILL = NEW_SKILL_BUFF,
+    // Events the soldiers send, joined to the kind whose passives they trigger (dispatcher cases).
+    BIRTH = FOREVER_TRAP, ENTER_SCENE = FOREVER_TRAP, PST_ADD_BLOOD_WHEN_INIT = FOREVER_TRAP, PASSIVE_SKILL_UPDATE = FOREVER_BUFF,
+    HIT_ENEMY = HITTED_BUFF, SET_TARGET = LOCK_TARGET_BUFF, LEADING = LOCK_TARGET_BUFF, PST_GET_ENEMY_ATTRIBUTE = LOCK_TARGET_BUFF, PST_ADD_ATTR_WHEN_ICEBOLT = LOCK_TARGET_BUFF,
+    ATTACKED_TO_HURT = KILL_ENEMY_BUFF, PST_SKILL_EXECUTE = KILL_ENEMY_BUFF, POSITIVE_SKILL_INIT = NEW_SKILL_BUFF, INITIATIVE_SKILL_UPDATE = SKILL_ADDITION,
 }
 /// <summary>
 /// SELF is 1 and the list counts on, so ENEMY_RANDOM is 20; reordering changes what stored codes

@@ -920,6 +920,21 @@ namespace Strings
         public static string GetScreen168Path() { return "GetScreen168Path"; }
         public static string GetScreen169Path() { return "GetScreen169Path"; }
         public static string GetConquestTowerPath() { return "GetConquestTowerPath"; }
+        public static string GetAthleticsPath() { return "GetAthleticsPath"; }
+        public static string GetFightMasterPath() { return "GetFightMasterPath"; }
+        public static string GetSnatchChipSelectionPath() { return "GetSnatchChipSelectionPath"; }
+        public static string GetSmithyPath() { return "GetSmithyPath"; }
+        public static string GetMysteriousStorePath() { return "GetMysteriousStorePath"; }
+        public static string GetGuildMainPath() { return "GetGuildMainPath"; }
+        public static string GetWorldBossMainPath() { return "GetWorldBossMainPath"; }
+        public static string GetAllRankingPath() { return "GetAllRankingPath"; }
+        public static string GetPveRankingPath() { return "GetPveRankingPath"; }
+        public static string GetHeroListScreenPath() { return "GetHeroListScreenPath"; }
+        public static string GetProfessionalSkillPath() { return "GetProfessionalSkillPath"; }
+        public static string GetFingerGoldPath() { return "GetFingerGoldPath"; }
+        public static string GetTeamTalentPath() { return "GetTeamTalentPath"; }
+        public static string GetFirstRechargePackagePath() { return "GetFirstRechargePackagePath"; }
+        public static string GetOpenChestPath() { return "GetOpenChestPath"; }
         public static string GetSelectLabelName() { return "GetSelectLabelName"; }
         public static string GetSelectName() { return "GetSelectName"; }
         public static string GetSelectedName() { return "GetSelectedName"; }

@@ -33,8 +33,8 @@ namespace Traps
         e = ATTACKING,
         F = ATTACKING_WITH_CROSS_FADE,
         d = SINGING,
-        h = SINGING + 1,
-        MOVE,
+        h = SYNCOPE,
+        MOVE = SINGING + 1,
         FREE,
         DANCE,
         ATTACK,
@@ -47,13 +47,9 @@ namespace Traps
         ENTRANCE,
         BORN,
         WIN,
-        DEAD,
         RUNNING,
         WAITING,
-        DYING,
         Move,
-        Dead,
-        Dying,
         Vanish,
         BIRTH,
         STEALTH,
@@ -64,6 +60,8 @@ namespace Traps
         eBS_DIE,
         eBS_MOVING,
         Moving,
-        w
+        w,
+        // A soldier's death under the names its behaviours use.
+        DEAD = DIE, DYING = DIE, Dead = DIE, Dying = DIE,
     }
 }

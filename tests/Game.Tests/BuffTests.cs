@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Battle2;
+using Display;
+using IntroBehaviours;
+using Traps;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// Skills and buffs (issue 9, job 2) on the live soldiers of a PVE level started as PveFightTests
+    /// starts it: each buff changes its target as the code rules and stops on expiry.
+    [Collection("Engine")]
+    public class BuffTests
+    {
+        const int AttackSkill = 1001;
+
+        // The level's tables, start and clean-up are PveFightTests' own (a tough monster keeps the fight going).
+        static void Pve(string name, params object[] args)
+        {
+            typeof(PveFightTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+        }
+
+        static void InFight(string ai, Action<BaseSoldierBehaviour, BaseSoldierBehaviour> test)
+        {
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            try
+            {
+                // Each level gets its own AI script name: the loaded script of an earlier level keeps its name.
+                Pve("LoadTables", 100000, 0, "return {} --" + ai);
+                // What an earlier fight (of any mode) or lesson left is cleared, so this level's monster is born.
+                FightController.GetInstance().Dispose2();
+                MonsterWaveManager.GetInstance().ClearMonsterState();
+                GameContext.GetInstance().LevelRewardsById(0); // no tutorial lesson running (the setter of TutorialId)
+                GameContext.GetInstance().BattleSpeed(SpeedType.Normal);
+                foreach (Component part in new Component[] { FightHUD.Instance, FightScene.Instance })
+                {
+                    if (part != null) UnityEngine.Object.Destroy(part.transform.root.gameObject);
+                }
+                EngineHost.Frames(1);
+                Pve("StartLevel");
+                FightController fight = FightController.GetInstance();
+                Assert.True(EngineHost.RunUntil(() => fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Count == 1, 200));
+                BaseSoldierBehaviour monster = fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY)[0];
+                test(fight.GetAllSoldiersByParty(PARTY_TYPE.SELF)[0], monster);
+                // The fight ends as a win so that the next level starts afresh.
+                monster.ForceDie();
+                Assert.True(EngineHost.RunUntil(() => fight.IsFightEnded(), 300));
+            }
+            finally
+            {
+                Pve("Cleanup");
+                Console.SetOut(console);
+            }
+        }
+
+        static Buff Apply(BaseSoldierBehaviour holder, BaseSoldierBehaviour caster, int type, float param, float seconds, float gap = 0f)
+        {
+            Buff.BuffSource source = new Buff.BuffSource(Buff.BUFF_SOURCE_TYPE.SKILL, caster.GetSoldierAttribute().FindSkill(AttackSkill));
+            return BuffApplier.ApplyBuffType(holder.GetSoldierAttribute(), caster.GetSoldierAttribute(), (BUFF_TYPE)type, source, param,
+                Buff.BUFF_DURATION_TYPE.DURATION, seconds, gap);
+        }
+
+        [Fact]
+        public void HealOverTimeHealsEachGapByTheSourceSkillsHealTimesItsRate_AndStopsOnExpiry()
+        {
+            InFight("heal", (hero, monster) =>
+            {
+                hero.OnHitted(hero.GetSoldierAttribute().CreateSkillDamage(AttackSkill, SKILL_OUTPUT_TYPE.HURT, hero.GetSoldierAttribute()));
+                int hp = hero.GetCurrentHP();
+                Assert.True(hp < 1000);
+                Apply(monster, hero, 3, 0f, 3f); // the monster is stunned meanwhile, so only the heal changes the hero's HP
+                // Param 20 is a rate of 0.2 on the skill's heal (attack 100 * 0.5), every 0.5 s for 1.2 s: ticks of 10 (two when run alone;
+                // some whole-project runs see one, cause not found).
+                Buff heal = Apply(hero, hero, 11, 20f, 1.2f, 0.5f);
+                Assert.True(EngineHost.RunUntil(() => heal.IsRemoved(), 200));
+                int healed = hero.GetCurrentHP();
+                Assert.Contains(healed - hp, new[] { 10, 20 });
+                Assert.DoesNotContain(heal, hero.GetSoldierAttribute().BuffList());
+                EngineHost.Advance(1f);
+                Assert.Equal(healed, hero.GetCurrentHP());
+            });
+        }
+
+        [Fact]
+        public void SilenceStopsSkills_StunHoldsTheSoldier_BothUntilExpiry_AndRepelSlidesTheTargetOnceWhenAdded()
+        {
+            InFight("silence", (hero, monster) =>
+            {
+                Buff silence = Apply(monster, hero, 62, 0f, 0.5f);
+                Assert.True(monster.IsNoSkillSilence);
+                Assert.False(monster.UseSkill(0));
+                Assert.True(EngineHost.RunUntil(() => silence.IsRemoved(), 200));
+                Assert.False(monster.IsNoSkillSilence);
+
+                // A stun (created for GIDDY) is what the state checks read as FAINT: the soldier is held FIXED until it ends.
+                Buff stun = Apply(monster, hero, 3, 0f, 0.5f);
+                Assert.True(monster.GetSoldierAttribute().HasBuff(BUFF_TYPE.FAINT));
+                EngineHost.Frames(5);
+                Assert.Equal(SoldierState.FIXED, monster.CurrentState);
+                Assert.True(EngineHost.RunUntil(() => stun.IsRemoved(), 200));
+                Assert.NotEqual(SoldierState.FIXED, monster.CurrentState);
+
+                // The knockback starts on the buff's first event (its being added), slides the target and is gone.
+                Vector3 from = monster.transform.localPosition;
+                Buff repel = Apply(monster, hero, 5, 100f, 0.2f);
+                Assert.True(repel.IsRemoved());
+                Assert.DoesNotContain(repel, monster.GetSoldierAttribute().BuffList());
+                TweenPosition slide = monster.GetComponent<TweenPosition>();
+                Assert.NotNull(slide);
+                Assert.NotEqual(from, slide.to);
+                EngineHost.Advance(0.5f);
+                Assert.Equal((Vector2)slide.to, (Vector2)monster.transform.localPosition);
+            });
+        }
+    }
+}

@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using Battle2;
+using Display;
+using GameConfig;
+using GameProtocol;
+using GameProtocol.CS;
+using ProtoBuf;
+using Strings;
+using UnityEngine;
+using Xunit;
+
+// Screens and UI (issue 8, jobs 1 and 3): the screens the main scene leads to (athletics and its modes, smithy and its
+// mysterious store, guild main, world boss, both rankings) load through RootUIManager on their layer under the main UI.
+[Collection("Engine")]
+public class MainUiScreensTests : IDisposable
+{
+    readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
+    readonly NetworkStream m_stream;
+
+    public MainUiScreensTests()
+    {
+        if (QMConfigCenter.Instance.ModuleUnlockConfigMgr == null)
+        {
+            QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => "file:///main-ui-tests-no-tables/" + name);
+        }
+        m_listener.Start();
+        TcpConnectionManager net = TcpConnectionManager.GetInstance();
+        net.ResetAll();
+        bool? connected = null;
+        net.RegisterTcpConnect(Level.High, "127.0.0.1", ((IPEndPoint)m_listener.LocalEndpoint).Port);
+        net.RequestConnect(Level.High, ok => connected = ok);
+        for (DateTime end = DateTime.Now.AddSeconds(10); connected == null && DateTime.Now < end; Thread.Sleep(10))
+        {
+            net.Tick();
+        }
+        Assert.True(connected == true);
+        m_stream = m_listener.AcceptTcpClient().GetStream();
+    }
+
+    public void Dispose()
+    {
+        RootUIManager.Instance.CloseAllScreenButOne(SCREEN_TYPE.MAINUI);
+        TcpConnectionManager.GetInstance().ShutdownAll();
+        m_listener.Stop();
+    }
+
+    // The scene's layer roots as ScreenRootInject finds them by name and a self player (as ScreensTests.Ui).
+    static RootUIManager Ui()
+    {
+        if (GameContext.GetInstance().GetPlayerData() == null)
+        {
+            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+        }
+        foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),
+            EncodedStringCache.GetNarrowRootName(), EncodedStringCache.GetTallRootName(), EncodedStringCache.GetCompactRootName() })
+        {
+            if (GameObject.Find(name) == null)
+            {
+                new GameObject(name);
+            }
+        }
+        RootUIManager ui = RootUIManager.Instance;
+        ui.Init();
+        ui.ScreenRootInject();
+        return ui;
+    }
+
+    // The frames the client wrote so far: 2-byte length, 20-byte signature, protobuf ProtocolCSMsg.
+    List<ProtocolMsgID> Sent()
+    {
+        List<ProtocolMsgID> sent = new List<ProtocolMsgID>();
+        for (DateTime end = DateTime.Now.AddMilliseconds(300); DateTime.Now < end; Thread.Sleep(5))
+        {
+            while (m_stream.DataAvailable)
+            {
+                byte[] head = Read(2);
+                byte[] rest = Read((ushort)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(head, 0)) - 2);
+                sent.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)).m_stMsgHead.m_uiMsgID);
+                end = DateTime.Now.AddMilliseconds(300);
+            }
+        }
+        return sent;
+    }
+
+    byte[] Read(int count)
+    {
+        byte[] buffer = new byte[count];
+        for (int read = 0; read < count; )
+        {
+            read += m_stream.Read(buffer, read, count - read);
+        }
+        return buffer;
+    }
+
+    static void Click(GameObject page, string button)
+    {
+        page.transform.FindChild(button).gameObject.SendMessage("OnClick");
+    }
+
+    [Fact]
+    public void MainUIButtonsOpenTheirScreensOnTheirLayerAndTheMainUIStays()
+    {
+        RootUIManager ui = Ui();
+        ((System.Collections.IDictionary)typeof(QMProfileIconCfgManager).GetField("m_configs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[1] =
+            new QMProfileIconConfig { iIconID = 1, szIconName = new byte[] { 0x69, 0 } };
+        // the talent button's own lock, reached (a player with no first recharge gets the first-recharge offer)
+        QMModuleUnlockConfigManager.Configs.TryGetValue(QMModuleType.QM_GODS_HAND, out QMModuleOpenConfig talentLock);
+        QMModuleUnlockConfigManager.Configs[QMModuleType.QM_GODS_HAND] = new QMModuleOpenConfig { iIModuleNameType = (int)QMModuleType.QM_GODS_HAND };
+        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI);
+        GameObject main = ui.GetPageGameObjectByType(SCREEN_TYPE.MAINUI);
+        try
+        {
+            main.AddComponent<MainUIScreen>();
+            foreach ((string button, SCREEN_TYPE type, string layer) in new[] {
+                (PrefabPath.HERO_BTN, SCREEN_TYPE.HERO_SCREEN, EncodedStringCache.GetFlatRootName()),
+                (PrefabPath.PROFESSIONAL_SKILL_BTN, SCREEN_TYPE.PROFESSIONAL_SKILL_SCREEN, EncodedStringCache.GetFlatRootName()),
+                (PrefabPath.TALENT, SCREEN_TYPE.ADVANCED_SCREEN, EncodedStringCache.GetFlatRootName()),
+                (PrefabPath.RISING_BTN, SCREEN_TYPE.FRIEND_INVITATION_SCREEN, EncodedStringCache.GetCompactRootName()),
+                (PrefabPath.RECHARGE_BTN, SCREEN_TYPE.FIRSTBUY_SCREEN, EncodedStringCache.GetCompactRootName()),
+                (PrefabPath.OPEN_BOX, SCREEN_TYPE.POPTHREEOPENCHESTSCREEN, EncodedStringCache.GetCompactRootName()) })
+            {
+                Click(main, button);
+                Assert.True(ui.GetIsPageOpen(type));
+                Assert.Same(GameObject.Find(layer).transform, ui.GetPageGameObjectByType(type).transform.parent);
+                Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.MAINUI));
+            }
+        }
+        finally
+        {
+            MainUIScreen.Instance = null;
+            QMModuleUnlockConfigManager.Configs.Remove(QMModuleType.QM_GODS_HAND);
+            if (talentLock != null)
+            {
+                QMModuleUnlockConfigManager.Configs[QMModuleType.QM_GODS_HAND] = talentLock;
+            }
+        }
+    }
+
+    [Fact]
+    public void MainSceneScreensOpenOnTheirLayerAndTheAthleticsHubLeadsToItsModes()
+    {
+        RootUIManager ui = Ui();
+        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI);
+        Transform flat = GameObject.Find(EncodedStringCache.GetFlatRootName()).transform;
+        // The names their openers use (main scene buildings, login notices, the PVE map), opened as those openers do.
+        foreach (SCREEN_TYPE type in new[] { SCREEN_TYPE.SMITHY_SCREEN, SCREEN_TYPE.MysteriousStoreScreen, SCREEN_TYPE.BOSSSCREEN,
+            SCREEN_TYPE.RANKING_GAME_SCREEN, SCREEN_TYPE.PVE_RANKING_SCREEN, SCREEN_TYPE.SCREEN_ATHLETICS })
+        {
+            Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, type));
+            Assert.True(ui.GetIsPageOpen(type));
+            Assert.Same(flat, ui.GetPageGameObjectByType(type).transform.parent);
+        }
+        Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.SMITHY_SCREEN)); // the layer holds one screen
+        Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.MAINUI));
+
+        // The prefab's part: the hub's class on its page; its buttons open each mode's page with that mode's screen class.
+        Func<GameObject> hub = () => ui.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_ATHLETICS).GetComponent<AthleticsScreen>().gameObject;
+        Click(hub(), "mFightMasterBtn");
+        Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_FIGHT_MASTER));
+        Assert.NotNull(ui.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_FIGHT_MASTER).GetComponent<FightMasterScreen>());
+
+        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.SCREEN_ATHLETICS);
+        Click(hub(), "mSnatchBtn");
+        Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_ATHLETICS));
+        Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_SNATCH_CHIP_SELECTION));
+        Assert.NotNull(ui.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_SNATCH_CHIP_SELECTION).GetComponent<SnatchChipSlectionScreen>());
+
+        // The hub's close button names only the hub: it leaves it and opens nothing.
+        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.SCREEN_ATHLETICS);
+        Click(hub(), "mCloseBtn");
+        Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_ATHLETICS));
+        Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.MAINUI));
+    }
+
+    [Fact]
+    public void JoiningAGuildLeavesTheHallAndOpensGuildMainWhichAsksForItsData()
+    {
+        RootUIManager ui = Ui();
+        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI);
+        Activities.GuildManager guild = Activities.GuildManager.GetInstance();
+        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.SCREEN_CREATE_GUILD);
+        Sent(); // whatever an earlier test sent
+
+        FieldInfo guildId = typeof(Activities.GuildManager).GetField("mSelfGuildID", BindingFlags.Instance | BindingFlags.NonPublic);
+        object before = guildId.GetValue(guild);
+        try
+        {
+            guild.OnJoinedGuild(77);
+            Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_CREATE_GUILD));
+            Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_GUILD_MAIN));
+            GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_GUILD_MAIN);
+            Assert.Same(GameObject.Find(EncodedStringCache.GetFlatRootName()).transform, page.transform.parent);
+
+            // The prefab's part: guild main asks for the worship info at creation, then (not yet in the guild) its own guild.
+            page.AddComponent<GuildMainScreen>();
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_WORSHIPINFO_REQUEST, ProtocolMsgID.MSGID_ZONE_FETCHGUILD_REQUEST }, Sent());
+        }
+        finally
+        {
+            guildId.SetValue(guild, before);
+        }
+    }
+}

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Battle2;
+using GameConfig;
+using Traps;
+using tsf4g_tdr_csharp;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// Skills (issue 9, job 2): a hero's active skill from its skill bank, cast in the PVE fight,
+    /// hurts its target as its config says; a passive skill changes the hero's skills on its event.
+    [Collection("Engine")]
+    public class SkillTests
+    {
+        const int HeroId = 101, Attack = 1001, Active = 1002, Passive = 1003, Group = 7;
+        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
+
+        // The PVE fight's own setup (its tables, level start and cleanup), reused as it is.
+        static object Pve(string method, params object[] args)
+        {
+            return typeof(PveFightTests).GetMethod(method, Hidden).Invoke(null, args);
+        }
+
+        static QMSkillConfig Skill(int id, QMSkillType type, int value, int group = 0)
+        {
+            QMSkillConfig skill = new QMSkillConfig { iSkill_id = id, iSkill_type = (int)type, iSkill_group_id = group, iSkill_effect_type = (int)QMSkillEffectType.NO_EFFECT,
+                iCast_target_type = (int)QMCastSkillTargetType.CAST_TARGET, iCast_distance_x = 300, iCast_distance_y = 300, iTotal_direct_output = 1 };
+            Encoding.ASCII.GetBytes("attack").CopyTo(skill.szCast_action, 0);
+            skill.astDirect_outputs[0].iOutput_type = (int)QMSkillOutputType.HURT;
+            skill.astDirect_outputs[0].iOutput_value = value;
+            return skill;
+        }
+
+        // The PVE tables plus the hero's skill bank: its normal attack, an active skill in group 7
+        // and a passive whose config adds 50 to the first output of the group's skills.
+        static string LoadTables(int monsterHp)
+        {
+            Pve("LoadTables", monsterHp, 0, "return {}");
+            string dir = (string)typeof(PveFightTests).GetField("tables", Hidden).GetValue(null);
+            QMSkillConfig passive = Skill(Passive, QMSkillType.PASSIVE, 50);
+            passive.iPassive_skill_subtype = (int)QMPassiveSkillType.SKILL_ATTRIBUTE;
+            passive.astDirect_outputs[0].iOutput_type = (int)QMSkillOutputType.DIRECT_PARAM;
+            passive.astDirect_outputs[0].iOutput_param = 1;
+            passive.iTotal_related_skill = 1;
+            passive.astRelated_skills[0].iRelated_group_id = Group;
+            WriteTable(dir, "SkillConfig", Skill(Attack, QMSkillType.NORMAL, 100), Skill(Active, QMSkillType.POSITIVE, 100, Group), passive);
+            QMHeroSkillBankConfig bank = new QMHeroSkillBankConfig { iHero_class_id = HeroId, iSkill_total = 2 };
+            bank.astSkill_ids[0].iSkill_id = Active;
+            bank.astSkill_ids[1].iSkill_id = Passive;
+            WriteTable(dir, "HeroSkillBankConfig", bank);
+            bool over = false;
+            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+            Assert.True(EngineHost.RunUntil(() => over, 3000));
+            return dir;
+        }
+
+        // The table file as the PVE test writes it, with several rows.
+        static void WriteTable(string dir, string name, params object[] rows)
+        {
+            byte[] file = new byte[1 << 16];
+            TdrWriteBuf buf = new TdrWriteBuf(ref file, file.Length);
+            buf.disableEndian();
+            foreach (int head in new[] { 0x54445200, 1, 0, rows.Length }) buf.writeInt32(head);
+            buf.writeCString(new byte[120], 120);
+            foreach (object row in rows) Pve("WriteRow", buf, row);
+            buf.writeUInt32((uint)((buf.getUsedSize() - 136) / rows.Length), 8);
+            File.WriteAllBytes(Path.Combine(dir, name), file.Take(buf.getUsedSize()).ToArray());
+        }
+
+        [Fact]
+        public void ActiveSkillCastInTheFightHurtsItsTarget_AndThePassiveRaisedItsOutputOnTheSkillUpdate()
+        {
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            try
+            {
+                LoadTables(100000);
+                // What an earlier fight left is cleared, so this level's monster is born.
+                FightController.GetInstance().Dispose2();
+                MonsterWaveManager.GetInstance().ClearMonsterState();
+                GameContext.GetInstance().LevelRewardsById(0);
+                foreach (Component part in new Component[] { FightHUD.Instance, FightScene.Instance })
+                {
+                    if (part != null) UnityEngine.Object.Destroy(part.transform.root.gameObject);
+                }
+                EngineHost.Frames(1);
+                Pve("StartLevel");
+                FightController fight = FightController.GetInstance();
+                BaseSoldierBehaviour hero = fight.GetAllSoldiersByParty(PARTY_TYPE.SELF)[0];
+                // The passive (SKILL_ATTRIBUTE) ran on INITIATIVE_SKILL_UPDATE when the hero's skills were set up.
+                Assert.Equal(150, hero.GetSoldierAttribute().FindSkill(Active).GetDirectOutputs()[0].OutputValue);
+                Assert.Equal(100, hero.GetSoldierAttribute().FindSkill(Attack).GetDirectOutputs()[0].OutputValue);
+
+                Assert.True(EngineHost.RunUntil(() => fight.IsPveStarting() && fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Count == 1, 200));
+                BaseSoldierBehaviour monster = fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY)[0];
+                Assert.True(EngineHost.RunUntil(() => monster.GetCurrentHP() < monster.GetMaxHP(), 600));
+                // The skill's hit on this target is a hurt (GetSkillDamage gives none for a skill type it does not cast).
+                Skill active = hero.GetSkillDamage(Active, monster, SKILL_OUTPUT_TYPE.HURT);
+                Assert.True(active.Slot() < 0);
+
+                // The player's tap: the hero sings, casts the active skill and its hit takes HP off the monster.
+                Assert.True(EngineHost.RunUntil(() => hero.UseSkill(0), 100));
+                Assert.True(EngineHost.RunUntil(() => hero.CurrentState == SoldierState.ATTACKING_WITH_SKILL, 200));
+                int before = monster.GetCurrentHP();
+                Assert.True(EngineHost.RunUntil(() => monster.GetCurrentHP() < before, 300));
+                // The cast ends, then the fight ends as a win so that the next level starts afresh.
+                Assert.True(EngineHost.RunUntil(() => hero.CurrentState != SoldierState.ATTACKING_WITH_SKILL, 300));
+                monster.ForceDie();
+                Assert.True(EngineHost.RunUntil(() => fight.IsFightEnded(), 300));
+            }
+            finally
+            {
+                Pve("Cleanup");
+                // The cast's time slow-down segments are not carried into the next test's clock.
+                TimeScaleManager.Reset();
+                Console.SetOut(console);
+            }
+        }
+    }
+}

@@ -1,0 +1,218 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using Battle2;
+using Display;
+using Game.Tests;
+using GameConfig;
+using GameProtocol;
+using GameProtocol.CS;
+using ProtoBuf;
+using Strings;
+using UnityEngine;
+using Xunit;
+
+// Screens and UI (issue 8, job 3): the smithy and the world boss, each through its screen class on the page object
+// RootUIManager loaded; what a button sends is read back by a loopback listener. (Daily tasks and the activity screen
+// build their rows from the prefab's template row, which a placeholder table lacks: not tested here.)
+[Collection("Engine")]
+public class TaskBossActivityScreensTests : IDisposable
+{
+    readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
+    readonly List<NetworkStream> m_streams = new List<NetworkStream>();
+    readonly List<SCREEN_TYPE> m_opened = new List<SCREEN_TYPE>();
+
+    public TaskBossActivityScreensTests()
+    {
+        HandlerRegistry.GetInstance().RegisterAllHandlers();
+        m_listener.Start();
+        TcpConnectionManager net = TcpConnectionManager.GetInstance();
+        net.ResetAll();
+        foreach (Level level in new[] { Level.Low, Level.High })
+        {
+            bool? connected = null;
+            net.RegisterTcpConnect(level, "127.0.0.1", ((IPEndPoint)m_listener.LocalEndpoint).Port);
+            net.RequestConnect(level, ok => connected = ok);
+            for (DateTime end = DateTime.Now.AddSeconds(10); connected == null && DateTime.Now < end; Thread.Sleep(10))
+            {
+                net.Tick();
+            }
+            Assert.True(connected == true);
+            m_streams.Add(m_listener.AcceptTcpClient().GetStream());
+        }
+    }
+
+    public void Dispose()
+    {
+        // The program's close of each opened screen, so none of them answers another test's messages.
+        m_opened.ForEach(type => RootUIManager.Instance.SwitchTargetScreen(type, SCREEN_TYPE.INVALID));
+        TcpConnectionManager.GetInstance().ShutdownAll();
+        m_listener.Stop();
+    }
+
+    // The messages the client wrote so far (2-byte length, 20-byte signature, protobuf body).
+    List<ProtocolCSMsg> Sent()
+    {
+        List<ProtocolCSMsg> sent = new List<ProtocolCSMsg>();
+        for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(20))
+        {
+            foreach (NetworkStream stream in m_streams)
+            {
+                BinaryReader reader = new BinaryReader(stream);
+                for (; stream.DataAvailable; end = DateTime.Now.AddMilliseconds(300))
+                {
+                    byte[] rest = reader.ReadBytes((ushort)IPAddress.NetworkToHostOrder(reader.ReadInt16()) - 2);
+                    sent.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)));
+                }
+            }
+        }
+        return sent;
+    }
+
+    // A server message through its registered handler.
+    static void Answer(ProtocolMsgID id, Action<CSMsgBody> fill)
+    {
+        ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = id }, m_stMsgBody = new CSMsgBody() };
+        fill(msg.m_stMsgBody);
+        HandlerRegistry.GetInstance().DispatchMessage(msg);
+    }
+
+    // The config tables the screens read, loaded by QMConfigCenter; rows laid out field by field in load's order (as
+    // HeroBagScreensTests does), since load reads fixed-size strings that the records' pack does not write.
+    static void LoadTables(params (string name, object row)[] tables)
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "screensE-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            ConfigTableFile.WriteShipped(dir);
+            foreach (var table in tables.GroupBy(t => t.name))
+            {
+                MemoryStream body = new MemoryStream();
+                table.ToList().ForEach(t => { if (t.row is byte[] raw) body.Write(raw); else Fields(new BinaryWriter(body), t.row); });
+                byte[] file = new byte[136 + body.Length];
+                new[] { 0x54445200, 1, (int)body.Length / table.Count(), table.Count() }.SelectMany(BitConverter.GetBytes).ToArray().CopyTo(file, 0);
+                body.ToArray().CopyTo(file, 136);
+                File.WriteAllBytes(Path.Combine(dir, table.Key), file);
+            }
+            QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+            Assert.True(EngineHost.RunUntil(() => QMConfigCenter.Instance.InitOver, 3000));
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
+    static void Fields(BinaryWriter w, object v)
+    {
+        if (v is int i) w.Write(i); else if (v is float x) w.Write(x); else if (v is byte[] b) w.Write(b);
+        else if (v is Array a) foreach (object e in a) Fields(w, e);
+        else foreach (FieldInfo f in v.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) Fields(w, f.GetValue(v));
+    }
+
+    // The layer roots ScreenRootInject finds by name and a self player (as ScreensTests.Ui).
+    static RootUIManager Ui()
+    {
+        if (GameContext.GetInstance().GetPlayerData() == null)
+        {
+            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+        }
+        foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),
+            EncodedStringCache.GetNarrowRootName(), EncodedStringCache.GetTallRootName(), EncodedStringCache.GetCompactRootName() })
+        {
+            if (GameObject.Find(name) == null)
+            {
+                new GameObject(name);
+            }
+        }
+        RootUIManager ui = RootUIManager.Instance;
+        ui.Init();
+        ui.ScreenRootInject();
+        return ui;
+    }
+
+    // The prefab's part: the screen class added to the page object RootUIManager loaded for the type.
+    T Open<T>(SCREEN_TYPE type) where T : Component
+    {
+        RootUIManager ui = Ui();
+        Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, type));
+        m_opened.Add(type);
+        return ui.GetPageGameObjectByType(type).AddComponent<T>();
+    }
+
+    static void Click(Component screen, string path)
+    {
+        screen.transform.FindChild(path).gameObject.SendMessage("OnClick");
+    }
+
+    static string LastNotice()
+    {
+        IList notices = (IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(NoticeManager.Instance);
+        return ((App.Smithy.NoticeData)notices[notices.Count - 1]).GetContent().GetText();
+    }
+
+    [Fact]
+    public void SmithyDecomposeRefusesAnEmptyChoicePreviewsTheAddedHeroAndDecomposesIt()
+    {
+        LoadTables(("QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500 }),
+            ("QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101, iBase_stars = 1, iDecompose_res_amount = 10 }));
+        Ui();
+        // hero 101 at index 9, as the server's new hero notice adds it
+        Answer(ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = 9, uHeroID = 101, uStarGrade = 1, iFosterLevel = 1 } });
+        SmithyItemsManager.ClearSelectedData();
+        SmithyScreen smithy = Open<SmithyScreen>(SCREEN_TYPE.SmithyScreen);
+        // the decompose tab's sub-screen, which the prefab holds on the tab's child
+        DecomposeScreen decompose = smithy.m_decomposeScreen.AddComponent<DecomposeScreen>();
+        Assert.True(decompose.gameObject.activeSelf && !smithy.m_reliveScreen.activeSelf);
+        Sent();
+
+        const string content = "kProbeNodeNameForContent/";
+        Click(decompose, content + "kProbeNodeName_DecomposeBtnInDecomposeScr");
+        Assert.Contains(LocalizedText2.GetTextById(13250), LastNotice());
+        Assert.Empty(Sent());
+
+        Click(decompose, content + "kProbeNodeName_AddDecomposeHeroBtnInDecomposeScr");
+        // the preview asks for as many items as the prefab's add buttons show (this placeholder lists none)
+        Zone_ResDecompose_Request preview = Assert.Single(Sent()).m_stMsgBody.m_stZone_ResDecompose_Request;
+        Assert.Equal(1, preview.iReqType);
+        Assert.Empty(preview.stDecompseResList);
+
+        Click(decompose, content + "kProbeNodeName_DecomposeBtnInDecomposeScr");
+        Zone_ResDecompose_Request request = Assert.Single(Sent()).m_stMsgBody.m_stZone_ResDecompose_Request;
+        Assert.Equal(2, request.iReqType);
+        Assert.Equal(9, Assert.Single(request.stDecompseResList).iResSlotId);
+    }
+
+    [Fact]
+    public void WorldBossAsksForTheBossAndShowsItsHealthAndTheOwnDamage()
+    {
+        // World boss big level 8001, its activity row on schedule 41 (a daily loop at 12:00), the schedule row laid out
+        // as load reads it: id, 128-byte open time, open type, params, trigger count, then 128-byte trigger times.
+        byte[] schedule = new byte[4 + 128 + 12 + 4 * 128];
+        new[] { (0, 41), (132, (int)QMCalendarType.DAILY_LOOP), (140, 1) }.ToList().ForEach(f => BitConverter.GetBytes(f.Item2).CopyTo(schedule, f.Item1));
+        System.Text.Encoding.ASCII.GetBytes("12:00:00").CopyTo(schedule, 144);
+        LoadTables(("QMBigLevelConfig", new QMBigLevelConfig { iIPinstanceID = 8001, iIType = (int)QMBigLevelType.QMBLT_FOR_WORLD_BOSS }),
+            ("QMActivityBigLevelConfig", new QMActivityBigLevelConfig { iBigLevID = 8001, iScheduleID = 41 }), ("QMScheduleConfig", schedule));
+        Ui();
+        // as the zone login answer's handler does
+        App.Smithy.WorldBossManager.Instance().RefreshBossSchedule();
+        App.Smithy.WorldBossManager.Instance().SetPendingValue(0);
+        Sent();
+
+        WorldBossEnterScreen screen = Open<WorldBossEnterScreen>(SCREEN_TYPE.WORLDBOSS_INFO);
+        EngineHost.Frames(3);
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_ENTER_WORLDBOSS_REQUEST, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+
+        Answer(ProtocolMsgID.MSGID_ZONE_ENTER_WORLDBOSS_RESPONSE, b => b.m_stZone_EnterWorldBoss_Response = new Zone_EnterWorldBoss_Response { iBossCurBlood = 600, iBossMaxBlood = 1000, iBossLv = 30, iHurt = 1234, iHurtIdx = 5 });
+        Transform fight = screen.transform.FindChild(EncodedStringCache.GetString4574());
+        Assert.True(fight.gameObject.activeSelf);
+        Assert.Equal("600" + EncodedStringCache.GetString46() + "1000", fight.FindChild(EncodedStringCache.GetString4577()).GetComponent<QMUILabelExtend>().GetText());
+        Assert.Equal("1234", fight.FindChild(EncodedStringCache.GetString4595()).GetComponent<QMUILabelExtend>().GetText());
+    }
+}

@@ -26,14 +26,7 @@ public class HeroBagScreensTests
     static RootUIManager Ui()
     {
         LoadTables();
-        if (GameContext.GetInstance().GetPlayerData() == null)
-            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
-        foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),
-            EncodedStringCache.GetNarrowRootName(), EncodedStringCache.GetTallRootName(), EncodedStringCache.GetCompactRootName() })
-            if (GameObject.Find(name) == null) new GameObject(name);
-        RootUIManager.Instance.Init();
-        RootUIManager.Instance.ScreenRootInject();
-        return RootUIManager.Instance;
+        return ScreensTests.LayerRoots();
     }
 
     // The zone connections, to a loopback listener of the test's own; Sent() reads the ids the client wrote (frames of

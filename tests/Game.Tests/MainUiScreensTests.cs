@@ -53,22 +53,7 @@ public class MainUiScreensTests : IDisposable
     // The scene's layer roots as ScreenRootInject finds them by name and a self player (as ScreensTests.Ui).
     static RootUIManager Ui()
     {
-        if (GameContext.GetInstance().GetPlayerData() == null)
-        {
-            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
-        }
-        foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),
-            EncodedStringCache.GetNarrowRootName(), EncodedStringCache.GetTallRootName(), EncodedStringCache.GetCompactRootName() })
-        {
-            if (GameObject.Find(name) == null)
-            {
-                new GameObject(name);
-            }
-        }
-        RootUIManager ui = RootUIManager.Instance;
-        ui.Init();
-        ui.ScreenRootInject();
-        return ui;
+        return ScreensTests.LayerRoots();
     }
 
     // The frames the client wrote so far: 2-byte length, 20-byte signature, protobuf ProtocolCSMsg.

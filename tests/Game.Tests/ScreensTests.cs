@@ -18,6 +18,12 @@ public class ScreensTests
         {
             QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => "file:///screens-tests-no-tables/" + name);
         }
+        return LayerRoots();
+    }
+
+    // The layer roots, a fresh screen registry and a self player; the other screen tests share it.
+    internal static RootUIManager LayerRoots()
+    {
         if (GameContext.GetInstance().GetPlayerData() == null)
         {
             // the self player as ResetGameState makes it (the rest of that reset needs the real tables)

@@ -30,18 +30,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
     {
         LoadTables();
         Assert.Equal(0, HandlerRegistry.GetInstance().RegisterAllHandlers());
-        m_listener.Start();
-        TcpConnectionManager net = TcpConnectionManager.GetInstance();
-        net.ResetAll();
-        bool? connected = null;
-        net.RegisterTcpConnect(Level.High, "127.0.0.1", ((IPEndPoint)m_listener.LocalEndpoint).Port);
-        net.RequestConnect(Level.High, ok => connected = ok);
-        for (DateTime end = DateTime.Now.AddSeconds(10); connected == null && DateTime.Now < end; Thread.Sleep(10))
-        {
-            net.Tick();
-        }
-        Assert.True(connected == true);
-        m_stream = m_listener.AcceptTcpClient().GetStream();
+        m_stream = LoopbackZone.Connect(m_listener, Level.High)[0];
     }
 
     public void Dispose()

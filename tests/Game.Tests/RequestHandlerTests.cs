@@ -29,23 +29,7 @@ public class RequestHandlerTests : IDisposable
     public RequestHandlerTests()
     {
         Assert.Equal(0, m_registry.RegisterAllHandlers());
-        m_listener.Start();
-        int port = ((IPEndPoint)m_listener.LocalEndpoint).Port;
-        m_net.ResetAll();
-        foreach (Level level in new[] { Level.Low, Level.High })
-        {
-            bool? connected = null;
-            m_net.RegisterTcpConnect(level, "127.0.0.1", port);
-            m_net.RequestConnect(level, ok => connected = ok);
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (connected == null && DateTime.Now < end)
-            {
-                m_net.Tick();
-                Thread.Sleep(10);
-            }
-            Assert.True(connected == true);
-            m_streams.Add(m_listener.AcceptTcpClient().GetStream());
-        }
+        m_streams.AddRange(LoopbackZone.Connect(m_listener, Level.Low, Level.High));
     }
 
     public void Dispose()

@@ -31,21 +31,7 @@ public class TaskBossActivityScreensTests : IDisposable
     public TaskBossActivityScreensTests()
     {
         HandlerRegistry.GetInstance().RegisterAllHandlers();
-        m_listener.Start();
-        TcpConnectionManager net = TcpConnectionManager.GetInstance();
-        net.ResetAll();
-        foreach (Level level in new[] { Level.Low, Level.High })
-        {
-            bool? connected = null;
-            net.RegisterTcpConnect(level, "127.0.0.1", ((IPEndPoint)m_listener.LocalEndpoint).Port);
-            net.RequestConnect(level, ok => connected = ok);
-            for (DateTime end = DateTime.Now.AddSeconds(10); connected == null && DateTime.Now < end; Thread.Sleep(10))
-            {
-                net.Tick();
-            }
-            Assert.True(connected == true);
-            m_streams.Add(m_listener.AcceptTcpClient().GetStream());
-        }
+        m_streams.AddRange(LoopbackZone.Connect(m_listener, Level.Low, Level.High));
     }
 
     public void Dispose()

@@ -1,17 +1,17 @@
 /// <summary>
 /// The soldier event a buff answers (BuffHandles.NotifyBuffHandle passes it to the buffs of that
-/// handle type). A0/A4/A6 carry their numbers in their names; the buffs set 1 and 8 by number.
+/// handle type). A4/A6 carry their numbers in their names; A0 (sent when a buff is added) is 1, the
+/// number the buffs that act once on that event set (1 and 8 are set by number).
 /// </summary>
 public enum BUFF_HANDLE_TYPE
 {
-    A0 = 0,
-    ATTRIBUTE = 0,
-    Bin_Zhuang = 0,
-    MODIFIER = 0,
-    Instant = 0,
-    LUCKY_RATE = 0,
-    LUCKY_VALUE = 0,
-    ADD_EQ = 0,
+    A0 = 1,
+    ATTRIBUTE = A0,
+    Bin_Zhuang = A0,
+    Instant = A0,
+    LUCKY_RATE = A0,
+    LUCKY_VALUE = A0,
+    ADD_EQ = A0,
     Update = 1,
     Handler1 = 1,
     BUFF_HANDLE_TYPE_SELF_PERMANENT = A0,
@@ -30,4 +30,6 @@ public enum BUFF_HANDLE_TYPE
     ON_HITTED = 8,
     BUFF_HANDLE_TYPE_DAMAGE_VALUE = 8,
     EffectBeHurt = 8,
+    // The buffs that change a hit's value as it lands, like their numerically set (8) value siblings.
+    MODIFIER = ON_HITTED,
 }

@@ -290,6 +290,11 @@ public class RootUIManager
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_TEAM_TALENT_SCREEN, ScreenLayout.Flat, EncodedStringCache.GetTeamTalentPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_FIRST_RECHARGE_PACKAGE_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetFirstRechargePackagePath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_OPEN_CHEST_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetOpenChestPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.MORESCREEN, ScreenLayout.Compact, EncodedStringCache.GetMorePath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.AccuFundScreen, ScreenLayout.Compact, EncodedStringCache.GetAccuFundPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_HERO_STAR_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetHeroStarPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_EQUIP_REFINE_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetEquipRefinePath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_COMMON_TIP_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetCommonTipPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
     }
 
     private ScreenInfo CreateScreenConf(SCREEN_TYPE type, ScreenLayout level, string asset_name, GameConfig.QMModuleType moduleType, bool need_delete)

@@ -258,9 +258,9 @@ public enum SKILL_TYPE
     PASSIVE,
     AUTO,
     // Names the client code uses that no member above means: new values after its values.
-    CastArea = 5, CastLinear, ComboSkill, GROUP_AOE, GeneralSkill, INTERLUDE_SKILL,
+    ComboSkill = 5, GROUP_AOE, GeneralSkill, INTERLUDE_SKILL,
     LINE_RANGE, MELEE_OR_RANGED, MOVING_NEAR_TARGET, MOVING_TO_TARGET, PetSkill, RANGED,
-    SKILL_TYPE_ATTACK, SKILL_TYPE_BN, SKILL_TYPE_COUNTER, SKILL_TYPE_DOT,
+    SKILL_TYPE_BN, SKILL_TYPE_COUNTER, SKILL_TYPE_DOT,
     ST_ASSIT, ST_ATTACK,
     // Names the client code uses for the members above (aliases; values unchanged).
     ACTIVE = POSITIVE,
@@ -277,6 +277,9 @@ public enum SKILL_TYPE
     SINGLE_SECTION = POSITIVE, TALENT_SKILL = AUTO,
     // The skill behaviour casts and hits with the same two kinds under its own names.
     SKILL_TYPE_TALENT_FORCE = POSITIVE, SKILL_TYPE_PASSIVE_FORCE = AUTO,
+    // The two cast kinds whose auto-cast config gives the black slow (the talent output reads it), and the
+    // normal attack the hit-reaction and attack-count buffs recount (GetNormalDamage, "normal attacks").
+    CastArea = POSITIVE, CastLinear = AUTO, SKILL_TYPE_ATTACK = NORMAL,
 }
 /// <summary>
 /// FOREVER_BUFF is pinned at 1 and the rest follow, so FOREVER_TRAP is 7.

@@ -1,17 +1,26 @@
+using System;
 using System.Text;
 using Battle2;
+using GameConfig;
+using GameProtocol;
 using IntroBehaviours;
+using Traps;
+using UnityEngine;
 using UniLua;
 using Xunit;
 
 namespace Game.Tests
 {
     /// Battle (issue 9): the Lua runtime the fight scripts run in, the attribute modifiers buffs and
-    /// equipment stack on a soldier, and the controller a fight mode starts
-    /// with.
+    /// equipment stack on a soldier, and how the fight modes start and end (job 5).
     [Collection("Engine")]
-    public class BattleTests
+    public class BattleTests : IDisposable
     {
+        public void Dispose()
+        {
+            IntroModeTests.DeleteDirectories();
+        }
+
         static ILuaState LoadChunk(ILuaState lua, string code)
         {
             Assert.Equal(ThreadStatus.LUA_OK, lua.L_LoadBytes(Encoding.UTF8.GetBytes(code), "test"));
@@ -57,15 +66,146 @@ namespace Game.Tests
             Assert.Equal(150, (int)(scaled - buff));
         }
 
-        [Fact]
-        public void ChooseController_StartsAPvpModeFightWithTheJourneyController()
+        /// A small level whose group type (1 damage, 2 time) has a 5 s limit, its mode's controller
+        /// and HUD, and one soldier of ours whose readiness starts the fight.
+        static BaseSoldierBehaviour StartFight<THud, TMode>(ElementType mode, int groupType, Action<string> moreTables = null) where THud : FightHUD
         {
-            GameContext.Instance().CurrentGameMode(ElementType.Popup);
-            Assert.True(GameContext.Instance().IsPvpMode());
+            string dir = IntroModeTests.NewDirectory();
+            // iITotalRewardNum 5: the table form always holds all 5 reward slots.
+            ConfigTableFile.Write(dir, "QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = 9001, iICrossGroupID = 77, iITotalRewardNum = 5 });
+            ConfigTableFile.Write(dir, "QMSmallLevelGroupConfig", new QMSmallLevelGroupConfig { iGroupID = 77, iType = groupType, iTypeParameter = 5 });
+            moreTables?.Invoke(dir);
+            IntroModeTests.LoadConfig(dir);
+            GameContext.Instance().SetCurSelectLevelID(9001);
+            ChooseMode<TMode>(mode);
+            AddHud<THud>();
+            BaseSoldierBehaviour ours = IntroModeTests.Monster(1, PARTY_TYPE.SELF);
+            ours.transform.parent = FightHUD.Instance.transform.root;
+            FightController.GetInstance().RegisterSoldier(ours);
+            FightController.GetInstance().CheckBattleState();
+            Assert.True(FightController.GetInstance().IsPveStarting());
+            return ours;
+        }
 
+        internal static void ChooseMode<TMode>(ElementType mode)
+        {
+            if (FightHUD.Instance != null || FightScene.Instance != null)
+            {
+                EndFight(); // what an earlier fight left
+            }
+            GameContext.Instance().BattleSpeed(SpeedType.Normal);
+            GameContext.Instance().IsLastBattleWin(false);
+            GameContext.Instance().CurrentGameMode(mode);
             FightController.GetInstance().ChooseController();
-            Assert.IsType<JourneyFight>(FightController.GetInstance());
+            Assert.IsType<TMode>(FightController.GetInstance());
+        }
+
+        static void AddHud<THud>() where THud : FightHUD
+        {
+            ((GameObject)Resources.Load("FightScene")).transform.FindChild("UI/HUD").gameObject.AddComponent<THud>();
+        }
+
+        static void EndFight()
+        {
+            FightController.GetInstance().Dispose2();
+            foreach (Component part in new Component[] { FightHUD.Instance, FightScene.Instance })
+            {
+                if (part != null)
+                {
+                    UnityEngine.Object.Destroy(part.transform.root.gameObject);
+                }
+            }
+            EngineHost.Frames(1);
+        }
+
+        static bool RunsOutOfTime()
+        {
+            EngineHost.Advance(4f);
             Assert.False(FightController.GetInstance().IsFightEnded());
+            EngineHost.Advance(2.5f);
+            return FightController.GetInstance().IsFightEnded();
+        }
+
+        [Fact]
+        public void TimedLevels_TheDamageLevelIsWonAndTheTimeLevelLostWhenTheTimeRunsOut()
+        {
+            // A win locks the input for the end screen; a loss opens the defeat window instead.
+            StartFight<FightHudTCDMode, TimedDamageMode>(ElementType.Footer, 1);
+            Assert.True(RunsOutOfTime());
+            Assert.True(GameContext.Instance().IsLastBattleWin());
+            Assert.True(FightController.GetInstance().IsInputLocked());
+            EndFight();
+
+            StartFight<FightHudTimeConditionMode, TimeLimitMode>(ElementType.Footer, 2);
+            Assert.True(RunsOutOfTime());
+            Assert.NotNull(FightHUD.Instance.transform.parent.FindChild("PveDefeatScreen/main/tuceng/Title").GetComponent<UITexture>().mainTexture);
+            EndFight();
+        }
+
+        [Fact]
+        public void WorldBoss_EndsAsAWinWhenTheTimeRunsOut_AndAlsoWhenOurSideFalls()
+        {
+            StartFight<FightHudWorldBossMode, WorldBossMode>(ElementType.Body, 0);
+            Assert.True(RunsOutOfTime());
+            Assert.True(GameContext.Instance().IsLastBattleWin());
+            Assert.False(WorldBossMode.GetTopMargin().GetFightMode());
+            EndFight();
+
+            BaseSoldierBehaviour ours = StartFight<FightHudWorldBossMode, WorldBossMode>(ElementType.Body, 0);
+            ours.GetSoldierAttribute().CurrentHp(0);
+            FightController.GetInstance().HandleSoldierDeath(ours);
+            Assert.True(FightController.GetInstance().IsFightEnded());
+            Assert.True(GameContext.Instance().IsLastBattleWin());
+            Assert.True(WorldBossMode.GetTopMargin().GetFightMode());
+            EndFight();
+        }
+
+        [Fact]
+        public void ConquestTower_ATowerLevelRunsInTheTowerModeAndIsLostWhenTheLayersTimeRunsOut()
+        {
+            // Big level 88 is a tower level (ETT_1V3); layer 1 (the one above the current layer 0) allows 5 s.
+            ConquestTower.Instance.CurrentLayer = 0;
+            ConquestTower.Instance.MopUpStartTime = 0;
+            GameContext.Instance().BigLevelId(88);
+            StartFight<FightHudConquestTowerMode, ConquestTowerMode>(ElementType.Footer, 0, dir =>
+            {
+                PveFightTests.WriteTable(dir, "QMBigLevelConfig", new QMBigLevelConfig { iIPinstanceID = 88, iIType = (int)QMBigLevelType.BIG_CONQ_TOWER });
+                ConfigTableFile.Write(dir, "QMConquestTowerSmallLevelConfig", new QMConquestTowerSmallLevelConfig { iLayerIndex = 1, iPassLevelCondition = (int)PassCondition.Time, iPassLevelParam = 5 });
+            });
+            Assert.True(RunsOutOfTime());
+            Assert.False(GameContext.Instance().IsLastBattleWin());
+            Assert.True(FightHUD.Instance.transform.parent.FindChild(Strings.EncodedStringCache.tN()).gameObject.activeSelf);
+            EndFight();
+        }
+
+        [Fact]
+        public void PvpAndHeroJourney_AreLostWhenTheirTwoMinutesRunOut_AndTheLossIsReported()
+        {
+            // The arena reports its loss at once; the hero journey a second later.
+            foreach ((ElementType mode, ProtocolMsgID report) in new[] { (ElementType.Popup, ProtocolMsgID.MSGID_ZONE_PVPFINISHFIGHT_REQUEST), (ElementType.Submenu, ProtocolMsgID.MSGID_ZONE_FINANABASIS_REQUEST) })
+            {
+                ChooseMode<JourneyFight>(mode);
+                AddHud<FightHudPVPMode>();
+                FightController.GetInstance().SetPveStarting(true);
+                PveFightTests.Sent().Remove(report);
+                EngineHost.FrameTime = 0.5f; // two minutes in fewer frames
+                try
+                {
+                    EngineHost.Advance(119f);
+                    Assert.False(FightController.GetInstance().IsFightEnded());
+                    EngineHost.Advance(1.5f);
+                    Assert.True(FightController.GetInstance().IsFightEnded());
+                    Assert.False(FightController.GetInstance().IsPveStarting());
+                    EngineHost.Advance(1.5f);
+                    Assert.True(PveFightTests.Sent().Contains(report));
+                }
+                finally
+                {
+                    PveFightTests.Sent().Remove(report);
+                    EngineHost.FrameTime = 1f / 30f;
+                    EndFight();
+                }
+            }
         }
     }
 }

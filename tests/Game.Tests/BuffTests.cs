@@ -23,14 +23,15 @@ namespace Game.Tests
             typeof(PveFightTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
         }
 
-        static void InFight(string ai, Action<BaseSoldierBehaviour, BaseSoldierBehaviour> test)
+        internal static void InFight(string ai, Action<BaseSoldierBehaviour, BaseSoldierBehaviour> test, params object[] tables)
         {
             TextWriter console = Console.Out;
             Console.SetOut(TextWriter.Null);
             try
             {
-                // Each level gets its own AI script name: the loaded script of an earlier level keeps its name.
-                Pve("LoadTables", 100000, 0, "return {} --" + ai);
+                // Each level gets its own AI script (named by its length): the loaded script of an earlier level keeps its name.
+                Pve("LoadTables", 100000, 0, ai);
+                if (tables.Length > 0) LoadExtraTables(tables);
                 // What an earlier fight (of any mode) or lesson left is cleared, so this level's monster is born.
                 FightController.GetInstance().Dispose2();
                 MonsterWaveManager.GetInstance().ClearMonsterState();
@@ -46,15 +47,49 @@ namespace Game.Tests
                 Assert.True(EngineHost.RunUntil(() => fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Count == 1, 200));
                 BaseSoldierBehaviour monster = fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY)[0];
                 test(fight.GetAllSoldiersByParty(PARTY_TYPE.SELF)[0], monster);
-                // The fight ends as a win so that the next level starts afresh.
-                monster.ForceDie();
-                Assert.True(EngineHost.RunUntil(() => fight.IsFightEnded(), 300));
+                // The fight ends as a win (each wave's monster felled) so that the next level starts afresh.
+                EndAsWin(fight);
             }
             finally
             {
                 Pve("Cleanup");
                 Console.SetOut(console);
             }
+        }
+
+        // The level's own rows for these tables (buff relation lists run over the config kinds from 1101).
+        static void LoadExtraTables(object[] rows)
+        {
+            string dir = (string)typeof(PveFightTests).GetField("tables", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            foreach (Type table in new[] { typeof(GameConfig.QMSkillBuffConfig), typeof(GameConfig.QMBuffRelationConfig), typeof(GameConfig.QMSkillConfig), typeof(GameConfig.QMHeroSkillBankConfig) })
+            {
+                object[] own = Array.FindAll(rows, r => r.GetType() == table);
+                if (own.Length > 0) SkillTests.WriteTable(dir, table == typeof(GameConfig.QMSkillBuffConfig) ? "SkillBuffConfig" : table == typeof(GameConfig.QMSkillConfig) ? "SkillConfig"
+                    : table == typeof(GameConfig.QMHeroSkillBankConfig) ? "HeroSkillBankConfig" : table.Name, own);
+            }
+            bool over = false;
+            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+            Assert.True(EngineHost.RunUntil(() => over, 3000));
+        }
+
+        internal static GameConfig.QMSkillBuffConfig Row(int id, GameConfig.QMBuffType type, float param, int seconds)
+        {
+            return new GameConfig.QMSkillBuffConfig { iBuff_id = id, iBuff_type = (int)type, fBuff_param = param, iBuff_duration = seconds };
+        }
+
+        static Buff FromConfig(BaseSoldierBehaviour holder, int id)
+        {
+            return BuffApplier.ApplyBuffConfig(holder.GetSoldierAttribute(), holder.GetSoldierAttribute(), new Buff.BuffSource(Buff.BUFF_SOURCE_TYPE.BUFF, null),
+                Buff.BUFF_DURATION_TYPE.DURATION, QMConfigCenter.Instance.BuffConfigManager.GetBuffConfig(id));
+        }
+
+        internal static void EndAsWin(FightController fight)
+        {
+            Assert.True(EngineHost.RunUntil(() =>
+            {
+                fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).FindAll(m => m.IsAlive()).ForEach(m => m.ForceDie());
+                return fight.IsFightEnded();
+            }, 600));
         }
 
         static Buff Apply(BaseSoldierBehaviour holder, BaseSoldierBehaviour caster, int type, float param, float seconds, float gap = 0f)
@@ -67,7 +102,7 @@ namespace Game.Tests
         [Fact]
         public void HealOverTimeHealsEachGapByTheSourceSkillsHealTimesItsRate_AndStopsOnExpiry()
         {
-            InFight("heal", (hero, monster) =>
+            InFight("return {} --heal", (hero, monster) =>
             {
                 hero.OnHitted(hero.GetSoldierAttribute().CreateSkillDamage(AttackSkill, SKILL_OUTPUT_TYPE.HURT, hero.GetSoldierAttribute()));
                 int hp = hero.GetCurrentHP();
@@ -88,7 +123,7 @@ namespace Game.Tests
         [Fact]
         public void SilenceStopsSkills_StunHoldsTheSoldier_BothUntilExpiry_AndRepelSlidesTheTargetOnceWhenAdded()
         {
-            InFight("silence", (hero, monster) =>
+            InFight("return {} --silence", (hero, monster) =>
             {
                 Buff silence = Apply(monster, hero, 62, 0f, 0.5f);
                 Assert.True(monster.IsNoSkillSilence);
@@ -115,6 +150,45 @@ namespace Game.Tests
                 EngineHost.Advance(0.5f);
                 Assert.Equal((Vector2)slide.to, (Vector2)monster.transform.localPosition);
             });
+        }
+
+        [Fact]
+        public void ConfigBuffsReachTheirBuffs_ACritDefenseBuffIsReplacedNotStacked_AndEndsOnTime_AShieldHalvesPhysicalHitsOnly()
+        {
+            GameConfig.QMBuffRelationConfig guard = new GameConfig.QMBuffRelationConfig { iBuff_type = (int)GameConfig.QMBuffType.INCREASE_CRIT_DEFENSE_VALUE, iBuff_type_count = 70 };
+            guard.astBuff_type_list[69].iRelation = (int)BUFF_RELATION.BR_REPLACE;
+            InFight("return {} --config", (hero, monster) =>
+            {
+                Display.FightSoldier target = monster.GetSoldierAttribute();
+                int defense = target.FightLuckyDefenseRate().GetCurrentValue();
+                // The crit defense value kind (1170) is the flat crit defense buff; it acts when added, and a second one replaces the first.
+                Buff first = FromConfig(monster, 1);
+                Assert.IsType<Buffs.FlatAttackBuff>(first);
+                Assert.Equal(defense + 1000000, target.FightLuckyDefenseRate().GetCurrentValue());
+                Buff second = FromConfig(monster, 1);
+                Assert.True(first.IsRemoved());
+                Assert.Equal(defense + 1000000, target.FightLuckyDefenseRate().GetCurrentValue());
+
+                // The hero's hits on it cannot crit now. A magic shield lets a physical hit through; a physical one halves it.
+                Assert.IsType<Buffs.SecondaryReduceOutputBuff>(FromConfig(monster, 3));
+                Battle2.Skill hit = hero.GetSoldierAttribute().CreateSkillDamage(AttackSkill, SKILL_OUTPUT_TYPE.HURT, target);
+                int raw = hit.Slot();
+                monster.OnHitted(hit);
+                Assert.Equal(raw, hit.Slot());
+                Assert.IsType<Buffs.ReduceOutputBuff>(FromConfig(monster, 2));
+                hit = hero.GetSoldierAttribute().CreateSkillDamage(AttackSkill, SKILL_OUTPUT_TYPE.HURT, target);
+                raw = hit.Slot();
+                int hp = monster.GetCurrentHP();
+                monster.OnHitted(hit);
+                Assert.True(raw < 0);
+                Assert.Equal((int)(raw * 0.5f), hit.Slot());
+                Assert.Equal(hp + hit.Slot(), monster.GetCurrentHP());
+
+                // After its time the crit defense buff is gone and the value is back.
+                Assert.True(EngineHost.RunUntil(() => second.IsRemoved(), 300));
+                Assert.Equal(defense, target.FightLuckyDefenseRate().GetCurrentValue());
+            }, Row(1, GameConfig.QMBuffType.INCREASE_CRIT_DEFENSE_VALUE, 1000000, 2), Row(2, GameConfig.QMBuffType.ANTI_PHYSICAL_HURT, 50, 30),
+                Row(3, GameConfig.QMBuffType.ANTI_MAGICAL_HURT, 50, 30), guard);
         }
     }
 }

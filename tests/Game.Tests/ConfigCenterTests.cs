@@ -10,17 +10,24 @@ namespace Game.Tests
 {
     /// QMConfigCenter.Init over table files written with the records' own pack code (issue 6).
     [Collection("Engine")]
-    public class ConfigCenterTests
+    public class ConfigCenterTests : IDisposable
     {
+        readonly List<string> made = new List<string>();
         readonly List<string> asked = new List<string>();
         readonly List<int[]> progress = new List<int[]>();
         int overCalls;
 
-        static string NewTableDirectory()
+        string NewTableDirectory()
         {
             string dir = Path.Combine(Path.GetTempPath(), "config-tables-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            made.Add(dir);
             return dir;
+        }
+
+        public void Dispose()
+        {
+            made.ForEach(dir => Directory.Delete(dir, true));
         }
 
         static string RepositoryRoot([CallerFilePath] string testFile = null)

@@ -17,15 +17,16 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI (issue 8): the main UI's gold and fight power; bag item, hero, equipment, settings and nickname
-// screens, each through its screen class on the page object RootUIManager loaded.
+// Screens and UI (issue 8): the main UI's gold, level, name and fight power; bag item, hero (train, star), equipment
+// (strengthen, refine), settings and nickname screens, each through its screen class on the page object RootUIManager loaded.
 [Collection("Engine")]
 public class HeroBagScreensTests
 {
-    // The config tables below, then as ScreensTests.Ui: the scene's layer roots, a fresh screen registry, a self player.
+    // The config tables below, the handlers, then as ScreensTests.Ui: the layer roots, a fresh screen registry, a self player.
     static RootUIManager Ui()
     {
         LoadTables();
+        HandlerRegistry.GetInstance().RegisterAllHandlers();
         return ScreensTests.LayerRoots();
     }
 
@@ -60,7 +61,8 @@ public class HeroBagScreensTests
 
     // Tables as the loader reads them: four ints, zeros to byte 136, rows field by field in load order (fixed strings and
     // arrays in full). Fight power = hp; prop 7001 (also the rename card); rename cost 50 diamonds or one card;
-    // equipment 3001, two strengthen levels; VIP 0; hero 101 (hp 500), two train levels, the first costing one 7001.
+    // equipment 3001, two strengthen levels, its first refine from equipment level 2; VIP 0; hero 101 (hp 500, up to 5 stars), two train levels, the first costing
+    // one 7001; the first star up (aptitude 3) costs 100 gold from team level 10.
     static void LoadTables()
     {
         string dir = Path.Combine(Path.GetTempPath(), "herobag-tables-" + Guid.NewGuid().ToString("N"));
@@ -69,20 +71,32 @@ public class HeroBagScreensTests
         QMHeroTrainConfig train = new QMHeroTrainConfig { iLevel = 1 };
         train.astConsumeItemList[0].iId = 7001;
         train.astConsumeItemList[0].iCount = 1;
+        QMHeroStarsConfig star = new QMHeroStarsConfig { iHero_aptitude = 3, iStar_level = 1, iTeam_level_limit = 10, iItem_count = 1 };
+        star.astConsumeItemList[0].iType = (int)enResourceType.EN_RESOURCE_COINS;
+        star.astConsumeItemList[0].iCount = 100;
         Table(dir, "QMFightPowerConfig", new QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
         Table(dir, "QMPropConfig", prop);
         Table(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = 206, iCostAmount = 50 },
             new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
         Table(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1 });
+        Table(dir, "QMEquipmentRefineConfig", new QMEquipmentRefineConfig { iRefineLevel = 1, iLevelLimit = 2 });
         Table(dir, "QMEquipmentStrengthenConfig", new QMEquipmentStrengthenConfig { iLevel = 1 }, new QMEquipmentStrengthenConfig { iLevel = 2 });
         Table(dir, "QMVipConfig", new QMVipConfig());
         Table(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
         Table(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500 });
-        Table(dir, "QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101 });
+        Table(dir, "QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101, iStars = 5, iAptitude = 3 });
         Table(dir, "QMHeroTrainConfig", train, new QMHeroTrainConfig { iLevel = 2 });
+        Table(dir, "QMHeroStarsConfig", star);
         bool over = false;
-        QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-        Assert.True(EngineHost.RunUntil(() => over));
+        try
+        {
+            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+            Assert.True(EngineHost.RunUntil(() => over));
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
     }
 
     static void Table(string dir, string name, params object[] rows)
@@ -110,7 +124,6 @@ public class HeroBagScreensTests
     {
         ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = (ProtocolMsgID)id }, m_stMsgBody = new CSMsgBody() };
         fill(msg.m_stMsgBody);
-        HandlerRegistry.GetInstance().RegisterAllHandlers();
         HandlerRegistry.GetInstance().DispatchMessage(msg);
     }
 
@@ -136,8 +149,10 @@ public class HeroBagScreensTests
 
     static void Click(GameObject button) => button.SendMessage("OnClick");
 
-    static string LastNotice() => ((App.Smithy.NoticeData)((IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic)
-        .GetValue(NoticeManager.Instance)).Cast<object>().Last()).GetText();
+    static App.Smithy.NoticeData Notice() => (App.Smithy.NoticeData)((IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic)
+        .GetValue(NoticeManager.Instance)).Cast<object>().Last();
+
+    static string LastNotice() => Notice().GetText();
 
     [Fact]
     public void MainUIShowsGoldAndFightPowerAndRefreshesTheGoldFromTheServersPush()
@@ -163,9 +178,15 @@ public class HeroBagScreensTests
             Dispatch(1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 900 });
             EngineHost.Advance(1.5f);
             Assert.Equal("900", gold.GetText());
+
+            // A level up from a handler (a daily task's reward) reaches the level label.
+            Player.SetLevel(5);
+            Dispatch((int)ProtocolMsgID.MSGID_ZONE_GETDAILYTASKREWARD_RESPONSE, b => b.m_stZone_GetDailyTaskReward_Response = new Zone_GetDailyTaskReward_Response { stTeamRewardInfo = new TeamRewardInfo { iNewLevel = 6 } });
+            Assert.Contains("6", page.transform.FindChild(PrefabPath.HERO_LEVEL).GetComponent<QMUILabelExtend>().GetText());
         }
         finally
         {
+            PageManager.GetInstance().ClearPages();
             MainUIScreen.Instance = null;
             Player.SetFightSoldiers(new List<int>());
             UnityEngine.Object.DestroyImmediate(goldItem);
@@ -203,6 +224,9 @@ public class HeroBagScreensTests
     {
         RootUIManager ui = Ui();
         Items(11, s_props);
+        Player.SetTeamTalentIndex(0); // as the login answer gives
+        GameObject main = Open(ui, SCREEN_TYPE.MAINUI);
+        main.AddComponent<MainUIScreen>();
         using (Wire wire = new Wire())
         {
             ChangeNickNameScreen screen = Open(ui, SCREEN_TYPE.SCREEN_CHANGENICKNAME).AddComponent<ChangeNickNameScreen>();
@@ -217,7 +241,12 @@ public class HeroBagScreensTests
             screen.mInput.GetComponent<UIInput>().text = "12345";
             Click(screen.mConfirmBtn);
             Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_REQUEST }, wire.Sent());
+
+            // The answer's handler keeps the new name and the main UI shows it.
+            Dispatch((int)ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_RESPONSE, b => b.m_stZone_ChangeNickName_Response = new Zone_ChangeNickName_Response { strName = "12345" });
+            Assert.Contains("12345", main.transform.FindChild(PrefabPath.USER_NICKNAME).GetComponent<QMUILabelExtend>().GetText());
         }
+        MainUIScreen.Instance = null;
     }
 
     [Fact]
@@ -263,6 +292,39 @@ public class HeroBagScreensTests
         Items(21, new ItemInfo { eType = enItemType.EQUIP_ARMOR }); // the slot emptied again
     }
 
+    static ItemInfo Equipment(int level) => new ItemInfo { eType = enItemType.EQUIP_ARMOR, iItemID = 3001, iItemNum = 1, stDetail = new ItemDetail { stEquipDetail = new GameProtocol.EquipDetail { stEquipStrengthen = new EQUIPSTRENGTHEN { iLevel = level } } } };
+
+    [Fact]
+    public void EquipRefineShowsTheNextRefineRefusesBelowItsLevelAndSendsTheRefine()
+    {
+        RootUIManager ui = Ui();
+        Items(21, Equipment(1));
+        try
+        {
+            using (Wire wire = new Wire())
+            {
+                // As the equipment detail's refine button does.
+                GameObject page = Open(ui, SCREEN_TYPE.SCREEN_EQUIP_REFINE);
+                EquipRefineScreen screen = page.AddComponent<EquipRefineScreen>();
+                screen.Init((Buffs.NormalEquipment)Player.GetItems()[21]);
+                Assert.Contains(UINameTable.ShengJi + "1", page.transform.FindChild(UINameTable.EquipRefineUserLvInfo + "/" + UINameTable.EquipRefineAddInfo + "/" + UINameTable.RefineAddLvLabel).GetComponent<QMUILabelExtend>().GetText());
+
+                GameObject refine = page.transform.FindChild(UINameTable.EquipRefineRefineBtn).gameObject;
+                Click(refine);
+                Assert.Equal(new LocalizedText2(13105, ColorTag.Tone8, UINameTable.ShengJi + "1", "2").GetText(), Notice().GetContent().GetText());
+                Assert.Empty(wire.Sent());
+                Items(21, Equipment(2));
+                screen.Init((Buffs.NormalEquipment)Player.GetItems()[21]);
+                Click(refine);
+                Assert.Equal(new[] { (ProtocolMsgID)1843 }, wire.Sent());
+            }
+        }
+        finally
+        {
+            Items(21, new ItemInfo { eType = enItemType.EQUIP_ARMOR });
+        }
+    }
+
     [Fact]
     public void HeroTrainShowsTheNextLevelAndTrainSendsTheRequest()
     {
@@ -277,6 +339,30 @@ public class HeroBagScreensTests
             Assert.Contains("2", page.transform.FindChild("TrainExplain/NextLevelLabel").GetComponent<QMUILabelExtend>().GetText());
             Click(page.transform.FindChild("TraceBtn").gameObject);
             Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_FOSTERHERO_REQUEST }, wire.Sent());
+        }
+    }
+
+    [Fact]
+    public void HeroStarShowsItsGoldCostRefusesBelowItsTeamLevelAndSendsTheStarUp()
+    {
+        RootUIManager ui = Ui();
+        Player.SetLevel(5);
+        Player.SetGold(300);
+        AddHero();
+        using (Wire wire = new Wire())
+        {
+            // As the hero list row's star button does.
+            GameObject page = Open(ui, SCREEN_TYPE.SCREEN_TYPE_HERO_STAR);
+            page.AddComponent<HeroStarScreen>().Init(Player.GetHero(1));
+            Assert.Contains("x100", page.transform.FindChild("Right/ConsumeCoin/LabelNumber").GetComponent<QMUILabelExtend>().GetText());
+
+            GameObject star = page.transform.FindChild("HaloSoldieInfo/HaloBtnStar").gameObject;
+            Click(star);
+            Assert.EndsWith("10" + LocalizedText2.GetTextById(202127), LastNotice());
+            Assert.Empty(wire.Sent());
+            Player.SetLevel(10);
+            Click(star);
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_STARUPHERO_REQUEST }, wire.Sent());
         }
     }
 }

@@ -16,16 +16,30 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Battle (issue 9), jobs 3-5: story and tutorial steps, the Lua runtime, how fight modes end.
+    /// Battle (issue 9), jobs 3-4: story and tutorial steps, the Lua runtime.
     [Collection("Engine")]
-    public class IntroModeTests
+    public class IntroModeTests : IDisposable
     {
-        static string NewDirectory()
+        static readonly List<string> dirs = new List<string>();
+
+        internal static string NewDirectory()
         {
-            return Directory.CreateTempSubdirectory("intro-tables-").FullName;
+            dirs.Add(Directory.CreateTempSubdirectory("intro-tables-").FullName);
+            return dirs[dirs.Count - 1];
         }
 
-        static void LoadConfig(string dir)
+        public void Dispose()
+        {
+            DeleteDirectories();
+        }
+
+        internal static void DeleteDirectories()
+        {
+            dirs.ForEach(dir => Directory.Delete(dir, true));
+            dirs.Clear();
+        }
+
+        internal static void LoadConfig(string dir)
         {
             bool over = false;
             QMConfigCenter.Instance.Init(() => over = true, (i, n) => { },
@@ -174,7 +188,7 @@ namespace Game.Tests
             }
         }
 
-        static BaseSoldierBehaviour Monster(int id, PARTY_TYPE party)
+        internal static BaseSoldierBehaviour Monster(int id, PARTY_TYPE party)
         {
             QMMonsterAttributeConfig row = new QMMonsterAttributeConfig { iMonster_type = (int)QMMonsterType.QM_MONSTER_TYPE_MONSTER };
             BaseSoldierBehaviour soldier = ((GameObject)Resources.Load("monster" + id)).AddComponent<MonsterBehaviour>();
@@ -197,7 +211,7 @@ namespace Game.Tests
             runtime.Initialize();
             ILuaState lua = runtime.GetLuaState();
             LoadConfig(NewDirectory());
-            ChooseMode<FightController>(ElementType.Footer);
+            BattleTests.ChooseMode<FightController>(ElementType.Footer);
             BaseSoldierBehaviour self = Monster(41, PARTY_TYPE.SELF);
             BaseSoldierBehaviour enemy = Monster(42, PARTY_TYPE.ENEMY);
             FightController.GetInstance().RegisterSoldier(enemy);
@@ -236,121 +250,6 @@ namespace Game.Tests
                 UnityEngine.Object.Destroy(self.gameObject);
                 UnityEngine.Object.Destroy(enemy.gameObject);
                 EngineHost.Frames(1);
-            }
-        }
-
-        /// A small level whose group type (1 damage, 2 time) has a 5 s limit, its mode's controller
-        /// and HUD, and one soldier of ours whose readiness starts the fight.
-        static BaseSoldierBehaviour StartFight<THud, TMode>(ElementType mode, int groupType) where THud : FightHUD
-        {
-            string dir = NewDirectory();
-            // iITotalRewardNum 5: the table form always holds all 5 reward slots.
-            ConfigTableFile.Write(dir, "QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = 9001, iICrossGroupID = 77, iITotalRewardNum = 5 });
-            ConfigTableFile.Write(dir, "QMSmallLevelGroupConfig", new QMSmallLevelGroupConfig { iGroupID = 77, iType = groupType, iTypeParameter = 5 });
-            LoadConfig(dir);
-            GameContext.Instance().SetCurSelectLevelID(9001);
-            ChooseMode<TMode>(mode);
-            AddHud<THud>();
-            BaseSoldierBehaviour ours = Monster(1, PARTY_TYPE.SELF);
-            ours.transform.parent = FightHUD.Instance.transform.root;
-            FightController.GetInstance().RegisterSoldier(ours);
-            FightController.GetInstance().CheckBattleState();
-            Assert.True(FightController.GetInstance().IsPveStarting());
-            return ours;
-        }
-
-        static void ChooseMode<TMode>(ElementType mode)
-        {
-            if (FightHUD.Instance != null || FightScene.Instance != null)
-            {
-                EndFight(); // what an earlier fight left
-            }
-            GameContext.Instance().BattleSpeed(SpeedType.Normal);
-            GameContext.Instance().IsLastBattleWin(false);
-            GameContext.Instance().CurrentGameMode(mode);
-            FightController.GetInstance().ChooseController();
-            Assert.IsType<TMode>(FightController.GetInstance());
-        }
-
-        static void AddHud<THud>() where THud : FightHUD
-        {
-            ((GameObject)Resources.Load("FightScene")).transform.FindChild("UI/HUD").gameObject.AddComponent<THud>();
-        }
-
-        static void EndFight()
-        {
-            FightController.GetInstance().Dispose2();
-            foreach (Component part in new Component[] { FightHUD.Instance, FightScene.Instance })
-            {
-                if (part != null)
-                {
-                    UnityEngine.Object.Destroy(part.transform.root.gameObject);
-                }
-            }
-            EngineHost.Frames(1);
-        }
-
-        static bool RunsOutOfTime()
-        {
-            EngineHost.Advance(4f);
-            Assert.False(FightController.GetInstance().IsFightEnded());
-            EngineHost.Advance(2.5f);
-            return FightController.GetInstance().IsFightEnded();
-        }
-
-        [Fact]
-        public void TimedLevels_TheDamageLevelIsWonAndTheTimeLevelLostWhenTheTimeRunsOut()
-        {
-            // A win locks the input for the end screen; a loss opens the defeat window instead.
-            StartFight<FightHudTCDMode, TimedDamageMode>(ElementType.Footer, 1);
-            Assert.True(RunsOutOfTime());
-            Assert.True(GameContext.Instance().IsLastBattleWin());
-            Assert.True(FightController.GetInstance().IsInputLocked());
-            EndFight();
-
-            StartFight<FightHudTimeConditionMode, TimeLimitMode>(ElementType.Footer, 2);
-            Assert.True(RunsOutOfTime());
-            Assert.NotNull(FightHUD.Instance.transform.parent.FindChild("PveDefeatScreen/main/tuceng/Title").GetComponent<UITexture>().mainTexture);
-            EndFight();
-        }
-
-        [Fact]
-        public void WorldBoss_EndsAsAWinWhenTheTimeRunsOut_AndAlsoWhenOurSideFalls()
-        {
-            StartFight<FightHudWorldBossMode, WorldBossMode>(ElementType.Body, 0);
-            Assert.True(RunsOutOfTime());
-            Assert.True(GameContext.Instance().IsLastBattleWin());
-            Assert.False(WorldBossMode.GetTopMargin().GetFightMode());
-            EndFight();
-
-            BaseSoldierBehaviour ours = StartFight<FightHudWorldBossMode, WorldBossMode>(ElementType.Body, 0);
-            ours.GetSoldierAttribute().CurrentHp(0);
-            FightController.GetInstance().HandleSoldierDeath(ours);
-            Assert.True(FightController.GetInstance().IsFightEnded());
-            Assert.True(GameContext.Instance().IsLastBattleWin());
-            Assert.True(WorldBossMode.GetTopMargin().GetFightMode());
-            EndFight();
-        }
-
-        [Fact]
-        public void Pvp_IsLostWhenItsTwoMinutesRunOut()
-        {
-            ChooseMode<JourneyFight>(ElementType.Popup);
-            AddHud<FightHudPVPMode>();
-            FightController.GetInstance().SetPveStarting(true);
-            EngineHost.FrameTime = 0.5f; // two minutes in fewer frames
-            try
-            {
-                EngineHost.Advance(119f);
-                Assert.False(FightController.GetInstance().IsFightEnded());
-                EngineHost.Advance(1.5f);
-                    Assert.True(FightController.GetInstance().IsFightEnded());
-                Assert.False(FightController.GetInstance().IsPveStarting());
-            }
-            finally
-            {
-                EngineHost.FrameTime = 1f / 30f;
-                EndFight();
             }
         }
     }

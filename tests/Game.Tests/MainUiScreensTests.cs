@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -16,7 +17,8 @@ using UnityEngine;
 using Xunit;
 
 // Screens and UI (issue 8, jobs 1 and 3): the screens the main scene leads to (athletics and its modes, smithy and its
-// mysterious store, guild main, world boss, both rankings) load through RootUIManager on their layer under the main UI.
+// mysterious store, guild main, world boss, both rankings) load through RootUIManager on their layer under the main UI;
+// the PVE ranking asks for its board and lists the answer.
 [Collection("Engine")]
 public class MainUiScreensTests : IDisposable
 {
@@ -97,7 +99,9 @@ public class MainUiScreensTests : IDisposable
                 (PrefabPath.TALENT, SCREEN_TYPE.ADVANCED_SCREEN, EncodedStringCache.GetFlatRootName()),
                 (PrefabPath.RISING_BTN, SCREEN_TYPE.FRIEND_INVITATION_SCREEN, EncodedStringCache.GetCompactRootName()),
                 (PrefabPath.RECHARGE_BTN, SCREEN_TYPE.FIRSTBUY_SCREEN, EncodedStringCache.GetCompactRootName()),
-                (PrefabPath.OPEN_BOX, SCREEN_TYPE.POPTHREEOPENCHESTSCREEN, EncodedStringCache.GetCompactRootName()) })
+                (PrefabPath.OPEN_BOX, SCREEN_TYPE.POPTHREEOPENCHESTSCREEN, EncodedStringCache.GetCompactRootName()),
+                (PrefabPath.MORE_BTN, SCREEN_TYPE.MORESCREEN, EncodedStringCache.GetCompactRootName()),
+                (PrefabPath.TEMP_BTN, SCREEN_TYPE.AccuFundScreen, EncodedStringCache.GetCompactRootName()) })
             {
                 Click(main, button);
                 Assert.True(ui.GetIsPageOpen(type));
@@ -179,5 +183,29 @@ public class MainUiScreensTests : IDisposable
         {
             guildId.SetValue(guild, before);
         }
+    }
+
+    [Fact]
+    public void PveRankingAsksForItsBoardAndListsTheAnsweredPlayers()
+    {
+        RootUIManager ui = Ui();
+        App.Smithy.RankBoards.InitRanks(); // as the game state's reset at login does
+        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI);
+        Sent(); // whatever an earlier test sent
+
+        // The prefab's part: the screen class on its page; it asks for the own rank and the board's first page.
+        Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.PVE_RANKING_SCREEN));
+        GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.PVE_RANKING_SCREEN);
+        page.AddComponent<PveRankingScreen>();
+        Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_SELFRANK_REQUEST, ProtocolMsgID.MSGID_ZONE_RANKLIST_REQUEST }, Sent());
+
+        // The board's answer through its handler fills one row per player.
+        ProtocolCSMsg answer = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = ProtocolMsgID.MSGID_ZONE_RANKLIST_RESPONSE }, m_stMsgBody = new CSMsgBody() };
+        answer.m_stMsgBody.m_stZone_RankList_Response = new Zone_RankList_Response { iRankType = 3, iRankFrom = 1 };
+        answer.m_stMsgBody.m_stZone_RankList_Response.stPlyInfoList.Add(new BasicPlayerSummary { iRoleId = 77, strNickName = "ranked-77" });
+        HandlerRegistry.GetInstance().DispatchMessage(answer);
+        EngineHost.Frames(2);
+        Transform row = page.transform.FindChild("GROUP_HERO_ORDER_LIST/Table").GetComponentsInChildren<PveRankingItem>().Single().transform;
+        Assert.Contains("ranked-77", row.FindChild("label_item_nick").GetComponent<QMUILabelExtend>().GetText());
     }
 }

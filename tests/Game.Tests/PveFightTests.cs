@@ -37,13 +37,14 @@ namespace Game.Tests
                 else if (v is uint u) buf.writeUInt32(u);
                 else if (v is float x) buf.writeFloat(x);
                 else if (v is byte[] b) buf.writeCString(b, b.Length);
+                else if (v is int[] n) foreach (int e in n) buf.writeInt32(e);
                 else if (v is Array a) foreach (object e in a) WriteRow(buf, e);
                 else throw new InvalidDataException(f.Name);
             }
         }
 
         // The table file: a head of magic, version, row size and row count, zeros up to byte 136, the row.
-        static void WriteTable(string dir, string name, object row)
+        internal static void WriteTable(string dir, string name, object row)
         {
             byte[] file = new byte[1 << 16];
             TdrWriteBuf buf = new TdrWriteBuf(ref file, file.Length);
@@ -64,7 +65,7 @@ namespace Game.Tests
         {
             string dir = tables = Path.Combine(Path.GetTempPath(), "pve-fight-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            // A melee hero and a monster, both hitting with one normal attack skill, on a one-wave level.
+            // A melee hero and a monster, both hitting with one normal attack skill, on a two-wave level.
             WriteTable(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = HeroId, iAi_type = (int)QMFightRoleBehaviorType.HERO_MELEE,
                 iBase_hp = 1000, iBase_attack = 100, iOutput_type = (int)QMHeroAtkType.ATK_TYPE_PHISICAL, fBase_hit_rate = 100, iAttack_rate = 1,
                 fFloat_factor_top = 1f, fFloat_factor_bottom = 1f, iAttack_range_x = 100, iAttack_range_y = 100, fAttack_gap = 1f, iMove_speed = 100, szModel = Text("hero101") });
@@ -75,7 +76,14 @@ namespace Game.Tests
                 iCast_target_type = (int)QMCastSkillTargetType.CAST_TARGET, iCast_distance_x = 300, iCast_distance_y = 300, szCast_action = Text("attack"), iTotal_direct_output = 1 };
             attack.astDirect_outputs[0].iOutput_type = (int)QMSkillOutputType.HURT;
             attack.astDirect_outputs[0].iOutput_value = 100;
+            // Each hit lays a trap on the target that fires at once, hurting the caster's target by ten times the attack.
+            attack.iTotal_trap = 1;
+            attack.astSkill_traps[0].iTrap_id = 3001;
             WriteTable(dir, "SkillConfig", attack);
+            QMSkillTrapConfig trap = new QMSkillTrapConfig { iTrap_id = 3001, iBirth_condition = (int)QMSkillHandleState.HIT_TARGET, iBirth_pos_type = (int)QMSkillTargetPosType.TARGET_OFFSET,
+                iRange = 200, iTrigger_type = (int)QMTrapTriggerType.PARTNER, iTotal_works = 1 };
+            trap.astWork_effects[0] = new QMTrapWorkEffect { iType = (int)QMSkillOutputType.HURT, iTarget = (int)QMTrapTargetType.TRAP_TARGET, iParam = 1000 };
+            WriteTable(dir, "SkillTrapConfig", trap);
             QMMonsterAttributeConfig monster = new QMMonsterAttributeConfig { iSoldier_id = MonsterId, iLevel = 1, iAttack_rate = 1, fFloat_factor_top = 1f, fFloat_factor_bottom = 1f,
                 iOutput_type = (int)QMHeroAtkType.ATK_TYPE_PHISICAL, iAttack_range_x = 100, iAttack_range_y = 100, fAttack_gap = 1f, fHpTimes = 1f, fAttackTimes = 1f, iMove_speed = 100,
                 iTotal_normal_attack = 1, iMonster_type = (int)QMMonsterType.QM_MONSTER_TYPE_MONSTER, iBase_ai = (int)QMFightRoleBehaviorType.AUTO_MELEE,
@@ -94,8 +102,10 @@ namespace Game.Tests
 
             wavesFile = Path.Combine(dir, "levels.xml");
             File.WriteAllText(wavesFile, "<levels><LevelElementName IdAttributeName='1001'>"
-                + "<WaveElementName IdAttributeName='1' NextWaveAttributeName='0' FirstWaveAttributeName='true'>"
-                + "<MonsterElementName IdAttributeName='201' IndexAttributeName='1' PositionAttributeName='(-300, 0, 0)'/>"
+                + "<WaveElementName IdAttributeName='1' NextWaveAttributeName='2' FirstWaveAttributeName='true'>"
+                + "<MonsterElementName IdAttributeName='201' IndexAttributeName='1' PositionAttributeName='(-300, 0, 0)'/></WaveElementName>"
+                + "<WaveElementName IdAttributeName='2' NextWaveAttributeName='0' FirstWaveAttributeName='false'>"
+                + "<MonsterElementName IdAttributeName='201' IndexAttributeName='2' PositionAttributeName='(-300, 0, 0)'/>"
                 + "</WaveElementName></LevelElementName></levels>");
 
             // How a held fear (QMBuffType 1101) takes a new buff: another fear replaces it, burn (1108) is
@@ -115,7 +125,7 @@ namespace Game.Tests
         // after the fight so that later tests find their own.
         static readonly List<GameObject> scene = new List<GameObject>();
         static readonly List<object> sentBefore = new List<object>();
-        static IDictionary Sent()
+        internal static IDictionary Sent()
         {
             return (IDictionary)typeof(TcpConnectionManager).GetField("m_msg_time_records", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(TcpConnectionManager.GetInstance());
         }
@@ -218,14 +228,17 @@ namespace Game.Tests
                 Assert.Equal(SoldierState.ENTRANCE_MOVE, hero.CurrentState);
 
                 // The hero walks in, the battle starts, the wave's monster is born from its config row
-                // and the hero's normal attack kills it.
+                // and the trap the hero's blow lays kills it.
                 Assert.True(EngineHost.RunUntil(() => fight.IsPveStarting(), 100));
                 Assert.True(EngineHost.RunUntil(() => fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Count == 1, 100));
                 BaseSoldierBehaviour monster = fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY)[0];
                 Assert.Equal(MonsterId, monster.GetSoldierAttribute().SoldierId());
                 Assert.Equal(300, monster.GetMaxHP());
+                // The first blow's trap fells it well before the next blow (1 s later); then the second wave comes.
+                Assert.True(EngineHost.RunUntil(() => monster.GetCurrentHP() < 300, 300));
+                Assert.True(EngineHost.RunUntil(() => monster.CurrentState == SoldierState.DIE, 10));
+                Assert.True(EngineHost.RunUntil(() => fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Any(m => m.GetUserSoldierID() == 2), 100));
                 Assert.True(EngineHost.RunUntil(() => fight.IsFightEnded(), 300));
-                Assert.Equal(SoldierState.DIE, monster.CurrentState);
                 Assert.Equal(1000, hero.GetCurrentHP());
                 Assert.True(GameContext.GetInstance().IsLastBattleWin());
                 Assert.True(Sent().Contains(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST));

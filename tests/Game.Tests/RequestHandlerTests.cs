@@ -253,6 +253,7 @@ public class RequestHandlerTests : IDisposable
         File.WriteAllBytes(Path.Combine(dir, "QMScheduleConfig"), file);
         QMConfigCenter.Instance.Init(() => { }, (index, total) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
         Assert.True(UnityEngine.EngineHost.RunUntil(() => QMConfigCenter.Instance.InitOver));
+        Directory.Delete(dir, true);
     }
 
     [Fact]

@@ -17,7 +17,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI (issue 8, job 3): mail, sign-in, buddies, the diamond mall and chat, each through its screen class
+// Screens and UI (issue 8, job 3): mail, sign-in, buddies, the diamond mall, guild store, black market and chat, each through its screen class
 // on the page object RootUIManager loaded; what a button sends is read back by a loopback listener.
 [Collection("Engine")]
 public class ShopMailSocialScreensTests : IDisposable
@@ -78,8 +78,15 @@ public class ShopMailSocialScreensTests : IDisposable
         {
             ConfigTableFile.Write(dir, table.Key, table.Select(t => t.row).ToArray());
         }
-        QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-        Assert.True(EngineHost.RunUntil(() => QMConfigCenter.Instance.InitOver, 3000));
+        try
+        {
+            QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+            Assert.True(EngineHost.RunUntil(() => QMConfigCenter.Instance.InitOver, 3000));
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
     }
 
     // Rows whose load reads fixed-size strings, which the record's pack does not write, are laid out by hand.
@@ -123,6 +130,11 @@ public class ShopMailSocialScreensTests : IDisposable
     static void Click(Transform button)
     {
         button.gameObject.SendMessage("OnClick");
+    }
+
+    static App.Smithy.NoticeData LastNotice()
+    {
+        return ((System.Collections.IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(NoticeManager.Instance)).Cast<App.Smithy.NoticeData>().Last();
     }
 
     static bool Shows(GameObject page, string text)
@@ -230,6 +242,59 @@ public class ShopMailSocialScreensTests : IDisposable
         Zone_FetchOrderID_Request order = Sent(ProtocolMsgID.MSGID_FETCHORDERID_REQUEST).Single().m_stMsgBody.m_stZone_FetchOrderID_Request;
         Assert.Equal("7", order.strItemId);
         Assert.Equal(60, order.iGameCoin);
+    }
+
+    [Fact]
+    public void GuildStoreAsksForItsGoodsShowsTheRefreshPriceAndRefreshesOnlyOnAffordableConfirm()
+    {
+        // the guild shop's row: refreshes 1 to 99 cost 2 VIP card uses, on the buddy schedule (31)
+        QMShopsBaseConfig shop = new QMShopsBaseConfig { iShoptype = (int)QMRandShopType.GUILD_STORE, iFreshScheduleId = 31, iCostLoft = 1 };
+        shop.astCostLoftList[0] = new QMShopsReFreshLoft { iTimesMin = 1, iTimesMax = 99, iCount = 2 };
+        LoadTables(new (int, string)[0], null, ("QMShopsBaseConfig", shop));
+        RootUIManager ui = Ui();
+        Traps.PlayerData player = GameContext.GetInstance().GetPlayerData();
+        player.SetFuncBuyCount(QMFuncType.FUNCTION_ADDITIONAL_REFRESH_NUM, 1);
+
+        // as guild main's store button does; with no goods yet it asks for them, and the answer shows the price
+        GameObject page = Open<GuildStoreScreen>(ui, SCREEN_TYPE.SCREEN_UI_GUILD_STORE);
+        Assert.Single(Sent((ProtocolMsgID)2065));
+        Answer(ProtocolMsgID.MSGID_Zone_GUILD_SHOPLOAD_RESPONSE, b => b.m_stZone_Guild_ShopLoad_Response = new Zone_Guild_ShopLoad_Response { iShopType = (int)QMRandShopType.GUILD_STORE, stShopInfo = new GuildShopInfo() });
+        Assert.True(Shows(page, Tags.STR_GUILD_REFRESH_PRICE + "2"));
+
+        // One VIP card use left: refused with its notice. Two: the common tip's confirm sends the refresh.
+        Click(page.transform.FindChild(Tags.GuildShopRefreshNode));
+        Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.COMMONTIP));
+        Assert.Equal(LocalizedText2.GetTextById(136140), LastNotice().GetContent().GetText());
+        player.SetFuncBuyCount(QMFuncType.FUNCTION_ADDITIONAL_REFRESH_NUM, 2);
+        Click(page.transform.FindChild(Tags.GuildShopRefreshNode));
+        Assert.Empty(Sent((ProtocolMsgID)2064));
+        Click(ui.GetPageGameObjectByType(SCREEN_TYPE.COMMONTIP).transform.FindChild(ConstString.SCREEN_CONTENT + "/" + ConstString.CONFIRM_BTN));
+        EngineHost.Frames(1); // the closed tip is destroyed at the frame's end, which runs its confirm
+        Assert.Single(Sent((ProtocolMsgID)2064));
+        player.SetFuncBuyCount(QMFuncType.FUNCTION_ADDITIONAL_REFRESH_NUM, 0);
+    }
+
+    [Fact]
+    public void BlackMarketShowsItsRefreshCostAndRefreshesOnlyWhileOpen()
+    {
+        // forever stay from VIP 99; every refresh costs 30 soul jade
+        LoadTables(new (int, string)[0], null, ("BlackMarketBasicConfig", new BlackMarketBasicConfig { iForeverStayNeedVIP = 99, iAutoRefreshScheduleId = 31 }),
+            ("BlackMarketCostConfig", new BlackMarketCostConfig { iRefreshCount_Min = 1, iRefreshCount_Max = 99, iMoneyType = (int)enResourceType.EN_RESOURCE_SOULJADE, iCostAmount = 30 }));
+        RootUIManager ui = Ui();
+        GameContext.GetInstance().GetPlayerData().SetSoulJade(40);
+        Activities.BlackMarketState.Reset(); // closed, as before the server's open notice
+
+        GameObject page = Open<BlackMarketScreen>(ui, SCREEN_TYPE.BLACKMARKET);
+        Transform refresh = page.transform.FindChild(UIName.mMoneyNumber + "/" + UIName.mBtns + "/" + UIName.mRefreshBtn);
+        Assert.Equal("30", refresh.FindChild(UIName.mRefreshMoney).GetComponent<QMUILabelExtend>().GetText());
+        Click(refresh);
+        Assert.Equal(LocalizedText2.GetTextById(29204), LastNotice().GetText());
+        Assert.Empty(Sent(ProtocolMsgID.MSGID_ZONE_UPDATEBLACKMARKET_REQUEST));
+
+        Activities.BlackMarketState.SetOpenEndTime(GameUtility.GetServerTimestamp() + 600);
+        Click(refresh);
+        Assert.Single(Sent(ProtocolMsgID.MSGID_ZONE_UPDATEBLACKMARKET_REQUEST));
+        Activities.BlackMarketState.Reset();
     }
 
     [Fact]

@@ -61,7 +61,7 @@ namespace Game.Tests
         }
 
         // The table file as the PVE test writes it, with several rows.
-        static void WriteTable(string dir, string name, params object[] rows)
+        internal static void WriteTable(string dir, string name, params object[] rows)
         {
             byte[] file = new byte[1 << 16];
             TdrWriteBuf buf = new TdrWriteBuf(ref file, file.Length);
@@ -111,8 +111,7 @@ namespace Game.Tests
                 Assert.True(EngineHost.RunUntil(() => monster.GetCurrentHP() < before, 300));
                 // The cast ends, then the fight ends as a win so that the next level starts afresh.
                 Assert.True(EngineHost.RunUntil(() => hero.CurrentState != SoldierState.ATTACKING_WITH_SKILL, 300));
-                monster.ForceDie();
-                Assert.True(EngineHost.RunUntil(() => fight.IsFightEnded(), 300));
+                BuffTests.EndAsWin(fight);
             }
             finally
             {
@@ -121,6 +120,28 @@ namespace Game.Tests
                 TimeScaleManager.Reset();
                 Console.SetOut(console);
             }
+        }
+
+        [Fact]
+        public void AHittedPassiveStunsTheAttackerWhenTheHeroIsHit()
+        {
+            QMSkillConfig passive = Skill(Passive, QMSkillType.PASSIVE, 0);
+            passive.iPassive_skill_subtype = (int)QMPassiveSkillType.HITTED_BUFF;
+            passive.iTotal_buff = 1;
+            passive.astSkill_buff_ids[0].iBuff_id = 1;
+            QMSkillBuffConfig stun = BuffTests.Row(1, QMBuffType.GIDDY, 0, 1);
+            stun.iBuff_target = (int)QMSkillTargetType.TARGET;
+            QMHeroSkillBankConfig bank = new QMHeroSkillBankConfig { iHero_class_id = HeroId, iSkill_total = 1 };
+            bank.astSkill_ids[0].iSkill_id = Passive;
+            // The monster's AI strikes back at whoever hits it (as PveFightTests' monster that hits back).
+            BuffTests.InFight("local function strike(m, caster) SoldierBehaviorLuaWrapper.SetNewTarget(m, caster) "
+                + "SoldierBehaviorLuaWrapper.StartFightOutput(m) end return { AI_ON_HIT = strike }", (hero, monster) =>
+            {
+                // The monster's blow lands on the hero (HIT_ENEMY): the hero's passive stuns the blow's caster.
+                Assert.False(monster.GetSoldierAttribute().HasBuff(BUFF_TYPE.FAINT));
+                Assert.True(EngineHost.RunUntil(() => monster.GetSoldierAttribute().HasBuff(BUFF_TYPE.FAINT), 600));
+                Assert.False(hero.GetSoldierAttribute().HasBuff(BUFF_TYPE.FAINT));
+            }, Skill(Attack, QMSkillType.NORMAL, 100), passive, stun, bank);
         }
     }
 }

@@ -18,9 +18,9 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI (issue 8, job 3): the smithy and the world boss, each through its screen class on the page object
-// RootUIManager loaded; what a button sends is read back by a loopback listener. (Daily tasks and the activity screen
-// build their rows from the prefab's template row, which a placeholder table lacks: not tested here.)
+// Screens and UI (issue 8, job 3): the smithy, the world boss and the guild levels (Activities/), each through its screen
+// class on the page object RootUIManager loaded; what a button sends is read back by a loopback listener. (Daily tasks
+// and the activity screen build their rows from the prefab's template row, which a placeholder table lacks: not tested.)
 [Collection("Engine")]
 public class TaskBossActivityScreensTests : IDisposable
 {
@@ -95,6 +95,14 @@ public class TaskBossActivityScreensTests : IDisposable
         }
     }
 
+    // A text row (id, 512-byte text) whose text names its id, so a notice shows which text it is.
+    static QMTextEnglishConfig Text(int id)
+    {
+        QMTextEnglishConfig row = new QMTextEnglishConfig { iText_id = id };
+        System.Text.Encoding.ASCII.GetBytes("text" + id).CopyTo(row.szText_english_string, 0);
+        return row;
+    }
+
     static void Fields(BinaryWriter w, object v)
     {
         if (v is int i) w.Write(i); else if (v is float x) w.Write(x); else if (v is byte[] b) w.Write(b);
@@ -132,7 +140,7 @@ public class TaskBossActivityScreensTests : IDisposable
     public void SmithyDecomposeRefusesAnEmptyChoicePreviewsTheAddedHeroAndDecomposesIt()
     {
         LoadTables(("QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500 }),
-            ("QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101, iBase_stars = 1, iDecompose_res_amount = 10 }));
+            ("QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101, iBase_stars = 1, iDecompose_res_amount = 10 }), ("QMTextEnglishConfig", Text(13250)));
         Ui();
         // hero 101 at index 9, as the server's new hero notice adds it
         Answer(ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = 9, uHeroID = 101, uStarGrade = 1, iFosterLevel = 1 } });
@@ -145,7 +153,7 @@ public class TaskBossActivityScreensTests : IDisposable
 
         const string content = "kProbeNodeNameForContent/";
         Click(decompose, content + "kProbeNodeName_DecomposeBtnInDecomposeScr");
-        Assert.Contains(LocalizedText2.GetTextById(13250), LastNotice());
+        Assert.Contains("text13250", LastNotice());
         Assert.Empty(Sent());
 
         Click(decompose, content + "kProbeNodeName_AddDecomposeHeroBtnInDecomposeScr");
@@ -185,5 +193,49 @@ public class TaskBossActivityScreensTests : IDisposable
         Assert.True(fight.gameObject.activeSelf);
         Assert.Equal("600" + EncodedStringCache.GetString46() + "1000", fight.FindChild(EncodedStringCache.GetString4577()).GetComponent<QMUILabelExtend>().GetText());
         Assert.Equal("1234", fight.FindChild(EncodedStringCache.GetString4595()).GetComponent<QMUILabelExtend>().GetText());
+    }
+
+    [Fact]
+    public void GuildLevelsAskForTheCrossesShowTheirDamageAndOpenOrResetOnlyWhatTheGuildCanPay()
+    {
+        // Two guild levels: 501 (reset costs 500) and 502 after it (opening costs 100); position 1 may open levels; the
+        // guild module open from level 0 (its row laid out as load reads it, the module type at offset 4).
+        byte[] guildModule = new byte[312];
+        BitConverter.GetBytes((int)QMModuleType.QM_MODLUE_TYPE_GUILD).CopyTo(guildModule, 4);
+        LoadTables(("QMModuleOpenConfig", guildModule), ("QMGuildLevelsConfig", new QMGuildLevelsConfig { iCrossID = 501, iResetCost = 500 }),
+            ("QMGuildLevelsConfig", new QMGuildLevelsConfig { iCrossID = 502, iPreGuildCrossID = 501, iOpenCost = 100 }),
+            ("QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = 501, iICrossGroupID = 61, iIPinstanceID = 9001 }),
+            ("QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = 502, iICrossGroupID = 61, iIPinstanceID = 9001 }),
+            ("QMSmallLevelGroupConfig", new QMSmallLevelGroupConfig { iGroupID = 61, iDareCount = 3 }),
+            ("QMBigLevelConfig", new QMBigLevelConfig { iIPinstanceID = 9001 }),
+            ("QMGuildPositionConfig", new QMGuildPositionConfig { iPositionID = 1, iLevelOpen = 1 }), ("QMTextEnglishConfig", Text(136137)));
+        Ui();
+        Answer(ProtocolMsgID.MSGID_ZONE_FETCHGUILD_RESPONSE, b => b.m_stZone_FetchGuildInfo_Response = new Zone_FetchGuildInfo_Response { iGuildId = 7, strGuildName = "g", iSelfPosition = 1, iActiveVal = 200 });
+        Sent();
+
+        GuildLevelsListScreen screen = Open<GuildLevelsListScreen>(SCREEN_TYPE.SCREEN_GUILD_LEVELS);
+        Assert.Contains(Sent(), m => m.m_stMsgHead.m_uiMsgID == ProtocolMsgID.MSGID_ZONE_GUILDCROSS_REQUEST);
+
+        // 501 beaten (1000 of 1000), 502 not opened yet
+        Answer(ProtocolMsgID.MSGID_ZONE_GUILDCROSS_RESPONSE, b => b.m_stZone_GuildCross_Response = new Zone_GuildCross_Response { stGuildCrossList = { new OneGuildCross { iCrossId = 501, iHurt = 1000, iBlood = 1000, iPassed = 1 } } });
+        Transform first = screen.transform.FindChild("List/Grid/Item 0"), second = screen.transform.FindChild("List/Grid/Item 1");
+        Assert.Equal(1f, first.FindChild("ProgressBg").GetComponent<UISlider>().sliderValue);
+        Assert.Equal(0f, second.FindChild("ProgressBg").GetComponent<UISlider>().sliderValue);
+        Transform pop = screen.transform.FindChild("ResetPop");
+
+        // resetting 501 costs more than the guild's 200: the pop refuses it
+        first.FindChild("ResetButton").gameObject.SendMessage("OnClick");
+        EngineHost.Frames(1);
+        pop.FindChild(GUILDHALL_UI_CONST.S_OK_BTN_NAME).gameObject.SendMessage("OnClick");
+        Assert.Contains("text136137", LastNotice());
+        Assert.Empty(Sent());
+
+        // opening 502 (its predecessor passed) costs 100: the pop sends it
+        second.FindChild("ResetButton").gameObject.SendMessage("OnClick");
+        EngineHost.Frames(1);
+        pop.FindChild(GUILDHALL_UI_CONST.S_OK_BTN_NAME).gameObject.SendMessage("OnClick");
+        Assert.Equal(502, Assert.Single(Sent()).m_stMsgBody.m_stZone_OpenGuildCross_Request.iCrossId);
+        // out of the guild again, as a fetch answer without a guild leaves the player
+        Answer(ProtocolMsgID.MSGID_ZONE_FETCHGUILD_RESPONSE, b => b.m_stZone_FetchGuildInfo_Response = new Zone_FetchGuildInfo_Response());
     }
 }

@@ -13,7 +13,7 @@ namespace Battle
     {
         public AddAttributeBuff()
         {
-            base.SetBuffType(global::BUFF_TYPE.INCREASE_ATTACK_VALUE);
+            base.SetBuffType(global::BUFF_TYPE.INCREASE_MAGIC_DEFENSE_VALUE);
             base.SetHandleType(global::BUFF_HANDLE_TYPE.ATTRIBUTE);
         }
         private int m_value;

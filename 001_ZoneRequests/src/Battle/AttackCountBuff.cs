@@ -19,7 +19,7 @@ namespace Battle
         {
             // The same buff type constant as the HP-rate buff; only the handle type tells them
             // apart.
-            this.SetBuffType(BUFF_TYPE.BUFF_TYPE_LOWER_MAX_HP);
+            this.SetBuffType(BUFF_TYPE.SEVERAL_TIMES_CRIT);
             this.SetHandleType(BUFF_HANDLE_TYPE.BUFF_HANDLE_TYPE_DAMAGE_COUNT);
             this.SetActionType(BUFF_ACTION_TYPE.BUFF_ACTION_NULL);
         }

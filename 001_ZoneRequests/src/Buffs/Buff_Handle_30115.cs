@@ -89,7 +89,7 @@ namespace Buffs
                 {
                     this.SetEffectPlaying(true);
                     Display.FightSoldier temp = this.targetSoldierAttribute;
-                    temp.DamageScale(temp.FightLuckyDefenseRate() * this.m_complex_num_source);
+                    temp.FightLuckyDefenseRate(temp.FightLuckyDefenseRate() * this.m_complex_num_source);
                 }
             }
             else
@@ -125,7 +125,7 @@ namespace Buffs
                 Display.FightSoldier temp = this.targetSoldierAttribute;
                 // Dividing by the multiplier undoes the multiply above. With 1.2, a stat of 120
                 // goes back to 100.
-                temp.DamageScale(temp.FightLuckyDefenseRate() / this.m_complex_num_source);
+                temp.FightLuckyDefenseRate(temp.FightLuckyDefenseRate() / this.m_complex_num_source);
             }
         }
     }
@@ -140,7 +140,7 @@ namespace Buffs
 
         public FlatAttackBuff()
         {
-            this.SetBuffType((BUFF_TYPE)29);
+            this.SetBuffType((BUFF_TYPE)33);
             this.SetHandleType((BUFF_HANDLE_TYPE)1);
         }
 
@@ -208,7 +208,7 @@ namespace Buffs
                     Display.FightSoldier temp = this.targetSoldierAttribute;
                     // Adds once per life. The playing flag keeps repeated events from stacking the
                     // bonus.
-                    temp.DamageScale(temp.FightLuckyDefenseRate() + this.m_complex_num_source);
+                    temp.FightLuckyDefenseRate(temp.FightLuckyDefenseRate() + this.m_complex_num_source);
                 }
             }
             else
@@ -239,12 +239,12 @@ namespace Buffs
                 Display.FightSoldier temp = this.targetSoldierAttribute;
                 // Subtracts exactly what was added, so the stat returns to its value before the
                 // buff, apart from other changes made in between.
-                temp.DamageScale(temp.FightLuckyDefenseRate() - this.m_complex_num_source);
+                temp.FightLuckyDefenseRate(temp.FightLuckyDefenseRate() - this.m_complex_num_source);
             }
         }
     }
     /// <summary>
-    /// Percent modifier through SetHpByRatio. It follows the same apply-once and divide-on-removal
+    /// Percent modifier on the crit-rate value. It follows the same apply-once and divide-on-removal
     /// rules as the percent attack buff.
     /// </summary>
     public class PercentDefenseBuff : Buff
@@ -323,7 +323,7 @@ namespace Buffs
                     Display.FightSoldier temp = this.targetSoldierAttribute;
                     // Multiplied once; the playing flag blocks repeats until the instance is
                     // reset.
-                    temp.SetHpByRatio(temp.FightLuckHitRate() * this.m_complex_num_source);
+                    temp.FightLuckHitRate(temp.FightLuckHitRate() * this.m_complex_num_source);
                 }
             }
             else
@@ -353,12 +353,12 @@ namespace Buffs
             if (this.IsEffectPlaying() && !this.IsRemoved() && this.targetSoldierAttribute != null)
             {
                 Display.FightSoldier temp = this.targetSoldierAttribute;
-                temp.SetHpByRatio(temp.FightLuckHitRate() / this.m_complex_num_source);
+                temp.FightLuckHitRate(temp.FightLuckHitRate() / this.m_complex_num_source);
             }
         }
     }
     /// <summary>
-    /// Flat modifier through SetHpByRatio. It adds the value on the first event and subtracts it on
+    /// Flat modifier on the crit-rate value. It adds the value on the first event and subtracts it on
     /// removal.
     /// </summary>
     public class FlatDefenseBuff : Buff
@@ -434,7 +434,7 @@ namespace Buffs
                     this.SetEffectPlaying(true);
                     Display.FightSoldier temp = this.targetSoldierAttribute;
                     // Added once per life and gated by the playing flag.
-                    temp.SetHpByRatio(temp.FightLuckHitRate() + this.m_complex_num_source);
+                    temp.FightLuckHitRate(temp.FightLuckHitRate() + this.m_complex_num_source);
                 }
             }
             else
@@ -463,12 +463,12 @@ namespace Buffs
             if (this.IsEffectPlaying() && !this.IsRemoved() && this.targetSoldierAttribute != null)
             {
                 Display.FightSoldier temp = this.targetSoldierAttribute;
-                temp.SetHpByRatio(temp.FightLuckHitRate() - this.m_complex_num_source);
+                temp.FightLuckHitRate(temp.FightLuckHitRate() - this.m_complex_num_source);
             }
         }
     }
     /// <summary>
-    /// Percent modifier on the dodge-rate value through DamageScale, applied once and divided out
+    /// Percent modifier on the dodge-rate value, applied once and divided out
     /// on removal.
     /// </summary>
     public class PercentSpeedBuff : Buff
@@ -545,7 +545,7 @@ namespace Buffs
                     Display.FightSoldier temp = this.targetSoldierAttribute;
                     // Applied only on the first event while not removed, because of the playing
                     // flag.
-                    temp.DamageScale(temp.FightDodgeRate() * this.m_complex_num_source);
+                    temp.FightDodgeRate(temp.FightDodgeRate() * this.m_complex_num_source);
                 }
             }
             else
@@ -574,7 +574,7 @@ namespace Buffs
             if (this.IsEffectPlaying() && !this.IsRemoved() && this.targetSoldierAttribute != null)
             {
                 Display.FightSoldier temp = this.targetSoldierAttribute;
-                temp.DamageScale(temp.FightDodgeRate() / this.m_complex_num_source);
+                temp.FightDodgeRate(temp.FightDodgeRate() / this.m_complex_num_source);
             }
         }
     }
@@ -654,7 +654,7 @@ namespace Buffs
                     this.SetEffectPlaying(true);
                     Display.FightSoldier temp = this.targetSoldierAttribute;
                     // Added once per life; repeated events are ignored until the flags are reset.
-                    temp.DamageScale(temp.FightDodgeRate() + this.m_complex_num_source);
+                    temp.FightDodgeRate(temp.FightDodgeRate() + this.m_complex_num_source);
                 }
             }
             else
@@ -683,12 +683,12 @@ namespace Buffs
             if (this.IsEffectPlaying() && !this.IsRemoved() && this.targetSoldierAttribute != null)
             {
                 Display.FightSoldier temp = this.targetSoldierAttribute;
-                temp.DamageScale(temp.FightDodgeRate() - this.m_complex_num_source);
+                temp.FightDodgeRate(temp.FightDodgeRate() - this.m_complex_num_source);
             }
         }
     }
     /// <summary>
-    /// Percent modifier through DamageOffset on the hit-rate value, applied once and divided out on
+    /// Percent modifier on the hit-rate value, applied once and divided out on
     /// removal.
     /// </summary>
     public class PercentCritBuff : Buff
@@ -764,7 +764,7 @@ namespace Buffs
                     this.SetEffectPlaying(true);
                     Display.FightSoldier temp = this.targetSoldierAttribute;
                     // Multiplied only once, guarded by the playing flag.
-                    temp.DamageOffset(temp.FightHitRate() * this.m_complex_num_source);
+                    temp.FightHitRate(temp.FightHitRate() * this.m_complex_num_source);
                 }
             }
             else
@@ -793,12 +793,12 @@ namespace Buffs
             if (this.IsEffectPlaying() && !this.IsRemoved() && this.targetSoldierAttribute != null)
             {
                 Display.FightSoldier temp = this.targetSoldierAttribute;
-                temp.DamageOffset(temp.FightHitRate() / this.m_complex_num_source);
+                temp.FightHitRate(temp.FightHitRate() / this.m_complex_num_source);
             }
         }
     }
     /// <summary>
-    /// Flat modifier through DamageOffset on the hit-rate value: add once, subtract on removal.
+    /// Flat modifier on the hit-rate value: add once, subtract on removal.
     /// </summary>
     public class FlatCritBuff : Buff
     {
@@ -873,7 +873,7 @@ namespace Buffs
                     this.SetEffectPlaying(true);
                     Display.FightSoldier temp = this.targetSoldierAttribute;
                     // Added once per life; later events do nothing until the instance is reset.
-                    temp.DamageOffset(temp.FightHitRate() + this.m_complex_num_source);
+                    temp.FightHitRate(temp.FightHitRate() + this.m_complex_num_source);
                 }
             }
             else
@@ -902,7 +902,7 @@ namespace Buffs
             if (this.IsEffectPlaying() && !this.IsRemoved() && this.targetSoldierAttribute != null)
             {
                 Display.FightSoldier temp = this.targetSoldierAttribute;
-                temp.DamageOffset(temp.FightHitRate() - this.m_complex_num_source);
+                temp.FightHitRate(temp.FightHitRate() - this.m_complex_num_source);
             }
         }
 

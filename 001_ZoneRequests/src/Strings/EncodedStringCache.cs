@@ -935,6 +935,11 @@ namespace Strings
         public static string GetTeamTalentPath() { return "GetTeamTalentPath"; }
         public static string GetFirstRechargePackagePath() { return "GetFirstRechargePackagePath"; }
         public static string GetOpenChestPath() { return "GetOpenChestPath"; }
+        public static string GetMorePath() { return "GetMorePath"; }
+        public static string GetAccuFundPath() { return "GetAccuFundPath"; }
+        public static string GetHeroStarPath() { return "GetHeroStarPath"; }
+        public static string GetEquipRefinePath() { return "GetEquipRefinePath"; }
+        public static string GetCommonTipPath() { return "GetCommonTipPath"; }
         public static string GetSelectLabelName() { return "GetSelectLabelName"; }
         public static string GetSelectName() { return "GetSelectName"; }
         public static string GetSelectedName() { return "GetSelectedName"; }

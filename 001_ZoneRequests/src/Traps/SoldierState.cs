@@ -57,11 +57,10 @@ namespace Traps
         CHASE,
         MOVE_TO_TARGET,
         MOVE_TO,
-        eBS_DIE,
         eBS_MOVING,
         Moving,
         w,
         // A soldier's death under the names its behaviours use.
-        DEAD = DIE, DYING = DIE, Dead = DIE, Dying = DIE,
+        DEAD = DIE, DYING = DIE, Dead = DIE, Dying = DIE, eBS_DIE = DIE,
     }
 }

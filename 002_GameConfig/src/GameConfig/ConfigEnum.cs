@@ -160,7 +160,7 @@ namespace GameConfig
 		BIG_LEVEL_GUILD,
 		BIG_LEVEL_PREPARE,
 		// Names the client code uses that the table schema lacks, numbered after its values.
-		BIG_LEVEL_DAILY = 1712, BUSINESS_BIG_LEVEL_EXPLORE, DAILY_DIFFICULTY_ACTIVITY, ETT_1V3, ETT_888, ETT_ASYMMETRY,
+		BIG_LEVEL_DAILY = 1712, BUSINESS_BIG_LEVEL_EXPLORE, DAILY_DIFFICULTY_ACTIVITY, ETT_ASYMMETRY = 1717,
 		ETT_HORIZONTAL, ETT_SPECIAL, ETT_VERITCAL, QMBLT_ELITE_ACTIVE, QMBLT_Elite, QMBLT_Story,
 		QMBLT_Super, type_activity_QHD, type_activity_QHD_LAWR, type_activity_QHD_NL, type_halloween_activity,
 		// Names the client code uses for the members above (aliases; values unchanged).
@@ -173,6 +173,8 @@ namespace GameConfig
 		QMBLT_ACTIVE = BIG_LEVEL_ACTIVITY,
 		type_activity_bigLevel = BIG_LEVEL_ACTIVITY,
 		QMBLT_FOR_WORLD_BOSS = BIG_WORLD_BOSS,
+		ETT_1V3 = BIG_CONQ_TOWER, // the tower's fights: ConquestTowerMode, its HUD, the tower closed at start, reopened at the end
+		ETT_888 = BIG_SPECIAL_TOWER, // the tower's special layers: the tower HUD, fought in the normal-level mode
 		bigLevelConquestTower = BIG_CONQ_TOWER,
 		MysteryTower = BIG_SPECIAL_TOWER,
 		BIG_LEVEL_COURAGE_TRIAL = COURAGE_TRIAL,

@@ -28,7 +28,6 @@ namespace App.Smithy
         b,
         B,
         a,
-        A,
         Add,
         Subtract,
         HpChange,
@@ -44,6 +43,9 @@ namespace App.Smithy
         e,
         F,
         c,
-        g
+        g,
+        // A hit's plain (non-crit) hurt: Skill.IsActive reads the hurts as a and the zero kind (a/b are the
+        // crits P_Archaeology reports, b/B the heals IsAttack reads).
+        A = None,
     }
 }

@@ -17,13 +17,11 @@ public enum BUFF_HANDLE_TYPE
     BUFF_HANDLE_TYPE_SELF_PERMANENT = A0,
     Always = 1,
     USE_SKILL = 2,
-    Handler2 = 2,
     ON_HIT = 3,
     Handler3 = 3,
     BUFF_HANDLE_TYPE_DAMAGE_COUNT = 3,
     A4 = 4,
     HP_CHANGED = 5,
-    Handler5 = 5,
     A6 = 6,
     RemoveBeAtked = 6,
     DEATH = 7,
@@ -32,4 +30,7 @@ public enum BUFF_HANDLE_TYPE
     EffectBeHurt = 8,
     // The buffs that change a hit's value as it lands, like their numerically set (8) value siblings.
     MODIFIER = ON_HITTED,
+    // By the payload their buffs read: the blink takes the move order's position (sent as USE_SKILL),
+    // the life suck its holder's own hits.
+    Handler5 = USE_SKILL, Handler2 = ON_HIT,
 }

@@ -29,19 +29,15 @@ public enum SOLDIER_OUTPUT_TYPE
     PHYSICAL_ATTACK,
     MAGIC_ATTACK,
     // Names the client code uses that no member above means: new values after its values.
-    ANDONESS = 4, DISTANCE,
-    NORMAL_OUTPUT,
-    SKILL_OUTPUT, SOLDIER_OUTPUT_RANGE,
-    SOLDIER_OUTPUT_TYPE_SUPER, SOLDIER_OUT_PUT_TYPE_MIX, SOT_DPA,
+    ANDONESS = 4, DISTANCE, ENERGY,
+    MAX_ATTACK, NORMAL_OUTPUT, RANGE_ATTACK,
+    SKILL_OUTPUT, SOLDIER_OUTPUT_RANGE, SOLDIER_OUTPUT_TYPE_BEAT_AUXILIARY, SOLDIER_OUTPUT_TYPE_FOOD, SOLDIER_OUTPUT_TYPE_MONEY,
+    SOLDIER_OUTPUT_TYPE_SUPER, SOLDIER_OUT_PUT_TYPE_MIX, SOT_DPA, SPEED,
     cTN,
     // The physical and magic pair of the buffs the factory creates for the physical and magic kinds
     // (hurt taken, attack, shields), as their (SOLDIER_OUTPUT_TYPE)2 and 3 value siblings compare.
     Self = PHYSICAL_ATTACK, Remote = MAGIC_ATTACK, COINS = PHYSICAL_ATTACK, DIAMONGS = MAGIC_ATTACK,
     IDENTITY_SPORE = PHYSICAL_ATTACK, IDENTITY_GHOST = MAGIC_ATTACK,
-    // The hero screens show the physical and magic captions (texts 11003/15343 and 11016/15161, as
-    // EquipmentBase's physical and magic cases do) under these names.
-    ENERGY = PHYSICAL_ATTACK, MAX_ATTACK = PHYSICAL_ATTACK, SOLDIER_OUTPUT_TYPE_FOOD = PHYSICAL_ATTACK, SOLDIER_OUTPUT_TYPE_BEAT_AUXILIARY = PHYSICAL_ATTACK,
-    SPEED = MAGIC_ATTACK, RANGE_ATTACK = MAGIC_ATTACK, SOLDIER_OUTPUT_TYPE_MONEY = MAGIC_ATTACK,
     // The healers: the drag line's own-side style (as HELP's) and the random-paladin (heal enemy) pick.
     RECKLESS = HEAL, SELF_FIGHT = HEAL, SOLDIER_OUTPUT_TYPE_PERSONAL = HEAL,
     // Names the client code uses for the members above (aliases; values unchanged).

@@ -61,11 +61,11 @@ namespace Game.Tests
         static void LoadExtraTables(object[] rows)
         {
             string dir = (string)typeof(PveFightTests).GetField("tables", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            foreach (Type table in new[] { typeof(GameConfig.QMSkillBuffConfig), typeof(GameConfig.QMBuffRelationConfig), typeof(GameConfig.QMSkillConfig), typeof(GameConfig.QMHeroSkillBankConfig) })
+            foreach ((Type row, string table) in new[] { (typeof(GameConfig.QMSkillBuffConfig), "SkillBuffConfig"), (typeof(GameConfig.QMBuffRelationConfig), "QMBuffRelationConfig"),
+                (typeof(GameConfig.QMSkillConfig), "SkillConfig"), (typeof(GameConfig.QMHeroSkillBankConfig), "HeroSkillBankConfig") })
             {
-                object[] own = Array.FindAll(rows, r => r.GetType() == table);
-                if (own.Length > 0) SkillTests.WriteTable(dir, table == typeof(GameConfig.QMSkillBuffConfig) ? "SkillBuffConfig" : table == typeof(GameConfig.QMSkillConfig) ? "SkillConfig"
-                    : table == typeof(GameConfig.QMHeroSkillBankConfig) ? "HeroSkillBankConfig" : table.Name, own);
+                object[] own = Array.FindAll(rows, r => r.GetType() == row);
+                if (own.Length > 0) SkillTests.WriteTable(dir, table, own);
             }
             bool over = false;
             QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
@@ -149,6 +149,21 @@ namespace Game.Tests
                 Assert.NotEqual(from, slide.to);
                 EngineHost.Advance(0.5f);
                 Assert.Equal((Vector2)slide.to, (Vector2)monster.transform.localPosition);
+            });
+        }
+
+        [Fact]
+        public void ABlinkHolderBlinksWhereTheMoveOrderSendsIt()
+        {
+            InFight("return {} --blinking", (hero, monster) =>
+            {
+                Buff blink = Apply(hero, hero, 20, 0f, 30f);
+                Assert.IsType<Buffs.BlinkBuff>(blink);
+                Assert.Contains(blink, hero.GetSoldierAttribute().BuffList());
+                // The move order's position is the blink's event: the hero is there at once, not after a walk.
+                Vector3 to = hero.transform.localPosition + new Vector3(-150f, 0f, 0f);
+                hero.MoveToPosition(to);
+                Assert.True(EngineHost.RunUntil(() => (Vector2)hero.transform.localPosition == (Vector2)to, 2));
             });
         }
 

@@ -167,7 +167,7 @@ public partial class HeroFightSelectScreen : BaseUI
         // Empty roster: show a notice and go back without loading or building any tables.
         if (mAllHeros.Count == 0)
         {
-            NoticeManager.Instance.PopNotice(CommonDefine.DEFAULT_NOTICE_TITLE, 13733, ColorTag.Tone9, NoticeStyle.DefaultParam);
+            NoticeManager.Instance.PopNotice(TextConstant.NOTICE_TITLE, 13733, ColorTag.Tone9, NoticeStyle.DefaultParam);
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.ROAM_PVP_SCREEN, SCREEN_TYPE.UNKNOWN);
             return;
         }

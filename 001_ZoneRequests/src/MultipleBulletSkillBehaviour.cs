@@ -138,8 +138,8 @@ public class MultipleBulletSkillBehaviour : SkillBehaviour
             {
                 // OutputValue is a percentage of the skill damage, e.g. Slot 200 with OutputValue
                 // 50 gives 100; the result is cut to an int.
-                normal_skill_damage.Slot((int)(normal_skill_damage.Slot() * (skill_direct_output.OutputValue/100f)));
-                normal_skill_damage.Extra(temp_wound_info);
+                normal_skill_damage.Slot = (int)(normal_skill_damage.Slot * (skill_direct_output.OutputValue/100f));
+                normal_skill_damage.Extra = temp_wound_info;
             }
 
             // Damage is skipped once the fight has ended, but the skill effects below are still

@@ -11,7 +11,6 @@ public class QMBaseDragList : MonoBehaviour
 {
     public enum MoveActivate
     {
-        None,
         Scale,
         LimitScale,
     }

@@ -326,7 +326,7 @@ public class QMRedPointPop : MonoBehaviour
     private void OnEnable()
     {
         // MODEL_INVALID means the badge is never registered, so it stays hidden.
-        if (m_noticeType != RedPointManager.NoticeType.UNKNOW)
+        if (m_noticeType != RedPointManager.NoticeType.MODEL_INVALID)
         {
             RedPointManager.RegisterRedPoint(m_noticeType, this);
         }
@@ -334,7 +334,7 @@ public class QMRedPointPop : MonoBehaviour
 
     private void OnDisable()
     {
-        if (m_noticeType != RedPointManager.NoticeType.UNKNOW)
+        if (m_noticeType != RedPointManager.NoticeType.MODEL_INVALID)
         {
             // Disabling passes false and destroying passes true. Each registration from OnEnable
             // is matched by one of these calls.
@@ -344,7 +344,7 @@ public class QMRedPointPop : MonoBehaviour
 
     private void OnDestroy()
     {
-        if (m_noticeType != RedPointManager.NoticeType.UNKNOW)
+        if (m_noticeType != RedPointManager.NoticeType.MODEL_INVALID)
         {
             RedPointManager.UnregisterRedPoint(m_noticeType, this, true);
         }

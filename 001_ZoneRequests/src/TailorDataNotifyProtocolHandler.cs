@@ -34,7 +34,7 @@ public class TailorDataNotifyProtocolHandler : ProtocolHandlerBase
             // A success reply with no tailoring block pops an error and returns without notifying.
             if (info == null)
             {
-                NoticeManager.Instance.PopNotice(Strings.EncodedStringCache.CommonNoticeTitle(), "打造数据出错!", ColorTag.Tone9, NoticeStyle.DefaultParam);
+                NoticeManager.Instance.PopNotice(ShopData.ShopName, "打造数据出错!", ColorTag.Tone9, NoticeStyle.DefaultParam);
                 return;
             }
             TailorData.SetScore(info.iScore);

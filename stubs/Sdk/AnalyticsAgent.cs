@@ -15,7 +15,7 @@ public class DCAgent
 namespace A
 {
     /// <summary>Report mode of the agent.</summary>
-    public enum O { A, a }
+    public enum O { a }
 
     /// <summary>Default event tag.</summary>
     public static class r { public const string A = "r.A"; }

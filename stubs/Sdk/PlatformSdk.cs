@@ -3,8 +3,7 @@ using System;
 namespace Sdk
 {
     // Stands in for the channel's platform SDK: account sign-in and the recharge/payment service.
-    // Sign-in answers with the account set here. Payment answers unpaid; only a test's own call to
-    // AnswerPaymentsAsPaid may change that.
+    // Sign-in answers with the account set here. Payment answers unpaid.
     public static class PlatformSdk
     {
         public static string UserId = "sdk-user";
@@ -12,12 +11,8 @@ namespace Sdk
         public static string Phone = string.Empty;
         public static string Status = "sdk-session";
 
-        static bool paid = false;
-
         /// <summary>Last order handed to the payment service.</summary>
         public static string LastOrderId;
-
-        public static void AnswerPaymentsAsPaid(bool value) { paid = value; }
 
         public static void Login(Action<bool, string, string, string, string> done)
         {
@@ -27,7 +22,7 @@ namespace Sdk
         public static void Pay(string orderId, string productId, string name, string price, Action<bool> done)
         {
             LastOrderId = orderId;
-            done(paid);
+            done(false);
         }
 
         public static void ReportRecharge(string price) { }

@@ -20,7 +20,6 @@ namespace tsf4g_tdr_csharp
         public void disableEndian() { isNetEndian = false; }
         public int getUsedSize() { return position; }
         public int getLeftSize() { return length - position; }
-        public byte[] getBeginPtr() { return beginPtr; }
 
         private TdrError.ErrorType take(int count, out ulong value)
         {

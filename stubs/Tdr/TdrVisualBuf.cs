@@ -1,5 +1,4 @@
 // Stands in for tsf4g_tdr_csharp.TdrVisualBuf of the TDR runtime: the text a record's visualize prints.
-using System;
 using System.Text;
 
 namespace tsf4g_tdr_csharp

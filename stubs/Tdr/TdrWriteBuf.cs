@@ -19,7 +19,6 @@ namespace tsf4g_tdr_csharp
 
         public void disableEndian() { isNetEndian = false; }
         public int getUsedSize() { return position; }
-        public int getLeftSize() { return length - position; }
         public byte[] getBeginPtr() { return beginPtr; }
 
         /// Skips count bytes, to be filled in later through a write at a position (callers pass an int or a uint).

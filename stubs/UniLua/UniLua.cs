@@ -2,7 +2,6 @@
 // LuaRuntime, LuaRegistrationBase, LuaUtilityRegistrar and the Lua wrappers call, as a Lua
 // C-API-style value stack over the MoonSharp interpreter (NuGet), so registered C# functions and
 // loaded Lua chunks really run.
-using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Text;

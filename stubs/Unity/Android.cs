@@ -8,8 +8,6 @@ namespace UnityEngine
     {
         public AndroidJavaObject(string className, params object[] args) { }
         public void Call(string methodName, params object[] args) { }
-        public T Call<T>(string methodName, params object[] args) { return Default<T>(); }
-        public T Get<T>(string fieldName) { return Default<T>(); }
         public T GetStatic<T>(string fieldName) { return Default<T>(); }
         public void Dispose() { }
         // An object asked for is a blank one, so that calls on it do nothing too.

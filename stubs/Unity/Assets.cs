@@ -81,7 +81,6 @@ namespace UnityEngine
             private set { failure = value; }
         }
         public bool isDone { get { return task == null || task.IsCompleted; } }
-        public float progress { get { return isDone ? 1f : 0f; } }
         public byte[] bytes { get { return task != null && task.IsCompletedSuccessfully ? task.Result : new byte[0]; } }
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
         public AssetBundle assetBundle { get { return error != null ? null : new AssetBundle { data = bytes, name = Path.GetFileNameWithoutExtension(url) }; } }
@@ -97,14 +96,12 @@ namespace UnityEngine
     public sealed class Texture2D : Texture
     {
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
-        public void Apply() { }
     }
     public class Material : Object
     {
         public Material(Shader shader) { this.shader = shader; }
         public Shader shader { get; set; }
         public Texture mainTexture { get; set; }
-        public Color color { get; set; } = Color.white;
         public Vector2 mainTextureOffset { get; set; }
         public Vector2 mainTextureScale { get; set; } = Vector2.one;
         public void SetTexture(string propertyName, Texture texture) { if (propertyName == "_MainTex") mainTexture = texture; }
@@ -128,7 +125,7 @@ namespace UnityEngine
         public bool SetData(float[] values, int offsetSamples) { System.Array.Copy(values, 0, data, offsetSamples * channels, System.Math.Min(values.Length, data.Length - offsetSamples * channels)); return true; }
         public bool GetData(float[] values, int offsetSamples) { System.Array.Copy(data, offsetSamples * channels, values, 0, System.Math.Min(values.Length, data.Length - offsetSamples * channels)); return true; }
     }
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
+    public enum FontStyle { }
     public struct CharacterInfo { public float width; }
     // No glyphs exist here: every character is reported missing.
     public sealed class Font : Object

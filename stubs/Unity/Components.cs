@@ -11,7 +11,6 @@ namespace UnityEngine
         public static Camera[] allCameras { get { return GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Camera>()).Where(c => c.enabled).ToArray(); } }
         public static Camera main { get { return GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>(); } }
         public float orthographicSize { get; set; } = 1f;
-        public bool orthographic { get; set; } = true;
         public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
@@ -35,61 +34,42 @@ namespace UnityEngine
     {
         public Collider collider { get; set; }
         public Vector3 point { get; set; }
-        public float distance { get; set; }
         public Transform transform { get { return collider?.transform; } }
     }
 
     public static class Physics
     {
         public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask) { hitInfo = default(RaycastHit); return false; }
         public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
-        public static RaycastHit[] RaycastAll(Ray ray, float distance) { return new RaycastHit[0]; }
-        public static RaycastHit[] RaycastAll(Ray ray, float distance, int layerMask) { return new RaycastHit[0]; }
     }
 
     public class Renderer : Component
     {
-        Material mat;
         public bool enabled { get; set; } = true;
-        public Material material { get { return mat ?? (mat = new Material((Shader)null)); } set { mat = value; } }
-        public Material[] materials { get { return new[] { material }; } set { if (value.Length > 0) material = value[0]; } }
-        public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
     }
     public class SkinnedMeshRenderer : Renderer { }
-    public class TrailRenderer : Renderer { public float time { get; set; } = 5f; }
+    public class TrailRenderer : Renderer { }
 
     public class ParticleSystem : Component
     {
-        bool playing;
-        public bool isPlaying { get { return playing; } }
         public bool loop { get; set; }
         public float duration { get; set; } = 1f;
         public float startDelay { get; set; }
-        public void Play() { playing = true; }
-        public void Play(bool withChildren) { playing = true; }
-        public void Stop() { playing = false; }
-        public void Stop(bool withChildren) { playing = false; }
-        public void Pause() { playing = false; }
-        public void Clear() { }
+        public void Play() { }
+        public void Play(bool withChildren) { }
+        public void Stop() { }
+        public void Stop(bool withChildren) { }
         public void Simulate(float t, bool withChildren = true) { }
     }
 
-    public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8 }
-    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-    public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
+    public enum WrapMode { Once = 1, Loop = 2, Default = 0, ClampForever = 8 }
+    public enum PlayMode { StopAll = 4 }
+    public enum QueueMode { CompleteOthers = 0 }
 
     public sealed class AnimationState
     {
-        public string name { get; set; }
         public AnimationClip clip { get; set; }
-        public float time { get; set; }
-        public float speed { get; set; } = 1f;
         public float length { get { return clip != null ? clip.length : 0f; } }
-        public WrapMode wrapMode { get; set; }
-        public bool enabled { get; set; }
-        public float weight { get; set; } = 1f;
     }
 
     // Clips are recorded by name; a played clip lasts its AnimationClip's length of game time (none unless set),
@@ -101,20 +81,12 @@ namespace UnityEngine
         float playedAt;
         public AnimationClip clip { get; set; }
         public WrapMode wrapMode { get; set; }
-        public bool playAutomatically { get; set; } = true;
-        public bool isPlaying { get { return playing != null && (wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong || Time.time - playedAt <= State(playing).length); } }
-        public AnimationState this[string name] { get { return State(name); } }
-        AnimationState State(string name) { if (!states.TryGetValue(name, out AnimationState s)) states[name] = s = new AnimationState { name = name }; return s; }
+        public bool isPlaying { get { return playing != null && (wrapMode == WrapMode.Loop || Time.time - playedAt <= State(playing).length); } }
+        AnimationState State(string name) { if (!states.TryGetValue(name, out AnimationState s)) states[name] = s = new AnimationState(); return s; }
         public bool Play() { return Play(clip != null ? clip.name : ""); }
-        public bool Play(string animation) { playing = animation; playedAt = Time.time; State(animation).enabled = true; return true; }
-        public bool Play(string animation, PlayMode mode) { return Play(animation); }
-        public void CrossFade(string animation) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public AnimationState PlayQueued(string animation) { Play(animation); return State(animation); }
-        public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue) { return PlayQueued(animation); }
+        public bool Play(string animation) { playing = animation; playedAt = Time.time; State(animation); return true; }
         public void Stop() { playing = null; }
         public void Stop(string name) { if (playing == name) playing = null; }
-        public bool IsPlaying(string name) { return playing == name && isPlaying; }
         public void AddClip(AnimationClip clip, string newName) { State(newName).clip = clip; }
         public int GetClipCount() { return states.Count; }
         public IEnumerator GetEnumerator() { return new List<AnimationState>(states.Values).GetEnumerator(); }
@@ -122,12 +94,7 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
-        public float speed { get; set; } = 1f;
-        public void Play(string stateName) { parameters["__state"] = stateName; }
-        public void Play(string stateName, int layer) { Play(stateName); }
-        public void SetInteger(string name, int value) { parameters[name] = value; }
-        public void SetFloat(string name, float value) { parameters[name] = value; }
+        public void SetInteger(string name, int value) { }
     }
 
     // A clip plays for its length of game time unless it loops, or until Stop.

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's coroutines: Coroutine and the yield instructions (null, WaitForSeconds,
-// WaitForEndOfFrame, WWW/AsyncOperation until done, a nested IEnumerator or Coroutine until it ends).
+// WaitForEndOfFrame, WWW until done, a nested IEnumerator or Coroutine until it ends).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,19 +9,13 @@ namespace UnityEngine
     public class YieldInstruction { }
     public sealed class WaitForSeconds : YieldInstruction { internal readonly float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public class AsyncOperation : YieldInstruction
-    {
-        public bool isDone { get { return true; } }
-        public float progress { get { return 1f; } }
-        public int priority { get; set; }
-    }
+    public class AsyncOperation : YieldInstruction { }
 
     public sealed class Coroutine : YieldInstruction
     {
         readonly MonoBehaviour owner;
         readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal readonly IEnumerator root;
-        internal string methodName;
         object waitingOn;
         float resumeAt;
         int yieldFrame;

@@ -5,8 +5,7 @@
 //   EngineHost.Advance(seconds)      run the frames that last that long (real time; game time follows Time.timeScale)
 //   EngineHost.FrameTime             seconds one frame lasts (1/30 by default)
 //   EngineHost.LoadedLevels          every level Application.LoadLevel* asked for, in order
-// A message (Awake, Update ...) that throws is logged like Unity does and the frame goes on; the last one is kept
-// in EngineHost.LastException.
+// A message (Awake, Update ...) that throws is logged like Unity does and the frame goes on.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +17,6 @@ namespace UnityEngine
     {
         public static float FrameTime = 1f / 30f;
         public static readonly List<string> LoadedLevels = new List<string>();
-        public static Exception LastException;
         static readonly List<KeyValuePair<Object, float>> pendingDestroys = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 
@@ -92,10 +90,6 @@ namespace UnityEngine
             catch (ArgumentException e) { Report(e); }
             return null;
         }
-        internal static void Report(Exception e)
-        {
-            LastException = e;
-            Debug.LogException(e);
-        }
+        internal static void Report(Exception e) { Debug.LogException(e); }
     }
 }

@@ -40,7 +40,6 @@ namespace UnityEngine
             selfActive = value;
             RefreshState();
         }
-        public void SetActiveRecursively(bool state) { SetActive(state); foreach (Transform c in tf) c.gameObject.SetActiveRecursively(state); }
 
         internal void RefreshState()
         {
@@ -124,13 +123,10 @@ namespace UnityEngine
                 foreach (T c in child.gameObject.Collect<T>(includeInactive)) yield return c;
         }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        public void SendMessage(string methodName) { SendMessage(methodName, null); }
+        public void SendMessage(string methodName, object value)
         {
-            if (!Deliver(methodName, value) && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+            if (!Deliver(methodName, value)) Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
         bool Deliver(string methodName, object value)
         {

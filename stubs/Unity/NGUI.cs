@@ -13,8 +13,6 @@ public class UIWidget : MonoBehaviour
     public Pivot pivot { get; set; } = Pivot.Center;
     public virtual Material material { get; set; }
     public virtual Texture mainTexture { get; set; }
-    public UIPanel panel { get { return NGUITools.FindInParents<UIPanel>(gameObject); } set { } }
-    public Transform cachedTransform { get { return transform; } }
     public virtual void MakePixelPerfect() { }
 }
 
@@ -38,12 +36,11 @@ public class UIFilledSprite : UISprite { public override Type type { get { retur
 
 public class UILabel : UIWidget
 {
-    public enum Effect { None, Shadow, Outline }
+    public enum Effect { None, Outline }
     public string text { get; set; } = "";
     public UIFont font { get; set; }
     public int lineWidth { get; set; }
     public int maxLineCount { get; set; }
-    public bool password { get; set; }
     public Effect effectStyle { get; set; }
     public Color effectColor { get; set; } = Color.black;
     public string processedText { get { return text; } }
@@ -61,12 +58,10 @@ public class UIAtlas : MonoBehaviour
     {
         public string name = "Unity Bug";
         public Rect outer = new Rect(0f, 0f, 1f, 1f);
-        public Rect inner = new Rect(0f, 0f, 1f, 1f);
     }
     List<Sprite> mSprites = new List<Sprite>();
     public List<Sprite> spriteList { get { return mSprites; } set { mSprites = value; } }
     public Material spriteMaterial { get; set; }
-    public Texture texture { get { return spriteMaterial?.mainTexture; } }
     public Sprite GetSprite(string name) { return mSprites.Find(s => s.name == name); }
 }
 
@@ -74,7 +69,6 @@ public class UIFont : MonoBehaviour
 {
     public int size { get; set; } = 16;
     public int verticalSpacing { get; set; }
-    public Material material { get; set; }
     public Font dynamicFont { get; set; }
     public int dynamicFontSize { get; set; } = 16;
     public FontStyle dynamicFontStyle { get; set; }
@@ -86,9 +80,7 @@ public class UIPanel : MonoBehaviour
     public Vector4 clipRange { get; set; }
     public Vector2 clipSoftness { get; set; }
     public float alpha { get; set; } = 1f;
-    public int depth { get; set; }
     public Transform cachedTransform { get { return transform; } }
-    public void Refresh() { }
     // The offset that brings the [min, max] area back inside the clipped area (NGUI's rule).
     public Vector3 CalculateConstrainOffset(Vector2 min, Vector2 max)
     {
@@ -102,14 +94,12 @@ public class UIPanel : MonoBehaviour
 
 public class UIDrawCall : MonoBehaviour
 {
-    public enum Clipping { None, HardClip, AlphaClip, SoftClip }
+    public enum Clipping { None, SoftClip }
 }
 
 public class UIRoot : MonoBehaviour
 {
-    public enum Scaling { PixelPerfect, FixedSize, FixedSizeOnMobiles }
     public int manualHeight { get; set; } = 640;
-    public bool automatic { get; set; }
     public int activeHeight { get { return manualHeight; } }
     public float pixelSizeAdjustment { get { return (float)activeHeight / Screen.height; } }
 }
@@ -118,32 +108,13 @@ public class UIEventListener : MonoBehaviour
 {
     public delegate void VoidDelegate(GameObject go);
     public delegate void BoolDelegate(GameObject go, bool state);
-    public delegate void FloatDelegate(GameObject go, float delta);
     public delegate void VectorDelegate(GameObject go, Vector2 delta);
-    public delegate void StringDelegate(GameObject go, string text);
-    public delegate void ObjectDelegate(GameObject go, GameObject draggedObject);
-    public delegate void KeyCodeDelegate(GameObject go, KeyCode key);
 
-    public object parameter;
-    public VoidDelegate onSubmit, onClick, onDoubleClick;
-    public BoolDelegate onHover, onPress, onSelect;
-    public FloatDelegate onScroll;
+    public VoidDelegate onClick;
+    public BoolDelegate onPress, onSelect;
     public VectorDelegate onDrag;
-    public ObjectDelegate onDrop;
-    public StringDelegate onInput;
-    public KeyCodeDelegate onKey;
 
-    void OnSubmit() { onSubmit?.Invoke(gameObject); }
     void OnClick() { onClick?.Invoke(gameObject); }
-    void OnDoubleClick() { onDoubleClick?.Invoke(gameObject); }
-    void OnHover(bool isOver) { onHover?.Invoke(gameObject, isOver); }
-    void OnPress(bool isPressed) { onPress?.Invoke(gameObject, isPressed); }
-    void OnSelect(bool selected) { onSelect?.Invoke(gameObject, selected); }
-    void OnScroll(float delta) { onScroll?.Invoke(gameObject, delta); }
-    void OnDrag(Vector2 delta) { onDrag?.Invoke(gameObject, delta); }
-    void OnDrop(GameObject go) { onDrop?.Invoke(gameObject, go); }
-    void OnInput(string text) { onInput?.Invoke(gameObject, text); }
-    void OnKey(KeyCode key) { onKey?.Invoke(gameObject, key); }
 
     public static UIEventListener Get(GameObject go)
     {
@@ -154,11 +125,10 @@ public class UIEventListener : MonoBehaviour
 
 public class UICamera : MonoBehaviour
 {
-    public enum ClickNotification { None, Always, BasedOnDelta }
+    public enum ClickNotification { Always, BasedOnDelta }
     public class MouseOrTouch
     {
-        public Vector2 pos, lastPos, delta, totalDelta;
-        public GameObject current, pressed, dragged;
+        public Vector2 pos, delta, totalDelta;
         public ClickNotification clickNotification = ClickNotification.Always;
     }
     static readonly Dictionary<int, MouseOrTouch> touches = new Dictionary<int, MouseOrTouch>();
@@ -176,9 +146,7 @@ public class UICamera : MonoBehaviour
 
 public class UIAnchor : MonoBehaviour
 {
-    public enum Side { BottomLeft, Left, TopLeft, Top, TopRight, Right, BottomRight, Bottom, Center }
     public Camera uiCamera;
-    public Side side = Side.Center;
 }
 
 public class UICenterOnChild : MonoBehaviour { }
@@ -266,7 +234,6 @@ public class IgnoreTimeScale : MonoBehaviour
 public static class NGUITools
 {
     public static bool GetActive(GameObject go) { return go && go.activeInHierarchy; }
-    public static void SetActive(GameObject go, bool state) { if (go) go.SetActive(state); }
     public static T FindInParents<T>(GameObject go) where T : Component
     {
         for (Transform t = go ? go.transform : null; t != null; t = t.parent) { T c = t.Peek<T>(); if (c != null) return c; }
@@ -277,6 +244,4 @@ public static class NGUITools
     {
         return (BoxCollider)go.FindComponent(typeof(BoxCollider)) ?? go.AddComponent<BoxCollider>();
     }
-    public static void Destroy(Object obj) { if (obj != null) Object.Destroy(obj); }
-    public static void DestroyImmediate(Object obj) { if (obj != null) Object.DestroyImmediate(obj); }
 }

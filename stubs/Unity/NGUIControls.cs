@@ -7,11 +7,9 @@ using UnityEngine;
 public class UITable : MonoBehaviour
 {
     public delegate void OnReposition();
-    public enum Direction { Down, Up }
     public int columns;
-    public Direction direction = Direction.Down;
     public Vector2 padding = Vector2.zero;
-    public bool sorted, hideInactive = true, repositionNow, keepWithinPanel;
+    public bool sorted, hideInactive = true, repositionNow;
     public OnReposition onReposition;
 
     public List<Transform> children
@@ -30,7 +28,7 @@ public class UITable : MonoBehaviour
         int x = 0, y = 0;
         foreach (Transform t in children)
         {
-            t.localPosition = new Vector3(x * padding.x, (direction == Direction.Down ? -1f : 1f) * y * padding.y, t.localPosition.z);
+            t.localPosition = new Vector3(x * padding.x, -y * padding.y, t.localPosition.z);
             if (++x >= columns && columns > 0) { x = 0; ++y; }
             if (columns == 0) { x = 0; ++y; }
         }
@@ -40,10 +38,10 @@ public class UITable : MonoBehaviour
 
 public class UIDraggablePanel : IgnoreTimeScale
 {
-    public enum DragEffect { None, Momentum, MomentumAndSpring }
+    public enum DragEffect { MomentumAndSpring }
     public delegate void OnDragFinished();
 
-    public bool restrictWithinPanel = true, disableDragIfFits, smoothDragStart = true, repositionClipping, iOSDragEmulation = true;
+    public bool restrictWithinPanel = true, disableDragIfFits, smoothDragStart = true, iOSDragEmulation = true;
     public DragEffect dragEffect = DragEffect.MomentumAndSpring;
     public Vector3 scale = Vector3.one;
     public float scrollWheelFactor, momentumAmount = 35f;
@@ -208,19 +206,14 @@ public class UIDragPanelContents : MonoBehaviour
 {
     public UIDraggablePanel draggablePanel;
     void Awake() { if (draggablePanel == null) draggablePanel = NGUITools.FindInParents<UIDraggablePanel>(gameObject); }
-    void OnPress(bool pressed) { if (enabled && draggablePanel != null) draggablePanel.Press(pressed); }
-    void OnDrag(Vector2 delta) { if (enabled && draggablePanel != null) draggablePanel.Drag(); }
 }
 
 public class UIInput : MonoBehaviour
 {
-    public enum KeyboardType { Default, ASCIICapable, NumbersAndPunctuation, URL, NumberPad, PhonePad, NamePhonePad, EmailAddress }
     public delegate void OnSubmit(string inputString);
     public UILabel label;
     public OnSubmit onSubmit;
-    public KeyboardType type = KeyboardType.Default;
     string mText = "", mDefaultText = "";
-    bool mSelected;
 
     public string text
     {
@@ -228,73 +221,37 @@ public class UIInput : MonoBehaviour
         set { mText = value ?? ""; if (label != null) label.text = mText.Length > 0 ? mText : mDefaultText; }
     }
     public string defaultText { get { return mDefaultText; } set { mDefaultText = value; if (label != null && mText.Length == 0) label.text = value; } }
-    public bool selected { get { return mSelected; } set { mSelected = value; } }
 }
 
 public class UICheckbox : MonoBehaviour
 {
     public delegate void OnStateChange(bool state);
-    public static UICheckbox current;
-    public UISprite checkSprite;
-    public bool startsChecked = true, optionCanBeNone;
+    public bool startsChecked = true;
     public Transform radioButtonRoot;
-    public GameObject eventReceiver;
-    public string functionName = "OnActivate";
     public OnStateChange onStateChange;
     bool mChecked = true, mStarted;
 
-    public bool isChecked { get { return mChecked; } set { if (radioButtonRoot == null || value || optionCanBeNone || !mStarted) Set(value); } }
+    public bool isChecked { get { return mChecked; } set { if (radioButtonRoot == null || value || !mStarted) Set(value); } }
     void Awake() { mChecked = !startsChecked; }
-    void Start() { if (eventReceiver == null) eventReceiver = gameObject; mChecked = !startsChecked; mStarted = true; Set(startsChecked); }
+    void Start() { mChecked = !startsChecked; mStarted = true; Set(startsChecked); }
     void OnClick() { if (enabled) isChecked = !isChecked; }
 
     void Set(bool state)
     {
-        if (!mStarted) { mChecked = state; startsChecked = state; if (checkSprite != null) checkSprite.alpha = state ? 1f : 0f; return; }
+        if (!mStarted) { mChecked = state; startsChecked = state; return; }
         if (mChecked == state) return;
         if (radioButtonRoot != null && state)
             foreach (UICheckbox cb in radioButtonRoot.GetComponentsInChildren<UICheckbox>(true))
                 if (cb != this && cb.radioButtonRoot == radioButtonRoot) cb.Set(false);
         mChecked = state;
-        if (checkSprite != null) checkSprite.alpha = state ? 1f : 0f;
-        current = this;
         onStateChange?.Invoke(mChecked);
-        if (eventReceiver != null && !string.IsNullOrEmpty(functionName)) eventReceiver.SendMessage(functionName, mChecked, SendMessageOptions.DontRequireReceiver);
-        current = null;
     }
 }
 
 public class UISlider : IgnoreTimeScale
 {
-    public enum Direction { Horizontal, Vertical }
-    public delegate void OnValueChange(float val);
-    public static UISlider current;
-    public Transform foreground, thumb;
-    public Direction direction = Direction.Horizontal;
-    public GameObject eventReceiver;
-    public string functionName = "OnSliderChange";
-    public OnValueChange onValueChange;
-    public int numberOfSteps;
-    public Vector2 fullSize = Vector2.zero;
     float mValue = 1f;
-
-    public float sliderValue
-    {
-        get { return mValue; }
-        set
-        {
-            float v = Mathf.Clamp01(value);
-            if (numberOfSteps > 1) v = Mathf.Round(v * (numberOfSteps - 1)) / (numberOfSteps - 1);
-            if (mValue == v) return;
-            mValue = v;
-            UISprite fg = foreground != null ? foreground.Peek<UISprite>() : null;
-            if (fg != null && fg.type == UISprite.Type.Filled) fg.fillAmount = v;
-            current = this;
-            onValueChange?.Invoke(v);
-            if (eventReceiver != null && !string.IsNullOrEmpty(functionName)) eventReceiver.SendMessage(functionName, v, SendMessageOptions.DontRequireReceiver);
-            current = null;
-        }
-    }
+    public float sliderValue { get { return mValue; } set { mValue = Mathf.Clamp01(value); } }
 }
 
 public class UISpriteAnimation : MonoBehaviour
@@ -307,8 +264,6 @@ public class UISpriteAnimation : MonoBehaviour
     float mDelta;
     bool mActive = true;
 
-    public bool isPlaying { get { return mActive; } }
-    public int frames { get { return mSpriteNames.Count; } }
     void Start() { RebuildSpriteList(); }
     void Update()
     {
@@ -333,9 +288,9 @@ public class UISpriteAnimation : MonoBehaviour
     public void Reset() { mActive = true; mIndex = 0; UISprite sprite = GetComponent<UISprite>(); if (sprite != null && mSpriteNames.Count > 0) sprite.spriteName = mSpriteNames[0]; }
 }
 
-public enum AnimPlayMode { Reverse = -1, Toggle = 0, Forward = 1 }
-public enum AnimSetting { DisableAfterReverse = -1, DoNotDisable = 0, DisableAfterForward = 1 }
-public enum AnimDirection { DoNothing, ChangeTransform }
+public enum AnimPlayMode { Forward = 1 }
+public enum AnimSetting { DoNotDisable = 0 }
+public enum AnimDirection { ChangeTransform }
 
 // NGUI's ActiveAnimation: plays a legacy Animation clip forward or back.
 public class ActiveAnimation : MonoBehaviour

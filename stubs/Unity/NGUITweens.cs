@@ -4,21 +4,16 @@ using UnityEngine;
 
 public abstract class UITweener : IgnoreTimeScale
 {
-    public enum Method { Linear, EaseIn, EaseOut, EaseInOut, BounceIn, BounceOut }
-    public enum Style { Once, Loop, PingPong }
-    public enum Direction { Reverse = -1, Toggle = 0, Forward = 1 }
+    public enum Method { Linear, EaseInOut, BounceIn }
+    public enum Style { Once, PingPong }
     public delegate void OnFinished(UITweener tween);
 
     public OnFinished onFinished;
     public Method method = Method.Linear;
     public Style style = Style.Once;
-    public AnimationCurve animationCurve;
     public bool ignoreTimeScale = true;
     public float delay;
     public float duration = 1f;
-    public bool steeperCurves;
-    public GameObject eventReceiver;
-    public string callWhenFinished;
 
     bool mStarted;
     float mStartTime, mDuration, mAmountPerDelta = 1f, mFactor;
@@ -27,7 +22,6 @@ public abstract class UITweener : IgnoreTimeScale
     {
         get { if (mDuration != duration) { mDuration = duration; mAmountPerDelta = Mathf.Abs(duration > 0f ? 1f / duration : 1000f) * Mathf.Sign(mAmountPerDelta); } return mAmountPerDelta; }
     }
-    public Direction direction { get { return mAmountPerDelta < 0f ? Direction.Reverse : Direction.Forward; } }
 
     protected virtual void Start() { Update(); }
 
@@ -38,8 +32,7 @@ public abstract class UITweener : IgnoreTimeScale
         if (!mStarted) { mStarted = true; mStartTime = time + delay; }
         if (time < mStartTime) return;
         mFactor += amountPerDelta * delta;
-        if (style == Style.Loop) { if (mFactor > 1f) mFactor -= Mathf.Floor(mFactor); }
-        else if (style == Style.PingPong)
+        if (style == Style.PingPong)
         {
             if (mFactor > 1f) { mFactor = 1f - (mFactor - Mathf.Floor(mFactor)); mAmountPerDelta = -mAmountPerDelta; }
             else if (mFactor < 0f) { mFactor = -mFactor; mFactor -= Mathf.Floor(mFactor); mAmountPerDelta = -mAmountPerDelta; }
@@ -50,7 +43,6 @@ public abstract class UITweener : IgnoreTimeScale
             Sample(mFactor, true);
             enabled = false;
             onFinished?.Invoke(this);
-            if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished)) eventReceiver.SendMessage(callWhenFinished, this, SendMessageOptions.DontRequireReceiver);
         }
         else Sample(mFactor, false);
     }
@@ -58,12 +50,8 @@ public abstract class UITweener : IgnoreTimeScale
     public void Sample(float factor, bool isFinished)
     {
         float val = Mathf.Clamp01(factor);
-        if (method == Method.EaseIn) { val = 1f - Mathf.Sin(0.5f * Mathf.PI * (1f - val)); if (steeperCurves) val *= val; }
-        else if (method == Method.EaseOut) { val = Mathf.Sin(0.5f * Mathf.PI * val); if (steeperCurves) { val = 1f - val; val = 1f - val * val; } }
-        else if (method == Method.EaseInOut) { val = val - Mathf.Sin(val * 2f * Mathf.PI) / (2f * Mathf.PI); }
+        if (method == Method.EaseInOut) { val = val - Mathf.Sin(val * 2f * Mathf.PI) / (2f * Mathf.PI); }
         else if (method == Method.BounceIn) val = BounceLogic(val);
-        else if (method == Method.BounceOut) val = 1f - BounceLogic(1f - val);
-        if (animationCurve != null) val = animationCurve.Evaluate(val);
         OnUpdate(val, isFinished);
     }
     static float BounceLogic(float val)
@@ -81,9 +69,7 @@ public abstract class UITweener : IgnoreTimeScale
         enabled = true;
         Update();
     }
-    public void Play() { Play(true); }
     public void Reset() { mStarted = false; mFactor = mAmountPerDelta < 0f ? 1f : 0f; Sample(mFactor, false); }
-    public void Toggle() { if (mFactor > 0f) mAmountPerDelta = -amountPerDelta; else mAmountPerDelta = Mathf.Abs(amountPerDelta); enabled = true; }
 
     protected abstract void OnUpdate(float factor, bool isFinished);
 
@@ -95,9 +81,6 @@ public abstract class UITweener : IgnoreTimeScale
         comp.mFactor = 0f;
         comp.mAmountPerDelta = Mathf.Abs(comp.amountPerDelta);
         comp.style = Style.Once;
-        comp.animationCurve = null;
-        comp.eventReceiver = null;
-        comp.callWhenFinished = null;
         comp.onFinished = null;
         comp.enabled = true;
         return comp;
@@ -135,15 +118,7 @@ public class TweenScale : UITweener
 public class TweenRotation : UITweener
 {
     public Vector3 from, to;
-    public Quaternion rotation { get { return transform.localRotation; } set { transform.localRotation = value; } }
-    protected override void OnUpdate(float factor, bool isFinished) { rotation = Quaternion.Slerp(Quaternion.Euler(from), Quaternion.Euler(to), factor); }
-    public static TweenRotation Begin(GameObject go, float duration, Quaternion rot)
-    {
-        TweenRotation comp = Begin<TweenRotation>(go, duration);
-        comp.from = comp.rotation.eulerAngles; comp.to = rot.eulerAngles;
-        if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
-        return comp;
-    }
+    protected override void OnUpdate(float factor, bool isFinished) { transform.localRotation = Quaternion.Slerp(Quaternion.Euler(from), Quaternion.Euler(to), factor); }
 }
 
 public class TweenAlpha : UITweener
@@ -194,8 +169,6 @@ public class SpringPosition : IgnoreTimeScale
     public float strength = 10f;
     public bool worldSpace;
     public bool ignoreTimeScale;
-    public GameObject eventReceiver;
-    public string callWhenFinished;
     public OnFinished onFinished;
 
     void Update()
@@ -208,7 +181,6 @@ public class SpringPosition : IgnoreTimeScale
             pos = target;
             enabled = false;
             onFinished?.Invoke(this);
-            if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished)) eventReceiver.SendMessage(callWhenFinished, this, SendMessageOptions.DontRequireReceiver);
         }
         if (worldSpace) transform.position = pos; else transform.localPosition = pos;
     }

@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -33,20 +32,11 @@ namespace UnityEngine
         internal virtual void DestroyNow() { destroyed = true; }
 
         public static Object Instantiate(Object original) { return original.Clone(); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object copy = original.Clone();
-            Transform t = copy is GameObject g ? g.transform : (copy as Component)?.transform;
-            if (t != null) { t.position = position; t.rotation = rotation; }
-            return copy;
-        }
         public static T Instantiate<T>(T original) where T : Object { return (T)original.Clone(); }
 
         internal virtual Object Clone() { Object o = (Object)MemberwiseClone(); o.destroyed = false; o.name = name + "(Clone)"; return o; }
         internal Object ShallowCopy() { return (Object)MemberwiseClone(); }
     }
-
-    public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
 
     public class Component : Object
     {
@@ -65,9 +55,6 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
         public void SendMessage(string methodName) { go.SendMessage(methodName); }
-        public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { go.SendMessage(methodName, value, options); }
-        public void SendMessage(string methodName, SendMessageOptions options) { go.SendMessage(methodName, options); }
 
         internal override void DestroyNow()
         {
@@ -122,7 +109,6 @@ namespace UnityEngine
         internal List<EngineHost.Invocation> invokes = new List<EngineHost.Invocation>();
 
         internal void RunCoroutines(bool atEndOfFrame) { foreach (Coroutine c in routines.ToArray()) c.Resume(atEndOfFrame); }
-        public static void print(object message) { Debug.Log(message); }
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -132,16 +118,8 @@ namespace UnityEngine
             c.Step();
             return c;
         }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            MethodInfo m = EngineHost.FindMethod(GetType(), methodName, value == null ? 0 : 1) ?? EngineHost.FindMethod(GetType(), methodName, 1);
-            if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
-            Coroutine c = StartCoroutine((IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }));
-            if (c != null) c.methodName = methodName;
-            return c;
-        }
-        public void StopCoroutine(string methodName) { foreach (Coroutine c in routines.ToArray()) if (c.methodName == methodName) c.Stop(); }
+        // As in Unity, a name stops only coroutines started by name, and the code starts none that way.
+        public void StopCoroutine(string methodName) { }
         public void StopCoroutine(IEnumerator routine) { foreach (Coroutine c in routines.ToArray()) if (c.root == routine) c.Stop(); }
         public void StopCoroutine(Coroutine routine) { routine?.Stop(); }
         public void StopAllCoroutines() { foreach (Coroutine c in routines.ToArray()) c.Stop(); }

@@ -15,7 +15,6 @@ namespace UnityEngine
 
     public static class Time
     {
-        static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
@@ -36,37 +35,29 @@ namespace UnityEngine
     {
         public static bool isDebugBuild { get { return true; } }
         public static void Log(object message) { Console.WriteLine(message); }
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Console.WriteLine("Error: " + message); }
-        public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception exception) { Console.WriteLine("Exception: " + exception); }
     }
 
-    public enum RuntimePlatform { Android = 11 }
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork = 2 }
     public enum UserAuthorization { Microphone = 2 }
 
     public static class Application
     {
         static readonly string root = Path.Combine(Path.GetTempPath(), "unity-standin");
         public static string loadedLevelName { get; private set; } = "";
-        public static int loadedLevel { get; private set; }
-        public static int levelCount { get { return EngineHost.LoadedLevels.Count + 1; } }
         // Paths the host may point elsewhere before the start.
         public static string dataPath { get; set; } = Path.Combine(root, "Data");
         public static string persistentDataPath { get; set; } = Path.Combine(root, "persistent");
-        public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static bool isPlaying { get { return true; } }
-        public static string version { get; set; } = "1.0";
 
         // Scenes are engine files: a level asked for is recorded and logged, nothing is loaded or unloaded.
         static void Record(string call, string name)
         {
             EngineHost.LoadedLevels.Add(name);
-            loadedLevelName = name; loadedLevel = EngineHost.LoadedLevels.Count;
+            loadedLevelName = name;
             Debug.Log("Application." + call + "(" + name + ")");
         }
         public static void LoadLevel(string name) { Record("LoadLevel", name); }
@@ -102,9 +93,9 @@ namespace UnityEngine
         public static int height { get; set; } = 640;
         public static int sleepTimeout { get; set; }
     }
-    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
+    public static class SleepTimeout { public const int NeverSleep = -1; }
 
-    public enum KeyCode { None = 0, Tab = 9, Return = 13, Escape = 27, Space = 32, Menu = 319 }
+    public enum KeyCode { Escape = 27 }
 
     public static class Input
     {

@@ -11,7 +11,6 @@ namespace SmoothMoves
 
     public class UserTriggerEvent
     {
-        public BoneAnimation boneAnimation;
         public string animationName;
         public int frame;
         public string tag;
@@ -26,8 +25,7 @@ namespace SmoothMoves
         public int animationClipIndex;
         public int frame;
         public string tag;
-        public List<TriggerFrameBone> triggerFrameBones = new List<TriggerFrameBone>();
-        public void RebuildTriggerFrameBones(List<TriggerFrameBone> reusedTriggerFrameBones) { triggerFrameBones = new List<TriggerFrameBone>(reusedTriggerFrameBones); }
+        public void RebuildTriggerFrameBones(List<TriggerFrameBone> reusedTriggerFrameBones) { }
     }
 
     public class AnimationClipSM_Lite
@@ -45,7 +43,6 @@ namespace SmoothMoves
         public float time;
         public float length = 1f;
         public WrapMode wrapMode;
-        public bool enabled;
     }
 
     public class BoneSource
@@ -108,23 +105,21 @@ namespace SmoothMoves
         public void Play() { if (GetClipCount() > 0) Play(mAnimationClips[0].animationName); }
         public void Play(PlayMode mode) { Play(); }
         public void Play(string animationName) { queued.Clear(); Begin(animationName); }
-        public void Play(string animationName, PlayMode mode) { Play(animationName); }
         public void CrossFade(string animationName) { Play(animationName); }
-        public void CrossFade(string animationName, float fadeLength) { Play(animationName); }
         public AnimationStateSM PlayQueued(string animationName)
         {
             if (current == null) Begin(animationName); else queued.Enqueue(animationName);
             return State(animationName);
         }
         public AnimationStateSM CrossFadeQueued(string animationName, float fadeLength, QueueMode queue) { return PlayQueued(animationName); }
-        public void Stop() { if (current != null) current.enabled = false; current = null; queued.Clear(); }
+        public void Stop() { current = null; queued.Clear(); }
         public void Stop(string animationName) { if (current != null && current.name == animationName) Stop(); }
         public bool IsPlaying(string animationName) { return current != null && current.name == animationName; }
 
         void Begin(string animationName)
         {
             current = State(animationName);
-            current.enabled = true; current.time = 0f;
+            current.time = 0f;
             fired.Clear();
         }
 
@@ -138,12 +133,12 @@ namespace SmoothMoves
                 foreach (TriggerFrame f in triggerFrames)
                     if (f.animationClipIndex == clip && s.time * 30f >= f.frame && fired.Add(f))
                         foreach (UserTriggerDelegate d in triggers.ToArray())
-                            d(new UserTriggerEvent { boneAnimation = this, animationName = s.name, frame = f.frame, tag = f.tag });
+                            d(new UserTriggerEvent { animationName = s.name, frame = f.frame, tag = f.tag });
             if (s.time < s.length) return;
             WrapMode mode = s.wrapMode != WrapMode.Default ? s.wrapMode : wrapMode;
-            if (mode == WrapMode.Loop || mode == WrapMode.PingPong) { s.time -= s.length; fired.Clear(); }
+            if (mode == WrapMode.Loop) { s.time -= s.length; fired.Clear(); }
             else if (queued.Count > 0) Begin(queued.Dequeue());
-            else if (mode != WrapMode.ClampForever) { s.enabled = false; current = null; }
+            else if (mode != WrapMode.ClampForever) current = null;
         }
     }
 }

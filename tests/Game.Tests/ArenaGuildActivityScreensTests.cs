@@ -2,17 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using Battle2;
 using Display;
 using Game.Tests;
 using GameConfig;
 using GameProtocol;
 using GameProtocol.CS;
-using ProtoBuf;
 using Strings;
 using UnityEngine;
 using Xunit;
@@ -22,15 +18,14 @@ using Xunit;
 [Collection("Engine")]
 public class ArenaGuildActivityScreensTests : IDisposable
 {
-    readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
-    readonly NetworkStream m_stream;
+    readonly LoopbackZone m_zone;
     static readonly List<SCREEN_TYPE> s_opened = new List<SCREEN_TYPE>();
 
     public ArenaGuildActivityScreensTests()
     {
         LoadTables();
         Assert.Equal(0, HandlerRegistry.GetInstance().RegisterAllHandlers());
-        m_stream = LoopbackZone.Connect(m_listener, Level.High)[0];
+        m_zone = new LoopbackZone(Level.High);
     }
 
     public void Dispose()
@@ -38,40 +33,36 @@ public class ArenaGuildActivityScreensTests : IDisposable
         // The program's close of each opened screen, so no screen of this test answers another test's messages.
         s_opened.ForEach(type => RootUIManager.Instance.SwitchTargetScreen(type, SCREEN_TYPE.INVALID));
         s_opened.Clear();
-        TcpConnectionManager.GetInstance().ShutdownAll();
-        m_listener.Stop();
+        m_zone.Dispose();
     }
 
-    // The config tables these screens read, written by the records' own pack and loaded by QMConfigCenter.
+    // The config tables these screens read, loaded by QMConfigCenter over the shipped ones.
     static void LoadTables()
     {
         if (QMConfigCenter.Instance.QualifyingConfigManager?.GetQualifyingConfig()?.iRefreshPriceValue == 20)
         {
             return;
         }
-        string dir = Path.Combine(Path.GetTempPath(), "screensC-tables-" + Guid.NewGuid().ToString("N"));
-        ConfigTableFile.WriteShipped(dir);
-        ConfigTableFile.Write(dir, "QMQualifyingConfig", new QMQualifyingConfig { iRefreshPriceValue = 20 });
-        ConfigTableFile.Write(dir, "QMTailorConfig", new QMTailorConfig { iDailyTailorLimitCount = 3, iRefreshStuffCostAmount = 50 });
-        ConfigTableFile.Write(dir, "QMTailorGraphStuffConfig", new QMTailorGraphStuffConfig { iTailorLevel = 1, iDailyPaperCount = 5, iJewelryRewardCount = 5, iPaperRewardCount = 5, iStuffRewardCount = 5 });
-        ConfigTableFile.Write(dir, "QMConquestTowerSmallLevelConfig", new QMConquestTowerSmallLevelConfig { iLayerIndex = 50 });
-        ConfigTableFile.Write(dir, "QMGuildConfig", new QMGuildConfig { iCreateCostCount = 300, iAddAuctionTimes = 20 });
-        bool over = false;
         TextWriter console = Console.Out;
         Console.SetOut(TextWriter.Null);
         try
         {
-            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-            Assert.True(EngineHost.RunUntil(() => over, 3000));
+            ConfigTableFile.Load(dir =>
+            {
+                ConfigTableFile.Write(dir, "QMQualifyingConfig", new QMQualifyingConfig { iRefreshPriceValue = 20 });
+                ConfigTableFile.Write(dir, "QMTailorConfig", new QMTailorConfig { iDailyTailorLimitCount = 3, iRefreshStuffCostAmount = 50 });
+                ConfigTableFile.Write(dir, "QMTailorGraphStuffConfig", new QMTailorGraphStuffConfig { iTailorLevel = 1, iDailyPaperCount = 5, iJewelryRewardCount = 5, iPaperRewardCount = 5, iStuffRewardCount = 5 });
+                ConfigTableFile.Write(dir, "QMConquestTowerSmallLevelConfig", new QMConquestTowerSmallLevelConfig { iLayerIndex = 50 });
+                ConfigTableFile.Write(dir, "QMGuildConfig", new QMGuildConfig { iCreateCostCount = 300, iAddAuctionTimes = 20 });
+            });
         }
         finally
         {
             Console.SetOut(console);
-            Directory.Delete(dir, true);
         }
     }
 
-    // Rows of tables whose file layout holds fixed-size strings (load's layout, which the records' pack does not write).
+    // The rows a config manager holds, set by a test in place.
     static IList Rows<TManager>()
     {
         return (IList)typeof(TManager).GetField("m_configs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
@@ -108,57 +99,23 @@ public class ArenaGuildActivityScreensTests : IDisposable
         return notices.Count == 0 ? null : notices[notices.Count - 1];
     }
 
-    // The frames the client wrote so far: 2-byte length, 20-byte signature, protobuf ProtocolCSMsg.
-    List<ProtocolCSMsg> Sent()
-    {
-        List<ProtocolCSMsg> sent = new List<ProtocolCSMsg>();
-        for (DateTime end = DateTime.Now.AddMilliseconds(300); DateTime.Now < end; Thread.Sleep(5))
-        {
-            while (m_stream.DataAvailable)
-            {
-                byte[] head = Read(m_stream, 2);
-                byte[] rest = Read(m_stream, (ushort)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(head, 0)) - 2);
-                sent.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)));
-                end = DateTime.Now.AddMilliseconds(300);
-            }
-        }
-        return sent;
-    }
-
-    static byte[] Read(Stream stream, int count)
-    {
-        byte[] buffer = new byte[count];
-        for (int read = 0; read < count; )
-        {
-            read += stream.Read(buffer, read, count - read);
-        }
-        return buffer;
-    }
-
     [Fact]
     public void CreateGuildShowsTheCostRefusesAnEmptyNameAndSendsANamedOne()
     {
         CreateGuildScreen screen = Open<CreateGuildScreen>(SCREEN_TYPE.GUILDCREATE);
         GameContext.GetInstance().GetPlayerData().SetDiamond(500);
         Assert.Equal("300", Text(screen, EncodedStringCache.aIy() + "/" + EncodedStringCache.aid()));
-        Sent(); // whatever an earlier screen sent
+        m_zone.Sent(); // whatever an earlier screen sent
 
         Click(screen, EncodedStringCache.aIZ());
         Assert.Equal(LocalizedText2.GetTextById(17307), ((App.Smithy.NoticeData)LastNotice()).GetContent().GetText());
-        Assert.Empty(Sent());
+        Assert.Empty(m_zone.Sent());
 
         screen.transform.FindChild(EncodedStringCache.aIY() + "/" + EncodedStringCache.aIz()).GetComponent<UIInput>().text = "Qux77";
         Click(screen, EncodedStringCache.aIZ());
-        ProtocolCSMsg sent = Assert.Single(Sent());
+        ProtocolCSMsg sent = Assert.Single(m_zone.Sent());
         Assert.Equal(ProtocolMsgID.MSGID_ZONE_GUILD_CREATE_REQUEST, sent.m_stMsgHead.m_uiMsgID);
         Assert.Equal("Qux77", sent.m_stMsgBody.m_stZone_CreateGuild_Request.strGuildName);
-    }
-
-    static ProtocolCSMsg Answer(ProtocolMsgID id, Action<CSMsgBody> fill)
-    {
-        ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = id }, m_stMsgBody = new CSMsgBody() };
-        fill(msg.m_stMsgBody);
-        return msg;
     }
 
     [Fact]
@@ -171,9 +128,9 @@ public class ArenaGuildActivityScreensTests : IDisposable
         divisions.Add(new QMQualifyingDivisionConfig { iScore = 1500, iDivisionNameId = 2 });
         divisions.Add(new QMQualifyingDivisionConfig { iScore = 3000, iDivisionNameId = 3 });
         QualifyingMainScreen screen = Open<QualifyingMainScreen>(SCREEN_TYPE.SCREEN_167);
-        Assert.Equal(ProtocolMsgID.MSGID_ZONE_QUALIFYINGINFO_REQUEST, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_QUALIFYINGINFO_REQUEST, Assert.Single(m_zone.Sent()).m_stMsgHead.m_uiMsgID);
 
-        HandlerRegistry.GetInstance().DispatchMessage(Answer(ProtocolMsgID.MSGID_ZONE_QUALIFYINGINFO_RESPONSE,
+        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_QUALIFYINGINFO_RESPONSE,
             body => body.m_stZone_QualifyingInfo_Response = new Zone_QualifyingInfo_Response { iScore = 1320 }));
         Assert.Equal("1320", Text(screen, "Rank/My/Integral"));
         Assert.Equal("180", Text(screen, "Rank/Other/NotMax/Integral"));
@@ -181,10 +138,10 @@ public class ArenaGuildActivityScreensTests : IDisposable
 
         GameContext.GetInstance().GetPlayerData().SetDiamond(19);
         Click(screen, "RefreshFightListBtn");
-        Assert.Empty(Sent());
+        Assert.Empty(m_zone.Sent());
         GameContext.GetInstance().GetPlayerData().SetDiamond(20);
         Click(screen, "RefreshFightListBtn");
-        Assert.Equal(ProtocolMsgID.MSGID_ZONE_REFRSHQUALIFYINGINFO_REQUEST, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_REFRSHQUALIFYINGINFO_REQUEST, Assert.Single(m_zone.Sent()).m_stMsgHead.m_uiMsgID);
     }
 
     [Fact]
@@ -204,11 +161,11 @@ public class ArenaGuildActivityScreensTests : IDisposable
 
         GameContext.GetInstance().GetPlayerData().SetGold(50);
         Click(screen, "ConsumeInfo/RefreshBtn");
-        Assert.Equal(ProtocolMsgID.MSGID_ZONE_REFRESHTAILORMATRIAL_REQUEST, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_REFRESHTAILORMATRIAL_REQUEST, Assert.Single(m_zone.Sent()).m_stMsgHead.m_uiMsgID);
 
         Activities.TailorData.SetUsedTailorCount(3);
         Click(screen, "ConsumeInfo/RefreshBtn");
-        Assert.Empty(Sent());
+        Assert.Empty(m_zone.Sent());
     }
 
     [Fact]
@@ -228,12 +185,12 @@ public class ArenaGuildActivityScreensTests : IDisposable
 
         Click(screen, HerosJourney.BOTTOM_PART_NAME + "/" + HerosJourney.RESTART_BTN_NAME);
         Click(screen, HerosJourney.RESET_PANEL_NAME + "/Btn_Ok");
-        Assert.Equal((ProtocolMsgID)1827, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+        Assert.Equal((ProtocolMsgID)1827, Assert.Single(m_zone.Sent()).m_stMsgHead.m_uiMsgID);
 
         journey.UpdateJourneyState(0, 4, 15, 0, null, null, 4);
         Click(screen, HerosJourney.BOTTOM_PART_NAME + "/" + HerosJourney.RESTART_BTN_NAME);
         Assert.Equal(LocalizedText2.GetTextById(17619), ((App.Smithy.NoticeData)LastNotice()).GetContent().GetText());
-        Assert.Empty(Sent());
+        Assert.Empty(m_zone.Sent());
     }
 
     [Fact]
@@ -241,7 +198,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
     {
         Traps.ConquestTower.Instance.IsFinished = false;
         ConquestTowerScreen screen = Open<ConquestTowerScreen>(SCREEN_TYPE.SCREEN_TYPE_COLOSSUS);
-        Assert.Equal(ProtocolMsgID.MSGID_ZONE_ENTERCONQTOWER_REQUEST, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_ENTERCONQTOWER_REQUEST, Assert.Single(m_zone.Sent()).m_stMsgHead.m_uiMsgID);
 
         // The tower as the answer's handler stores it (ground floor, two mop-ups left), shown when the screen opens again;
         // the floor view then loads the first fight hero's model, which this test's player lacks.
@@ -257,6 +214,6 @@ public class ArenaGuildActivityScreensTests : IDisposable
 
         Click(screen, EncodedStringCache.GetString3520());
         Assert.Contains(LocalizedText2.GetTextById(202072), ((App.Smithy.NoticeData)LastNotice()).GetContent().GetText());
-        Assert.Empty(Sent());
+        Assert.Empty(m_zone.Sent());
     }
 }

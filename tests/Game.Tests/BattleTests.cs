@@ -75,7 +75,7 @@ namespace Game.Tests
             ConfigTableFile.Write(dir, "QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = 9001, iICrossGroupID = 77, iITotalRewardNum = 5 });
             ConfigTableFile.Write(dir, "QMSmallLevelGroupConfig", new QMSmallLevelGroupConfig { iGroupID = 77, iType = groupType, iTypeParameter = 5 });
             moreTables?.Invoke(dir);
-            IntroModeTests.LoadConfig(dir);
+            ConfigTableFile.Load(dir);
             GameContext.Instance().SetCurSelectLevelID(9001);
             ChooseMode<TMode>(mode);
             AddHud<THud>();
@@ -169,7 +169,7 @@ namespace Game.Tests
             GameContext.Instance().BigLevelId(88);
             StartFight<FightHudConquestTowerMode, ConquestTowerMode>(ElementType.Footer, 0, dir =>
             {
-                PveFightTests.WriteTable(dir, "QMBigLevelConfig", new QMBigLevelConfig { iIPinstanceID = 88, iIType = (int)QMBigLevelType.BIG_CONQ_TOWER });
+                ConfigTableFile.Write(dir, "QMBigLevelConfig", new QMBigLevelConfig { iIPinstanceID = 88, iIType = (int)QMBigLevelType.BIG_CONQ_TOWER });
                 ConfigTableFile.Write(dir, "QMConquestTowerSmallLevelConfig", new QMConquestTowerSmallLevelConfig { iLayerIndex = 1, iPassLevelCondition = (int)PassCondition.Time, iPassLevelParam = 5 });
             });
             Assert.True(RunsOutOfTime());

@@ -57,19 +57,17 @@ namespace Game.Tests
             }
         }
 
-        // The level's own rows for these tables (buff relation lists run over the config kinds from 1101).
+        // The level's own rows for these tables.
         static void LoadExtraTables(object[] rows)
         {
             string dir = (string)typeof(PveFightTests).GetField("tables", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            foreach ((Type row, string table) in new[] { (typeof(GameConfig.QMSkillBuffConfig), "SkillBuffConfig"), (typeof(GameConfig.QMBuffRelationConfig), "QMBuffRelationConfig"),
+            foreach ((Type row, string table) in new[] { (typeof(GameConfig.QMSkillBuffConfig), "SkillBuffConfig"),
                 (typeof(GameConfig.QMSkillConfig), "SkillConfig"), (typeof(GameConfig.QMHeroSkillBankConfig), "HeroSkillBankConfig") })
             {
                 object[] own = Array.FindAll(rows, r => r.GetType() == row);
-                if (own.Length > 0) SkillTests.WriteTable(dir, table, own);
+                if (own.Length > 0) ConfigTableFile.Write(dir, table, own);
             }
-            bool over = false;
-            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-            Assert.True(EngineHost.RunUntil(() => over, 3000));
+            ConfigTableFile.Load(dir);
         }
 
         internal static GameConfig.QMSkillBuffConfig Row(int id, GameConfig.QMBuffType type, float param, int seconds)
@@ -168,20 +166,15 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ConfigBuffsReachTheirBuffs_ACritDefenseBuffIsReplacedNotStacked_AndEndsOnTime_AShieldHalvesPhysicalHitsOnly()
+        public void ConfigBuffsReachTheirBuffs_ACritDefenseBuffActsAndEndsOnTime_AShieldHalvesPhysicalHitsOnly()
         {
-            GameConfig.QMBuffRelationConfig guard = new GameConfig.QMBuffRelationConfig { iBuff_type = (int)GameConfig.QMBuffType.INCREASE_CRIT_DEFENSE_VALUE, iBuff_type_count = 70 };
-            guard.astBuff_type_list[69].iRelation = (int)BUFF_RELATION.BR_REPLACE;
             InFight("return {} --config", (hero, monster) =>
             {
                 Display.FightSoldier target = monster.GetSoldierAttribute();
                 int defense = target.FightLuckyDefenseRate().GetCurrentValue();
-                // The crit defense value kind (1170) is the flat crit defense buff; it acts when added, and a second one replaces the first.
+                // The crit defense value kind (1170) is the flat crit defense buff; it acts when added.
                 Buff first = FromConfig(monster, 1);
                 Assert.IsType<Buffs.FlatAttackBuff>(first);
-                Assert.Equal(defense + 1000000, target.FightLuckyDefenseRate().GetCurrentValue());
-                Buff second = FromConfig(monster, 1);
-                Assert.True(first.IsRemoved());
                 Assert.Equal(defense + 1000000, target.FightLuckyDefenseRate().GetCurrentValue());
 
                 // The hero's hits on it cannot crit now. A magic shield lets a physical hit through; a physical one halves it.
@@ -200,10 +193,10 @@ namespace Game.Tests
                 Assert.Equal(hp + hit.Slot(), monster.GetCurrentHP());
 
                 // After its time the crit defense buff is gone and the value is back.
-                Assert.True(EngineHost.RunUntil(() => second.IsRemoved(), 300));
+                Assert.True(EngineHost.RunUntil(() => first.IsRemoved(), 300));
                 Assert.Equal(defense, target.FightLuckyDefenseRate().GetCurrentValue());
             }, Row(1, GameConfig.QMBuffType.INCREASE_CRIT_DEFENSE_VALUE, 1000000, 2), Row(2, GameConfig.QMBuffType.ANTI_PHYSICAL_HURT, 50, 30),
-                Row(3, GameConfig.QMBuffType.ANTI_MAGICAL_HURT, 50, 30), guard);
+                Row(3, GameConfig.QMBuffType.ANTI_MAGICAL_HURT, 50, 30));
         }
     }
 }

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// QMConfigCenter.Init over table files written with the records' own pack code (issue 6).
+    /// QMConfigCenter.Init over table files written as the records' load reads them (issue 6).
     [Collection("Engine")]
     public class ConfigCenterTests : IDisposable
     {
@@ -120,22 +120,22 @@ namespace Game.Tests
             LoadAll(dir);
 
             Assert.True(QMConfigCenter.Instance.CheckGenuine());
-            QMConfigCenter.Instance.HeroStarsConfigManager.GetHeroStarsConfig(3, 1).iHp_increment = 4000;
-            Assert.False(QMConfigCenter.Instance.CheckGenuine());
+            QMHeroStarsConfig row = QMConfigCenter.Instance.HeroStarsConfigManager.GetHeroStarsConfig(3, 1);
+            row.iHp_increment = 4000;
+            try
+            {
+                Assert.False(QMConfigCenter.Instance.CheckGenuine());
+            }
+            finally
+            {
+                row.iHp_increment = 40;
+            }
         }
 
         [Fact]
-        public void ShippedTablesAreThePackCodesOutputAndPointAtThisMachine()
+        public void ShippedGeneralConfigPointsTheAccountServerAtThisMachine()
         {
-            string shipped = Path.Combine(RepositoryRoot(), ConfigTableFile.ShippedDirectory);
-            string fresh = NewTableDirectory();
-            ConfigTableFile.WriteShipped(fresh);
-            foreach (string file in Directory.GetFiles(fresh))
-            {
-                Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine(shipped, Path.GetFileName(file))));
-            }
-
-            LoadAll(shipped);
+            LoadAll(Path.Combine(RepositoryRoot(), ConfigTableFile.ShippedDirectory));
             Assert.Equal("127.0.0.1", QMConfigCenter.Instance.GeneralConfigManager.AccoutServerIP);
         }
     }

@@ -1,57 +1,81 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
 using GameConfig;
-using tsf4g_tdr_csharp;
+using UnityEngine;
+using Xunit;
 
 namespace Game.Tests
 {
     /// Writes config table files the way ConfigWWWLoader reads them: a head of four ints (magic,
-    /// version, unit size, count) in the file's own byte order, zeros up to byte 136, then the rows.
-    /// Each row is written by the record's own pack with the endian swap off; a row whose load reads
-    /// fixed-size strings (the general config) is written field by field in load's order instead.
+    /// version, unit size, count) in the file's own byte order, zeros up to byte 136, then the rows
+    /// as the records' load reads them: each field in declaration order, strings as their fixed-size
+    /// blocks, arrays in full (their pack writes counted entries, length-prefixed). A byte[] row
+    /// (laid out by hand: a record whose load order is not its declaration order) is written as it is.
     public static class ConfigTableFile
     {
         public const string ShippedDirectory = "data/config";
 
-        public static void Write(string directory, string name, params tsf4g_csharp_interface[] rows)
+        public static void Write(string directory, string name, params object[] rows)
         {
-            byte[] body = new byte[1 << 16];
-            TdrWriteBuf bodyBuf = new TdrWriteBuf(ref body, body.Length);
-            bodyBuf.disableEndian();
-            foreach (tsf4g_csharp_interface row in rows)
+            MemoryStream body = new MemoryStream();
+            BinaryWriter writer = new BinaryWriter(body);
+            foreach (object row in rows)
             {
-                if (row is QMGeneralConfig)
-                {
-                    WriteGeneralConfig(bodyBuf, (QMGeneralConfig)row);
-                }
-                else if (TdrError.ErrorType.TDR_NO_ERROR != row.pack(ref bodyBuf, 0))
-                {
-                    throw new InvalidDataException("pack failed for " + row.GetType().Name);
-                }
+                if (row is byte[] raw) writer.Write(raw); else WriteRow(writer, row);
             }
-
-            int used = bodyBuf.getUsedSize();
-            byte[] file = new byte[136 + used];
-            TdrWriteBuf headBuf = new TdrWriteBuf(ref file, file.Length);
-            headBuf.disableEndian();
-            headBuf.writeInt32(0x54445200);
-            headBuf.writeInt32(1);
-            headBuf.writeInt32(rows.Length == 0 ? 0 : used / rows.Length);
-            headBuf.writeInt32(rows.Length);
-            Array.Copy(body, 0, file, 136, used);
+            byte[] file = new byte[136 + body.Length];
+            new[] { 0x54445200, 1, rows.Length == 0 ? 0 : (int)body.Length / rows.Length, rows.Length }.SelectMany(BitConverter.GetBytes).ToArray().CopyTo(file, 0);
+            body.ToArray().CopyTo(file, 136);
             Directory.CreateDirectory(directory);
             File.WriteAllBytes(Path.Combine(directory, name), file);
         }
 
-        static void WriteGeneralConfig(TdrWriteBuf buf, QMGeneralConfig row)
+        static void WriteRow(BinaryWriter writer, object v)
         {
-            buf.writeInt32(row.iPlatform);
-            buf.writeCString(row.szAccount_server_ip, row.szAccount_server_ip.Length);
-            buf.writeInt32(row.iAccount_server_port);
-            buf.writeInt32(row.iFuncOnOff);
-            buf.writeInt32(row.iHit_count_factor);
-            buf.writeCString(row.szPid_list, row.szPid_list.Length);
+            if (v is int i) writer.Write(i);
+            else if (v is uint u) writer.Write(u);
+            else if (v is float x) writer.Write(x);
+            else if (v is byte[] b) writer.Write(b);
+            else if (v is Array a) foreach (object e in a) WriteRow(writer, e);
+            else if (v == null || v.GetType().IsPrimitive) throw new InvalidDataException(v?.GetType().Name);
+            else foreach (FieldInfo f in v.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) WriteRow(writer, f.GetValue(v));
+        }
+
+        /// The shipped tables plus those `write` adds, in a fresh folder, loaded by QMConfigCenter; the folder is
+        /// deleted once loaded.
+        public static void Load(Action<string> write)
+        {
+            string dir = Directory.CreateTempSubdirectory("config-tables-").FullName;
+            try
+            {
+                WriteShipped(dir);
+                write(dir);
+                Load(dir);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        /// The config managers as after the login's config load, empty (no table files), unless a test loaded some.
+        public static void LoadNoneIfUnloaded()
+        {
+            if (QMConfigCenter.Instance.TextConfigManager == null)
+            {
+                QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => "file:///no-tables/" + name);
+            }
+        }
+
+        /// QMConfigCenter loads the tables in dir.
+        public static void Load(string dir)
+        {
+            bool over = false;
+            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
+            Assert.True(EngineHost.RunUntil(() => over, 3000));
         }
 
         public static QMGeneralConfig GeneralConfig(string accountServerIp, int accountServerPort)

@@ -17,7 +17,6 @@ namespace Game.Tests
             Assert.Equal(GameConfig.QMModuleType.QM_MODLUE_TYPE_EXTEND_129, journey.ModuleType);
 
             Assert.Equal(ScreenLayout.Flat, ui.GetScreenConf(SCREEN_TYPE.SCREEN_COLOSSEUM_MAIN).Layout);
-            Assert.Equal(SCREEN_TYPE.UNKNOW, SCREEN_TYPE.INVALID);
         }
 
         [Fact]

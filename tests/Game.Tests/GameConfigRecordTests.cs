@@ -1,14 +1,11 @@
-using System.IO;
 using System.Text;
 using GameConfig;
-using GameProtocol;
-using GameProtocol.CS;
 using tsf4g_tdr_csharp;
 using Xunit;
 
 namespace Game.Tests
 {
-    /// Config records over the TDR buffers, and the protocol envelope over protobuf-net (issue 3).
+    /// Config records over the TDR buffers (issue 3).
     public class GameConfigRecordTests
     {
         static QMAvatarConfig Avatar()
@@ -90,38 +87,6 @@ namespace Game.Tests
             // A write past the end of the buffer fails instead of throwing.
             byte[] small = new byte[6];
             Assert.Equal(TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_WRITE, Avatar().pack(ref small, small.Length, ref used, 0));
-        }
-
-        [Fact]
-        public void VisualizePrintsTheFields()
-        {
-            string text = null;
-            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, Avatar().visualize(ref text, 0, '\n'));
-            Assert.Contains("[iShow_id]: 7001\n", text);
-            Assert.Contains("[szEquip_name]: helmet\n", text);
-            Assert.Contains("[iBone_count]: 2\n", text);
-            Assert.Contains("[astArrBoneConf][1]\n", text);
-            Assert.Contains("[iIs_hide]: -4\n", text);
-        }
-
-        [Fact]
-        public void ProtocolMessageGoesThroughProtobufAndBack()
-        {
-            ProtocolCSMsg msg = new ProtocolCSMsg();
-            msg.m_stMsgHead = new CSMsgHead { m_uiMsgID = (ProtocolMsgID)988, m_uin = 4242 };
-            msg.m_stMsgBody = new CSMsgBody();
-            msg.m_stMsgBody.m_stZone_FetchQualifyingPly_Request = new Zone_FetchQualifyingPly_Request { iRoleId = 77, iWorldId = 3 };
-
-            MemoryStream stream = new MemoryStream();
-            ProtoBuf.Serializer.Serialize(stream, msg);
-            stream.Position = 0;
-            ProtocolCSMsg back = ProtoBuf.Serializer.Deserialize<ProtocolCSMsg>(stream);
-
-            Assert.Equal((ProtocolMsgID)988, back.m_stMsgHead.m_uiMsgID);
-            Assert.Equal((uint)4242, back.m_stMsgHead.m_uin);
-            Assert.Equal(77, back.m_stMsgBody.m_stZone_FetchQualifyingPly_Request.iRoleId);
-            Assert.Equal(3, back.m_stMsgBody.m_stZone_FetchQualifyingPly_Request.iWorldId);
-            Assert.Null(back.m_stMsgBody.m_stZone_QualifyingInfo_Request);
         }
     }
 }

@@ -1,18 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using Battle2;
 using Display;
+using Game.Tests;
 using GameConfig;
 using GameProtocol;
 using GameProtocol.CS;
-using ProtoBuf;
 using Xunit;
 
 // Answers and notifies that change the client state their handlers own (issue 7, job 2), read
-// against config tables written by the records' own pack.
+// against config tables written as the records' load reads them.
 [Collection("Network")]
 public class HandlerStateTests
 {
@@ -22,32 +20,13 @@ public class HandlerStateTests
     public HandlerStateTests()
     {
         Assert.Equal(0, m_registry.RegisterAllHandlers());
-        if (GameContext.Instance().GetPlayerData() == null)
-        {
-            typeof(GameContext).GetField("m_self_player", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(GameContext.Instance(), new Traps.PlayerData());
-        }
-        m_player = GameContext.Instance().GetPlayerData();
+        m_player = ScreensTests.SelfPlayer();
     }
 
     // The shipped tables plus the given ones, loaded by the program's config center.
     private static void LoadTables(params (string name, tsf4g_csharp_interface[] rows)[] tables)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "handler-state-" + Guid.NewGuid().ToString("N"));
-        try
-        {
-            Game.Tests.ConfigTableFile.WriteShipped(dir);
-            foreach (var table in tables)
-            {
-                WriteInLoadLayout(dir, table.name, table.rows);
-            }
-            bool over = false;
-            QMConfigCenter.Instance.Init(() => over = true, (index, total) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-            Assert.True(UnityEngine.EngineHost.RunUntil(() => over));
-        }
-        finally
-        {
-            Directory.Delete(dir, true);
-        }
+        ConfigTableFile.Load(dir => tables.ToList().ForEach(table => ConfigTableFile.Write(dir, table.name, table.rows)));
     }
 
     private static (string, tsf4g_csharp_interface[]) Table(string name, params tsf4g_csharp_interface[] rows)
@@ -55,67 +34,9 @@ public class HandlerStateTests
         return (name, rows);
     }
 
-    // Some records' load reads fixed-size strings that pack writes with a length prefix: each
-    // string is packed full of a mark (its last byte the closing zero), then prefix and mark are
-    // swapped for the zeroed block load reads. Array counts must be full so pack writes every slot;
-    // the rows are read back by load to check the layout.
-    private static void WriteInLoadLayout(string dir, string name, tsf4g_csharp_interface[] rows)
-    {
-        List<int> lengths = new List<int>();
-        foreach (tsf4g_csharp_interface row in rows)
-        {
-            FillStrings(row, lengths);
-        }
-        Game.Tests.ConfigTableFile.Write(dir, name, rows);
-        string path = Path.Combine(dir, name);
-        string file = System.Text.Encoding.Latin1.GetString(File.ReadAllBytes(path));
-        foreach (int length in lengths.Distinct())
-        {
-            string packed = System.Text.Encoding.Latin1.GetString(BitConverter.GetBytes(length)) + new string('Z', length - 1) + "\0";
-            file = file.Replace(packed, new string('\0', length));
-        }
-        byte[] bytes = System.Text.Encoding.Latin1.GetBytes(file);
-        BitConverter.GetBytes((bytes.Length - 136) / rows.Length).CopyTo(bytes, 8);
-        File.WriteAllBytes(path, bytes);
-        byte[] body = bytes.Skip(136).ToArray();
-        tsf4g_tdr_csharp.TdrReadBuf read = new tsf4g_tdr_csharp.TdrReadBuf(ref body, body.Length);
-        foreach (tsf4g_csharp_interface row in rows)
-        {
-            Assert.Equal(tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR, ((tsf4g_csharp_interface)Activator.CreateInstance(row.GetType())).load(ref read, 1));
-        }
-        Assert.Equal(body.Length, read.getUsedSize());
-    }
-
-    private static void FillStrings(object record, List<int> lengths)
-    {
-        foreach (FieldInfo field in record.GetType().GetFields().Where(f => f.FieldType.IsArray))
-        {
-            if (field.GetValue(record) is byte[] text)
-            {
-                Array.Fill(text, (byte)'Z', 0, text.Length - 1);
-                lengths.Add(text.Length);
-            }
-            else
-            {
-                foreach (object unit in (Array)field.GetValue(record))
-                {
-                    FillStrings(unit, lengths);
-                }
-            }
-        }
-    }
-
     private static ProtocolCSMsg Answer(ProtocolMsgID id, Action<CSMsgBody> fill)
     {
-        ProtocolCSMsg msg = new ProtocolCSMsg();
-        msg.m_stMsgHead = new CSMsgHead();
-        msg.m_stMsgHead.m_uiMsgID = id;
-        msg.m_stMsgBody = new CSMsgBody();
-        fill(msg.m_stMsgBody);
-        MemoryStream bytes = new MemoryStream();
-        Serializer.Serialize(bytes, msg);
-        bytes.Position = 0;
-        return Serializer.Deserialize<ProtocolCSMsg>(bytes);
+        return LoopbackZone.Message(id, fill, true);
     }
 
     // Dispatches through the registry; returns what listeners got as (result, param).

@@ -1,18 +1,14 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using Battle2;
 using Display;
+using Game.Tests;
 using GameConfig;
 using GameProtocol;
 using GameProtocol.CS;
-using ProtoBuf;
 using Strings;
 using UnityEngine;
 using Xunit;
@@ -30,43 +26,11 @@ public class HeroBagScreensTests
         return ScreensTests.LayerRoots();
     }
 
-    // The zone connections, to a loopback listener of the test's own; Sent() reads the ids the client wrote (frames of
-    // 2-byte length, 20-byte signature, protobuf body), as RequestHandlerTests does.
-    sealed class Wire : IDisposable
-    {
-        readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
-        readonly List<NetworkStream> m_streams = new List<NetworkStream>();
-
-        public Wire()
-        {
-            m_streams.AddRange(LoopbackZone.Connect(m_listener, Level.Low, Level.High));
-        }
-
-        public List<ProtocolMsgID> Sent()
-        {
-            List<ProtocolMsgID> ids = new List<ProtocolMsgID>();
-            Thread.Sleep(300);
-            foreach (NetworkStream stream in m_streams)
-                while (stream.DataAvailable)
-                {
-                    BinaryReader reader = new BinaryReader(stream);
-                    byte[] rest = reader.ReadBytes((ushort)IPAddress.NetworkToHostOrder(reader.ReadInt16()) - 2);
-                    ids.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)).m_stMsgHead.m_uiMsgID);
-                }
-            return ids;
-        }
-
-        public void Dispose() { TcpConnectionManager.GetInstance().ShutdownAll(); m_listener.Stop(); }
-    }
-
-    // Tables as the loader reads them: four ints, zeros to byte 136, rows field by field in load order (fixed strings and
-    // arrays in full). Fight power = hp; prop 7001 (also the rename card); rename cost 50 diamonds or one card;
+    // Tables as the loader reads them (ConfigTableFile). Fight power = hp; prop 7001 (also the rename card); rename cost 50 diamonds or one card;
     // equipment 3001, two strengthen levels, its first refine from equipment level 2; VIP 0; hero 101 (hp 500, up to 5 stars), two train levels, the first costing
-    // one 7001; the first star up (aptitude 3) costs 100 gold from team level 10.
+    // one 7001; the first star up (aptitude 3) costs 100 gold from team level 10; profile icon 1 (the main UI's default).
     static void LoadTables()
     {
-        string dir = Path.Combine(Path.GetTempPath(), "herobag-tables-" + Guid.NewGuid().ToString("N"));
-        Game.Tests.ConfigTableFile.WriteShipped(dir);
         QMPropConfig prop = new QMPropConfig { iProp_id = 7001, iIs_stack = 1, iIs_sell = 1, iIs_use = 1, iNeeded_level = 1 };
         QMHeroTrainConfig train = new QMHeroTrainConfig { iLevel = 1 };
         train.astConsumeItemList[0].iId = 7001;
@@ -74,57 +38,30 @@ public class HeroBagScreensTests
         QMHeroStarsConfig star = new QMHeroStarsConfig { iHero_aptitude = 3, iStar_level = 1, iTeam_level_limit = 10, iItem_count = 1 };
         star.astConsumeItemList[0].iType = (int)enResourceType.EN_RESOURCE_COINS;
         star.astConsumeItemList[0].iCount = 100;
-        Table(dir, "QMFightPowerConfig", new QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
-        Table(dir, "QMPropConfig", prop);
-        Table(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = 206, iCostAmount = 50 },
-            new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
-        Table(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1 });
-        Table(dir, "QMEquipmentRefineConfig", new QMEquipmentRefineConfig { iRefineLevel = 1, iLevelLimit = 2 });
-        Table(dir, "QMEquipmentStrengthenConfig", new QMEquipmentStrengthenConfig { iLevel = 1 }, new QMEquipmentStrengthenConfig { iLevel = 2 });
-        Table(dir, "QMVipConfig", new QMVipConfig());
-        Table(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
-        Table(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500 });
-        Table(dir, "QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101, iStars = 5, iAptitude = 3 });
-        Table(dir, "QMHeroTrainConfig", train, new QMHeroTrainConfig { iLevel = 2 });
-        Table(dir, "QMHeroStarsConfig", star);
-        bool over = false;
-        try
+        QMProfileIconConfig icon = new QMProfileIconConfig { iIconID = 1 };
+        icon.szIconName[0] = (byte)'i';
+        ConfigTableFile.Load(dir =>
         {
-            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-            Assert.True(EngineHost.RunUntil(() => over));
-        }
-        finally
-        {
-            Directory.Delete(dir, true);
-        }
-    }
-
-    static void Table(string dir, string name, params object[] rows)
-    {
-        MemoryStream body = new MemoryStream();
-        foreach (object row in rows) Fields(new BinaryWriter(body), row);
-        byte[] file = new byte[136 + body.Length];
-        int[] head = { 0x54445200, 1, (int)body.Length / rows.Length, rows.Length };
-        for (int i = 0; i < head.Length; i++) BitConverter.GetBytes(head[i]).CopyTo(file, 4 * i);
-        body.ToArray().CopyTo(file, 136);
-        File.WriteAllBytes(Path.Combine(dir, name), file);
-    }
-
-    static void Fields(BinaryWriter w, object row)
-    {
-        foreach (FieldInfo f in row.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            object v = f.GetValue(row);
-            if (v is int i) w.Write(i); else if (v is float x) w.Write(x); else if (v is byte[] b) w.Write(b);
-            else if (v is Array a) foreach (object e in a) Fields(w, e);
-        }
+            ConfigTableFile.Write(dir, "QMFightPowerConfig", new QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
+            ConfigTableFile.Write(dir, "QMPropConfig", prop);
+            ConfigTableFile.Write(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = 206, iCostAmount = 50 },
+                new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
+            ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1 });
+            ConfigTableFile.Write(dir, "QMEquipmentRefineConfig", new QMEquipmentRefineConfig { iRefineLevel = 1, iLevelLimit = 2 });
+            ConfigTableFile.Write(dir, "QMEquipmentStrengthenConfig", new QMEquipmentStrengthenConfig { iLevel = 1 }, new QMEquipmentStrengthenConfig { iLevel = 2 });
+            ConfigTableFile.Write(dir, "QMVipConfig", new QMVipConfig());
+            ConfigTableFile.Write(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
+            ConfigTableFile.Write(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500 });
+            ConfigTableFile.Write(dir, "QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101, iStars = 5, iAptitude = 3 });
+            ConfigTableFile.Write(dir, "QMHeroTrainConfig", train, new QMHeroTrainConfig { iLevel = 2 });
+            ConfigTableFile.Write(dir, "QMHeroStarsConfig", star);
+            ConfigTableFile.Write(dir, "QMProfileIconConfig", icon);
+        });
     }
 
     static void Dispatch(int id, Action<CSMsgBody> fill)
     {
-        ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = (ProtocolMsgID)id }, m_stMsgBody = new CSMsgBody() };
-        fill(msg.m_stMsgBody);
-        HandlerRegistry.GetInstance().DispatchMessage(msg);
+        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message((ProtocolMsgID)id, fill));
     }
 
     // The server's item notice (1359), through its handler.
@@ -155,9 +92,12 @@ public class HeroBagScreensTests
     static string LastNotice() => Notice().GetText();
 
     [Fact]
-    public void MainUIShowsGoldAndFightPowerAndRefreshesTheGoldFromTheServersPush()
+    public void MainUIShowsNameLevelGoldAndFightPowerAndRefreshesGoldAndLevelFromTheServer()
     {
         RootUIManager ui = Ui();
+        Player.SetNick("screens-hero");
+        Player.SetLevel(17);
+        Player.SetTeamTalentIndex(0);
         Player.SetGold(300);
         // Hero 101 in the formation: its power (hp 500, by the fight power table) is the player's.
         AddHero();
@@ -170,6 +110,9 @@ public class HeroBagScreensTests
             // The prefab's part: the screen class, and its gold item (the inspector's default type).
             page.AddComponent<MainUIScreen>();
             QMUILabelExtend gold = goldItem.AddComponent<ResourceItemUpdate>().m_label;
+            QMUILabelExtend level = page.transform.FindChild(PrefabPath.HERO_LEVEL).GetComponent<QMUILabelExtend>();
+            Assert.Contains("screens-hero", page.transform.FindChild(PrefabPath.USER_NICKNAME).GetComponent<QMUILabelExtend>().GetText());
+            Assert.Contains("17", level.GetText());
             Assert.Equal("300", gold.GetText());
             Assert.Equal("500", page.transform.FindChild(PrefabPath.FIGTHNUMBER).GetComponent<UISpriteNumberGroup>().Text);
 
@@ -182,7 +125,7 @@ public class HeroBagScreensTests
             // A level up from a handler (a daily task's reward) reaches the level label.
             Player.SetLevel(5);
             Dispatch((int)ProtocolMsgID.MSGID_ZONE_GETDAILYTASKREWARD_RESPONSE, b => b.m_stZone_GetDailyTaskReward_Response = new Zone_GetDailyTaskReward_Response { stTeamRewardInfo = new TeamRewardInfo { iNewLevel = 6 } });
-            Assert.Contains("6", page.transform.FindChild(PrefabPath.HERO_LEVEL).GetComponent<QMUILabelExtend>().GetText());
+            Assert.Contains("6", level.GetText());
         }
         finally
         {
@@ -200,14 +143,14 @@ public class HeroBagScreensTests
         Player.SetLevel(5);
         Items(11, s_props);
         var item = (IntroBehaviours.PropItem)Player.GetBagManager().GetBag(QMBagType.PROP).Items()[0].Item();
-        using (Wire wire = new Wire())
+        using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
         {
             // As a bag cell's click does.
             ItemDetailScreen detail = Open(ui, SCREEN_TYPE.ITEM_DETAIL_SCREEN).AddComponent<ItemDetailScreen>();
             detail.SetPropInfo(item);
             Assert.Contains("3", detail.countLabel.GetComponent<QMUILabelExtend>().GetText());
             Click(detail.useBtn);
-            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_USEITEM_REQUEST }, wire.Sent());
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_USEITEM_REQUEST }, wire.SentIds());
 
             // The jewelry list (two levels under the equipment screen), empty: sell shows its notice only.
             Player.GetBagManager().SetBag(QMBagType.JEWELRY, 20, 0);
@@ -215,7 +158,7 @@ public class HeroBagScreensTests
             list.AddComponent<JewelryListView>();
             Click(list.transform.FindChild(IDUtils.Jewelry_SellBtn).gameObject);
             Assert.Contains("13622", LastNotice());
-            Assert.Empty(wire.Sent());
+            Assert.Empty(wire.SentIds());
         }
     }
 
@@ -227,7 +170,7 @@ public class HeroBagScreensTests
         Player.SetTeamTalentIndex(0); // as the login answer gives
         GameObject main = Open(ui, SCREEN_TYPE.MAINUI);
         main.AddComponent<MainUIScreen>();
-        using (Wire wire = new Wire())
+        using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
         {
             ChangeNickNameScreen screen = Open(ui, SCREEN_TYPE.SCREEN_CHANGENICKNAME).AddComponent<ChangeNickNameScreen>();
             Assert.Contains("50", screen.mTip1.FindChild(EncodedStringCache.GetString5359()).GetComponent<QMUILabelExtend>().GetText());
@@ -235,12 +178,12 @@ public class HeroBagScreensTests
             screen.mInput.GetComponent<UIInput>().text = "  ";
             Click(screen.mConfirmBtn);
             Assert.Contains("13593", LastNotice());
-            Assert.Empty(wire.Sent());
+            Assert.Empty(wire.SentIds());
 
             // A new name (digits: the forbidden set is a hidden string here), paid by the rename card.
             screen.mInput.GetComponent<UIInput>().text = "12345";
             Click(screen.mConfirmBtn);
-            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_REQUEST }, wire.Sent());
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_REQUEST }, wire.SentIds());
 
             // The answer's handler keeps the new name and the main UI shows it.
             Dispatch((int)ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_RESPONSE, b => b.m_stZone_ChangeNickName_Response = new Zone_ChangeNickName_Response { strName = "12345" });
@@ -266,10 +209,10 @@ public class HeroBagScreensTests
         Click(settings.m_giftExchangeBtn);
         GiftExchangeView gift = settings.m_giftExchangeScreen.AddComponent<GiftExchangeView>();
         gift.m_input.transform.FindChild(EncodedStringCache.GetLabelName()).GetComponent<QMUILabelExtend>().SetText("CODE7");
-        using (Wire wire = new Wire())
+        using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
         {
             Click(gift.m_confirmBtn);
-            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_USEGIFTCDK_REQUEST }, wire.Sent());
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_USEGIFTCDK_REQUEST }, wire.SentIds());
         }
     }
 
@@ -280,14 +223,14 @@ public class HeroBagScreensTests
         Player.SetLevel(5);
         // Equipment 3001 at strengthen level 1 in slot 21.
         Items(21, new ItemInfo { eType = enItemType.EQUIP_ARMOR, iItemID = 3001, iItemNum = 1, stDetail = new ItemDetail { stEquipDetail = new GameProtocol.EquipDetail { stEquipStrengthen = new EQUIPSTRENGTHEN { iLevel = 1 } } } });
-        using (Wire wire = new Wire())
+        using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
         {
             GameObject page = Open(ui, SCREEN_TYPE.SCREEN_EQUIPMENT_STRENGTHEN);
             page.AddComponent<EquipStrengthenScreen>().Init((Buffs.NormalEquipment)Player.GetItems()[21]);
             Assert.Contains(EncodedStringCache.LevelPrefix() + "1", page.transform.FindChild(EncodedStringCache.BoxAttributForStrength() + "/" + EncodedStringCache.Level1()).GetComponent<QMUILabelExtend>().GetText());
 
             Click(page.transform.FindChild(EncodedStringCache.BtnStrengthen()).gameObject);
-            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_EQUIPSTRENGTHEN_REQUEST }, wire.Sent());
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_EQUIPSTRENGTHEN_REQUEST }, wire.SentIds());
         }
         Items(21, new ItemInfo { eType = enItemType.EQUIP_ARMOR }); // the slot emptied again
     }
@@ -301,7 +244,7 @@ public class HeroBagScreensTests
         Items(21, Equipment(1));
         try
         {
-            using (Wire wire = new Wire())
+            using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
             {
                 // As the equipment detail's refine button does.
                 GameObject page = Open(ui, SCREEN_TYPE.SCREEN_EQUIP_REFINE);
@@ -312,11 +255,11 @@ public class HeroBagScreensTests
                 GameObject refine = page.transform.FindChild(UINameTable.EquipRefineRefineBtn).gameObject;
                 Click(refine);
                 Assert.Equal(new LocalizedText2(13105, ColorTag.Tone8, UINameTable.ShengJi + "1", "2").GetText(), Notice().GetContent().GetText());
-                Assert.Empty(wire.Sent());
+                Assert.Empty(wire.SentIds());
                 Items(21, Equipment(2));
                 screen.Init((Buffs.NormalEquipment)Player.GetItems()[21]);
                 Click(refine);
-                Assert.Equal(new[] { (ProtocolMsgID)1843 }, wire.Sent());
+                Assert.Equal(new[] { (ProtocolMsgID)1843 }, wire.SentIds());
             }
         }
         finally
@@ -332,13 +275,13 @@ public class HeroBagScreensTests
         Player.SetLevel(5);
         Items(11, s_props);
         AddHero();
-        using (Wire wire = new Wire())
+        using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
         {
             GameObject page = Open(ui, SCREEN_TYPE.SCREEN_TYPE_HERO_TRAIN);
             page.AddComponent<HeroTrainScreen>().Init(Player.GetHero(1));
             Assert.Contains("2", page.transform.FindChild("TrainExplain/NextLevelLabel").GetComponent<QMUILabelExtend>().GetText());
             Click(page.transform.FindChild("TraceBtn").gameObject);
-            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_FOSTERHERO_REQUEST }, wire.Sent());
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_FOSTERHERO_REQUEST }, wire.SentIds());
         }
     }
 
@@ -349,7 +292,7 @@ public class HeroBagScreensTests
         Player.SetLevel(5);
         Player.SetGold(300);
         AddHero();
-        using (Wire wire = new Wire())
+        using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
         {
             // As the hero list row's star button does.
             GameObject page = Open(ui, SCREEN_TYPE.SCREEN_TYPE_HERO_STAR);
@@ -359,10 +302,10 @@ public class HeroBagScreensTests
             GameObject star = page.transform.FindChild("HaloSoldieInfo/HaloBtnStar").gameObject;
             Click(star);
             Assert.EndsWith("10" + LocalizedText2.GetTextById(202127), LastNotice());
-            Assert.Empty(wire.Sent());
+            Assert.Empty(wire.SentIds());
             Player.SetLevel(10);
             Click(star);
-            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_STARUPHERO_REQUEST }, wire.Sent());
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_STARUPHERO_REQUEST }, wire.SentIds());
         }
     }
 }

@@ -9,7 +9,6 @@ using Game.Requests;
 using GameConfig;
 using IntroBehaviours;
 using Traps;
-using tsf4g_tdr_csharp;
 using UniLua;
 using UnityEngine;
 using Xunit;
@@ -39,81 +38,44 @@ namespace Game.Tests
             dirs.Clear();
         }
 
-        internal static void LoadConfig(string dir)
+        /// Rows for ConfigTableFile, which writes every fixed slot (5 params of 128 bytes, 8 next ids,
+        /// the prompt) whatever the counts say, as the records' load reads a table.
+        static QMGameIntroConfig IntroRow(int step, QMTutorialBehaviorGetType type, int[] next, params string[] param)
         {
-            bool over = false;
-            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { },
-                name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-            Assert.True(EngineHost.RunUntil(() => over, 3000));
-        }
-
-        /// Rows are written the way the records' load reads a table: every fixed slot (5 params of
-        /// 128 bytes, 8 next ids, the prompt) is there whatever the counts say; their pack writes
-        /// the counted entries only, length-prefixed (the network form).
-        static void IntroRow(TdrWriteBuf buf, int step, QMTutorialBehaviorGetType type, int[] next, params string[] param)
-        {
-            buf.writeInt32(step);
-            buf.writeInt32((int)type);
-            buf.writeFloat(0f);
-            Params(buf, param);
-            buf.writeFloat(0f);
-            buf.writeInt32(next.Length);
-            for (int i = 0; i < 9; i++)
+            QMGameIntroConfig row = new QMGameIntroConfig { iStepId = step, iType = (int)type, iNextStepIdCount = next.Length };
+            row.iTotalParam = Params(row.astBehaviorParam, param);
+            for (int i = 0; i < next.Length; i++)
             {
-                buf.writeInt32(i < next.Length ? next[i] : 0); // 8 next ids, then no audio
+                row.astNextStepIdList[i].iNextId = next[i];
             }
+            return row;
         }
 
-        static void Params(TdrWriteBuf buf, params string[] param)
+        static int Params(QMBehaviorParam[] slots, string[] param)
         {
-            buf.writeInt32(param.Length);
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < param.Length; i++)
             {
-                buf.writeCString(Encoding.ASCII.GetBytes((i < param.Length ? param[i] : "").PadRight(128, '\0')), 128);
+                Encoding.ASCII.GetBytes(param[i]).CopyTo(slots[i].szParam, 0);
             }
+            return param.Length;
         }
 
-        static void TutorialRow(TdrWriteBuf buf, int lesson, int step, QMTutorialBehaviorGetType type, int next, params string[] param)
+        static QMTutorialConfig TutorialRow(int lesson, int step, QMTutorialBehaviorGetType type, int next, params string[] param)
         {
-            buf.writeInt32(lesson);
-            buf.writeInt32(step);
-            buf.writeInt32((int)type);
-            Params(buf, param);
-            buf.writeCString(new byte[128], 128);
-            buf.writeInt32(0);
-            buf.writeInt32(next);
-        }
-
-        /// The head ConfigWWWLoader skips (magic, version, unit size, count, zeros up to byte 136).
-        static void WriteTable(string dir, string name, int count, Action<TdrWriteBuf> rows)
-        {
-            byte[] file = new byte[1 << 14];
-            TdrWriteBuf buf = new TdrWriteBuf(ref file, file.Length);
-            buf.disableEndian();
-            buf.writeCString(new byte[136], 136);
-            rows(buf);
-            int used = buf.getUsedSize();
-            TdrWriteBuf head = new TdrWriteBuf(ref file, 16);
-            head.disableEndian();
-            head.writeInt32(0x54445200);
-            head.writeInt32(1);
-            head.writeInt32((used - 136) / count);
-            head.writeInt32(count);
-            Array.Resize(ref file, used);
-            File.WriteAllBytes(Path.Combine(dir, name), file);
+            QMTutorialConfig row = new QMTutorialConfig { iTutorialId = lesson, iStepId = step, iType = (int)type, iNextStepId = next };
+            row.iTotalParam = Params(row.astBehaviorParam, param);
+            return row;
         }
 
         [Fact]
         public void GameIntro_RunsTheConfiguredStepsInOrderAndEndsAtIntroOver()
         {
             string dir = NewDirectory();
-            WriteTable(dir, "QMGameIntroConfig", 3, buf =>
-            {
-                IntroRow(buf, 1, QMTutorialBehaviorGetType.SCREEN_ACTION, new[] { 2 }, "1", "0.5");
-                IntroRow(buf, 2, QMTutorialBehaviorGetType.RIGHT_SPEAK, new[] { 3 }, "icon_7", "10", "11");
-                IntroRow(buf, 3, QMTutorialBehaviorGetType.INTRO_OVER, new int[0]);
-            });
-            LoadConfig(dir);
+            ConfigTableFile.Write(dir, "QMGameIntroConfig",
+                IntroRow(1, QMTutorialBehaviorGetType.SCREEN_ACTION, new[] { 2 }, "1", "0.5"),
+                IntroRow(2, QMTutorialBehaviorGetType.RIGHT_SPEAK, new[] { 3 }, "icon_7", "10", "11"),
+                IntroRow(3, QMTutorialBehaviorGetType.INTRO_OVER, new int[0]));
+            ConfigTableFile.Load(dir);
 
             GameObject root = new GameObject("intro"), pass = new GameObject("pass");
             pass.SetActive(false);
@@ -152,13 +114,11 @@ namespace Game.Tests
         public void Tutorial_AStepEndsOnTheTapAndTheNextStepOfTheLessonStarts()
         {
             string dir = NewDirectory();
-            WriteTable(dir, "QMTutorialConfig", 3, buf =>
-            {
-                TutorialRow(buf, 1, 10, QMTutorialBehaviorGetType.FIGHT_OVER, 0);
-                TutorialRow(buf, 2, 20, QMTutorialBehaviorGetType.Left_Dialog, 21, "icon_20", "1", "2");
-                TutorialRow(buf, 2, 21, QMTutorialBehaviorGetType.Right_Dialog, 22, "icon_21", "3", "4");
-            });
-            LoadConfig(dir);
+            ConfigTableFile.Write(dir, "QMTutorialConfig",
+                TutorialRow(1, 10, QMTutorialBehaviorGetType.FIGHT_OVER, 0),
+                TutorialRow(2, 20, QMTutorialBehaviorGetType.Left_Dialog, 21, "icon_20", "1", "2"),
+                TutorialRow(2, 21, QMTutorialBehaviorGetType.Right_Dialog, 22, "icon_21", "3", "4"));
+            ConfigTableFile.Load(dir);
             GameContext.Instance().CurrentGameMode(ElementType.Footer);
             GameContext.Instance().LevelRewardsById(2);
 
@@ -210,7 +170,7 @@ namespace Game.Tests
             LuaRuntime runtime = LuaRuntime.GetInstance();
             runtime.Initialize();
             ILuaState lua = runtime.GetLuaState();
-            LoadConfig(NewDirectory());
+            ConfigTableFile.Load(NewDirectory());
             BattleTests.ChooseMode<FightController>(ElementType.Footer);
             BaseSoldierBehaviour self = Monster(41, PARTY_TYPE.SELF);
             BaseSoldierBehaviour enemy = Monster(42, PARTY_TYPE.ENEMY);

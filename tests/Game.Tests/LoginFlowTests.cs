@@ -54,19 +54,6 @@ public class LoginFlowTests : IDisposable
         UIEventListener.Get(button.gameObject).onClick(button.gameObject);
     }
 
-    // One row in the table file's own layout (ConfigTableFile's head, then the row as the record's load reads it).
-    private void WriteRow(string table, byte[] row)
-    {
-        byte[] file = new byte[136 + row.Length];
-        int[] head = { 0x54445200, 1, row.Length, 1 };
-        for (int i = 0; i < head.Length; i++)
-        {
-            BitConverter.GetBytes(head[i]).CopyTo(file, 4 * i);
-        }
-        row.CopyTo(file, 136);
-        File.WriteAllBytes(Path.Combine(m_tables, table), file);
-    }
-
     // The login scene up to its login screen, with the account typed in.
     private Transform OpenLoginScene()
     {
@@ -77,21 +64,17 @@ public class LoginFlowTests : IDisposable
         ConfigTableFile.Write(m_tables, "QMFightPowerConfig", new GameConfig.QMFightPowerConfig());
         ConfigTableFile.Write(m_tables, "QMLoadingSceneTipsConfig", new GameConfig.QMLoadingSceneTipsConfig());
         ConfigTableFile.Write(m_tables, "QMChatParamsConfig", new GameConfig.QMChatParamsConfig { iChannalType = (int)GameConfig.QMChatChannalType.PRIVATE });
-        // the friends' daily refresh time and the default profile icon: rows whose load reads fixed-size strings (their
-        // pack writes none) are laid out by hand
+        // the friends' daily refresh time (the schedule row, read out of its declaration order, laid out by hand) and the
+        // default profile icon
         ConfigTableFile.Write(m_tables, "QMModuleResetTimeConfig", new GameConfig.QMModuleResetTimeConfig
             { iIFunctionID = 31, iIFuncType = (int)GameConfig.QMTrigFuncType.QMTrigFuncType_CommonScene_FriendRefresh });
         byte[] schedule = new byte[4 + 128 + 12 + 4 * 128];
         BitConverter.GetBytes(31).CopyTo(schedule, 0);
         BitConverter.GetBytes(1).CopyTo(schedule, 140);
         System.Text.Encoding.ASCII.GetBytes("05:00:00").CopyTo(schedule, 144);
-        WriteRow("QMScheduleConfig", schedule);
-        byte[] icon = new byte[4 + 64 + 8];
-        BitConverter.GetBytes(1).CopyTo(icon, 0);
-        WriteRow("QMProfileIconConfig", icon);
-        bool loaded = false;
-        QMConfigCenter.Instance.Init(() => loaded = true, (i, n) => { }, name => "file://" + m_tables + "/" + name);
-        Assert.True(EngineHost.RunUntil(() => loaded));
+        ConfigTableFile.Write(m_tables, "QMScheduleConfig", schedule);
+        ConfigTableFile.Write(m_tables, "QMProfileIconConfig", new GameConfig.QMProfileIconConfig { iIconID = 1 });
+        ConfigTableFile.Load(m_tables);
 
         // the message box prefab, with the parts its script is given in the editor
         m_box = (GameObject)Resources.Load("MessageBox");

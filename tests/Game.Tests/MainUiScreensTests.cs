@@ -1,17 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using Battle2;
 using Display;
 using GameConfig;
 using GameProtocol;
 using GameProtocol.CS;
-using ProtoBuf;
 using Strings;
 using UnityEngine;
 using Xunit;
@@ -22,56 +17,24 @@ using Xunit;
 [Collection("Engine")]
 public class MainUiScreensTests : IDisposable
 {
-    readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
-    readonly NetworkStream m_stream;
+    readonly LoopbackZone m_zone;
 
     public MainUiScreensTests()
     {
-        if (QMConfigCenter.Instance.ModuleUnlockConfigMgr == null)
-        {
-            QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => "file:///main-ui-tests-no-tables/" + name);
-        }
-        m_stream = LoopbackZone.Connect(m_listener, Level.High)[0];
+        Game.Tests.ConfigTableFile.LoadNoneIfUnloaded();
+        m_zone = new LoopbackZone(Level.High);
     }
 
     public void Dispose()
     {
         RootUIManager.Instance.CloseAllScreenButOne(SCREEN_TYPE.MAINUI);
-        TcpConnectionManager.GetInstance().ShutdownAll();
-        m_listener.Stop();
+        m_zone.Dispose();
     }
 
     // The scene's layer roots as ScreenRootInject finds them by name and a self player (as ScreensTests.Ui).
     static RootUIManager Ui()
     {
         return ScreensTests.LayerRoots();
-    }
-
-    // The frames the client wrote so far: 2-byte length, 20-byte signature, protobuf ProtocolCSMsg.
-    List<ProtocolMsgID> Sent()
-    {
-        List<ProtocolMsgID> sent = new List<ProtocolMsgID>();
-        for (DateTime end = DateTime.Now.AddMilliseconds(300); DateTime.Now < end; Thread.Sleep(5))
-        {
-            while (m_stream.DataAvailable)
-            {
-                byte[] head = Read(2);
-                byte[] rest = Read((ushort)IPAddress.NetworkToHostOrder(BitConverter.ToInt16(head, 0)) - 2);
-                sent.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)).m_stMsgHead.m_uiMsgID);
-                end = DateTime.Now.AddMilliseconds(300);
-            }
-        }
-        return sent;
-    }
-
-    byte[] Read(int count)
-    {
-        byte[] buffer = new byte[count];
-        for (int read = 0; read < count; )
-        {
-            read += m_stream.Read(buffer, read, count - read);
-        }
-        return buffer;
     }
 
     static void Click(GameObject page, string button)
@@ -163,7 +126,7 @@ public class MainUiScreensTests : IDisposable
         ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI);
         Activities.GuildManager guild = Activities.GuildManager.GetInstance();
         ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.SCREEN_CREATE_GUILD);
-        Sent(); // whatever an earlier test sent
+        m_zone.SentIds(); // whatever an earlier test sent
 
         FieldInfo guildId = typeof(Activities.GuildManager).GetField("mSelfGuildID", BindingFlags.Instance | BindingFlags.NonPublic);
         object before = guildId.GetValue(guild);
@@ -177,7 +140,7 @@ public class MainUiScreensTests : IDisposable
 
             // The prefab's part: guild main asks for the worship info at creation, then (not yet in the guild) its own guild.
             page.AddComponent<GuildMainScreen>();
-            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_WORSHIPINFO_REQUEST, ProtocolMsgID.MSGID_ZONE_FETCHGUILD_REQUEST }, Sent());
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_WORSHIPINFO_REQUEST, ProtocolMsgID.MSGID_ZONE_FETCHGUILD_REQUEST }, m_zone.SentIds());
         }
         finally
         {
@@ -191,13 +154,13 @@ public class MainUiScreensTests : IDisposable
         RootUIManager ui = Ui();
         App.Smithy.RankBoards.InitRanks(); // as the game state's reset at login does
         ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI);
-        Sent(); // whatever an earlier test sent
+        m_zone.SentIds(); // whatever an earlier test sent
 
         // The prefab's part: the screen class on its page; it asks for the own rank and the board's first page.
         Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.PVE_RANKING_SCREEN));
         GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.PVE_RANKING_SCREEN);
         page.AddComponent<PveRankingScreen>();
-        Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_SELFRANK_REQUEST, ProtocolMsgID.MSGID_ZONE_RANKLIST_REQUEST }, Sent());
+        Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_SELFRANK_REQUEST, ProtocolMsgID.MSGID_ZONE_RANKLIST_REQUEST }, m_zone.SentIds());
 
         // The board's answer through its handler fills one row per player.
         ProtocolCSMsg answer = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = ProtocolMsgID.MSGID_ZONE_RANKLIST_RESPONSE }, m_stMsgBody = new CSMsgBody() };

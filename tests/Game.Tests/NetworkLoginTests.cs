@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Threading;
 using Battle2;
 using Display;
@@ -48,11 +47,7 @@ public class NetworkLoginTests : IDisposable
     [Fact]
     public void RequestGoesOutFramedAndItsAnswerReachesTheRegisteredHandler()
     {
-        if (GameContext.GetInstance().GetPlayerData() == null)
-        {
-            // the self player as ResetGameState makes it (the rest of that reset needs the real tables)
-            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
-        }
+        ScreensTests.SelfPlayer();
         Connect();
         int? result = null;
         HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_RELOGIN_RESPONSE, (r, param) => result = r);
@@ -67,11 +62,8 @@ public class NetworkLoginTests : IDisposable
     [Fact]
     public void LostConnectionGoesThroughHandleNetTimeout()
     {
-        if (QMConfigCenter.Instance.TextConfigManager == null)
-        {
-            // the relogin prompt's labels read the text table; with no table files it answers empty
-            QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => "file:///network-tests-no-tables/" + name);
-        }
+        // the relogin prompt's labels read the text table; with no table files it answers empty
+        Game.Tests.ConfigTableFile.LoadNoneIfUnloaded();
         // outside the login scene the broken net opens the relogin prompt (an earlier test may have left the login scene loaded)
         UnityEngine.Application.LoadLevel("network-main");
         Connect();

@@ -26,10 +26,7 @@ public class PlatformTests
     public PlatformTests()
     {
         // the config managers exist (empty: no table files here) as after the login's config load
-        if (QMConfigCenter.Instance.TextConfigManager == null)
-        {
-            QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => "file:///platform-tests-no-tables/" + name);
-        }
+        Game.Tests.ConfigTableFile.LoadNoneIfUnloaded();
     }
 
     // ---------- voice ----------
@@ -95,10 +92,10 @@ public class PlatformTests
     [Fact]
     public void ResourceUpdater_ReadsVersionListFromLoopback_AndTakesErrorBranch()
     {
-        string dir = Path.Combine(Path.GetTempPath(), "platform-res-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        using (var files = new LoopbackFiles(dir))
+        string dir = Directory.CreateTempSubdirectory("platform-res-").FullName;
+        try
         {
+            using var files = new LoopbackFiles(dir);
             // client 1.0 is older than the forced 1.1 in the server's list
             File.WriteAllText(Path.Combine(dir, "version.xml"),
                 "<r><" + EncodedStringCache.aae() + " " + EncodedStringCache.aAX() + "=\"1.0\" " + EncodedStringCache.aaF() + "=\"false\"/>" +
@@ -112,7 +109,10 @@ public class PlatformTests
             ApplicationConfigLoader.ResourceUrl = files.Url + "missing.xml";
             Assert.Equal(ResourceUpdater.UPDATE_TYPE.NET_ERROR, RunUpdate());
         }
-        Directory.Delete(dir, true);
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
     }
 
     static ResourceUpdater.UPDATE_TYPE RunUpdate()
@@ -259,14 +259,6 @@ public class PlatformTests
         var selfPlayer = typeof(GameContext).GetField("m_self_player", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         object player = selfPlayer.GetValue(GameContext.GetInstance());
         selfPlayer.SetValue(GameContext.GetInstance(), new Traps.PlayerData());
-        if (!QMConfigCenter.Instance.CheckGenuine())
-        {
-            // another test left a config row tampered with (ConfigCenterTests does so on purpose):
-            // load the tables afresh, as the login does, so the genuine checks start from a clean load
-            bool over = false;
-            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => "file:///platform-tests-no-tables/" + name);
-            Assert.True(EngineHost.RunUntil(() => over));
-        }
         Assert.True(QMConfigCenter.Instance.CheckGenuine());
         UnityApplicationListener listener = UnityApplicationListener.Instance;
         listener.Init();

@@ -11,7 +11,6 @@ using GameConfig;
 using GameProtocol;
 using GameProtocol.CS;
 using Traps;
-using tsf4g_tdr_csharp;
 using UnityEngine;
 using Xunit;
 
@@ -26,39 +25,6 @@ namespace Game.Tests
 
         static byte[] Text(string s) { byte[] b = new byte[128]; Encoding.ASCII.GetBytes(s).CopyTo(b, 0); return b; }
 
-        // A row as the loader reads it: each field in declaration order, strings as their fixed-size
-        // blocks, arrays of records element by element.
-        static void WriteRow(TdrWriteBuf buf, object row)
-        {
-            foreach (FieldInfo f in row.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-            {
-                object v = f.GetValue(row);
-                if (v is int i) buf.writeInt32(i);
-                else if (v is uint u) buf.writeUInt32(u);
-                else if (v is float x) buf.writeFloat(x);
-                else if (v is byte[] b) buf.writeCString(b, b.Length);
-                else if (v is int[] n) foreach (int e in n) buf.writeInt32(e);
-                else if (v is Array a) foreach (object e in a) WriteRow(buf, e);
-                else throw new InvalidDataException(f.Name);
-            }
-        }
-
-        // The table file: a head of magic, version, row size and row count, zeros up to byte 136, the row.
-        internal static void WriteTable(string dir, string name, object row)
-        {
-            byte[] file = new byte[1 << 16];
-            TdrWriteBuf buf = new TdrWriteBuf(ref file, file.Length);
-            buf.disableEndian();
-            buf.writeInt32(0x54445200);
-            buf.writeInt32(1);
-            buf.writeInt32(0);
-            buf.writeInt32(1);
-            buf.writeCString(new byte[120], 120);
-            WriteRow(buf, row);
-            buf.writeUInt32((uint)(buf.getUsedSize() - 136), 8);
-            File.WriteAllBytes(Path.Combine(dir, name), file.Take(buf.getUsedSize()).ToArray());
-        }
-
         static string tables, aiName, aiScript, wavesFile;
 
         static void LoadTables(int monsterHp = 300, int monsterAttack = 50, string monsterAi = "return {}")
@@ -66,12 +32,12 @@ namespace Game.Tests
             string dir = tables = Path.Combine(Path.GetTempPath(), "pve-fight-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             // A melee hero and a monster, both hitting with one normal attack skill, on a two-wave level.
-            WriteTable(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = HeroId, iAi_type = (int)QMFightRoleBehaviorType.HERO_MELEE,
+            ConfigTableFile.Write(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = HeroId, iAi_type = (int)QMFightRoleBehaviorType.HERO_MELEE,
                 iBase_hp = 1000, iBase_attack = 100, iOutput_type = (int)QMHeroAtkType.ATK_TYPE_PHISICAL, fBase_hit_rate = 100, iAttack_rate = 1,
                 fFloat_factor_top = 1f, fFloat_factor_bottom = 1f, iAttack_range_x = 100, iAttack_range_y = 100, fAttack_gap = 1f, iMove_speed = 100, szModel = Text("hero101") });
             QMHeroUnlockConfig unlock = new QMHeroUnlockConfig { iHero_id = HeroId, iTotal_normal_attack = 1 };
             unlock.astNormal_attacks[0] = new QMNormalAttack { iID = AttackSkill, iRate = 100 };
-            WriteTable(dir, "QMHeroUnlockConfig", unlock);
+            ConfigTableFile.Write(dir, "QMHeroUnlockConfig", unlock);
             QMSkillConfig attack = new QMSkillConfig { iSkill_id = AttackSkill, iSkill_type = (int)QMSkillType.NORMAL, iSkill_effect_type = (int)QMSkillEffectType.NO_EFFECT,
                 iCast_target_type = (int)QMCastSkillTargetType.CAST_TARGET, iCast_distance_x = 300, iCast_distance_y = 300, szCast_action = Text("attack"), iTotal_direct_output = 1 };
             attack.astDirect_outputs[0].iOutput_type = (int)QMSkillOutputType.HURT;
@@ -79,23 +45,23 @@ namespace Game.Tests
             // Each hit lays a trap on the target that fires at once, hurting the caster's target by ten times the attack.
             attack.iTotal_trap = 1;
             attack.astSkill_traps[0].iTrap_id = 3001;
-            WriteTable(dir, "SkillConfig", attack);
+            ConfigTableFile.Write(dir, "SkillConfig", attack);
             QMSkillTrapConfig trap = new QMSkillTrapConfig { iTrap_id = 3001, iBirth_condition = (int)QMSkillHandleState.HIT_TARGET, iBirth_pos_type = (int)QMSkillTargetPosType.TARGET_OFFSET,
                 iRange = 200, iTrigger_type = (int)QMTrapTriggerType.PARTNER, iTotal_works = 1 };
             trap.astWork_effects[0] = new QMTrapWorkEffect { iType = (int)QMSkillOutputType.HURT, iTarget = (int)QMTrapTargetType.TRAP_TARGET, iParam = 1000 };
-            WriteTable(dir, "SkillTrapConfig", trap);
+            ConfigTableFile.Write(dir, "SkillTrapConfig", trap);
             QMMonsterAttributeConfig monster = new QMMonsterAttributeConfig { iSoldier_id = MonsterId, iLevel = 1, iAttack_rate = 1, fFloat_factor_top = 1f, fFloat_factor_bottom = 1f,
                 iOutput_type = (int)QMHeroAtkType.ATK_TYPE_PHISICAL, iAttack_range_x = 100, iAttack_range_y = 100, fAttack_gap = 1f, fHpTimes = 1f, fAttackTimes = 1f, iMove_speed = 100,
                 iTotal_normal_attack = 1, iMonster_type = (int)QMMonsterType.QM_MONSTER_TYPE_MONSTER, iBase_ai = (int)QMFightRoleBehaviorType.AUTO_MELEE,
                 szModel = Text("monster201"), szAi_script = Text(aiName = "monster_ai" + monsterAi.Length) };
             monster.astNormal_attacks[0] = new QMNormalAttack { iID = AttackSkill, iRate = 100 };
-            WriteTable(dir, "QMMonsterAttributeConfig", monster);
-            WriteTable(dir, "QMMonsterAttributesIndexConfig", new QMMonsterAttributesIndexConfig { iMonsterLevel = 1, iHp = monsterHp, iAttack = monsterAttack, iHitRate = 100 });
-            WriteTable(dir, "QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = SmallLevel, iLevelConfigId = SmallLevel, iLevelDifficultyLevel = 1, iIPinstanceID = BigLevel });
-            WriteTable(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
+            ConfigTableFile.Write(dir, "QMMonsterAttributeConfig", monster);
+            ConfigTableFile.Write(dir, "QMMonsterAttributesIndexConfig", new QMMonsterAttributesIndexConfig { iMonsterLevel = 1, iHp = monsterHp, iAttack = monsterAttack, iHitRate = 100 });
+            ConfigTableFile.Write(dir, "QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = SmallLevel, iLevelConfigId = SmallLevel, iLevelDifficultyLevel = 1, iIPinstanceID = BigLevel });
+            ConfigTableFile.Write(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
             QMTutorialConfig tutorial = new QMTutorialConfig { iTutorialId = 99, iStepId = 1, iType = (int)QMTutorialBehaviorGetType.HERO_SELECT };
             tutorial.astBehaviorParam[0].szParam[0] = (byte)'0';
-            WriteTable(dir, "QMTutorialConfig", tutorial);
+            ConfigTableFile.Write(dir, "QMTutorialConfig", tutorial);
             ConfigTableFile.WriteShipped(dir);
             File.WriteAllText(Path.Combine(dir, aiName), monsterAi);
             aiScript = new Uri(Path.Combine(dir, aiName)).AbsoluteUri;
@@ -114,11 +80,9 @@ namespace Game.Tests
             fear.astBuff_type_list[0].iRelation = (int)BUFF_RELATION.BR_REPLACE;
             fear.astBuff_type_list[7].iRelation = (int)BUFF_RELATION.BR_DETER;
             fear.astBuff_type_list[14].iRelation = (int)BUFF_RELATION.BR_SEPARATE;
-            WriteTable(dir, "QMBuffRelationConfig", fear);
+            ConfigTableFile.Write(dir, "QMBuffRelationConfig", fear);
 
-            bool over = false;
-            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-            Assert.True(EngineHost.RunUntil(() => over, 3000));
+            ConfigTableFile.Load(dir);
         }
 
         // The scene's objects and the requests the fight sent (no server answers them here), taken away
@@ -141,13 +105,6 @@ namespace Game.Tests
         {
             scene.Add((GameObject)Resources.Load(name));
             return scene[scene.Count - 1];
-        }
-
-        static ProtocolCSMsg Answer(ProtocolMsgID id, Action<CSMsgBody> fill)
-        {
-            ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = id }, m_stMsgBody = new CSMsgBody() };
-            fill(msg.m_stMsgBody);
-            return msg;
         }
 
         // What the engine and the loading scene provide before FightScene wakes: the models (kept
@@ -206,7 +163,7 @@ namespace Game.Tests
             EngineHost.LoadedLevels.Clear();
 
             GameContext.GetInstance().EnterSmallLevel(SmallLevel);
-            new PveStartProtocolHandler().OnRecvProtoMsg(Answer(ProtocolMsgID.MSGID_ZONE_PVESTARTFIGHT_RESPONSE,
+            new PveStartProtocolHandler().OnRecvProtoMsg(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_PVESTARTFIGHT_RESPONSE,
                 body => body.m_stZone_PveStartFight_Response = new Zone_PveStartFight_Response()));
             Assert.Equal(new[] { Strings.EncodedStringCache.FightSceneName() }, EngineHost.LoadedLevels);
             LoadSceneAssets();
@@ -245,7 +202,7 @@ namespace Game.Tests
 
                 // The hero returns to its formation place; with the server's answer the win screen opens.
                 Assert.True(EngineHost.RunUntil(() => hero.CurrentState == SoldierState.QUEUE_MOVE_TO_TARGET, 300));
-                new PveOverProtocolHandler().OnRecvProtoMsg(Answer(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_RESPONSE,
+                new PveOverProtocolHandler().OnRecvProtoMsg(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_RESPONSE,
                     body => body.m_stZone_PveFinFight_Response = new Zone_PveFinFight_Response { stRewards = new PveReward() }));
                 GameObject end = FightHUD.Instance.transform.parent.Find(Strings.EncodedStringCache.tm()).gameObject;
                 Assert.NotNull(end.GetComponent<PveEndScreen>());

@@ -21,21 +21,19 @@ using ZoneRequests;
 [Collection("Network")]
 public class RequestHandlerTests : IDisposable
 {
-    private readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
-    private readonly List<NetworkStream> m_streams = new List<NetworkStream>();
+    private readonly LoopbackZone m_zone;
     private readonly TcpConnectionManager m_net = TcpConnectionManager.GetInstance();
     private readonly HandlerRegistry m_registry = HandlerRegistry.GetInstance();
 
     public RequestHandlerTests()
     {
         Assert.Equal(0, m_registry.RegisterAllHandlers());
-        m_streams.AddRange(LoopbackZone.Connect(m_listener, Level.Low, Level.High));
+        m_zone = new LoopbackZone(Level.Low, Level.High);
     }
 
     public void Dispose()
     {
-        m_net.ShutdownAll();
-        m_listener.Stop();
+        m_zone.Dispose();
     }
 
     private IDictionary Handlers()
@@ -66,7 +64,7 @@ public class RequestHandlerTests : IDisposable
         DateTime end = DateTime.Now.AddMilliseconds(timeout_ms);
         while (DateTime.Now < end)
         {
-            foreach (NetworkStream stream in m_streams)
+            foreach (NetworkStream stream in m_zone.Streams)
             {
                 if (stream.DataAvailable)
                 {
@@ -93,16 +91,7 @@ public class RequestHandlerTests : IDisposable
 
     private static ProtocolCSMsg Answer(ProtocolMsgID id, Action<CSMsgBody> fill)
     {
-        ProtocolCSMsg msg = new ProtocolCSMsg();
-        msg.m_stMsgHead = new CSMsgHead();
-        msg.m_stMsgHead.m_uiMsgID = id;
-        msg.m_stMsgBody = new CSMsgBody();
-        fill(msg.m_stMsgBody);
-        // Through the wire format, as the client decodes a server frame.
-        MemoryStream bytes = new MemoryStream();
-        Serializer.Serialize(bytes, msg);
-        bytes.Position = 0;
-        return Serializer.Deserialize<ProtocolCSMsg>(bytes);
+        return LoopbackZone.Message(id, fill, true);
     }
 
     private List<int> Dispatch(ProtocolCSMsg msg)
@@ -231,29 +220,20 @@ public class RequestHandlerTests : IDisposable
     }
 
     // BuddyManager reads its daily refresh time ("05:00:00") from the reset time and schedule tables,
-    // loaded here over the shipped tables. The schedule's load reads fixed 128-byte strings, which its
-    // pack does not write, so that row is laid out by hand.
+    // loaded here over the shipped tables. The schedule's load reads its fields out of declaration
+    // order, so that row is laid out by hand.
     private static void LoadBuddyRefreshConfig()
     {
-        string dir = Path.Combine(Path.GetTempPath(), "buddy-config-" + Guid.NewGuid().ToString("N"));
-        Game.Tests.ConfigTableFile.WriteShipped(dir);
-        Game.Tests.ConfigTableFile.Write(dir, "QMModuleResetTimeConfig", new GameConfig.QMModuleResetTimeConfig
-            { iIFunctionID = 31, iIFuncType = (int)GameConfig.QMTrigFuncType.QMTrigFuncType_CommonScene_FriendRefresh });
         byte[] row = new byte[4 + 128 + 12 + 4 * 128];
         BitConverter.GetBytes(31).CopyTo(row, 0);
         BitConverter.GetBytes(1).CopyTo(row, 140);
         System.Text.Encoding.ASCII.GetBytes("05:00:00").CopyTo(row, 144);
-        byte[] file = new byte[136 + row.Length];
-        int[] head = { 0x54445200, 1, row.Length, 1 };
-        for (int i = 0; i < head.Length; i++)
+        Game.Tests.ConfigTableFile.Load(dir =>
         {
-            BitConverter.GetBytes(head[i]).CopyTo(file, 4 * i);
-        }
-        row.CopyTo(file, 136);
-        File.WriteAllBytes(Path.Combine(dir, "QMScheduleConfig"), file);
-        QMConfigCenter.Instance.Init(() => { }, (index, total) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-        Assert.True(UnityEngine.EngineHost.RunUntil(() => QMConfigCenter.Instance.InitOver));
-        Directory.Delete(dir, true);
+            Game.Tests.ConfigTableFile.Write(dir, "QMModuleResetTimeConfig", new GameConfig.QMModuleResetTimeConfig
+                { iIFunctionID = 31, iIFuncType = (int)GameConfig.QMTrigFuncType.QMTrigFuncType_CommonScene_FriendRefresh });
+            Game.Tests.ConfigTableFile.Write(dir, "QMScheduleConfig", row);
+        });
     }
 
     [Fact]
@@ -282,11 +262,7 @@ public class RequestHandlerTests : IDisposable
     [Fact]
     public void ResourceStoreAndArenaAnswersUpdateThePlayer()
     {
-        if (GameContext.Instance().GetPlayerData() == null)
-        {
-            // ResetGameState makes the self player first, then needs the config tables.
-            typeof(GameContext).GetField("m_self_player", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(GameContext.Instance(), new Traps.PlayerData());
-        }
+        ScreensTests.SelfPlayer();
         Traps.PlayerData player = GameContext.Instance().GetPlayerData();
         int coins = (int)GameConfig.enResourceType.EN_RESOURCE_COINS;
         // Listeners get the resource type as the code; the amount is set outright.

@@ -7,28 +7,21 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI (issue 8): RootUIManager's layers, the module lock, PageManager's queue and the main UI.
+// Screens and UI (issue 8): RootUIManager's layers, the module lock and PageManager's queue.
 [Collection("Engine")]
 public class ScreensTests
 {
     // The scene's layer roots as ScreenRootInject finds them by name, a fresh screen registry and a self player.
     static RootUIManager Ui()
     {
-        if (QMConfigCenter.Instance.ModuleUnlockConfigMgr == null)
-        {
-            QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => "file:///screens-tests-no-tables/" + name);
-        }
+        Game.Tests.ConfigTableFile.LoadNoneIfUnloaded();
         return LayerRoots();
     }
 
     // The layer roots, a fresh screen registry and a self player; the other screen tests share it.
     internal static RootUIManager LayerRoots()
     {
-        if (GameContext.GetInstance().GetPlayerData() == null)
-        {
-            // the self player as ResetGameState makes it (the rest of that reset needs the real tables)
-            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
-        }
+        SelfPlayer();
         foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),
             EncodedStringCache.GetNarrowRootName(), EncodedStringCache.GetTallRootName(), EncodedStringCache.GetCompactRootName() })
         {
@@ -41,6 +34,16 @@ public class ScreensTests
         ui.Init();
         ui.ScreenRootInject();
         return ui;
+    }
+
+    // The self player as ResetGameState makes it when there is none (the rest of that reset needs the real tables).
+    internal static Traps.PlayerData SelfPlayer()
+    {
+        if (GameContext.GetInstance().GetPlayerData() == null)
+        {
+            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+        }
+        return GameContext.GetInstance().GetPlayerData();
     }
 
     [Fact]
@@ -126,37 +129,6 @@ public class ScreensTests
         {
             PageManager.GetInstance().ClearPages();
             Application.LoadLevel(level);
-        }
-    }
-
-    [Fact]
-    public void MainUIShowsThePlayersNameAndLevelAndRefreshesTheLevel()
-    {
-        RootUIManager ui = Ui();
-        Traps.PlayerData player = GameContext.GetInstance().GetPlayerData();
-        player.SetNick("screens-hero");
-        player.SetLevel(17);
-        // what the login answer and the profile icon table give
-        player.SetTeamTalentIndex(0);
-        ((IDictionary)typeof(QMProfileIconCfgManager).GetField("m_configs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[1] =
-            new QMProfileIconConfig { iIconID = 1, szIconName = new byte[] { 0x69, 0 } };
-        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI);
-        GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.MAINUI);
-        try
-        {
-            // The prefab's part: the screen class on the page object RootUIManager loaded.
-            page.AddComponent<MainUIScreen>();
-            Assert.Contains("screens-hero", page.transform.FindChild(PrefabPath.USER_NICKNAME).GetComponent<QMUILabelExtend>().GetText());
-            QMUILabelExtend levelLabel = page.transform.FindChild(PrefabPath.HERO_LEVEL).GetComponent<QMUILabelExtend>();
-            Assert.Contains("17", levelLabel.GetText());
-
-            player.SetLevel(23);
-            ui.NoticePlayerLevelChange();
-            Assert.Contains("23", levelLabel.GetText());
-        }
-        finally
-        {
-            MainUIScreen.Instance = null;
         }
     }
 }

@@ -1,18 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using Battle2;
 using Display;
 using Game.Tests;
 using GameConfig;
 using GameProtocol;
 using GameProtocol.CS;
-using ProtoBuf;
 using Strings;
 using UnityEngine;
 using Xunit;
@@ -22,89 +17,54 @@ using Xunit;
 [Collection("Engine")]
 public class ShopMailSocialScreensTests : IDisposable
 {
-    readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
-    readonly List<NetworkStream> m_streams = new List<NetworkStream>();
+    readonly LoopbackZone m_zone;
 
     public ShopMailSocialScreensTests()
     {
         HandlerRegistry.GetInstance().RegisterAllHandlers();
-        m_streams.AddRange(LoopbackZone.Connect(m_listener, Level.Low, Level.High));
+        m_zone = new LoopbackZone(Level.Low, Level.High);
     }
 
     public void Dispose()
     {
-        TcpConnectionManager.GetInstance().ShutdownAll();
-        m_listener.Stop();
+        m_zone.Dispose();
     }
 
-    // The messages of this id the client wrote (2-byte length, 20-byte signature, protobuf body).
+    // The messages of this id the client wrote.
     List<ProtocolCSMsg> Sent(ProtocolMsgID id)
     {
-        List<ProtocolCSMsg> sent = new List<ProtocolCSMsg>();
-        for (int wait = 0; wait < 20 && !sent.Exists(m => m.m_stMsgHead.m_uiMsgID == id); wait++, Thread.Sleep(50))
-        {
-            foreach (NetworkStream stream in m_streams)
-            {
-                BinaryReader reader = new BinaryReader(stream);
-                while (stream.DataAvailable)
-                {
-                    byte[] rest = reader.ReadBytes((ushort)IPAddress.NetworkToHostOrder(reader.ReadInt16()) - 2);
-                    sent.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)));
-                }
-            }
-        }
-        return sent.FindAll(m => m.m_stMsgHead.m_uiMsgID == id);
+        return m_zone.Sent().FindAll(m => m.m_stMsgHead.m_uiMsgID == id);
     }
 
     // A server answer through its registered handler.
     static void Answer(ProtocolMsgID id, Action<CSMsgBody> fill)
     {
-        ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = id }, m_stMsgBody = new CSMsgBody() };
-        fill(msg.m_stMsgBody);
-        HandlerRegistry.GetInstance().DispatchMessage(msg);
+        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(id, fill));
     }
 
-    // The config tables the screens read, written by the records' own pack.
+    // The config tables the screens read, loaded by QMConfigCenter over the shipped ones.
     static void LoadTables((int, string)[] texts, Action<string> more, params (string name, tsf4g_csharp_interface row)[] tables)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "screensB-" + Guid.NewGuid().ToString("N"));
-        ConfigTableFile.WriteShipped(dir);
-        // texts (id, 512 bytes); the buddy refresh schedule BuddyManager reads (id 31, one trigger time)
-        WriteFixed(dir, "QMTextEnglishConfig", 516, texts.Select(t => Fields(t.Item1, t.Item2, 4)).ToArray());
-        WriteFixed(dir, "QMScheduleConfig", 4 + 128 + 12 + 4 * 128, Fields(31, "05:00:00", 144, 140));
-        more?.Invoke(dir);
-        ConfigTableFile.Write(dir, "QMModuleResetTimeConfig", new QMModuleResetTimeConfig { iIFunctionID = 31, iIFuncType = (int)QMTrigFuncType.QMTrigFuncType_CommonScene_FriendRefresh });
-        foreach (var table in tables.GroupBy(t => t.name))
+        ConfigTableFile.Load(dir =>
         {
-            ConfigTableFile.Write(dir, table.Key, table.Select(t => t.row).ToArray());
-        }
-        try
-        {
-            QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-            Assert.True(EngineHost.RunUntil(() => QMConfigCenter.Instance.InitOver, 3000));
-        }
-        finally
-        {
-            Directory.Delete(dir, true);
-        }
+            // texts (id, 512 bytes); the buddy refresh schedule BuddyManager reads (id 31, one trigger time)
+            ConfigTableFile.Write(dir, "QMTextEnglishConfig", texts.Select(t => Row(516, Fields(t.Item1, t.Item2, 4))).ToArray());
+            ConfigTableFile.Write(dir, "QMScheduleConfig", Row(4 + 128 + 12 + 4 * 128, Fields(31, "05:00:00", 144, 140)));
+            more?.Invoke(dir);
+            ConfigTableFile.Write(dir, "QMModuleResetTimeConfig", new QMModuleResetTimeConfig { iIFunctionID = 31, iIFuncType = (int)QMTrigFuncType.QMTrigFuncType_CommonScene_FriendRefresh });
+            foreach (var table in tables.GroupBy(t => t.name))
+            {
+                ConfigTableFile.Write(dir, table.Key, table.Select(t => t.row).ToArray());
+            }
+        });
     }
 
-    // Rows whose load reads fixed-size strings, which the record's pack does not write, are laid out by hand.
-    static void WriteFixed(string dir, string name, int unit, params Action<byte[]>[] rows)
+    // Rows whose load reads fixed-size strings out of declaration order are laid out by hand.
+    static object Row(int unit, Action<byte[]> fill)
     {
-        byte[] file = new byte[136 + rows.Length * unit];
-        int[] head = { 0x54445200, 1, unit, rows.Length };
-        for (int i = 0; i < head.Length; i++)
-        {
-            BitConverter.GetBytes(head[i]).CopyTo(file, 4 * i);
-        }
-        for (int i = 0; i < rows.Length; i++)
-        {
-            byte[] row = new byte[unit];
-            rows[i](row);
-            row.CopyTo(file, 136 + i * unit);
-        }
-        File.WriteAllBytes(Path.Combine(dir, name), file);
+        byte[] row = new byte[unit];
+        fill(row);
+        return row;
     }
 
     static Action<byte[]> Fields(int id, string text, int textAt, int oneAt = 0)
@@ -230,10 +190,10 @@ public class ShopMailSocialScreensTests : IDisposable
     {
         RootUIManager ui = Ui();
         // a recharge pack row (read with fixed 64-byte strings): id 7, name text 900, 60 diamonds, 10 given, price 6
-        LoadTables(new[] { (900, "pack-60"), (13606, "give:" + EncodedStringCache.aeS()) }, dir => WriteFixed(dir, "QMENClientRechargeConfig", 12 * 4 + 128, row =>
+        LoadTables(new[] { (900, "pack-60"), (13606, "give:" + EncodedStringCache.aeS()) }, dir => ConfigTableFile.Write(dir, "QMENClientRechargeConfig", Row(12 * 4 + 128, row =>
         {
             new[] { 7, 900, 0, 0, 0, 60, 0, 10, 0 }.SelectMany(BitConverter.GetBytes).Concat(BitConverter.GetBytes(6f)).ToArray().CopyTo(row, 0);
-        }));
+        })));
         GameObject page = Open<DiamondMallScreen>(ui, SCREEN_TYPE.DiamondMallScreen);
         EngineHost.Frames(5);
         Assert.True(Shows(page, "pack-60") && Shows(page, "give:10"));
@@ -301,7 +261,7 @@ public class ShopMailSocialScreensTests : IDisposable
     public void WorldChatShowsItsCostAndSendsTheTypedText()
     {
         // the chat module's open row (read with fixed 128-byte strings): its type at byte 4, open from level 0
-        LoadTables(new (int, string)[0], dir => WriteFixed(dir, "QMModuleOpenConfig", 312, row => BitConverter.GetBytes((int)QMModuleType.LITTLE_SPEAKER).CopyTo(row, 4)),
+        LoadTables(new (int, string)[0], dir => ConfigTableFile.Write(dir, "QMModuleOpenConfig", Row(312, row => BitConverter.GetBytes((int)QMModuleType.LITTLE_SPEAKER).CopyTo(row, 4))),
             ("QMChatParamsConfig", new QMChatParamsConfig { iChannalType = (int)QMChatChannalType.WORLD, iDiamondCost = 5 }));
         RootUIManager ui = Ui();
         Answer((ProtocolMsgID)1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_DIAMOND, iNewResNum = 50 });

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Text;
 using Battle2;
 using GameConfig;
 using Traps;
-using tsf4g_tdr_csharp;
 using UnityEngine;
 using Xunit;
 
@@ -49,28 +47,13 @@ namespace Game.Tests
             passive.astDirect_outputs[0].iOutput_param = 1;
             passive.iTotal_related_skill = 1;
             passive.astRelated_skills[0].iRelated_group_id = Group;
-            WriteTable(dir, "SkillConfig", Skill(Attack, QMSkillType.NORMAL, 100), Skill(Active, QMSkillType.POSITIVE, 100, Group), passive);
+            ConfigTableFile.Write(dir, "SkillConfig", Skill(Attack, QMSkillType.NORMAL, 100), Skill(Active, QMSkillType.POSITIVE, 100, Group), passive);
             QMHeroSkillBankConfig bank = new QMHeroSkillBankConfig { iHero_class_id = HeroId, iSkill_total = 2 };
             bank.astSkill_ids[0].iSkill_id = Active;
             bank.astSkill_ids[1].iSkill_id = Passive;
-            WriteTable(dir, "HeroSkillBankConfig", bank);
-            bool over = false;
-            QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-            Assert.True(EngineHost.RunUntil(() => over, 3000));
+            ConfigTableFile.Write(dir, "HeroSkillBankConfig", bank);
+            ConfigTableFile.Load(dir);
             return dir;
-        }
-
-        // The table file as the PVE test writes it, with several rows.
-        internal static void WriteTable(string dir, string name, params object[] rows)
-        {
-            byte[] file = new byte[1 << 16];
-            TdrWriteBuf buf = new TdrWriteBuf(ref file, file.Length);
-            buf.disableEndian();
-            foreach (int head in new[] { 0x54445200, 1, 0, rows.Length }) buf.writeInt32(head);
-            buf.writeCString(new byte[120], 120);
-            foreach (object row in rows) Pve("WriteRow", buf, row);
-            buf.writeUInt32((uint)((buf.getUsedSize() - 136) / rows.Length), 8);
-            File.WriteAllBytes(Path.Combine(dir, name), file.Take(buf.getUsedSize()).ToArray());
         }
 
         [Fact]

@@ -1,19 +1,14 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using Battle2;
 using Display;
 using Game.Tests;
 using GameConfig;
 using GameProtocol;
 using GameProtocol.CS;
-using ProtoBuf;
 using Strings;
 using UnityEngine;
 using Xunit;
@@ -24,75 +19,32 @@ using Xunit;
 [Collection("Engine")]
 public class TaskBossActivityScreensTests : IDisposable
 {
-    readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
-    readonly List<NetworkStream> m_streams = new List<NetworkStream>();
+    readonly LoopbackZone m_zone;
     readonly List<SCREEN_TYPE> m_opened = new List<SCREEN_TYPE>();
 
     public TaskBossActivityScreensTests()
     {
         HandlerRegistry.GetInstance().RegisterAllHandlers();
-        m_streams.AddRange(LoopbackZone.Connect(m_listener, Level.Low, Level.High));
+        m_zone = new LoopbackZone(Level.Low, Level.High);
     }
 
     public void Dispose()
     {
         // The program's close of each opened screen, so none of them answers another test's messages.
         m_opened.ForEach(type => RootUIManager.Instance.SwitchTargetScreen(type, SCREEN_TYPE.INVALID));
-        TcpConnectionManager.GetInstance().ShutdownAll();
-        m_listener.Stop();
-    }
-
-    // The messages the client wrote so far (2-byte length, 20-byte signature, protobuf body).
-    List<ProtocolCSMsg> Sent()
-    {
-        List<ProtocolCSMsg> sent = new List<ProtocolCSMsg>();
-        for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(20))
-        {
-            foreach (NetworkStream stream in m_streams)
-            {
-                BinaryReader reader = new BinaryReader(stream);
-                for (; stream.DataAvailable; end = DateTime.Now.AddMilliseconds(300))
-                {
-                    byte[] rest = reader.ReadBytes((ushort)IPAddress.NetworkToHostOrder(reader.ReadInt16()) - 2);
-                    sent.Add(Serializer.Deserialize<ProtocolCSMsg>(new MemoryStream(rest, 20, rest.Length - 20)));
-                }
-            }
-        }
-        return sent;
+        m_zone.Dispose();
     }
 
     // A server message through its registered handler.
     static void Answer(ProtocolMsgID id, Action<CSMsgBody> fill)
     {
-        ProtocolCSMsg msg = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = id }, m_stMsgBody = new CSMsgBody() };
-        fill(msg.m_stMsgBody);
-        HandlerRegistry.GetInstance().DispatchMessage(msg);
+        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(id, fill));
     }
 
-    // The config tables the screens read, loaded by QMConfigCenter; rows laid out field by field in load's order (as
-    // HeroBagScreensTests does), since load reads fixed-size strings that the records' pack does not write.
+    // The config tables the screens read, loaded by QMConfigCenter over the shipped ones.
     static void LoadTables(params (string name, object row)[] tables)
     {
-        string dir = Path.Combine(Path.GetTempPath(), "screensE-" + Guid.NewGuid().ToString("N"));
-        try
-        {
-            ConfigTableFile.WriteShipped(dir);
-            foreach (var table in tables.GroupBy(t => t.name))
-            {
-                MemoryStream body = new MemoryStream();
-                table.ToList().ForEach(t => { if (t.row is byte[] raw) body.Write(raw); else Fields(new BinaryWriter(body), t.row); });
-                byte[] file = new byte[136 + body.Length];
-                new[] { 0x54445200, 1, (int)body.Length / table.Count(), table.Count() }.SelectMany(BitConverter.GetBytes).ToArray().CopyTo(file, 0);
-                body.ToArray().CopyTo(file, 136);
-                File.WriteAllBytes(Path.Combine(dir, table.Key), file);
-            }
-            QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => new Uri(Path.Combine(dir, name)).AbsoluteUri);
-            Assert.True(EngineHost.RunUntil(() => QMConfigCenter.Instance.InitOver, 3000));
-        }
-        finally
-        {
-            Directory.Delete(dir, true);
-        }
+        ConfigTableFile.Load(dir => tables.GroupBy(t => t.name).ToList().ForEach(table => ConfigTableFile.Write(dir, table.Key, table.Select(t => t.row).ToArray())));
     }
 
     // A text row (id, 512-byte text) whose text names its id, so a notice shows which text it is.
@@ -101,13 +53,6 @@ public class TaskBossActivityScreensTests : IDisposable
         QMTextEnglishConfig row = new QMTextEnglishConfig { iText_id = id };
         System.Text.Encoding.ASCII.GetBytes("text" + id).CopyTo(row.szText_english_string, 0);
         return row;
-    }
-
-    static void Fields(BinaryWriter w, object v)
-    {
-        if (v is int i) w.Write(i); else if (v is float x) w.Write(x); else if (v is byte[] b) w.Write(b);
-        else if (v is Array a) foreach (object e in a) Fields(w, e);
-        else foreach (FieldInfo f in v.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) Fields(w, f.GetValue(v));
     }
 
     // The layer roots ScreenRootInject finds by name and a self player (as ScreensTests.Ui).
@@ -149,21 +94,21 @@ public class TaskBossActivityScreensTests : IDisposable
         // the decompose tab's sub-screen, which the prefab holds on the tab's child
         DecomposeScreen decompose = smithy.m_decomposeScreen.AddComponent<DecomposeScreen>();
         Assert.True(decompose.gameObject.activeSelf && !smithy.m_reliveScreen.activeSelf);
-        Sent();
+        m_zone.Sent(1000);
 
         const string content = "kProbeNodeNameForContent/";
         Click(decompose, content + "kProbeNodeName_DecomposeBtnInDecomposeScr");
         Assert.Contains("text13250", LastNotice());
-        Assert.Empty(Sent());
+        Assert.Empty(m_zone.Sent(1000));
 
         Click(decompose, content + "kProbeNodeName_AddDecomposeHeroBtnInDecomposeScr");
         // the preview asks for as many items as the prefab's add buttons show (this placeholder lists none)
-        Zone_ResDecompose_Request preview = Assert.Single(Sent()).m_stMsgBody.m_stZone_ResDecompose_Request;
+        Zone_ResDecompose_Request preview = Assert.Single(m_zone.Sent(1000)).m_stMsgBody.m_stZone_ResDecompose_Request;
         Assert.Equal(1, preview.iReqType);
         Assert.Empty(preview.stDecompseResList);
 
         Click(decompose, content + "kProbeNodeName_DecomposeBtnInDecomposeScr");
-        Zone_ResDecompose_Request request = Assert.Single(Sent()).m_stMsgBody.m_stZone_ResDecompose_Request;
+        Zone_ResDecompose_Request request = Assert.Single(m_zone.Sent(1000)).m_stMsgBody.m_stZone_ResDecompose_Request;
         Assert.Equal(2, request.iReqType);
         Assert.Equal(9, Assert.Single(request.stDecompseResList).iResSlotId);
     }
@@ -182,11 +127,11 @@ public class TaskBossActivityScreensTests : IDisposable
         // as the zone login answer's handler does
         App.Smithy.WorldBossManager.Instance().RefreshBossSchedule();
         App.Smithy.WorldBossManager.Instance().SetPendingValue(0);
-        Sent();
+        m_zone.Sent(1000);
 
         WorldBossEnterScreen screen = Open<WorldBossEnterScreen>(SCREEN_TYPE.WORLDBOSS_INFO);
         EngineHost.Frames(3);
-        Assert.Equal(ProtocolMsgID.MSGID_ZONE_ENTER_WORLDBOSS_REQUEST, Assert.Single(Sent()).m_stMsgHead.m_uiMsgID);
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_ENTER_WORLDBOSS_REQUEST, Assert.Single(m_zone.Sent(1000)).m_stMsgHead.m_uiMsgID);
 
         Answer(ProtocolMsgID.MSGID_ZONE_ENTER_WORLDBOSS_RESPONSE, b => b.m_stZone_EnterWorldBoss_Response = new Zone_EnterWorldBoss_Response { iBossCurBlood = 600, iBossMaxBlood = 1000, iBossLv = 30, iHurt = 1234, iHurtIdx = 5 });
         Transform fight = screen.transform.FindChild(EncodedStringCache.GetString4574());
@@ -211,10 +156,10 @@ public class TaskBossActivityScreensTests : IDisposable
             ("QMGuildPositionConfig", new QMGuildPositionConfig { iPositionID = 1, iLevelOpen = 1 }), ("QMTextEnglishConfig", Text(136137)));
         Ui();
         Answer(ProtocolMsgID.MSGID_ZONE_FETCHGUILD_RESPONSE, b => b.m_stZone_FetchGuildInfo_Response = new Zone_FetchGuildInfo_Response { iGuildId = 7, strGuildName = "g", iSelfPosition = 1, iActiveVal = 200 });
-        Sent();
+        m_zone.Sent(1000);
 
         GuildLevelsListScreen screen = Open<GuildLevelsListScreen>(SCREEN_TYPE.SCREEN_GUILD_LEVELS);
-        Assert.Contains(Sent(), m => m.m_stMsgHead.m_uiMsgID == ProtocolMsgID.MSGID_ZONE_GUILDCROSS_REQUEST);
+        Assert.Contains(m_zone.Sent(1000), m => m.m_stMsgHead.m_uiMsgID == ProtocolMsgID.MSGID_ZONE_GUILDCROSS_REQUEST);
 
         // 501 beaten (1000 of 1000), 502 not opened yet
         Answer(ProtocolMsgID.MSGID_ZONE_GUILDCROSS_RESPONSE, b => b.m_stZone_GuildCross_Response = new Zone_GuildCross_Response { stGuildCrossList = { new OneGuildCross { iCrossId = 501, iHurt = 1000, iBlood = 1000, iPassed = 1 } } });
@@ -228,13 +173,13 @@ public class TaskBossActivityScreensTests : IDisposable
         EngineHost.Frames(1);
         pop.FindChild(GUILDHALL_UI_CONST.S_OK_BTN_NAME).gameObject.SendMessage("OnClick");
         Assert.Contains("text136137", LastNotice());
-        Assert.Empty(Sent());
+        Assert.Empty(m_zone.Sent(1000));
 
         // opening 502 (its predecessor passed) costs 100: the pop sends it
         second.FindChild("ResetButton").gameObject.SendMessage("OnClick");
         EngineHost.Frames(1);
         pop.FindChild(GUILDHALL_UI_CONST.S_OK_BTN_NAME).gameObject.SendMessage("OnClick");
-        Assert.Equal(502, Assert.Single(Sent()).m_stMsgBody.m_stZone_OpenGuildCross_Request.iCrossId);
+        Assert.Equal(502, Assert.Single(m_zone.Sent(1000)).m_stMsgBody.m_stZone_OpenGuildCross_Request.iCrossId);
         // out of the guild again, as a fetch answer without a guild leaves the player
         Answer(ProtocolMsgID.MSGID_ZONE_FETCHGUILD_RESPONSE, b => b.m_stZone_FetchGuildInfo_Response = new Zone_FetchGuildInfo_Response());
     }

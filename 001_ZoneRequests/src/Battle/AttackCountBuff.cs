@@ -64,8 +64,8 @@ namespace Battle
                     Skill damageValue = (Skill)value;
                     if (damageValue != null)
                     {
-                        QMSkillConfig skill_config = QMConfigCenter.Instance.SkillConfigManager.GetSkillConfig(damageValue.Level());
-                        if (damageValue.Config() != null && skill_config != null
+                        QMSkillConfig skill_config = QMConfigCenter.Instance.SkillConfigManager.GetSkillConfig(damageValue.Level);
+                        if (damageValue.Config != null && skill_config != null
                             && ConfigTypeConverter.ConvertSkillType(skill_config.iSkill_type) == SKILL_TYPE.SKILL_TYPE_ATTACK)
                         {
                             mCurrentAttackTimes++;

@@ -58,7 +58,7 @@ namespace Battle
                         {
                             // Truncates toward zero. For example, a slot of 301 at factor 0.5
                             // becomes 150.
-                            value.Slot((int)(value.Slot() * subtractHpFactor));
+                            value.Slot = (int)(value.Slot * subtractHpFactor);
                         }
                         targetSoldierBehaviour.ChangeHP(value);
                     }

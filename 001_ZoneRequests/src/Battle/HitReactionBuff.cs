@@ -35,7 +35,7 @@ namespace Battle
             {
                 Skill result = new Skill(damageValue);
                 //将标记清空
-                damageValue.Kind(BloodFlyType.None);
+                damageValue.Kind = BloodFlyType.None;
                 if (GetSourceSoldier() != null)
                 {
                     BaseSoldierBehaviour selfSoldierBehaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty(),
@@ -44,10 +44,10 @@ namespace Battle
                     {
                         if (damageValue != null)
                         {
-                            FightSoldier attacker = damageValue.Config();
+                            FightSoldier attacker = damageValue.Config;
                             if (attacker != null)
                             {
-                                SkillInstance skill = attacker.FindSkill(damageValue.Level());
+                                SkillInstance skill = attacker.FindSkill(damageValue.Level);
                                 BaseSoldierBehaviour attackerSoldierBehaviour = FightController.GetInstance().GetSoldierById(attacker.BaseParty(),
                                     attacker.UserSoldierId());
                                 if (attackerSoldierBehaviour != null && skill != null)
@@ -57,11 +57,11 @@ namespace Battle
                                         // Normal attacks are recalculated. DOT and counter skills
                                         // use physical skill damage; any other skill type falls
                                         // back to the copied hit.
-                                        result = attackerSoldierBehaviour.GetNormalDamage(damageValue.Level(), selfSoldierBehaviour);
+                                        result = attackerSoldierBehaviour.GetNormalDamage(damageValue.Level, selfSoldierBehaviour);
                                     }
                                     else if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_DOT || skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_COUNTER)
                                     {
-                                        result = attackerSoldierBehaviour.GetSkillDamage(damageValue.Level(), selfSoldierBehaviour,
+                                        result = attackerSoldierBehaviour.GetSkillDamage(damageValue.Level, selfSoldierBehaviour,
                                             SKILL_OUTPUT_TYPE.SKILL_OUTPUT_TYPE_PHS);
                                     }
                                 }

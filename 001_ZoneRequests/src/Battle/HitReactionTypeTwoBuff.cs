@@ -38,7 +38,7 @@ namespace Battle
                 {
                     Skill result = new Skill(damageValue);
                     //将标记清空
-                    damageValue.Kind(BloodFlyType.None);
+                    damageValue.Kind = BloodFlyType.None;
                     if (GetSourceSoldier() != null)
                     {
                         BaseSoldierBehaviour selfSoldierBehaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty(),
@@ -47,10 +47,10 @@ namespace Battle
                         {
                             if (damageValue != null)
                             {
-                                FightSoldier attacker = damageValue.Config();
+                                FightSoldier attacker = damageValue.Config;
                                 if (attacker != null)
                                 {
-                                    SkillInstance skill = attacker.FindSkill(damageValue.Level());
+                                    SkillInstance skill = attacker.FindSkill(damageValue.Level);
                                     BaseSoldierBehaviour attackerSoldierBehaviour = FightController.GetInstance().GetSoldierById(attacker.BaseParty(),
                                         attacker.UserSoldierId());
                                     if (attackerSoldierBehaviour != null && skill != null)
@@ -60,11 +60,11 @@ namespace Battle
                                         // copied hit.
                                         if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_ATTACK)
                                         {
-                                            result = attackerSoldierBehaviour.GetNormalDamage(damageValue.Level(), selfSoldierBehaviour);
+                                            result = attackerSoldierBehaviour.GetNormalDamage(damageValue.Level, selfSoldierBehaviour);
                                         }
                                         else if (skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_DOT || skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_COUNTER)
                                         {
-                                            result = attackerSoldierBehaviour.GetSkillDamage(damageValue.Level(), selfSoldierBehaviour,
+                                            result = attackerSoldierBehaviour.GetSkillDamage(damageValue.Level, selfSoldierBehaviour,
                                                 SKILL_OUTPUT_TYPE.SKILL_OUTPUT_TYPE_PHS);
                                         }
                                     }

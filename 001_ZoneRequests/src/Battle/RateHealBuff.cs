@@ -77,16 +77,16 @@ namespace Battle
                         // Signed gap: positive heals and negative damages. When they are equal,
                         // Kind stays at its default.
                         damageValue.Slot(hpMax - targetSoldierAttribute.CurrentHp());
-                        damageValue.Level(this.GetSourceSkillId());
-                        damageValue.Config(this.GetSourceSoldier());
+                        damageValue.Level = this.GetSourceSkillId();
+                        damageValue.Config = this.GetSourceSoldier();
 
                         if (hpMax > targetSoldierAttribute.CurrentHp())
                         {
-                            damageValue.Kind(BloodFlyType.Add);
+                            damageValue.Kind = BloodFlyType.Add;
                         }
                         else if (hpMax < targetSoldierAttribute.CurrentHp())
                         {
-                            damageValue.Kind(BloodFlyType.Subtract);
+                            damageValue.Kind = BloodFlyType.Subtract;
                         }
 
                         if (targetSoldierBehaviour != null && targetSoldierBehaviour.IsAlive() == true)

@@ -51,7 +51,7 @@ namespace Battle
                     Skill changeInfo = GetSourceSoldier().CreateSkillDamage(skillId, SKILL_OUTPUT_TYPE.DAMAGE, targetSoldierAttribute);
                     if (changeInfo != null)
                     {
-                        changeInfo.Slot((int)(changeInfo.Slot() * rate));
+                        changeInfo.Slot = (int)(changeInfo.Slot * rate);
                     }
                     // A null changeInfo is passed to ChangeHP without scaling.
                     targetSoldierBehaviour.ChangeHP(changeInfo);

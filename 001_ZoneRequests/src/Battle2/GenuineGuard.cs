@@ -57,7 +57,7 @@ namespace Battle2
         {
             if (focus)     
             {
-                GameContext.Instance().GetSoldierManager().UpdateEquipListFromBag();  
+                GameContext.Instance().GetSoldierManager().GetEquipmentManager().CheckGenuine();  
             }
         }
 

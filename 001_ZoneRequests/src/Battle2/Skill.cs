@@ -22,7 +22,7 @@ namespace Battle2
 		/// </summary>
 		public Skill()
 		{
-			Kind(BloodFlyType.d);
+			Kind = BloodFlyType.d;
 			m_is_skill = -1;
 		}
 
@@ -30,8 +30,8 @@ namespace Battle2
 		/// <param name="level">The skill level</param>
 		public Skill(BloodFlyType kind, int level)
 		{
-			Kind(kind);
-			Level(level);
+			Kind = kind;
+			Level = level;
 		}
 
 		/// <param name="slot">The skill's slot</param>
@@ -39,9 +39,9 @@ namespace Battle2
 		/// <param name="level">The skill level</param>
 		public Skill(int slot, BloodFlyType kind, int level) : this(kind, level)
 		{
-			Slot(slot);
+			Slot = slot;
 			// Config is reset here and filled in afterward by the overloads that take a soldier.
-			Config(null);
+			Config = null;
 		}
 
 		/// <param name="slot">The skill's slot</param>
@@ -50,7 +50,7 @@ namespace Battle2
 		/// <param name="config">The soldier the skill belongs to</param>
 		public Skill(int slot, BloodFlyType kind, int level, FightSoldier config) : this(slot, kind, level)
 		{
-			Config(config);
+			Config = config;
 		}
 
 		/// <param name="slot">The skill's slot</param>
@@ -60,7 +60,7 @@ namespace Battle2
 		/// <param name="extra">The skill's effect</param>
 		public Skill(int slot, BloodFlyType kind, int level, FightSoldier config, EffectHandle extra) : this(slot, kind, level, config)
 		{
-			Extra(extra);
+			Extra = extra;
 		}
 
 		/// <summary>
@@ -73,62 +73,72 @@ namespace Battle2
 			// the zero-valued kind.
 			if(other != null)
 			{
-				Kind(other.Kind());
-				Level(other.Level());
-				Slot(other.Slot());
-				Config(other.Config());
-				Extra(other.Extra());
+				Kind = other.Kind;
+				Level = other.Level;
+				Slot = other.Slot;
+				Config = other.Config;
+				Extra = other.Extra;
 			}
 		}
 
-		public int Slot()
+		public int Slot
 		{
-			return m_slot;
+			get
+			{
+				return m_slot;
+			}
+			set
+			{
+				m_slot = value;
+			}
 		}
 
-		public void Slot(int value)
+		public BloodFlyType Kind
 		{
-			m_slot = value;
+			get
+			{
+				return m_kind;
+			}
+			set
+			{
+				m_kind = value;
+			}
 		}
 
-		public BloodFlyType Kind()
+		public FightSoldier Config
 		{
-			return m_kind;
+			get
+			{
+				return m_config;
+			}
+			set
+			{
+				m_config = value;
+			}
 		}
 
-		public void Kind(BloodFlyType value)
+		public EffectHandle Extra
 		{
-			m_kind = value;
+			get
+			{
+				return m_extra;
+			}
+			set
+			{
+				m_extra = value;
+			}
 		}
 
-		public FightSoldier Config()
+		public int Level
 		{
-			return m_config;
-		}
-
-		public void Config(FightSoldier value)
-		{
-			m_config = value;
-		}
-
-		public EffectHandle Extra()
-		{
-			return m_extra;
-		}
-
-		public void Extra(EffectHandle value)
-		{
-			m_extra = value;
-		}
-
-		public int Level()
-		{
-			return m_level;
-		}
-
-		public void Level(int value)
-		{
-			m_level = value;
+			get
+			{
+				return m_level;
+			}
+			set
+			{
+				m_level = value;
+			}
 		}
 
 		/// <summary>
@@ -139,7 +149,7 @@ namespace Battle2
 		{
 			if(skill != null)
 			{
-				if(skill.Kind() == BloodFlyType.a || skill.Kind() == BloodFlyType.b)
+				if(skill.Kind == BloodFlyType.a || skill.Kind == BloodFlyType.b)
 				{
 					return true;
 				}
@@ -157,7 +167,7 @@ namespace Battle2
 			{
 				// Comparing against 0 also matches any kind whose underlying enum value is zero,
 				// so IsActive and IsPassive overlap on BloodFlyType.a.
-				if(skill.Kind() == BloodFlyType.a || skill.Kind() == 0)
+				if(skill.Kind == BloodFlyType.a || skill.Kind == 0)
 				{
 					return true;
 				}
@@ -173,7 +183,7 @@ namespace Battle2
 		{
 			if(skill != null)
 			{
-				if(skill.Kind() == BloodFlyType.b || skill.Kind() == BloodFlyType.B)
+				if(skill.Kind == BloodFlyType.b || skill.Kind == BloodFlyType.B)
 				{
 					return true;
 				}
@@ -190,7 +200,7 @@ namespace Battle2
 		{
 			// Only BloodFlyType.c is rejected; every other kind, including the default-constructed
 			// BloodFlyType.d, counts as valid.
-			if(skill == null || skill.Kind() == BloodFlyType.c)
+			if(skill == null || skill.Kind == BloodFlyType.c)
 			{
 				return false;
 			}
@@ -228,7 +238,7 @@ namespace Battle2
 			    {
 	                // The skill config is looked up by Level, not by Kind or Slot, so the level
 	                // value doubles as the config key here.
-	                GameConfig.QMSkillConfig item1 = QMConfigCenter.Instance.SkillConfigManager.GetSkillConfig(this.Level());
+	                GameConfig.QMSkillConfig item1 = QMConfigCenter.Instance.SkillConfigManager.GetSkillConfig(this.Level);
 	                if(item1 != null)
 	                {
 	                    SKILL_TYPE item2 = ConfigTypeConverter.ConvertSkillType((int)item1.iSkill_type);
@@ -251,4 +261,19 @@ namespace Battle2
 			}
 		}
 	}
+}
+
+// The callers also use the method form of the properties above.
+public static class SkillMethodForm
+{
+	public static int Slot(this Battle2.Skill skill) { return skill.Slot; }
+	public static void Slot(this Battle2.Skill skill, int value) { skill.Slot = value; }
+	public static BloodFlyType Kind(this Battle2.Skill skill) { return skill.Kind; }
+	public static void Kind(this Battle2.Skill skill, BloodFlyType value) { skill.Kind = value; }
+	public static FightSoldier Config(this Battle2.Skill skill) { return skill.Config; }
+	public static void Config(this Battle2.Skill skill, FightSoldier value) { skill.Config = value; }
+	public static EffectHandle Extra(this Battle2.Skill skill) { return skill.Extra; }
+	public static void Extra(this Battle2.Skill skill, EffectHandle value) { skill.Extra = value; }
+	public static int Level(this Battle2.Skill skill) { return skill.Level; }
+	public static void Level(this Battle2.Skill skill, int value) { skill.Level = value; }
 }

@@ -121,14 +121,14 @@ namespace Buffs
                 && hp_change.Config().UserSoldierId() == GetSourceSoldier().UserSoldierId()
                 && hp_change.Config().BaseParty() == GetSourceSoldier().BaseParty())
             {
-                int lucky_value = (int)(m_lucky_rate * hp_change.Slot());
+                int lucky_value = (int)(m_lucky_rate * hp_change.Slot);
 
                 if (GetSourceSoldier() != null && GetSourceSoldier().TargetSoldier() != null)
                 {
                     var target_behaviour = FightController.GetInstance().GetSoldierById(GetSourceSoldier().BaseParty(), mTargetSoldierID);
                     if (target_behaviour != null && target_behaviour.IsAlive())
                     {
-                        target_behaviour.ChangeHP(new Skill(lucky_value, BloodFlyType.SUCK_BLOOD, 0, hp_change.Config()));
+                        target_behaviour.ChangeHP(new Skill(lucky_value, BloodFlyType.SUCK_BLOOD, 0, hp_change.Config));
                     }
                 }
                 else
@@ -375,20 +375,20 @@ namespace Buffs
             if (Skill.IsActive(hp_change) || Skill.IsAttack(hp_change))
             {
                 // The Level field of the Skill is used as the skill id here.
-                var skill_id = hp_change.Level();
+                var skill_id = hp_change.Level;
 
                 if (QMConfigCenter.Instance.SkillConfigManager.GetSkillType(skill_id) == SKILL_TYPE.ACTIVE)
                 {
                     if (GetSoldierBehaviour() != null)
                     {
-                        var source_value = hp_change.Slot();
+                        var source_value = hp_change.Slot;
 
                         int suck_health = (int)(source_value * m_suck_rate);
                         Skill target_cha = new Skill();
                         // For example, a -300 hit at rate 0.2 gives int(-60), and Abs turns it
                         // into a 60 heal.
-                        target_cha.Slot(Mathf.Abs(suck_health));
-                        target_cha.Kind(BloodFlyType.SUCK_BLOOD);
+                        target_cha.Slot = Mathf.Abs(suck_health);
+                        target_cha.Kind = BloodFlyType.SUCK_BLOOD;
 
                         GetSoldierBehaviour().ChangeHP(target_cha);                        
                     }

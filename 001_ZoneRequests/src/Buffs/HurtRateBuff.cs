@@ -87,16 +87,16 @@ namespace Buffs
                     // The fields carry the HP change, source skill id and source soldier. A zero
                     // change leaves Kind unset.
                     Skill changeInfo = new Skill();
-                    changeInfo.Slot(changeNum);
-                    changeInfo.Level(GetSourceSkillId());
-                    changeInfo.Config(GetSourceSoldier());
+                    changeInfo.Slot = changeNum;
+                    changeInfo.Level = GetSourceSkillId();
+                    changeInfo.Config = GetSourceSoldier();
                     if (changeNum > 0)
                     {
-                        changeInfo.Kind(BloodFlyType.Heal);
+                        changeInfo.Kind = BloodFlyType.Heal;
                     }
                     else if (changeNum < 0)
                     {
-                        changeInfo.Kind(BloodFlyType.Damage);
+                        changeInfo.Kind = BloodFlyType.Damage;
                     }
                     targetSoldierBehaviour.ChangeHP(changeInfo);
                 }

@@ -1916,6 +1916,8 @@ namespace Display
 		}
 
 		// The hero screens read the listed attributes under these short names.
+		// No SP, energy, wits or regain exists in the hero config or the fight attributes: GetEnergy, GetWits,
+		// GetTotalMaxSp and the two RescRegain names show the nearest listed attribute (a guess).
 		public IntModifier F() { return MaxHp(); }
 
 		public IntModifier C() { return FightAttack(); }

@@ -5,14 +5,7 @@ namespace IntroBehaviours
 {
     public partial class BagManager
     {
-        // The zone login's full bag list replaces the bags held before.
-        public void InitBags(List<BagContainer> bags)
-        {
-            mBagList.Clear();
-            foreach (BagContainer bag in bags)
-            {
-                mBagList[bag.Type()] = bag;
-            }
-        }
+        // The zone login's full bag list replaces the bags held before and re-bases the stat hash.
+        public void InitBags(List<BagContainer> bags) => CheckDropOverflow(bags);
     }
 }

@@ -45,11 +45,12 @@ namespace IntroBehaviours
       this.Reset();
     }
 
+    // Starts at the hash of empty bags (ComputeSign's empty builder), which this runtime does not make 0.
     int SignCode
     {
       get;
       set;
-    }
+    } = string.Empty.GetHashCode();
 
     /// <summary>
     /// Recomputes the stat hash and compares it with the value stored by the last Reset. Any change
@@ -66,6 +67,8 @@ namespace IntroBehaviours
       return right;
 
     }
+
+    public bool CheckGenuine() => IsActive();
 
     public void Reset()
     {

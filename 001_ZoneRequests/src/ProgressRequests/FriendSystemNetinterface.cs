@@ -22,7 +22,7 @@ namespace ProgressRequests
             // limit of 50 and 50 friends, the request is blocked.
             if (BuddyManager.Instance.BuddyCount() >= buddyConfig.iMaxBuddyCount)
             {
-                NoticeManager.Instance.PopNotice(Strings.EncodedStringCache.CommonNoticeTitle(), LocalizedText2.GetTextById(202247),
+                NoticeManager.Instance.PopNotice(StringUtility.Contact(UIMsgCommData.sysTitle), LocalizedText2.GetTextById(202247),
                   ColorTag.Tone9, NoticeStyle.DefaultParam);
                 return;
             }

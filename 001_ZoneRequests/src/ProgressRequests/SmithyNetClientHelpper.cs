@@ -133,12 +133,13 @@ namespace ProgressRequests
     }
 
     /// <summary>
-    /// Asks for the arena top-ten data. The request has no body.
+    /// One-key strengthen. The request has no body.
+    /// Sends MSGID_ZONE_FIGHTBASEDATA (no one-key id exists): its callers, the ranking and order screens, want the arena top ten.
     /// </summary>
     public class BareRequestOne : MessageSender
     {
         /// <summary>
-        /// 竞技场排行协议
+        /// 一键强化协议
         /// </summary>
         public static void Send()
         {
@@ -148,12 +149,13 @@ namespace ProgressRequests
     }
 
     /// <summary>
-    /// Refreshes the arena opponent list. The request has no body.
+    /// One-key awaken. The request has no body.
+    /// Sends MSGID_ZONE_FRESHFIGHTLIST (no one-key id exists): its callers, the arena screens, refresh the opponent list.
     /// </summary>
     public class BareRequestTwo : MessageSender
     {
         /// <summary>
-        /// 竞技场对手刷新协议
+        /// 一键觉醒协议
         /// </summary>
         public static void Send()
         {

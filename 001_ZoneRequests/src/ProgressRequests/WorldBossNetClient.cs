@@ -5,7 +5,8 @@ using Display;
 namespace ProgressRequests
 {
     /// <summary>
-    /// Enters the world boss and asks for its state. The request has no body.
+    /// Asks for world boss info. The request has no body.
+    /// Sends MSGID_ZONE_ENTER_WORLDBOSS (no info id exists): its callers, WorldBossManager and WorldBossEnterScreen, refresh the boss state.
     /// </summary>
     public class BareRequestFour : MessageSender
     {
@@ -54,7 +55,8 @@ namespace ProgressRequests
     }
 
     /// <summary>
-    /// Finishes the world boss fight. The request has no body.
+    /// World boss inspire. The request has no body.
+    /// Sends MSGID_ZONE_FIN_WORLDBOSS (no inspire id exists): its one caller, WorldBossMode, sends it when the fight's result is reported.
     /// </summary>
     public class BareRequestFive : MessageSender
     {
@@ -68,7 +70,8 @@ namespace ProgressRequests
     }
 
     /// <summary>
-    /// Asks for the world boss blood.
+    /// Asks for the world boss cooldown info.
+    /// Sends MSGID_ZONE_WORLDBOSS_BLOOD (no cooldown-info id exists): its one caller, WorldBossEnterScreen, polls the boss's blood.
     /// </summary>
     public class BareRequestSix : MessageSender
     {

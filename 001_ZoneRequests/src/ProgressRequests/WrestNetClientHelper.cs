@@ -57,7 +57,8 @@ namespace ProgressRequests
     }
 
     /// <summary>
-    /// Clears the arena challenge cooldown. The request has no body.
+    /// Wrest double-times request. The request has no body.
+    /// Sends MSGID_ZONE_CLEARPVPCD (no double-times id exists): its callers, in ArenaScreen, pay to clear the arena cooldown.
     /// </summary>
     public class BareRequestThree : MessageSender
     {

@@ -820,6 +820,9 @@ namespace Traps
 			return m_bag_manager;
 		}
 
+		// The bags hold the player's equipment and its stat hash (GenuineGuard's equipment check).
+		public BagManager GetEquipmentManager() { return GetBagManager(); }
+
 		public TeamTalentData GetTeamTalentInfo()
 		{
 			return m_team_talent_info;

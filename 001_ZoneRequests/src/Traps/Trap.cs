@@ -315,7 +315,7 @@ namespace Traps
                                 // The Slot values of every output produced by this work entry are
                                 // summed across all targets. ApplyChainWork uses the total, for
                                 // example to give the caster a share of the damage.
-                                value_effect += p.Slot();
+                                value_effect += p.Slot;
                             }
                         }
 
@@ -544,7 +544,7 @@ namespace Traps
                         // CalculateOutput can return null. In that case the kind is not set, and
                         // ChangeHP receives null.
                         if (null != extraBdp)
-                            extraBdp.Kind(BloodFlyType.g);
+                            extraBdp.Kind = BloodFlyType.g;
                         destSoldier.ChangeHP(extraBdp);
                         break;
                     case TRAP_WORK_TYPE.CHANGE_MP:
@@ -644,7 +644,7 @@ namespace Traps
                 output = Attribute.CreateSkillDamage(skill_src_id, output_type, target);
                 // The master's output is scaled by percent/100 and truncated to int. A Slot of 200
                 // with percent 150 becomes 300. A Slot of 7 with percent 50 becomes 3.
-                output.Slot((int)(output.Slot() * (percent / 100f)));
+                output.Slot = (int)(output.Slot * (percent / 100f));
             }
             return output;
         }

@@ -1,15 +1,5 @@
-using System;
-
 namespace GameConfig
 {
-    /// <summary>One goods row of the guild shop.</summary>
-    public class QMShopsGuildConfig : QMConfigRecord
-    {
-        public Int32 iGoodsId;
-        public Int32 iItemType;
-        public Int32 iItemID;
-        public Int32 iItemCount;
-        public Int32 iCostType;
-        public Int32 iCostCount;
-    }
+    /// <summary>One goods row of the guild shop: the store goods row of QMQualifyingStoreConfig.</summary>
+    public class QMShopsGuildConfig : QMQualifyingStoreConfig { }
 }

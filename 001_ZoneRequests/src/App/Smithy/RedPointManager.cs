@@ -17,6 +17,7 @@ namespace App.Smithy
         public enum NoticeType
         {
             UNKNOW = 0x0,
+            MODEL_INVALID = UNKNOW,
             OPEN_SERVICE_REWARD = 0x1,
             ALCHEMY = 0x2,
             DAILY_ACTIVITY = 0x3,

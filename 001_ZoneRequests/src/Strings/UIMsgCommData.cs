@@ -1,0 +1,5 @@
+// Hidden names: the text is not in the repository. Each member is a stable key made from its own name.
+public static class UIMsgCommData
+{
+    public const string sysTitle = "UIMsgCommData.sysTitle";
+}

@@ -105,7 +105,7 @@ public class UIDraggablePanel : IgnoreTimeScale
     {
         Vector3 constraint = mPanel.CalculateConstrainOffset(bounds.min, bounds.max);
         if (constraint.magnitude <= 0.001f) return false;
-        if (!instant && dragEffect == DragEffect.MomentumAndSpring) SpringPanel.Begin(mPanel.gameObject, mTrans.localPosition + constraint, 13f);
+        if (!instant) SpringPanel.Begin(mPanel.gameObject, mTrans.localPosition + constraint, 13f);
         else { MoveRelative(constraint); mMomentum = Vector3.zero; mScroll = 0f; }
         return true;
     }
@@ -157,7 +157,7 @@ public class UIDraggablePanel : IgnoreTimeScale
         }
         else
         {
-            if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None && dragEffect == DragEffect.MomentumAndSpring) RestrictWithinBounds(false);
+            if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None) RestrictWithinBounds(false);
             onDragFinished?.Invoke();
         }
     }
@@ -176,7 +176,6 @@ public class UIDraggablePanel : IgnoreTimeScale
         if (offset.x != 0f || offset.y != 0f) { offset = mTrans.InverseTransformDirection(offset); offset.Scale(scale); offset = mTrans.TransformDirection(offset); }
         mMomentum = Vector3.Lerp(mMomentum, mMomentum + offset * (0.01f * momentumAmount), 0.67f);
         MoveAbsolute(offset);
-        if (restrictWithinPanel && mPanel.clipping != UIDrawCall.Clipping.None && dragEffect != DragEffect.MomentumAndSpring) RestrictWithinBounds(true);
     }
 
     public void Scroll(float delta) { if (enabled && NGUITools.GetActive(gameObject) && scrollWheelFactor != 0f) { DisableSpring(); mShouldMove = shouldMove; mScroll += delta * scrollWheelFactor; } }

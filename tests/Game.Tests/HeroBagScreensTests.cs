@@ -27,7 +27,7 @@ public class HeroBagScreensTests
     }
 
     // Tables as the loader reads them (ConfigTableFile). Fight power = hp; prop 7001 (also the rename card); rename cost 50 diamonds or one card;
-    // equipment 3001, two strengthen levels, its first refine from equipment level 2; VIP 0; hero 101 (hp 500, up to 5 stars), two train levels, the first costing
+    // equipment 3001 (attack 10), two strengthen levels, its first refine from equipment level 2; VIP 0; hero 101 (hp 500, up to 5 stars), two train levels, the first costing
     // one 7001; the first star up (aptitude 3) costs 100 gold from team level 10; profile icon 1 (the main UI's default).
     static void LoadTables()
     {
@@ -46,7 +46,7 @@ public class HeroBagScreensTests
             ConfigTableFile.Write(dir, "QMPropConfig", prop);
             ConfigTableFile.Write(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = 206, iCostAmount = 50 },
                 new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
-            ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1 });
+            ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1, iInit_attack = 10 });
             ConfigTableFile.Write(dir, "QMEquipmentRefineConfig", new QMEquipmentRefineConfig { iRefineLevel = 1, iLevelLimit = 2 });
             ConfigTableFile.Write(dir, "QMEquipmentStrengthenConfig", new QMEquipmentStrengthenConfig { iLevel = 1 }, new QMEquipmentStrengthenConfig { iLevel = 2 });
             ConfigTableFile.Write(dir, "QMVipConfig", new QMVipConfig());
@@ -265,6 +265,28 @@ public class HeroBagScreensTests
         finally
         {
             Items(21, new ItemInfo { eType = enItemType.EQUIP_ARMOR });
+        }
+    }
+
+    // The equipment genuine check GenuineGuard runs on focus: the server's equipment updates keep the bag's stat sign, a
+    // stat changed in place (past the bag) breaks it.
+    [Fact]
+    public void EquipmentGenuineCheckPassesServerUpdatesAndCatchesAStatChangedInPlace()
+    {
+        Ui();
+        Player.GetBagManager().SetBag(QMBagType.EQUIP_BAG, 20, 0);
+        ItemInfo spare = Equipment(1);
+        spare.stDetail.stEquipDetail.iEquipFormIdx = -1; // worn by no hero
+        Items(31, spare);
+        try
+        {
+            Assert.True(Player.GetEquipmentManager().CheckGenuine());
+            ((TupleClass<int>)((Buffs.NormalEquipment)Player.GetItems()[31]).ItemCount()[SOLDIER_ATTRIBUTE_TYPE.SOLDIER_ATTACK]).Value1 += 1000;
+            Assert.False(Player.GetEquipmentManager().CheckGenuine());
+        }
+        finally
+        {
+            Items(31, new ItemInfo { eType = enItemType.EQUIP_ARMOR });
         }
     }
 

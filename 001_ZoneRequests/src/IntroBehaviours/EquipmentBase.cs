@@ -26,7 +26,7 @@ namespace IntroBehaviours
 			Config = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(id);
 		}
 
-        abstract public override int SlotId();
+        abstract public new int SlotId();
         abstract public override int ItemId();
 		
 		protected virtual void HasSlot()

@@ -79,7 +79,7 @@ public class BaseLogin : MonoBehaviour
                 teamPanel.gameObject.SetActive(false);
 
             m_update_screen.SetActive(true);
-            m_update_screen.SendMessage("ConnectingAccountServer");
+            m_update_screen.SendMessage("ConnectAccountList");
 
             if (TcpConnectionManager.GetInstance().IsServerConnected(Level.Low))
             {
@@ -215,7 +215,7 @@ public class BaseLogin : MonoBehaviour
                 GameContext.GetPlayerManager().SetIsNewRole(1);
 
                 m_update_screen.SetActive(true);
-                m_update_screen.SendMessage("ConnectingRoleServer");
+                m_update_screen.SendMessage("LoadingGameIntro");
                 SmoothMoves.BoneAnimation[] bones = m_team_trans.GetComponentsInChildren<SmoothMoves.BoneAnimation>();
                 for (int i = 0; i < bones.Length; i++)
                 {

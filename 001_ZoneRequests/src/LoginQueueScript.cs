@@ -85,7 +85,7 @@ public class LoginQueueScript:MonoBehaviour {
             MessageBox.Hide();
 			GameObject stateObj = GameObject.Find (GameConst.LoginSceneName + GameConst.LoginSceneUIName);
 			if (stateObj != null) {
-				stateObj.SendMessage("CancelLogin");
+				stateObj.SendMessage("CancelQueue");
 			} else {
                 GameUtility.LoadScene(EncodedStringCache.GetString39());
 			}

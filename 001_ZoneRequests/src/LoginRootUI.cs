@@ -155,11 +155,11 @@ public class LoginRootUI : MonoBehaviour {
 			NoNeedVersionUpdate();
 			break;
 		case ResourceUpdater.UPDATE_TYPE.APP_FORCE:
-			m_update_screen_gameobject.SendMessage("ShowAppForceUpdateWindow");
+			m_update_screen_gameobject.SendMessage("ForceUpdateApp");
 			mNeddUpdate = true;
 			break;
 		case ResourceUpdater.UPDATE_TYPE.APP_NOT_FORCE:
-			m_update_screen_gameobject.SendMessage("ShowAppNotForceUpdateWindow");
+			m_update_screen_gameobject.SendMessage("OptionalUpdateApp");
 			mNeddUpdate = true;
 			break;
 		case ResourceUpdater.UPDATE_TYPE.RESOURCE:
@@ -167,7 +167,7 @@ public class LoginRootUI : MonoBehaviour {
 			mNeddUpdate = true;
 			break;
 		case ResourceUpdater.UPDATE_TYPE.NET_ERROR:
-			m_update_screen_gameobject.SendMessage("ShowNetErrorWindow");
+			m_update_screen_gameobject.SendMessage("ShowNetError");
 			break;
 		default:
 			UnityMiddleWare.LogError("检查版本与更新发生错误！错误类型编号：" + update_type);
@@ -195,7 +195,7 @@ public class LoginRootUI : MonoBehaviour {
     void EndSplash() {
         GameObject unitySplash = GameObject.Find("UnitySplash");
         if (unitySplash != null) {
-            unitySplash.SendMessage("EndSplash");
+            unitySplash.SendMessage("LoginLoadSuccess");
         }
     }
 
@@ -224,7 +224,7 @@ public class LoginRootUI : MonoBehaviour {
     }
 
     void ConfigInitProcess(int index, int total) {
-        m_update_screen_gameobject.SendMessage("UpdateConfigLoadProcess", index.ToString() + "/" + total.ToString());
+        m_update_screen_gameobject.SendMessage("ConfigLoading", index.ToString() + "/" + total.ToString());
     }
 
     void ConfigInitFinish() {

@@ -52,7 +52,7 @@ public class WorldBossClearCD : MonoBehaviour
         GameObject worldBossFightScreen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_WORLD_BOSS_FIGHT);
         if (worldBossFightScreen != null)
         {
-            worldBossFightScreen.SendMessage("ResetClearCDTimes");
+            worldBossFightScreen.SendMessage("RefrashPage");
         }
     }
 

@@ -138,6 +138,96 @@ public class PlatformTests
         Assert.False(go.transform.FindChild(EncodedStringCache.NH()).gameObject.activeSelf);
     }
 
+    // The login scene's version check, answered by a version list on 127.0.0.1, reaches the update screen's windows
+    // and their buttons (forced: the update window; optional: the version window; no list: the no-network window);
+    // the same version as the client's goes on to the config load, whose progress the update screen's notice shows.
+    [Fact]
+    public void LoginRootUI_UpdateAnswersAndConfigProgressReachTheUpdateScreen()
+    {
+        string dir = Directory.CreateTempSubdirectory("platform-login-").FullName;
+        try
+        {
+            using var files = new LoopbackFiles(dir);
+            ApplicationConfigLoader.ClientVersion = "1.0";
+            string plist = "<" + EncodedStringCache.aad() + " " + EncodedStringCache.aaE() + "=\"" + files.Url + "app.plist\"/>";
+            Func<bool, string> versions = force => "<r>" + plist + "<" + EncodedStringCache.aae() + " " + EncodedStringCache.aAX() + "=\"1.0\" " + EncodedStringCache.aaF() + "=\"false\"/>" +
+                "<" + EncodedStringCache.aae() + " " + EncodedStringCache.aAX() + "=\"1.1\" " + EncodedStringCache.aaF() + "=\"" + (force ? "true" : "false") + "\"/></r>";
+            File.WriteAllText(Path.Combine(dir, "force.xml"), versions(true));
+            File.WriteAllText(Path.Combine(dir, "optional.xml"), versions(false));
+            File.WriteAllText(Path.Combine(dir, "same.xml"), "<r><" + EncodedStringCache.aAw() + " " + EncodedStringCache.aAX() + "=\"1.0\"/></r>");
+
+            string log = CaptureLog(() => LoginScene(files.Url + "force.xml", EncodedStringCache.NL()));
+            log += CaptureLog(() => LoginScene(files.Url + "optional.xml", EncodedStringCache.Nn(), EncodedStringCache.NO()));
+            Assert.Equal(2, log.Split("Application.OpenURL(" + files.Url + "app.plist)").Length - 1);
+            log += CaptureLog(() => LoginScene(files.Url + "missing.xml", EncodedStringCache.Nm()));
+            Assert.Contains("Application.Quit()", log);
+            Assert.DoesNotContain("has no receiver", log);
+
+            // the localized texts are hidden strings, so the progress notice holds only the config file's name
+            Assert.Equal("/GameConfig.ftl", LoginScene(files.Url + "same.xml"));
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
+    // The login scene (the root and its blank children, as the engine loads it) until its version check has answered
+    // with the given buttons' handlers, which are clicked; with none, until its config load is over. Gives the update
+    // screen's notice.
+    static string LoginScene(string versionUrl, params string[] buttons)
+    {
+        ApplicationConfigLoader.ResourceUrl = versionUrl;
+        GameObject scene = (GameObject)Resources.Load("LoginRootUI");
+        try
+        {
+            scene.AddComponent<LoginRootUI>();
+            Transform update = scene.transform.Find("UpdateScreen");
+            Func<string, GameObject> button = path => update.FindChild(path).gameObject;
+            Assert.True(RunFramesUntil(() => buttons.Length == 0 ? QMConfigCenter.Instance.InitOver : buttons.All(b => UIEventListener.Get(button(b)).onClick != null)));
+            foreach (string b in buttons) Click(button(b));
+            return update.FindChild(EncodedStringCache.NA()).GetComponent<QMUILabelExtend>().GetText();
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(scene);
+        }
+    }
+
+    // A full server's zone login answer puts the login in the queue; its box's button, with 3 s or more left to wait,
+    // asks the zone to cancel and hands the login back to the login scene's UI root, whose loading part closes.
+    [Fact]
+    public void LoginQueue_CancelAsksTheZoneAndReachesTheLoginScreen()
+    {
+        HandlerRegistry.GetInstance().RegisterAllHandlers();
+        MessageBox box = Placeholder().AddComponent<MessageBox>();
+        // the login scene's UI root with its script, as the scene holds it
+        GameObject scene = (GameObject)Resources.Load("LoginRootUI");
+        GameObject ui = scene.transform.Find(GameConst.LoginSceneName + GameConst.LoginSceneUIName).gameObject;
+        ui.AddComponent<LoginScreen>();
+        try
+        {
+            using (var zone = new LoopbackZone())
+            {
+                HandlerRegistry.GetInstance().DispatchMessage(global::LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_LOGINSERVER_RESPONSE,
+                    b => b.m_stZone_LoginServer_Response = new Zone_LoginServer_Response { iResult = (int)ErrorCodeDefine.eZoneRet.EZONE_RET_SERVER_FULL }));
+                HandlerRegistry.GetInstance().DispatchMessage(global::LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_LINEUPINFO_NOTIFY,
+                    b => b.m_stZone_LineUpInfo_Notify = new Zone_LineUpInfo_Notify { iLineRoleNum = 4, iWaitSeconds = 30 }));
+                Assert.True(ui.transform.Find("Loading").gameObject.activeSelf);
+
+                string log = CaptureLog(() => Click(box.ok_btn_trans.gameObject));
+                Assert.Equal((ProtocolMsgID)1868, zone.Read().m_stMsgHead.m_uiMsgID);
+                Assert.False(ui.transform.Find("Loading").gameObject.activeSelf);
+                Assert.DoesNotContain("has no receiver", log);
+            }
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(scene);
+            UnityEngine.Object.DestroyImmediate(GameObject.Find(StringDefine.Login_LoginScriptObject));
+        }
+    }
+
     // ---------- platform login and recharge ----------
 
     [Fact]

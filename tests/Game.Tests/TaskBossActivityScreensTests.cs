@@ -113,16 +113,17 @@ public class TaskBossActivityScreensTests : IDisposable
         Assert.Equal(9, Assert.Single(request.stDecompseResList).iResSlotId);
     }
 
-    [Fact]
-    public void WorldBossAsksForTheBossAndShowsItsHealthAndTheOwnDamage()
+    // The world boss screen (big level 8001, its activity row on schedule 41: a daily loop at 12:00) opened; it asks for
+    // the boss, and this answer comes back.
+    WorldBossEnterScreen OpenWorldBoss(Zone_EnterWorldBoss_Response boss, params (string name, object row)[] tables)
     {
-        // World boss big level 8001, its activity row on schedule 41 (a daily loop at 12:00), the schedule row laid out
-        // as load reads it: id, 128-byte open time, open type, params, trigger count, then 128-byte trigger times.
+        // the schedule row laid out as load reads it: id, 128-byte open time, open type, params, trigger count, then
+        // 128-byte trigger times
         byte[] schedule = new byte[4 + 128 + 12 + 4 * 128];
         new[] { (0, 41), (132, (int)QMCalendarType.DAILY_LOOP), (140, 1) }.ToList().ForEach(f => BitConverter.GetBytes(f.Item2).CopyTo(schedule, f.Item1));
         System.Text.Encoding.ASCII.GetBytes("12:00:00").CopyTo(schedule, 144);
-        LoadTables(("QMBigLevelConfig", new QMBigLevelConfig { iIPinstanceID = 8001, iIType = (int)QMBigLevelType.QMBLT_FOR_WORLD_BOSS }),
-            ("QMActivityBigLevelConfig", new QMActivityBigLevelConfig { iBigLevID = 8001, iScheduleID = 41 }), ("QMScheduleConfig", schedule));
+        LoadTables(tables.Concat(new (string, object)[] { ("QMBigLevelConfig", new QMBigLevelConfig { iIPinstanceID = 8001, iIType = (int)QMBigLevelType.QMBLT_FOR_WORLD_BOSS }),
+            ("QMActivityBigLevelConfig", new QMActivityBigLevelConfig { iBigLevID = 8001, iScheduleID = 41 }), ("QMScheduleConfig", schedule) }).ToArray());
         Ui();
         // as the zone login answer's handler does
         App.Smithy.WorldBossManager.Instance().RefreshBossSchedule();
@@ -132,12 +133,37 @@ public class TaskBossActivityScreensTests : IDisposable
         WorldBossEnterScreen screen = Open<WorldBossEnterScreen>(SCREEN_TYPE.WORLDBOSS_INFO);
         EngineHost.Frames(3);
         Assert.Equal(ProtocolMsgID.MSGID_ZONE_ENTER_WORLDBOSS_REQUEST, Assert.Single(m_zone.Sent(1000)).m_stMsgHead.m_uiMsgID);
+        Answer(ProtocolMsgID.MSGID_ZONE_ENTER_WORLDBOSS_RESPONSE, b => b.m_stZone_EnterWorldBoss_Response = boss);
+        return screen;
+    }
 
-        Answer(ProtocolMsgID.MSGID_ZONE_ENTER_WORLDBOSS_RESPONSE, b => b.m_stZone_EnterWorldBoss_Response = new Zone_EnterWorldBoss_Response { iBossCurBlood = 600, iBossMaxBlood = 1000, iBossLv = 30, iHurt = 1234, iHurtIdx = 5 });
+    [Fact]
+    public void WorldBossAsksForTheBossAndShowsItsHealthAndTheOwnDamage()
+    {
+        WorldBossEnterScreen screen = OpenWorldBoss(new Zone_EnterWorldBoss_Response { iBossCurBlood = 600, iBossMaxBlood = 1000, iBossLv = 30, iHurt = 1234, iHurtIdx = 5 });
         Transform fight = screen.transform.FindChild(EncodedStringCache.GetString4574());
         Assert.True(fight.gameObject.activeSelf);
         Assert.Equal("600" + EncodedStringCache.GetString46() + "1000", fight.FindChild(EncodedStringCache.GetString4577()).GetComponent<QMUILabelExtend>().GetText());
         Assert.Equal("1234", fight.FindChild(EncodedStringCache.GetString4595()).GetComponent<QMUILabelExtend>().GetText());
+    }
+
+    // A rank notify changes the own rank without a refresh; the clear-CD dialog, closed, has the screen refreshed, which
+    // then shows the new rank.
+    [Fact]
+    public void WorldBossClearCDDialogClosesToARefreshedScreen()
+    {
+        WorldBossEnterScreen screen = OpenWorldBoss(new Zone_EnterWorldBoss_Response { iBossCurBlood = 600, iBossMaxBlood = 1000, iHurtIdx = 5 },
+            ("QMWorldBossParamConfig", new QMWorldBossParamConfig { iClearCDCostValue = 20 }), ("QMWorldBossClearCDTimeConfig", new QMWorldBossClearCDTimeConfig { iClearTimes = 1, iCostCount = 20 }));
+        QMUILabelExtend rank = screen.transform.FindChild(EncodedStringCache.GetString4574()).FindChild(EncodedStringCache.GetString4596()).GetComponent<QMUILabelExtend>();
+        Answer(ProtocolMsgID.MSGID_ZONE_RANK_WORLDBOSS_NOTIFY, b => b.m_stZone_WorldBossRank_Notify = new Zone_WorldBossRank_Notify { iHurtIdx = 2 });
+        Assert.Equal("5", rank.GetText());
+        // the dialog's script on the screen's child, as the prefab holds it
+        WorldBossClearCD dialog = screen.transform.FindChild(EncodedStringCache.GetString4586()).gameObject.AddComponent<WorldBossClearCD>();
+
+        GameObject cancel = dialog.transform.FindChild("Cancel").gameObject;
+        UIEventListener.Get(cancel).onClick(cancel);
+        Assert.False(dialog.gameObject.activeSelf);
+        Assert.Equal("2", rank.GetText());
     }
 
     [Fact]

@@ -940,6 +940,67 @@ namespace Strings
         public static string GetHeroStarPath() { return "GetHeroStarPath"; }
         public static string GetEquipRefinePath() { return "GetEquipRefinePath"; }
         public static string GetCommonTipPath() { return "GetCommonTipPath"; }
+        public static string GetDrunkeryPath() { return "GetDrunkeryPath"; }
+        public static string GetMinePath() { return "GetMinePath"; }
+        public static string GetTrialPath() { return "GetTrialPath"; }
+        public static string GetGuildLaunchPath() { return "GetGuildLaunchPath"; }
+        public static string GetRewardPath() { return "GetRewardPath"; }
+        public static string GetEquipSellAffirmPath() { return "GetEquipSellAffirmPath"; }
+        public static string GetEquipDetailPath() { return "GetEquipDetailPath"; }
+        public static string GetSkillDetailPath() { return "GetSkillDetailPath"; }
+        public static string GetReportProblemPath() { return "GetReportProblemPath"; }
+        public static string GetItemGetPath() { return "GetItemGetPath"; }
+        public static string GetPromptUseResPropPath() { return "GetPromptUseResPropPath"; }
+        public static string GetActBigLevelPath() { return "GetActBigLevelPath"; }
+        public static string GetHeroJoinPath() { return "GetHeroJoinPath"; }
+        public static string GetPromptTowardFunctionPath() { return "GetPromptTowardFunctionPath"; }
+        public static string GetDifficultySelectionPath() { return "GetDifficultySelectionPath"; }
+        public static string GetChallengeGoldOrePath() { return "GetChallengeGoldOrePath"; }
+        public static string GetChangeProfileIconPath() { return "GetChangeProfileIconPath"; }
+        public static string GetJewelryDetailPath() { return "GetJewelryDetailPath"; }
+        public static string GetJewelryStrengthenPath() { return "GetJewelryStrengthenPath"; }
+        public static string GetJewelryRefinePath() { return "GetJewelryRefinePath"; }
+        public static string GetSnatchPlayerPath() { return "GetSnatchPlayerPath"; }
+        public static string GetReadyToSnatchPath() { return "GetReadyToSnatchPath"; }
+        public static string GetSnatchRecordsPath() { return "GetSnatchRecordsPath"; }
+        public static string GetHeroEquipEquipmentPath() { return "GetHeroEquipEquipmentPath"; }
+        public static string GetHeroDegreePath() { return "GetHeroDegreePath"; }
+        public static string GetSelectSmithyItemPath() { return "GetSelectSmithyItemPath"; }
+        public static string GetBigLevelRewardPath() { return "GetBigLevelRewardPath"; }
+        public static string GetRewardBoxDetailPath() { return "GetRewardBoxDetailPath"; }
+        public static string GetFutureSignInRewardPath() { return "GetFutureSignInRewardPath"; }
+        public static string GetArenaBestOrderRewardPath() { return "GetArenaBestOrderRewardPath"; }
+        public static string GetHandBookPath() { return "GetHandBookPath"; }
+        public static string GetHeroFightSelectPath() { return "GetHeroFightSelectPath"; }
+        public static string GetBeautyGiftPath() { return "GetBeautyGiftPath"; }
+        public static string GetMailDetailPath() { return "GetMailDetailPath"; }
+        public static string GetTailorRewardsPath() { return "GetTailorRewardsPath"; }
+        public static string GetWorldBossRankPath() { return "GetWorldBossRankPath"; }
+        public static string GetWorldBossDeadNoticePath() { return "GetWorldBossDeadNoticePath"; }
+        public static string GetConquestTowerRewardPath() { return "GetConquestTowerRewardPath"; }
+        public static string GetMysteryLayerPath() { return "GetMysteryLayerPath"; }
+        public static string GetHeroStarSuccessPath() { return "GetHeroStarSuccessPath"; }
+        public static string GetHeroUnlockSkillPath() { return "GetHeroUnlockSkillPath"; }
+        public static string GetItemSourcePath() { return "GetItemSourcePath"; }
+        public static string GetFightMasterOrderPath() { return "GetFightMasterOrderPath"; }
+        public static string GetFightMasterRecordPath() { return "GetFightMasterRecordPath"; }
+        public static string GetFightMasterRewardsPath() { return "GetFightMasterRewardsPath"; }
+        public static string GetGoldFingerPromptPath() { return "GetGoldFingerPromptPath"; }
+        public static string GetMopUpPath() { return "GetMopUpPath"; }
+        public static string GetVipChangeShowPath() { return "GetVipChangeShowPath"; }
+        public static string GetGuildCenterPath() { return "GetGuildCenterPath"; }
+        public static string GetGuildHallPath() { return "GetGuildHallPath"; }
+        public static string GetGuildMembersPath() { return "GetGuildMembersPath"; }
+        public static string GetGuildNoticePath() { return "GetGuildNoticePath"; }
+        public static string GetWorshipPath() { return "GetWorshipPath"; }
+        public static string GetGuildLevelHurtRankPath() { return "GetGuildLevelHurtRankPath"; }
+        public static string GetCourageTrialDetailPath() { return "GetCourageTrialDetailPath"; }
+        public static string GetExpStoragePath() { return "GetExpStoragePath"; }
+        public static string GetHeroJourneyAwardListPath() { return "GetHeroJourneyAwardListPath"; }
+        public static string GetHeroDetailPath() { return "GetHeroDetailPath"; }
+        public static string GetZhuluPath() { return "GetZhuluPath"; }
+        public static string GetSpringFestPath() { return "GetSpringFestPath"; }
+        public static string GetWorldExchangePath() { return "GetWorldExchangePath"; }
         public static string GetSelectLabelName() { return "GetSelectLabelName"; }
         public static string GetSelectName() { return "GetSelectName"; }
         public static string GetSelectedName() { return "GetSelectedName"; }

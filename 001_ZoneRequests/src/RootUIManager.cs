@@ -304,7 +304,7 @@ public class RootUIManager
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.EQUIP_DETAIL, ScreenLayout.Compact, EncodedStringCache.GetEquipDetailPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP2_SKILL_DETAIL_SCREEN, ScreenLayout.Tall, EncodedStringCache.GetSkillDetailPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_REPORT_PROBLEM_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetReportProblemPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
-        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_ITEM_GET, ScreenLayout.Compact, EncodedStringCache.GetItemGetPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_ITEM_GET, ScreenLayout.Compact, EncodedStringCache.GetItemGetPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_SHORTCUT_USE_RES_PROP, ScreenLayout.Compact, EncodedStringCache.GetPromptUseResPropPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCR_ACTBIGLEVEL, ScreenLayout.Flat, EncodedStringCache.GetActBigLevelPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.HALL_SCRENN, ScreenLayout.Tall, EncodedStringCache.GetHeroJoinPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
@@ -314,9 +314,9 @@ public class RootUIManager
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_CHANGE_PROFILE_ICON_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetChangeProfileIconPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_TYPE_JEWELRY_DETAIL, ScreenLayout.Compact, EncodedStringCache.GetJewelryDetailPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.ST_JEWELRY_STRENGTHEN, ScreenLayout.Compact, EncodedStringCache.GetJewelryStrengthenPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
-        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_JEWELRY_REFINE, ScreenLayout.Compact, EncodedStringCache.GetJewelryRefinePath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
-        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_SNATCH_PLAYER, ScreenLayout.Compact, EncodedStringCache.GetSnatchPlayerPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
-        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_READY_TO_SNATCH_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetReadyToSnatchPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_JEWELRY_REFINE, ScreenLayout.Compact, EncodedStringCache.GetJewelryRefinePath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SCREEN_SNATCH_PLAYER, ScreenLayout.Compact, EncodedStringCache.GetSnatchPlayerPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_READY_TO_SNATCH_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetReadyToSnatchPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.SNATCH_VALUE_DISPLAY, ScreenLayout.Tall, EncodedStringCache.GetSnatchRecordsPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.HeroEquipEquipment, ScreenLayout.Compact, EncodedStringCache.GetHeroEquipEquipmentPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_HERO_DEGREE_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetHeroDegreePath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
@@ -336,7 +336,7 @@ public class RootUIManager
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.ONE_CONQUEST_TOWER_MYSTERY_MAIN, ScreenLayout.Tall, EncodedStringCache.GetMysteryLayerPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.ST_HERO_STAR_SUCCESS, ScreenLayout.Tall, EncodedStringCache.GetHeroStarSuccessPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_HERO_UNLOCK_SKILL_SCREEN, ScreenLayout.Tall, EncodedStringCache.GetHeroUnlockSkillPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
-        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_ITEM_SOURCE_SCREEN, ScreenLayout.Tall, EncodedStringCache.GetItemSourcePath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
+        this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_ITEM_SOURCE_SCREEN, ScreenLayout.Tall, EncodedStringCache.GetItemSourcePath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, false));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.FIGHT_MASTER_ORDER, ScreenLayout.Compact, EncodedStringCache.GetFightMasterOrderPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.POP_FIGHT_MASTER_RECORD_SCREEN, ScreenLayout.Compact, EncodedStringCache.GetFightMasterRecordPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));
         this.m_screen_confs.Add(this.CreateScreenConf(SCREEN_TYPE.REWARD_PREVIEW, ScreenLayout.Compact, EncodedStringCache.GetFightMasterRewardsPath(), GameConfig.QMModuleType.QM_MODLUE_TYPE_MAGE, true));

@@ -334,4 +334,29 @@ public class ScreensTests
         Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_TYPE_JEWELRY_DETAIL));
         Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.EQUIP_DETAIL));
     }
+
+    [Fact]
+    public void TheItemsGotStayWhenTheDetailOpenedFromOneOfThemReturns()
+    {
+        Game.Tests.ConfigTableFile.Load(dir => Game.Tests.ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1, iInit_attack = 10 }));
+        HandlerRegistry.GetInstance().RegisterAllHandlers();
+        RootUIManager ui = LayerRoots();
+        // The prefab's part: the small panel's row template.
+        Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.OBTAINITEM));
+        GameObject got = ui.GetPageGameObjectByType(SCREEN_TYPE.OBTAINITEM);
+        ((GameObject)Object.Instantiate(Resources.Load("GetItem"))).transform.parent = got.transform.FindChild(EncodedStringCache.ItemGetScreen_SmallPanel() + "/" + EncodedStringCache.GetString_1698());
+        Dispatch((ProtocolMsgID)1382, b => (b.m_stZone_GetReward_Response = new Zone_GetReward_Response { iRewardType = (int)QMRewardModule.QM_LEVEL_UP_REWARD, iRewardParam = 6, stDropList = new DropInfoList() })
+            .stDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropType = (int)enResourceType.EN_RESOURCE_EQUIPMENT, iDropID = 3001, iDropAmt = 47 }));
+        Assert.True(Shows(got, "47"));
+
+        // The row opens the equipment's detail in the items' place; its close button goes back to the same items.
+        got.GetComponentsInChildren<GetItem>().Single().gameObject.SendMessage("OnClick");
+        Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.EQUIP_DETAIL));
+        Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.OBTAINITEM));
+        EngineHost.Advance(0.5f);
+        ui.GetPageGameObjectByType(SCREEN_TYPE.EQUIP_DETAIL).transform.FindChild(EncodedStringCache.GetString938()).gameObject.SendMessage("OnClick");
+        Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.EQUIP_DETAIL));
+        Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.OBTAINITEM));
+        Assert.True(Shows(ui.GetPageGameObjectByType(SCREEN_TYPE.OBTAINITEM), "47"));
+    }
 }

@@ -228,6 +228,13 @@ public class ScreensTests
         return (IntroBehaviours.PropItem)GameContext.GetInstance().GetPlayerData().GetBagManager().GetBag(QMBagType.PROP).Items().Select(i => i.Item()).First(i => ((Traps.ItemBase)i).SlotId() == slot);
     }
 
+    // As a bag cell's click does; the prefab's part: the screen class.
+    static ItemDetailScreen OpenItemDetail(RootUIManager ui)
+    {
+        Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.ITEM_DETAIL_SCREEN));
+        return ui.GetPageGameObjectByType(SCREEN_TYPE.ITEM_DETAIL_SCREEN).AddComponent<ItemDetailScreen>();
+    }
+
     [Fact]
     public void ItemDetailOpensTheEquipmentAndHeroDetailOfAFragmentAndTheKeyPromptOfABox()
     {
@@ -254,7 +261,7 @@ public class ScreensTests
         RootUIManager ui = LayerRoots();
 
         // The fragment's view button: the item detail closes and the equipment detail shows equipment 3001.
-        ItemDetailScreen detail = ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.ITEM_DETAIL_SCREEN) ? ui.GetPageGameObjectByType(SCREEN_TYPE.ITEM_DETAIL_SCREEN).AddComponent<ItemDetailScreen>() : null;
+        ItemDetailScreen detail = OpenItemDetail(ui);
         detail.SetPropInfo(BagProp(11, 7101, 3));
         detail.cancelBtn.SendMessage("OnClick");
         Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.ITEM_DETAIL_SCREEN));
@@ -263,14 +270,14 @@ public class ScreensTests
         Assert.True(Shows(ui.GetPageGameObjectByType(SCREEN_TYPE.ST_EQUIPMENT_DETAIL), "10"));
 
         // The hero fragment's: the hero detail of hero 101 (aptitude 37).
-        detail = ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.ITEM_DETAIL_SCREEN) ? ui.GetPageGameObjectByType(SCREEN_TYPE.ITEM_DETAIL_SCREEN).AddComponent<ItemDetailScreen>() : null;
+        detail = OpenItemDetail(ui);
         detail.SetPropInfo(BagProp(12, 7102, 3));
         detail.cancelBtn.SendMessage("OnClick");
         Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.ST_HERO_DETAIL));
         Assert.True(Shows(ui.GetPageGameObjectByType(SCREEN_TYPE.ST_HERO_DETAIL), "37"));
 
         // The box without its key: use opens the key's buy prompt at its price.
-        detail = ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.ITEM_DETAIL_SCREEN) ? ui.GetPageGameObjectByType(SCREEN_TYPE.ITEM_DETAIL_SCREEN).AddComponent<ItemDetailScreen>() : null;
+        detail = OpenItemDetail(ui);
         detail.SetPropInfo(BagProp(13, 7103, 1));
         detail.useBtn.SendMessage("OnClick");
         Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.ST_PROP_DETAIL));

@@ -55,7 +55,7 @@ public class ChallengeOnePlayerProtocolHandler : ProtocolHandlerBase
         string targetPlayerName = res.strName;
         List<int> hantuList = res.iPartnerID;
         int talian = res.iTalian;
-        GameContext.GetInstance().StartPvpChallenge(targetPlayerName, talian, heroList, hantuList, res.HeroForm);
+        GameContext.GetInstance().StartPvpDefense(targetPlayerName, talian, heroList, hantuList, res.HeroForm);
         // The formation preference is rewritten only when a key for this role id already exists;
         // it is never created here.
         if (PlayerPrefs.HasKey(GameContext.GetInstance().GetPlayerData().GetRoleId().ToString()))

@@ -34,7 +34,7 @@ public class FightMasterChallengeProtocolHandler : ProtocolHandlerBase
             List<HeroData> heroList = proto_response.stInfo.stHeroInfo;
             List<int> partners = proto_response.stInfo.iPartnerID;
             List<int> heroFrom = proto_response.stInfo.HeroForm;
-            GameContext.GetInstance().StartPvpDefense(masterName, masterLevel, heroList, partners, heroFrom);
+            GameContext.GetInstance().StartPvpChallenge(masterName, masterLevel, heroList, partners, heroFrom);
         }
         else
         {

@@ -133,7 +133,7 @@ public class PVEDefeatScreen : MonoBehaviour
                 RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.SCREEN_TYPE_MAIN_CITY;
             }
         }
-        FightController.GetInstance().EndFight(GameProtocol.PVERESULT.PVERESULT_WIN);
+        FightController.GetInstance().EndFight(GameProtocol.PVERESULT.FAILURE);
         FightController.GetInstance().ExitFight();
     }
 
@@ -162,7 +162,7 @@ public class PVEDefeatScreen : MonoBehaviour
     private void OnAgainClick(GameObject go)
     {
         FightController.GetInstance().SetFightEnded(false);
-        FightController.GetInstance().EndFight(GameProtocol.PVERESULT.PVERESULT_WIN);
+        FightController.GetInstance().EndFight(GameProtocol.PVERESULT.FAILURE);
         StartCoroutine(AgainStartGame());
     }
 

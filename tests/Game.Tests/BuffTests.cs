@@ -151,6 +151,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AStunnedMonsterFightsAgainWhenTheStunEnds()
+        {
+            // The monster's AI remembers who hit it and, whenever the monster looks for a target, attacks that one.
+            InFight("local foe local function hit(m, caster) foe = caster end local function search(m) if foe == nil then return false end "
+                + "SoldierBehaviorLuaWrapper.SetNewTarget(m, foe) SoldierBehaviorLuaWrapper.StartFightOutput(m) return true end "
+                + "return { AI_ON_HIT = hit, AI_ON_CRITICAL_HIT = hit, AI_SEARCH_TARGET = search } --stunned", (hero, monster) =>
+            {
+                Assert.True(EngineHost.RunUntil(() => monster.GetCurrentHP() < monster.GetMaxHP(), 300));
+                Buff stun = Apply(monster, hero, 3, 0f, 0.5f);
+                Assert.True(EngineHost.RunUntil(() => stun.IsRemoved(), 200));
+                // Its search as the stun ends sees the stun gone, so it strikes again instead of standing idle.
+                Assert.True(EngineHost.RunUntil(() => monster.CurrentState == SoldierState.ATTACKING_NORMAL, 30));
+            });
+        }
+
+        [Fact]
         public void ABlinkHolderBlinksWhereTheMoveOrderSendsIt()
         {
             InFight("return {} --blinking", (hero, monster) =>

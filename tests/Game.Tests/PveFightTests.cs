@@ -237,10 +237,96 @@ namespace Game.Tests
                 Transform defeat = FightHUD.Instance.transform.parent.Find(Strings.EncodedStringCache.tN());
                 Assert.True(defeat.gameObject.activeSelf);
                 Assert.NotNull(defeat.GetComponent<PVEDefeatScreen>());
+
+                // Giving up there reports the level, as lost.
+                Assert.False(Sent().Contains(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST));
+                UIEventListener giveUp = UIEventListener.Get(defeat.Find("main/give_up").gameObject);
+                Assert.True(EngineHost.RunUntil(() => giveUp.onClick != null, 100));
+                giveUp.onClick(giveUp.gameObject);
+                Assert.True(Sent().Contains(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST));
+                Assert.False(GameContext.GetInstance().IsLastBattleWin());
             }
             finally
             {
                 Cleanup();
+                Console.SetOut(console);
+            }
+        }
+
+        // Our hero in the arena's attack list, and the opponent's lineup as the server's answers carry it:
+        // the same hero in slot 0, standing at formation place 0.
+        static void PvpLineups(List<HeroData> heroes, List<int> form)
+        {
+            // Our two-star hero has twice the HP (a star row of +100%), so our side wins.
+            ConfigTableFile.Write(tables, "QMHeroStarsConfig", new QMHeroStarsConfig { iStar_level = 2, iHp_increment = 100 });
+            ConfigTableFile.Load(tables);
+            Traps.PlayerData self = ScreensTests.SelfPlayer();
+            self.Reset();
+            LuaRuntime.GetInstance().Initialize();
+            self.RemoveHero(0); // one an earlier level left
+            self.AddHero(new Hero(0, HeroId, new List<GameProtocol.HeroSkill>(), 1, 0, 2, self));
+            self.SetFightSoldiers(new List<int> { 0 });
+            self.SetFightIndexList(FIGHT_LIST_TYPE.PVP, new List<int> { 0 });
+            GameContext.GetInstance().CurrentFightListType(FIGHT_LIST_TYPE.PVP);
+            sentBefore.Clear();
+            sentBefore.AddRange(Sent().Keys.Cast<object>());
+            EngineHost.LoadedLevels.Clear();
+            heroes.Add(new HeroData { iSlot = 0, stHeroInfo = new OneHeroInfo { iHeroIndex = 5, uHeroID = HeroId, uStarGrade = 1, iFosterLevel = 1 } });
+            form.Add(0);
+        }
+
+        [Fact]
+        public void ArenaAndFightMasterAnswersStartAFightWhereBothSidesMoveAndHit_AndItsEndSendsThatModesFinish()
+        {
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            Zone_FightSomeOne_Response arena = new Zone_FightSomeOne_Response { strName = "rival", iTalian = 1 };
+            Zone_MasterFightSomeOne_Response master = new Zone_MasterFightSomeOne_Response { strName = "master", stInfo = new RoleFightInfo { iTalian = 1 } };
+            var starts = new (Action answer, ProtocolMsgID finish, ProtocolMsgID other)[]
+            {
+                (() => { PvpLineups(arena.stHeroInfo, arena.HeroForm); new ChallengeOnePlayerProtocolHandler().OnRecvProtoMsg(LoopbackZone.Message(
+                    ProtocolMsgID.MSGID_ZONE_FIGHTSOMEONE_RESPONSE, body => body.m_stZone_FightSomeOne_Response = arena)); },
+                    ProtocolMsgID.MSGID_ZONE_PVPFINISHFIGHT_REQUEST, ProtocolMsgID.MSGID_ZONE_MASTERFINISHFIGHT_REQUEST),
+                (() => { PvpLineups(master.stInfo.stHeroInfo, master.stInfo.HeroForm); new FightMasterChallengeProtocolHandler().OnRecvProtoMsg(LoopbackZone.Message(
+                    ProtocolMsgID.MSGID_ZONE_MASTERSTARTFIGHT_RESPONSE, body => body.m_stZone_MasterFightSomeOne_Response = master)); },
+                    ProtocolMsgID.MSGID_ZONE_MASTERFINISHFIGHT_REQUEST, ProtocolMsgID.MSGID_ZONE_PVPFINISHFIGHT_REQUEST),
+            };
+            try
+            {
+                foreach (var start in starts)
+                {
+                    try
+                    {
+                        LoadTables();
+                        start.answer();
+                        Assert.Equal(new[] { Strings.EncodedStringCache.FightSceneName() }, EngineHost.LoadedLevels);
+                        LoadSceneAssets();
+                        Scene("FightScene").AddComponent<FightScene>();
+
+                        // Each side walks in from its own edge to its own half, both strike, and our blows fell the rival.
+                        FightController fight = FightController.GetInstance();
+                        BaseSoldierBehaviour ours = fight.GetAllSoldiersByParty(PARTY_TYPE.SELF).Single();
+                        BaseSoldierBehaviour theirs = fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Single();
+                        Assert.True(ours.transform.localPosition.x < -500 && theirs.transform.localPosition.x > 500);
+                        Assert.True(EngineHost.RunUntil(() => fight.IsPveStarting(), 300));
+                        Assert.True(ours.transform.localPosition.x > -500 && ours.transform.localPosition.x < 0);
+                        Assert.True(theirs.transform.localPosition.x < 500 && theirs.transform.localPosition.x > 0);
+                        Assert.True(EngineHost.RunUntil(() => ours.GetCurrentHP() < ours.GetMaxHP() && theirs.GetCurrentHP() < theirs.GetMaxHP(), 300));
+                        Assert.True(EngineHost.RunUntil(() => fight.IsFightEnded(), 600));
+                        Assert.Equal(0, theirs.GetCurrentHP());
+
+                        // Our hero walks back to its place, and then the mode's own finish goes out.
+                        Assert.True(EngineHost.RunUntil(() => Sent().Contains(start.finish), 300));
+                        Assert.False(Sent().Contains(start.other));
+                    }
+                    finally
+                    {
+                        Cleanup();
+                    }
+                }
+            }
+            finally
+            {
                 Console.SetOut(console);
             }
         }

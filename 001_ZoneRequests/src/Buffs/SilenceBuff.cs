@@ -61,26 +61,24 @@ namespace Buffs
 
         public override bool IsRemoved() { return base.IsRemoved(); }
         /// <summary>
-        /// Stop must run before base.SetRemoved, because Stop skips EndSilence once IsRemoved is
-        /// already true.
+        /// The buff counts as removed before Stop runs, so the target search of EndSilence no
+        /// longer sees it. EndSilence only runs on the first removal; a second SetRemoved(true)
+        /// finds IsRemoved already true and does nothing.
         /// </summary>
         protected override void SetRemoved(bool destroyMark)
         {
-            if (destroyMark == true)
+            bool stop = destroyMark == true && !IsRemoved();
+            base.SetRemoved(destroyMark);
+            if (stop)
             {
                 Stop();
             }
-            base.SetRemoved(destroyMark);
         }
 
 
-        /// <summary>
-        /// EndSilence only runs on the first removal; a second SetRemoved(true) finds IsRemoved
-        /// true and does nothing.
-        /// </summary>
         private void Stop()
         {
-            if (!IsRemoved() && targetSoldierBehaviour != null)
+            if (targetSoldierBehaviour != null)
             {
                 //结束混乱表现
                 targetSoldierBehaviour.EndSilence();

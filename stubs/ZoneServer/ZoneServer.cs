@@ -1,10 +1,11 @@
 // Stands in for the game's account/login and zone servers: listens on 127.0.0.1 (port from the first
 // argument), reads the client's frames (2-byte length, 20-byte signature, protobuf ProtocolCSMsg) and
 // answers each request with its answer message id and a body of the answer's type built from the
-// request, result 0 (a test may ask for another result). The login's answers carry the minimum it cannot go on
-// without: one world served by this server itself (account, role, zone and chat on 127.0.0.1 and its own port), an
-// account bound to it, one role on it, and the zone's login data present with zero values.
+// request, result 0 (a test may ask for another result); a notify gets no answer. The login's answers carry the
+// minimum it cannot go on without: one world served by this server itself (account, role, zone and chat on 127.0.0.1
+// and its own port), an account bound to it, one role on it, and the zone's login data present with zero values.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -30,6 +31,12 @@ public class ZoneServer
     {
         { "MSGID_ZONE_GUILD_SHOPREFRESH_REQUEST", "MSGID_Zone_GUILD_SHOPLOAD_RESPONSE" },
         { "Zone_Guild_ShopRefresh_Request", "Zone_Guild_ShopLoad_Response" },
+    };
+
+    // Answer fields that carry a request field of another name: a drop is the goods asked for, and their number.
+    private static readonly Dictionary<string, string> s_same_meaning = new Dictionary<string, string>
+    {
+        { "iDropID", "iShopItemId" }, { "iDropAmt", "iItemNum" },
     };
 
     private readonly TcpListener m_listener;
@@ -129,8 +136,12 @@ public class ZoneServer
                 {
                     m_asked.Add(request.m_stMsgHead.m_uiMsgID);
                 }
-                byte[] frame = Frame(Answer(request));
-                stream.Write(frame, 0, frame.Length);
+                ProtocolCSMsg answer = Answer(request);
+                if (answer != null)
+                {
+                    byte[] frame = Frame(answer);
+                    stream.Write(frame, 0, frame.Length);
+                }
             }
         }
         catch (Exception)
@@ -169,8 +180,15 @@ public class ZoneServer
         return frame;
     }
 
+    // A notify (its id named so, with no answer of its own) gets null: no answer.
     public ProtocolCSMsg Answer(ProtocolCSMsg request)
     {
+        ProtocolMsgID id = request.m_stMsgHead.m_uiMsgID;
+        if (AnswerId(id) == id + 1 && Array.Exists(Enum.GetNames(typeof(ProtocolMsgID)), name => id.Equals(Enum.Parse(typeof(ProtocolMsgID), name))
+            && (name.ToUpperInvariant().Contains("NOTIFY") || name.ToUpperInvariant().Contains("_NTF"))))
+        {
+            return null;
+        }
         ProtocolCSMsg answer = new ProtocolCSMsg();
         answer.m_stMsgHead = new CSMsgHead();
         answer.m_stMsgHead.m_uiMsgID = AnswerId(request.m_stMsgHead.m_uiMsgID);
@@ -194,7 +212,7 @@ public class ZoneServer
             {
                 if (Plain(slot.PropertyType.Name) == Plain(name.Replace("MSGID_", "")))
                 {
-                    slot.SetValue(answer.m_stMsgBody, Activator.CreateInstance(slot.PropertyType));
+                    slot.SetValue(answer.m_stMsgBody, BuildFrom(null, slot.PropertyType));
                 }
             }
         }
@@ -335,18 +353,81 @@ public class ZoneServer
         return null;
     }
 
-    // Fields the request and the answer share by name and type are copied; the result stays 0.
+    // A message of this type built from the request (none: zero values); the result stays 0.
     private static object BuildFrom(object asked, Type answer_type)
     {
         object answer = Activator.CreateInstance(answer_type);
-        foreach (PropertyInfo field in answer_type.GetProperties())
+        Fill(answer, asked, new List<Type>());
+        return answer;
+    }
+
+    // Fields the request has under the same name (or one of the same meaning) and type take its value, a list into the
+    // answer's own list. Every other message field is built from the request the same way (a type already on the path
+    // stays empty) and is present when it took a value from the request or holds nothing but lists; a list of messages
+    // gets one so built when that took a value, else it is present and empty. Returns whether a value was taken.
+    private static bool Fill(object answer, object asked, List<Type> path)
+    {
+        bool took = false;
+        path.Add(answer.GetType());
+        foreach (PropertyInfo field in answer.GetType().GetProperties())
         {
-            PropertyInfo source = asked.GetType().GetProperty(field.Name);
-            if (field.CanWrite && source != null && source.PropertyType == field.PropertyType)
+            Type type = field.PropertyType;
+            string name;
+            PropertyInfo source = asked == null ? null : asked.GetType().GetProperty(field.Name)
+                ?? (s_same_meaning.TryGetValue(field.Name, out name) ? asked.GetType().GetProperty(name) : null);
+            object value = field.GetIndexParameters().Length == 0 ? field.GetValue(answer) : null;
+            if (value == null && field.CanWrite && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
             {
-                field.SetValue(answer, source.GetValue(asked));
+                value = Activator.CreateInstance(type);
+                field.SetValue(answer, value);
+            }
+            if (source != null && source.PropertyType == type && (field.CanWrite || value is IList))
+            {
+                object asked_value = source.GetValue(asked);
+                took |= asked_value != null && !asked_value.Equals(type.IsValueType ? Activator.CreateInstance(type) : "")
+                    && !(asked_value is IList && ((IList)asked_value).Count == 0);
+                if (field.CanWrite)
+                {
+                    field.SetValue(answer, asked_value);
+                }
+                else if (asked_value != null)
+                {
+                    foreach (object item in (IList)asked_value)
+                    {
+                        ((IList)value).Add(item);
+                    }
+                }
+            }
+            else if (Message(type, path) && value != null)
+            {
+                took |= Fill(value, asked, path);
+            }
+            else if (Message(type, path) && field.CanWrite)
+            {
+                value = Activator.CreateInstance(type);
+                bool carries = Fill(value, asked, path);
+                took |= carries;
+                if (carries || Array.TrueForAll(type.GetProperties(), list => typeof(IList).IsAssignableFrom(list.PropertyType)))
+                {
+                    field.SetValue(answer, value);
+                }
+            }
+            else if (value is IList && type.IsGenericType && Message(type.GetGenericArguments()[0], path))
+            {
+                object item = Activator.CreateInstance(type.GetGenericArguments()[0]);
+                if (Fill(item, asked, path))
+                {
+                    ((IList)value).Add(item);
+                    took = true;
+                }
             }
         }
-        return answer;
+        path.RemoveAt(path.Count - 1);
+        return took;
+    }
+
+    private static bool Message(Type type, List<Type> path)
+    {
+        return type.IsClass && type.IsDefined(typeof(ProtoContractAttribute), false) && !path.Contains(type);
     }
 }

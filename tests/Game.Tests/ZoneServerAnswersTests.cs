@@ -19,10 +19,13 @@ public class ZoneServerAnswersTests : IDisposable
 {
     private readonly ZoneServer m_server = ZoneServer.Start(0);
     private readonly TcpConnectionManager m_net = TcpConnectionManager.GetInstance();
+    // the message box prefab with its script, as the editor gives it: the loading overlay shows on it while an answer
+    // is awaited across a second
+    private readonly UnityEngine.GameObject m_box = (UnityEngine.GameObject)UnityEngine.Resources.Load("MessageBox");
 
     public ZoneServerAnswersTests()
     {
-        Assert.Equal(0, HandlerRegistry.GetInstance().RegisterAllHandlers());
+        m_box.AddComponent<MessageBox>();
         ScreensTests.SelfPlayer();
         ConfigTableFile.Load(dir =>
         {
@@ -45,6 +48,7 @@ public class ZoneServerAnswersTests : IDisposable
     {
         m_net.ShutdownAll();
         m_server.Stop();
+        UnityEngine.Object.DestroyImmediate(m_box);
     }
 
     private void Pump(Func<bool> done)

@@ -54,18 +54,18 @@ public class ArenaGuildActivityScreensTests : IDisposable
                 ConfigTableFile.Write(dir, "QMTailorGraphStuffConfig", new QMTailorGraphStuffConfig { iTailorLevel = 1, iDailyPaperCount = 5, iJewelryRewardCount = 5, iPaperRewardCount = 5, iStuffRewardCount = 5 });
                 ConfigTableFile.Write(dir, "QMConquestTowerSmallLevelConfig", new QMConquestTowerSmallLevelConfig { iLayerIndex = 50 });
                 ConfigTableFile.Write(dir, "QMGuildConfig", new QMGuildConfig { iCreateCostCount = 300, iAddAuctionTimes = 20 });
+                ConfigTableFile.Write(dir, "QMQualifyingDivisionConfig", new QMQualifyingDivisionConfig { iScore = 3000, iDivisionNameId = 3 },
+                    new QMQualifyingDivisionConfig { iScore = 0, iDivisionNameId = 1 }, new QMQualifyingDivisionConfig { iScore = 1500, iDivisionNameId = 2 });
+                // the daily result time the qualifying screen reads (text 11645)
+                QMTextEnglishConfig resultTime = new QMTextEnglishConfig { iText_id = 11645 };
+                System.Text.Encoding.ASCII.GetBytes("21:00:00").CopyTo(resultTime.szText_english_string, 0);
+                ConfigTableFile.Write(dir, "QMTextEnglishConfig", resultTime);
             });
         }
         finally
         {
             Console.SetOut(console);
         }
-    }
-
-    // The rows a config manager holds, set by a test in place.
-    static IList Rows<TManager>()
-    {
-        return (IList)typeof(TManager).GetField("m_configs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
     }
 
     // The scene's layer roots as ScreenRootInject finds them by name and a self player (as ScreensTests.Ui).
@@ -121,12 +121,6 @@ public class ArenaGuildActivityScreensTests : IDisposable
     [Fact]
     public void QualifyingAsksForItsDataShowsTheAnswerAndRefreshesOpponentsOnlyForItsPrice()
     {
-        ((IDictionary)typeof(QMTextConfigManager).GetField("m_configs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[11645] = "21:00:00";
-        IList divisions = Rows<QMQualifyingDivisionConfigManager>();
-        divisions.Clear();
-        divisions.Add(new QMQualifyingDivisionConfig { iScore = 0, iDivisionNameId = 1 });
-        divisions.Add(new QMQualifyingDivisionConfig { iScore = 1500, iDivisionNameId = 2 });
-        divisions.Add(new QMQualifyingDivisionConfig { iScore = 3000, iDivisionNameId = 3 });
         QualifyingMainScreen screen = Open<QualifyingMainScreen>(SCREEN_TYPE.SCREEN_167);
         Assert.Equal(ProtocolMsgID.MSGID_ZONE_QUALIFYINGINFO_REQUEST, Assert.Single(m_zone.Sent()).m_stMsgHead.m_uiMsgID);
 

@@ -45,9 +45,11 @@ public class MainUiScreensTests : IDisposable
     [Fact]
     public void MainUIButtonsOpenTheirScreensOnTheirLayerAndTheMainUIStays()
     {
+        // the profile icon table the main UI's head reads, loaded by QMConfigCenter over the shipped tables
+        QMProfileIconConfig icon = new QMProfileIconConfig { iIconID = 1 };
+        icon.szIconName[0] = 0x69;
+        Game.Tests.ConfigTableFile.Load(dir => Game.Tests.ConfigTableFile.Write(dir, "QMProfileIconConfig", icon));
         RootUIManager ui = Ui();
-        ((System.Collections.IDictionary)typeof(QMProfileIconCfgManager).GetField("m_configs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[1] =
-            new QMProfileIconConfig { iIconID = 1, szIconName = new byte[] { 0x69, 0 } };
         // the talent button's own lock, reached (a player with no first recharge gets the first-recharge offer)
         QMModuleUnlockConfigManager.Configs.TryGetValue(QMModuleType.QM_GODS_HAND, out QMModuleOpenConfig talentLock);
         QMModuleUnlockConfigManager.Configs[QMModuleType.QM_GODS_HAND] = new QMModuleOpenConfig { iIModuleNameType = (int)QMModuleType.QM_GODS_HAND };
@@ -128,11 +130,13 @@ public class MainUiScreensTests : IDisposable
         ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.SCREEN_CREATE_GUILD);
         m_zone.SentIds(); // whatever an earlier test sent
 
-        FieldInfo guildId = typeof(Activities.GuildManager).GetField("mSelfGuildID", BindingFlags.Instance | BindingFlags.NonPublic);
-        object before = guildId.GetValue(guild);
+        HandlerRegistry.GetInstance().RegisterAllHandlers();
         try
         {
-            guild.OnJoinedGuild(77);
+            // the create answer through its handler, as when the player's new guild is made
+            HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_GUILD_CREATE_RESPONSE,
+                b => b.m_stZone_CreateGuild_Response = new Zone_CreateGuild_Response { iGuildId = 77 }));
+            Assert.Equal(77, guild.GetSelfGuildId());
             Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_CREATE_GUILD));
             Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_GUILD_MAIN));
             GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_GUILD_MAIN);
@@ -144,7 +148,9 @@ public class MainUiScreensTests : IDisposable
         }
         finally
         {
-            guildId.SetValue(guild, before);
+            // the guild left again, as the quit answer's handler does
+            HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_GUILD_QUIT_RESPONSE,
+                b => b.m_stZone_QuitGuild_Response = new Zone_QuitGuild_Response()));
         }
     }
 

@@ -36,9 +36,23 @@ public class RequestHandlerTests : IDisposable
         m_zone.Dispose();
     }
 
-    private IDictionary Handlers()
+    // Whether a handler holds msg_id: the registry logs the id it finds no handler for when a listener is added to it.
+    private bool Handled(ProtocolMsgID msg_id)
     {
-        return (IDictionary)typeof(HandlerRegistry).GetField("m_msg_handlers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_registry);
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        ProtocolHandlerBase.ProtocolDelegate listener = (result, param) => { };
+        Console.SetOut(log);
+        try
+        {
+            m_registry.AddProtocolCallback(msg_id, listener);
+            m_registry.RemoveProtocolCallback(msg_id, listener);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return log.ToString().Length == 0;
     }
 
     // The answer id the program waits for after sending request_id (TcpConnectionManager.RecordMsgTime).
@@ -110,10 +124,9 @@ public class RequestHandlerTests : IDisposable
         int handler_classes = typeof(ProtocolHandlerBase).Assembly.GetTypes()
             .Count(t => t.IsSubclassOf(typeof(ProtocolHandlerBase)) && !t.IsAbstract);
         // RegisterAllHandlers stops with an error when two handlers claim one id, so each class
-        // holds exactly one entry.
+        // holds exactly one id.
         Assert.Equal(267, handler_classes);
-        Assert.Equal(handler_classes, Handlers().Count);
-        Assert.Equal(handler_classes, Handlers().Values.Cast<object>().Select(h => h.GetType()).Distinct().Count());
+        Assert.Equal(handler_classes, Enumerable.Range(0, ushort.MaxValue + 1).Count(id => Handled((ProtocolMsgID)id)));
     }
 
     // Senders nothing in the program calls; no handler or screen takes their answers either.
@@ -156,7 +169,7 @@ public class RequestHandlerTests : IDisposable
             {
                 faults.Add(sender.DeclaringType.Name + "." + sender.Name + " sends undefined id " + (int)id);
             }
-            else if (answer != null && !Handlers().Contains(answer.Value) && !s_uncalled_senders.Contains(sender.DeclaringType.Name))
+            else if (answer != null && !Handled(answer.Value) && !s_uncalled_senders.Contains(sender.DeclaringType.Name))
             {
                 faults.Add(sender.DeclaringType.Name + "." + sender.Name + " awaits " + answer + " that no handler holds");
             }
@@ -194,10 +207,13 @@ public class RequestHandlerTests : IDisposable
         Assert.Equal(345, fetch.m_stMsgBody.m_stZone_FetchQualifyingPly_Request.iRoleId);
         Assert.Equal(ProtocolMsgID.MSGID_ZONE_FETCHQUALIFYINGPLY_RESPONSE, AwaitedAnswer(ProtocolMsgID.MSGID_ZONE_FETCHQUALIFYINGPLY_REQUEST));
 
-        // The numbered bare request is the arena store refresh, whose answer the store handler holds.
+        // The numbered bare request is the arena store refresh, whose answer the store handler takes: it sets the
+        // store's refresh count.
         SimpleRequest1778.Send();
         Assert.Equal(ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_REQUEST, NextSent().m_stMsgHead.m_uiMsgID);
-        Assert.IsType<RefreshArenaStoreGoodsProtocolHandler>(Handlers()[ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_RESPONSE]);
+        ScreensTests.SelfPlayer();
+        Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_RESPONSE, b => b.m_stZone_PVPStore_Fresh_Response = new Zone_PVPStore_Fresh_Response { iFreshCount = 6 }));
+        Assert.Equal(6, GameContext.Instance().GetPlayerData().StarLevel);
     }
 
     [Fact]

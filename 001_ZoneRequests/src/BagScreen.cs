@@ -66,8 +66,8 @@ public class BagScreen : BaseUI {
     IEnumerator Init()
     {
         yield return new WaitForEndOfFrame();
-        // The "tag_smell" child is clicked through OnTagClick, which reads its parent's name. The
-        // parent must therefore be named "tag_N", and this opens that tab.
+        // The "tag_smell" child is clicked through OnTagClick, which reads its name; a name that is
+        // not "tag_N" opens no tab.
         OnTagClick(mTran.FindChild("tag_smell").gameObject);
         EndLogic();
     }
@@ -109,7 +109,8 @@ public class BagScreen : BaseUI {
     #region UI基本处理
     private void OnTagClick(GameObject go)
     {
-        string tagName = go.transform.parent.gameObject.name;
+        // The listener sits on tags/tag_N itself (Awake), so the tab is the clicked object's own name.
+        string tagName = go.name;
         // Strips "tag_" so that "tag_2" gives 2. Names that do not end in a number fail TryParse
         // and are ignored.
         tagName = tagName.Substring(TAG_NAME.Length);

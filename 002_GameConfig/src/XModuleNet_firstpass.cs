@@ -672,18 +672,19 @@ public enum PROP_TYPE
     MATERIAL,
     MATERIAL_COMPOSE,
     // Names the client code uses that the table schema lacks, numbered after its values.
-    AWAKEN_CHIP = 6, COMPOSE, DRAW_TYPE, EQUIP, EQUIPMENT_DEGREE_CHIP, EQUIP_2_ITEM,
+    AWAKEN_CHIP = 6, DRAW_TYPE, EQUIP, EQUIPMENT_DEGREE_CHIP, EQUIP_2_ITEM,
     EQUIP_BLUE_PRINT, EQUIP_STONE, Equip, FRAGMENT, GEMSTONE, ITEM,
     ITEM_SUIT, PROP_EQUIP, PROP_EQUIP_TYPE, PROP_TYPE_CONSUMABLE, PROP_TYPE_Chip, PROP_TYPE_EQUIP,
     PROP_TYPE_EQUIPINFO, PROP_TYPE_EQUIPMENT, PROP_TYPE_EQUIP_PAPER, PROP_TYPE_EQUIP_REFORGE_ITEM, PROP_TYPE_EQUIP_STAR_UP_MATERIAL, PROP_TYPE_Hero,
     PROP_TYPE_IMMEDIATELY_USE, PROP_TYPE_PET, PROP_TYPE_PIECE, PROP_TYPE_POSTION, PROP_TYPE_PROP, PROP_TYPE_STRENGTHEN_EQUIP,
-    PROP_TYPE_SYN_STUFF, PROP_TYPE_WinPeakArenaCounter, PROP_TYPE_ZHUANGBEI, PROP_TYPE_ZIZHI, PRT_CARD, PRT_EQUIP,
-    PRT_GEM, PRT_SOLDIER, PT_EQUIP, PT_EQUIPMENT, PT_FOOD, PT_HERO,
-    PT_POSY, PT_POSYCARD, PT_USEABLE, SOLDIER_DEGREE_CHIP, eJewelStone, eMiscAttrPillItem,
+    PROP_TYPE_SYN_STUFF, PROP_TYPE_WinPeakArenaCounter, PRT_CARD, PRT_EQUIP,
+    PRT_GEM, PRT_SOLDIER, PT_EQUIPMENT,
+    SOLDIER_DEGREE_CHIP, eJewelStone, eMiscAttrPillItem,
     eMiscInterestItem, eMiscItem, ePropItem, eSpecItem,
     // Names the client code uses for the members above (aliases; values unchanged).
     PROP_NORMAL = COMMON,
     PROP_TYPE_NORMAL = COMMON,
+    PT_FOOD = COMMON, // the bag manager's stacking props, kept in the prop bag
     PROPTYPE_EQUIP_CHIP = EQUIP_COMPOSE,
     PROP_EQUIP_CHIP = EQUIP_COMPOSE,
     PROP_TYPE_EQUIPSHARD = EQUIP_COMPOSE,
@@ -699,6 +700,15 @@ public enum PROP_TYPE
     PROP_TYPE_HERO_SHARD = HERO_COMPOSE,
     TYPE_SOLDIER_FRAGMENT = HERO_COMPOSE,
     PROP_TYPE_JEWERLYSHARD = JEWELRY_COMPOSE,
+    // The bag manager's kinds, one for each bag it routes props to (chips, and what its chips compose).
+    COMPOSE = EQUIP_COMPOSE, // the equipment chip list's chips
+    PT_EQUIP = EQUIP_COMPOSE,
+    PT_HERO = HERO_COMPOSE,
+    PT_USEABLE = JEWELRY_COMPOSE,
+    PT_POSYCARD = MATERIAL,
+    PROP_TYPE_ZHUANGBEI = MATERIAL, // the bag screen's materials, no chip tag
+    PT_POSY = MATERIAL_COMPOSE,
+    PROP_TYPE_ZIZHI = MATERIAL_COMPOSE, // the bag screen's chips that compose once enough are held
 }
 public enum QM_YUNVA_LISTENER_TYPE
 {

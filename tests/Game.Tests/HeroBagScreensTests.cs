@@ -43,7 +43,8 @@ public class HeroBagScreensTests
         ConfigTableFile.Load(dir =>
         {
             ConfigTableFile.Write(dir, "QMFightPowerConfig", new QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
-            ConfigTableFile.Write(dir, "QMPropConfig", prop);
+            ConfigTableFile.Write(dir, "QMPropConfig", prop, new QMPropConfig { iProp_id = 7002, iProp_type = (int)PROP_TYPE.MATERIAL },
+                new QMPropConfig { iProp_id = 7003, iProp_type = (int)PROP_TYPE.MATERIAL_COMPOSE, iProp_use_count = 9 });
             ConfigTableFile.Write(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = 206, iCostAmount = 50 },
                 new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
             ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1, iInit_attack = 10 });
@@ -159,6 +160,51 @@ public class HeroBagScreensTests
             Click(list.transform.FindChild(IDUtils.Jewelry_SellBtn).gameObject);
             Assert.Contains("13622", LastNotice());
             Assert.Empty(wire.SentIds());
+        }
+    }
+
+    // The login's item notify (2083) makes the prop, material and material chip bags and fills them: the bag screen (as
+    // the main UI's bag button opens it) lists each bag's props under its tab.
+    [Fact]
+    public void BagScreenListsTheLoginItemNotifysPropsUnderItsTabs()
+    {
+        RootUIManager ui = Ui();
+        ITEMDBINFO login = new ITEMDBINFO();
+        foreach (QMBagType bag in new[] { QMBagType.EN_BAG_TYPE_PROP, QMBagType.EN_BAG_TYPE_MATRIAL, QMBagType.EN_BAG_TYPE_MATRIALCHIPS })
+        {
+            login.stBags.Add(new BAGINFO { iBagType = (int)bag, iMaxCapacity = 20 });
+        }
+        int[] slots = { 41, 42, 43 };
+        for (int i = 0; i < 3; i++)
+        {
+            login.stItems.Add(new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7001 + i, iItemNum = 6 + i, iSlot = (uint)slots[i] });
+        }
+        try
+        {
+            using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+            {
+                Dispatch(2083, b => b.m_stLoginItemInfo_Notify = new LoginItemInfo_Notify { stItemInfo = login });
+            }
+            GameObject page = Open(ui, SCREEN_TYPE.BAG_SCREEN);
+            page.AddComponent<BagScreen>();
+            EngineHost.Frames(2);
+            Transform tags = page.transform.FindChild("tags");
+            // Each tab's cells show the counts of its bag's props: 6 props, 7 materials, 8 material chips (other tests' 3
+            // props of slot 11 may share the prop bag).
+            for (int tab = 1; tab <= 3; tab++)
+            {
+                Click(tags.FindChild("tag_" + tab).gameObject);
+                string[] counts = page.GetComponentsInChildren<QMUILabelExtend>().Where(l => l.name == "Label_Num").Select(l => l.GetText()).ToArray();
+                Assert.Equal(new[] { new LocalizedText2((5 + tab).ToString(), ColorTag.Tone6).GetText() }, counts.Where(c => c != new LocalizedText2("3", ColorTag.Tone6).GetText()));
+            }
+        }
+        finally
+        {
+            foreach (int slot in slots)
+            {
+                Items(slot, new ItemInfo { eType = enItemType.ITEM_NORMAL });
+            }
+            PageManager.GetInstance().ClearPages();
         }
     }
 

@@ -258,6 +258,40 @@ public class ShopMailSocialScreensTests : IDisposable
     }
 
     [Fact]
+    public void MallBuysAPackWithRoomInThePropBagAndRefusesItWithNone()
+    {
+        // the mall's package goods 61: one prop 7005 (a common prop) for 10 diamonds
+        LoadTables(new (int, string)[0], null, ("QMPropConfig", new QMPropConfig { iProp_id = 7005, iProp_type = (int)PROP_TYPE.COMMON }),
+            ("QMStoreConfig", new QMStoreConfig { iGoodsID = 61, iGoodsTagType = (int)QMStoreTagType.PACKS, iActualItemID = 7005, iActualItemAmount = 1, iOriginPrice = 10 }));
+        RootUIManager ui = Ui();
+        Traps.PlayerData player = GameContext.GetInstance().GetPlayerData();
+        player.SetDiamond(10);
+        // The prop bag as the login's item notify makes it, full: the buy is refused with its notice.
+        player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_PROP, 0, 0);
+        int held = player.GetBagManager().GetBag(QMBagType.EN_BAG_TYPE_PROP).Items().Count;
+        player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_PROP, held, 0);
+
+        // as the main UI's shop button does; it opens on the package goods
+        GameObject page = Open<StoreScreen>(ui, SCREEN_TYPE.SHOPSCREEN);
+        Transform buy = page.GetComponentsInChildren<StoreGoods>(true).Single(g => g.GoodsID == 61).canBuyGO.transform;
+        Click(buy);
+        Assert.Contains("13218", LastNotice().GetText());
+        BuyGoodsPopPackage pop = page.GetComponent<StoreScreen>().m_buyGoodsPop_Package.GetComponent<BuyGoodsPopPackage>();
+        Assert.Equal(0, pop.GoodsID);
+
+        // One free slot: the pack's popup is given the goods and its confirm sends the buy.
+        player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_PROP, held + 1, 0);
+        Click(buy);
+        Assert.Equal(61, pop.GoodsID);
+        EngineHost.Advance(2.5f); // the popup takes no confirm within two seconds of the game's start
+        Click(pop.m_confirmBtn.transform);
+        Zone_MallBuyItem_Request request = Sent(ProtocolMsgID.MSGID_ZONE_MALLBUYITEM_REQUEST).Single().m_stMsgBody.m_stZone_MallBuyItem_Request;
+        Assert.Equal(61, request.iShopItemId);
+        player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_PROP, 20, 0);
+        PageManager.GetInstance().ClearPages();
+    }
+
+    [Fact]
     public void WorldChatShowsItsCostAndSendsTheTypedText()
     {
         // the chat module's open row (read with fixed 128-byte strings): its type at byte 4, open from level 0

@@ -107,10 +107,10 @@ namespace GameConfig
 		// Names the client code uses that the table schema lacks, numbered after its values.
 		BAG_TYPE_ATTR_PILL = 3413, BAG_TYPE_BASIC_INFO, BAG_TYPE_CAT, BAG_TYPE_FORGE_TICKET, BAG_TYPE_FRAGMENT_ITEM, BAG_TYPE_JEWEL_STONE,
 		BAG_TYPE_SKILL_STONE, BAG_TYPE_SOUL_STONE, BT_ACCBAG, BackPackOthers, BagType_KingFragment, CHIP_BAG,
-		CORE, EBT_UNREAL_ITEM, EBT_UNREAL_SOLDIER, EQUIP_EXTERIOR, EQUIP_JEWELRY, EQUIP_NORMAL_JEWELRY,
-		FORMATION, FUNCTION_ITEM, HERO_CHIP3, JEWEL, JEWELRY_EQUIP, OtherType,
-		PACK, PACK_GEM_ID_BAG, PACK_JEWELRY_ID_BAG, POSY_CARD_BAG, POSY_CHIP, PVE_REWARD_BAG,
-		QMAmulet_Bag, QMBagType_EquipRing, QMPet_Bag, QUICK_MAT, SOUL, SPECIAL_EQUIPMENT_CHIP_BAG,
+		EBT_UNREAL_ITEM, EBT_UNREAL_SOLDIER, EQUIP_EXTERIOR, EQUIP_NORMAL_JEWELRY,
+		JEWELRY_EQUIP,
+		PACK_GEM_ID_BAG, PACK_JEWELRY_ID_BAG, PVE_REWARD_BAG,
+		QMAmulet_Bag, QMBagType_EquipRing, QMPet_Bag, SOUL, SPECIAL_EQUIPMENT_CHIP_BAG,
 		// Names the client code uses for the members above (aliases; values unchanged).
 		BAG_TYPE_EQUIP = EN_BAG_TYPE_EQUIP,
 		BT_NORMAL_EQUIP = EN_BAG_TYPE_EQUIP,
@@ -144,6 +144,18 @@ namespace GameConfig
 		POSY_BAG = EN_BAG_TYPE_POSY,
 		PosyBag = EN_BAG_TYPE_POSY,
 		INVALID = UNKNOWN,
+		// The bag manager's and the screens' names, one for each bag the login's item notify makes.
+		QUICK_MAT = EN_BAG_TYPE_PROP, // the bag screen's first tab
+		HERO_CHIP3 = EN_BAG_TYPE_HEROCHIPS,
+		EQUIP_JEWELRY = EN_BAG_TYPE_TRINKET,
+		JEWEL = EN_BAG_TYPE_TRINKET,
+		OtherType = EN_BAG_TYPE_EQUIPCHIPS, // the equipment chip list
+		FUNCTION_ITEM = EN_BAG_TYPE_TRINKETCHIPS,
+		FORMATION = EN_BAG_TYPE_HEROS,
+		CORE = EN_BAG_TYPE_MATRIAL, // the bag screen's second tab
+		POSY_CARD_BAG = EN_BAG_TYPE_MATRIAL,
+		PACK = EN_BAG_TYPE_MATRIALCHIPS, // the bag screen's third tab
+		POSY_CHIP = EN_BAG_TYPE_MATRIALCHIPS,
 	}
 
 	public enum QMBigLevelType

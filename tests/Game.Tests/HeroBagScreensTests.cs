@@ -44,7 +44,8 @@ public class HeroBagScreensTests
         {
             ConfigTableFile.Write(dir, "QMFightPowerConfig", new QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
             ConfigTableFile.Write(dir, "QMPropConfig", prop, new QMPropConfig { iProp_id = 7002, iProp_type = (int)PROP_TYPE.MATERIAL },
-                new QMPropConfig { iProp_id = 7003, iProp_type = (int)PROP_TYPE.MATERIAL_COMPOSE, iProp_use_count = 9 });
+                new QMPropConfig { iProp_id = 7003, iProp_type = (int)PROP_TYPE.MATERIAL_COMPOSE, iProp_use_count = 9, iProp_use_param = 7002 },
+                new QMPropConfig { iProp_id = 7004, iProp_type = (int)PROP_TYPE.EQUIP_COMPOSE, iProp_use_count = 2, iProp_use_param = 3001 });
             ConfigTableFile.Write(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = 206, iCostAmount = 50 },
                 new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
             ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1, iInit_attack = 10 });
@@ -208,6 +209,37 @@ public class HeroBagScreensTests
         }
     }
 
+    // Two chips of equipment 3001 (compose needs two), as a bag cell's click shows them: the compose is refused while the
+    // equipment bag is full, and sent once it has room.
+    [Fact]
+    public void ItemDetailComposesEquipmentChipsOnlyWithRoomInTheEquipmentBag()
+    {
+        RootUIManager ui = Ui();
+        Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_EQUIPCHIPS, 20, 0);
+        Items(51, new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7004, iItemNum = 2 });
+        try
+        {
+            using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+            {
+                ItemDetailScreen detail = Open(ui, SCREEN_TYPE.ITEM_DETAIL_SCREEN).AddComponent<ItemDetailScreen>();
+                detail.SetPropInfo((IntroBehaviours.PropItem)Player.GetBagManager().GetBag(QMBagType.EN_BAG_TYPE_EQUIPCHIPS).Items()[0].Item());
+                Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_EQUIP, 0, 0);
+                Click(detail.composeBtn);
+                Assert.Contains("202038", LastNotice());
+                Assert.Empty(wire.SentIds());
+
+                Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_EQUIP, 20, 0);
+                Click(detail.composeBtn);
+                Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_COMPOSE_REQUEST }, wire.SentIds());
+            }
+        }
+        finally
+        {
+            Items(51, new ItemInfo { eType = enItemType.ITEM_NORMAL });
+            PageManager.GetInstance().ClearPages();
+        }
+    }
+
     [Fact]
     public void ChangeNickNameShowsThePriceRefusesAnEmptyNameAndSendsANewOne()
     {
@@ -320,6 +352,7 @@ public class HeroBagScreensTests
     public void EquipmentGenuineCheckPassesServerUpdatesAndCatchesAStatChangedInPlace()
     {
         Ui();
+        ((GameObject)Resources.Load("MessageBox")).AddComponent<MessageBox>(); // the prefab the failed check's box shows
         Player.GetBagManager().SetBag(QMBagType.EQUIP_BAG, 20, 0);
         ItemInfo spare = Equipment(1);
         spare.stDetail.stEquipDetail.iEquipFormIdx = -1; // worn by no hero

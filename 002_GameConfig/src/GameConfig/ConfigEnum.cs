@@ -106,9 +106,8 @@ namespace GameConfig
 		UNKNOWN,
 		// Names the client code uses that the table schema lacks, numbered after its values.
 		BAG_TYPE_ATTR_PILL = 3413, BAG_TYPE_BASIC_INFO, BAG_TYPE_CAT, BAG_TYPE_FORGE_TICKET, BAG_TYPE_FRAGMENT_ITEM, BAG_TYPE_JEWEL_STONE,
-		BAG_TYPE_SKILL_STONE, BAG_TYPE_SOUL_STONE, BT_ACCBAG, BackPackOthers, BagType_KingFragment, CHIP_BAG,
-		EBT_UNREAL_ITEM, EBT_UNREAL_SOLDIER, EQUIP_EXTERIOR, EQUIP_NORMAL_JEWELRY,
-		JEWELRY_EQUIP,
+		BAG_TYPE_SKILL_STONE, BAG_TYPE_SOUL_STONE, BT_ACCBAG, BagType_KingFragment, CHIP_BAG,
+		EQUIP_EXTERIOR,
 		PACK_GEM_ID_BAG, PACK_JEWELRY_ID_BAG, PVE_REWARD_BAG,
 		QMAmulet_Bag, QMBagType_EquipRing, QMPet_Bag, SOUL, SPECIAL_EQUIPMENT_CHIP_BAG,
 		// Names the client code uses for the members above (aliases; values unchanged).
@@ -147,15 +146,20 @@ namespace GameConfig
 		// The bag manager's and the screens' names, one for each bag the login's item notify makes.
 		QUICK_MAT = EN_BAG_TYPE_PROP, // the bag screen's first tab
 		HERO_CHIP3 = EN_BAG_TYPE_HEROCHIPS,
+		EBT_UNREAL_ITEM = EN_BAG_TYPE_HEROCHIPS, // the hero list's chips
 		EQUIP_JEWELRY = EN_BAG_TYPE_TRINKET,
 		JEWEL = EN_BAG_TYPE_TRINKET,
+		EQUIP_NORMAL_JEWELRY = EN_BAG_TYPE_TRINKET, // the refine's jewelry
+		JEWELRY_EQUIP = EN_BAG_TYPE_TRINKET, // the hero degree's jewelry
 		OtherType = EN_BAG_TYPE_EQUIPCHIPS, // the equipment chip list
 		FUNCTION_ITEM = EN_BAG_TYPE_TRINKETCHIPS,
 		FORMATION = EN_BAG_TYPE_HEROS,
+		EBT_UNREAL_SOLDIER = EN_BAG_TYPE_HEROS, // the hero list's room
 		CORE = EN_BAG_TYPE_MATRIAL, // the bag screen's second tab
 		POSY_CARD_BAG = EN_BAG_TYPE_MATRIAL,
 		PACK = EN_BAG_TYPE_MATRIALCHIPS, // the bag screen's third tab
 		POSY_CHIP = EN_BAG_TYPE_MATRIALCHIPS,
+		BackPackOthers = EN_BAG_TYPE_MATRIALCHIPS, // the bag's compose red point
 	}
 
 	public enum QMBigLevelType

@@ -45,7 +45,10 @@ public class HeroBagScreensTests
             ConfigTableFile.Write(dir, "QMFightPowerConfig", new QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
             ConfigTableFile.Write(dir, "QMPropConfig", prop, new QMPropConfig { iProp_id = 7002, iProp_type = (int)PROP_TYPE.MATERIAL },
                 new QMPropConfig { iProp_id = 7003, iProp_type = (int)PROP_TYPE.MATERIAL_COMPOSE, iProp_use_count = 9, iProp_use_param = 7002 },
-                new QMPropConfig { iProp_id = 7004, iProp_type = (int)PROP_TYPE.EQUIP_COMPOSE, iProp_use_count = 2, iProp_use_param = 3001 });
+                new QMPropConfig { iProp_id = 7004, iProp_type = (int)PROP_TYPE.EQUIP_COMPOSE, iProp_use_count = 2, iProp_use_param = 3001 },
+                new QMPropConfig { iProp_id = 7007, iIs_use = 1, iProp_use_type = (int)QMFuncType.FUNCTYPE_LUCKYCHEST, iProp_use_param = 1 },
+                new QMPropConfig { iProp_id = 7008 });
+            ConfigTableFile.Write(dir, "QMPropBoxLuckValueConfig", new QMPropBoxLuckValueConfig { iBox_param = 1, iBox_id = 7007, iKey_id = 7008, iKey_count = 1 });
             ConfigTableFile.Write(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = 206, iCostAmount = 50 },
                 new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
             ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1, iInit_attack = 10 });
@@ -236,6 +239,39 @@ public class HeroBagScreensTests
         finally
         {
             Items(51, new ItemInfo { eType = enItemType.ITEM_NORMAL });
+            PageManager.GetInstance().ClearPages();
+        }
+    }
+
+    // A lucky box (7007) opens with its key (7008): without the key its use sends nothing (it asks for the key on a prompt
+    // screen no registry entry opens here); with it the use is sent.
+    [Fact]
+    public void ItemDetailOpensALuckyBoxOnlyWithItsKey()
+    {
+        RootUIManager ui = Ui();
+        Player.SetLevel(5);
+        Items(61, new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7007, iItemNum = 1 });
+        try
+        {
+            using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+            {
+                ItemDetailScreen detail = Open(ui, SCREEN_TYPE.ITEM_DETAIL_SCREEN).AddComponent<ItemDetailScreen>();
+                detail.SetPropInfo((IntroBehaviours.PropItem)Player.GetItems()[61]);
+                Click(detail.useBtn);
+                Assert.Empty(wire.SentIds());
+
+                Items(62, new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7008, iItemNum = 1 });
+                Click(detail.useBtn);
+                Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_USEITEM_REQUEST }, wire.SentIds());
+            }
+        }
+        finally
+        {
+            Items(61, new ItemInfo { eType = enItemType.ITEM_NORMAL });
+            if (Player.GetItems().ContainsKey(62))
+            {
+                Items(62, new ItemInfo { eType = enItemType.ITEM_NORMAL });
+            }
             PageManager.GetInstance().ClearPages();
         }
     }

@@ -38,6 +38,10 @@ public class HeroBagScreensTests
         QMHeroStarsConfig star = new QMHeroStarsConfig { iHero_aptitude = 3, iStar_level = 1, iTeam_level_limit = 10, iItem_count = 1 };
         star.astConsumeItemList[0].iType = (int)enResourceType.EN_RESOURCE_COINS;
         star.astConsumeItemList[0].iCount = 100;
+        // hero 102's first star up (aptitude 4) costs one more hero 102
+        QMHeroStarsConfig twin = new QMHeroStarsConfig { iHero_aptitude = 4, iStar_level = 1, iItem_count = 1 };
+        twin.astConsumeItemList[0].iType = (int)enResourceType.EN_RESOURCE_HERO;
+        twin.astConsumeItemList[0].iCount = 1;
         QMProfileIconConfig icon = new QMProfileIconConfig { iIconID = 1 };
         icon.szIconName[0] = (byte)'i';
         ConfigTableFile.Load(dir =>
@@ -56,10 +60,11 @@ public class HeroBagScreensTests
             ConfigTableFile.Write(dir, "QMEquipmentStrengthenConfig", new QMEquipmentStrengthenConfig { iLevel = 1 }, new QMEquipmentStrengthenConfig { iLevel = 2 });
             ConfigTableFile.Write(dir, "QMVipConfig", new QMVipConfig());
             ConfigTableFile.Write(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
-            ConfigTableFile.Write(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500 });
-            ConfigTableFile.Write(dir, "QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101, iStars = 5, iAptitude = 3 });
+            ConfigTableFile.Write(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500 }, new QMHeroAttributeConfig { iHero_Class_ID = 102, iBase_hp = 500 });
+            ConfigTableFile.Write(dir, "QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101, iStars = 5, iAptitude = 3 },
+                new QMHeroUnlockConfig { iHero_id = 102, iStars = 5, iAptitude = 4, iBase_stars = 1 });
             ConfigTableFile.Write(dir, "QMHeroTrainConfig", train, new QMHeroTrainConfig { iLevel = 2 });
-            ConfigTableFile.Write(dir, "QMHeroStarsConfig", star);
+            ConfigTableFile.Write(dir, "QMHeroStarsConfig", star, twin);
             ConfigTableFile.Write(dir, "QMProfileIconConfig", icon);
         });
     }
@@ -77,6 +82,8 @@ public class HeroBagScreensTests
     }
 
     // The server's new hero notice: hero 101 at index 1, through its handler.
+    static void AddHero(int index, uint id) => Dispatch((int)ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = index, uHeroID = id, uStarGrade = 1, iFosterLevel = 1 } });
+
     static void AddHero() => Dispatch((int)ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = 1, uHeroID = 101, uStarGrade = 1, iFosterLevel = 1 } });
 
     static readonly ItemInfo s_props = new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7001, iItemNum = 3 };
@@ -443,6 +450,30 @@ public class HeroBagScreensTests
             Player.SetLevel(10);
             Click(star);
             Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_STARUPHERO_REQUEST }, wire.SentIds());
+        }
+    }
+
+    // Hero 102's star up spends one more hero 102: with none it names the missing hero and sends nothing; with a second
+    // one (index 12) the star up is sent with it as the hero spent.
+    [Fact]
+    public void HeroStarSpendsADuplicateOfTheHero()
+    {
+        RootUIManager ui = Ui();
+        Player.SetLevel(5);
+        AddHero(11, 102);
+        using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+        {
+            GameObject page = Open(ui, SCREEN_TYPE.SCREEN_TYPE_HERO_STAR);
+            page.AddComponent<HeroStarScreen>().Init(Player.GetHero(11));
+            GameObject star = page.transform.FindChild("HaloSoldieInfo/HaloBtnStar").gameObject;
+            Click(star);
+            Assert.Contains("135802", LastNotice());
+            Assert.Empty(wire.SentIds());
+
+            AddHero(12, 102);
+            page.GetComponent<HeroStarScreen>().Init(Player.GetHero(11));
+            Click(star);
+            Assert.Equal(new[] { 12 }, wire.Sent().Single().m_stMsgBody.m_stZone_StarUpHero_Request.stMatrialInfo.iNeedHeroIdx);
         }
     }
 }

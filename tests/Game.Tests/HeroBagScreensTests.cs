@@ -56,6 +56,8 @@ public class HeroBagScreensTests
             ConfigTableFile.Write(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = 206, iCostAmount = 50 },
                 new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
             ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1, iInit_attack = 10 });
+            ConfigTableFile.Write(dir, "QMJewelryQualityTrainConfig", new QMJewelryQualityTrainConfig());
+            ConfigTableFile.Write(dir, "QMJewelryConfig", new QMJewelryConfig { iJewelry_id = 4001, iIs_sell = 1 });
             ConfigTableFile.Write(dir, "QMEquipmentRefineConfig", new QMEquipmentRefineConfig { iRefineLevel = 1, iLevelLimit = 2 });
             ConfigTableFile.Write(dir, "QMEquipmentStrengthenConfig", new QMEquipmentStrengthenConfig { iLevel = 1 }, new QMEquipmentStrengthenConfig { iLevel = 2 });
             ConfigTableFile.Write(dir, "QMVipConfig", new QMVipConfig());
@@ -279,6 +281,33 @@ public class HeroBagScreensTests
             {
                 Items(62, new ItemInfo { eType = enItemType.ITEM_NORMAL });
             }
+            PageManager.GetInstance().ClearPages();
+        }
+    }
+
+    // Jewelry 4001, unworn, from the server's item notice: it reaches the jewelry bag, so the jewelry list's sell offers it
+    // and the sale's confirm sends it.
+    [Fact]
+    public void JewelryFromTheItemNoticeIsListedAndSold()
+    {
+        RootUIManager ui = Ui();
+        Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_TRINKET, 20, 0);
+        Items(71, new ItemInfo { eType = enItemType.EQUIP_ARMOR, iItemID = 4001, iItemNum = 1, stDetail = new ItemDetail { stEquipDetail = new GameProtocol.EquipDetail { iEquipFormIdx = -1, stEquipStrengthen = new EQUIPSTRENGTHEN() } } });
+        try
+        {
+            using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+            {
+                GameObject list = Open(ui, SCREEN_TYPE.EQUIP_ALL_SCREEN).transform.FindChild("Lists/JewelryList").gameObject;
+                JewelryListView view = list.AddComponent<JewelryListView>();
+                Click(list.transform.FindChild(IDUtils.Jewelry_SellBtn).gameObject);
+                Assert.Empty(wire.SentIds());
+                Click(view.mAffrimSellPanel.transform.FindChild(EncodedStringCache._mSellBtn()).gameObject);
+                Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_SELLUSERITEM_REQUEST }, wire.SentIds());
+            }
+        }
+        finally
+        {
+            Items(71, new ItemInfo { eType = enItemType.EQUIP_ARMOR });
             PageManager.GetInstance().ClearPages();
         }
     }

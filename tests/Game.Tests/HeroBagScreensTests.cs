@@ -38,23 +38,35 @@ public class HeroBagScreensTests
         QMHeroStarsConfig star = new QMHeroStarsConfig { iHero_aptitude = 3, iStar_level = 1, iTeam_level_limit = 10, iItem_count = 1 };
         star.astConsumeItemList[0].iType = (int)enResourceType.EN_RESOURCE_COINS;
         star.astConsumeItemList[0].iCount = 100;
+        // hero 102's first star up (aptitude 4) costs one more hero 102
+        QMHeroStarsConfig twin = new QMHeroStarsConfig { iHero_aptitude = 4, iStar_level = 1, iItem_count = 1 };
+        twin.astConsumeItemList[0].iType = (int)enResourceType.EN_RESOURCE_HERO;
+        twin.astConsumeItemList[0].iCount = 1;
         QMProfileIconConfig icon = new QMProfileIconConfig { iIconID = 1 };
         icon.szIconName[0] = (byte)'i';
         ConfigTableFile.Load(dir =>
         {
             ConfigTableFile.Write(dir, "QMFightPowerConfig", new QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
-            ConfigTableFile.Write(dir, "QMPropConfig", prop);
+            ConfigTableFile.Write(dir, "QMPropConfig", prop, new QMPropConfig { iProp_id = 7002, iProp_type = (int)PROP_TYPE.MATERIAL },
+                new QMPropConfig { iProp_id = 7003, iProp_type = (int)PROP_TYPE.MATERIAL_COMPOSE, iProp_use_count = 9, iProp_use_param = 7002 },
+                new QMPropConfig { iProp_id = 7004, iProp_type = (int)PROP_TYPE.EQUIP_COMPOSE, iProp_use_count = 2, iProp_use_param = 3001 },
+                new QMPropConfig { iProp_id = 7007, iIs_use = 1, iProp_use_type = (int)QMFuncType.FUNCTYPE_LUCKYCHEST, iProp_use_param = 1 },
+                new QMPropConfig { iProp_id = 7008 });
+            ConfigTableFile.Write(dir, "QMPropBoxLuckValueConfig", new QMPropBoxLuckValueConfig { iBox_param = 1, iBox_id = 7007, iKey_id = 7008, iKey_count = 1 });
             ConfigTableFile.Write(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = 206, iCostAmount = 50 },
                 new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
             ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1, iInit_attack = 10 });
+            ConfigTableFile.Write(dir, "QMJewelryQualityTrainConfig", new QMJewelryQualityTrainConfig());
+            ConfigTableFile.Write(dir, "QMJewelryConfig", new QMJewelryConfig { iJewelry_id = 4001, iIs_sell = 1 });
             ConfigTableFile.Write(dir, "QMEquipmentRefineConfig", new QMEquipmentRefineConfig { iRefineLevel = 1, iLevelLimit = 2 });
             ConfigTableFile.Write(dir, "QMEquipmentStrengthenConfig", new QMEquipmentStrengthenConfig { iLevel = 1 }, new QMEquipmentStrengthenConfig { iLevel = 2 });
             ConfigTableFile.Write(dir, "QMVipConfig", new QMVipConfig());
             ConfigTableFile.Write(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
-            ConfigTableFile.Write(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500 });
-            ConfigTableFile.Write(dir, "QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101, iStars = 5, iAptitude = 3 });
+            ConfigTableFile.Write(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500 }, new QMHeroAttributeConfig { iHero_Class_ID = 102, iBase_hp = 500 });
+            ConfigTableFile.Write(dir, "QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101, iStars = 5, iAptitude = 3 },
+                new QMHeroUnlockConfig { iHero_id = 102, iStars = 5, iAptitude = 4, iBase_stars = 1 });
             ConfigTableFile.Write(dir, "QMHeroTrainConfig", train, new QMHeroTrainConfig { iLevel = 2 });
-            ConfigTableFile.Write(dir, "QMHeroStarsConfig", star);
+            ConfigTableFile.Write(dir, "QMHeroStarsConfig", star, twin);
             ConfigTableFile.Write(dir, "QMProfileIconConfig", icon);
         });
     }
@@ -72,6 +84,8 @@ public class HeroBagScreensTests
     }
 
     // The server's new hero notice: hero 101 at index 1, through its handler.
+    static void AddHero(int index, uint id) => Dispatch((int)ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = index, uHeroID = id, uStarGrade = 1, iFosterLevel = 1 } });
+
     static void AddHero() => Dispatch((int)ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = 1, uHeroID = 101, uStarGrade = 1, iFosterLevel = 1 } });
 
     static readonly ItemInfo s_props = new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7001, iItemNum = 3 };
@@ -159,6 +173,142 @@ public class HeroBagScreensTests
             Click(list.transform.FindChild(IDUtils.Jewelry_SellBtn).gameObject);
             Assert.Contains("13622", LastNotice());
             Assert.Empty(wire.SentIds());
+        }
+    }
+
+    // The login's item notify (2083) makes the prop, material and material chip bags and fills them: the bag screen (as
+    // the main UI's bag button opens it) lists each bag's props under its tab.
+    [Fact]
+    public void BagScreenListsTheLoginItemNotifysPropsUnderItsTabs()
+    {
+        RootUIManager ui = Ui();
+        ITEMDBINFO login = new ITEMDBINFO();
+        foreach (QMBagType bag in new[] { QMBagType.EN_BAG_TYPE_PROP, QMBagType.EN_BAG_TYPE_MATRIAL, QMBagType.EN_BAG_TYPE_MATRIALCHIPS })
+        {
+            login.stBags.Add(new BAGINFO { iBagType = (int)bag, iMaxCapacity = 20 });
+        }
+        int[] slots = { 41, 42, 43 };
+        for (int i = 0; i < 3; i++)
+        {
+            login.stItems.Add(new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7001 + i, iItemNum = 6 + i, iSlot = (uint)slots[i] });
+        }
+        try
+        {
+            using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+            {
+                Dispatch(2083, b => b.m_stLoginItemInfo_Notify = new LoginItemInfo_Notify { stItemInfo = login });
+            }
+            GameObject page = Open(ui, SCREEN_TYPE.BAG_SCREEN);
+            page.AddComponent<BagScreen>();
+            EngineHost.Frames(2);
+            Transform tags = page.transform.FindChild("tags");
+            // Each tab's cells show the counts of its bag's props: 6 props, 7 materials, 8 material chips (other tests' 3
+            // props of slot 11 may share the prop bag).
+            for (int tab = 1; tab <= 3; tab++)
+            {
+                Click(tags.FindChild("tag_" + tab).gameObject);
+                string[] counts = page.GetComponentsInChildren<QMUILabelExtend>().Where(l => l.name == "Label_Num").Select(l => l.GetText()).ToArray();
+                Assert.Equal(new[] { new LocalizedText2((5 + tab).ToString(), ColorTag.Tone6).GetText() }, counts.Where(c => c != new LocalizedText2("3", ColorTag.Tone6).GetText()));
+            }
+        }
+        finally
+        {
+            foreach (int slot in slots)
+            {
+                Items(slot, new ItemInfo { eType = enItemType.ITEM_NORMAL });
+            }
+            PageManager.GetInstance().ClearPages();
+        }
+    }
+
+    // Two chips of equipment 3001 (compose needs two), as a bag cell's click shows them: the compose is refused while the
+    // equipment bag is full, and sent once it has room.
+    [Fact]
+    public void ItemDetailComposesEquipmentChipsOnlyWithRoomInTheEquipmentBag()
+    {
+        RootUIManager ui = Ui();
+        Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_EQUIPCHIPS, 20, 0);
+        Items(51, new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7004, iItemNum = 2 });
+        try
+        {
+            using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+            {
+                ItemDetailScreen detail = Open(ui, SCREEN_TYPE.ITEM_DETAIL_SCREEN).AddComponent<ItemDetailScreen>();
+                detail.SetPropInfo((IntroBehaviours.PropItem)Player.GetBagManager().GetBag(QMBagType.EN_BAG_TYPE_EQUIPCHIPS).Items()[0].Item());
+                Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_EQUIP, 0, 0);
+                Click(detail.composeBtn);
+                Assert.Contains("202038", LastNotice());
+                Assert.Empty(wire.SentIds());
+
+                Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_EQUIP, 20, 0);
+                Click(detail.composeBtn);
+                Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_COMPOSE_REQUEST }, wire.SentIds());
+            }
+        }
+        finally
+        {
+            Items(51, new ItemInfo { eType = enItemType.ITEM_NORMAL });
+            PageManager.GetInstance().ClearPages();
+        }
+    }
+
+    // A lucky box (7007) opens with its key (7008): without the key its use sends nothing (it asks for the key on a prompt
+    // screen no registry entry opens here); with it the use is sent.
+    [Fact]
+    public void ItemDetailOpensALuckyBoxOnlyWithItsKey()
+    {
+        RootUIManager ui = Ui();
+        Player.SetLevel(5);
+        Items(61, new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7007, iItemNum = 1 });
+        try
+        {
+            using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+            {
+                ItemDetailScreen detail = Open(ui, SCREEN_TYPE.ITEM_DETAIL_SCREEN).AddComponent<ItemDetailScreen>();
+                detail.SetPropInfo((IntroBehaviours.PropItem)Player.GetItems()[61]);
+                Click(detail.useBtn);
+                Assert.Empty(wire.SentIds());
+
+                Items(62, new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7008, iItemNum = 1 });
+                Click(detail.useBtn);
+                Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_USEITEM_REQUEST }, wire.SentIds());
+            }
+        }
+        finally
+        {
+            Items(61, new ItemInfo { eType = enItemType.ITEM_NORMAL });
+            if (Player.GetItems().ContainsKey(62))
+            {
+                Items(62, new ItemInfo { eType = enItemType.ITEM_NORMAL });
+            }
+            PageManager.GetInstance().ClearPages();
+        }
+    }
+
+    // Jewelry 4001, unworn, from the server's item notice: it reaches the jewelry bag, so the jewelry list's sell offers it
+    // and the sale's confirm sends it.
+    [Fact]
+    public void JewelryFromTheItemNoticeIsListedAndSold()
+    {
+        RootUIManager ui = Ui();
+        Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_TRINKET, 20, 0);
+        Items(71, new ItemInfo { eType = enItemType.EQUIP_ARMOR, iItemID = 4001, iItemNum = 1, stDetail = new ItemDetail { stEquipDetail = new GameProtocol.EquipDetail { iEquipFormIdx = -1, stEquipStrengthen = new EQUIPSTRENGTHEN() } } });
+        try
+        {
+            using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+            {
+                GameObject list = Open(ui, SCREEN_TYPE.EQUIP_ALL_SCREEN).transform.FindChild("Lists/JewelryList").gameObject;
+                JewelryListView view = list.AddComponent<JewelryListView>();
+                Click(list.transform.FindChild(IDUtils.Jewelry_SellBtn).gameObject);
+                Assert.Empty(wire.SentIds());
+                Click(view.mAffrimSellPanel.transform.FindChild(EncodedStringCache._mSellBtn()).gameObject);
+                Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_SELLUSERITEM_REQUEST }, wire.SentIds());
+            }
+        }
+        finally
+        {
+            Items(71, new ItemInfo { eType = enItemType.EQUIP_ARMOR });
+            PageManager.GetInstance().ClearPages();
         }
     }
 
@@ -274,6 +424,7 @@ public class HeroBagScreensTests
     public void EquipmentGenuineCheckPassesServerUpdatesAndCatchesAStatChangedInPlace()
     {
         Ui();
+        ((GameObject)Resources.Load("MessageBox")).AddComponent<MessageBox>(); // the prefab the failed check's box shows
         Player.GetBagManager().SetBag(QMBagType.EQUIP_BAG, 20, 0);
         ItemInfo spare = Equipment(1);
         spare.stDetail.stEquipDetail.iEquipFormIdx = -1; // worn by no hero
@@ -328,6 +479,30 @@ public class HeroBagScreensTests
             Player.SetLevel(10);
             Click(star);
             Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_STARUPHERO_REQUEST }, wire.SentIds());
+        }
+    }
+
+    // Hero 102's star up spends one more hero 102: with none it names the missing hero and sends nothing; with a second
+    // one (index 12) the star up is sent with it as the hero spent.
+    [Fact]
+    public void HeroStarSpendsADuplicateOfTheHero()
+    {
+        RootUIManager ui = Ui();
+        Player.SetLevel(5);
+        AddHero(11, 102);
+        using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+        {
+            GameObject page = Open(ui, SCREEN_TYPE.SCREEN_TYPE_HERO_STAR);
+            page.AddComponent<HeroStarScreen>().Init(Player.GetHero(11));
+            GameObject star = page.transform.FindChild("HaloSoldieInfo/HaloBtnStar").gameObject;
+            Click(star);
+            Assert.Contains("135802", LastNotice());
+            Assert.Empty(wire.SentIds());
+
+            AddHero(12, 102);
+            page.GetComponent<HeroStarScreen>().Init(Player.GetHero(11));
+            Click(star);
+            Assert.Equal(new[] { 12 }, wire.Sent().Single().m_stMsgBody.m_stZone_StarUpHero_Request.stMatrialInfo.iNeedHeroIdx);
         }
     }
 }

@@ -271,6 +271,7 @@ public class LoginRootUI : MonoBehaviour {
 
     #region 协议注册 网络初始化
     void GameInit() {
+        GameContext.GetInstance().ResetGameState();
         GameContext.GetInstance().RegisterNetworkHandlers();
         InitNetworkDriver();
     }

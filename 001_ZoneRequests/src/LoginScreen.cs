@@ -633,7 +633,7 @@ public class LoginScreen : BaseLogin
 				}
 			}
 			enAccountType default_ACCOUNT_TYPE = DEFAULT_ACCOUNT_TYPE;
-			AuthAccountRequest.SendAuthAccount(GameContext.GetInstance().GetLocalAccount(), GameContext.GetInstance().GetPassword(), GameContext.GetInstance().GetAccountId(), GameContext.GetInstance().GetRegServerId(), GameContext.GetInstance().GetChannelId(), default_ACCOUNT_TYPE, GameContext.GetInstance().GetRegWorldType());
+			AuthAccountRequest.SendAuthAccount(GameContext.GetInstance().GetRegServerId(), GameContext.GetInstance().GetAccountId(), GameContext.GetInstance().GetLocalAccount(), GameContext.GetInstance().GetPassword(), GameContext.GetInstance().GetChannelId(), default_ACCOUNT_TYPE, GameContext.GetInstance().GetRegWorldType());
 			if (this.m_start_gameobject != null)
 			{
 				this.m_start_gameobject.SetActive(false);

@@ -901,7 +901,7 @@ public class RootUIManager
                     component.Show(break_reason);
                 }
                 // The broken-network flag is set after the prompt is shown, and
-                // ReleaseReloginScreen refuses to hide the prompt while that flag stays true.
+                // ReleaseReloginScreen refuses to hide the prompt until the relogin's reconnect clears it.
                 GameContext.GetInstance().SetNetBroken(true);
             }
         }
@@ -974,7 +974,8 @@ public class RootUIManager
         GameObject pageGameObjectByType = this.GetPageGameObjectByType(SCREEN_TYPE.MAINUI);
         if (pageGameObjectByType != null)
         {
-            pageGameObjectByType.SendMessage(EncodedStringCache.GetFightPowerMessageName(), newFightPower);
+            // The message's name is a hidden string; the main UI's own class takes the notice, as the team screen's does below.
+            pageGameObjectByType.GetComponent<MainUIScreen>().FightPowerChangedNotify(newFightPower);
         }
         GameObject pageGameObjectByType2 = this.GetPageGameObjectByType(SCREEN_TYPE.HEROTEAMSCREEN);
         if (pageGameObjectByType2 != null)

@@ -48,6 +48,7 @@ namespace Game.Tests
         /// deleted once loaded.
         public static void Load(Action<string> write)
         {
+            MakeGameStateIfNone();
             string dir = Directory.CreateTempSubdirectory("config-tables-").FullName;
             try
             {
@@ -58,6 +59,26 @@ namespace Game.Tests
             finally
             {
                 Directory.Delete(dir, true);
+            }
+        }
+
+        /// The game state as the program makes it at the login scene's start (GameContext.ResetGameState), over the shipped
+        /// tables, when there is none yet: made before a test's own tables load, so that they need not carry the rows it reads.
+        public static void MakeGameStateIfNone()
+        {
+            if (Battle2.GameContext.GetInstance().GetPlayerData() == null)
+            {
+                string dir = Directory.CreateTempSubdirectory("config-tables-").FullName;
+                try
+                {
+                    WriteShipped(dir);
+                    Load(dir);
+                }
+                finally
+                {
+                    Directory.Delete(dir, true);
+                }
+                Battle2.GameContext.GetInstance().ResetGameState();
             }
         }
 
@@ -95,6 +116,30 @@ namespace Game.Tests
         {
             Write(directory, "QMGeneralConfig", GeneralConfig("127.0.0.1", 9100));
             Write(directory, "QMFightPowerConfig", new QMFightPowerConfig());
+            WriteGameState(directory);
+        }
+
+        /// The rows the program's game-state reset reads at the login scene's start (GameContext.ResetGameState, its red
+        /// point timers): the lunch, dinner and night energy windows, and the daily reset times (the cards, the sign-in,
+        /// the master fight, the opening reward, the alchemy, the friends), each on a schedule row of its own at 05:00.
+        public static void WriteGameState(string directory)
+        {
+            Write(directory, "QMGetEnergyConfig", new QMGetEnergyConfig { iName = (int)QMDailyGetEnergyType.LUNCH_GETENERGY, iStartTime = 12 * 3600, iEndTime = 14 * 3600 },
+                new QMGetEnergyConfig { iName = (int)QMDailyGetEnergyType.DINNER_GETENERGY, iStartTime = 18 * 3600, iEndTime = 20 * 3600 },
+                new QMGetEnergyConfig { iName = (int)QMDailyGetEnergyType.NIGHT_GETENERGY, iStartTime = 21 * 3600, iEndTime = 23 * 3600 });
+            int[] resets = new[] { QMTrigFuncType.FUNC_MONTH_CARD_RESET_TIME, QMTrigFuncType.FUNC_WEEK_CARD_RESET_TIME, QMTrigFuncType.FUNC_ETERNAL_CARD_RESET_TIME,
+                QMTrigFuncType.FUNC_OPEN_SERVICE_REWARD_RESET_TIME, QMTrigFuncType.FUNC_SIGN_IN_RESET_TIME, QMTrigFuncType.FUNC_MASTER_FIGHT_RESET_TIME,
+                QMTrigFuncType.FUNC_ALCHEMY_RESET_TIME, QMTrigFuncType.QMTrigFuncType_CommonScene_FriendRefresh }.Select(t => (int)t).Distinct().ToArray();
+            Write(directory, "QMModuleResetTimeConfig", resets.Select((type, i) => (object)new QMModuleResetTimeConfig { iIFunctionID = 31 + i, iIFuncType = type }).ToArray());
+            // the schedule row, read out of its declaration order, laid out by hand: its id, one trigger time
+            Write(directory, "QMScheduleConfig", resets.Select((type, i) =>
+            {
+                byte[] row = new byte[4 + 128 + 12 + 4 * 128];
+                BitConverter.GetBytes(31 + i).CopyTo(row, 0);
+                BitConverter.GetBytes(1).CopyTo(row, 140);
+                Encoding.ASCII.GetBytes("05:00:00").CopyTo(row, 144);
+                return (object)row;
+            }).ToArray());
         }
     }
 }

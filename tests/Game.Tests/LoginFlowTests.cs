@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -20,18 +21,14 @@ public class LoginFlowTests : IDisposable
     private GameObject m_root;
     private GameObject m_box;
     private GameObject m_push;
-    private object m_player_before;
-    private static readonly FieldInfo s_self_player = typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic);
 
     public void Dispose()
     {
         TcpConnectionManager.GetInstance().ShutdownAll();
         m_server.Stop();
         BaseLogin.mHasLoginAccountServer = false;
-        GameContext.GetInstance().SetLoginFinished(false);
-        GameContext.GetInstance().SetNetBroken(false);
-        GameContext.GetInstance().SetAllowReconnect(true);
-        s_self_player.SetValue(GameContext.GetInstance(), m_player_before);
+        // logged out, as the platform's logout leaves the game (later tests start outside a logged-in game)
+        GameContext.GetInstance().ResetGameState();
         UnityEngine.Object.DestroyImmediate(m_root);
         UnityEngine.Object.DestroyImmediate(m_box);
         UnityEngine.Object.DestroyImmediate(m_push);
@@ -57,22 +54,18 @@ public class LoginFlowTests : IDisposable
     // The login scene up to its login screen, with the account typed in.
     private Transform OpenLoginScene()
     {
-        // a fresh self player, as ResetGameState makes it before a login (heroes other tests left would need their tables)
-        m_player_before = s_self_player.GetValue(GameContext.GetInstance());
-        s_self_player.SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+        // a fresh process has no heroes: the player data other tests left is made anew, as the relogin handler does
+        GameContext.GetInstance().GetPlayerData()?.Init();
+        // the shipped tables (the energy windows and reset times the game-state reset reads, the friends' refresh), the
+        // account server here; fight power = hp, hero 101 (hp 500, front row); the default profile icon
+        ConfigTableFile.WriteShipped(m_tables);
         ConfigTableFile.Write(m_tables, "QMGeneralConfig", ConfigTableFile.GeneralConfig("127.0.0.1", m_server.Port));
-        ConfigTableFile.Write(m_tables, "QMFightPowerConfig", new GameConfig.QMFightPowerConfig());
+        ConfigTableFile.Write(m_tables, "QMFightPowerConfig", new GameConfig.QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
+        ConfigTableFile.Write(m_tables, "QMHeroAttributeConfig", new GameConfig.QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500, iPvp_stance = 1 });
+        ConfigTableFile.Write(m_tables, "QMHeroUnlockConfig", new GameConfig.QMHeroUnlockConfig { iHero_id = 101, iStars = 5, iAptitude = 3 });
+        ConfigTableFile.Write(m_tables, "QMPosyExtraConfig", new GameConfig.QMPosyExtraConfig());
         ConfigTableFile.Write(m_tables, "QMLoadingSceneTipsConfig", new GameConfig.QMLoadingSceneTipsConfig());
         ConfigTableFile.Write(m_tables, "QMChatParamsConfig", new GameConfig.QMChatParamsConfig { iChannalType = (int)GameConfig.QMChatChannalType.PRIVATE });
-        // the friends' daily refresh time (the schedule row, read out of its declaration order, laid out by hand) and the
-        // default profile icon
-        ConfigTableFile.Write(m_tables, "QMModuleResetTimeConfig", new GameConfig.QMModuleResetTimeConfig
-            { iIFunctionID = 31, iIFuncType = (int)GameConfig.QMTrigFuncType.QMTrigFuncType_CommonScene_FriendRefresh });
-        byte[] schedule = new byte[4 + 128 + 12 + 4 * 128];
-        BitConverter.GetBytes(31).CopyTo(schedule, 0);
-        BitConverter.GetBytes(1).CopyTo(schedule, 140);
-        System.Text.Encoding.ASCII.GetBytes("05:00:00").CopyTo(schedule, 144);
-        ConfigTableFile.Write(m_tables, "QMScheduleConfig", schedule);
         ConfigTableFile.Write(m_tables, "QMProfileIconConfig", new GameConfig.QMProfileIconConfig { iIconID = 1 });
         ConfigTableFile.Load(m_tables);
 
@@ -162,23 +155,36 @@ public class LoginFlowTests : IDisposable
         Assert.False(GameContext.GetInstance().IsNetBroken());
     }
 
-    // A timed-out link opens the relogin prompt; its button reconnects to the zone and the relogin answer closes it.
+    // The relogin prompt as RootUIManager places it: under the battle story root's camera.
+    private static Transform ReloginPrompt()
+    {
+        return BattleStoryManager.Instance.RootObj.GetComponentInChildren<Camera>().transform.Find(EncodedStringCache.GetReloginScreenPath());
+    }
+
+    // A timed-out link opens the relogin prompt; its button reconnects to the zone and the relogin answer closes it and
+    // ends the broken state, so a second lost connection relogins the same way (no way back to the login scene).
     [Fact]
-    public void ReloginAfterATimeoutReconnectsAndClosesThePrompt()
+    public void TwoTimeoutsInARowEachReloginAndThePromptHides()
     {
         LogIn();
         // a prompt another test left open is put away first, as the program does once its link is whole again
         GameContext.GetInstance().SetNetBroken(false);
         RootUIManager.Instance.ReleaseReloginScreen();
+        int levels = EngineHost.LoadedLevels.Count;
 
-        TcpConnectionManager.GetInstance().HandleNetTimeout();
-        Assert.True(GameContext.GetInstance().IsNetBroken());
-        Transform prompt = ((GameObject)typeof(RootUIManager).GetField("mReloginScreen", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(RootUIManager.Instance)).transform;
-        Assert.True(prompt.gameObject.activeSelf);
-        Click(prompt.Find("ReloginPanel"));
+        for (int i = 0; i < 2; i++)
+        {
+            TcpConnectionManager.GetInstance().HandleNetTimeout();
+            Assert.True(GameContext.GetInstance().IsNetBroken());
+            Transform prompt = ReloginPrompt();
+            Assert.True(prompt.gameObject.activeSelf);
+            Click(prompt.Find("ReloginPanel"));
 
-        Assert.True(Pump(() => !prompt.gameObject.activeSelf));
+            Assert.True(Pump(() => !prompt.gameObject.activeSelf));
+            Assert.False(GameContext.GetInstance().IsNetBroken());
+        }
         Assert.True(m_server.WasAsked(ProtocolMsgID.MSGID_ZONE_RELOGIN_REQUEST));
+        Assert.Equal(levels, EngineHost.LoadedLevels.Count);
         Assert.Equal(1u, GameContext.GetInstance().GetRoleId());
     }
 
@@ -215,6 +221,98 @@ public class LoginFlowTests : IDisposable
         finally
         {
             MainUIScreen.Instance = null;
+        }
+    }
+
+    // The main UI after the login, as MainUIProfileIconOpensThePlayersInfoWithTheLoggedInRole opens it.
+    private static GameObject OpenMainUI()
+    {
+        foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),
+            EncodedStringCache.GetNarrowRootName(), EncodedStringCache.GetTallRootName(), EncodedStringCache.GetCompactRootName() })
+            if (GameObject.Find(name) == null) new GameObject(name);
+        RootUIManager ui = RootUIManager.Instance;
+        ui.Init();
+        ui.ScreenRootInject();
+        Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI));
+        GameObject main = ui.GetPageGameObjectByType(SCREEN_TYPE.MAINUI);
+        main.AddComponent<MainUIScreen>();
+        return main;
+    }
+
+    // The login's end settles the lineup: the server's answer to a lineup change recomputes the fight power, which the
+    // main UI shows.
+    [Fact]
+    public void ALineupAnswerAfterTheLoginChangesTheMainUIsFightPower()
+    {
+        LogIn();
+        GameObject main = OpenMainUI();
+        try
+        {
+            UISpriteNumberGroup power = main.transform.FindChild(PrefabPath.FIGTHNUMBER).GetComponent<UISpriteNumberGroup>();
+            Assert.Equal("0", power.Text);
+            // the server's new hero (101 at index 1), then its answer to the lineup that puts it in
+            HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify =
+                new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = 1, uHeroID = 101, uStarGrade = 1, iFosterLevel = 1 } }));
+            HeroFormGame form = new HeroFormGame();
+            form.stHeroFormInfos.Add(new OneHeroFormGame { iHeroIndex = 1 });
+            HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_SETFIGHTFORM_RESPONSE, b => b.m_stZone_SetFightForm_Response =
+                new Zone_SetFightForm_Response { stForm = form }));
+
+            Assert.Equal("500", power.Text);
+        }
+        finally
+        {
+            MainUIScreen.Instance = null;
+        }
+    }
+
+    // At the login screen, before any login, a config row changed after its load fails the genuine check on resume: the
+    // check's message shows, and the game quits.
+    [Fact]
+    public void AFailedGenuineCheckAtTheLoginScreenShowsItsMessageAndQuits()
+    {
+        OpenLoginScene();
+        m_box.SetActive(false);
+        GameConfig.QMFightPowerConfig row = QMConfigCenter.Instance.FightPowerConfigManager.GetFightPowerConfig();
+        row.fFactor = 7;
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        try
+        {
+            Console.SetOut(log);
+            GameObject listener = UnityApplicationListener.Instance.gameObject;
+            listener.SendMessage("OnApplicationPause", true);
+            listener.SendMessage("OnApplicationPause", false);
+            Assert.True(m_box.activeSelf);
+            EngineHost.Advance(2.5f);
+        }
+        finally
+        {
+            Console.SetOut(console);
+            row.fFactor = 1;
+        }
+        Assert.Contains("Application.Quit()", log.ToString());
+    }
+
+    // The login screen's own account: an empty name is refused (notice 5001249) with nothing sent and the login panel
+    // back; the typed name and password are what the account request carries.
+    [Fact]
+    public void TheTypedAccountAndPasswordAreWhatTheAccountRequestCarriesAndAnEmptyNameIsRefused()
+    {
+        Transform screen = OpenLoginScene();
+        UIInput account = screen.Find("LoginPanel/Input_Account").GetComponent<UIInput>();
+        using (LoopbackZone zone = new LoopbackZone(Level.Low))
+        {
+            account.text = "";
+            Click(screen.Find("LoginPanel/LoginButton"));
+            Assert.Empty(zone.Sent());
+            Assert.True(screen.Find("LoginPanel").gameObject.activeSelf);
+
+            account.text = "player_01";
+            Click(screen.Find("LoginPanel/LoginButton"));
+            RegAuth_AuthAccount_Request request = zone.Sent().Single().m_stMsgBody.m_stRegAuth_AuthAccount_Request;
+            Assert.Equal("player_01", request.stAccountID.strAccount);
+            Assert.Equal("secret", request.strPassword);
         }
     }
 }

@@ -255,10 +255,9 @@ public class PlatformTests
     [Fact]
     public void UnityApplicationListener_PassesPauseAndResume()
     {
-        // a fresh self player as ResetGameState makes it (heroes other tests left would need their tables on resume)
-        var selfPlayer = typeof(GameContext).GetField("m_self_player", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-        object player = selfPlayer.GetValue(GameContext.GetInstance());
-        selfPlayer.SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+        // a fresh self player: the program's own, its data made anew as a relogin does (heroes other tests left would need
+        // their tables on resume)
+        ScreensTests.SelfPlayer().Init();
         Assert.True(QMConfigCenter.Instance.CheckGenuine());
         UnityApplicationListener listener = UnityApplicationListener.Instance;
         listener.Init();
@@ -281,7 +280,6 @@ public class PlatformTests
             // later tests start outside a logged-in game scene again
             GameContext.Instance().IsLoginSuccess(loggedIn);
             Application.LoadLevel(level);
-            selfPlayer.SetValue(GameContext.GetInstance(), player);
         }
     }
 

@@ -143,7 +143,7 @@ namespace Game.Tests
         // game and loads the fight scene, whose root the engine then wakes.
         static void StartLevel()
         {
-            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+            ScreensTests.SelfPlayer().Init();
             sentBefore.Clear();
             sentBefore.AddRange(Sent().Keys.Cast<object>());
             // The Lua state of the program's init (GameContext.ResetGameState), for the monsters' AI.

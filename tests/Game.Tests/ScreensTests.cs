@@ -36,12 +36,14 @@ public class ScreensTests
         return ui;
     }
 
-    // The self player as ResetGameState makes it when there is none (the rest of that reset needs the real tables).
+    // The self player as the program makes it when there is none: its game-state reset (the login scene's start), over
+    // the shipped tables when the loaded ones lack the energy windows it reads.
     internal static Traps.PlayerData SelfPlayer()
     {
         if (GameContext.GetInstance().GetPlayerData() == null)
         {
-            typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
+            if (QMConfigCenter.Instance.GetEnergyConfigMgr?.GetGetEnergyConfig(QMDailyGetEnergyType.LUNCH_GETENERGY) == null) Game.Tests.ConfigTableFile.Load(dir => { });
+            GameContext.GetInstance().ResetGameState();
         }
         return GameContext.GetInstance().GetPlayerData();
     }

@@ -107,9 +107,11 @@ namespace Battle2
 
         public void SetLoginFinished(bool value) => this.m_is_login_success = value;
 
-        public bool IsAllowReconnect() => this.m_allow_reconnect;
+        // A relogin is allowed while the link is broken (RootUIManager sets it with the prompt); the relogin's
+        // reconnect ends the broken state (ReloginScreen), so the next lost connection relogins again.
+        public bool IsAllowReconnect() => this.m_is_net_broken;
 
-        public void SetAllowReconnect(bool value) => this.m_allow_reconnect = value;
+        public void SetAllowReconnect(bool value) => this.m_is_net_broken = value;
 
         public void SetReconnectEnabled(bool value) => this.m_allow_reconnect = value;
 

@@ -5,12 +5,12 @@ namespace Traps
     // What the zone login fills in beside the player's own fields.
     public partial class PlayerData
     {
-        private bool m_is_initialized;
         private uint m_account_id;
         private int m_last_recover_time;
         private List<int> m_hero_form_order = new List<int>();
 
-        public void SetInitialized(bool value) { m_is_initialized = value; }
+        // The login's end (ServerDataSync) settles the lineup: from then on a lineup change recomputes fight power.
+        public void SetInitialized(bool value) { SetFightSettled(value); }
 
         public void SetAccountId(uint value) { m_account_id = value; }
 

@@ -357,10 +357,11 @@ namespace GameConfig
 		DINNER_GETENERGY,
 		WREST_TREASURE,
 		NIGHT_GETENERGY,
-		// Names the client code uses that the table schema lacks, numbered after its values.
-		DAILY_EVERYDAY_ENERGY = 3505, DAILY_GET_ENERGY_TYPE_0, DAILY_GET_ENERGY_TYPE_1, DAILY_GET_ENERGY_TYPE_3, FREE_POINT_LIMIT, GET_GROUP_POINTS,
-		QMDGET_ENERGY, QMDGET_MAGICBOX, QMDGET_SHAKE,
-		// Names the client code uses for the members above (aliases; values unchanged).
+		// Names the client code uses for the members above (aliases; values unchanged): the lunch, dinner and night
+		// windows (the red point's lunch/dinner/night counters, the daily task's windows 0, 1 and 3, the three pushes).
+		DAILY_EVERYDAY_ENERGY = LUNCH_GETENERGY, DAILY_GET_ENERGY_TYPE_0 = LUNCH_GETENERGY, QMDGET_ENERGY = LUNCH_GETENERGY,
+		FREE_POINT_LIMIT = DINNER_GETENERGY, DAILY_GET_ENERGY_TYPE_1 = DINNER_GETENERGY, QMDGET_SHAKE = DINNER_GETENERGY,
+		GET_GROUP_POINTS = NIGHT_GETENERGY, DAILY_GET_ENERGY_TYPE_3 = NIGHT_GETENERGY, QMDGET_MAGICBOX = NIGHT_GETENERGY,
 		DAILY_GET_ENERGY_TYPE_AM = LUNCH_GETENERGY,
 		QMEnergy_LunchGetEnergy = LUNCH_GETENERGY,
 		QM_DAILY_GET_ENERGY_3501 = LUNCH_GETENERGY,

@@ -535,9 +535,9 @@ namespace GameProtocol
         /// </summary>
         [ProtoEnum(Name="LOGIN_PLATFORM_MALAYSI_ENGLISH", Value=26)]
         LOGIN_PLATFORM_MALAYSI_ENGLISH = 26,
-        // Names the client code uses that no member above means: new values after its values.
-        enAccountType_AccountRole = 27,
-        // Names the client code uses for the members above (aliases; values unchanged).
+        // Names the client code uses for the members above (aliases; values unchanged): the login screen's own
+        // account and password are the main platform's (LoginScreen checks the default type against NORMAL).
+        enAccountType_AccountRole = LOGIN_PLATFORM_MAIN,
         AT_NORMAL = LOGIN_PLATFORM_MAIN,
         NORMAL = LOGIN_PLATFORM_MAIN,
     }

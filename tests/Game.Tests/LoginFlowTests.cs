@@ -27,8 +27,8 @@ public class LoginFlowTests : IDisposable
         TcpConnectionManager.GetInstance().ShutdownAll();
         m_server.Stop();
         BaseLogin.mHasLoginAccountServer = false;
-        // logged out, as the platform's logout leaves the game (later tests start outside a logged-in game)
-        GameContext.GetInstance().ResetGameState();
+        // later tests start outside a logged-in game
+        GameContext.GetInstance().SetLoginFinished(false);
         UnityEngine.Object.DestroyImmediate(m_root);
         UnityEngine.Object.DestroyImmediate(m_box);
         UnityEngine.Object.DestroyImmediate(m_push);
@@ -193,20 +193,12 @@ public class LoginFlowTests : IDisposable
     public void MainUIProfileIconOpensThePlayersInfoWithTheLoggedInRole()
     {
         LogIn();
-        foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),
-            EncodedStringCache.GetNarrowRootName(), EncodedStringCache.GetTallRootName(), EncodedStringCache.GetCompactRootName() })
-            if (GameObject.Find(name) == null) new GameObject(name);
-        RootUIManager ui = RootUIManager.Instance;
-        ui.Init();
-        ui.ScreenRootInject();
-        Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI));
-        GameObject main = ui.GetPageGameObjectByType(SCREEN_TYPE.MAINUI);
+        GameObject main = OpenMainUI();
         try
         {
-            // the prefabs' part: the screen classes, and the info screen's parts its editor fields name
-            main.AddComponent<MainUIScreen>();
+            // the prefabs' part: the info screen's class, and its parts its editor fields name
             Click(main.transform.Find(PrefabPath.PROFILE_ICON));
-            GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.MODIFY_NICK_AND_ICON_SCREEN);
+            GameObject page = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.MODIFY_NICK_AND_ICON_SCREEN);
             page.SetActive(false);
             PlayerInfoScreen info = page.AddComponent<PlayerInfoScreen>();
             foreach (FieldInfo field in typeof(PlayerInfoScreen).GetFields().Where(f => typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType)))
@@ -224,7 +216,7 @@ public class LoginFlowTests : IDisposable
         }
     }
 
-    // The main UI after the login, as MainUIProfileIconOpensThePlayersInfoWithTheLoggedInRole opens it.
+    // The main UI after the login: the scene's layer roots, the screen registry, the page and its class (the prefab's part).
     private static GameObject OpenMainUI()
     {
         foreach (string name in new[] { EncodedStringCache.GetDefaultRootName(), EncodedStringCache.GetFlatRootName(), EncodedStringCache.GetWideRootName(),

@@ -227,7 +227,7 @@ public class ScreensTests
         {
             iItemSlotId = slot, stItemInfo = new GameProtocol.ItemInfo { eType = GameProtocol.enItemType.ITEM_NORMAL, iItemID = propId, iItemNum = count }
         }));
-        return (IntroBehaviours.PropItem)GameContext.GetInstance().GetPlayerData().GetBagManager().GetBag(QMBagType.PROP).Items().Select(i => i.Item()).First(i => ((Traps.ItemBase)i).SlotId() == slot);
+        return (IntroBehaviours.PropItem)GameContext.GetInstance().GetPlayerData().GetItemBySlotId(slot);
     }
 
     // As a bag cell's click does; the prefab's part: the screen class.

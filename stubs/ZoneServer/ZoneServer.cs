@@ -39,6 +39,10 @@ public class ZoneServer
         { "iDropID", "iShopItemId" }, { "iDropAmt", "iItemNum" },
     };
 
+    // Ids one of whose names calls them a notify.
+    private static readonly HashSet<ProtocolMsgID> s_notifies = new HashSet<ProtocolMsgID>(Array.ConvertAll(Array.FindAll(Enum.GetNames(typeof(ProtocolMsgID)),
+        name => name.ToUpperInvariant().Contains("NOTIFY") || name.ToUpperInvariant().Contains("_NTF")), name => (ProtocolMsgID)Enum.Parse(typeof(ProtocolMsgID), name)));
+
     private readonly TcpListener m_listener;
     private readonly List<TcpClient> m_clients = new List<TcpClient>();
     private readonly Dictionary<ProtocolMsgID, int> m_results = new Dictionary<ProtocolMsgID, int>();
@@ -184,8 +188,7 @@ public class ZoneServer
     public ProtocolCSMsg Answer(ProtocolCSMsg request)
     {
         ProtocolMsgID id = request.m_stMsgHead.m_uiMsgID;
-        if (AnswerId(id) == id + 1 && Array.Exists(Enum.GetNames(typeof(ProtocolMsgID)), name => id.Equals(Enum.Parse(typeof(ProtocolMsgID), name))
-            && (name.ToUpperInvariant().Contains("NOTIFY") || name.ToUpperInvariant().Contains("_NTF"))))
+        if (AnswerId(id) == id + 1 && s_notifies.Contains(id))
         {
             return null;
         }

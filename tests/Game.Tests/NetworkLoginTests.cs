@@ -10,51 +10,24 @@ using Xunit;
 [Collection("Network")]
 public class NetworkLoginTests : IDisposable
 {
-    private readonly ZoneServer m_server = ZoneServer.Start(0);
-    private readonly TcpConnectionManager m_net = TcpConnectionManager.GetInstance();
-
-    public NetworkLoginTests()
-    {
-        m_net.ResetAll();
-        m_net.RegisterTcpConnect(Level.High, "127.0.0.1", m_server.Port);
-    }
+    private readonly ZoneServerLink m_link = new ZoneServerLink();
 
     public void Dispose()
     {
-        m_net.ShutdownAll();
-        m_server.Stop();
-    }
-
-    private void Pump(Func<bool> done)
-    {
-        DateTime end = DateTime.Now.AddSeconds(10);
-        while (!done() && DateTime.Now < end)
-        {
-            m_net.Tick();
-            Thread.Sleep(10);
-        }
-        Assert.True(done());
-    }
-
-    private void Connect()
-    {
-        bool? connected = null;
-        m_net.RequestConnect(Level.High, ok => connected = ok);
-        Pump(() => connected != null);
-        Assert.True(connected.Value);
+        m_link.Dispose();
     }
 
     [Fact]
     public void RequestGoesOutFramedAndItsAnswerReachesTheRegisteredHandler()
     {
         ScreensTests.SelfPlayer();
-        Connect();
+        m_link.Connect();
         int? result = null;
         HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_RELOGIN_RESPONSE, (r, param) => result = r);
 
         ReloginRequest.Send();
 
-        Pump(() => result != null);
+        m_link.Pump(() => result != null);
         Assert.Equal(0, result.Value);
     }
 
@@ -66,14 +39,54 @@ public class NetworkLoginTests : IDisposable
         Game.Tests.ConfigTableFile.LoadNoneIfUnloaded();
         // outside the login scene the broken net opens the relogin prompt (an earlier test may have left the login scene loaded)
         UnityEngine.Application.LoadLevel("network-main");
-        Connect();
-        m_server.Stop();
-        Pump(() => !m_net.IsServerConnected(Level.High));
+        m_link.Connect();
+        m_link.Server.Stop();
+        m_link.Pump(() => !TcpConnectionManager.GetInstance().IsServerConnected(Level.High));
         GameContext.GetInstance().SetNetBroken(false);
 
         Game.Requests.HeartBeatRequest.SendHeartBeat();
 
         Assert.True(GameContext.GetInstance().IsNetBroken());
+    }
+}
+
+// The server stand-in on a free loopback port, the client's zone connection registered to it: the tests against the
+// stand-in share it.
+sealed class ZoneServerLink : IDisposable
+{
+    public readonly ZoneServer Server = ZoneServer.Start(0);
+    private readonly TcpConnectionManager m_net = TcpConnectionManager.GetInstance();
+
+    public ZoneServerLink()
+    {
+        m_net.ResetAll();
+        m_net.RegisterTcpConnect(Level.High, "127.0.0.1", Server.Port);
+    }
+
+    public void Dispose()
+    {
+        m_net.ShutdownAll();
+        Server.Stop();
+    }
+
+    // Runs the client's network until done (10 s at most).
+    public void Pump(Func<bool> done)
+    {
+        DateTime end = DateTime.Now.AddSeconds(10);
+        while (!done() && DateTime.Now < end)
+        {
+            m_net.Tick();
+            Thread.Sleep(10);
+        }
+        Assert.True(done());
+    }
+
+    public void Connect()
+    {
+        bool? connected = null;
+        m_net.RequestConnect(Level.High, ok => connected = ok);
+        Pump(() => connected != null);
+        Assert.True(connected.Value);
     }
 }
 

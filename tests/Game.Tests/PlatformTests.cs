@@ -397,7 +397,7 @@ public class PlatformTests
         return done();
     }
 
-    static string CaptureLog(Action action)
+    internal static string CaptureLog(Action action)
     {
         TextWriter old = Console.Out;
         var w = new StringWriter();

@@ -85,10 +85,18 @@ namespace Game.Tests
             ConfigTableFile.Load(dir);
         }
 
-        // The scene's objects and the requests the fight sent (no server answers them here), taken away
-        // after the fight so that later tests find their own.
+        // The scene's objects, taken away after the fight so that later tests find their own, and the server
+        // that the fight's requests reach (a loopback listener that answers none), with those read off it before.
         static readonly List<GameObject> scene = new List<GameObject>();
-        static readonly List<object> sentBefore = new List<object>();
+        static LoopbackZone wire;
+        static readonly List<ProtocolMsgID> sentBefore = new List<ProtocolMsgID>();
+        static bool Reached(ProtocolMsgID request, int wait_ms = 300)
+        {
+            sentBefore.AddRange(wire.Sent(wait_ms).ConvertAll(m => m.m_stMsgHead.m_uiMsgID));
+            return sentBefore.Contains(request);
+        }
+
+        // The requests the program awaits an answer to (the battle tests read them).
         internal static IDictionary Sent()
         {
             return (IDictionary)typeof(TcpConnectionManager).GetField("m_msg_time_records", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(TcpConnectionManager.GetInstance());
@@ -98,7 +106,7 @@ namespace Game.Tests
         {
             scene.ForEach(UnityEngine.Object.DestroyImmediate);
             scene.Clear();
-            foreach (object id in Sent().Keys.Cast<object>().ToList()) if (!sentBefore.Contains(id)) Sent().Remove(id);
+            wire?.Dispose();
             Directory.Delete(tables, true);
         }
         static GameObject Scene(string name)
@@ -145,7 +153,7 @@ namespace Game.Tests
         {
             typeof(GameContext).GetField("m_self_player", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameContext.GetInstance(), new Traps.PlayerData());
             sentBefore.Clear();
-            sentBefore.AddRange(Sent().Keys.Cast<object>());
+            wire = new LoopbackZone(Level.High);
             // The Lua state of the program's init (GameContext.ResetGameState), for the monsters' AI.
             LuaRuntime.GetInstance().Initialize();
             // The level's waves, read by MonsterWaveManager's own loader (its bundle path is a hidden name).
@@ -198,7 +206,7 @@ namespace Game.Tests
                 Assert.True(EngineHost.RunUntil(() => fight.IsFightEnded(), 300));
                 Assert.Equal(1000, hero.GetCurrentHP());
                 Assert.True(GameContext.GetInstance().IsLastBattleWin());
-                Assert.True(Sent().Contains(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST));
+                Assert.True(Reached(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST));
 
                 // The hero returns to its formation place; with the server's answer the win screen opens.
                 Assert.True(EngineHost.RunUntil(() => hero.CurrentState == SoldierState.QUEUE_MOVE_TO_TARGET, 300));
@@ -239,11 +247,11 @@ namespace Game.Tests
                 Assert.NotNull(defeat.GetComponent<PVEDefeatScreen>());
 
                 // Giving up there reports the level, as lost.
-                Assert.False(Sent().Contains(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST));
+                Assert.False(Reached(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST));
                 UIEventListener giveUp = UIEventListener.Get(defeat.Find("main/give_up").gameObject);
                 Assert.True(EngineHost.RunUntil(() => giveUp.onClick != null, 100));
                 giveUp.onClick(giveUp.gameObject);
-                Assert.True(Sent().Contains(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST));
+                Assert.True(Reached(ProtocolMsgID.MSGID_ZONE_PVEFINFIGHT_REQUEST));
                 Assert.False(GameContext.GetInstance().IsLastBattleWin());
             }
             finally
@@ -269,7 +277,7 @@ namespace Game.Tests
             self.SetFightIndexList(FIGHT_LIST_TYPE.PVP, new List<int> { 0 });
             GameContext.GetInstance().CurrentFightListType(FIGHT_LIST_TYPE.PVP);
             sentBefore.Clear();
-            sentBefore.AddRange(Sent().Keys.Cast<object>());
+            wire = new LoopbackZone(Level.High);
             EngineHost.LoadedLevels.Clear();
             heroes.Add(new HeroData { iSlot = 0, stHeroInfo = new OneHeroInfo { iHeroIndex = 5, uHeroID = HeroId, uStarGrade = 1, iFosterLevel = 1 } });
             form.Add(0);
@@ -316,8 +324,8 @@ namespace Game.Tests
                         Assert.Equal(0, theirs.GetCurrentHP());
 
                         // Our hero walks back to its place, and then the mode's own finish goes out.
-                        Assert.True(EngineHost.RunUntil(() => Sent().Contains(start.finish), 300));
-                        Assert.False(Sent().Contains(start.other));
+                        Assert.True(EngineHost.RunUntil(() => Reached(start.finish, 5), 300));
+                        Assert.False(Reached(start.other));
                     }
                     finally
                     {

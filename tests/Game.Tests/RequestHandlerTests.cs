@@ -39,20 +39,12 @@ public class RequestHandlerTests : IDisposable
     // Whether a handler holds msg_id: the registry logs the id it finds no handler for when a listener is added to it.
     private bool Handled(ProtocolMsgID msg_id)
     {
-        TextWriter console = Console.Out;
-        StringWriter log = new StringWriter();
         ProtocolHandlerBase.ProtocolDelegate listener = (result, param) => { };
-        Console.SetOut(log);
-        try
+        return PlatformTests.CaptureLog(() =>
         {
             m_registry.AddProtocolCallback(msg_id, listener);
             m_registry.RemoveProtocolCallback(msg_id, listener);
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-        return log.ToString().Length == 0;
+        }).Length == 0;
     }
 
     // The answer id the program waits for after sending request_id (TcpConnectionManager.RecordMsgTime).

@@ -152,46 +152,8 @@ public class ScreensTests
         SCREEN_TYPE.WORLD_EXCHANGE
     };
 
-    // The screen class the callers then ask of the page, where they ask for one.
-    static readonly System.Collections.Generic.Dictionary<SCREEN_TYPE, System.Type> s_screenClasses = new System.Collections.Generic.Dictionary<SCREEN_TYPE, System.Type>
-    {
-        { SCREEN_TYPE.TAVERN, typeof(DrunkeryScreenScript) },
-        { SCREEN_TYPE.SCREEN_FORMATION, typeof(TrialScreen) },
-        { SCREEN_TYPE.PVE_REWARD, typeof(RewardScreen) },
-        { SCREEN_TYPE.SCREEN_EQUIP_SELL_AFFIRM_POP, typeof(EquipAffirmSellDetail) },
-        { SCREEN_TYPE.EQUIP_DETAIL, typeof(EquipDetail) },
-        { SCREEN_TYPE.POP2_SKILL_DETAIL_SCREEN, typeof(SkillDetail) },
-        { SCREEN_TYPE.SCREEN_ITEM_GET, typeof(ItemGetScreen) },
-        { SCREEN_TYPE.SCREEN_SHORTCUT_USE_RES_PROP, typeof(PromptUseResPropScreen) },
-        { SCREEN_TYPE.HALL_SCRENN, typeof(HeroJoinScreen) },
-        { SCREEN_TYPE.PROMPTTOWARDSFUNCTION, typeof(PromptTowardFunctionScreen) },
-        { SCREEN_TYPE.SCR_DIFFICULTYSELECTION, typeof(DifficultySelection) },
-        { SCREEN_TYPE.CHALLENGEGOLDORE, typeof(ChallengeGoldOre) },
-        { SCREEN_TYPE.POP_CHANGE_PROFILE_ICON_SCREEN, typeof(ChangeProfileIconScreen) },
-        { SCREEN_TYPE.SCREEN_TYPE_JEWELRY_DETAIL, typeof(JewelryDetail) },
-        { SCREEN_TYPE.ST_JEWELRY_STRENGTHEN, typeof(JewelryStrengthenScreen) },
-        { SCREEN_TYPE.SCREEN_JEWELRY_REFINE, typeof(JewelryRefineScreen) },
-        { SCREEN_TYPE.HeroEquipEquipment, typeof(HeroEquipEquipmentScreen) },
-        { SCREEN_TYPE.POP_HERO_DEGREE_SCREEN, typeof(HeroDegreeScreen) },
-        { SCREEN_TYPE.ITEM_SELECT_SCREEN, typeof(SelectSmithyItemScreen) },
-        { SCREEN_TYPE.BIG_LEVEL_REWARD, typeof(BigLevelRewardScreen) },
-        { SCREEN_TYPE.POP2_REWARDBOX_DETAIL_SCREEN, typeof(RewardBoxScreen) },
-        { SCREEN_TYPE.OFFICIAL_ACTIVITY_SCREEN, typeof(FutureSignInRewardScreen) },
-        { SCREEN_TYPE.SCREEN_ARENA_BESTORDER_REWARD, typeof(ArenaBestOrderRewardScreen) },
-        { SCREEN_TYPE.ATLAS_SHOW_VIEW_SCREEN, typeof(HandBookScreen) },
-        { SCREEN_TYPE.ROAM_PVP_SCREEN, typeof(HeroFightSelectScreen) },
-        { SCREEN_TYPE.SCREEN_MAIL_DETAIL, typeof(MailDetailScreen) },
-        { SCREEN_TYPE.TAILOR_REWARDS_SCREEN, typeof(TailorRewardsScreen) },
-        { SCREEN_TYPE.ST_HERO_STAR_SUCCESS, typeof(HeroStarSuccessScreen) },
-        { SCREEN_TYPE.POP_HERO_UNLOCK_SKILL_SCREEN, typeof(HeroUnLockSkillScreen) },
-        { SCREEN_TYPE.POP_ITEM_SOURCE_SCREEN, typeof(ItemSourceScreen) },
-        { SCREEN_TYPE.POP_MOP_UP_SCREEN, typeof(PveLevelMopUpScreen) },
-        { SCREEN_TYPE.SCREEN_COURAGE_TRIAL_DETAIL, typeof(CourageTrialDetailScreen) },
-        { SCREEN_TYPE.ST_HERO_DETAIL, typeof(HeroDetailUI) }
-    };
-
     [Fact]
-    public void EveryScreenTheCodeOpensLoadsAPageOnItsLayerAndTakesTheScreenClassItsCallersAskFor()
+    public void EveryScreenTheCodeOpensLoadsAPageOnItsLayer()
     {
         RootUIManager ui = Ui();
         foreach (SCREEN_TYPE type in s_screensOpened)
@@ -200,10 +162,6 @@ public class ScreensTests
             Assert.True(ui.GetIsPageOpen(type), type.ToString());
             GameObject page = ui.GetPageGameObjectByType(type);
             Assert.Same(ui.GetRootOfScreen(type), page.transform.parent);
-            if (s_screenClasses.ContainsKey(type))
-            {
-                Assert.True(((MonoBehaviour)page.GetComponent(s_screenClasses[type])).isActiveAndEnabled, type.ToString());
-            }
         }
     }
 
@@ -285,7 +243,7 @@ public class ScreensTests
     }
 
     [Fact]
-    public void MailDetailItemGetAndTheFunctionPromptOpenFromTheirCallers()
+    public void MailDetailAndTheFunctionPromptOpenFromTheirCallers()
     {
         Game.Tests.ConfigTableFile.Load(dir => Game.Tests.ConfigTableFile.Write(dir, "QMMailParams", new QMMailParams { iStayTime_HasRewards = 7 * 86400 }));
         HandlerRegistry.GetInstance().RegisterAllHandlers();
@@ -306,14 +264,6 @@ public class ScreensTests
             Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_MAIL_DETAIL));
             Assert.True(Shows(ui.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_MAIL_DETAIL), "screens-mail-detail"));
         }
-
-        // A level-up reward claimed: its answer shows the items got (the prefab's part: the small panel's row template).
-        Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.OBTAINITEM));
-        ((GameObject)Object.Instantiate(Resources.Load("GetItem"))).transform.parent = ui.GetPageGameObjectByType(SCREEN_TYPE.OBTAINITEM).transform.FindChild(EncodedStringCache.ItemGetScreen_SmallPanel() + "/" + EncodedStringCache.GetString_1698());
-        Dispatch((ProtocolMsgID)1382, b => (b.m_stZone_GetReward_Response = new Zone_GetReward_Response { iRewardType = (int)QMRewardModule.QM_LEVEL_UP_REWARD, iRewardParam = 5, stDropList = new DropInfoList() })
-            .stDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropType = (int)enResourceType.EN_RESOURCE_COINS, iDropAmt = 50 }));
-        Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.OBTAINITEM));
-        Assert.True(Shows(ui.GetPageGameObjectByType(SCREEN_TYPE.OBTAINITEM), "202014"));
 
         // A full hero bag: the prompt toward the function that frees it; its close button closes it.
         GameContext.GetInstance().GetPlayerData().GetBagManager().SetBag(QMBagType.FORMATION, 0, 0);

@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Threading;
 using App.Smithy;
 using Battle2;
 using Display;
@@ -17,8 +15,7 @@ using ZoneRequests;
 [Collection("Network")]
 public class ZoneServerAnswersTests : IDisposable
 {
-    private readonly ZoneServer m_server = ZoneServer.Start(0);
-    private readonly TcpConnectionManager m_net = TcpConnectionManager.GetInstance();
+    private readonly ZoneServerLink m_link;
     // the message box prefab with its script, as the editor gives it: the loading overlay shows on it while an answer
     // is awaited across a second
     private readonly UnityEngine.GameObject m_box = (UnityEngine.GameObject)UnityEngine.Resources.Load("MessageBox");
@@ -36,28 +33,14 @@ public class ZoneServerAnswersTests : IDisposable
             ConfigTableFile.Write(dir, "QMStoreConfig", new QMStoreConfig { iGoodsID = 7501, iActualItemID = 10001, iActualItemAmount = 2, iPriceAreasCount = 48 });
             ConfigTableFile.Write(dir, "QMPropConfig", new QMPropConfig { iProp_id = 10001, iSource_count = 5 });
         });
-        m_net.ResetAll();
-        m_net.RegisterTcpConnect(Level.High, "127.0.0.1", m_server.Port);
-        bool? connected = null;
-        m_net.RequestConnect(Level.High, ok => connected = ok);
-        Pump(() => connected != null);
-        Assert.True(connected.Value);
+        m_link = new ZoneServerLink();
+        m_link.Connect();
     }
 
     public void Dispose()
     {
-        m_net.ShutdownAll();
-        m_server.Stop();
+        m_link.Dispose();
         UnityEngine.Object.DestroyImmediate(m_box);
-    }
-
-    private void Pump(Func<bool> done)
-    {
-        for (DateTime end = DateTime.Now.AddSeconds(10); !done() && DateTime.Now < end; Thread.Sleep(10))
-        {
-            m_net.Tick();
-        }
-        Assert.True(done());
     }
 
     [Fact]
@@ -65,7 +48,7 @@ public class ZoneServerAnswersTests : IDisposable
     {
         TalkMessageRequest.Send(QMChatChannalType.WORLD, "zone-answers-line");
 
-        Pump(() => Activities.ChatHistory.GetMessagesByChannel(QMChatChannalType.WORLD).Any(m => m.Content == "zone-answers-line"));
+        m_link.Pump(() => Activities.ChatHistory.GetMessagesByChannel(QMChatChannalType.WORLD).Any(m => m.Content == "zone-answers-line"));
     }
 
     [Fact]
@@ -75,7 +58,7 @@ public class ZoneServerAnswersTests : IDisposable
 
         MallBuyItemRequest.Send(7501, 3);
 
-        Pump(() => GameContext.GetInstance().GetPlayerData().GetStoreInfos().ContainsKey(7501));
+        m_link.Pump(() => GameContext.GetInstance().GetPlayerData().GetStoreInfos().ContainsKey(7501));
     }
 
     // Two mails arrive (the server's new-mail notify); reading one marks it read, claiming all takes both away.
@@ -96,11 +79,11 @@ public class ZoneServerAnswersTests : IDisposable
         Assert.False(mail(7601).Value.IsRead());
 
         ReadMailRequest.Send(7601);
-        Pump(() => mail(7601).Value.IsRead());
+        m_link.Pump(() => mail(7601).Value.IsRead());
         Assert.False(mail(7602).Value.IsRead());
 
         RecvAttachmentsRequest.Send(MailManager.GetMailsWithAttachments().ConvertAll(m => m.MailId()));
-        Pump(() => mail(7601) == null && mail(7602) == null);
+        m_link.Pump(() => mail(7601) == null && mail(7602) == null);
     }
 
     // The kill answer of a level's wave is read with its (empty) rewards; the fight value notify gets no answer, so
@@ -112,24 +95,17 @@ public class ZoneServerAnswersTests : IDisposable
         bool answered = false;
         ProtocolHandlerBase.ProtocolDelegate listener = (result, param) => answered = true;
         HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.MSGID_ZONE_READMAIL_RESPONSE, listener);
-        TextWriter console = Console.Out;
-        StringWriter log = new StringWriter();
-        Console.SetOut(log);
-        try
+        string log = PlatformTests.CaptureLog(() =>
         {
             FightValueNotifyRequest.Send(100, 200, 50);
             KillMonstersRequest.SendKillMonsters(1, 1, null);
             ReadMailRequest.Send(0);
-            Pump(() => answered);
-        }
-        finally
-        {
-            Console.SetOut(console);
-            HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_READMAIL_RESPONSE, listener);
-        }
-        Assert.True(m_server.WasAsked(ProtocolMsgID.MSGID_ZONE_FIGHTVALUE_NOTIFY));
-        Assert.True(m_server.WasAsked(ProtocolMsgID.MSGID_ZONE_PVEKILLMONSTER_REQUEST));
-        Assert.Empty(log.ToString().Split('\n').Where(line => line.Contains(Strings.EncodedStringCache.DispatchFailedLog())));
+            m_link.Pump(() => answered);
+        });
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSGID_ZONE_READMAIL_RESPONSE, listener);
+        Assert.True(m_link.Server.WasAsked(ProtocolMsgID.MSGID_ZONE_FIGHTVALUE_NOTIFY));
+        Assert.True(m_link.Server.WasAsked(ProtocolMsgID.MSGID_ZONE_PVEKILLMONSTER_REQUEST));
+        Assert.Empty(log.Split('\n').Where(line => line.Contains(Strings.EncodedStringCache.DispatchFailedLog())));
         Assert.Equal(rewards, GameContext.GetInstance().LevelRewards().Count);
     }
 }

@@ -28,7 +28,7 @@ public enum PushType
     OFFLINE_24HOURS = 10,
     // Names the client code uses that no member above means: new values after its values.
     BOSS_IS_BORN = 11, FRIEND_REQUEST, GIVE_ENERGY, GuildPush, LOSS_OF_ENERGY, Lottery,
-    MORNING_EXERCISE, MonsterLairPush, PUSH_ENERGY, PUSH_HAMMER, PUSH_MAGICBOX, PUSH_ONLINE,
+    MORNING_EXERCISE, MonsterLairPush,
     QUAN_XIAO_1, QUAN_XIAO_2, SkillPoint, Stamina,
     // Names the client code uses for the members above (aliases; values unchanged).
     BE_STOLEN = SNATCH_LOST_CHIP,
@@ -37,7 +37,13 @@ public enum PushType
     MASTER = FIGHT_MASTER_LOSE,
     NONE = UNKNOWN,
     PUSH_LIFE = HP_FULL,
-    PUSH_OFFLINE = OFFLINE_24HOURS,
+    // the three daily energy windows' pushes (text 13723), the first, second and third window in turn
+    PUSH_ENERGY = GET_ENERGY_MORNING,
+    PUSH_HAMMER = GET_ENERGY_NOON,
+    PUSH_MAGICBOX = GET_ENERGY_EVENING,
+    // the world boss refresh pushes (text 16525): the earlier and the later of the two bosses' times
+    PUSH_ONLINE = WORLD_BOSS_EARLY,
+    PUSH_OFFLINE = WORLD_BOSS_LATE,
     PVP = ARENA_LOSE,
     TYPE_SC_CHALLENGE = ARENA_LOSE,
     TYPE_SC_MASTERATTACK = FIGHT_MASTER_LOSE,

@@ -373,6 +373,58 @@ public class PlatformTests
         }
     }
 
+    // ---------- the game-state reset and the pushes on the tables' own members (issue 17) ----------
+
+    [Fact]
+    public void GameStateResetAndPushRegistration_ReadTheRowsTheTablesHoldUnderTheirOwnMembers()
+    {
+        // the daily reset rows under the table's own members only (the opening reward's under the login reward's reset),
+        // and the two world bosses' resets at 20:00 and 12:30; the energy windows at 12, 18 and 21 are the shipped ones
+        int[] resets = { (int)QMTrigFuncType.RESET_MONTH_CARD, (int)QMTrigFuncType.RESET_WEEK_CARD, (int)QMTrigFuncType.RESET_FOREVER_CARD,
+            (int)QMTrigFuncType.RESET_LOGIN_REWARD, (int)QMTrigFuncType.RESET_SIGN_REWARD, (int)QMTrigFuncType.RESET_MASTER_FIGHT,
+            (int)QMTrigFuncType.RESET_REFINEGOLD_TIMES, (int)QMTrigFuncType.RESET_FRIEND_OPER, (int)QMTrigFuncType.RESET_WORLDBOSS_WA, (int)QMTrigFuncType.RESET_WORLDBOSS_KAI };
+        Game.Tests.ConfigTableFile.Load(dir =>
+        {
+            Game.Tests.ConfigTableFile.Write(dir, "QMModuleResetTimeConfig", resets.Select((type, i) => (object)new QMModuleResetTimeConfig { iIFunctionID = 31 + i, iIFuncType = type }).ToArray());
+            Game.Tests.ConfigTableFile.Write(dir, "QMScheduleConfig", resets.Select((type, i) =>
+            {
+                byte[] row = new byte[4 + 128 + 12 + 4 * 128];
+                BitConverter.GetBytes(31 + i).CopyTo(row, 0);
+                BitConverter.GetBytes(1).CopyTo(row, 140);
+                System.Text.Encoding.ASCII.GetBytes(type == (int)QMTrigFuncType.RESET_WORLDBOSS_WA ? "20:00:00" : type == (int)QMTrigFuncType.RESET_WORLDBOSS_KAI ? "12:30:00" : "05:00:00").CopyTo(row, 144);
+                return (object)row;
+            }).ToArray());
+        });
+        // the login scene's start (LoginRootUI.GameInit) makes the game state and its red point timers
+        GameContext.GetInstance().ResetGameState();
+
+        PushNotificationCenter center = new GameObject("push-center").AddComponent<PushNotificationCenter>();
+        foreach (PushType type in new[] { PushType.GET_ENERGY_MORNING, PushType.GET_ENERGY_NOON, PushType.GET_ENERGY_EVENING, PushType.WORLD_BOSS_EARLY, PushType.WORLD_BOSS_LATE })
+        {
+            PushSettingsStore.SetPushState(type, true);
+        }
+        string level = Application.loadedLevelName;
+        bool loggedIn = GameContext.Instance().IsLoginSuccess();
+        try
+        {
+            Application.LoadLevel("platform-main");
+            GameContext.Instance().IsLoginSuccess(true);
+            center.RegisterNotification();
+        }
+        finally
+        {
+            GameContext.Instance().IsLoginSuccess(loggedIn);
+            Application.LoadLevel(level);
+        }
+        // each reminder five minutes before its time, daily, under the push type the settings turn on
+        var scheduled = NotificationService.GetInstance().Scheduled;
+        Assert.Equal(new[] { 13723, 11, 55, 1 }, scheduled[(int)PushType.GET_ENERGY_MORNING]);
+        Assert.Equal(new[] { 13723, 17, 55, 1 }, scheduled[(int)PushType.GET_ENERGY_NOON]);
+        Assert.Equal(new[] { 13723, 20, 55, 1 }, scheduled[(int)PushType.GET_ENERGY_EVENING]);
+        Assert.Equal(new[] { 16525, 12, 25, 1 }, scheduled[(int)PushType.WORLD_BOSS_EARLY]);
+        Assert.Equal(new[] { 16525, 19, 55, 1 }, scheduled[(int)PushType.WORLD_BOSS_LATE]);
+    }
+
     // ---------- helpers ----------
 
     static GameObject Placeholder()

@@ -243,8 +243,7 @@ namespace GameConfig
 		RESET_DIAMONDGRAVE_COUNT = 2858, /*  [2858, RESET_DIAMONDGRAVE_COUNT] 重置钻石墓地免费变身次数。 */
 		RESET_USESCROLLTENHERO_COUNT_DAILY = 2859, /*  [2859, RESET_USESCROLLTENHERO_COUNT_DAILY] 重置每日使用10次卷轴场次次数。 */
 		// Names the client code uses that no member above means: new values after its values.
-		FUNC_OPEN_SERVICE_REWARD_RESET_TIME = 2860, QMTRIG_FUNC_PUSH_OFFLINE, QMTRIG_FUNC_PUSH_ONLINE, RECHARGE_DIAMOND, RECHARGE_GIFT, RECHARGE_MALL,
-		RECHARGE_VITALITY,
+		RECHARGE_DIAMOND = 2860, RECHARGE_GIFT, RECHARGE_MALL, RECHARGE_VITALITY,
 		// Names the client code uses for the members above (aliases; values unchanged).
 		FUNC_ALCHEMY_RESET_TIME = RESET_REFINEGOLD_TIMES,
 		FUNC_ARCHAEOLOGY_RESET_TIME = RESET_ARCH_TIMES,
@@ -257,6 +256,11 @@ namespace GameConfig
 		QMTrigFuncType_CommonScene_FriendRefresh = RESET_FRIEND_OPER,
 		WEEK_SIGN_IN = ATTENDANCE_WEEK,
 		EN_TRIG_FUNC_GET_ORDER_ROLE = PVP_EVERYDAYAWARD,
+		// the opening reward's red point: the reward counts login days (RedPointManager.CheckOpenServiceReward)
+		FUNC_OPEN_SERVICE_REWARD_RESET_TIME = RESET_LOGIN_REWARD,
+		// the two world boss pushes (text 16525, the world boss refresh), the earlier and the later of the two bosses' resets
+		QMTRIG_FUNC_PUSH_ONLINE = RESET_WORLDBOSS_WA,
+		QMTRIG_FUNC_PUSH_OFFLINE = RESET_WORLDBOSS_KAI,
 	}
 	
 	

@@ -18,11 +18,13 @@ using Xunit;
 [Collection("Engine")]
 public class HeroBagScreensTests
 {
-    // The config tables below, the handlers, then as ScreensTests.Ui: the layer roots, a fresh screen registry, a self player.
+    // The config tables below, the handlers, the self player's init (no items, bags or heroes an earlier test left: these tests
+    // read whole bags), then as ScreensTests.Ui: the layer roots, a fresh screen registry.
     static RootUIManager Ui()
     {
         LoadTables();
         HandlerRegistry.GetInstance().RegisterAllHandlers();
+        ScreensTests.SelfPlayer().Init();
         return ScreensTests.LayerRoots();
     }
 

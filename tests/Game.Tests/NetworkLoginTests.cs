@@ -50,15 +50,18 @@ public class NetworkLoginTests : IDisposable
     }
 }
 
-// The server stand-in on a free loopback port, the client's zone connection registered to it: the tests against the
-// stand-in share it.
+// The server stand-in on a free loopback port, the client's zone connection registered to it, and the message box prefab
+// with its script, as the editor gives it (the loading overlay shows on it when an answer comes in a later second than its
+// request): the tests against the stand-in share it.
 sealed class ZoneServerLink : IDisposable
 {
     public readonly ZoneServer Server = ZoneServer.Start(0);
     private readonly TcpConnectionManager m_net = TcpConnectionManager.GetInstance();
+    private readonly UnityEngine.GameObject m_box = (UnityEngine.GameObject)UnityEngine.Resources.Load("MessageBox");
 
     public ZoneServerLink()
     {
+        m_box.AddComponent<MessageBox>();
         m_net.ResetAll();
         m_net.RegisterTcpConnect(Level.High, "127.0.0.1", Server.Port);
     }
@@ -67,6 +70,7 @@ sealed class ZoneServerLink : IDisposable
     {
         m_net.ShutdownAll();
         Server.Stop();
+        UnityEngine.Object.DestroyImmediate(m_box);
     }
 
     // Runs the client's network until done (10 s at most).

@@ -16,13 +16,9 @@ using ZoneRequests;
 public class ZoneServerAnswersTests : IDisposable
 {
     private readonly ZoneServerLink m_link;
-    // the message box prefab with its script, as the editor gives it: the loading overlay shows on it while an answer
-    // is awaited across a second
-    private readonly UnityEngine.GameObject m_box = (UnityEngine.GameObject)UnityEngine.Resources.Load("MessageBox");
 
     public ZoneServerAnswersTests()
     {
-        m_box.AddComponent<MessageBox>();
         ScreensTests.SelfPlayer();
         ConfigTableFile.Load(dir =>
         {
@@ -40,7 +36,6 @@ public class ZoneServerAnswersTests : IDisposable
     public void Dispose()
     {
         m_link.Dispose();
-        UnityEngine.Object.DestroyImmediate(m_box);
     }
 
     [Fact]

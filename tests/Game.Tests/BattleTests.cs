@@ -181,13 +181,14 @@ namespace Game.Tests
         [Fact]
         public void PvpAndHeroJourney_AreLostWhenTheirTwoMinutesRunOut_AndTheLossIsReported()
         {
-            // The arena reports its loss at once; the hero journey a second later.
+            // The arena reports its loss at once; the hero journey a second later: the report reaches the server (a loopback
+            // listener that answers none).
             foreach ((ElementType mode, ProtocolMsgID report) in new[] { (ElementType.Popup, ProtocolMsgID.MSGID_ZONE_PVPFINISHFIGHT_REQUEST), (ElementType.Submenu, ProtocolMsgID.MSGID_ZONE_FINANABASIS_REQUEST) })
             {
+                using LoopbackZone wire = new LoopbackZone(Display.Level.High);
                 ChooseMode<JourneyFight>(mode);
                 AddHud<FightHudPVPMode>();
                 FightController.GetInstance().SetPveStarting(true);
-                PveFightTests.Sent().Remove(report);
                 EngineHost.FrameTime = 0.5f; // two minutes in fewer frames
                 try
                 {
@@ -197,11 +198,10 @@ namespace Game.Tests
                     Assert.True(FightController.GetInstance().IsFightEnded());
                     Assert.False(FightController.GetInstance().IsPveStarting());
                     EngineHost.Advance(1.5f);
-                    Assert.True(PveFightTests.Sent().Contains(report));
+                    Assert.Contains(report, wire.SentIds());
                 }
                 finally
                 {
-                    PveFightTests.Sent().Remove(report);
                     EngineHost.FrameTime = 1f / 30f;
                     EndFight();
                 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using Battle2;
 using Display;
 using IntroBehaviours;
@@ -17,12 +16,6 @@ namespace Game.Tests
     {
         const int AttackSkill = 1001;
 
-        // The level's tables, start and clean-up are PveFightTests' own (a tough monster keeps the fight going).
-        static void Pve(string name, params object[] args)
-        {
-            typeof(PveFightTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
-        }
-
         internal static void InFight(string ai, Action<BaseSoldierBehaviour, BaseSoldierBehaviour> test, params object[] tables)
         {
             TextWriter console = Console.Out;
@@ -30,7 +23,8 @@ namespace Game.Tests
             try
             {
                 // Each level gets its own AI script (named by its length): the loaded script of an earlier level keeps its name.
-                Pve("LoadTables", 100000, 0, ai);
+                // The level's tables, start and clean-up are PveFightTests' own (a tough monster keeps the fight going).
+                PveFightTests.LoadTables(100000, 0, ai);
                 if (tables.Length > 0) LoadExtraTables(tables);
                 // What an earlier fight (of any mode) or lesson left is cleared, so this level's monster is born.
                 FightController.GetInstance().Dispose2();
@@ -42,7 +36,7 @@ namespace Game.Tests
                     if (part != null) UnityEngine.Object.Destroy(part.transform.root.gameObject);
                 }
                 EngineHost.Frames(1);
-                Pve("StartLevel");
+                PveFightTests.StartLevel();
                 FightController fight = FightController.GetInstance();
                 Assert.True(EngineHost.RunUntil(() => fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Count == 1, 200));
                 BaseSoldierBehaviour monster = fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY)[0];
@@ -52,7 +46,7 @@ namespace Game.Tests
             }
             finally
             {
-                Pve("Cleanup");
+                PveFightTests.Cleanup();
                 Console.SetOut(console);
             }
         }
@@ -60,7 +54,7 @@ namespace Game.Tests
         // The level's own rows for these tables.
         static void LoadExtraTables(object[] rows)
         {
-            string dir = (string)typeof(PveFightTests).GetField("tables", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            string dir = PveFightTests.tables;
             foreach ((Type row, string table) in new[] { (typeof(GameConfig.QMSkillBuffConfig), "SkillBuffConfig"),
                 (typeof(GameConfig.QMSkillConfig), "SkillConfig"), (typeof(GameConfig.QMHeroSkillBankConfig), "HeroSkillBankConfig") })
             {

@@ -25,9 +25,10 @@ namespace Game.Tests
 
         static byte[] Text(string s) { byte[] b = new byte[128]; Encoding.ASCII.GetBytes(s).CopyTo(b, 0); return b; }
 
-        static string tables, aiName, aiScript, wavesFile;
+        internal static string tables;
+        static string aiName, aiScript, wavesFile;
 
-        static void LoadTables(int monsterHp = 300, int monsterAttack = 50, string monsterAi = "return {}")
+        internal static void LoadTables(int monsterHp = 300, int monsterAttack = 50, string monsterAi = "return {}")
         {
             string dir = tables = Path.Combine(Path.GetTempPath(), "pve-fight-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -96,13 +97,7 @@ namespace Game.Tests
             return sentBefore.Contains(request);
         }
 
-        // The requests the program awaits an answer to (the battle tests read them).
-        internal static IDictionary Sent()
-        {
-            return (IDictionary)typeof(TcpConnectionManager).GetField("m_msg_time_records", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(TcpConnectionManager.GetInstance());
-        }
-
-        static void Cleanup()
+        internal static void Cleanup()
         {
             scene.ForEach(UnityEngine.Object.DestroyImmediate);
             scene.Clear();
@@ -149,7 +144,7 @@ namespace Game.Tests
 
         // The level's start as the program runs it: the request, then the server's answer starts the
         // game and loads the fight scene, whose root the engine then wakes.
-        static void StartLevel()
+        internal static void StartLevel()
         {
             ScreensTests.SelfPlayer().Init();
             sentBefore.Clear();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using Battle2;
 using GameConfig;
@@ -17,13 +16,6 @@ namespace Game.Tests
     public class SkillTests
     {
         const int HeroId = 101, Attack = 1001, Active = 1002, Passive = 1003, Group = 7;
-        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static;
-
-        // The PVE fight's own setup (its tables, level start and cleanup), reused as it is.
-        static object Pve(string method, params object[] args)
-        {
-            return typeof(PveFightTests).GetMethod(method, Hidden).Invoke(null, args);
-        }
 
         static QMSkillConfig Skill(int id, QMSkillType type, int value, int group = 0)
         {
@@ -39,8 +31,9 @@ namespace Game.Tests
         // and a passive whose config adds 50 to the first output of the group's skills.
         static string LoadTables(int monsterHp)
         {
-            Pve("LoadTables", monsterHp, 0, "return {}");
-            string dir = (string)typeof(PveFightTests).GetField("tables", Hidden).GetValue(null);
+            // The PVE fight's own setup (its tables, level start and cleanup), reused as it is.
+            PveFightTests.LoadTables(monsterHp, 0, "return {}");
+            string dir = PveFightTests.tables;
             QMSkillConfig passive = Skill(Passive, QMSkillType.PASSIVE, 50);
             passive.iPassive_skill_subtype = (int)QMPassiveSkillType.SKILL_ATTRIBUTE;
             passive.astDirect_outputs[0].iOutput_type = (int)QMSkillOutputType.DIRECT_PARAM;
@@ -73,7 +66,7 @@ namespace Game.Tests
                     if (part != null) UnityEngine.Object.Destroy(part.transform.root.gameObject);
                 }
                 EngineHost.Frames(1);
-                Pve("StartLevel");
+                PveFightTests.StartLevel();
                 FightController fight = FightController.GetInstance();
                 BaseSoldierBehaviour hero = fight.GetAllSoldiersByParty(PARTY_TYPE.SELF)[0];
                 // The passive (SKILL_ATTRIBUTE) ran on INITIATIVE_SKILL_UPDATE when the hero's skills were set up.
@@ -98,7 +91,7 @@ namespace Game.Tests
             }
             finally
             {
-                Pve("Cleanup");
+                PveFightTests.Cleanup();
                 // The cast's time slow-down segments are not carried into the next test's clock.
                 TimeScaleManager.Reset();
                 Console.SetOut(console);

@@ -26,16 +26,6 @@ namespace Game.Tests
                 // The level's tables, start and clean-up are PveFightTests' own (a tough monster keeps the fight going).
                 PveFightTests.LoadTables(100000, 0, ai);
                 if (tables.Length > 0) LoadExtraTables(tables);
-                // What an earlier fight (of any mode) or lesson left is cleared, so this level's monster is born.
-                FightController.GetInstance().Dispose2();
-                MonsterWaveManager.GetInstance().ClearMonsterState();
-                GameContext.GetInstance().LevelRewardsById(0); // no tutorial lesson running (the setter of TutorialId)
-                GameContext.GetInstance().BattleSpeed(SpeedType.Normal);
-                foreach (Component part in new Component[] { FightHUD.Instance, FightScene.Instance })
-                {
-                    if (part != null) UnityEngine.Object.Destroy(part.transform.root.gameObject);
-                }
-                EngineHost.Frames(1);
                 PveFightTests.StartLevel();
                 FightController fight = FightController.GetInstance();
                 Assert.True(EngineHost.RunUntil(() => fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Count == 1, 200));

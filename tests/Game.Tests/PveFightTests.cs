@@ -146,6 +146,16 @@ namespace Game.Tests
         // game and loads the fight scene, whose root the engine then wakes.
         internal static void StartLevel()
         {
+            // What an earlier fight (of any mode) or lesson left is cleared, so this level's monster is born.
+            FightController.GetInstance().Dispose2();
+            MonsterWaveManager.GetInstance().ClearMonsterState();
+            GameContext.GetInstance().LevelRewardsById(0); // no tutorial lesson running (the setter of TutorialId)
+            GameContext.GetInstance().BattleSpeed(SpeedType.Normal);
+            foreach (Component part in new Component[] { FightHUD.Instance, FightScene.Instance })
+            {
+                if (part != null) UnityEngine.Object.Destroy(part.transform.root.gameObject);
+            }
+            EngineHost.Frames(1);
             ScreensTests.SelfPlayer().Init();
             sentBefore.Clear();
             wire = new LoopbackZone(Level.High);

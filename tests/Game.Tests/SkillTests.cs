@@ -57,15 +57,6 @@ namespace Game.Tests
             try
             {
                 LoadTables(100000);
-                // What an earlier fight left is cleared, so this level's monster is born.
-                FightController.GetInstance().Dispose2();
-                MonsterWaveManager.GetInstance().ClearMonsterState();
-                GameContext.GetInstance().LevelRewardsById(0);
-                foreach (Component part in new Component[] { FightHUD.Instance, FightScene.Instance })
-                {
-                    if (part != null) UnityEngine.Object.Destroy(part.transform.root.gameObject);
-                }
-                EngineHost.Frames(1);
                 PveFightTests.StartLevel();
                 FightController fight = FightController.GetInstance();
                 BaseSoldierBehaviour hero = fight.GetAllSoldiersByParty(PARTY_TYPE.SELF)[0];

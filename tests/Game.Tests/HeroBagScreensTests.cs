@@ -204,13 +204,12 @@ public class HeroBagScreensTests
             page.AddComponent<BagScreen>();
             EngineHost.Frames(2);
             Transform tags = page.transform.FindChild("tags");
-            // Each tab's cells show the counts of its bag's props: 6 props, 7 materials, 8 material chips (other tests' 3
-            // props of slot 11 may share the prop bag).
+            // Each tab's cells show the counts of its bag's props: 6 props, 7 materials, 8 material chips.
             for (int tab = 1; tab <= 3; tab++)
             {
                 Click(tags.FindChild("tag_" + tab).gameObject);
                 string[] counts = page.GetComponentsInChildren<QMUILabelExtend>().Where(l => l.name == "Label_Num").Select(l => l.GetText()).ToArray();
-                Assert.Equal(new[] { new LocalizedText2((5 + tab).ToString(), ColorTag.Tone6).GetText() }, counts.Where(c => c != new LocalizedText2("3", ColorTag.Tone6).GetText()));
+                Assert.Equal(new[] { new LocalizedText2((5 + tab).ToString(), ColorTag.Tone6).GetText() }, counts);
             }
         }
         finally

@@ -25,9 +25,10 @@ namespace Game.Tests
 
         static byte[] Text(string s) { byte[] b = new byte[128]; Encoding.ASCII.GetBytes(s).CopyTo(b, 0); return b; }
 
-        static string tables, aiName, aiScript, wavesFile;
+        internal static string tables;
+        static string aiName, aiScript, wavesFile;
 
-        static void LoadTables(int monsterHp = 300, int monsterAttack = 50, string monsterAi = "return {}")
+        internal static void LoadTables(int monsterHp = 300, int monsterAttack = 50, string monsterAi = "return {}")
         {
             string dir = tables = Path.Combine(Path.GetTempPath(), "pve-fight-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -96,13 +97,7 @@ namespace Game.Tests
             return sentBefore.Contains(request);
         }
 
-        // The requests the program awaits an answer to (the battle tests read them).
-        internal static IDictionary Sent()
-        {
-            return (IDictionary)typeof(TcpConnectionManager).GetField("m_msg_time_records", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(TcpConnectionManager.GetInstance());
-        }
-
-        static void Cleanup()
+        internal static void Cleanup()
         {
             scene.ForEach(UnityEngine.Object.DestroyImmediate);
             scene.Clear();
@@ -149,8 +144,18 @@ namespace Game.Tests
 
         // The level's start as the program runs it: the request, then the server's answer starts the
         // game and loads the fight scene, whose root the engine then wakes.
-        static void StartLevel()
+        internal static void StartLevel()
         {
+            // What an earlier fight (of any mode) or lesson left is cleared, so this level's monster is born.
+            FightController.GetInstance().Dispose2();
+            MonsterWaveManager.GetInstance().ClearMonsterState();
+            GameContext.GetInstance().LevelRewardsById(0); // no tutorial lesson running (the setter of TutorialId)
+            GameContext.GetInstance().BattleSpeed(SpeedType.Normal);
+            foreach (Component part in new Component[] { FightHUD.Instance, FightScene.Instance })
+            {
+                if (part != null) UnityEngine.Object.Destroy(part.transform.root.gameObject);
+            }
+            EngineHost.Frames(1);
             ScreensTests.SelfPlayer().Init();
             sentBefore.Clear();
             wire = new LoopbackZone(Level.High);

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using Battle2;
 using Display;
 using Game.Tests;
@@ -93,12 +92,6 @@ public class ArenaGuildActivityScreensTests : IDisposable
         return screen.transform.FindChild(path).GetComponent<QMUILabelExtend>().GetText();
     }
 
-    static object LastNotice()
-    {
-        IList notices = (IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(NoticeManager.Instance);
-        return notices.Count == 0 ? null : notices[notices.Count - 1];
-    }
-
     [Fact]
     public void CreateGuildShowsTheCostRefusesAnEmptyNameAndSendsANamedOne()
     {
@@ -108,7 +101,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
         m_zone.Sent(); // whatever an earlier screen sent
 
         Click(screen, EncodedStringCache.aIZ());
-        Assert.Equal(LocalizedText2.GetTextById(17307), ((App.Smithy.NoticeData)LastNotice()).GetContent().GetText());
+        Assert.Equal(LocalizedText2.GetTextById(17307), ScreensTests.LastNotice().GetContent().GetText());
         Assert.Empty(m_zone.Sent());
 
         screen.transform.FindChild(EncodedStringCache.aIY() + "/" + EncodedStringCache.aIz()).GetComponent<UIInput>().text = "Qux77";
@@ -183,7 +176,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
 
         journey.UpdateJourneyState(0, 4, 15, 0, null, null, 4);
         Click(screen, HerosJourney.BOTTOM_PART_NAME + "/" + HerosJourney.RESTART_BTN_NAME);
-        Assert.Equal(LocalizedText2.GetTextById(17619), ((App.Smithy.NoticeData)LastNotice()).GetContent().GetText());
+        Assert.Equal(LocalizedText2.GetTextById(17619), ScreensTests.LastNotice().GetContent().GetText());
         Assert.Empty(m_zone.Sent());
     }
 
@@ -207,7 +200,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
             Text(screen, EncodedStringCache.GetString3533() + "/" + EncodedStringCache.GetString3534() + "/" + EncodedStringCache.GetString595()));
 
         Click(screen, EncodedStringCache.GetString3520());
-        Assert.Contains(LocalizedText2.GetTextById(202072), ((App.Smithy.NoticeData)LastNotice()).GetContent().GetText());
+        Assert.Contains(LocalizedText2.GetTextById(202072), ScreensTests.LastNotice().GetContent().GetText());
         Assert.Empty(m_zone.Sent());
     }
 }

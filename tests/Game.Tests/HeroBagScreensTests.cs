@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Battle2;
 using Display;
 using Game.Tests;
@@ -102,11 +101,6 @@ public class HeroBagScreensTests
 
     static void Click(GameObject button) => button.SendMessage("OnClick");
 
-    static App.Smithy.NoticeData Notice() => (App.Smithy.NoticeData)((IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic)
-        .GetValue(NoticeManager.Instance)).Cast<object>().Last();
-
-    static string LastNotice() => Notice().GetText();
-
     [Fact]
     public void MainUIShowsNameLevelGoldAndFightPowerAndRefreshesGoldAndLevelFromTheServer()
     {
@@ -173,7 +167,7 @@ public class HeroBagScreensTests
             GameObject list = Open(ui, SCREEN_TYPE.EQUIP_ALL_SCREEN).transform.FindChild("Lists/JewelryList").gameObject;
             list.AddComponent<JewelryListView>();
             Click(list.transform.FindChild(IDUtils.Jewelry_SellBtn).gameObject);
-            Assert.Contains("13622", LastNotice());
+            Assert.Contains("13622", ScreensTests.LastNotice().GetText());
             Assert.Empty(wire.SentIds());
         }
     }
@@ -238,7 +232,7 @@ public class HeroBagScreensTests
                 detail.SetPropInfo((IntroBehaviours.PropItem)Player.GetBagManager().GetBag(QMBagType.EN_BAG_TYPE_EQUIPCHIPS).Items()[0].Item());
                 Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_EQUIP, 0, 0);
                 Click(detail.composeBtn);
-                Assert.Contains("202038", LastNotice());
+                Assert.Contains("202038", ScreensTests.LastNotice().GetText());
                 Assert.Empty(wire.SentIds());
 
                 Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_EQUIP, 20, 0);
@@ -328,7 +322,7 @@ public class HeroBagScreensTests
 
             screen.mInput.GetComponent<UIInput>().text = "  ";
             Click(screen.mConfirmBtn);
-            Assert.Contains("13593", LastNotice());
+            Assert.Contains("13593", ScreensTests.LastNotice().GetText());
             Assert.Empty(wire.SentIds());
 
             // A new name (digits: the forbidden set is a hidden string here), paid by the rename card.
@@ -405,7 +399,7 @@ public class HeroBagScreensTests
 
                 GameObject refine = page.transform.FindChild(UINameTable.EquipRefineRefineBtn).gameObject;
                 Click(refine);
-                Assert.Equal(new LocalizedText2(13105, ColorTag.Tone8, UINameTable.ShengJi + "1", "2").GetText(), Notice().GetContent().GetText());
+                Assert.Equal(new LocalizedText2(13105, ColorTag.Tone8, UINameTable.ShengJi + "1", "2").GetText(), ScreensTests.LastNotice().GetContent().GetText());
                 Assert.Empty(wire.SentIds());
                 Items(21, Equipment(2));
                 screen.Init((Buffs.NormalEquipment)Player.GetItems()[21]);
@@ -475,7 +469,7 @@ public class HeroBagScreensTests
 
             GameObject star = page.transform.FindChild("HaloSoldieInfo/HaloBtnStar").gameObject;
             Click(star);
-            Assert.EndsWith("10" + LocalizedText2.GetTextById(202127), LastNotice());
+            Assert.EndsWith("10" + LocalizedText2.GetTextById(202127), ScreensTests.LastNotice().GetText());
             Assert.Empty(wire.SentIds());
             Player.SetLevel(10);
             Click(star);
@@ -497,7 +491,7 @@ public class HeroBagScreensTests
             page.AddComponent<HeroStarScreen>().Init(Player.GetHero(11));
             GameObject star = page.transform.FindChild("HaloSoldieInfo/HaloBtnStar").gameObject;
             Click(star);
-            Assert.Contains("135802", LastNotice());
+            Assert.Contains("135802", ScreensTests.LastNotice().GetText());
             Assert.Empty(wire.SentIds());
 
             AddHero(12, 102);

@@ -251,9 +251,10 @@ public class PlatformTests
             Assert.Equal(60, sent.m_stMsgBody.m_stZone_FetchOrderID_Request.iGameCoin);
         }
 
-        var config = new QMClientRechargeConfig { iShopID = 7, fShopPrice = 6f, szServerShopID = new byte[] { 0x73, 0 } };
-        typeof(QMRechargeMallManager).GetMethod("AddConfigUnit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-            .Invoke(QMConfigCenter.Instance.RechargeMallMgr, new object[] { config });
+        // the shop row, loaded from the recharge table file by the program's config load
+        var config = new QMClientRechargeConfig { iShopID = 7, fShopPrice = 6f };
+        config.szServerShopID[0] = 0x73;
+        Game.Tests.ConfigTableFile.Load(dir => Game.Tests.ConfigTableFile.Write(dir, "QMENClientRechargeConfig", config));
         var answer = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead(), m_stMsgBody = new CSMsgBody() };
         answer.m_stMsgBody.m_stZone_FetchOrderID_Response = new Zone_FetchOrderID_Response { iResult = 0, strOrderid = "order-1", strItemId = "7" };
 

@@ -13,6 +13,13 @@ using Xunit;
 [Collection("Engine")]
 public class ScreensTests
 {
+    // The last notice shown. Read from NoticeManager's list: its parent and start message are hidden strings, so no notice reaches a label, and it has no public member giving the text.
+    internal static App.Smithy.NoticeData LastNotice()
+    {
+        IList notices = (IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(NoticeManager.Instance);
+        return notices.Count == 0 ? null : (App.Smithy.NoticeData)notices[notices.Count - 1];
+    }
+
     // The scene's layer roots as ScreenRootInject finds them by name, a fresh screen registry and a self player.
     static RootUIManager Ui()
     {
@@ -81,8 +88,7 @@ public class ScreensTests
         Assert.False(ui.SwitchTargetScreen(SCREEN_TYPE.MAINUI, SCREEN_TYPE.ARENASCREEN));
         Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.ARENASCREEN));
         Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.MAINUI));
-        IList notices = (IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(NoticeManager.Instance);
-        App.Smithy.NoticeData prompt = (App.Smithy.NoticeData)notices[notices.Count - 1];
+        App.Smithy.NoticeData prompt = LastNotice();
         Assert.Equal(EncodedStringCache.GetModuleLockedTitle(), prompt.GetFromName());
         Assert.Equal(LocalizedText2.GetTextById(4242), prompt.GetText());
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Battle2;
 using Display;
 using Game.Tests;
@@ -90,11 +89,6 @@ public class ShopMailSocialScreensTests : IDisposable
     static void Click(Transform button)
     {
         button.gameObject.SendMessage("OnClick");
-    }
-
-    static App.Smithy.NoticeData LastNotice()
-    {
-        return ((System.Collections.IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(NoticeManager.Instance)).Cast<App.Smithy.NoticeData>().Last();
     }
 
     static bool Shows(GameObject page, string text)
@@ -224,7 +218,7 @@ public class ShopMailSocialScreensTests : IDisposable
         // One VIP card use left: refused with its notice. Two: the common tip's confirm sends the refresh.
         Click(page.transform.FindChild(Tags.GuildShopRefreshNode));
         Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.COMMONTIP));
-        Assert.Equal(LocalizedText2.GetTextById(136140), LastNotice().GetContent().GetText());
+        Assert.Equal(LocalizedText2.GetTextById(136140), ScreensTests.LastNotice().GetContent().GetText());
         player.SetFuncBuyCount(QMFuncType.FUNCTION_ADDITIONAL_REFRESH_NUM, 2);
         Click(page.transform.FindChild(Tags.GuildShopRefreshNode));
         Assert.Empty(Sent((ProtocolMsgID)2064));
@@ -248,7 +242,7 @@ public class ShopMailSocialScreensTests : IDisposable
         Transform refresh = page.transform.FindChild(UIName.mMoneyNumber + "/" + UIName.mBtns + "/" + UIName.mRefreshBtn);
         Assert.Equal("30", refresh.FindChild(UIName.mRefreshMoney).GetComponent<QMUILabelExtend>().GetText());
         Click(refresh);
-        Assert.Equal(LocalizedText2.GetTextById(29204), LastNotice().GetText());
+        Assert.Equal(LocalizedText2.GetTextById(29204), ScreensTests.LastNotice().GetText());
         Assert.Empty(Sent(ProtocolMsgID.MSGID_ZONE_UPDATEBLACKMARKET_REQUEST));
 
         Activities.BlackMarketState.SetOpenEndTime(GameUtility.GetServerTimestamp() + 600);
@@ -275,7 +269,7 @@ public class ShopMailSocialScreensTests : IDisposable
         GameObject page = Open<StoreScreen>(ui, SCREEN_TYPE.SHOPSCREEN);
         Transform buy = page.GetComponentsInChildren<StoreGoods>(true).Single(g => g.GoodsID == 61).canBuyGO.transform;
         Click(buy);
-        Assert.Contains("13218", LastNotice().GetText());
+        Assert.Contains("13218", ScreensTests.LastNotice().GetText());
         BuyGoodsPopPackage pop = page.GetComponent<StoreScreen>().m_buyGoodsPop_Package.GetComponent<BuyGoodsPopPackage>();
         Assert.Equal(0, pop.GoodsID);
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Battle2;
 using Display;
 using Game.Tests;
@@ -75,12 +74,6 @@ public class TaskBossActivityScreensTests : IDisposable
         screen.transform.FindChild(path).gameObject.SendMessage("OnClick");
     }
 
-    static string LastNotice()
-    {
-        IList notices = (IList)typeof(NoticeManager).GetField("m_listNotices", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(NoticeManager.Instance);
-        return ((App.Smithy.NoticeData)notices[notices.Count - 1]).GetContent().GetText();
-    }
-
     [Fact]
     public void SmithyDecomposeRefusesAnEmptyChoicePreviewsTheAddedHeroAndDecomposesIt()
     {
@@ -98,7 +91,7 @@ public class TaskBossActivityScreensTests : IDisposable
 
         const string content = "kProbeNodeNameForContent/";
         Click(decompose, content + "kProbeNodeName_DecomposeBtnInDecomposeScr");
-        Assert.Contains("text13250", LastNotice());
+        Assert.Contains("text13250", ScreensTests.LastNotice().GetContent().GetText());
         Assert.Empty(m_zone.Sent(1000));
 
         Click(decompose, content + "kProbeNodeName_AddDecomposeHeroBtnInDecomposeScr");
@@ -198,7 +191,7 @@ public class TaskBossActivityScreensTests : IDisposable
         first.FindChild("ResetButton").gameObject.SendMessage("OnClick");
         EngineHost.Frames(1);
         pop.FindChild(GUILDHALL_UI_CONST.S_OK_BTN_NAME).gameObject.SendMessage("OnClick");
-        Assert.Contains("text136137", LastNotice());
+        Assert.Contains("text136137", ScreensTests.LastNotice().GetContent().GetText());
         Assert.Empty(m_zone.Sent(1000));
 
         // opening 502 (its predecessor passed) costs 100: the pop sends it

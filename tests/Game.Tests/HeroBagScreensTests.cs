@@ -126,8 +126,7 @@ public class HeroBagScreensTests
             Assert.Equal("300", gold.GetText());
             Assert.Equal("500", page.transform.FindChild(PrefabPath.FIGTHNUMBER).GetComponent<UISpriteNumberGroup>().Text);
 
-            // The server's resource push, through its handler: the label counts up to it. (A fight power change
-            // reaches the main UI by SendMessage under a hidden name: blocked.)
+            // The server's resource push, through its handler: the label counts up to it.
             Dispatch(1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 900 });
             EngineHost.Advance(1.5f);
             Assert.Equal("900", gold.GetText());
@@ -247,8 +246,8 @@ public class HeroBagScreensTests
         }
     }
 
-    // A lucky box (7007) opens with its key (7008): without the key its use sends nothing (it asks for the key on a prompt
-    // screen no registry entry opens here); with it the use is sent.
+    // A lucky box (7007) opens with its key (7008): without the key its use sends nothing (it asks for the key on its buy
+    // prompt); with it the use is sent.
     [Fact]
     public void ItemDetailOpensALuckyBoxOnlyWithItsKey()
     {

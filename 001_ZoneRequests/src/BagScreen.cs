@@ -66,9 +66,8 @@ public class BagScreen : BaseUI {
     IEnumerator Init()
     {
         yield return new WaitForEndOfFrame();
-        // The "tag_smell" child is clicked through OnTagClick, which reads its name; a name that is
-        // not "tag_N" opens no tab.
-        OnTagClick(mTran.FindChild("tag_smell").gameObject);
+        // Opens tab 1 through OnTagClick with the tab object that Awake wires.
+        OnTagClick(mTran.FindChild("tags/tag_1").gameObject);
         EndLogic();
     }
     

@@ -193,14 +193,23 @@ public class HeroBagScreensTests
             {
                 Dispatch(2083, b => b.m_stLoginItemInfo_Notify = new LoginItemInfo_Notify { stItemInfo = login });
             }
-            GameObject page = Open(ui, SCREEN_TYPE.BAG_SCREEN);
+            Open(ui, SCREEN_TYPE.MAINUI).AddComponent<MainUIScreen>();
+            Click(ui.GetPageGameObjectByType(SCREEN_TYPE.MAINUI).transform.FindChild(PrefabPath.BAG_BTN).gameObject);
+            GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.BAG_SCREEN);
             page.AddComponent<BagScreen>();
             EngineHost.Frames(2);
             Transform tags = page.transform.FindChild("tags");
-            // Each tab's cells show the counts of its bag's props: 6 props, 7 materials, 8 material chips.
+            // Each tab's cells show the counts of its bag's props: 6 props, 7 materials, 8 material chips; tab 1 (the prop
+            // bag) is shown as the screen opens, before any click: marked, its cells filled and its count label set (text
+            // 13496; its count markers are hidden strings, so the numbers do not show here).
+            Assert.Contains("13496", page.transform.FindChild("Label").GetComponent<QMUILabelExtend>().GetText());
+            Assert.True(page.transform.FindChild("tag_1/text").gameObject.activeSelf);
             for (int tab = 1; tab <= 3; tab++)
             {
-                Click(tags.FindChild("tag_" + tab).gameObject);
+                if (tab > 1)
+                {
+                    Click(tags.FindChild("tag_" + tab).gameObject);
+                }
                 string[] counts = page.GetComponentsInChildren<QMUILabelExtend>().Where(l => l.name == "Label_Num").Select(l => l.GetText()).ToArray();
                 Assert.Equal(new[] { new LocalizedText2((5 + tab).ToString(), ColorTag.Tone6).GetText() }, counts);
             }

@@ -62,21 +62,25 @@ namespace Game.Tests
             }
         }
 
-        /// The game state as the program makes it at the login scene's start (GameContext.ResetGameState), over the shipped
-        /// tables, when there is none yet: made before a test's own tables load, so that they need not carry the rows it reads.
+        /// The game state as the program makes it at the login scene's start (GameContext.ResetGameState), when there is none
+        /// yet: over the shipped tables when the loaded ones lack the energy windows it reads. Made before a test's own tables
+        /// load, so that they need not carry the rows it reads.
         public static void MakeGameStateIfNone()
         {
             if (Battle2.GameContext.GetInstance().GetPlayerData() == null)
             {
-                string dir = Directory.CreateTempSubdirectory("config-tables-").FullName;
-                try
+                if (QMConfigCenter.Instance.GetEnergyConfigMgr?.GetGetEnergyConfig(QMDailyGetEnergyType.LUNCH_GETENERGY) == null)
                 {
-                    WriteShipped(dir);
-                    Load(dir);
-                }
-                finally
-                {
-                    Directory.Delete(dir, true);
+                    string dir = Directory.CreateTempSubdirectory("config-tables-").FullName;
+                    try
+                    {
+                        WriteShipped(dir);
+                        Load(dir);
+                    }
+                    finally
+                    {
+                        Directory.Delete(dir, true);
+                    }
                 }
                 Battle2.GameContext.GetInstance().ResetGameState();
             }

@@ -72,22 +72,23 @@ public class HeroBagScreensTests
         });
     }
 
-    static void Dispatch(int id, Action<CSMsgBody> fill)
+    internal static void Dispatch(int id, Action<CSMsgBody> fill)
     {
         HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message((ProtocolMsgID)id, fill));
     }
 
     // The server's item notice (1359), through its handler.
-    static void Items(int slot, ItemInfo info)
+    internal static void Items(int slot, ItemInfo info)
     {
         Player.GetBagManager().SetBag(QMBagType.PROP, 20, 0);
         Dispatch(1359, b => (b.m_stZone_Items_Notify = new Zone_Items_Notify()).stUpdateSingleItem.Add(new Zone_UpdateSingleItem { iItemSlotId = slot, stItemInfo = info }));
     }
 
-    // The server's new hero notice: hero 101 at index 1, through its handler.
+    // The server's new hero notice, through its handler.
     static void AddHero(int index, uint id) => Dispatch((int)ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = index, uHeroID = id, uStarGrade = 1, iFosterLevel = 1 } });
 
-    static void AddHero() => Dispatch((int)ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = 1, uHeroID = 101, uStarGrade = 1, iFosterLevel = 1 } });
+    // hero 101 at index 1
+    static void AddHero() => AddHero(1, 101);
 
     static readonly ItemInfo s_props = new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7001, iItemNum = 3 };
 
@@ -193,8 +194,9 @@ public class HeroBagScreensTests
             {
                 Dispatch(2083, b => b.m_stLoginItemInfo_Notify = new LoginItemInfo_Notify { stItemInfo = login });
             }
-            Open(ui, SCREEN_TYPE.MAINUI).AddComponent<MainUIScreen>();
-            Click(ui.GetPageGameObjectByType(SCREEN_TYPE.MAINUI).transform.FindChild(PrefabPath.BAG_BTN).gameObject);
+            GameObject main = Open(ui, SCREEN_TYPE.MAINUI);
+            main.AddComponent<MainUIScreen>();
+            Click(main.transform.FindChild(PrefabPath.BAG_BTN).gameObject);
             GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.BAG_SCREEN);
             page.AddComponent<BagScreen>();
             EngineHost.Frames(2);

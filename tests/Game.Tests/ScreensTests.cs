@@ -45,15 +45,10 @@ public class ScreensTests
         return ui;
     }
 
-    // The self player as the program makes it when there is none: its game-state reset (the login scene's start), over
-    // the shipped tables when the loaded ones lack the energy windows it reads.
+    // The self player as the program makes it when there is none: its game-state reset (the login scene's start).
     internal static Traps.PlayerData SelfPlayer()
     {
-        if (GameContext.GetInstance().GetPlayerData() == null)
-        {
-            if (QMConfigCenter.Instance.GetEnergyConfigMgr?.GetGetEnergyConfig(QMDailyGetEnergyType.LUNCH_GETENERGY) == null) Game.Tests.ConfigTableFile.Load(dir => { });
-            GameContext.GetInstance().ResetGameState();
-        }
+        Game.Tests.ConfigTableFile.MakeGameStateIfNone();
         return GameContext.GetInstance().GetPlayerData();
     }
 
@@ -173,12 +168,7 @@ public class ScreensTests
         }
     }
 
-    static void Dispatch(ProtocolMsgID id, System.Action<GameProtocol.CS.CSMsgBody> fill)
-    {
-        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(id, fill));
-    }
-
-    static bool Shows(GameObject page, string text)
+    internal static bool Shows(GameObject page, string text)
     {
         return page.GetComponentsInChildren<QMUILabelExtend>(true).Any(l => ("" + l.GetText()).Contains(text));
     }
@@ -186,11 +176,7 @@ public class ScreensTests
     // The bag as the server's item notice (1359) fills it, through its handler.
     static IntroBehaviours.PropItem BagProp(int slot, int propId, int count)
     {
-        GameContext.GetInstance().GetPlayerData().GetBagManager().SetBag(QMBagType.PROP, 20, 0);
-        Dispatch((ProtocolMsgID)1359, b => (b.m_stZone_Items_Notify = new GameProtocol.Zone_Items_Notify()).stUpdateSingleItem.Add(new GameProtocol.Zone_UpdateSingleItem
-        {
-            iItemSlotId = slot, stItemInfo = new GameProtocol.ItemInfo { eType = GameProtocol.enItemType.ITEM_NORMAL, iItemID = propId, iItemNum = count }
-        }));
+        HeroBagScreensTests.Items(slot, new GameProtocol.ItemInfo { eType = GameProtocol.enItemType.ITEM_NORMAL, iItemID = propId, iItemNum = count });
         return (IntroBehaviours.PropItem)GameContext.GetInstance().GetPlayerData().GetItemBySlotId(slot);
     }
 
@@ -259,7 +245,7 @@ public class ScreensTests
         using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
         {
             // The mail list's row: the click sends the read and opens the mail in the detail screen.
-            Dispatch(ProtocolMsgID.MSGID_ZONE_FETCHMAILLIST_RESPONSE, b => b.m_stZone_FetchMailList_Response = new Zone_FetchMailList_Response
+            HeroBagScreensTests.Dispatch((int)ProtocolMsgID.MSGID_ZONE_FETCHMAILLIST_RESPONSE, b => b.m_stZone_FetchMailList_Response = new Zone_FetchMailList_Response
             {
                 stMailList = { new OneMail { iMailId = 41, strTitle = "screens-mail-detail", stMailAttachment = new GameProtocol.MailAttachment(), iSendDateTime = (int)(GameUtility.GetServerTime().AddHours(-1) - new System.DateTime(1970, 1, 1)).TotalSeconds } }
             });
@@ -310,7 +296,7 @@ public class ScreensTests
         Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.OBTAINITEM));
         GameObject got = ui.GetPageGameObjectByType(SCREEN_TYPE.OBTAINITEM);
         ((GameObject)Object.Instantiate(Resources.Load("GetItem"))).transform.parent = got.transform.FindChild(EncodedStringCache.ItemGetScreen_SmallPanel() + "/" + EncodedStringCache.GetString_1698());
-        Dispatch((ProtocolMsgID)1382, b => (b.m_stZone_GetReward_Response = new Zone_GetReward_Response { iRewardType = (int)QMRewardModule.QM_LEVEL_UP_REWARD, iRewardParam = 6, stDropList = new DropInfoList() })
+        HeroBagScreensTests.Dispatch(1382, b => (b.m_stZone_GetReward_Response = new Zone_GetReward_Response { iRewardType = (int)QMRewardModule.QM_LEVEL_UP_REWARD, iRewardParam = 6, stDropList = new DropInfoList() })
             .stDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropType = (int)enResourceType.EN_RESOURCE_EQUIPMENT, iDropID = 3001, iDropAmt = 47 }));
         Assert.True(Shows(got, "47"));
 

@@ -91,11 +91,6 @@ public class ShopMailSocialScreensTests : IDisposable
         button.gameObject.SendMessage("OnClick");
     }
 
-    static bool Shows(GameObject page, string text)
-    {
-        return page.GetComponentsInChildren<QMUILabelExtend>(true).Any(l => ("" + l.GetText()).Contains(text));
-    }
-
     [Fact]
     public void MailScreenListsTheFetchedMailsAndClaimsAllAttachments()
     {
@@ -109,7 +104,7 @@ public class ShopMailSocialScreensTests : IDisposable
         GameObject page = Open<MailScreen>(ui, SCREEN_TYPE.MAILSCREEN);
         // as the main scene's mail building does after the switch
         page.GetComponent<MailScreen>().Init();
-        Assert.True(Shows(page, "screens-mail"));
+        Assert.True(ScreensTests.Shows(page, "screens-mail"));
 
         Transform bg = page.transform.FindChild(EncodedStringCache.GetString5332() + "/" + EncodedStringCache.GetString987());
         Click(bg.FindChild(EncodedStringCache.GetString1550() + "/" + EncodedStringCache.GetString3782()));
@@ -142,7 +137,7 @@ public class ShopMailSocialScreensTests : IDisposable
             Answer((ProtocolMsgID)1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 1234 });
 
             GameObject page = Open<SignInScreen>(ui, SCREEN_TYPE.SIGNINSCREEN);
-            Assert.True(Shows(page, "signed:" + LocalizedText2.ApplyColor("2", ColorTag.Tone11)));
+            Assert.True(ScreensTests.Shows(page, "signed:" + LocalizedText2.ApplyColor("2", ColorTag.Tone11)));
 
             // The missed day's row opens the repair page; its confirm button sends the repair sign-in.
             page.GetComponentsInChildren<SignInRewardItem>().Single(r => r.GetComponentsInChildren<QMUILabelExtend>().Any(l => l.GetText() == missed.ToString())).gameObject.SendMessage("OnClick");
@@ -173,7 +168,7 @@ public class ShopMailSocialScreensTests : IDisposable
         // the friend list tab the prefab holds under the screen
         Transform list = page.transform.FindChild("PlayerBuddyList");
         list.GetComponent<PlayerBuddyList>();
-        Assert.True(Shows(page, "1/30"));
+        Assert.True(ScreensTests.Shows(page, "1/30"));
 
         Click(list.FindChild("Message/Button_AllSend"));
         Assert.Equal(77, Sent(ProtocolMsgID.MSGID_ZONE_SENDENERGY_REQUEST).Single().m_stMsgBody.m_stZone_SendEnergy_Request.iRoleId);
@@ -190,7 +185,7 @@ public class ShopMailSocialScreensTests : IDisposable
         })));
         GameObject page = Open<DiamondMallScreen>(ui, SCREEN_TYPE.DiamondMallScreen);
         EngineHost.Frames(5);
-        Assert.True(Shows(page, "pack-60") && Shows(page, "give:10"));
+        Assert.True(ScreensTests.Shows(page, "pack-60") && ScreensTests.Shows(page, "give:10"));
 
         Click(page.GetComponentsInChildren<Transform>(true).First(t => t.name == "good1"));
         Zone_FetchOrderID_Request order = Sent(ProtocolMsgID.MSGID_FETCHORDERID_REQUEST).Single().m_stMsgBody.m_stZone_FetchOrderID_Request;
@@ -213,7 +208,7 @@ public class ShopMailSocialScreensTests : IDisposable
         GameObject page = Open<GuildStoreScreen>(ui, SCREEN_TYPE.SCREEN_UI_GUILD_STORE);
         Assert.Single(Sent((ProtocolMsgID)2065));
         Answer(ProtocolMsgID.MSGID_Zone_GUILD_SHOPLOAD_RESPONSE, b => b.m_stZone_Guild_ShopLoad_Response = new Zone_Guild_ShopLoad_Response { iShopType = (int)QMRandShopType.GUILD_STORE, stShopInfo = new GuildShopInfo() });
-        Assert.True(Shows(page, Tags.STR_GUILD_REFRESH_PRICE + "2"));
+        Assert.True(ScreensTests.Shows(page, Tags.STR_GUILD_REFRESH_PRICE + "2"));
 
         // One VIP card use left: refused with its notice. Two: the common tip's confirm sends the refresh.
         Click(page.transform.FindChild(Tags.GuildShopRefreshNode));
@@ -300,7 +295,7 @@ public class ShopMailSocialScreensTests : IDisposable
         // the world channel's input, which the prefab holds two levels under the page
         Transform input = page.transform.FindChild("Inputs/World");
         input.GetComponent<WorldChatInput>();
-        Assert.True(Shows(page, UIConstString.PLUG + "5"));
+        Assert.True(ScreensTests.Shows(page, UIConstString.PLUG + "5"));
 
         // A blank text is refused (the input is cleared) and nothing is sent.
         Transform keyboard = input.FindChild(EncodedStringCache.Iv());

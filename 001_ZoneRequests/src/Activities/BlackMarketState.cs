@@ -113,8 +113,8 @@ namespace Activities
             {
                 for (int i = 0; i < infoList.Count; i++)
                 {
-                    //如果购买次数大于0，则表示已经购买，已购买设置为false
-                    mGoodsBuyStates.Add(infoList[i].iBuyTimes > 0 ? false : true);
+                    //如果购买次数大于0，则表示已经购买，已购买设置为true
+                    mGoodsBuyStates.Add(infoList[i].iBuyTimes > 0);
                     mCurrentGoods.Add(infoList[i].iShopItemId);
                 }
             }

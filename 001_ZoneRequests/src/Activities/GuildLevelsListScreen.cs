@@ -289,11 +289,10 @@ namespace Activities
             mPreServerCross = GuildManager.GetInstance().GetGuildLevelById(mConfig.iPreGuildCrossID);
 
             mSmallLevel = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(mConfig.iCrossID);
-            // This runs before the null check on mSmallLevel, so every configured level must have
-            // a small level config.
-            mTotalFightCount = QMConfigCenter.Instance.SmallLevelGroupConfigManager.GetSmallLevelGroupConfig(mSmallLevel.iICrossGroupID).iDareCount;
             if (mSmallLevel != null)
             {
+                // This reads the small level config, so it runs inside the null check on mSmallLevel.
+                mTotalFightCount = QMConfigCenter.Instance.SmallLevelGroupConfigManager.GetSmallLevelGroupConfig(mSmallLevel.iICrossGroupID).iDareCount;
                 mBigLevel = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(mSmallLevel.iIPinstanceID);
 
                 LevelProgress.SmallLevelGroupInfo currentGroupData = GameContext.GetInstance().GetGameSystemData().GetLevelProgress().GetSmallLevelGroupInfo(mSmallLevel.iICrossGroupID);
@@ -393,15 +392,16 @@ namespace Activities
                         }
 
                         // The first row (index 0) uses a different condition text from later rows.
-                        // Both read prebigLevel, so a locked row needs a prerequisite big level.
+                        // Both show the prerequisite big level name, or an empty name when there is none.
+                        object preName = prebigLevel != null ? (object)LocalizedText2.GetTextById(prebigLevel.iINameID) : string.Empty;
                         if (mIndex > 0)
                         {
-                            string condition = TextFormatter.FormatParams(LocalizedText2.GetTextById(136127), new object[] { LocalizedText2.GetTextById(prebigLevel.iINameID) });
+                            string condition = TextFormatter.FormatParams(LocalizedText2.GetTextById(136127), new object[] { preName });
                             mTran.FindChild("LastTimesLabel").GetComponent<QMUILabelExtend>().SetText(condition);
                         }
                         else
                         {
-                            string condition = TextFormatter.FormatParams(LocalizedText2.GetTextById(136138), new object[] { LocalizedText2.GetTextById(prebigLevel.iINameID) });
+                            string condition = TextFormatter.FormatParams(LocalizedText2.GetTextById(136138), new object[] { preName });
                             mTran.FindChild("LastTimesLabel").GetComponent<QMUILabelExtend>().SetText(condition);
                         }
                     }

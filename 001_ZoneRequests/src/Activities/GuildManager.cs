@@ -1813,8 +1813,8 @@ namespace Activities
 		}
 
 		/// <summary>
-		/// Sorts in ascending time order, oldest first. Equal times return -1 rather than 0; the
-		/// result is 0 only when either event is null.
+		/// Sorts in ascending time order, oldest first. Equal times return 0, and the result is
+		/// also 0 when either event is null.
 		/// </summary>
 		private int CompareEvent(GUILD_EVENT a, GUILD_EVENT b)
 		{
@@ -1823,6 +1823,10 @@ namespace Activities
 				if (a.m_iEvtTime > b.m_iEvtTime)
 				{
 					return 1;
+				}
+				if (a.m_iEvtTime == b.m_iEvtTime)
+				{
+					return 0;
 				}
 				return -1;
 			}

@@ -447,7 +447,10 @@ namespace Activities
                             }
                             if ((int)misplacedSlots[i] < (movedHero.Config().PvpStance - 1) * 3 || (int)misplacedSlots[i] >= movedHero.Config().PvpStance * 3)
                             {
-                                fightIndexes[(int)misplacedSlots[i]] = -1;
+                                if (fightIndexes[(int)misplacedSlots[i]] == (int)movedEquip)
+                                {
+                                    fightIndexes[(int)misplacedSlots[i]] = -1;
+                                }
                                 for (int target = (movedHero.Config().PvpStance - 1) * 3; target < movedHero.Config().PvpStance * 3; target++)
                                 {
                                     if (fightIndexes[target] == -1)

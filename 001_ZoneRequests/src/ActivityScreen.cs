@@ -536,7 +536,7 @@ public partial class ActivityScreen : PopRegisteredInScreenType
         }
     }
     /// <summary>
-    /// Never returns 0, even for a button compared with itself. Equal types compare as -1.
+    /// Orders by ascending type. Equal types compare as 0.
     /// </summary>
     int CompareTagBtns(ActivityTagBtn type1, ActivityTagBtn type2)
     {
@@ -544,9 +544,13 @@ public partial class ActivityScreen : PopRegisteredInScreenType
         {
             return 1;
         }
-        else
+        else if (type1.ActivityType < type2.ActivityType)
         {
             return -1;
+        }
+        else
+        {
+            return 0;
         }
     }
 

@@ -759,26 +759,25 @@ public class AllRankingScreen : BaseUI
     }
 
     /// <summary>
-    /// A single message serves every RankEntry board, so the reply is filed under whichever tab is
-    /// current when it arrives. If the player switches tabs before the reply comes, it lands in the
-    /// newer tab's list. The WorldRank board feeds POWERS, PowerRank feeds COPYS and ArenaRank
-    /// feeds QUALIFYING.
+    /// A single message serves every RankEntry board, so each requested tab's list is refreshed from
+    /// its own board when a reply arrives, whichever tab is current. The WorldRank board feeds
+    /// POWERS, PowerRank feeds COPYS and ArenaRank feeds QUALIFYING.
     /// </summary>
     void ServerRankListNotice(int result, object obj)
     {
-        if (mCurrentType == CURRENT_TYPE.POWERS)
+        if (!IsFirstPower)
         {
             mRankPowerList = RankBoards.WorldRank.GetEntries();
         }
-        else if (mCurrentType == CURRENT_TYPE.COPYS)
+        if (!IsFirstCopy)
         {
             mRankCopyList = RankBoards.PowerRank.GetEntries();
         }
-        else if (mCurrentType == CURRENT_TYPE.RANKS)
+        if (!IsFirstLevel)
         {
             mRankLevelList = RankBoards.LevelRank.GetEntries();
         }
-        else if (mCurrentType == CURRENT_TYPE.QUALIFYING)
+        if (!IsFirstQualify)
         {
             mRankQualifyList = RankBoards.ArenaRank.GetEntries();
         }

@@ -79,8 +79,7 @@ namespace App.Smithy
         }
 
         /// <summary>
-        /// Lower priority numbers come first, then earlier StartTime; equal times return 1, so the
-        /// comparison is not symmetric.
+        /// Lower priority numbers come first, then earlier StartTime; equal times compare as equal.
         /// </summary>
         private static int CompareLanTernSort(LanternItem left, LanternItem right)
         {
@@ -94,7 +93,7 @@ namespace App.Smithy
                 {
                     return -1;
                 }
-                return 1;
+                return left.StartTime > right.StartTime ? 1 : 0;
             }
             else
             {
@@ -127,8 +126,7 @@ namespace App.Smithy
                             // Remaining plays, e.g. (EndTime 1000 - now 400) / LoopTime 100 = 6.
                             int count = (m_golantern_data[i].EndTime - GameUtility.GetServerTimestamp())/m_golantern_data[i].LoopTime; //剩余可播放的次数
                             m_message_temp = m_golantern_data[i] ;
-                            // Looping entries do not break out of the loop, so a later entry can
-                            // still overwrite m_message_temp in the same call.
+                            // Looping entries also break out of the loop once picked.
                             if(m_golantern_data[i].TrigTimes > count)
                             {
                                 m_golantern_data[i].StartTime = m_golantern_data[i].StartTime + m_golantern_data[i].LoopTime;
@@ -139,6 +137,7 @@ namespace App.Smithy
                                 m_golantern_data[i].TrigTimes = m_golantern_data[i].TrigTimes - 1;
                                 m_golantern_data[i].StartTime = GameUtility.GetServerTimestamp() + m_golantern_data[i].LoopTime;
                             }
+                            break;
                         }
                         if(m_golantern_data[i].LoopTime == 0)
                         {
@@ -182,7 +181,7 @@ namespace App.Smithy
                         }
                     }
                 }
-                else if(m_golantern_data[i].TrigTimes == 0)
+                else if(m_golantern_data[i].TrigTimes <= 0)
                 {
                     DeleteGoLantern.Add(i);
                 }

@@ -21,8 +21,8 @@ namespace App.Smithy
             GameObject QualityIco = m_myGO.transform.FindChild("QualityIconSprite").gameObject;
             GameObject IconSprite = m_myGO.transform.FindChild("IconSprite").gameObject;
             GameObject itemNameLabel = m_myGO.transform.FindChild("CountLabel").gameObject;
-            GameObject scrollIcon = m_myGO.transform.FindChild("WordIconSprite").gameObject;
-            GameObject countLabel = m_myGO.transform.FindChild("ScrollIconSprite").gameObject;
+            GameObject scrollIcon = m_myGO.transform.FindChild("ScrollIconSprite").gameObject;
+            GameObject countLabel = m_myGO.transform.FindChild("WordIconSprite").gameObject;
 
             // Requires an ItemBasicInfo on the slot; its click handler will report this type and
             // ID.

@@ -601,7 +601,7 @@ namespace App.Smithy
                                 }
 
                                 //判断是否需要隐藏
-                                if (!string.IsNullOrEmpty(nameBoardPath) && !string.IsNullOrEmpty(shouldHide_str) && shouldHide_str.Equals("false"))
+                                if (!string.IsNullOrEmpty(nameBoardPath) && !string.IsNullOrEmpty(shouldHide_str) && shouldHide_str.Equals("true"))
                                 {
                                     HiddenNameBoards.Add(nameBoardPath);
                                 }

@@ -905,10 +905,9 @@ namespace App.Smithy
                             // discarded, since a compose needs items of a single level.
                             qMPosys.Clear();
                             temp_haveAmount = 0;
-                            // Advances by exactly one. The comparison on the next matching slot
-                            // uses this counter, so a level skipped in the bag is treated as a
-                            // level change on every following slot.
-                            traversalLev++;
+                            // Moves to this slot's level. The comparison on the next matching slot
+                            // uses this counter, so later slots of the same level continue the run.
+                            traversalLev = posy_jiHe.SlotId();
                             temp_haveAmount += bagArray[i].Count();
                             if (temp_haveAmount >= posyNeedAmount)
                             {
@@ -1124,7 +1123,7 @@ namespace App.Smithy
         /// </summary>
         private static bool CheckDailyActivity()
         {
-            return CheckPlayerVIPReward() || CheckOpenServiceReward() || CheckPlayerLevReward() || CheckGrowPlan() || HasChargeRewardToGet() || HasCostRewardToGet() || CheckActChargeEveryDay() || CheckActChargeLastDay() || CheckActGoldChest() || CheckDoubleDiamond() || CheckAllPeopleCome() || CheckTimeLimitConvert() || CheckLoginRewardGet() || CheckWeekSignIn() || CheckDoubleBattleRed(NoticeType.DOUBLE_ALTARS) || CheckDoubleBattleRed(NoticeType.DOUBLE_GNOME_GOLD) || CheckDoubleBattleRed(NoticeType.DOUBLE_BIG_DRAGON) || CheckDoubleBattleRed(NoticeType.DOUBLE_COPY_PROBABITLITY) || CheckDoubleBattleRed(NoticeType.DOUBLE_HERO_CHIP) || CheckDoubleBattleRed(NoticeType.DOUBLE_HERO_CHIP_PROBABITLTY) || CheckDoubleBattleRed(NoticeType.DOUBLE_COPY_MATERIAL);
+            return CheckPlayerVIPReward() || CheckOpenServiceReward() || CheckPlayerLevReward() || CheckGrowPlan() || HasChargeRewardToGet() || HasCostRewardToGet() || CheckActChargeEveryDay() || CheckActChargeLastDay() || CheckActGoldChest() || CheckDoubleDiamond() || CheckAllPeopleCome() || CheckTimeLimitConvert() || CheckLoginRewardGet() || CheckWeekSignIn() || CheckDoubleBattleRed(NoticeType.DOUBLE_ALTARS) || CheckDoubleBattleRed(NoticeType.DOUBLE_GNOME_GOLD) || CheckDoubleBattleRed(NoticeType.DOUBLE_BIG_DRAGON) || CheckDoubleBattleRed(NoticeType.DOUBLE_COPY_PROBABITLITY) || CheckDoubleBattleRed(NoticeType.DOUBLE_HERO_CHIP) || CheckDoubleBattleRed(NoticeType.DOUBLE_HERO_CHIP_PROBABITLTY) || CheckDoubleBattleRed(NoticeType.DOUBLE_COPY_MATERIAL) || CheckTimeLimitBuy() || CheckActChargeDaily() || CheckActRecuitDiscount();
         }
 
         private static bool CheckGetEngy()
@@ -1620,7 +1619,7 @@ namespace App.Smithy
         /// </summary>
         private static bool CheckToolBarButtons()
         {
-            return CheckTailor() || CheckTalent() || CheckFriendsSystem() || CheckEquipCompose() || CheckBackPackStuffsCompose() || CheckHeroBag() || CheckEquipBag() || CheckPropBag() || CheckPosyRed();
+            return CheckTailor() || CheckTalent() || CheckFriendsSystem() || CheckEquipCompose() || CheckBackPackStuffsCompose() || CheckHeroBag() || CheckEquipBag() || CheckPropBag() || CheckPosyRed() || CheckFightSoldierForm();
         }
 
         /// <summary>

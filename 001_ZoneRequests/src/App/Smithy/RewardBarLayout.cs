@@ -121,11 +121,12 @@ namespace App.Smithy
 							m_Allbiglevel_itemData.Add(m_data);
 						}
 					}
-					// Chapters with no star rewards are dropped from the configs only. The info
-					// list keeps them, so the two lists no longer stay aligned after this point.
+					// Chapters with no star rewards are dropped from the configs and the info
+					// list together, so the two lists stay aligned after this point.
 					if(m_freeReward <= 0)
 					{
 						m_Allbiglevel_config.RemoveAt(i);
+						m_Allbiglevel_Info.RemoveAt(i);
 						i--;
 					}
 				}

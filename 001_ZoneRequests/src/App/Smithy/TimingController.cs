@@ -37,6 +37,16 @@ public class TimingController : MonoBehaviour
     List<TimedEntry>  m_activeList = new List<TimedEntry>();
     List<TimedEntry>  m_dateList = new List<TimedEntry>();
     float mTimeDis = 0;
+    int mLastSecond = -1;
+
+    // True if target lies in the server seconds passed since the last check, (mLastSecond, now].
+    private bool IsDue( int target, int now )
+    {
+        if( mLastSecond < 0 || mLastSecond == now ) return target == now;
+        if( mLastSecond < now ) return target > mLastSecond && target <= now;
+        if( mLastSecond - now > 12 * 3600 ) return target > mLastSecond || target <= now;
+        return target == now;
+    }
 
     /// <summary>
     /// 注册物体显示监听
@@ -86,11 +96,12 @@ public class TimingController : MonoBehaviour
         if( mTimeDis >= 1 )
         {
             mTimeDis = 0;
+            int now = GameUtility.GetServerSecondOfDay();
             // Iterates backwards so RemoveAt does not skip the next entry. Each entry fires once
             // and is removed.
             for( int i = m_dateList.Count - 1; i >= 0; --i )
             {
-                if( GameUtility.GetServerSecondOfDay() == m_dateList[i].TriggerSecondOfDay
+                if( IsDue( m_dateList[i].TriggerSecondOfDay, now )
                     && m_dateList[i].OnTimeOver != null )
                 {
                     m_dateList[i].OnTimeOver();
@@ -99,10 +110,10 @@ public class TimingController : MonoBehaviour
             }
             for( int i = m_activeList.Count - 1; i >= 0; --i )
             {
-                // An object entry fires only if its object is alive and active at that exact
-                // server second. Otherwise it stays registered and is checked again the next time
-                // that second of day comes round.
-                if( GameUtility.GetServerSecondOfDay() == m_activeList[i].TriggerSecondOfDay
+                // An object entry fires only if its object is alive and active at the check that
+                // covers its server second. Otherwise it stays registered and is checked again the
+                // next time that second of day comes round.
+                if( IsDue( m_activeList[i].TriggerSecondOfDay, now )
                     && m_activeList[i].TargetObject != null
                     && m_activeList[i].TargetObject.activeSelf 
                     && m_activeList[i].OnTimeOver != null )
@@ -111,6 +122,7 @@ public class TimingController : MonoBehaviour
                     m_activeList.RemoveAt( i );
                 }
             }
+            mLastSecond = now;
         }
     }
 }
@@ -133,7 +145,7 @@ namespace App.Smithy {
         public TimedEntry( int hour, int minute, int second, string str, GameObject go, TimeOver timeOver )
         {
             // Seconds since midnight, for example 13:05:30 gives 13*3600 + 5*60 + 30 = 47130. This
-            // is compared for equality with the server's second of day.
+            // is compared with the server seconds of day passed since the last check.
             TriggerSecondOfDay = hour * 3600 + minute * 60 + second;
             Key = str;
             TargetObject = go;

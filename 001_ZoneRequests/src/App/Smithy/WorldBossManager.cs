@@ -194,9 +194,9 @@ public class WorldBossManager
     /// <returns><c>true</c>, if boss was opend, <c>false</c> otherwise.</returns>
     public bool HasBossAlive()
     {
-        // False only when there is no info, or when the boss is in the normal state with health 0
+        // False only when there is no info, or when the boss is in the dead state or has health 0
         // or below.
-        if (this.mCurBossInfo == null || (mCurBossInfo != null && mCurBossInfo.mBossState == 0 && mCurBossInfo.mBossCurBlood <= 0)) return false;
+        if (this.mCurBossInfo == null || (mCurBossInfo != null && (mCurBossInfo.mBossState == 1 || mCurBossInfo.mBossCurBlood <= 0))) return false;
         return true;
     }
     /// <summary>

@@ -147,7 +147,7 @@ public class ArchaeologyResultScreen : BaseUI
     }
 
     /// <summary>
-    /// The ten-hero recruit fills mSoldierList, while the row loop reads mArchItems.
+    /// The ten-hero recruit fills mSoldierList, which the row loop reads for this type.
     /// </summary>
     public void Init(List<Hero> list, ContinueRecruitEvent cre,ContinueRecruitEvent tenCre)
     {
@@ -250,15 +250,16 @@ public class ArchaeologyResultScreen : BaseUI
         for (int i = 0; i < HERO_LIST_COUNT; i++)
         {
             Transform item = heroList.FindChild(ITEM_NAME + i.ToString());
-            // Rows and mArchItems are read by the same index i, so mArchItems must hold at least
-            // HERO_LIST_COUNT (10) entries even on the TENHIGH path, where only mSoldierList is
-            // filled; the count checks above only log and do not stop the loop.
+            // Rows are read by the same index i, from mSoldierList on the TENHIGH path and from
+            // mArchItems otherwise, so the list read must hold at least HERO_LIST_COUNT (10)
+            // entries; the count checks above only log and do not stop the loop.
             item.gameObject.SetActive(true);
 
             // Each drop decides which child objects of the row are shown: hero name, stars and the
             // "new" flag for heroes, or icon, shimmer and amount for everything else.
-            SingleDropInfo dropInfo = mArchItems[i];
-            ECONOMY_RESOURCE_TYPE rType = ConfigTypeConverter.ConvertResourceType(dropInfo.iDropType);
+            bool isRecruit = mType == JoinScreentype.TENHIGH;
+            SingleDropInfo dropInfo = isRecruit ? default(SingleDropInfo) : mArchItems[i];
+            ECONOMY_RESOURCE_TYPE rType = isRecruit ? ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_HERO : ConfigTypeConverter.ConvertResourceType(dropInfo.iDropType);
             
             GameObject hero = item.FindChild("英雄").gameObject;
             hero.SetActive(rType == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_HERO);
@@ -282,7 +283,7 @@ public class ArchaeologyResultScreen : BaseUI
             if (rType == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_HERO)
             {
                 HeroListJoinItem hljItem = UnityMiddleWare.AddOnlyComponent<HeroListJoinItem>(item.gameObject);
-                Hero soldier = new Hero(-1, dropInfo.iDropID, GameContext.GetInstance().GetCurrentRole());
+                Hero soldier = isRecruit ? mSoldierList[i] : new Hero(-1, dropInfo.iDropID, GameContext.GetInstance().GetCurrentRole());
                 hljItem.Init(soldier);
                 HERO_QUALITY_TYPE qua = soldier.Config().Quality;
                 // Purple and orange heroes get the rare mark. For items, the rare mark is shown
@@ -458,15 +459,19 @@ public class ArchaeologyResultScreen : BaseUI
 
     private void InitOneDetail()
     {
-        // The single layout always reads the first drop, even for COMPOSE, NORMAL and HIGH, which
-        // set only mSoldier, so mArchItems must not be empty when this runs.
-        SingleDropInfo dropInfo = mArchItems[0];
-        ECONOMY_RESOURCE_TYPE rType = ConfigTypeConverter.ConvertResourceType(dropInfo.iDropType);
-        if (rType == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_HERO)
+        // Only a single dig reads the first drop; COMPOSE, NORMAL and HIGH set only mSoldier,
+        // which is shown as a hero.
+        ECONOMY_RESOURCE_TYPE rType = ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_HERO;
+        if (mType == JoinScreentype.ARCHAEOLOGY_ONECE)
         {
-            // The hero is built from the drop's config id with -1 as its instance id, only to
-            // display it; it is not an owned hero.
-            mSoldier = new Hero(-1, dropInfo.iDropID, GameContext.GetInstance().GetCurrentRole());
+            SingleDropInfo dropInfo = mArchItems[0];
+            rType = ConfigTypeConverter.ConvertResourceType(dropInfo.iDropType);
+            if (rType == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_HERO)
+            {
+                // The hero is built from the drop's config id with -1 as its instance id, only to
+                // display it; it is not an owned hero.
+                mSoldier = new Hero(-1, dropInfo.iDropID, GameContext.GetInstance().GetCurrentRole());
+            }
         }
 
         UITexture title_texture = mHeroJoin.transform.FindChild("锦囊抽取标题").GetComponent<UITexture>();
@@ -682,6 +687,7 @@ public class ArchaeologyResultScreen : BaseUI
                 detail.transform.FindChild("Label").GetComponent<QMUILabelExtend>().effectStyle = UILabel.Effect.None;
             }
 
+            EndLogic(true);
         }
         else
         {
@@ -698,9 +704,9 @@ public class ArchaeologyResultScreen : BaseUI
             illustration.gameObject.SetActive(false);
 
             QMUILabelExtend heroName = hero.FindChild("Item Name").GetComponent<QMUILabelExtend>();
-            // conf.iHero_quality is read without a null check, so a hero without an unlock config
-            // throws here.
-            QMNGUITools.SetHeroNameByQuality(heroName, ConfigTypeConverter.ConvertHeroQuality(conf.iHero_quality), mSoldier.Config().SoldierNameID);
+            // The quality comes from the unlock config when there is one, else from the hero
+            // config.
+            QMNGUITools.SetHeroNameByQuality(heroName, conf != null ? ConfigTypeConverter.ConvertHeroQuality(conf.iHero_quality) : mSoldier.Config().Quality, mSoldier.Config().SoldierNameID);
 
             Transform stars = hero.FindChild("Start_8/Stars");
             // The layout has six star slots named "英雄星数1" to "英雄星数6"; slot i is shown only while i

@@ -260,7 +260,7 @@ public class ArchaeologySubScreen : MonoBehaviour
         // check if has enouth material
         int hasAmount = GameContext.GetInstance().GetPlayerData().GetBagData().GetItemCount(this.mItemsInfo_week[0].Value1,
             this.mItemsInfo_week[0].Value2);
-        if (hasAmount < operateCount)
+        if (hasAmount < config.GetOperateCost(operateCount))
         {
             this.OpenGoToSmithyScreen();
             return false;

@@ -88,7 +88,7 @@ public class ArenaStoreGoods : MonoBehaviour {
                     if (GoodsConfig.iItemType == 215) //装备
                     {
                         bool ifCachingUpgradedJewelry = false;
-                        EquipConfig qmEquip = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(GoodsConfig.iGoodsID);
+                        EquipConfig qmEquip = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(GoodsConfig.iItemID);
                         // A jewelry config sends the player to the exchange screen instead of the
                         // wash screen.
                         if (qmEquip is JewelryConfig)

@@ -78,6 +78,10 @@ public class ArenaStoreGoodsList : MonoBehaviour
                 count++;
             }
         }
+        if (curIDs.Count > 0)
+        {
+            mItemsGroups[groupIndex].GetComponent<ArenaStoreItemsGroup>().Init(curIDs);
+        }
     }
 
     void ActiveAllItems()

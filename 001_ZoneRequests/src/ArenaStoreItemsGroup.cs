@@ -16,8 +16,9 @@ public class ArenaStoreItemsGroup : MonoBehaviour
             UnityMiddleWare.LogError("group里索引到的商品节点个数为空！");
             return;
         }
-        // The list must match the slot count exactly; otherwise the whole group is left as it was.
-        if (goodsIDs.Count != mItems.Count)
+        // The list may hold fewer ids than slots (the last group); the spare slots are hidden. A
+        // longer list leaves the whole group as it was.
+        if (goodsIDs.Count > mItems.Count)
         {
             UnityMiddleWare.LogError("商品数量不等于预制商品槽位数量,以goods为准！");
             return;

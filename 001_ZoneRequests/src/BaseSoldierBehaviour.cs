@@ -1485,7 +1485,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 
 	protected void ClearSkillBehaviorNeedTarget()
 	{
-		for (int i = 0; i < m_attached_skill_behaviors.Count; ++i)
+		for (int i = m_attached_skill_behaviors.Count - 1; i >= 0; --i)
 		{
 			var skillBehavior = m_attached_skill_behaviors[i];
 			if ( skillBehavior != null )
@@ -1501,7 +1501,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 	
 	protected void ClearSkillBehavior ()
 	{
-		for (int i = 0; i < m_attached_skill_behaviors.Count; ++i) 
+		for (int i = m_attached_skill_behaviors.Count - 1; i >= 0; --i) 
 		{
 			var skillBehavior = m_attached_skill_behaviors[i];
 			if(skillBehavior.HasFired == false)
@@ -3900,8 +3900,9 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 				SkillInstance current_skill = GetSoldierAttribute().FindSkill(m_current_skill_id);
 				if (current_skill != null && (current_skill.GetSkillType() == SKILL_TYPE.SINGLE_SECTION || current_skill.GetSkillType() == SKILL_TYPE.TALENT_SKILL))
 				{
-					// A skill that was picked instead of a normal attack leaves the loop spinning
-					// without a yield until the state changes away from ATTACKING_NORMAL.
+					// A skill that was picked instead of a normal attack makes the loop wait a
+					// frame and check again until the state changes away from ATTACKING_NORMAL.
+					yield return null;
 					continue;
 				}
 				

@@ -155,7 +155,12 @@ namespace Battle2
 
                 for (int i = 0; i < _all_small_achievement_data.Count; i++)
                 {
-                    // Unlike the load loops, this one does not skip null config entries.
+                    // Like the load loops, this one skips null config entries.
+                    if (_all_small_achievement_data[i] == null)
+                    {
+                        continue;
+                    }
+
                     if (mSmallAchievementList.ContainsKey(_all_small_achievement_data[i].Param))
                     {
                         if (!mSmallAchievementList[_all_small_achievement_data[i].Param].IsClaimed())

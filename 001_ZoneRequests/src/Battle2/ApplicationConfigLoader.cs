@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using UnityEngine;
@@ -79,21 +80,21 @@ namespace Battle2
 						string elementName = xml_reader.Name;
 						if (elementName == "KGSDKAppId")
 						{
-							// ReadElementContentAsString moves the reader past the element. The
-							// continue then goes straight to the next Read.
-							ClientVersion = xml_reader.ReadElementContentAsString();
+							// ReadString leaves the reader on the element's end tag. The continue
+							// then goes to the next Read, which moves past it.
+							ClientVersion = xml_reader.ReadString();
 							UnityMiddleWare.Log("KGSDKAppId: " + ClientVersion);
 							continue;
 						}
 						if (elementName == "YYBKGSDKAppId")
 						{
-							ClientChannel = xml_reader.ReadElementContentAsString();
+							ClientChannel = xml_reader.ReadString();
 							UnityMiddleWare.Log("YYBKGSDKAppId: " + ClientChannel);
 							continue;
 						}
 						if (elementName == "KGSDKAppKey")
 						{
-							ServerAddress = xml_reader.ReadElementContentAsString();
+							ServerAddress = xml_reader.ReadString();
 							UnityMiddleWare.Log("KGSDKAppKey: " + MaskSecret(ServerAddress));
 							continue;
 						}
@@ -101,7 +102,7 @@ namespace Battle2
 						{
 							// float.Parse throws if the Version attribute is missing or not a
 							// number, and that ends the coroutine before SetLoaded(true).
-							ScaleFactor = float.Parse(xml_reader["Version"]);
+							ScaleFactor = float.Parse(xml_reader["Version"], CultureInfo.InvariantCulture);
 							UnityMiddleWare.Log("GrayScale: " + ScaleFactor);
 							continue;
 						}

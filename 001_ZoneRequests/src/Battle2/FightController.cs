@@ -1349,7 +1349,7 @@ namespace Battle2
 
                             // Only the first registered enemy raises event C, and suicide monsters
                             // never do.
-                            if (behaviour == EnemySoldiers[0] && config.FightRoleType != FIGHT_ROLE_TYPE.SUICIDE_MONSTER)
+                            if (EnemySoldiers.Count > 0 && behaviour == EnemySoldiers[0] && config.FightRoleType != FIGHT_ROLE_TYPE.SUICIDE_MONSTER)
                             {
                                 MainEventHub.Instance().Dispatch(EventKind.C, new EventPayload(EventKind.C, behaviour.GetSoldierAttribute().SoldierId(), 0f, null));
                             }

@@ -931,8 +931,8 @@ namespace Battle2
         return;
       for (int index = 0; index < heros.Count; ++index)
       {
-        // Only heroes with iSlot above zero get posies.
-        if (heros[index].iSlot > 0)
+        // Only heroes with iSlot zero or above get posies.
+        if (heros[index].iSlot >= 0)
         {
           List<GameProtocol.ItemInfo> stPosys = heros[index].stPosys;
           if (stPosys != null && stPosys.Count != 0)

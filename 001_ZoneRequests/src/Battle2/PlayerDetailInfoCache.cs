@@ -301,7 +301,7 @@ namespace Battle2
 			}
 			playerData.SetFightSoldiers(heroIndexes);
 			List<int> formIndexes = new List<int>();
-			for (int i = 0; i < info.stHeroFormSummary.stForms.iFormIndex.Count; i++)
+			for (int i = 0; info.stHeroFormSummary.stForms != null && i < info.stHeroFormSummary.stForms.iFormIndex.Count; i++)
 			{
 				int formIndex = info.stHeroFormSummary.stForms.iFormIndex[i];
 				// Every -1 is kept, but a repeated non-negative form index is logged and replaced

@@ -50,8 +50,8 @@ public class BattleStoryManager : MonoBehaviour
     /// </summary>
     List<BattleStoryTriggerConfig> mPrepareStoryList = new List<BattleStoryTriggerConfig>();
     /// <summary>
-    /// One end callback per trigger mode; a later batch of the same mode replaces the earlier
-    /// callback.
+    /// One end callback per trigger mode; a later batch of the same mode adds its callback to the
+    /// earlier one.
     /// </summary>
     Dictionary<QMBattleStoryTriggerTypeMode, EventPayload.EventEndDelegate> mPrepareStoryDelegate = new Dictionary<QMBattleStoryTriggerTypeMode, EventPayload.EventEndDelegate>();
     /// <summary>
@@ -152,6 +152,7 @@ public class BattleStoryManager : MonoBehaviour
 
     public void ForceEndStory()
     {
+        StopAllCoroutines();
         mPrepareStoryList.Clear();
         mListCurLevelStory.Clear();
         mPrepareStoryDelegate.Clear();
@@ -193,8 +194,11 @@ public class BattleStoryManager : MonoBehaviour
     /// <summary> 添加剧情类型的配置 </summary>
     void AddStoryToList(List<BattleStoryTriggerConfig> list, EventPayload.EventEndDelegate story_end_delegate)
     {
-        // Replaces the pending batch rather than appending to it.
-        mPrepareStoryList.Clear();
+        // Appends to the pending batch while a story is running; otherwise replaces it.
+        if (IsDoingStory == false)
+        {
+            mPrepareStoryList.Clear();
+        }
         mPrepareStoryList.AddRange(list);
 
         if (list.Count > 0)
@@ -205,7 +209,7 @@ public class BattleStoryManager : MonoBehaviour
             }
             else
             {
-                mPrepareStoryDelegate[list[0].TriggerTypeMode] = story_end_delegate;
+                mPrepareStoryDelegate[list[0].TriggerTypeMode] += story_end_delegate;
             }
         }
 
@@ -264,9 +268,9 @@ public class BattleStoryManager : MonoBehaviour
                 FightController.GetInstance().EndSilenceAll();
             }
 
-            // The end callback fires only when the last story of the batch finishes, so the event
-            // waits for the whole batch.
-            if (mPrepareStoryList.Count == 1)
+            // The end callback fires only when the last pending story of its mode finishes, so the
+            // event waits for the whole batch.
+            if (mPrepareStoryList.FindAll(s => s.TriggerTypeMode == mCurStoryConfig.TriggerTypeMode).Count == 1)
             {
                 if (mPrepareStoryDelegate != null)
                 {
@@ -288,7 +292,7 @@ public class BattleStoryManager : MonoBehaviour
             }
         }
 
-        // Removed after the callback, so the callback still sees a count of one.
+        // Removed after the callback, so the check above still counts the current story.
         mPrepareStoryList.Remove(mCurStoryConfig);
         IsDoingStory = false;
 
@@ -368,7 +372,7 @@ public class BattleStoryManager : MonoBehaviour
             {
                 AddStoryToList(mListCurLevelStory[QMBattleStoryTriggerTypeMode.HERO_ENTER], e.OnEnd);
             }
-            else
+            else if (mListCurLevelStory[QMBattleStoryTriggerTypeMode.HERO_ENTER].Count > 0)
             {
                 AddStoryToList(mListCurLevelStory[QMBattleStoryTriggerTypeMode.HERO_ENTER], null);
             }

@@ -138,6 +138,16 @@ public class BeautyGiftScreen : BaseUI
         // though they get no card.
         mRewardCount = dropList.stSingleDropInfo.Count;
 
+        for (int i = 0; i < mItemObjList.Count; i++)
+        {
+            if (mItemObjList[i] != null)
+            {
+                mItemObjList[i].SetActive(false);
+                Destroy(mItemObjList[i]);
+            }
+        }
+        mItemObjList.Clear();
+
         //下面布置掉落物件
 
         for (int i = 0; i < dropList.stSingleDropInfo.Count; i++)

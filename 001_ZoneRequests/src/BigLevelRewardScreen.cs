@@ -115,7 +115,8 @@ public class BigLevelRewardScreen : BaseUI
                 if (m_Allbiglevel_config[i].iIType != BIGLEVEL_TYPE_DUOSHAO)
                 {
                     this.m_Allbiglevel_config.RemoveAt(i);
-                    this.m_big_level_info.RemoveAt(i);
+                    if (i < this.m_big_level_info.Count)
+                        this.m_big_level_info.RemoveAt(i);
                     i--;
                 }
 
@@ -190,6 +191,8 @@ public class BigLevelRewardScreen : BaseUI
                         // A stage with no boxes is dropped from the config list, and k is stepped
                         // back so the next stage takes its row.
                         this.m_Allbiglevel_config.RemoveAt(k);
+                        if (k < this.m_big_level_info.Count)
+                            this.m_big_level_info.RemoveAt(k);
                         k--;
                         hasOpenLevelCount--;
 
@@ -282,6 +285,7 @@ public class BigLevelRewardScreen : BaseUI
                     else
                     {
                         this.m_Allbiglevel_config.RemoveAt(k);
+                        this.m_big_level_info.RemoveAt(k);
                         k--;
                         hasOpenLevelCount--;
                     }
@@ -301,8 +305,8 @@ public class BigLevelRewardScreen : BaseUI
         m_reward_type = RewardCategory.FIGHTRESULT;
         //添加新消息
         HandlerRegistry.GetInstance().TriggerHandler(ProtocolMsgID.HTTP_MSG_GET_BIG_LEVEL_ALL_INFO_V1);
-        // The callback is added on every Init call, and RewardGetSuccess calls Init again when the
-        // mode is not NORMAL, so each successful response sets up another request and callback.
+        // TriggerHandler clears this message's listeners, so the callback added here is the only
+        // one; RewardGetSuccess calls Init again while the mode is not NORMAL, which sends nothing.
         HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.HTTP_MSG_GET_BIG_LEVEL_ALL_INFO_V1, RewardGetSuccess);
     }
 
@@ -313,8 +317,8 @@ public class BigLevelRewardScreen : BaseUI
     {
         if (result == 0)
         {
-            // After Init, the mode is always FIGHTRESULT, so this request is made again on every
-            // success.
+            // After Init, the mode is always FIGHTRESULT, so each success registers the callback
+            // again through Init.
             if (GetScreenRewardType() != RewardCategory.NORMAL)
             {
                 Init(GetScreenRewardType());

@@ -42,10 +42,10 @@ public class BlinkSkillBehaviour : SkillBehaviour
                 blinkPosition = SkillTarget.PivotLocalPosition();
                 blinkPosition.x += m_skill_user.GetFightOutputRange().x;
                 Vector3 clampedPosition = FightController.GetInstance().ClampToBorder(blinkPosition);
-                // If the border clamp shifted the spot by less than half the range, the opposite
+                // If the border clamp shifted the spot by more than half the range, the opposite
                 // side is used instead. Otherwise the clamped spot is kept. With range x 4, a
-                // shift of 1 flips sides and a shift of 3 keeps the clamp.
-                if (Mathf.Abs(clampedPosition.x - blinkPosition.x) < m_skill_user.GetFightOutputRange().x / 2f)
+                // shift of 3 flips sides and a shift of 1 keeps the clamp.
+                if (Mathf.Abs(clampedPosition.x - blinkPosition.x) > m_skill_user.GetFightOutputRange().x / 2f)
                 {
                     blinkPosition = SkillTarget.PivotLocalPosition();
                     blinkPosition.x -= m_skill_user.GetFightOutputRange().x;
@@ -60,7 +60,7 @@ public class BlinkSkillBehaviour : SkillBehaviour
                 blinkPosition = SkillTarget.PivotLocalPosition();
                 blinkPosition.x -= m_skill_user.GetFightOutputRange().x;
                 Vector3 clampedPosition = FightController.GetInstance().ClampToBorder(blinkPosition);
-                if (Mathf.Abs(clampedPosition.x - blinkPosition.x) < m_skill_user.GetFightOutputRange().x / 2f)
+                if (Mathf.Abs(clampedPosition.x - blinkPosition.x) > m_skill_user.GetFightOutputRange().x / 2f)
                 {
                     blinkPosition = SkillTarget.PivotLocalPosition();
                     blinkPosition.x += m_skill_user.GetFightOutputRange().x;

@@ -207,7 +207,7 @@ public class BossBloodbar : BloodBar
         m_fCurRate = 1.0f;
         if (count < m_tem_delta.Count)
         {
-            m_delta = m_tem_delta[count];
+            m_delta = Mathf.Max(m_tem_delta[count], -m_amongBloodMax);
             m_isMoveBar = false;
             CalculateBloodRate();
             StartCoroutine(StayOldBlood());

@@ -342,8 +342,7 @@ namespace Buffs
             // startTime is reset to the current real time here, so ticks are counted from when the
             // buff was applied.
             this.startTime = Battle2.TimeScaleManager.RealTimeSinceStartup();
-            // The tick counter is reset only on this path; InitializeForSoldierId leaves it as it
-            // was.
+            // The tick counter is reset here and in InitializeForSoldierId.
             this.tickCount = 0;
         }
         
@@ -353,6 +352,7 @@ namespace Buffs
             this.SetEffectPlaying(false);
             this.SetRemoved(false);
             this.startTime = Battle2.TimeScaleManager.RealTimeSinceStartup();
+            this.tickCount = 0;
         }
         
         protected abstract void GetHandleType();

@@ -163,22 +163,22 @@ namespace Buffs
                 {
                     if (m_int_attribute_list.ContainsKey(m_config.GrowAttributeType))
                     {
-                        // Flat growth uses the level, not level - 1: a value of 15 at level 4 adds
-                        // 60, so level 1 already gets one step.
-                        m_int_attribute_list[m_config.GrowAttributeType] = m_int_attribute_list[m_config.GrowAttributeType] + m_config.GrowAttributeValue * Level;
+                        // Flat growth uses level - 1, like percent growth: a value of 15 at level 4
+                        // adds 45, so level 1 gets no step.
+                        m_int_attribute_list[m_config.GrowAttributeType] = m_int_attribute_list[m_config.GrowAttributeType] + m_config.GrowAttributeValue * (Level - 1);
                     }
                     else
                     {
-                        m_int_attribute_list.Add(m_config.GrowAttributeType, m_config.GrowAttributeValue * Level);
+                        m_int_attribute_list.Add(m_config.GrowAttributeType, m_config.GrowAttributeValue * (Level - 1));
                     }
 
                     if (m_base_int_attribute_list.ContainsKey(m_config.GrowAttributeType))
                     {
-                        m_base_int_attribute_list[m_config.GrowAttributeType] = m_base_int_attribute_list[m_config.GrowAttributeType] + m_config.GrowAttributeValue * Level;
+                        m_base_int_attribute_list[m_config.GrowAttributeType] = m_base_int_attribute_list[m_config.GrowAttributeType] + m_config.GrowAttributeValue * (Level - 1);
                     }
                     else
                     {
-                        m_base_int_attribute_list.Add(m_config.GrowAttributeType, m_config.GrowAttributeValue * Level);
+                        m_base_int_attribute_list.Add(m_config.GrowAttributeType, m_config.GrowAttributeValue * (Level - 1));
                     }
                 }
 

@@ -3559,11 +3559,11 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 		if (fight_damage != null && fight_damage.Kind() != BloodFlyType.INVALID)
 		{
 			// HP is applied before the life check, so a lethal hit fires the dead skill and then
-			// Die in the same call.
+			// Die in the same call; a later hit on the dead soldier fires neither again.
 			m_soldier_attribute.AddHealth(fight_damage.Slot());
 			RefreshBloodBar(fight_damage);
 			
-			if ( !IsAlive() )
+			if ( !IsAlive() && m_soldier_state != SoldierState.DIE )
 			{
 				UseDeadSkill();
 				Die();

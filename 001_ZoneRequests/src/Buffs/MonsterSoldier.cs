@@ -28,12 +28,12 @@ namespace Buffs
         }
         
         /// <summary>
-        /// Applies a skill's health change unless the skill is of kind d. Death passives fire only
-        /// when that change kills the monster.
+        /// Applies a skill's health change unless the skill is of kind d or the monster is already
+        /// dead. Death passives fire only when that change kills the monster.
         /// </summary>
         public override void ChangeHP(Skill sai)
         {
-            if (sai != null && sai.Kind() != App.Smithy.BloodFlyType.d)
+            if (sai != null && sai.Kind() != App.Smithy.BloodFlyType.d && this.m_soldier_state != SoldierState.eBS_DIE)
             {
                 m_soldier_attribute.AddHealth(sai.Slot());
                 RefreshBloodBar(sai);

@@ -85,7 +85,7 @@ namespace Buffs
 			//消费金币
 			base.SetItemCount(item.stDetail.stEquipDetail.stEquipStrengthen.iCostGoldAmt);
 			//消费经验
-			SetExp(item.stDetail.stEquipDetail.iExp);
+			SetExp(item.stDetail.stEquipDetail.stEquipStrengthen.iExp);
 			//当前饱和度
 			SetFightIndex(item.stDetail.stEquipDetail.iSaturation);
 			//当前佩戴

@@ -216,7 +216,7 @@ public class BulletBehaviour : MonoBehaviour
 			else
 			{
 				bone_animation[0].wrapMode = WrapMode.Once;
-				float play_length = bone_animation[0].length;
+				float play_length = bone_animation[0].length * m_time_scale;
 				StartCoroutine(AnimationOverCoroutine(play_length));
 			}
 			bone_animation.Play();

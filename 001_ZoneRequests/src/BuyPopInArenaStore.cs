@@ -143,7 +143,7 @@ public class BuyPopInArenaStore : PopScreenInArena
         //处理选了负数，或者超过最大总量情况
         if (m_selectedAmount <= 0)
         {
-            m_selectedAmount = 1;
+            m_selectedAmount = Mathf.Min(1, m_maxAmount);
         }
         else if (m_selectedAmount > m_maxAmount)
         {

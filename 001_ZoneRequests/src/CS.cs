@@ -578,14 +578,13 @@ public class GnomeTreasureSnatchResultProtocolHandler : ProtocolHandlerBase
             if (resp.iFightResult == 1)
             {
                 GameProtocol.RobCross robCross = MineTreasureManager.CurrentCrossGroup.GetCross(resp.iCrossid);
-                if (robCross == null)
+                if (robCross != null)
                 {
-                    // If the cross is no longer in the group, the method returns early: the HUD is
-                    // not ended and the delegate is not called.
-                    return;
+                    // If the cross is no longer in the group, its state is left alone, but the HUD
+                    // is still ended and the delegate is still called.
+                    robCross.iState = 1;
+                    robCross.stDropList = resp.stDropList;
                 }
-                robCross.iState = 1;
-                robCross.stDropList = resp.stDropList;
             }
            
             // This direct cast throws if the current HUD is not the PVP mode type; the null check

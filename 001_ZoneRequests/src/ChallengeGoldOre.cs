@@ -207,10 +207,7 @@ public class ChallengeGoldOre : PopRegisteredInScreenType
 
             GameConfig.QMRewardBoxConfig boxConfig = QMConfigCenter.Instance.RewardBoxConfigManager.GetQMRewardBoxConfig(actBigLevConfig.iChestID);
 
-            if(!retBoxList.Contains(boxConfig))
-            {
-                retBoxList.Add(boxConfig);
-            }
+            retBoxList.Add(boxConfig);
         }
 
         return retBoxList;

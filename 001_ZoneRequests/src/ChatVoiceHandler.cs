@@ -381,6 +381,10 @@ public class ChatVoiceHandler : MonoBehaviour
 			NoticeManager.Instance.PopNotice(string.Empty, 26015, ColorTag.DefaultNoticeText, NoticeStyle.DefaultParam);
 			return;
 		}
+		if (mCurrentRecState == QM_VOICE_REC_STATE.QM_RS_RECING || mCurrentRecState == QM_VOICE_REC_STATE.QM_RS_UPLOADING)
+		{
+			return;
+		}
 		// A second PlayRec during playback only queues the message; the current playback is
 		// cleared, and OnPlayFinish starts the queued one.
 		if (mCurrentRecState == QM_VOICE_REC_STATE.QM_RS_PLAYING)

@@ -215,7 +215,7 @@ public class ChestBuyScreen : MonoBehaviour
                 return m_chest_configs.astPriceAreasInfos[i].iPrice ;
             }
         }
-        return m_chest_configs.astPriceAreasInfos[i].iPrice;
+        return i > 0 ? m_chest_configs.astPriceAreasInfos[i - 1].iPrice : result;
     }
 
     /// <summary>

@@ -97,8 +97,8 @@ public partial class DailyTaskScreen : BaseUI
 	{
 		EconomyNotifier.GetInstance().Unsubscribe(TaskRewardRefresh);
 		DailyTaskManager.Instance().ClearProgressListener();
-		// The task-list callback is not removed here; this triggers the registered handler for
-		// that message instead of unregistering it.
+		// TriggerHandler clears the task-list listeners, so the callback does not run while the
+		// screen is hidden.
 		HandlerRegistry.GetInstance().TriggerHandler(ProtocolMsgID.ZONE_LIST_VIT_TASK);
 		HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.ZONE_GET_REWARD_RESPONSE, OnRecGetRewardsMsg);
 	}

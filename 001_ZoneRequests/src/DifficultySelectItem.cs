@@ -38,7 +38,7 @@ public class DifficultySelectItem : MonoBehaviour
         // The energy cost is shown only once the item is unlocked, and the check below relies on
         // this having been set first.
         mEngyCostInfos_go.SetActive(IfUnLock());//当人物等级大于等于关卡难度需求等级的时候
-        if (mEngyCostInfos_go.activeInHierarchy)
+        if (mEngyCostInfos_go.activeSelf)
         {
             string engyStr = new LocalizedText2(m_config.iIExpendPower.ToString(), ColorTag.Tone9).GetText();
             mEngyCostInfos_go.transform.FindChild(UiPathConfig.PATH_BIGLEV_COUNT).GetComponent<QMUILabelExtend>().SetText(LocalizedText2.GetTextById(202011) + engyStr);

@@ -119,11 +119,15 @@ public class DifficultySelection : PopRegisteredInScreenType
         }
 
         int currentTimes = QMConfigCenter.Instance.VIPConfigManager.GetByFuncTypeVip(type,GameContext.GetInstance().GetPlayer().GetVipLevel());
-        // With zero buyable times at the current VIP level the add button is hidden. Nothing here
-        // shows it again on a later Init.
+        // With zero buyable times at the current VIP level the add button is hidden, otherwise it
+        // is shown again on a later Init.
         if (currentTimes == 0)
         {
             mAddCountBtn.transform.FindChild("Button_AddCount").gameObject.SetActive(false);
+        }
+        else
+        {
+            mAddCountBtn.transform.FindChild("Button_AddCount").gameObject.SetActive(true);
         }
 
     }
@@ -231,10 +235,12 @@ public class DifficultySelection : PopRegisteredInScreenType
    private void CreateItems()
     {
         m_difficultySelectItemList.Clear();
-        foreach (Transform child in m_table)
+        for (int i = m_table.childCount - 1; i >= 0; i--)
         {   
-            // Destroy is deferred to the end of the frame, so the old children are still present
-            // when UITable repositions.
+            Transform child = m_table.GetChild(i);
+            // Destroy is deferred to the end of the frame, so the old children are detached first
+            // and are not present when UITable repositions.
+            child.parent = null;
             GameObject.Destroy(child.gameObject);
         }
         List<QMSmallLevelConfig> currentList =  QMConfigCenter.Instance.SmallLevelConfigManager.GetListSmallLevelConfByBigLevel(mBigLevId);

@@ -394,7 +394,7 @@ namespace Display
 			// Target is today's server date at the given clock time.
 			DateTime target = new DateTime(now.Year, now.Month, now.Day, hour, minute, second);
 			TimeSpan span = target - s_zero_time;
-			int targetSeconds = Convert.ToInt32(span.TotalSeconds) + GameContext.GetInstance().GetServerTimeOffset();
+			int targetSeconds = Convert.ToInt32(span.TotalSeconds) + GetDiffLocalAndServer() + GameContext.GetInstance().GetServerTimeOffset();
 			int nowSeconds = GetServerTimestamp();
 			// A timestamp more than a day before the target returns true.
 			if (timestamp < targetSeconds - 86400)
@@ -732,8 +732,8 @@ namespace Display
 			return offset;
 		}
 		/// <summary>
-		/// Replaces each #id# token with the localized text for that id. Output is capped at 512
-		/// UTF-8 bytes, so longer expansions overflow the buffer. A token with no closing # runs to
+		/// Replaces each #id# token with the localized text for that id. The output buffer starts at
+		/// 512 UTF-8 bytes and grows for longer expansions. A token with no closing # runs to
 		/// the end of the input.
 		/// </summary>
 		public static string ExpandTokenText(string text)
@@ -759,17 +759,26 @@ namespace Display
 					byte[] replacementBytes = System.Text.Encoding.UTF8.GetBytes(replacement);
 					for (int i = 0; i < replacementBytes.Length; i++)
 					{
-						output[outIndex] = replacementBytes[i];
+						WriteOutputByte(ref output, outIndex, replacementBytes[i]);
 						outIndex++;
 					}
 				}
 				else
 				{
-					output[outIndex] = source[index];
+					WriteOutputByte(ref output, outIndex, source[index]);
 					outIndex++;
 				}
 			}
 			return CommonTools.GetStringFromByteArr(output);
+		}
+		private static void WriteOutputByte(ref byte[] buffer, int index, byte value)
+		{
+			// Keeps at least one zero byte after the written data.
+			if (index + 1 >= buffer.Length)
+			{
+				Array.Resize(ref buffer, buffer.Length * 2);
+			}
+			buffer[index] = value;
 		}
 		/// <summary>
 		/// Maps the ASCII codes for '0' to '9' onto 0-9. Any other byte gives 0.

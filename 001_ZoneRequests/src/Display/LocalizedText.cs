@@ -67,7 +67,8 @@ public class LocalizedText {
                 XmlReader reader = XmlReader.Create( sr );
 				// Elements are matched by name to fixed slots; a repeated element overwrites its
 				// slot, unknown ones are skipped.
-				while( reader.Read() )
+				reader.Read();
+				while( !reader.EOF )
 				{
 					//案件節點為開始
 					if( reader.NodeType == XmlNodeType.Element )
@@ -136,7 +137,15 @@ public class LocalizedText {
 						{
 							m_all_text[14] = reader.ReadElementContentAsString();
 						}
+						else
+						{
+							reader.Read();
+						}
                     }
+					else
+					{
+						reader.Read();
+					}
 				}
 			}
 			else

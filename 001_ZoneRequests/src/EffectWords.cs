@@ -523,6 +523,10 @@ public class EffectWords : MonoBehaviour
 	/// </summary>
 	private void FlyOver()
 	{
+		if (m_tweenAlph != null)
+		{
+			TweenAlpha.Begin(gameObject, 0f, 1f);
+		}
 		gameObject.SetActive(false);
 		ResourcePool.ReleaseResource(ResourcePathConfig.EFF_HP_WORDS_PATH, gameObject);
 	}

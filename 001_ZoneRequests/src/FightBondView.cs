@@ -80,6 +80,7 @@ public class FightBondView : MonoBehaviour
 	IEnumerator BondAnimation(GameObject light, List<GameObject> iconList, List<int> labelList)
 	{
 		light.transform.localPosition = new Vector3 (-1000, 0, 1);
+		light.SetActive (true);
 
 		// 播放英雄图标的动画
 		for (int i = 0; i < iconList.Count; i++) 
@@ -89,6 +90,7 @@ public class FightBondView : MonoBehaviour
 			GameObject go = iconList [iconList.Count - 1 - i];
 			go.transform.localPosition = new Vector3 (-415 + 80 * i, 0, 0);
 			go.transform.localScale = new Vector3 (1.2f, 1.2f, 1);
+			TweenAlpha.Begin (go, 0f, 1);
 			TweenScale tp = UnityMiddleWare.AddOnlyComponent<TweenScale>(go);
 			tp.from = new Vector3 (2, 2, 1);
 			tp.to = Vector3.one;
@@ -108,6 +110,7 @@ public class FightBondView : MonoBehaviour
 		for(int i=0;i<labelList.Count;i++)
 		{
 			mBondWord.gameObject.SetActive(true);
+			TweenAlpha.Begin (mBondWord.gameObject, 0f, 1);
 
 			QMUILabelExtend label = mBondWord.FindChild (EncodedStringCache.GetLabelPath()).GetComponent<QMUILabelExtend> ();
 

@@ -183,10 +183,11 @@ public class FightMasterStoreGoodsItem : GoodsItemBasic
     {
         Zone_PVPStoreInfo_Notify info = (Zone_PVPStoreInfo_Notify)res;
 
-        // Only resets for this store type are handled; the tip is refreshed but the buy button
-        // state is left as it is.
+        // Only resets for this store type are handled; the buy button state and the tip are
+        // refreshed.
         if (info.iStoreType == (int)ShopType.FIGHT_MASTER)
         {
+            SetBuyBtnState(CanBuyOrNot);
             ShowLimitBuyTip(mGoodsConfig.LimitBuyType, mGoodsConfig.LimitBuyCount - FightMasterState.GetGoodsBoughtCount(mGoodsConfig.GoodsId));
         }
     }

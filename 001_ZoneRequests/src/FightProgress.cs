@@ -98,15 +98,14 @@ public class FightProgress : MonoBehaviour
     }
 
     /// <summary>
-    /// Example: right 200, length 400, rate 0.25 gives 100. Clamped at 0, so the head never goes
-    /// below x 0 even when the left end is negative.
+    /// Example: right 200, length 400, rate 0.25 gives 100. Clamped at the left end of the bar.
     /// </summary>
     private int CalculateBossSignPosX(float curRate)
     {
         int num = (int)(m_prosseceRightPos + 0.5f);
         float f = m_prosseceLength * curRate;
         num = (int)(m_prosseceRightPos - f);
-        num = Mathf.Max(0, num);
+        num = Mathf.Max((int)m_prosseceLeftPos, num);
         return num;
     }
 

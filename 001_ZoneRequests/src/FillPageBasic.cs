@@ -26,7 +26,7 @@ public class FillPageBasic : MonoBehaviour
     }
     protected virtual void OnDisable()
     {
-        if (mDragViewCam != null && mDragViewCam.OnTurnPageFinish == null)
+        if (mDragViewCam != null && mDragViewCam.OnTurnPageFinish != null)
         {
             mDragViewCam.OnTurnPageFinish -= OnTurnPage;
         }

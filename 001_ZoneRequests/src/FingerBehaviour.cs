@@ -147,6 +147,7 @@ public class FingerBehaviour : MonoBehaviour {
     {
         isStop = true;
         isCir = false;
+        StopAllCoroutines();
         transform.localScale = startScale;
         TweenPosition tp = GetComponent<TweenPosition>();
         if (tp != null)

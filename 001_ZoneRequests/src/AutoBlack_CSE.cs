@@ -60,7 +60,7 @@ public class AutoBlack_CSE : ForceBlack_CSE
     protected override void StartEffect()
     {
         // The started flag makes repeated calls start only one mask and one timer.
-        if (!m_has_started)
+        if (!m_has_started && m_black_mask != null)
         {
             m_has_started = true;
             m_black_mask.SetActive(true);

@@ -37,7 +37,7 @@ public class ForceBlack_CSE : Base_CSE
     protected virtual void Awake()
     {
         // The mask is only looked up and hidden in the init level; elsewhere m_black_mask stays
-        // unset and StartEffect would dereference null.
+        // unset and StartEffect does nothing.
         if (UJSON.UJsonManager.Instance.GetInitLevelName() == Application.loadedLevelName)
         {
             if (m_black_mask == null)
@@ -65,7 +65,7 @@ public class ForceBlack_CSE : Base_CSE
 
     protected virtual void StartEffect()
     {
-        if (!m_has_started)
+        if (!m_has_started && m_black_mask != null)
         {
             m_has_started = true;
             m_black_mask.SetActive(true);

@@ -10,6 +10,7 @@ public class GameServerListPanel : MonoBehaviour {
     private const int GROUP_ITEM_COUNT = 20;//20个一组
     string NEAR_TAG_NAME = LocalizedText2.GetTextById(200357);    //最近登录的服务器的tag名字
     string mCurrentViewListName = string.Empty; //当前显示的服务器标记
+    string mFetchViewListName = string.Empty; //正在查询的服务器标记
 	private Transform mTran = null;
     private Transform mServerListTran = null;
     private Transform mCurrentSelectTran = null;
@@ -133,9 +134,12 @@ public class GameServerListPanel : MonoBehaviour {
                     }
                 }
 
-                // The group keyed by the current tag is replaced, so a response that arrives after
-                // the tag has changed goes into the newer tag's group.
-                mServerGroupList[mCurrentViewListName] = infos;
+                // The group keyed by the requested tag is replaced; the view is refreshed only when
+                // that tag is still the one on screen.
+                mServerGroupList[mFetchViewListName] = infos;
+                if (mFetchViewListName != mCurrentViewListName) {
+                    return;
+                }
                 //重置位置
                 Transform serverViewScroll = mServerListTran.FindChild("ServerViewList/ServerViews");
                 serverViewScroll.FindChild("Scroll").GetComponent<UIDragablePanelExtend>().ResetPosition();
@@ -249,6 +253,7 @@ public class GameServerListPanel : MonoBehaviour {
                 // The first number in the label is the 1-based start of the group. A label
                 // starting at 21 gives query indices 20 to 39.
                 int queryBegin = int.Parse(nameSplit) - 1;
+                mFetchViewListName = mCurrentViewListName;
                 FetchServerListRequest.SendFetchServerList(queryBegin, queryBegin + GROUP_ITEM_COUNT - 1);
             } else {
                 //重置位置

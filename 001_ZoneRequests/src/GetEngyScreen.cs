@@ -89,6 +89,10 @@ public class GetEngyScreen : MonoBehaviour
         // is active. The refresh below covers state changes made while hidden.
         HandlerRegistry.GetInstance().AddProtocolCallback(GameProtocol.ProtocolMsgID._ID_SC_GETENERGY_RESP, OnRecGetEngyMsg);
         HandlerRegistry.GetInstance().AddProtocolCallback(GameProtocol.ProtocolMsgID._ID_SC_GETENERGY_NOTIFY, OnRecGetStateNotifyMsg);        
+        if (m_animaIsPlaying)
+        {
+            StartCoroutine(DoOnEffectFinish());
+        }
         RefreshInfos();
     }
 

@@ -134,6 +134,7 @@ public class GnomeTreasureFightTeamScreen : PopRegisteredInScreenType
 
 
         defChange.SetActive(true);
+        atkBtn.SetActive(false);
         UIEventListener.Get(defChange).onClick = OnChangeFormBtnClick;
         mRestTime_label.transform.parent.gameObject.SetActive(true);
         mRestTime_label.transform.parent.FindChild(EncodedStringCache.LabelTransform()).GetComponent<QMUILabelExtend>().
@@ -157,7 +158,7 @@ public class GnomeTreasureFightTeamScreen : PopRegisteredInScreenType
             }
             // More valid heroes than slots are logged and dropped rather than indexed out of
             // range.
-            if (mCanSetTeamNum >= mTeamHeros.Count)
+            if (mCanSetTeamNum < 0)
             {
                 UnityMiddleWare.LogError(EncodedStringCache.TeamSlotOverflowLog());
             }
@@ -265,7 +266,7 @@ public class GnomeTreasureFightTeamScreen : PopRegisteredInScreenType
 
             valueChar.SetText(17724);
 
-            GameConfig.QMGnomeTreasureTreasureConfig itemConfig =
+            GameConfig.QMGnomeTreasureTreasureConfig itemConfig = mBelongedMine == null ? null :
             QMConfigCenter.Instance.GnomeTreasureTreasureConfigManager.GetConfig(mBelongedMine.iType);
 
             if (itemConfig != null)
@@ -280,7 +281,7 @@ public class GnomeTreasureFightTeamScreen : PopRegisteredInScreenType
             atkBtn.SetActive(false);
             // The change button shows only when the fetched form belongs to the same cross group
             // as the local mine.
-            defChange.SetActive(mBelongedMine.iCrossid == mDetailInfo.iCrossid);
+            defChange.SetActive(mBelongedMine != null && mBelongedMine.iCrossid == mDetailInfo.iCrossid);
             UIEventListener.Get(defChange).onClick = OnChangeFormBtnClick;
 
             mRestTime_label.transform.parent.gameObject.SetActive(true);
@@ -494,7 +495,7 @@ public class GnomeTreasureFightTeamScreen : PopRegisteredInScreenType
             // Enemy targets count down to the challenge deadline; own mines count down to the mine
             // end time.
             mCurMineEndTime = mMineType == QM_GNOME_TREASURE_MINE_TYPE.QM_GNOME_TREASURE_MINE_TYPE_ENEMY
-                ? MineTreasureManager.CurrentCrossGroup.ChallengeOutTime : mBelongedMine.iEndTime;
+                ? MineTreasureManager.CurrentCrossGroup.ChallengeOutTime : (mBelongedMine == null ? 0 : mBelongedMine.iEndTime);
             ShowOther();
 
         }

@@ -316,10 +316,11 @@ public class GnomeTreasureInviteMeScreen : PopRegisteredInScreenType
 
     void OnMineOrBoardClick(GameObject go)
     {
-        // Slot objects are named prefix + "%%" + index; ss[0] picks the kind and ss[1] is parsed
-        // as the index into mPositionsInfo. A name without the separator leaves ss with one
-        // element, so reading ss[1] would throw.
-        string[] ss = go.name.Split(new string[] { ITEM_NAME_SPLIT }, StringSplitOptions.None);
+        // Slot objects are named prefix plus index, so a stone's name is split after the prefix;
+        // ss[0] picks the kind and ss[1] is parsed as the index into mPositionsInfo.
+        string[] ss = go.name.StartsWith(NAME_MINE_STONE_DEMO, StringComparison.Ordinal)
+            ? new string[] { NAME_MINE_STONE_DEMO, go.name.Substring(NAME_MINE_STONE_DEMO.Length) }
+            : go.name.Split(new string[] { ITEM_NAME_SPLIT }, StringSplitOptions.None);
         if (ss[0] == NAME_MINE_STONE_DEMO)
         {
             if (IsOverdue)

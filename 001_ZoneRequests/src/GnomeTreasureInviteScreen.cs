@@ -405,7 +405,13 @@ public class GnomeTreasureInviteScreen : PopRegisteredInScreenType
             // centre and down. With more, the first two names are shown plus a line with the
             // total, unless everyone is selected, in which case one summary text replaces the
             // names.
-            if (list.Count == 1)
+            if (list.Count == 0 && !MineTreasureManager.AreAllEligibleFriendsSelected())
+            {
+                mPlayerNamesUp.gameObject.SetActive(false);
+                mPlayerNameDown.gameObject.SetActive(false);
+                mPlayersNames.GetComponent<QMUILabelExtend>().SetText(string.Empty);
+            }
+            else if (list.Count == 1)
             {
                 mPlayerNamesUp.gameObject.SetActive(false);
                 mPlayerNameDown.gameObject.SetActive(false);
@@ -456,7 +462,13 @@ public class GnomeTreasureInviteScreen : PopRegisteredInScreenType
                     list.Add(memberName);
                 }
             }
-            if (list.Count == 1)
+            if (list.Count == 0 && !MineTreasureManager.AreAllEligibleGuildMembersSelected())
+            {
+                mPlayerNamesUp.gameObject.SetActive(false);
+                mPlayerNameDown.gameObject.SetActive(false);
+                mPlayersNames.GetComponent<QMUILabelExtend>().SetText(string.Empty);
+            }
+            else if (list.Count == 1)
             {
                 mPlayerNamesUp.gameObject.SetActive(false);
                 mPlayerNameDown.gameObject.SetActive(false);

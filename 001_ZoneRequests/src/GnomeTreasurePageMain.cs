@@ -78,8 +78,8 @@ public class GnomeTreasurePageMain : GnomeTreasurePageBasic
     {
         // The price follows the mine selected in MineTreasureManager, not mMineID.
         TupleClass<ECONOMY_RESOURCE_TYPE, int> tCost = QMConfigCenter.Instance.GnomeTreasureSearchConfigMgr.GetPrice(MineTreasureManager.SelectedMineIdx);
-        mCostInfo_search.FindChild("Image_Free").gameObject.SetActive(tCost.Value2 > 0);
-        mCostInfo_search.FindChild("Part_Price").gameObject.SetActive(tCost.Value2 <= 0);
+        mCostInfo_search.FindChild("Image_Free").gameObject.SetActive(tCost.Value2 <= 0);
+        mCostInfo_search.FindChild("Part_Price").gameObject.SetActive(tCost.Value2 > 0);
         if (tCost.Value2 > 0)
             mCostInfo_search.FindChild("Text_Price_Info").GetComponent<QMUILabelExtend>().SetText(tCost.Value2.ToString());
     }

@@ -228,9 +228,11 @@ public class GnomeTreasurePageMine : GnomeTreasurePageBasic
 
     void OnMineOrBoardClick(GameObject go)
     {
-        // Splits on "%%"; a stone object's name must have the form prefix%%index, so split[1] is
-        // the slot index parsed below.
-        string[] split = go.name.Split(new string[] { ITEM_NAME_SPLIT }, System.StringSplitOptions.None);
+        // A stone object's name is prefix plus index, so it is split after the prefix and
+        // split[1] is the slot index parsed below; other names are split on "%%".
+        string[] split = go.name.StartsWith(NAME_MINE_STONE_DEMO, System.StringComparison.Ordinal)
+            ? new string[] { NAME_MINE_STONE_DEMO, go.name.Substring(NAME_MINE_STONE_DEMO.Length) }
+            : go.name.Split(new string[] { ITEM_NAME_SPLIT }, System.StringSplitOptions.None);
         if (split[0] == NAME_MINE_STONE_DEMO)
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_GNOME_TREASURE_SEND_TEAM, SCREEN_TYPE.SCREEN_GNOME_TREASURE_FIGHT_TEAM);

@@ -91,6 +91,7 @@ public class GnomeTreasureSelectTimeScreen : PopRegisteredInScreenType
         TupleClass<ECONOMY_RESOURCE_TYPE, int> categoryID = new TupleClass<ECONOMY_RESOURCE_TYPE, int>(resourceType, itemID);
         // AddRange appends to what is already there, so calling Init again without clearing
         // mAllData shows the earlier category's rows too.
+        mAllData.Clear();
         mAllData.AddRange(QMConfigCenter.Instance.GnomeTreasureTreasureConfigManager.GetCategoryConfigs(categoryID));
         // Shortest dig time first, with null configs at the end; List.Sort is not stable, so rows
         // with equal times can come out in any order.

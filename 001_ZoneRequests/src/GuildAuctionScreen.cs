@@ -96,14 +96,21 @@ public class GuildAuctionScreen : BaseUI
 	}
 
 	/// <summary>
-	/// The table is refreshed using only the new count; ids not in mEachBootyItem would make
-	/// OnTargetShow throw.
+	/// The table is refreshed using only the new count; ids not yet in mEachBootyItem get a new
+	/// item first.
 	/// </summary>
 	public void RefreshBooty(List<int> boodyID)
 	{
 		this.mBootyList = GuildManager.GetInstance().GetBootiesWithReward();
 		if (this.mBootyList != null)
 		{
+			for (int i = 0; i < this.mBootyList.Count; i++)
+			{
+				if (!this.mEachBootyItem.ContainsKey(this.mBootyList[i].id))
+				{
+					this.mEachBootyItem.Add(this.mBootyList[i].id, new GuildAuctionItem(this));
+				}
+			}
 			this.mTable.GetComponent<QMUITableManager>().RefreshTableItem(this.mBootyList.Count);
 		}
 	}

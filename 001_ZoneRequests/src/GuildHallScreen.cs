@@ -311,8 +311,8 @@ public class GuildHallScreen : BaseUI
     public void ResponeFindGuilds(List<ApplyGuildInfo> infos)
     {
         mCurFindGuilds = infos;
-        // An empty result keeps the current view and only shows a notice. mCurFindGuilds still
-        // holds the empty list, though.
+        // An empty result keeps the current view and shows a notice. mCurFindGuilds holds the
+        // empty list, so rows of an earlier search are released.
         if (mCurFindGuilds.Count > 0)
         {
             ReleaseAll();
@@ -320,6 +320,10 @@ public class GuildHallScreen : BaseUI
         }
         else
         {
+            if (!mIsListPart)
+            {
+                ReleaseAll();
+            }
             NoticeManager.Instance.PopNotice(UIConstString.S_TEMP_CONST, new LocalizedText2(17324), NoticeStyle.DefaultParam);
         }
     }

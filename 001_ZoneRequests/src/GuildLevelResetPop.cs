@@ -70,9 +70,9 @@ public class GuildLevelResetPop : MonoBehaviour
         int needGold = 0;
         if (mConfig != null)
         {
-            needGold = mConfig.iResetCost;
+            needGold = isReset ? mConfig.iResetCost : mConfig.iOpenCost;
         }
-        // The cost shown in both modes is iResetCost, even when opening.
+        // The cost shown is iResetCost when resetting and iOpenCost when opening.
         int haveGold = GuildManager.GetInstance().GetSelfGuildActiveValue();
         if (isReset)
         {

@@ -117,8 +117,7 @@ public class HeroDetailUI : BaseUI
         UISoldierFactory.ClearSoldierDelegate();
         List<string> delList = new List<string>();
         // The model name goes on the list only while this hero is not in battle. The icons of
-        // skills whose type is 802 are always added. Only the names on this list are passed to
-        // KeepOnlyResources.
+        // skills whose type is 802 are always added. Only the names on this list are unloaded.
         if (!GameContext.Instance().Battle_DataTransfer().IsInBattle(mSoldier))
         {
             delList.Add(mSoldier.Config().ModelName);
@@ -132,7 +131,7 @@ public class HeroDetailUI : BaseUI
                 delList.Add(CommonTools.GetStringFromByteArr(config.SkillConfig.szIcon_name));
             }
         }
-        ResourceManager.Instance().KeepOnlyResources(delList);
+        ResourceManager.Instance().UnloadResources(delList);
     }
 
     #endregion

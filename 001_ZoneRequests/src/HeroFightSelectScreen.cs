@@ -66,7 +66,7 @@ public partial class HeroFightSelectScreen : BaseUI
 
     protected override void OnDestroy()
     {
-        // The list passed on leaves out icons still used by team members, helpers and the player's
+        // The list passed on keeps only icons still used by team members, helpers and the player's
         // profile.
         base.OnDestroy();
         //清掉出战士兵信息
@@ -84,8 +84,8 @@ public partial class HeroFightSelectScreen : BaseUI
 
         for (int i = 0; i < mResourceNameList.Count; i++)
         {
-            if (tListFightIconName.Contains(mResourceNameList[i])
-                || mResourceNameList[i] == tBigPlayerProfileResourceName)
+            if (!(tListFightIconName.Contains(mResourceNameList[i])
+                || mResourceNameList[i] == tBigPlayerProfileResourceName))
             {
                 mResourceNameList.RemoveAt(i);
                 // Step back after RemoveAt so the entry that shifted into slot i is not skipped.

@@ -53,28 +53,31 @@ public class HeroIconBehaviour : MonoBehaviour
 
         // The icon Back 
         UISprite iconBack = mTran.FindChild("IngameIcon_Bottom_Sprite").GetComponent<UISprite>();
-        // heroConfig is dereferenced here even though the icon load above allows it to be null.
-        GameConfig.QMHeroUnlockConfig unlockConfig = QMConfigCenter.Instance.HeroUnlockManager.GetHeroUnlockConf(heroConfig.SoldierID);
-        HERO_QUALITY_TYPE heroQualityType = ConfigTypeConverter.ConvertHeroQuality(unlockConfig.iHero_quality);
-        if (heroQualityType == HERO_QUALITY_TYPE.HERO_2_STAR)
+        // The quality back is only set when a hero config is available.
+        if (heroConfig != null)
         {
-            iconBack.spriteName = "IngameIcon_Bottom_White_Sprite";
-        }
-        else if (heroQualityType == HERO_QUALITY_TYPE.HERO_1_STAR)
-        {
-            iconBack.spriteName = "IngameIcon_Bottom_Green_Sprite";
-        }
-        else if (heroQualityType == HERO_QUALITY_TYPE.HERO_3_STAR)
-        {
-            iconBack.spriteName = "IngameIcon_Bottom_Blue_Sprite";
-        }
-        else if (heroQualityType == HERO_QUALITY_TYPE.HERO_4_STAR)
-        {
-            iconBack.spriteName = "IngameIcon_Bottom_Purple_Sprite";
-        }
-        else
-        {
-            iconBack.spriteName = "IngameIcon_Bottom_Gold_Sprite";
+            GameConfig.QMHeroUnlockConfig unlockConfig = QMConfigCenter.Instance.HeroUnlockManager.GetHeroUnlockConf(heroConfig.SoldierID);
+            HERO_QUALITY_TYPE heroQualityType = ConfigTypeConverter.ConvertHeroQuality(unlockConfig.iHero_quality);
+            if (heroQualityType == HERO_QUALITY_TYPE.HERO_2_STAR)
+            {
+                iconBack.spriteName = "IngameIcon_Bottom_White_Sprite";
+            }
+            else if (heroQualityType == HERO_QUALITY_TYPE.HERO_1_STAR)
+            {
+                iconBack.spriteName = "IngameIcon_Bottom_Green_Sprite";
+            }
+            else if (heroQualityType == HERO_QUALITY_TYPE.HERO_3_STAR)
+            {
+                iconBack.spriteName = "IngameIcon_Bottom_Blue_Sprite";
+            }
+            else if (heroQualityType == HERO_QUALITY_TYPE.HERO_4_STAR)
+            {
+                iconBack.spriteName = "IngameIcon_Bottom_Purple_Sprite";
+            }
+            else
+            {
+                iconBack.spriteName = "IngameIcon_Bottom_Gold_Sprite";
+            }
         }
 
         // The icon outline
@@ -240,14 +243,20 @@ public class HeroIconBehaviour : MonoBehaviour
 
     public void OnHeroSelect(BaseSoldierBehaviour soldier)
     {
-        // Throws for non-HeroBehaviour portraits, where mHeroDragLine is null.
-        mHeroDragLine.OnHeroSelect(soldier);
+        // Non-HeroBehaviour portraits have no drag line, so mHeroDragLine may be null.
+        if (mHeroDragLine != null)
+        {
+            mHeroDragLine.OnHeroSelect(soldier);
+        }
     }
 
     //当应用脱离游戏界面时，停治所有的遥感点击功能 （联运需求2014.09.15） 
     public void StopDrag()
     {
-        mHeroDragLine.gameObject.GetComponent<BoxCollider>().enabled = false;
+        if (mHeroDragLine != null)
+        {
+            mHeroDragLine.gameObject.GetComponent<BoxCollider>().enabled = false;
+        }
     }
 
     //当应用脱离游戏界面时，停治所有的遗感点击功能 （联运需求2014.09.15）

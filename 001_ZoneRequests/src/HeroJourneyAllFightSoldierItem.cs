@@ -11,7 +11,7 @@ public class HeroJourneyAllFightSoldierItem : AllFightSoldierItem
     /// A hero not yet selected with an attack bonus rate of zero or less cannot be picked; a notice
     /// is shown instead.
     /// </summary>
-    protected virtual void OnFightClick(GameObject go)
+    protected override void OnFightClick(GameObject go)
     {
         if (mSoldier != null && !mIsSelect && mSoldier.AttackBonusRate() <= 0)
         {

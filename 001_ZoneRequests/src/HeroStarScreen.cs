@@ -42,8 +42,8 @@ public class HeroStarScreen : BaseUI
 
     protected override void LogicOnDisable()
     {
-        // The star-up reply callback is fired here rather than removed, unlike the two compose
-        // callbacks below.
+        // TriggerHandler clears the star-up reply listeners, so the callback is removed here, like
+        // the two compose callbacks below.
         Display.HandlerRegistry.GetInstance().TriggerHandler(GameProtocol.ProtocolMsgID.STAR_UP_HERO_RSP);
         Display.HandlerRegistry.GetInstance().RemoveProtocolCallback(GameProtocol.ProtocolMsgID.ITEM_COMPOSE_RSP, ComposeSuccess);
         Display.HandlerRegistry.GetInstance().RemoveProtocolCallback(GameProtocol.ProtocolMsgID.EQUIP_COMPOSE_RSP, ComposeSuccess);

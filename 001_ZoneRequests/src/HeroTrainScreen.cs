@@ -267,8 +267,8 @@ public class HeroTrainScreen : BaseUI
         }
         // The current stats are written on every refresh, in both branches, so they follow the
         // hero after each training result.
-        mTrainExplain.FindChild("CurrentOutLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().Hp().Value().ToString(), ColorTag.Tone6));
-        mTrainExplain.FindChild("CurrentHPLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().Output().Value().ToString(), ColorTag.Tone6));
+        mTrainExplain.FindChild("CurrentOutLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().Output().Value().ToString(), ColorTag.Tone6));
+        mTrainExplain.FindChild("CurrentHPLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().Hp().Value().ToString(), ColorTag.Tone6));
         mTrainExplain.FindChild("CurrentPhyLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().PhysiczalviNiase().Value().ToString(), ColorTag.Tone6));
         mTrainExplain.FindChild("CurrentMagLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().MagicDefense().Value().ToString(), ColorTag.Tone6));
         mTrainExplain.FindChild("CurrentLevelLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("#{13453}" + mSoldier.TrainLevel().ToString(), ColorTag.Tone9));

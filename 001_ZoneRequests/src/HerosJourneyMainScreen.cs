@@ -291,6 +291,10 @@ public class HerosJourneyMainScreen : BaseUI
             // old name until it is shown.
             if(!CheckIsCanSee(index+ 1))
             {
+                if (player01.parent == null)
+                {
+                    player01.parent = mPool;
+                }
                 player01.gameObject.SetActive(false);
                 return;
             }
@@ -373,6 +377,10 @@ public class HerosJourneyMainScreen : BaseUI
         {
             if (!CheckIsCanSee(index + 1))
             {
+                if (box.parent == null)
+                {
+                    box.parent = mPool;
+                }
                 box.gameObject.SetActive(false);
                 return;
             }
@@ -563,7 +571,7 @@ public class HerosJourneyMainScreen : BaseUI
             else
             {
                 // The clone starts without a parent; FillPlayerHead and FillBox attach it to
-                // mTable.
+                // mTable, or to the pool when it is hidden.
                 GameObject obj = UnityMiddleWare.InstantiateGameObject(mDemo.gameObject);
 
                 if(obj != null)

@@ -100,10 +100,19 @@ public class HerosJourneyRaidPop : BaseUI
                 nextConfig = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(vipLevel + extended);
             }
 
-            ret = new LocalizedText2(152250, ColorTag.Tone24,
-                QMInfo.LTA + nextConfig.iVip_level.ToString(),
-                config.iMop_Up_Free_Times.ToString(),
-                nextConfig.iMop_Up_Free_Times.ToString());
+            if (nextConfig == null)
+            {
+                ret = new LocalizedText2(152251, ColorTag.Tone24,
+                    QMInfo.LTA + vipLevel.ToString(),
+                    config.iMop_Up_Free_Times.ToString());
+            }
+            else
+            {
+                ret = new LocalizedText2(152250, ColorTag.Tone24,
+                    QMInfo.LTA + nextConfig.iVip_level.ToString(),
+                    config.iMop_Up_Free_Times.ToString(),
+                    nextConfig.iMop_Up_Free_Times.ToString());
+            }
         }
 
         return new LocalizedText2(string.Empty);

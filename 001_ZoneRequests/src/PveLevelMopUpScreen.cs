@@ -93,8 +93,15 @@ public class PveLevelMopUpScreen : BaseUI
                 nextVip = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(vipLevel + vipLevel_index);
             }
             // The prompt shows the next better VIP level, the current free count and that level's
-            // free count.
-            str = new LocalizedText2(152250, ColorTag.Tone24, new object[] { TableText.Text_Vip + nextVip.iVip_level.ToString(), vip.iMop_Up_Free_Times.ToString(), nextVip.iMop_Up_Free_Times.ToString() });
+            // free count; with no better level it shows the current level and count.
+            if (nextVip == null)
+            {
+                str = new LocalizedText2(152251, ColorTag.Tone24, new object[] { TableText.Text_Vip + vipLevel.ToString(), vip.iMop_Up_Free_Times.ToString() });
+            }
+            else
+            {
+                str = new LocalizedText2(152250, ColorTag.Tone24, new object[] { TableText.Text_Vip + nextVip.iVip_level.ToString(), vip.iMop_Up_Free_Times.ToString(), nextVip.iMop_Up_Free_Times.ToString() });
+            }
         }
         return str;
     }

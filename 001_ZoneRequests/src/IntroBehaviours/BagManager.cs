@@ -622,7 +622,7 @@ namespace IntroBehaviours
       }
 
       if (requirment.ContainsKey(QMBagType.FORMATION)
-        && GameContext.q().v().ah().Count + requirment[QMBagType.FORMATION] >= this.GetBag(QMBagType.FORMATION).Capacity())
+        && GameContext.q().v().ah().Count + requirment[QMBagType.FORMATION] > this.GetBag(QMBagType.FORMATION).Capacity())
       {
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NONE, SCREEN_TYPE.PROMPT_TOWARDS_FUNCTION);
         var screenGO = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.PROMPT_TOWARDS_FUNCTION);

@@ -129,11 +129,12 @@ namespace IntroBehaviours
         }
 
         /// <summary>
-        /// With a null buff_state, InitializeBuff is never called, so GetBuffSource() returns
-        /// whatever an earlier init set, or null on a fresh buff, and that dereference throws.
+        /// With a null buff_state, InitializeBuff is never called, so only the passed buff source
+        /// is stored before it is read.
         /// </summary>
         public virtual void InitializeFromTemplate(FightSoldier target_soldier, FightSoldier source_soldier, BuffSource buff_src, BUFF_DURATION_TYPE duration_type, BuffState buff_state)
         {
+            SetBuffSource(buff_src);
             if (buff_state != null)
             {
                 InitializeBuff(target_soldier, source_soldier, buff_src, buff_state.GetParam(), duration_type, buff_state.GetDurationTime(), buff_state.GetGapTime());

@@ -14,7 +14,7 @@ namespace IntroBehaviours
 		public delegate void AttributeChange();
 		protected EquipConfig Config;
 		protected int Level = 0;
-		private int m_fight_index;
+		private int m_fight_index = -1;
 		protected AttributeChange AttributeChanged;
 		public EquipmentBase(int instance, GameProtocol.ItemInfo item) : base(instance, item)
 		{

@@ -17,6 +17,7 @@ namespace IntroBehaviours
     {
         private Battle.HeroBehaviour mHero;
         private MonsterBehaviour mMonster;
+        private bool mFinished;
 
         public HeroAttackTutorial()
         {
@@ -32,6 +33,7 @@ namespace IntroBehaviours
             else
             {
                 base.Begin(config);
+                this.mFinished = false;
                 HeroAttackTutorialConfig tmpConfig = this.currentConfig as HeroAttackTutorialConfig;
                 if (tmpConfig == null)
                 {
@@ -56,6 +58,8 @@ namespace IntroBehaviours
         {
             TutorialManager.Instance.GetFinger().SetActive(false);
             this.mMonster.OnFirstHit = null;
+            this.mFinished = true;
+            TutorialManager.Instance.SetMapClick(Vector3.zero, Vector2.zero, null);
             // Drag and skill are locked again once the step is done.
             this.mHero.SetDragLocked(true);
             this.mHero.SetSkillLocked(true);
@@ -94,11 +98,11 @@ namespace IntroBehaviours
 
         /// <summary>
         /// Runs every frame and moves the circle, finger and tap area with the monster until
-        /// coroutines are cleared.
+        /// coroutines are cleared or the step finishes.
         /// </summary>
         private IEnumerator SetFingerFollewSoldier()
         {
-            while (true)
+            while (!this.mFinished)
             {
                 GameObject finger = TutorialManager.Instance.GetFinger();
                 Vector3 vec = UnityMiddleWare.WorldToLocalPoint(finger.transform.parent, this.mMonster.transform.position);

@@ -718,7 +718,9 @@ namespace IntroBehaviours
 			if (this.IsDragging())
 			{
 				this.dragLine.Hide();
+				this.isDragging = false;
 			}
+			this.activeTouchId = -4;
 		}
 
 		public override void OnSoldierDie(BaseSoldierBehaviour soldier)
@@ -733,7 +735,7 @@ namespace IntroBehaviours
 					return;
 				}
 			}
-			if (null == this.m_target_soldier || null == soldier)
+			if (null == soldier)
 			{
 				return;
 			}

@@ -142,6 +142,7 @@ namespace IntroBehaviours
 			}
 			
 			//死亡战士做一些处理
+			AllSoldiers.Clear();
 			AllSoldiers.AddRange(SelfSoldiers);
 			AllSoldiers.AddRange(EnemySoldiers);
 			AllSoldiers.AddRange(SelfBuilds);
@@ -799,6 +800,7 @@ namespace IntroBehaviours
 			{
 				ArrangeFormation();
 				SetInputLocked(true);
+				SendWinMessage();
 				foreach (BaseSoldierBehaviour soldier in SelfSoldiers)
 				{
 					if (soldier != null)

@@ -68,6 +68,7 @@ namespace IntroBehaviours
                         Triggered = true;
                         ApplyWorkEffects();
                         Release();
+                        return;
                     }
                 }
 

@@ -55,6 +55,7 @@ namespace IntroBehaviours
 			else
 			{
 				UnityMiddleWare.LogError(L.GetContent(L.QM_MOVE_INTRO_BEHAIVER_ERROR02) + mMonsterConfig.Index);
+				base.FinishIntro();
 			}
 		}
 

@@ -48,6 +48,7 @@ namespace IntroBehaviours
 			else
 			{
 			    UnityMiddleWare.LogError(L.GetContent(L.QM_INTRO_BEHAIVER_RELEASE_SKILL_ERROR01) + config.ResourceId);
+			    FinishIntro();
 			}
 		}
 

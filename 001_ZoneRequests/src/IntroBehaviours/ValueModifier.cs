@@ -54,9 +54,13 @@ namespace IntroBehaviours
 			{
 				this.SetBaseValue(other.GetBaseValue());
 				this.SetCurrentValue(other.GetCurrentValue());
-				// Replaces the fresh buckets with a new outer dictionary holding the entries of
-				// the other modifier.
-				Sources = new Dictionary<ATTRIBUTE_SOURCE_TYPE, Dictionary<string, ModifierBase.Source>>(other.Sources);
+				// Replaces the fresh buckets with a new outer dictionary holding copies of the
+				// buckets of the other modifier.
+				Sources = new Dictionary<ATTRIBUTE_SOURCE_TYPE, Dictionary<string, ModifierBase.Source>>();
+				foreach (KeyValuePair<ATTRIBUTE_SOURCE_TYPE, Dictionary<string, ModifierBase.Source>> pair in other.Sources)
+				{
+					Sources.Add(pair.Key, new Dictionary<string, ModifierBase.Source>(pair.Value));
+				}
 			}
 			else
 			{

@@ -794,6 +794,10 @@ public class ItemDetailScreen : PopRegisteredInScreenType
                 SendUseItem(propInfo.ItemType(), ((ItemBase)propInfo).SlotId(), num);
             }
         }
+        else
+        {
+            SendUseItem(propInfo.ItemType(), ((ItemBase)propInfo).SlotId(), num);
+        }
     }
 
     /// <summary>

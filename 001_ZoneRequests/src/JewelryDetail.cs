@@ -297,9 +297,9 @@ public class JewelryDetail : BaseUI
                 Transform attri;
                 // When the next locked bonus is last and the list length is even, it moves down
                 // one slot so it starts a new row. For example, with three unlocked bonuses and
-                // one next bonus it goes to slot 5 and slot 4 stays empty. If the list has eight
-                // entries under this rule, the lookup is for slot 9.
-                if (i == strengthenList.Count && strengthenList.Count % 2 == 0 &&
+                // one next bonus it goes to slot 5 and slot 4 stays empty. With eight entries it
+                // stays in slot 8, the last row.
+                if (i == strengthenList.Count && strengthenList.Count % 2 == 0 && strengthenList.Count < 8 &&
                     config.GetStrengthNextlockAttribute(((EquipmentBase)m_jewelry_conf).GetLevel()) != null)
                 {
                     attri = strengthenProp.FindChild(ProtoTable.ItemName.STRING_ATTRIBUTE + (i + 1).ToString());

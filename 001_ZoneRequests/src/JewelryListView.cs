@@ -142,10 +142,10 @@ public class JewelryListView : MonoBehaviour
 
     void OnDisable()
     {
-        HandlerRegistry.GetInstance().TriggerHandler(ProtocolMsgID.EC_SELL_SHOP_ITEM_CHANGE);
-        HandlerRegistry.GetInstance().TriggerHandler(ProtocolMsgID.EC_SMELT_RESULT);
-        HandlerRegistry.GetInstance().TriggerHandler(ProtocolMsgID.EC_STRENGTHEN_RESULT);
-        HandlerRegistry.GetInstance().TriggerHandler(ProtocolMsgID.EC_BAG_FINAL_NUM_RESULT);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.EC_SELL_SHOP_ITEM_CHANGE, SellSuccess);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.EC_SMELT_RESULT, RefineSuccess);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.EC_STRENGTHEN_RESULT, StrengthenSuccess);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.EC_BAG_FINAL_NUM_RESULT, AddBagSuccess);
     }
     #endregion
 

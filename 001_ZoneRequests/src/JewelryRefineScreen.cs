@@ -440,7 +440,7 @@ public class JewelryRefineScreen : BaseUI
         }
         // When the self-copy slot exists, list slot i maps to config entry i - 1. When it does
         // not, slots map to entries one to one.
-        if (lItemCount > 1)
+        if (lItemCount > 0)
         {
             int lInit = lRefineConfig.ConsumeThisCount > 0 ? 1 : 0;
             for (int i = lInit; i < lItemList.Count; ++i)

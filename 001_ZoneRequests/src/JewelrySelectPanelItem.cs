@@ -59,9 +59,9 @@ public class JewelrySelectPanelItem : MonoBehaviour
         mTran.FindChild(EncodedStringCache.GetString1132()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mEquip.ItemId().ToString(), ColorTag.Tone9));
 
         Transform mStarPanel = mInfo.FindChild(EncodedStringCache.GetString1136());
-        // The star panel stays hidden while its children are toggled. Slots 1 to 5 are shown up to
+        // The star panel is shown and its children are toggled. Slots 1 to 5 are shown up to
         // the star count, so a count of 0 hides all and anything above 5 shows all five.
-        mStarPanel.gameObject.SetActive(false);
+        mStarPanel.gameObject.SetActive(true);
         for(int i=1;i<=5;i++)
         {
             GameObject star = mStarPanel.FindChild(EncodedStringCache.GetString1137() + i).gameObject;

@@ -23,6 +23,7 @@ public class LevelOrDegreeAni : MonoBehaviour
 
         if (degreeStr == null)
         {
+            StopAllCoroutines();
             TweenAlpha.Begin(m_label.gameObject, 0, 1);
             m_label.GetComponent<QMUILabelExtend>().SetText(m_Level);
         }

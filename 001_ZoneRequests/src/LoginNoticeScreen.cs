@@ -193,6 +193,7 @@ public class LoginNoticeScreen : BaseUI
         {
             if (t < Item_Num)
             {
+                this.mBoardBtnTable.GetChild(t).gameObject.SetActive(true);
                 // The first board starts selected and its content is shown. With an empty list no
                 // panel is filled, and the title and text keep whatever they showed before.
                 if (t == 0)

@@ -363,7 +363,7 @@ public class LoginScreen : BaseLogin
 	
 	private void OpenLoginScreen()
 	{
-		this.m_trans.Find("StartUI/Button").GetComponentInChildren<QMUILabelExtend>().SetText(15617);
+		this.m_start_gameobject.GetComponentInChildren<QMUILabelExtend>().SetText(15617);
 
 		this.m_input_account.text = PlayerPrefsStore.GetRawString("LastAccount");
 		this.m_input_pwd.text = PlayerPrefsStore.GetRawString("Password");

@@ -146,7 +146,7 @@ public class MailItem : MonoBehaviour
         string bgSpName = EncodedStringCache.GetString1404();
         // Attachments take precedence: a mail with attachments keeps the unread-style text and
         // background even after it is read.
-        if (mData.Attachments().Count > 0)
+        if (null != mData.Attachments() && mData.Attachments().Count > 0)
         {
             mailSate = new LocalizedText2(13305, ColorTag.Tone34).GetText();
         }

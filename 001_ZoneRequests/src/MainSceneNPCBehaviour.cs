@@ -82,7 +82,10 @@ public class MainSceneNPCBehaviour : MainSceneBaseBehaviour
 			return;
 		}
 
-		MainSceneManager.GetInstance().GetRootScript().Drag(delta);
+		if (MainSceneManager.GetInstance().GetRootScript() != null)
+		{
+			MainSceneManager.GetInstance().GetRootScript().Drag(delta);
+		}
 	}
 	
 	/// <summary>

@@ -138,7 +138,7 @@ public class MopUpEndItem : MonoBehaviour
                 {
                     bool mNeedAdd = true;
                     // Each repeated type and id is folded into the entry kept first. That entry
-                    // belongs to the incoming reward, so its iDropAmt is increased in place; two
+                    // is a copy owned by this row, so its iDropAmt is increased in place; two
                     // drops of 5 and 3 of the same item show as one slot of 8.
                     foreach (GameProtocol.SingleDropInfo item in mDropList)
                     {
@@ -151,7 +151,12 @@ public class MopUpEndItem : MonoBehaviour
                     }
                     if (mNeedAdd)
                     {
-                        mDropList.Add(dropInfo);
+                        mDropList.Add(new GameProtocol.SingleDropInfo
+                        {
+                            iDropType = dropInfo.iDropType,
+                            iDropID = dropInfo.iDropID,
+                            iDropAmt = dropInfo.iDropAmt
+                        });
                     }
                 }
             }

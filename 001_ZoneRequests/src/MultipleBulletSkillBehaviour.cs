@@ -89,6 +89,16 @@ public class MultipleBulletSkillBehaviour : SkillBehaviour
                     }
                 }
             }
+
+            if (mCurreutBulletCount <= 0)
+            {
+                m_cast_effect_over = true;
+
+                if (CastActionOver)
+                {
+                    m_skill_user.RemoveSkillBehavior(this);
+                }
+            }
         }
         else
         {

@@ -57,6 +57,7 @@ public class MySteriousStoreItemDetail : BaseUI
     private ECONOMY_RESOURCE_TYPE m_current_type;
     private int mItemId;
     bool mIsTrue;
+    private Vector3 mBuyBtnPos;
     private void Awake()
     {
         this.mBackGround = this.transform.FindChild(StringKeys.BACKGROUND);
@@ -66,6 +67,7 @@ public class MySteriousStoreItemDetail : BaseUI
         this.mQuality = this.transform.FindChild(StringKeys.QUALITY);
         this.mTag = this.transform.FindChild(StringKeys.TAG);
         this.mCheckBtn = this.transform.FindChild(StringKeys.CHECKBTN);
+        this.mBuyBtnPos = this.mBuyBtn.transform.localPosition;
         // Tapping the background closes the popup. The buy and check handlers are bound once here,
         // while the buy callback itself changes with each offer.
         UIEventListener.Get(this.mBackGround.gameObject).onClick = CloseScreen;
@@ -109,6 +111,8 @@ public class MySteriousStoreItemDetail : BaseUI
         // The callback is dropped in LogicOnDisable, so it must be set here on each init. A popup
         // shown without this call ignores buy clicks.
         OnBuyBtnClick = buyBtnMethod;
+        mCheckBtn.gameObject.SetActive(true);
+        mBuyBtn.transform.localPosition = mBuyBtnPos;
         // ShowGoodsInfo must run after the type and id fields above are assigned, and after mTitle
         // and the content nodes are looked up, because every step reads them.
         ShowGoodsInfo();

@@ -48,9 +48,12 @@ public class MysteryLayerItem : MonoBehaviour
     {
         Transform titleTran = mTran.FindChild("Title");
         QMUILabelExtend titleLabel = titleTran.FindChild("MysteryLayerName").GetComponent<QMUILabelExtend>();
-        titleLabel.SetText(new LocalizedText2(mMysteryLevel.iINameID, ColorTag.DefaultNoticeText));
-        QMUILabelExtend levelLabel = titleTran.FindChild("Level").GetComponent<QMUILabelExtend>();
-        levelLabel.SetText(new LocalizedText2("Lv." + mMysteryLevel.iLevelDifficultyLevel.ToString(), ColorTag.DefaultNoticeText));
+        if (mMysteryLevel != null)
+        {
+            titleLabel.SetText(new LocalizedText2(mMysteryLevel.iINameID, ColorTag.DefaultNoticeText));
+            QMUILabelExtend levelLabel = titleTran.FindChild("Level").GetComponent<QMUILabelExtend>();
+            levelLabel.SetText(new LocalizedText2("Lv." + mMysteryLevel.iLevelDifficultyLevel.ToString(), ColorTag.DefaultNoticeText));
+        }
         LocalizedText2 reward = new LocalizedText2(13780, ColorTag.DefaultNoticeText);
         // Progress is shown as the hourly output, appended after the localized prefix.
         reward += new LocalizedText2(mMysteryLayerInfo.Progress.ToString(), ColorTag.Tone9);

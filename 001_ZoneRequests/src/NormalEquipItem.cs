@@ -45,6 +45,16 @@ public class NormalEquipItem : MonoBehaviour
             mEquip.RemoveAttributeListener(RefreshEquipLevel);
     }
 
+    void OnEnable()
+    {
+        if (mEquip != null)
+        {
+            mEquip.RemoveAttributeListener(RefreshEquipLevel);
+            mEquip.AddAttributeListener(RefreshEquipLevel);
+            RefreshEquipLevel();
+        }
+    }
+
     public void Init(NormalEquipment equip, int index, NormalEquipListView parent)
     {
         // Rows are reused for other equipment, so the listener on the previous equipment is

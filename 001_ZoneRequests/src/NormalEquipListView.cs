@@ -150,8 +150,8 @@ public class NormalEquipListView : MonoBehaviour
 
     void OnDisable()
     {
-        HandlerRegistry.GetInstance().TriggerHandler(ProtocolMsgID.MSG_SELL_ITEM_ACK);
-        HandlerRegistry.GetInstance().TriggerHandler(ProtocolMsgID.MSG_BAG_CELL_ADD_ACK);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSG_SELL_ITEM_ACK, SellSuccess);
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSG_BAG_CELL_ADD_ACK, AddBagSuccess);
         HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.MSG_EQUIP_REFINE_ACK, RefineSuccess);
     }
 
@@ -384,13 +384,17 @@ public class NormalEquipListView : MonoBehaviour
     {
         if(result == 0)
         {
-            // Refining can consume gear. Rows are rebuilt only when the count changed, but the
-            // list itself is always re-read and re-sorted.
+            // Refining can consume gear. Rows are rebuilt when the count changed and otherwise
+            // redrawn in place, since the list itself is always re-read and re-sorted.
             int oldCount = mAllNormalEquipList.Count;
             GetAllNormalEquip();
             if(oldCount != mAllNormalEquipList.Count)
             {
                 FillNormalEquipList();
+            }
+            else
+            {
+                mTable.GetComponent<QMUITableManager>().RefreshTableItem(mAllNormalEquipList.Count);
             }
         }
     }

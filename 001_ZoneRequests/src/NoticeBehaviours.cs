@@ -50,6 +50,7 @@ public class FlyLabelItem : MonoBehaviour
 public class NoticeBehaviours : MonoBehaviour {
 
     public NoticeData m_notice;
+    private bool m_managerEnded;
     public void StartNoticeEvent(NoticeData notice)
     {
         m_notice = notice;
@@ -184,9 +185,10 @@ public class NoticeBehaviours : MonoBehaviour {
             yield return new WaitForSeconds(0.6f);
         }
         // The manager is told the notice is done before the last 0.3 s, so the next notice can
-        // start while this one finishes. OnDisable also ends this style, so the manager is told
-        // again when the object is destroyed.
+        // start while this one finishes. OnDisable ends this style only if the manager has not
+        // been told yet.
         NoticeManager.Instance.EndNotice();
+        m_managerEnded = true;
 		yield return new WaitForSeconds(0.3f);
 		EndNotice ();
     }
@@ -235,6 +237,8 @@ public class NoticeBehaviours : MonoBehaviour {
 
 	void OnDisable()
 	{
+		if (m_managerEnded)
+			return;
 		if (m_notice != null) 
 		{			
 			// The reward styles are not reported here. Their coroutine tells the manager itself,

@@ -374,11 +374,13 @@ public class NoticeManager : MonoBehaviour {
                 }
                 else
                 {
+                    Destroy( obj );
                     IsDoingNotice = false;
                 }
             }
             else
             {
+                Destroy( obj );
                 IsDoingNotice = false;
             }
         }

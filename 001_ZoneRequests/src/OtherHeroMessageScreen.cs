@@ -221,9 +221,12 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
 		{
 			Transform basicMessageTrans = mTran.FindChild(EncodedStringCache.GetString1185());
 
-			// mSoldierUnlockConfig is used here without a null check, unlike Init, so a hero
-			// without an unlock config throws here.
-			HERO_QUALITY_TYPE heroQuality = ConfigTypeConverter.ConvertHeroQuality(mSoldierUnlockConfig.iHero_quality);
+			// Green is used when the hero has no unlock config, as in Init.
+			HERO_QUALITY_TYPE heroQuality = HERO_QUALITY_TYPE.HERO_QUALITY_GREEN;
+			if (mSoldierUnlockConfig != null)
+			{
+				heroQuality = ConfigTypeConverter.ConvertHeroQuality(mSoldierUnlockConfig.iHero_quality);
+			}
 			ColorTag nameQMColor = QMNGUITools.GetFontColorByHeroQuality(heroQuality);
 			LocalizedText2 nameAndPromotionCount = new LocalizedText2(mSoldier.Config().SoldierNameID, nameQMColor);
 			// The "+N" promotion suffix is added only for a positive DegreeStage.
@@ -364,7 +367,7 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1204()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().f().a().ToString(), ColorTag.Tone7));
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1205()).GetComponent<UISpriteNumberGroup>().Text = mSoldier.Power().ToString();
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1206()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(13485, ColorTag.Tone27));
-		attributeContentTrans.FindChild(EncodedStringCache.GetString1207()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldierUnlockConfig.iAptitude.ToString(), ColorTag.Tone1));
+		attributeContentTrans.FindChild(EncodedStringCache.GetString1207()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldierUnlockConfig != null ? mSoldierUnlockConfig.iAptitude.ToString() : string.Empty, ColorTag.Tone1));
 
 		Transform startTrans = attributeContentTrans.FindChild(EncodedStringCache.GetString1136());
 		// Moves the star row by 15 units for each missing star out of six, so the shown stars stay
@@ -534,9 +537,10 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
 		mContentObj_posy.gameObject.SetActive(!mContentObj_equip.activeInHierarchy);
 		mCurrentType = INSCRIPTION_OR_EQUIP.EQUIP;
 
-        // Switching back refreshes equipment and attributes but not bonds.
+        // Switching back refreshes equipment, attributes and bonds.
         FillHeroEquip(true);
         FillHeroAttribute();
+        FillBond();
 	}
 
 	// The inscription view: the added-attribute panel and the extra-mark panel.
@@ -551,14 +555,13 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
 		if (mFightEquipInfo != null)//属性叠加
 		{
 			Transform extraPosyAttributesContainer = mContentObj_posy.transform.FindChild(EncodedStringCache.GetString1212());
-            var userInfo = GameContext.q();
-            Hero v_soldier_info = userInfo.v().A(mFightIndex);
+            Hero v_soldier_info = otherplayer.A(mFightIndex);
             List<TupleClass<int, int, int>> addPosyAttributes = new List<TupleClass<int, int, int>>();
 			
             List<InscriptionItem> cCurInscriptions = mFightEquipInfo.SortedPosies();
 			for (int i = 0; i < cCurInscriptions.Count; ++i)
 			{
-                // With no hero of the local user at this fight index, the loop stops before adding
+                // With no hero of the viewed player at this fight index, the loop stops before adding
                 // anything and the panel shows no attribute rows.
                 if (v_soldier_info == null) { break; }
                 GameConfig.QMInscriptionsConfig posyInfo = cCurInscriptions[i].ItemType();

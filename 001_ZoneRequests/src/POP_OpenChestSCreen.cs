@@ -115,6 +115,7 @@ public class POP_OpenChestSCreen : MonoBehaviour
     /// </summary>
     void UsePropChestSuccess(int result, object obj)
     {
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.BAG_GOODS_LIST_GW, UsePropChestSuccess);
         if (result == 0)
         {
             SetChestNum();
@@ -301,8 +302,7 @@ public class POP_OpenChestSCreen : MonoBehaviour
             else
             {
                 // The handler must be added before the request is sent so it catches the reply. It
-                // is never removed here, so each open adds one more registration, and it also
-                // fires on later bag list replies while it is still attached.
+                // removes itself once the reply arrives, so later bag list replies do not reach it.
                 RootUIManager.Instance.DestoryScreenByScreenType(SCREEN_TYPE.AWARD_POP);
                 HandlerRegistry.GetInstance().TriggerHandler(ProtocolMsgID.BAG_GOODS_LIST_GW);
                 HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.BAG_GOODS_LIST_GW, UsePropChestSuccess);

@@ -173,6 +173,7 @@ public class PVPEndScreen : MonoBehaviour
         if (reward != null)
         {
             mRewardList.Clear(); //重置 2016/1/29
+            mRewardHonor = 0;
             for (int i = 0; i < reward.stSingleDropInfo.Count; i++)
             {
                 // Honour, Christmas honour and guild silver all write into the same honour total,
@@ -217,8 +218,8 @@ public class PVPEndScreen : MonoBehaviour
             {
                 UnityMiddleWare.LogError(StaticStrConfig.PVP_END_SCREEN_01);
             }
-            // The label shows 0 when no honour-type drop came. The field keeps its value across
-            // showings, because it is never reset.
+            // The label shows 0 when no honour-type drop came. The field is reset on each
+            // showing.
             mHonorLabel.SetText(new LocalizedText2(mRewardHonor.ToString()));
         }
         else

@@ -113,7 +113,7 @@ public class PlayerMessageItem : MonoBehaviour
         {
                 // The load callback can arrive after the row was destroyed; Unity's overloaded
                 // null check catches that case.
-                if (gameObject == null)
+                if (this == null)
                 {
                         return;
                 }

@@ -750,6 +750,7 @@ public class PveEndScreen : MonoBehaviour
         if (smallLevelConfig.iIExpendPower > GameContext.q().v().N())
         {
             NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(15008), ColorTag.Tone9, NoticeStyle.DefaultParam);
+            return;
         }
         else
         {
@@ -758,6 +759,7 @@ public class PveEndScreen : MonoBehaviour
                 if(smallLevelGroup != null && smallLevelGroup.DareCount >= smallLevelGroupConfig.iDareCount)	//“小关信息不为空并且周挑战次数大于挑战次数配置”
 				{
                     NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(202236), ColorTag.Tone9, NoticeStyle.DefaultParam);
+                    return;
                 }
             }
         }
@@ -798,10 +800,12 @@ public class PveEndScreen : MonoBehaviour
         if (GameContext.q().v().G().GetRemainingDareCount(smallLevelGroupID) <= 0)
         {
             NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(15608), ColorTag.Tone9, NoticeStyle.DefaultParam);
+            return;
         }
         else if (smallLevelConfig.iIExpendPower > GameContext.q().v().N())
         {
             NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(15008), ColorTag.Tone9, NoticeStyle.DefaultParam);
+            return;
         }
 
         FightController.GetInstance().Dispose2();

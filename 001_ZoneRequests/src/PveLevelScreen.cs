@@ -172,10 +172,9 @@ public class PveLevelScreen : BaseUI
         GetTargetIndex();
         List<ResourceEntry> needLoadImgList = new List<ResourceEntry>();
         // Loads only the centred map and its two neighbours. For example, with mCurrentIndex 3 the
-        // loop covers 2, 3 and 4. The i >= 0 test stops the loop at once when mCurrentIndex is 0,
-        // so index 0 alone is never loaded then and the fallback below fills the list without
-        // textures.
-        for (int i = (mCurrentIndex - 1); i >= 0 && i < mUnlockLevelList.Count && i <= (mCurrentIndex + 1); i++)
+        // loop covers 2, 3 and 4. The start is clamped at 0, so with mCurrentIndex 0 the loop
+        // covers 0 and 1.
+        for (int i = Math.Max(0, mCurrentIndex - 1); i >= 0 && i < mUnlockLevelList.Count && i <= (mCurrentIndex + 1); i++)
         {
             QMBigLevelConfig bc = mUnlockLevelList[i];
             string bg = CommonTools.GetStringFromByteArr(bc.szStrSceneIcon);

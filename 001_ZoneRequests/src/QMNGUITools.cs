@@ -207,6 +207,7 @@ public class QMNGUITools
                     break;
                 }
             case (ITEM_QUALITY.EQUIP_QUALITY_ORANGE_1):
+            case (ITEM_QUALITY.ITEM_QUALITY_ORANGE_3):
                 {
                     colorGet = ColorTag.Tone3;
                     break;
@@ -315,13 +316,13 @@ public class QMNGUITools
         int width = 0;
         char[] arr = text.ToCharArray();
         CharacterInfo charinfo;
+        font.dynamicFont.RequestCharactersInTexture(text, font.dynamicFontSize, font.dynamicFontStyle);
 
         for (int i = 0; i < arr.Length; i++)
         {
             // Uses the font's dynamic font settings; a bitmap-only UIFont has no dynamicFont, so
-            // this call throws for it. Characters not yet in the dynamic font texture return false
-            // and add nothing, so the width can be under-counted unless the characters were
-            // requested first.
+            // this call throws for it. The characters are requested into the dynamic font texture
+            // before the loop, so each one reports its size here.
             if (font.dynamicFont.GetCharacterInfo(arr[i], out charinfo, font.dynamicFontSize, font.dynamicFontStyle))
             {
                 // Each glyph's advance is rounded separately before summing, so long strings can
@@ -754,15 +755,14 @@ public class QMNGUITools
                     }
                 case UIWidget.Pivot.TopRight:
                     {
-                        // For a right pivot, X is negated, which gives the start of the last row
-                        // rather than its end.
-                        temp.x = -(endText.Length) * lineSpacing;
+                        // For a right pivot, the last row ends at the anchor, so X stays at zero.
+                        temp.x = 0f;
                         temp.y = -((rows.Length - 0.5f) * lineSpacing + (rows.Length - 1) * letterSpacing);
                         break;
                     }
                 case UIWidget.Pivot.BottomRight:
                     {
-                        temp.x = -(endText.Length) * lineSpacing;
+                        temp.x = 0f;
                         temp.y = 0.5f * lineSpacing;
                         break;
                     }

@@ -131,6 +131,8 @@ namespace UnityEngine
     public sealed class Font : Object
     {
         public bool GetCharacterInfo(char ch, out CharacterInfo info, int size, FontStyle style) { info = default(CharacterInfo); return false; }
+        // No glyph texture here: a request renders nothing.
+        public void RequestCharactersInTexture(string characters, int size, FontStyle style) { }
     }
     // No microphone here: no devices, nothing recorded.
     public static class Microphone

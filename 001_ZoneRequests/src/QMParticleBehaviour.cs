@@ -20,6 +20,10 @@ public class QMParticleBehaviour : MonoBehaviour
 			// Refetches when called before Awake has run or when nothing was found.
 			if (mSystems == null || mSystems.Length <= 0)
 			{
+				if (mTrans == null)
+				{
+					mTrans = transform;
+				}
 				if (mTrans != null)
 				{
 					mSystems = mTrans.GetComponentsInChildren<ParticleSystem>(true);

@@ -96,6 +96,8 @@ public class QMSprintList : IgnoreTimeScale
             {
                 mDrag.MoveRelative(dragMove);
             }
+            enabled = false;
+            if (onFinished != null) onFinished();
         }
     }
 

@@ -21,6 +21,7 @@ public class QMTypeWriterEffect : MonoBehaviour
 
     private string m_text = string.Empty;                         // The text that will replace existing text
     private List<DialogLine> m_listText = new List<DialogLine>();
+    private List<WriterFinish> m_listFinish = new List<WriterFinish>();
     private WriterFinish onFinish;          // Called when the scroll finishes
 
     private float m_targetAlpha = 0;
@@ -61,10 +62,7 @@ public class QMTypeWriterEffect : MonoBehaviour
     //add a text and finish delegeate
     public void AddMsgToDialog(DialogLine conf, WriterFinish finish)
     {
-        if (finish != null)
-        {
-            onFinish += finish;
-        }
+        m_listFinish.Add(finish);
         m_listText.Add(conf);
     }
 
@@ -148,15 +146,20 @@ public class QMTypeWriterEffect : MonoBehaviour
         if (m_offset >= m_text.Length)
         {
             m_isScrollText = false;
+            onFinish = null;
             if (m_listText.Count > 0)
             {
                 m_listText.RemoveAt(0);
+                onFinish = m_listFinish[0];
+                m_listFinish.RemoveAt(0);
             }
 
             if (m_end_effect == Variant.Unknown)
                 StartCoroutine(GoToAlpha(m_targetAlpha, 0.5f));
             else if (m_end_effect == Variant.Sealed)
                 StartCoroutine(GoToPosition(m_targetPosition, 0.2f));
+            else
+                m_isLabelActive = false;
 
             if (onFinish != null)
             {
@@ -183,6 +186,10 @@ public class QMTypeWriterEffect : MonoBehaviour
 
         TweenAlpha.Begin(m_label.gameObject, time, alpha);
         TweenAlpha.Begin(m_background.gameObject, time, alpha);
+
+        yield return new WaitForSeconds(time);
+
+        m_isLabelActive = false;
     }
 
     IEnumerator GoToPosition(Vector3 position, float time)
@@ -206,6 +213,7 @@ public class QMTypeWriterEffect : MonoBehaviour
         m_isLabelActive = false;
         m_text = string.Empty;
         m_listText.Clear();
+        m_listFinish.Clear();
 
         StopAllCoroutines();
     }

@@ -139,7 +139,7 @@ public class QMUICenterOnChildCenter : MonoBehaviour
             else
             {
                 int index = 0;
-                if (int.TryParse(resultName.Substring(mPageName.Length), out index))
+                if (resultName.Length >= mPageName.Length && int.TryParse(resultName.Substring(mPageName.Length), out index))
                     onCenterDragFinished.Invoke(index);
             }
         }

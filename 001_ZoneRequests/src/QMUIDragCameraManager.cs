@@ -61,7 +61,7 @@ public class QMUIDragCameraManager : MonoBehaviour
             return;
         }
         childList.Clear();
-        isManager = false;
+        isManager = true;
         childList = Display.GameUtility.GetOrCreateChildObjects(transform, messageCount);
         if (mUITable == null)
         {
@@ -91,6 +91,7 @@ public class QMUIDragCameraManager : MonoBehaviour
             {
                 childList.Sort(CompareX);
                 // OnFinished is subscribed only here, when isManager is set and IsY is false.
+                mDraggableCamera.OnFinished -= OnFinished;
                 mDraggableCamera.OnFinished += OnFinished;
             }
         }
@@ -180,7 +181,7 @@ public class QMUIDragCameraManager : MonoBehaviour
                 int oppDirList = TopCount - tempDirList.Count;
                 if (index == GameObjectCount - 1)
                     return;
-                for (int i = tempOppositeList.Count - 1; i >= tempOppositeList.Count - 1 - oppDirList; i--)
+                for (int i = tempOppositeList.Count - 1; i > tempOppositeList.Count - 1 - oppDirList; i--)
                 {
                     index -= 1;
                     if (index - GameObjectCount + 1 < 0)

@@ -346,7 +346,7 @@ public class QMUITableManager : MonoBehaviour
                         this.mOnResetGameObjectContent(mCurrentIndex + mTotalItemCount, mTopTran.gameObject);
                     mCurrentIndex++;
                 }
-                if (mCurrentIndex + mTotalItemCount >= mTotalDataCount-1)
+                if (mCurrentIndex + mTotalItemCount >= mTotalDataCount)
                 {
                     this.mCurrentIndex = mTotalDataCount - mTotalItemCount;
                 }

@@ -37,6 +37,9 @@ public class QMUITextureLoader : MonoBehaviour
     private List<string> mNeedLoadResourceName = new List<string>();
     private string mMainTex = string.Empty;
     private string mMaskTex = string.Empty;
+    private ResourceType mMainTexType;
+    private ResourceType mMaskTexType;
+    private bool mGreyLoad = false;
 
     private UITexture MTexture
     {
@@ -71,6 +74,17 @@ public class QMUITextureLoader : MonoBehaviour
         if (mShouldSet == true && !string.IsNullOrEmpty(mLoadTexturName))
         {
             this.DoStartLoad(m_resource_type, mLoadTexturName, m_source_type);
+        }
+        else if (mShouldSet == true && mNeedLoadResourceName.Count > 0)
+        {
+            if (mGreyLoad)
+            {
+                this.StartLoadGred(mMainTexType, mMainTex, mMaskTexType, mMaskTex);
+            }
+            else
+            {
+                this.StartLoad(mMainTexType, mMainTex, mMaskTexType, mMaskTex);
+            }
         }
     }
 
@@ -184,6 +198,11 @@ public class QMUITextureLoader : MonoBehaviour
         // Both loads share one try counter, so a retry budget of three is spread across the pair.
         if (mNeedLoadResourceName.Count == 2)
         {
+            mLoadTexturName = string.Empty;
+            mMainTexType = mainTexType;
+            mMaskTexType = maskType;
+            mGreyLoad = true;
+
             //  加载两张图片.
 
             DoStartLoadGredPicCutOff(mainTexType, mainTexName);
@@ -344,6 +363,11 @@ public class QMUITextureLoader : MonoBehaviour
 
         if (mNeedLoadResourceName.Count == 2)
         {
+            mLoadTexturName = string.Empty;
+            mMainTexType = mainTexType;
+            mMaskTexType = maskType;
+            mGreyLoad = false;
+
             DoStartLoadPicCutOff(mainTexType, mainTexName);
 
             DoStartLoadPicCutOff(maskType, maskName);

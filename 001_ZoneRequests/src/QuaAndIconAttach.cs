@@ -71,6 +71,10 @@ public class QuaAndIconAttach : MonoBehaviour
         if (!mSelfInited)
         {
             mSelfInited = true;
+            if (m_icon == null)
+            {
+                return;
+            }
             m_icon_trans = m_icon.transform;
             // The icon's parent must be the progress-bar object. Otherwise a notice pops up and
             // mPropIconScale stays zero, which would shrink the parent to nothing when ShowIcon

@@ -132,6 +132,8 @@ public class QualifyBattleRecordItem : BattleRecordItemBasic
         // shows its absolute value appended to a sprite-name prefix whose colour matches the sign.
         if (m_battleRecord.ChangeScore != 0)
         {
+            scoreChange.gameObject.SetActive(true);
+            mTrans.FindChild("BySmallIcon").gameObject.SetActive(true);
             if (m_battleRecord.ChangeScore > 0)
             {
                 scoreChange.SetText(LocalizedText2.ApplyColor("TR_UI_OKKX_01_GREEN" + Mathf.Abs(m_battleRecord.ChangeScore), ColorTag.Tone22));

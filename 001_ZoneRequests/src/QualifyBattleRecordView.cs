@@ -53,8 +53,13 @@ public class QualifyBattleRecordView : MonoBehaviour
     {
         System.Collections.Generic.List<ArenaRecordManager.BattleRecord> battleRecordList = ArenaRecordManager.GetRecords();
 
-        // Every reply adds a new row for each record, and existing rows are never removed, so a
-        // second reply while the view stays enabled adds the records again.
+        // Every reply removes the existing rows and then adds a new row for each record.
+        for (int i = battleRecordTable.childCount - 1; i >= 0; i--)
+        {
+            Transform oldRow = battleRecordTable.GetChild(i);
+            oldRow.parent = null;
+            Destroy(oldRow.gameObject);
+        }
         foreach (ArenaRecordManager.BattleRecord item in battleRecordList )
         {
             GameObject battleRecord_obj = UnityMiddleWare.InstantiateGameObject(battleRecordDemo);

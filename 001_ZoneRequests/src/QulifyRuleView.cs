@@ -158,6 +158,15 @@ public class QulifyRuleView : MonoBehaviour
     private void ShowRankRewardList()
     {
         List<QMQualifyingDivisionConfig> configList = QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetAllQualifyingConfigs();
+        for (int c = rankRewardTable.childCount - 1; c >= 0; c--)
+        {
+            GameObject old = rankRewardTable.GetChild(c).gameObject;
+            if (old != rankRewardDemo)
+            {
+                old.transform.parent = null;
+                GameObject.Destroy(old);
+            }
+        }
         // The config list is walked backwards, so the last config appears at the top of the table.
         for (int i = configList.Count - 1; i >= 0; i--)
         {

@@ -182,6 +182,10 @@ public class ReloginScreen : BaseLogin
     protected override void OnDisable()
     {
         base.OnDisable();
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.RELOGIN_BASE_DATA, new ProtocolHandlerBase.ProtocolDelegate(this.ReloginDataSuccess));
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.RELOGIN_ROLE_DATA, new ProtocolHandlerBase.ProtocolDelegate(this.ReloginDataSuccess));
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.RELOGIN_BAG_DATA, new ProtocolHandlerBase.ProtocolDelegate(this.ReloginDataSuccess));
+        HandlerRegistry.GetInstance().RemoveProtocolCallback(ProtocolMsgID.RELOGIN_FINISH, new ProtocolHandlerBase.ProtocolDelegate(this.ReloginSuccess));
         AudioController.Instance.ChangeBgmVolume(1f);
     }
 

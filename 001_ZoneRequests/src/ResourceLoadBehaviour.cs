@@ -183,6 +183,15 @@ public class ResourceLoadBehaviour : MonoBehaviour
         this.m_load_finish_delegate = null;
         base.StopAllCoroutines();
         this.m_is_loading = false;
+        this.m_is_loading_atlas = false;
+        for (int i = 0; i < this.m_delay_assetbundles.Count; i++)
+        {
+            if (this.m_delay_assetbundles[i] != null)
+            {
+                this.m_delay_assetbundles[i].Unload(false);
+            }
+        }
+        this.m_delay_assetbundles.Clear();
         this.m_loading_asset.Clear();
         this.m_need_load_item_list.Clear();
         this.m_resource_count = 0;
@@ -197,6 +206,7 @@ public class ResourceLoadBehaviour : MonoBehaviour
     private void FinishLoad()
     {
         this.m_is_loading = false;
+        this.m_is_loading_atlas = false;
         this.m_need_load_item_list.Clear();
         this.m_resource_count = 0;
         if (this.m_load_finish_delegate != null)

@@ -293,7 +293,8 @@ public class RuleIntroScreen : PopScreenInArena
     private void Reset()
     {
         this.ResetPanel();
-        this.MoveTableOuttoScreen();
+        if (this.mDragBox.enabled)
+            this.MoveTableOuttoScreen();
         this.mDragBox.enabled = false;
         // 删除排名数字
         Transform parent = mBestOrder.FindChild(ST.ST_Name_32);

@@ -91,11 +91,11 @@ public class ScreenFriendsMessage : MonoBehaviour
         {
             bool isReset = false;
             List<int> playerFightSoldiers = GameContext.GetInstance().GetHeroManager().GetPlayerFightSoldiers();
-            // Indexes mFightSoldiers with the new list's length, so it needs the cached list to be
-            // at least as long.
+            // Walks the new list's length; a slot past the end of the cached list counts as
+            // changed.
             for (int i = 0; i < playerFightSoldiers.Count; ++i)
             {
-                if (playerFightSoldiers[i] != mFightSoldiers[i])
+                if (i >= mFightSoldiers.Count || playerFightSoldiers[i] != mFightSoldiers[i])
                 {
                     isReset = true;
                     break;

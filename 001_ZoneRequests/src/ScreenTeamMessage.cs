@@ -70,8 +70,8 @@ public class ScreenTeamMessage : MonoBehaviour
 
     /// <summary>
     /// On success (result 0), focuses the slot that went from empty to filled; otherwise it keeps
-    /// the current focus. The snapshot is then retaken. The comparison assumes both lists have the
-    /// same length.
+    /// the current focus. The snapshot is then retaken. A slot past the end of the snapshot counts
+    /// as changed and as empty before.
     /// </summary>
     void ChangeTeamSuccess(int result, object obj)
     {
@@ -83,13 +83,13 @@ public class ScreenTeamMessage : MonoBehaviour
             List<int> sendSoldiers = GameContext.GetInstance().GetUser().GetFightEquipList();
             for (int i = 0; i < sendSoldiers.Count; i++)
             {
-                if (sendSoldiers[i] != mFightSoldiers[i])
+                if (i >= mFightSoldiers.Count || sendSoldiers[i] != mFightSoldiers[i])
                 {
                     isChang1 = true;
 
                 }
 
-                if (sendSoldiers[i] != INVALID_USER_SOLDIER_ID && mFightSoldiers[i] == INVALID_USER_SOLDIER_ID)
+                if (sendSoldiers[i] != INVALID_USER_SOLDIER_ID && (i >= mFightSoldiers.Count || mFightSoldiers[i] == INVALID_USER_SOLDIER_ID))
                 {
                     // If several slots were filled at once, the last such index wins because the
                     // loop keeps overwriting it.

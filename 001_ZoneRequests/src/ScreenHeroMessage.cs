@@ -20,7 +20,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
     private Transform mTran;
 
     protected FIGHT_EQUIP_INDEX mFightIndex = FIGHT_EQUIP_INDEX.UNKNOWN;
-    private INSCRIPTION_OR_EQUIP mCurrentType = INSCRIPTION_OR_EQUIP.INE_UNKNOWN;//是否装备标志（装备>铭文。。。>妖精）
+    private INSCRIPTION_OR_EQUIP mCurrentType = INSCRIPTION_OR_EQUIP.INE_EQUIP;//是否装备标志（装备>铭文。。。>妖精）
 
     private Hero mSoldier = null;
     private FightEquipment mFightEquipInfo;
@@ -158,7 +158,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
     #region 响应事件
     private void SwapEquipSuccess(int result, object obj)
     {
-        if (result == 0)
+        if (result == 0 && mSoldier != null)
         {
             ShowEquipEquipmentEffect(mOldSolder, mSoldier);
             FillHeroDetail(false);
@@ -167,7 +167,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
 
     private void ReloginSuccess(int result, object obj)
     {
-        if (result == 0)
+        if (result == 0 && mSoldier != null)
         {
             FillHeroDetail(false);
         }
@@ -998,6 +998,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
         // The pre-change copy is taken before SetEquipment so the attribute diff popup can compare
         // old and new stats.
         mOldSolder = mSoldier.Clone();
+        mOldFightPower = GameContext.GetInstance().GetPlayer().GetFightPower();
 
         bool bAnyEquip = false;
 
@@ -1039,9 +1040,8 @@ public partial class ScreenHeroMessage : MonoBehaviour
         }
         mIsEquip = true;
 
-        // Fight power is captured only after equipment changes are set locally but before saving,
-        // which is what the diff popup later measures against.
-        mOldFightPower = GameContext.GetInstance().GetPlayer().GetFightPower();
+        // Fight power was captured before equipment changes were set locally, which is what the
+        // diff popup later measures against.
         SaveSoldiersEquip();
         // Latched after a successful batch so a second click immediately shows the
         // nothing-to-equip notice.

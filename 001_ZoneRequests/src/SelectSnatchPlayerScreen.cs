@@ -192,11 +192,15 @@ public class SelectSnatchPlayerScreen : PopRegisteredInScreenType
 
         //add btn
         var addTimes = QMConfigCenter.Instance.VIPConfigManager.GetByFuncTypeVip(QMFuncType.SNATCH_CHALLENGE_COUNT, GameContext.Instance().MainPlayer().VipLevel());
-        // The add button is only ever hidden, never shown again here; it depends on its prefab
-        // starting active.
+        // The add button is hidden when the player's VIP level allows no extra attempts and shown
+        // otherwise.
         if (addTimes == 0)
         {
             mAddCountBtn.gameObject.SetActive(false);
+        }
+        else
+        {
+            mAddCountBtn.gameObject.SetActive(true);
         }
     }
 

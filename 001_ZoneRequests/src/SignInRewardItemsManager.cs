@@ -126,8 +126,7 @@ public class SignInRewardItemsManager : MonoBehaviour
         //	删除Grid下面多余的孩子节点
         int childCount = mTable.childCount;
         int newCount = mRewards.Count;
-        // Existing cells are reused and not given new configs, so a new month with the same day
-        // count keeps cells set up for the old month.
+        // Existing cells are reused and given the new month's configs below.
         if (childCount > newCount)
         {
             int destroyCount = childCount - newCount;
@@ -162,6 +161,12 @@ public class SignInRewardItemsManager : MonoBehaviour
                 }
                 go.name = EncodedStringCache.oj() + config.iDayIndex.ToString(EncodedStringCache.HF());
             }
+        }
+
+        int reuseCount = Mathf.Min(childCount, newCount);
+        for (int i = 0; i < reuseCount; i++)
+        {
+            mTable.GetChild(i).GetComponent<SignInRewardItem>().Init(mRewards[i], this);
         }
 
         // Reposition runs after each build, but cells destroyed above are still children at that

@@ -105,15 +105,14 @@ public abstract class SkillBehaviour : MonoBehaviour
                         List<SkillInstance.SkillDirectOutput> list = m_skill_attribute.GetDirectOutputs();
                         if(list.Count > 0)
                         {
-                            // The first direct output's Param acts as a divisor on the incoming
+                            // The first direct output's Param acts as a percent scale on the incoming
                             // damage slot, and the int cast truncates. For example, a slot of 200
-                            // with Param 50 becomes 4. A Param of 0 leaves the slot untouched,
-                            // which also avoids division by zero.
+                            // with Param 50 becomes 100. A Param of 0 leaves the slot untouched.
                             int percent = list[0].Param;
                             if (percent != 0)
                             {
                                 this.m_normal_skill_damage.Slot((int)(
-                                    (float)this.m_normal_skill_damage.Slot()/(float)percent));
+                                    (float)this.m_normal_skill_damage.Slot() * (percent / 100f)));
                             }
                         }
 

@@ -243,6 +243,11 @@ public class ShopMailSocialScreensTests : IDisposable
         Activities.BlackMarketState.SetOpenEndTime(GameUtility.GetServerTimestamp() + 600);
         Click(refresh);
         Assert.Single(Sent(ProtocolMsgID.MSGID_ZONE_UPDATEBLACKMARKET_REQUEST));
+        // the server's goods notice: the first goods bought once, the second not yet
+        Answer(ProtocolMsgID.MSGID_ZONE_UPDATEBLACKMARKET_NOTIFY, b => b.m_stZone_UpdateBlackMarket_Notify = new Zone_UpdateBlackMarket_Notify { stBlackMarketShop =
+            new MYSTERIOUS_SHOP { iMissTime = GameUtility.GetServerTimestamp() + 600, stShopItems = { new MYSTERIOUS_SHOPITEM { iShopItemId = 1, iBuyTimes = 1 }, new MYSTERIOUS_SHOPITEM { iShopItemId = 2 } } } });
+        Assert.True(Activities.BlackMarketState.IsGoodsBought(0));
+        Assert.False(Activities.BlackMarketState.IsGoodsBought(1));
         Activities.BlackMarketState.Reset();
     }
 

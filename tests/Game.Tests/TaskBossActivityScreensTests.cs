@@ -172,13 +172,17 @@ public class TaskBossActivityScreensTests : IDisposable
             ("QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = 502, iICrossGroupID = 61, iIPinstanceID = 9001 }),
             ("QMSmallLevelGroupConfig", new QMSmallLevelGroupConfig { iGroupID = 61, iDareCount = 3 }),
             ("QMBigLevelConfig", new QMBigLevelConfig { iIPinstanceID = 9001 }),
-            ("QMGuildPositionConfig", new QMGuildPositionConfig { iPositionID = 1, iLevelOpen = 1 }), ("QMTextEnglishConfig", Text(136137)));
+            ("QMGuildPositionConfig", new QMGuildPositionConfig { iPositionID = 1, iLevelOpen = 1 }), ("QMTextEnglishConfig", Text(136137)), ("QMTextEnglishConfig", Text(136127)));
         Ui();
         Answer(ProtocolMsgID.MSGID_ZONE_FETCHGUILD_RESPONSE, b => b.m_stZone_FetchGuildInfo_Response = new Zone_FetchGuildInfo_Response { iGuildId = 7, strGuildName = "g", iSelfPosition = 1, iActiveVal = 200 });
         m_zone.Sent(1000);
 
         GuildLevelsListScreen screen = Open<GuildLevelsListScreen>(SCREEN_TYPE.SCREEN_GUILD_LEVELS);
         Assert.Contains(m_zone.Sent(1000), m => m.m_stMsgHead.m_uiMsgID == ProtocolMsgID.MSGID_ZONE_GUILDCROSS_REQUEST);
+
+        // 501 not beaten yet: 502 is locked behind it and, with no normal level before it, names none
+        Answer(ProtocolMsgID.MSGID_ZONE_GUILDCROSS_RESPONSE, b => b.m_stZone_GuildCross_Response = new Zone_GuildCross_Response { stGuildCrossList = { new OneGuildCross { iCrossId = 501, iHurt = 400, iBlood = 1000 } } });
+        Assert.Equal("text136127", screen.transform.FindChild("List/Grid/Item 1/LastTimesLabel").GetComponent<QMUILabelExtend>().GetText());
 
         // 501 beaten (1000 of 1000), 502 not opened yet
         Answer(ProtocolMsgID.MSGID_ZONE_GUILDCROSS_RESPONSE, b => b.m_stZone_GuildCross_Response = new Zone_GuildCross_Response { stGuildCrossList = { new OneGuildCross { iCrossId = 501, iHurt = 1000, iBlood = 1000, iPassed = 1 } } });

@@ -194,4 +194,24 @@ public class HandlerStateTests
         Assert.Equal("newer", Activities.ChatHistory.GetMessagesByChannel(QMChatChannalType.WORLD).Single().SenderName());
         Assert.Equal(privates + 1, Activities.ChatHistory.GetMessagesByChannel(QMChatChannalType.PRIVATE).Count);
     }
+
+    // A player's detail answer whose formations part is absent still builds the profile, stores
+    // it and hands it to the view that asked for it.
+    [Fact]
+    public void PlayerDetailAnswerWithoutFormationsReachesTheViewThatAsked()
+    {
+        LoadTables();
+        PlayerDetailInfoCache cache = PlayerDetailInfoCache.Instance();
+        cache.ClearAll();
+        PlayerDetailInfo got = null;
+        using (LoopbackZone wire = new LoopbackZone(Level.High))
+        {
+            cache.Load(77, info => got = info, RobotType.enCOMMON);
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_QUERYPLAYERBYID_REQUEST }, wire.SentIds());
+        }
+        Dispatch(ProtocolMsgID.MSGID_ZONE_QUERYPLAYERBYID_RESPONSE, b => b.m_stZone_QueryPlayerById_Response = new Zone_QueryPlayerById_Response
+            { stPlySummaryInfo = new PlayerSummaryInfo { stBasicPlySummary = new BasicPlayerSummary { iRoleId = 77 }, stHeroFormSummary = new HeroFormSummary() } });
+        Assert.Equal(77, got.PlayerId());
+        Assert.Same(got, cache.Get(77));
+    }
 }

@@ -510,4 +510,31 @@ public class HeroBagScreensTests
             Assert.Equal(new[] { 12 }, wire.Sent().Single().m_stMsgBody.m_stZone_StarUpHero_Request.stMatrialInfo.iNeedHeroIdx);
         }
     }
+
+    // Jewelry 4001 (attack 10, flat attack growth 15 a level, strengthenable) at strengthen level 4, from the server's
+    // item notice: like percent growth, flat growth counts the levels above the first, so its attack is 10 + 3 * 15.
+    [Fact]
+    public void JewelryFlatGrowthCountsTheLevelsAboveTheFirst()
+    {
+        Ui();
+        QMJewelryConfig jewelry = new QMJewelryConfig { iJewelry_id = 4001, iInit_attribute_count = 1, iGrow_attribute_type = (int)AttributeType.ATTACK_INT, iGrow_attribute_value = 15 };
+        jewelry.astInit_attribute_list[0].iAttributeType = (int)AttributeType.ATTACK_INT;
+        jewelry.astInit_attribute_list[0].iAttributeValue = 10;
+        ConfigTableFile.Load(dir =>
+        {
+            ConfigTableFile.Write(dir, "QMJewelryQualityTrainConfig", new QMJewelryQualityTrainConfig { iIsCanStrengthen = 1 });
+            ConfigTableFile.Write(dir, "QMJewelryConfig", jewelry);
+            ConfigTableFile.Write(dir, "QMJewelryExperienceConfig", Enumerable.Range(1, 4).Select(level => new QMJewelryExperienceConfig { iLevel = level }).ToArray());
+        });
+        Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_TRINKET, 20, 0);
+        Items(71, new ItemInfo { eType = enItemType.EQUIP_ARMOR, iItemID = 4001, iItemNum = 1, stDetail = new ItemDetail { stEquipDetail = new GameProtocol.EquipDetail { iEquipFormIdx = -1, stEquipStrengthen = new EQUIPSTRENGTHEN { iLevel = 4 } } } });
+        try
+        {
+            Assert.Equal(55, ((Buffs.JewelryItem2)Player.GetItems()[71]).IsEquipped()[SOLDIER_ATTRIBUTE_TYPE.ATTACK]);
+        }
+        finally
+        {
+            Items(71, new ItemInfo { eType = enItemType.EQUIP_ARMOR });
+        }
+    }
 }

@@ -385,5 +385,40 @@ namespace Game.Tests
                 Console.SetOut(console);
             }
         }
+
+        // A sweep whose reward holds one prop twice (5 and 3): its result row shows one slot of 8, also after the
+        // result table's later reposition.
+        [Fact]
+        public void MopUpShowsARepeatedDropAsOneSlotOfItsSum()
+        {
+            ConfigTableFile.Load(dir =>
+            {
+                ConfigTableFile.Write(dir, "QMVipConfig", new QMVipConfig(), new QMVipConfig { iVip_level = 1, iMop_Up_Free_Times = 1 });
+                ConfigTableFile.Write(dir, "QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = SmallLevel, iICrossGroupID = 11 });
+                ConfigTableFile.Write(dir, "QMSmallLevelGroupConfig", new QMSmallLevelGroupConfig { iGroupID = 11, iDareCount = 5, iMaxMopUpCount = 5 });
+                ConfigTableFile.Write(dir, "QMPropConfig", new QMPropConfig { iProp_id = 7001 });
+            });
+            HandlerRegistry.GetInstance().RegisterAllHandlers();
+            RootUIManager ui = ScreensTests.LayerRoots();
+            Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.SCREEN_MOP_UP));
+            try
+            {
+                GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_MOP_UP);
+                page.AddComponent<PveLevelMopUpScreen>().Init(SmallLevel, false);
+                PveReward reward = new PveReward { stDropList = new DropInfoList() };
+                reward.stDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropType = (int)enResourceType.EN_RESOURCE_PROPS, iDropID = 7001, iDropAmt = 5 });
+                reward.stDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropType = (int)enResourceType.EN_RESOURCE_PROPS, iDropID = 7001, iDropAmt = 3 });
+                HeroBagScreensTests.Dispatch((int)ProtocolMsgID.MSGID_ZONE_SWEEPCROSS_RESPONSE,
+                    b => b.m_stZone_Sweep_Response = new Zone_Sweep_Response { stFightCount = new PVEFightCount(), stRewards = { reward } });
+                MopUpEndItem row = page.GetComponentsInChildren<MopUpEndItem>(true).Single();
+                Assert.Equal("8", row.transform.Find("ItemList/Item1/Amount").GetComponent<QMUILabelExtend>().GetText());
+                EngineHost.Frames(2);
+                Assert.Equal("8", row.transform.Find("ItemList/Item1/Amount").GetComponent<QMUILabelExtend>().GetText());
+            }
+            finally
+            {
+                ui.SwitchTargetScreen(SCREEN_TYPE.SCREEN_MOP_UP, SCREEN_TYPE.INVALID);
+            }
+        }
     }
 }

@@ -221,6 +221,20 @@ namespace Game.Tests
                 Assert.NotNull(end.GetComponent<PveEndScreen>());
                 Assert.False(end.activeSelf);
                 Assert.True(EngineHost.RunUntil(() => end.activeSelf, 100));
+
+                // Replay on a normal level that costs more stamina than the player holds only shows the
+                // notice: the fight stays and no second start goes out.
+                ConfigTableFile.Write(tables, "QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = SmallLevel, iLevelConfigId = SmallLevel, iLevelDifficultyLevel = 1,
+                    iIPinstanceID = BigLevel, iIExpendPower = GameContext.GetInstance().GetSelfPlayerData().GetEnergy() + 1 });
+                ConfigTableFile.Write(tables, "QMBigLevelConfig", new QMBigLevelConfig { iIPinstanceID = BigLevel, iIType = (int)QMBigLevelType.type_normal_bigLevel });
+                ConfigTableFile.Load(tables);
+                Reached(ProtocolMsgID.MSGID_ZONE_PVESTARTFIGHT_REQUEST);
+                int starts = sentBefore.Count(id => id == ProtocolMsgID.MSGID_ZONE_PVESTARTFIGHT_REQUEST);
+                UIEventListener again = UIEventListener.Get(end.transform.Find(Strings.EncodedStringCache.PK()).gameObject);
+                again.onClick(again.gameObject);
+                Reached(ProtocolMsgID.MSGID_ZONE_PVESTARTFIGHT_REQUEST);
+                Assert.Equal(starts, sentBefore.Count(id => id == ProtocolMsgID.MSGID_ZONE_PVESTARTFIGHT_REQUEST));
+                Assert.Same(hero, fight.GetAllSoldiersByParty(PARTY_TYPE.SELF).Single());
             }
             finally
             {

@@ -166,13 +166,16 @@ public class TaskBossActivityScreensTests : IDisposable
         // guild module open from level 0 (its row laid out as load reads it, the module type at offset 4).
         byte[] guildModule = new byte[312];
         BitConverter.GetBytes((int)QMModuleType.QM_MODLUE_TYPE_GUILD).CopyTo(guildModule, 4);
+        // the open pop's cost line, its first marker standing for the cost
+        QMTextEnglishConfig openCost = Text(136133);
+        System.Text.Encoding.ASCII.GetBytes("text136133 " + EncodedStringCache.aeS()).CopyTo(openCost.szText_english_string, 0);
         LoadTables(("QMModuleOpenConfig", guildModule), ("QMGuildLevelsConfig", new QMGuildLevelsConfig { iCrossID = 501, iResetCost = 500 }),
             ("QMGuildLevelsConfig", new QMGuildLevelsConfig { iCrossID = 502, iPreGuildCrossID = 501, iOpenCost = 100 }),
             ("QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = 501, iICrossGroupID = 61, iIPinstanceID = 9001 }),
             ("QMSmallLevelConfig", new QMSmallLevelConfig { iICrossID = 502, iICrossGroupID = 61, iIPinstanceID = 9001 }),
             ("QMSmallLevelGroupConfig", new QMSmallLevelGroupConfig { iGroupID = 61, iDareCount = 3 }),
             ("QMBigLevelConfig", new QMBigLevelConfig { iIPinstanceID = 9001 }),
-            ("QMGuildPositionConfig", new QMGuildPositionConfig { iPositionID = 1, iLevelOpen = 1 }), ("QMTextEnglishConfig", Text(136137)), ("QMTextEnglishConfig", Text(136127)));
+            ("QMGuildPositionConfig", new QMGuildPositionConfig { iPositionID = 1, iLevelOpen = 1 }), ("QMTextEnglishConfig", Text(136137)), ("QMTextEnglishConfig", Text(136127)), ("QMTextEnglishConfig", openCost));
         Ui();
         Answer(ProtocolMsgID.MSGID_ZONE_FETCHGUILD_RESPONSE, b => b.m_stZone_FetchGuildInfo_Response = new Zone_FetchGuildInfo_Response { iGuildId = 7, strGuildName = "g", iSelfPosition = 1, iActiveVal = 200 });
         m_zone.Sent(1000);
@@ -198,9 +201,10 @@ public class TaskBossActivityScreensTests : IDisposable
         Assert.Contains("text136137", ScreensTests.LastNotice().GetContent().GetText());
         Assert.Empty(m_zone.Sent(1000));
 
-        // opening 502 (its predecessor passed) costs 100: the pop sends it
+        // opening 502 (its predecessor passed) costs 100: the pop shows that cost and sends it
         second.FindChild("ResetButton").gameObject.SendMessage("OnClick");
         EngineHost.Frames(1);
+        Assert.Equal("text136133 100", pop.FindChild(GUILDHALL_UI_CONST.S_DETAIL_LAB_2_NAME).GetComponent<QMUILabelExtend>().GetText());
         pop.FindChild(GUILDHALL_UI_CONST.S_OK_BTN_NAME).gameObject.SendMessage("OnClick");
         Assert.Equal(502, Assert.Single(m_zone.Sent(1000)).m_stMsgBody.m_stZone_OpenGuildCross_Request.iCrossId);
         // out of the guild again, as a fetch answer without a guild leaves the player

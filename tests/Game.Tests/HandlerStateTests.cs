@@ -214,4 +214,17 @@ public class HandlerStateTests
         Assert.Equal(77, got.PlayerId());
         Assert.Same(got, cache.Get(77));
     }
+
+    [Fact]
+    public void AWonRaidOnACrossNoLongerSearchedStillReachesTheFight()
+    {
+        LoadTables();
+        Dispatch(ProtocolMsgID.MSGID_ZONE_SEARCHTREASURE_RESPONSE, b => b.m_stZone_SearchTreasure_Response = new Zone_SearchTreasure_Response
+            { stList = { new RobCross { iCrossid = 1 } } });
+        // A win on a cross of the group marks it taken; a win on a cross the group no longer holds
+        // still reaches the fight's listener, so the raid ends.
+        Assert.Single(Dispatch(ProtocolMsgID.MSGID_ZONE_FINROBTREASURE_RESPONSE, b => b.m_stZone_FinRobTreasure_Response = new Zone_FinRobTreasure_Response { iFightResult = 1, iCrossid = 1 }));
+        Assert.Equal(1, Activities.MineTreasureManager.CurrentCrossGroup.GetCross(1).iState);
+        Assert.Single(Dispatch(ProtocolMsgID.MSGID_ZONE_FINROBTREASURE_RESPONSE, b => b.m_stZone_FinRobTreasure_Response = new Zone_FinRobTreasure_Response { iFightResult = 1, iCrossid = 2 }));
+    }
 }

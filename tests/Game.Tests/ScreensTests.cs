@@ -244,10 +244,12 @@ public class ScreensTests
         RootUIManager ui = LayerRoots();
         using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
         {
-            // The mail list's row: the click sends the read and opens the mail in the detail screen.
+            // The mail list's row: the click sends the read and opens the mail in the detail screen,
+            // which shows a text longer than 512 bytes whole.
+            string body = string.Concat(Enumerable.Repeat("long mail text. ", 40));
             HeroBagScreensTests.Dispatch((int)ProtocolMsgID.MSGID_ZONE_FETCHMAILLIST_RESPONSE, b => b.m_stZone_FetchMailList_Response = new Zone_FetchMailList_Response
             {
-                stMailList = { new OneMail { iMailId = 41, strTitle = "screens-mail-detail", stMailAttachment = new GameProtocol.MailAttachment(), iSendDateTime = (int)(GameUtility.GetServerTime().AddHours(-1) - new System.DateTime(1970, 1, 1)).TotalSeconds } }
+                stMailList = { new OneMail { iMailId = 41, strTitle = "screens-mail-detail", strContent = body, stMailAttachment = new GameProtocol.MailAttachment(), iSendDateTime = (int)(GameUtility.GetServerTime().AddHours(-1) - new System.DateTime(1970, 1, 1)).TotalSeconds } }
             });
             Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAILSCREEN));
             GameObject mails = ui.GetPageGameObjectByType(SCREEN_TYPE.MAILSCREEN);
@@ -257,6 +259,7 @@ public class ScreensTests
             Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.MAILSCREEN));
             Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.SCREEN_MAIL_DETAIL));
             Assert.True(Shows(ui.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_MAIL_DETAIL), "screens-mail-detail"));
+            Assert.True(Shows(ui.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_MAIL_DETAIL), body));
         }
 
         // A full hero bag: the prompt toward the function that frees it; its close button closes it.

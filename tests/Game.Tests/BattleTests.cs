@@ -64,6 +64,9 @@ namespace Game.Tests
 
             // Expiry subtracts the very source that was added, which removes it.
             Assert.Equal(150, (int)(scaled - buff));
+
+            // Each result holds its own sources: the modifier they were made from still counts none of them.
+            Assert.Equal(100, (int)(attack * new ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.EQUIPMENT, "2", 1f)));
         }
 
         /// A small level whose group type (1 damage, 2 time) has a 5 s limit, its mode's controller
@@ -205,6 +208,44 @@ namespace Game.Tests
                     EngineHost.FrameTime = 1f / 30f;
                     EndFight();
                 }
+            }
+        }
+
+        [Fact]
+        public void Pvp_IsWonWhenTheLastEnemyFalls_AndTheWinIsReported()
+        {
+            // A soldier on each side, of the behaviour the arena's soldier factory gives a FARMER, with 100 HP (ours gets its
+            // portrait, though its config is no hero config): the enemy's death ends the fight as a win, which reaches the
+            // server at once (a loopback listener that answers none).
+            string dir = IntroModeTests.NewDirectory();
+            ConfigTableFile.Write(dir, "QMMonsterAttributeConfig", new QMMonsterAttributeConfig { iSoldier_id = 201, iLevel = 1, fHpTimes = 1f, iMonster_type = (int)QMMonsterType.QM_MONSTER_TYPE_MONSTER });
+            ConfigTableFile.Write(dir, "QMMonsterAttributesIndexConfig", new QMMonsterAttributesIndexConfig { iMonsterLevel = 1, iHp = 100 });
+            ConfigTableFile.Load(dir);
+            using LoopbackZone wire = new LoopbackZone(Display.Level.High);
+            ChooseMode<JourneyFight>(ElementType.Popup);
+            AddHud<FightHudPVPMode>();
+            try
+            {
+                BaseSoldierBehaviour[] sides = new BaseSoldierBehaviour[2];
+                foreach (PARTY_TYPE party in new[] { PARTY_TYPE.SELF, PARTY_TYPE.ENEMY })
+                {
+                    BaseSoldierBehaviour soldier = ((GameObject)Resources.Load("pvp" + party)).AddComponent<Battle.AggressiveSoldierBehaviour>();
+                    soldier.BindAttribute(new Display.FightSoldier((int)party, party, QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(201, 0)));
+                    soldier.transform.parent = FightHUD.Instance.transform.root;
+                    FightController.GetInstance().RegisterSoldier(soldier);
+                    sides[(int)party - 1] = soldier;
+                }
+                FightController.GetInstance().SetPveStarting(true);
+                sides[1].GetSoldierAttribute().CurrentHp(0);
+                FightController.GetInstance().HandleSoldierDeath(sides[1]);
+                Assert.True(FightController.GetInstance().IsFightEnded());
+                GameProtocol.CS.ProtocolCSMsg report = Assert.Single(wire.Sent());
+                Assert.Equal(ProtocolMsgID.MSGID_ZONE_PVPFINISHFIGHT_REQUEST, report.m_stMsgHead.m_uiMsgID);
+                Assert.Equal(1, report.m_stMsgBody.m_stZone_PVPFinFight_Request.iPVPResult);
+            }
+            finally
+            {
+                EndFight();
             }
         }
     }

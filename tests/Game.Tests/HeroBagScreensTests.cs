@@ -458,6 +458,9 @@ public class HeroBagScreensTests
             GameObject page = Open(ui, SCREEN_TYPE.SCREEN_TYPE_HERO_TRAIN);
             page.AddComponent<HeroTrainScreen>().Init(Player.GetHero(1));
             Assert.Contains("2", page.transform.FindChild("TrainExplain/NextLevelLabel").GetComponent<QMUILabelExtend>().GetText());
+            // The current column: the hero's HP (500) under the HP heading, not under the output one.
+            Assert.Contains("500", page.transform.FindChild("TrainExplain/CurrentHPLabel").GetComponent<QMUILabelExtend>().GetText());
+            Assert.DoesNotContain("500", page.transform.FindChild("TrainExplain/CurrentOutLabel").GetComponent<QMUILabelExtend>().GetText());
             Click(page.transform.FindChild("TraceBtn").gameObject);
             Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_FOSTERHERO_REQUEST }, wire.SentIds());
         }

@@ -269,6 +269,16 @@ public class ScreensTests
         Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.PROMPT_TOWARDS_FUNCTION));
         prompt.transform.FindChild("Btn_Close").gameObject.SendMessage("OnClick");
         Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.PROMPT_TOWARDS_FUNCTION));
+
+        // A reward of heroes that just fills the bag's free places is let through, with no prompt; one more is not.
+        IntroBehaviours.BagManager bags = GameContext.GetInstance().GetPlayerData().GetBagManager();
+        bags.SetBag(QMBagType.FORMATION, GameContext.GetInstance().GetPlayerData().ah().Count + 2, 0);
+        SingleDropInfo heroes = new SingleDropInfo { iDropType = (int)enResourceType.EN_RESOURCE_HERO, iDropID = 101, iDropAmt = 2 };
+        Assert.False(bags.CheckDropOverflow(new System.Collections.Generic.List<SingleDropInfo> { heroes }));
+        Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.PROMPT_TOWARDS_FUNCTION));
+        heroes.iDropAmt = 3;
+        Assert.True(bags.CheckDropOverflow(new System.Collections.Generic.List<SingleDropInfo> { heroes }));
+        Assert.True(ui.GetIsPageOpen(SCREEN_TYPE.PROMPT_TOWARDS_FUNCTION));
     }
 
     [Fact]

@@ -53,4 +53,19 @@ public class EngineTests
         UnityEngine.Object.DestroyImmediate(row);
         UnityEngine.Object.DestroyImmediate(atlas.gameObject);
     }
+
+    [Fact]
+    public void ResourceLoad_ALoadStartingWithAnAnimationFinishesAfterALoadWithAnAtlas()
+    {
+        // the resource relations the login scene loads before any screen loads art
+        Traps.ResourceManager.Instance().ReloadPersistentResources();
+        Assert.True(EngineHost.RunUntil(() => Traps.ResourceManager.Instance().IsInitOver(), 100));
+        // Neither name is at a readable URL, so each load ends in its failed-download path.
+        System.Collections.Generic.List<string> atlasDone = null, animationDone = null;
+        Traps.ResourceManager.Instance().LoadResources(new System.Collections.Generic.List<Traps.ResourceEntry> { new Traps.ResourceEntry(Traps.ResourceType.TextureAtlasBundle, "engine_test_atlas") }, names => atlasDone = names);
+        Assert.True(EngineHost.RunUntil(() => atlasDone != null, 100));
+
+        Traps.ResourceManager.Instance().LoadResources(new System.Collections.Generic.List<Traps.ResourceEntry> { new Traps.ResourceEntry(Traps.ResourceType.SmAnimation, "engine_test_model") }, names => animationDone = names);
+        Assert.True(EngineHost.RunUntil(() => animationDone != null, 100));
+    }
 }

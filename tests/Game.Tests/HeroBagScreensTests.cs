@@ -540,4 +540,28 @@ public class HeroBagScreensTests
             Items(71, new ItemInfo { eType = enItemType.EQUIP_ARMOR });
         }
     }
+
+    // The server's answer to a team change that puts hero 101 (index 1) in the first position while the team screen's copy of
+    // the team is still empty: the team screen opens the new hero's panel on its equipment.
+    [Fact]
+    public void TeamChangeThatGrowsTheTeamOpensTheNewHeroOnItsEquipment()
+    {
+        RootUIManager ui = Ui();
+        AddHero();
+        Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_EQUIP, 20, 0);
+        Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_TRINKET, 20, 0);
+        HeroTeamScreen screen = Open(ui, SCREEN_TYPE.HEROTEAMSCREEN).AddComponent<HeroTeamScreen>();
+        ScreenTeamMessage team = screen.transform.FindChild("TeamMassagePrefab").gameObject.AddComponent<ScreenTeamMessage>();
+        team.mParent = screen; // as the prefab links the team panel to its screen
+        HeroFormGame form = new HeroFormGame();
+        form.stHeroFormInfos.Add(new OneHeroFormGame { iHeroIndex = 1 });
+        Dispatch((int)ProtocolMsgID.MSGID_ZONE_SETFIGHTFORM_RESPONSE, b => b.m_stZone_SetFightForm_Response = new Zone_SetFightForm_Response { stForm = form });
+        Transform hero = screen.GetHeroMessage().transform;
+        Assert.True(hero.FindChild("ContentEquipScreen").gameObject.activeSelf);
+        Assert.False(hero.FindChild("ContentPosyScreen").gameObject.activeSelf);
+
+        // The second position is empty: an equipment answer while its panel shows leaves it as it is.
+        team.OnFightItemClick(FIGHT_EQUIP_INDEX.SECOND);
+        Dispatch((int)ProtocolMsgID.MSGID_ZONE_HEROEQUIPOPERA_RESPONSE, b => b.m_stZone_HeroEquip_Response = new Zone_HeroEquip_Response());
+    }
 }

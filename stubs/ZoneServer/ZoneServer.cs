@@ -208,12 +208,12 @@ public class ZoneServer
                 answer_slot.SetValue(answer.m_stMsgBody, BuildFrom(asked, answer_slot.PropertyType));
             }
         }
-        // A request with no body gets the body of its answer's type all the same, found by the answer id's name.
+        // A request with no body gets the body of its answer's type all the same, found by the answer id's name (the type's name may start with its server's, Zone_ or World_).
         foreach (string name in built ? new string[0] : Enum.GetNames(typeof(ProtocolMsgID)))
         {
             foreach (PropertyInfo slot in answer.m_stMsgHead.m_uiMsgID.Equals(Enum.Parse(typeof(ProtocolMsgID), name)) ? typeof(CSMsgBody).GetProperties() : new PropertyInfo[0])
             {
-                if (Plain(slot.PropertyType.Name) == Plain(name.Replace("MSGID_", "")))
+                if (Plain(slot.PropertyType.Name).EndsWith(Plain(name.Replace("MSGID_", ""))))
                 {
                     slot.SetValue(answer.m_stMsgBody, BuildFrom(null, slot.PropertyType));
                 }

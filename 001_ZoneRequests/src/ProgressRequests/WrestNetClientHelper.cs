@@ -24,14 +24,14 @@ namespace ProgressRequests
     }
 
     /// <summary>
-    /// Sends the FRESHWREST request, then clears the snatch fight-record flag without waiting for
-    /// the reply.
+    /// Asks for the snatch history (the records screen waits for its reply), then clears the snatch
+    /// fight-record flag without waiting for the reply.
     /// </summary>
     public class WrestStopRequest : MessageSender
     {
         public static void Send()
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_FRESHWREST_REQUEST, ProtocolMsgID.MSGID_FRESHWREST_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_WRESTHISTORY_REQUEST, ProtocolMsgID.MSGID_WRESTHISTORY_RESPONSE);
 
             SendMessage(msg, Level.High);
             SnatchState.FightRecordFlag(false);

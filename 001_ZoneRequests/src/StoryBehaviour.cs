@@ -205,6 +205,7 @@ public class StoryBehaviour : MonoBehaviour
         else
         {
             FightController.GetInstance().SetFightMode(FightController.FIGHT_MODE.NORMAL_FIGHT);
+            BattleStoryManager.Instance.EndStory();
         }
     }
 
@@ -351,7 +352,14 @@ public class StoryBehaviour : MonoBehaviour
         // Waits the dialog's fDelayTime before the first line; later lines follow as each one
         // finishes speaking.
         yield return new WaitForSeconds(mCurrentConf.fDelayTime);
-        InitDialogArea(mDialog[mCurrentDialogIndex]);
+        if (mCurrentDialogIndex < mDialog.Count)
+        {
+            InitDialogArea(mDialog[mCurrentDialogIndex]);
+        }
+        else
+        {
+            EndAllDialogCorotaine();
+        }
     }
 
     void EndAllDialogCorotaine()

@@ -93,14 +93,14 @@ public class StoryMonsterSoldierBehaviour : MonoBehaviour
         // Cleared before the callback runs so this handler fires once per move even if the tweener
         // is reused.
         tween.onFinished = null;
+        mBoneAnimation.Play(AnimationName.IDLE);
         if (mMonsterMoveDelegate != null)
         {
-            mMonsterMoveDelegate();
-            // Cleared after the call, so a callback that starts a new move has its new delegate
-            // wiped here.
+            MonsterActionDelegate moveDelegate = mMonsterMoveDelegate;
+            // Cleared before the call, so a callback that starts a new move keeps its new delegate.
             mMonsterMoveDelegate = null;
+            moveDelegate();
         }
-        mBoneAnimation.Play(AnimationName.IDLE);
     }
 
     public void TurnFaceToTarget(Vector3 target_pos)

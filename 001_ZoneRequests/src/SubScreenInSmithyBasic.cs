@@ -129,8 +129,11 @@ public class SubScreenInSmithyBasic : MonoBehaviour
     public void RefreshPreViewScreen(List<SingleDropInfo> mydroplist)
     {
         m_SmithyScreen.SetPanelPosition();
-        CombineSameDrop(mydroplist);
-        mydroplist.Sort(Compare);
+        if (mydroplist != null)
+        {
+            CombineSameDrop(mydroplist);
+            mydroplist.Sort(Compare);
+        }
         //预览界面显示
         Transform LeftTable = mPreViewPanel.transform.FindChild(EncodedStringCache.oe());
         mItems = mPreViewPanel.transform.FindChild(EncodedStringCache.oj());
@@ -143,7 +146,7 @@ public class SubScreenInSmithyBasic : MonoBehaviour
             LeftTable.GetChild(i).gameObject.SetActive(false);
         }
 
-        // The null test comes after CombineSameDrop and Sort, which already read the list.
+        // CombineSameDrop and Sort above run only when the list is not null.
         if (mydroplist == null || mydroplist.Count == 0)
         {
             mPreViewPanel.transform.parent.FindChild(EncodedStringCache.RO()).gameObject.SetActive(true);

@@ -40,7 +40,7 @@ public class TailorPreViewItem : MonoBehaviour
 
        
         //设置名字
-        mNameLabel.SetText(string.Empty);
+        mNameLabel.SetText(name);
 
         //设置图样,品质，和item对应的外发光
         mQuaAndIcon.Init(resourseType, mData.iRewardID, QuaAndIconAttach.CheckType.PREVIEW);

@@ -323,15 +323,15 @@ public class TeamLevelUp : BaseUI
 
     private void GoCheckNewModule(GameObject go)
     {
-        // This reads the text list, not the screen list that opened the popup.
-        if (ModuleUnlockManager.GetInstance().GetUnlockTextModules().Count > 0)
+        // This reads the same screen list that opened the popup.
+        if (ModuleUnlockManager.GetInstance().GetUnlockScreenModules().Count > 0)
         {
-            QMModuleOpenConfig config = ModuleUnlockManager.GetInstance().GetUnlockTextModules()[0];
+            QMModuleOpenConfig config = ModuleUnlockManager.GetInstance().GetUnlockScreenModules()[0];
 
             SCREEN_TYPE targetScreen = ConfigTypeConverter.ConvertScreenType(config.iNeedOpenScreen);
             if (targetScreen != SCREEN_TYPE.SCREEN_NONE)
             {
-                RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.SCREEN_DEFAULT;
+                RootUIManager.Instance.LoadMainUINeedOpen = targetScreen;
                 GameUtility.LoadSceneAndUnload("MainUI");
                 return;
             }

@@ -301,6 +301,7 @@ public class TestServerConnect : MonoBehaviour
             else
             {
                 Write(EncodedStringCache.GetString1943() + mServerGroupList[mServerGroupIndex].Name + EncodedStringCache.GetString1936() + mServerGroupList[mServerGroupIndex].ServerList[mServerIndex].IP + EncodedStringCache.GetString1937() + mServerGroupList[mServerGroupIndex].ServerList[mServerIndex].Port + EncodedStringCache.GetString1944());
+                mIsReloginAccount = false;
                 if (AddServerIndex())
                 {
                     mCurrenType = HandType.ACCOUNT;
@@ -319,6 +320,7 @@ public class TestServerConnect : MonoBehaviour
                 Write(EncodedStringCache.GetString1943() + mServerGroupList[mServerGroupIndex].Name + EncodedStringCache.GetString1936() + mServerGroupList[mServerGroupIndex].ServerList[mServerIndex].IP + EncodedStringCache.GetString1937() + mServerGroupList[mServerGroupIndex].ServerList[mServerIndex].Port + EncodedStringCache.GetString1944());
             }
 
+            mIsReloginAccount = false;
             if (AddServerIndex())
             {
                 mCurrenType = HandType.ACCOUNT;
@@ -531,12 +533,9 @@ public class TestServerConnect : MonoBehaviour
         }
         else if (mGameServerIndex != 0 && (Time.realtimeSinceStartup - mSessionExistTime >= 60f))
         {
-            // This path moves to the next login server and does not raise mGameServerIndex. A
-            // relogin then keeps the old zone list and index.
-            if (!AddServerIndex())
-            {
-                return;
-            }
+            // The index moves forward before the relogin, so the saved list resumes at the zone
+            // after this one.
+            mGameServerIndex++;
             mSessionExistTime = Time.realtimeSinceStartup;
             mIsReloginAccount = true;
             mCurrenType = HandType.ACCOUNT;

@@ -206,8 +206,8 @@ namespace Traps
     }
 
     /// <summary>
-    /// Sums ItemCount of each matching slot's item. If an item spans several slots, its count is
-    /// added once per slot.
+    /// Sums the slot counts of each matching slot. If an item spans several slots, each slot adds
+    /// only its own share.
     /// </summary>
     public int CountByType(int itemId)
     {
@@ -216,7 +216,7 @@ namespace Traps
       {
         if (m_Items[i].Item().ItemId() == itemId)
         {
-          count += m_Items[i].Item().ItemCount();
+          count += m_Items[i].Count();
         }
 
       }

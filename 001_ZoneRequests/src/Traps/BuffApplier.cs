@@ -102,8 +102,10 @@ namespace Traps {
                 buff.InitializeBuff(holder, source, buffSource, param, durationType, duration, maxAccumulatedNum);
                 holder.AddBuff(buff);
             }
-            else if (!ReferenceEquals(buff.GetBuffConfig(), null)) {
-                CreateBuffFailed(buff.GetBuffConfig().Category, holder, source.BaseParty());
+            else {
+                if (!ReferenceEquals(buff.GetBuffConfig(), null)) {
+                    CreateBuffFailed(buff.GetBuffConfig().Category, holder, source.BaseParty());
+                }
                 buff = null;
             }
             return buff;

@@ -378,9 +378,8 @@ namespace Traps
         /// </summary>
         public void UpdateTrainLevel(int hero_train_level_)
         {
-            // Level gets the train level from before the update, so it trails a change by one
-            // call.
-            SetLevel(TrainLevel());
+            // Level gets the train level being applied, so it follows a change straight away.
+            SetLevel(hero_train_level_);
             //需要升级
             if (this.TrainLevel() != hero_train_level_)
             {

@@ -63,7 +63,7 @@ public class BulletSkillBehaviour : SkillBehaviour
                         // value that is not a number makes float.Parse throw.
                         if (!string.IsNullOrEmpty(skill_info.GetEffectParam()))
                         {
-                            fly_speed = float.Parse(skill_info.GetEffectParam());
+                            fly_speed = float.Parse(skill_info.GetEffectParam(), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         bullet.transform.parent = FightScene.Instance.Trans;
                         bullet.transform.localScale = Vector3.one;

@@ -20,7 +20,7 @@ public class FullScreenSkillBehaviour : SkillBehaviour
             if (!string.IsNullOrEmpty(m_skill_attribute.GetEffectParam()))
             {
                 // A value that is not a number makes float.Parse throw.
-                mDuration = float.Parse(m_skill_attribute.GetEffectParam());
+                mDuration = float.Parse(m_skill_attribute.GetEffectParam(), System.Globalization.CultureInfo.InvariantCulture);
             }
         }
         else

@@ -69,7 +69,7 @@ public class MultipleBulletSkillBehaviour : SkillBehaviour
                                     float temp_speed = 800;
                                     if (!string.IsNullOrEmpty(temp_opp_skillAttribute.GetEffectParam()))
                                     {
-                                        temp_speed = float.Parse(temp_opp_skillAttribute.GetEffectParam());
+                                        temp_speed = float.Parse(temp_opp_skillAttribute.GetEffectParam(), System.Globalization.CultureInfo.InvariantCulture);
                                     }
 
                                     bullet_obj.transform.parent = FightScene.Instance.Trans;

@@ -484,7 +484,7 @@ namespace Display
                     }
                     if (www_xml_reader.Name == EncodedStringCache.GetString185())
                     {
-                        ApplicationConfigLoader.ScaleFactor = float.Parse(www_xml_reader[EncodedStringCache.aac()]);
+                        ApplicationConfigLoader.ScaleFactor = float.Parse(www_xml_reader[EncodedStringCache.aac()], System.Globalization.CultureInfo.InvariantCulture);
                         UnityMiddleWare.Log(EncodedStringCache.aaD() + www_xml_reader[EncodedStringCache.aac()]);
                         continue;
                     }

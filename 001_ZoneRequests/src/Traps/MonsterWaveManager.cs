@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using UnityEngine;
@@ -132,7 +133,7 @@ namespace Traps
 			m_level_monster_attributes.Clear();
 			// This is null if the level config is not loaded yet.
 			List<SpawnPoint> monsters = GetLevelMonsters(CurrentLevelId);
-			for (int i = 0; i < monsters.Count; i++) {
+			for (int i = 0; monsters != null && i < monsters.Count; i++) {
 				var monster = monsters[i];
                 int monster_index = monster.SpawnCount;
                 int monster_id = monster.Interval;
@@ -250,7 +251,7 @@ namespace Traps
 											for (int m = 0; m < str_monsters.Length; ++m) {
 												string[] str_each_hp = str_monsters[m].Split (':');
 												if (str_each_hp.Length > 1) {
-													float hp_rate = float.Parse (str_each_hp [0]);
+													float hp_rate = float.Parse (str_each_hp [0], CultureInfo.InvariantCulture);
 													string[] str_each_mons = str_each_hp [1].Split (',');
 													for (int n = 0; n < str_each_mons.Length; ++n) {
 														monster_conf_item.Weights.Add (new TupleClass<float, int>(hp_rate, int.Parse (str_each_mons [n])));
@@ -276,7 +277,7 @@ namespace Traps
 										}
 										string delay_str = xml_reader[EncodedStringCache.DelayAttributeName()] == null ? string.Empty : xml_reader[EncodedStringCache.DelayAttributeName()];
 										if (delay_str.Length > 0) {
-											monster_conf_item.Radius = float.Parse (delay_str);
+											monster_conf_item.Radius = float.Parse (delay_str, CultureInfo.InvariantCulture);
 										} else {
 											monster_conf_item.Radius = 0.0f;
 										}
@@ -287,9 +288,9 @@ namespace Traps
 										pos_str = pos_str.Trim (no_use_chars);
 										string[] pos_token = pos_str.Split (',');
 										Vector3 birth_pos = new Vector3 ();
-										birth_pos.x = float.Parse (pos_token [0]);
-										birth_pos.y = float.Parse (pos_token [1]);
-										birth_pos.z = float.Parse (pos_token [2]);
+										birth_pos.x = float.Parse (pos_token [0], CultureInfo.InvariantCulture);
+										birth_pos.y = float.Parse (pos_token [1], CultureInfo.InvariantCulture);
+										birth_pos.z = float.Parse (pos_token [2], CultureInfo.InvariantCulture);
 										monster_conf_item.SetBirthPosition(birth_pos);
 										wave_conf_item.Spawns.Add (monster_conf_item);
 									}

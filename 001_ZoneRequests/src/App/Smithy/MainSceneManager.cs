@@ -2,6 +2,7 @@ namespace App.Smithy
 {
     using System.Collections;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.IO;
     using System.Xml;
     using System.Xml.Linq;
@@ -487,9 +488,9 @@ namespace App.Smithy
 
                     // Every top-level group overwrites the bounds, so the last group wins. The y
                     // bounds always come from the screen height, centred on zero.
-                    SetMinX(float.Parse(group[i].Attribute("x1").Value));
+                    SetMinX(float.Parse(group[i].Attribute("x1").Value, CultureInfo.InvariantCulture));
                     SetMinY(-Screen.height * 0.5f);
-                    SetMaxX(float.Parse(group[i].Attribute("x2").Value));
+                    SetMaxX(float.Parse(group[i].Attribute("x2").Value, CultureInfo.InvariantCulture));
                     SetMaxY(Screen.height * 0.5f);
 
                     //开始Layer Node分析
@@ -550,17 +551,17 @@ namespace App.Smithy
                             // the loop after it.
                             for (int l = 0; l < attributeCount; l++)
                             {
-                                pos.x = float.Parse(attribute[l].Attribute("x").Value);
-                                pos.y = float.Parse(attribute[l].Attribute("y").Value);
-                                pos.z = float.Parse(attribute[l].Attribute("z").Value);
+                                pos.x = float.Parse(attribute[l].Attribute("x").Value, CultureInfo.InvariantCulture);
+                                pos.y = float.Parse(attribute[l].Attribute("y").Value, CultureInfo.InvariantCulture);
+                                pos.z = float.Parse(attribute[l].Attribute("z").Value, CultureInfo.InvariantCulture);
 
-                                rot.x = float.Parse(attribute[l].Attribute("rotationX").Value);
-                                rot.y = float.Parse(attribute[l].Attribute("rotationY").Value);
-                                rot.z = float.Parse(attribute[l].Attribute("rotationZ").Value);
+                                rot.x = float.Parse(attribute[l].Attribute("rotationX").Value, CultureInfo.InvariantCulture);
+                                rot.y = float.Parse(attribute[l].Attribute("rotationY").Value, CultureInfo.InvariantCulture);
+                                rot.z = float.Parse(attribute[l].Attribute("rotationZ").Value, CultureInfo.InvariantCulture);
 
-                                sca.x = float.Parse(attribute[l].Attribute("scalingX").Value);
-                                sca.y = float.Parse(attribute[l].Attribute("scalingY").Value);
-                                sca.z = float.Parse(attribute[l].Attribute("scalingZ").Value);
+                                sca.x = float.Parse(attribute[l].Attribute("scalingX").Value, CultureInfo.InvariantCulture);
+                                sca.y = float.Parse(attribute[l].Attribute("scalingY").Value, CultureInfo.InvariantCulture);
+                                sca.z = float.Parse(attribute[l].Attribute("scalingZ").Value, CultureInfo.InvariantCulture);
 
                                 //是否拥有碰撞盒
                                 isUseCollider = false;

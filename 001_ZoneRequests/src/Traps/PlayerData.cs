@@ -1590,7 +1590,10 @@ namespace Traps
                         {
                             item = new JewelryItem2(slotId, itemInfo);
                         }
-						m_items_data.Add(slotId, item);
+						if (item != null)
+						{
+							m_items_data.Add(slotId, item);
+						}
 						break;
 					case enItemType.ITEM_NORMAL:
 						item = new PropItem(slotId, itemInfo);
@@ -1603,6 +1606,10 @@ namespace Traps
 					default:
 					    UnityMiddleWare.Log(EncodedStringCache.GetUnknownItemTypePrefix() + itemInfo.eType + EncodedStringCache.GetSlotIdLabel() + slotId + EncodedStringCache.GetItemIdLabel() + itemInfo.iItemID);
 						break;
+				}
+				if (item == null)
+				{
+					return;
 				}
 				isNewAdd = true;
 				addNum = item.ItemCount();

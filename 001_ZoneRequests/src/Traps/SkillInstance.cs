@@ -1589,7 +1589,7 @@ namespace Traps
                                 if (alliedSkillItems[allSkillIdx].GetSkillId() == conditionItem.Param1 || alliedSkillItems[allSkillIdx].GetSkillId() == conditionItem.Param2 ||
                                 alliedSkillItems[allSkillIdx].GetSkillId() == conditionItem.Param3 || alliedSkillItems[allSkillIdx].GetSkillId() == conditionItem.Param4)
                                 {
-                                    if (!alliedSkillItems[allSkillIdx].IsCooldownReady())
+                                    if (alliedSkillItems[allSkillIdx].IsCooldownReady())
                                     {
                                         return false;
                                     }

@@ -222,6 +222,10 @@ namespace Traps
                 // The cached soldier is re-resolved by party and id whenever it is null. A trap
                 // built from an id can therefore pick up its master later.
                 Soldier = FightController.GetInstance().GetSoldierById(SoldierParty, SoldierId);
+                if (null != Soldier)
+                {
+                    Attribute = Soldier.GetSoldierAttribute();
+                }
             }
             return Soldier;
         }
@@ -382,16 +386,18 @@ namespace Traps
                     break;
                 case TRAP_TARGET_TYPE.ALL_ENEMY_EXCEPT_TARGET: //施法目标之外的所有敌人
                     list.AddRange(FightController.GetInstance().GetTargetableSoldiers(Party));
-                    // Remove deletes only the first match, and it matches the master, not the
-                    // master's target.
-                    list.Remove(GetSoldier());
+                    // Remove deletes only the first match, and it matches the master's target.
+                    if (null != GetSoldier())
+                    {
+                        list.Remove(GetSoldier().GetTargetSoldier());
+                    }
                     break;
                 case TRAP_TARGET_TYPE.ALL_ENEMY_EXCEPT_TARGET_IN_RANGE:  //陷阱法术范围内 施法目标之外的所有敌人
                     List<BaseSoldierBehaviour> soldiers2 = FightController.GetInstance().GetTargetableSoldiers(Party);
                     for (int i = 0; i < soldiers2.Count; i++)
                     {
                         BaseSoldierBehaviour temp = soldiers2[i];
-                        if (null != temp && !BaseSoldierBehaviour.IsSameSoldier(temp, GetSoldier()) && IsInRange(temp, range_dist))
+                        if (null != temp && !BaseSoldierBehaviour.IsSameSoldier(temp, null != GetSoldier() ? GetSoldier().GetTargetSoldier() : null) && IsInRange(temp, range_dist))
                         {
                             list.Add(temp);
                         }
@@ -632,6 +638,7 @@ namespace Traps
         protected Battle2.Skill CalculateOutput(SKILL_OUTPUT_TYPE output_type, global::Display.FightSoldier target, int percent)
         {
             Battle2.Skill output = null;
+            GetSoldier();
             // Without the master's attributes there is no output, and callers receive null. The
             // ChangeHP calls in ApplyWork then get a null skill.
             if (null != Attribute)
@@ -730,7 +737,7 @@ namespace Traps
                 // With isVertical, the dividing line passes through LineFrom and is perpendicular
                 // to the LineFrom to LineTo direction. Only the sign of d matters to callers,
                 // because they compare which side a point falls on.
-                d = (x1 - x2) * (x1 - targetPoint.x) / (y2 - y1) + y1 - targetPoint.y;
+                d = (x2 - x1) * (x1 - targetPoint.x) / (y2 - y1) + y1 - targetPoint.y;
 				
             }else{
                 // In this branch, d is the signed vertical offset of the point from the line
@@ -955,7 +962,7 @@ namespace Traps
             string curName = GetEffectName(CurrentEffectType, Settings.GetConfig());
 
             FightEffectManager.ReleaseEffectObject(curName, go);
-            if (CurrentEffectType != EFFECT_TYPE.END)
+            if (CurrentEffectType != EFFECT_TYPE.END && !GetIsReleased())
             {
                 // The chain moves on to the next later stage that has an object available and
                 // skips stages with none. END ends the chain.

@@ -148,11 +148,11 @@ public class UIDragablePanelExtend : UIDraggablePanel
 			if (this.scale.x == 1f && targetPos.x > 0f)
 			{
 				num = targetPos.x - this.mTrans.localPosition.x;
-				v = new Vector3(-num, this.mTrans.localPosition.y, this.mTrans.localPosition.z);
-				SpringPanel.Begin(this.mPanel.gameObject, v, 13f);
-				// The spring goes to -(target x - current x) as an absolute position, and the
-				// bounds check then starts its own spring from the same frame.
+				v = new Vector3(this.mTrans.localPosition.x - num, this.mTrans.localPosition.y, this.mTrans.localPosition.z);
+				// The bounds check runs first, so the spring toward the current x moved by
+				// -(target x - current x) is the one that plays.
 				this.RestrictWithinBounds(false);
+				SpringPanel.Begin(this.mPanel.gameObject, v, 13f);
 			}
 		}
 	}
@@ -166,7 +166,7 @@ public class UIDragablePanelExtend : UIDraggablePanel
 			if (this.scale.x == 1f && targetPos.x > 0f)
 			{
 				num = targetPos.x - this.mTrans.localPosition.x;
-				vector = new Vector3(-num, this.mTrans.localPosition.y, this.mTrans.localPosition.z);
+				vector = new Vector3(-num, 0f, 0f);
 				this.MoveRelative(vector);
 				this.RestrictWithinBounds(false);
 			}
@@ -178,7 +178,7 @@ public class UIDragablePanelExtend : UIDraggablePanel
 		if (this.mTrans != null)
 		{
 			float num = 0f;
-			Vector3 v = Vector3.zero;
+			Vector3 v = this.m_ori_panel_pos;
 			if (this.scale.x == 1f)
 			{
 				// Centres the target: with 4 items visible, target 10 starts the view at 8,
@@ -195,7 +195,7 @@ public class UIDragablePanelExtend : UIDraggablePanel
 				num = this.bounds.size.x * num2 / (float)total_index;
 				// Built from the original y and z so that only x moves, whatever the panel has
 				// scrolled to.
-				v = new Vector3(-num, this.m_ori_panel_pos.y, this.m_ori_panel_pos.z);
+				v = new Vector3(this.m_ori_panel_pos.x - num, this.m_ori_panel_pos.y, this.m_ori_panel_pos.z);
 			}
 			else if (this.scale.y == 1f && (float)target_index > num_in_range)
 			{

@@ -503,7 +503,7 @@ public class UITableManager : MonoBehaviour
                 {
                     return;
                 }
-                for (int i = bottomList.Count - 1; i >= bottomList.Count - 1 - temp; i--)
+                for (int i = bottomList.Count - 1; i > bottomList.Count - 1 - temp; i--)
                 {
                     mIndex--;
                     // This stops the first item index from going below zero.
@@ -620,7 +620,7 @@ public class UITableManager : MonoBehaviour
                 {
                     return;
                 }
-                for (int i = leftMoveList.Count - 1; i >= leftMoveList.Count - 1 - temp; i--)
+                for (int i = leftMoveList.Count - 1; i > leftMoveList.Count - 1 - temp; i--)
                 {
                     mIndex--;
                     if (mIndex - GameObjectCount + 1 < 0)

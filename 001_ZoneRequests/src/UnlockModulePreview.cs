@@ -118,7 +118,6 @@ public class UnlockModulePreview : MonoBehaviour
             if (!string.IsNullOrEmpty(moduleName))
             {
                 mModuleName_label.SetText(moduleName);
-                mModuleName_label.SetText(string.Empty);
             }
             else
             {

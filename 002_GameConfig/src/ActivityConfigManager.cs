@@ -74,8 +74,8 @@ public class ArenaRewardConfigManager : GenericBaseConfManager<ArenaRewardConfig
             ArenaRewardItem oneReward = config.astRewardList[i];
             rewardItem.iType = oneReward.iType;
             // Example: iAmount 500, iDecreasingCount 10, iOrderMin 11, rank 15 gives 500 - 10*4 =
-            // 460. A rank past the fallback row can drive this negative.
-            rewardItem.iAmount = oneReward.iAmount - oneReward.iDecreasingCount * (yourOrder - config.iOrderMin);
+            // 460. The amount never drops below 0, even for a rank past the fallback row.
+            rewardItem.iAmount = System.Math.Max(0, oneReward.iAmount - oneReward.iDecreasingCount * (yourOrder - config.iOrderMin));
             rewardList.Add(rewardItem);
         }
         return rewardList;

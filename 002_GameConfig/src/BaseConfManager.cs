@@ -62,6 +62,7 @@ public abstract class BaseConfManager
             {
                 UnityMiddleWare.LogError("BaseConfManager StartLoad, failed to load config file: " + file_name);
                 LoadOver();
+                return;
             }
         }
     }

@@ -170,7 +170,7 @@ namespace GameConfig
             }
             // The prefix is checked against the bytes left in the buffer, the 128-byte field and a
             // minimum of one before any string byte is read.
-            if ((int)iThisUsedSize > srcBuf.getLeftSize())
+            if ((long)iThisUsedSize > srcBuf.getLeftSize())
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

@@ -324,14 +324,13 @@ public class QMSkillBuffConfig : tsf4g_csharp_interface
     {
       return terrno;
     }
-    // The prefix is cast to Int32, so a prefix of 0x80000000 or more becomes negative and passes
-    // both upper-bound checks. It is then stopped by the 1 > size check, which compares the
-    // unsigned value.
-    if ((Int32)(szBuff_birth_effectSize) > srcBuf.getLeftSize())
+    // The prefix is widened to long, so a prefix of 0x80000000 or more stays positive and is
+    // refused by the upper-bound checks.
+    if ((long)(szBuff_birth_effectSize) > srcBuf.getLeftSize())
     {
       return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     }
-    if ((Int32)(szBuff_birth_effectSize) > this.szBuff_birth_effect.GetLength(0))
+    if ((long)(szBuff_birth_effectSize) > this.szBuff_birth_effect.GetLength(0))
     {
       return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
     }
@@ -364,11 +363,11 @@ public class QMSkillBuffConfig : tsf4g_csharp_interface
     {
       return terrno;
     }
-    if ((Int32)(szBuff_sustain_effectSize) > srcBuf.getLeftSize())
+    if ((long)(szBuff_sustain_effectSize) > srcBuf.getLeftSize())
     {
       return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     }
-    if ((Int32)(szBuff_sustain_effectSize) > this.szBuff_sustain_effect.GetLength(0))
+    if ((long)(szBuff_sustain_effectSize) > this.szBuff_sustain_effect.GetLength(0))
     {
       return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
     }
@@ -397,11 +396,11 @@ public class QMSkillBuffConfig : tsf4g_csharp_interface
     {
       return terrno;
     }
-    if ((Int32)(szBuff_end_effectSize) > srcBuf.getLeftSize())
+    if ((long)(szBuff_end_effectSize) > srcBuf.getLeftSize())
     {
       return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
     }
-    if ((Int32)(szBuff_end_effectSize) > this.szBuff_end_effect.GetLength(0))
+    if ((long)(szBuff_end_effectSize) > this.szBuff_end_effect.GetLength(0))
     {
       return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
     }

@@ -313,13 +313,13 @@ public class SQMPropConfig : tsf4g_csharp_interface
 			}
 			// The declared length is checked against the bytes left before anything is copied, so
 			// a truncated buffer fails here rather than mid-copy.
-			if ( (int)cstrLenLen1 > srcBuf.getLeftSize() )
+			if ( (long)cstrLenLen1 > srcBuf.getLeftSize() )
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
 			}
 			// The length includes the terminator, so up to 64 is accepted, which matches the array
 			// size.
-			if ( (int)cstrLenLen1 > szStrPropName.GetLength(0) )
+			if ( (long)cstrLenLen1 > szStrPropName.GetLength(0) )
 			{
 				return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			}

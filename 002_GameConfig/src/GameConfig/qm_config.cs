@@ -602,7 +602,7 @@ namespace GameConfig
             // The length prefix is checked against the bytes left in the buffer before any read. A
             // corrupt or cut-off record then fails with a buffer error instead of reading past the
             // end.
-            if (((int)l_cstrlen_len > srcBuf.getLeftSize()))
+            if (((long)l_cstrlen_len > srcBuf.getLeftSize()))
             {
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }

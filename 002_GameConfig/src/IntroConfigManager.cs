@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using GameConfig;
 
@@ -103,7 +104,7 @@ public class AppearIntroConfig:GameIntroConfig
         string enterPos = CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[1].szParam);
         // Positions are written as "x,y". Fewer than two parts throws an index error.
         string[] posArr = enterPos.Split(',');
-        EnterPosition = new Vector2(float.Parse(posArr[0]), float.Parse(posArr[1]));
+        EnterPosition = new Vector2(float.Parse(posArr[0], CultureInfo.InvariantCulture), float.Parse(posArr[1], CultureInfo.InvariantCulture));
 
         Index = int.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[2].szParam));
 
@@ -154,11 +155,11 @@ public class MoveIntroConfig:GameIntroConfig
 
         string tarpos = CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[1].szParam);
         string[] posArr = tarpos.Split(',');
-        TargetPosition = new Vector2(float.Parse(posArr[0]), float.Parse(posArr[1]));
+        TargetPosition = new Vector2(float.Parse(posArr[0], CultureInfo.InvariantCulture), float.Parse(posArr[1], CultureInfo.InvariantCulture));
 
-        MoveSpeed = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[2].szParam));
+        MoveSpeed = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[2].szParam), CultureInfo.InvariantCulture);
 
-        Distance = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[3].szParam));
+        Distance = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[3].szParam), CultureInfo.InvariantCulture);
 
     }
 
@@ -283,7 +284,7 @@ public class ScreenActionIntroConfig : GameIntroConfig
         {
             IsLight = true;
         }
-        Duration = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[1].szParam));
+        Duration = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[1].szParam), CultureInfo.InvariantCulture);
 
     }
 
@@ -305,7 +306,7 @@ public class ShowEffectIntroConfig : GameIntroConfig
         EffectName = CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[0].szParam);
         string positon = CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[1].szParam);
         string[] posArr = positon.Split(',');
-        Positon = new Vector2(float.Parse(posArr[0]), float.Parse(posArr[1]));
+        Positon = new Vector2(float.Parse(posArr[0], CultureInfo.InvariantCulture), float.Parse(posArr[1], CultureInfo.InvariantCulture));
 
     }
 
@@ -361,7 +362,7 @@ public class WinSongIntroConfig : GameIntroConfig
     {
         base.AnalyticParam();
         SoldierIndex = int.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[0].szParam));
-        Duration = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[1].szParam));
+        Duration = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[1].szParam), CultureInfo.InvariantCulture);
     }
 
     public int SoldierIndex { get; private set; }
@@ -380,12 +381,12 @@ public class HeroBackIntroConfig : GameIntroConfig
     {
         base.AnalyticParam();
         SoldierIndex = int.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[0].szParam));
-        Distance = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[1].szParam));
+        Distance = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[1].szParam), CultureInfo.InvariantCulture);
         // Slot 2 holds the source point as "x,y".
         string sourcePoint = CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[2].szParam);
         string[] posArr = sourcePoint.Split(',');
-        SourcePoint = new Vector2(float.Parse(posArr[0]), float.Parse(posArr[1]));
-        Duration = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[3].szParam));
+        SourcePoint = new Vector2(float.Parse(posArr[0], CultureInfo.InvariantCulture), float.Parse(posArr[1], CultureInfo.InvariantCulture));
+        Duration = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[3].szParam), CultureInfo.InvariantCulture);
     }
 
     public int SoldierIndex { get; private set; }
@@ -420,7 +421,7 @@ public class DestoryIntroConfig : GameIntroConfig
             PartyType = PARTY_TYPE.SELF;
         }
 
-        DestoryDuration = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[4].szParam));
+        DestoryDuration = float.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[4].szParam), CultureInfo.InvariantCulture);
     }
 
     public int DestorySoldierIndex { get; private set; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using GameConfig;
 using UnityEngine;
 
@@ -94,9 +95,9 @@ public class MonsterAppearTriggerConfig : BattleStoryTriggerConfig
         MonsterId = int.Parse(fases[0]);
         MonsterIndex = int.Parse(fases[1]);
         EffectName = fases[2];
-        // float.Parse uses the current culture, so the decimal separator in the table must match
-        // it.
-        Pos = new Vector2(float.Parse(fases[3]), float.Parse(fases[4]));
+        // float.Parse uses the invariant culture, so the table must use a point as the decimal
+        // separator.
+        Pos = new Vector2(float.Parse(fases[3], CultureInfo.InvariantCulture), float.Parse(fases[4], CultureInfo.InvariantCulture));
     }
 
     public int MonsterId { get; private set; }
@@ -138,7 +139,7 @@ public class MonsterMoveTriggerConfig : BattleStoryTriggerConfig
         string[] fases = param.Split(new char[] { ',' });
 
         MonsterIndex = int.Parse(fases[0]);
-        Pos = new Vector2(float.Parse(fases[1]), float.Parse(fases[2]));
+        Pos = new Vector2(float.Parse(fases[1], CultureInfo.InvariantCulture), float.Parse(fases[2], CultureInfo.InvariantCulture));
     }
 
     public int MonsterIndex { get; private set; }

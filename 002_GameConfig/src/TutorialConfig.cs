@@ -1,6 +1,7 @@
 using GameConfig;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -184,10 +185,10 @@ public class HeroAppearTutorialConfig : TutorialConfig
         string[] Startpoints = strStartpoint.Split(',');
         // Only the first two comma-separated values are used; fewer than two throws
         // IndexOutOfRangeException.
-        StartPoint = new Vector2(float.Parse(Startpoints[0]),float.Parse(Startpoints[1]));
+        StartPoint = new Vector2(float.Parse(Startpoints[0], CultureInfo.InvariantCulture),float.Parse(Startpoints[1], CultureInfo.InvariantCulture));
         string strTargetpoint = CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[3].szParam);
         string[] Targetpoints = strTargetpoint.Split(',');
-        TargetPoint = new Vector2(float.Parse(Targetpoints[0]),float.Parse(Targetpoints[1]));
+        TargetPoint = new Vector2(float.Parse(Targetpoints[0], CultureInfo.InvariantCulture),float.Parse(Targetpoints[1], CultureInfo.InvariantCulture));
     }
 
     public int HeroIndex
@@ -233,12 +234,12 @@ public class HeroDragTutorialConfig : TutorialConfig
         // IndexOutOfRangeException on the missing y value.
         for (int i = 0; i < Targetpoints.Length; i += 2)
         {
-            Vector2 targetpoint = new Vector2(float.Parse(Targetpoints[i]), float.Parse(Targetpoints[i + 1]));
+            Vector2 targetpoint = new Vector2(float.Parse(Targetpoints[i], CultureInfo.InvariantCulture), float.Parse(Targetpoints[i + 1], CultureInfo.InvariantCulture));
             TargetPointList.Add(targetpoint);
         }
         string strRange = CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[2].szParam);
         string[] Ranges = strRange.Split(',');
-        Range = new Vector2(float.Parse(Ranges[0]), float.Parse(Ranges[1]));
+        Range = new Vector2(float.Parse(Ranges[0], CultureInfo.InvariantCulture), float.Parse(Ranges[1], CultureInfo.InvariantCulture));
     }
 
     public int HeroIndex
@@ -300,7 +301,7 @@ public class MonsterAppearTutorialConfig : TutorialConfig
         MonsterId= int.Parse(CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[1].szParam));
         string strTargetpoint = CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[2].szParam);
         string[] Targetpoints = strTargetpoint.Split(',');
-        TargetPoint = new Vector2(float.Parse(Targetpoints[0]), float.Parse(Targetpoints[1]));
+        TargetPoint = new Vector2(float.Parse(Targetpoints[0], CultureInfo.InvariantCulture), float.Parse(Targetpoints[1], CultureInfo.InvariantCulture));
 
     }
 
@@ -413,7 +414,7 @@ public class CureOneSelfTutorialConfig : TutorialConfig
         // The single parameter is a target point "x,y".
         string strTargetpoint = CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[0].szParam);
         string[] Targetpoints = strTargetpoint.Split(',');
-        TargetPoint = new Vector2(float.Parse(Targetpoints[0]), float.Parse(Targetpoints[1]));
+        TargetPoint = new Vector2(float.Parse(Targetpoints[0], CultureInfo.InvariantCulture), float.Parse(Targetpoints[1], CultureInfo.InvariantCulture));
     }
     public Vector2 TargetPoint
     {
@@ -484,7 +485,7 @@ public class LockTutorialConfig : TutorialConfig
         // The single parameter is a float lock duration; an empty or non-numeric value makes
         // float.Parse throw.
         string strLockTime = CommonTools.GetStringFromByteArr(m_config.astBehaviorParam[0].szParam);
-        LockTime = float.Parse(strLockTime);
+        LockTime = float.Parse(strLockTime, CultureInfo.InvariantCulture);
     }
 
     public float LockTime

@@ -44,12 +44,13 @@ public class QMConquestTowerLevelManager : GenericBaseConfManager<QMConquestTowe
     private static Dictionary<int, QMConquestTowerSmallLevelConfig> m_configs = new Dictionary<int, QMConquestTowerSmallLevelConfig>();
 
     /// <summary>
-    /// Static and never reset in Init, so reloading keeps the highest layer seen across all loads.
+    /// Static and reset in Init, so it holds the highest layer of the current load.
     /// </summary>
     public static int MAX_LAYER = 0;
     public override void Init(LoadOverDelegate load_over_delg)
     {
         m_configs.Clear();
+        MAX_LAYER = 0;
 
         LoadConfigFile("QMConquestTowerSmallLevelConfig");
 
@@ -157,13 +158,14 @@ public class QMConquestTowerBuyDareManager : GenericBaseConfManager<QMConquestTo
     private static Dictionary<int, QMConquestTowerBuyDareConfig> m_configs = new Dictionary<int, QMConquestTowerBuyDareConfig>();
 
     /// <summary>
-    /// Not reset in Init and updated before the duplicate check, so it always holds the largest buy
-    /// count seen, including duplicate rows.
+    /// Reset in Init and updated before the duplicate check, so it holds the largest buy
+    /// count of the current load, including duplicate rows.
     /// </summary>
     private int MaxBuyTimes;
     public override void Init(LoadOverDelegate load_over_delg)
     {
         m_configs.Clear();
+        MaxBuyTimes = 0;
 
         LoadConfigFile("QMConquestTowerBuyDareConfig");
 

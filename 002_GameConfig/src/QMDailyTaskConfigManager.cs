@@ -7,14 +7,15 @@ public class QMDailyTaskConfigManager : GenericBaseConfManager<QMDailyTaskConfig
 {
     private static Dictionary<int, QMDailyTaskConfig> m_configs = new Dictionary<int, QMDailyTaskConfig>();
     /// <summary>
-    /// Sum of integral over accepted tasks. It is not reset in Init, so a reload adds onto the
-    /// previous total.
+    /// Sum of integral over accepted tasks. It is reset in Init, so a reload starts from
+    /// zero.
     /// </summary>
     public int TOTAL_INTEGRAL;
 
     public override void Init(LoadOverDelegate load_over_delg)
     {
         m_configs.Clear();
+        TOTAL_INTEGRAL = 0;
 
         LoadConfigFile("QMDailyTaskConfig");
 

@@ -108,13 +108,13 @@ public class QMGameIntroConfigManager : GenericBaseConfManager<QMGameIntroConfig
     {
         List<GameIntroConfig> list = new List<GameIntroConfig>();
 
-        int startId = 100;
+        int startId = int.MaxValue;
         foreach (GameIntroConfig cfg in m_configs.Values)
         {
             if (cfg.StepId < startId)
                 startId = cfg.StepId;
         }
-        // If every step id is 100 or more and 100 is absent, this indexer throws.
+        // If no steps are loaded, this indexer throws.
         list.Add(m_configs[startId]);
 
         return list;

@@ -127,19 +127,20 @@ public class QMGeneralConfigManager : GenericBaseConfManager<QMGeneralConfig>
 
         if (funcType != FUNC_TYPE.UNKNOWN)
         {
-            if (s_config == null)
+            QMGeneralConfig config = s_config;
+            if (config == null)
             {
                 // Before login this uses the first row; it throws if no row is loaded.
-                s_config = s_config_list[0];
+                config = s_config_list[0];
             }
             // Each function type is one decimal digit of iFuncOnOff; for type 2 and value 10110,
             // 10110 / 100 % 10 = 1, so it is on.
             int basePower = (int)Mathf.Pow(10, (int)funcType);
-            if (s_config.iFuncOnOff / basePower % 10 == 0)
+            if (config.iFuncOnOff / basePower % 10 == 0)
             {
                 result = false;
             }
-            UnityMiddleWare.Log("==================================================" + funcType + ", " + s_config.iFuncOnOff);
+            UnityMiddleWare.Log("==================================================" + funcType + ", " + config.iFuncOnOff);
         }
         return result;
     }

@@ -60,8 +60,9 @@ public class SkillConditionConfig
             SKILL_CONDITION_TYPE type = (SKILL_CONDITION_TYPE)item.iType;
             string params_string = CommonTools.GetStringFromByteArr(item.szParam);
             // A missing parameter stays -1. For example, "5,2" gives rr=5, tc=2, hp=-1 and hpC=-1.
-            // A field that is not a number, including an empty one, makes int.Parse throw.
-            string[] parama = params_string.Split(',');
+            // Empty text gives no fields. A field that is not a number, including an empty one
+            // between commas, makes int.Parse throw.
+            string[] parama = params_string.Length == 0 ? new string[0] : params_string.Split(',');
             int rr = -1;
             if (parama.Length >= 1)
             {
@@ -97,7 +98,7 @@ public class SkillConditionConfig
             QMSkillConditionItem item = mConfig.astPvponditionList[i];
             SKILL_PVP_CONDITION_TYPE type = (SKILL_PVP_CONDITION_TYPE)item.iType;
             string params_string = CommonTools.GetStringFromByteArr(item.szParam);
-            string[] parama = params_string.Split(',');
+            string[] parama = params_string.Length == 0 ? new string[0] : params_string.Split(',');
             int rr = -1;
             if (parama.Length >= 1)
             {

@@ -302,9 +302,13 @@ public class QMSmallLevelConfigManager : GenericBaseConfManager<GameConfig.QMSma
 
     public List<QMSmallLevelConfig> GetListInSameGroup(int smallLevID)
     {
-        // If the id is unknown, config is null and reading its group id throws.
+        // If the id is unknown, config is null and an empty list is returned.
         QMSmallLevelConfig config = GetSmallLevelConfByID(smallLevID);
         List<QMSmallLevelConfig> configs = new List<QMSmallLevelConfig>();
+        if (null == config)
+        {
+            return configs;
+        }
 
         foreach (int key in m_configs.Keys)
         {

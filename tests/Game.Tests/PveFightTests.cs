@@ -280,6 +280,66 @@ namespace Game.Tests
             }
         }
 
+        // The first wave's end plays a story batch before the second wave comes: a story monster appears and walks
+        // twice (the second walk starts from the first one's end), a monster never shown is to disappear, and a
+        // dialog has no lines. Each story ends, so the batch ends and the next wave comes.
+        [Fact]
+        public void AWaveEndStoryBatchPlaysThroughAndTheNextWaveComes()
+        {
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            try
+            {
+                LoadTables();
+                Func<QMStoryType, string, QMBattleStoryTriggerConfig> story = (type, param) => new QMBattleStoryTriggerConfig { iSmallLevelID = SmallLevel,
+                    iTriggerCondition = (int)QMBattleStoryTriggerTypeMode.WAVE_END, iConditionID = 1, iStoryType = (int)type, szStoryParam = Text(param) };
+                ConfigTableFile.Write(tables, "QMBattleStoryTriggerConfig", story(QMStoryType.STORY_MONSTER_APPEAR, "201,1,,-200,0"),
+                    story(QMStoryType.STORY_MONSTER_MOVE, "1,-100,0"), story(QMStoryType.STORY_MONSTER_MOVE, "1,0,0"),
+                    story(QMStoryType.STORY_MONSTER_DISAPPEAR, "9,"), story(QMStoryType.DIALOG, "7"));
+                ConfigTableFile.Write(tables, "QMBattleStoryConfig", new QMBattleStoryConfig { iStoryID = 7 });
+                ConfigTableFile.Load(tables);
+                StartLevel();
+                FightController fight = FightController.GetInstance();
+                Assert.True(EngineHost.RunUntil(() => fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Count == 1, 200));
+                Assert.True(EngineHost.RunUntil(() => BattleStoryManager.Instance.IsDoingStory, 300));
+                Assert.True(EngineHost.RunUntil(() => fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Any(m => m.GetUserSoldierID() == 2), 300));
+                Assert.False(BattleStoryManager.Instance.IsDoingStory);
+                Assert.Equal(FightController.FIGHT_MODE.NORMAL_FIGHT, fight.GetFightMode());
+                BuffTests.EndAsWin(fight);
+            }
+            finally
+            {
+                Cleanup();
+                Console.SetOut(console);
+            }
+        }
+
+        // On a device whose locale writes decimals with a comma, the level's waves (written with a point) are still
+        // read, and the first wave's monster is born.
+        [Fact]
+        public void ALevelsWavesAreReadInACommaDecimalLocale()
+        {
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            try
+            {
+                LoadTables();
+                File.WriteAllText(wavesFile, File.ReadAllText(wavesFile).Replace("(-300, 0, 0)", "(-300.5, 0, 0)"));
+                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+                StartLevel();
+                FightController fight = FightController.GetInstance();
+                Assert.True(EngineHost.RunUntil(() => fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Count == 1, 200));
+                BuffTests.EndAsWin(fight);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+                Cleanup();
+                Console.SetOut(console);
+            }
+        }
+
         // Our hero in the arena's attack list, and the opponent's lineup as the server's answers carry it:
         // the same hero in slot 0, standing at formation place 0.
         static void PvpLineups(List<HeroData> heroes, List<int> form)

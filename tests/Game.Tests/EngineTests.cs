@@ -68,4 +68,60 @@ public class EngineTests
         Traps.ResourceManager.Instance().LoadResources(new System.Collections.Generic.List<Traps.ResourceEntry> { new Traps.ResourceEntry(Traps.ResourceType.SmAnimation, "engine_test_model") }, names => animationDone = names);
         Assert.True(EngineHost.RunUntil(() => animationDone != null, 100));
     }
+
+    [Fact]
+    public void TableManager_ARightwardDragWithTheShortfallPastTheRightEdgeRefillsTheLeftRows()
+    {
+        // A horizontal pool of 5 rows 100 apart for 20 items in a 300-wide clip; 2 rows must stay past each edge.
+        GameObject root = new GameObject("root"), panelGo = new GameObject("panel"), template = new GameObject("row");
+        panelGo.transform.parent = root.transform;
+        panelGo.AddComponent<UIPanel>().clipRange = new Vector4(0f, 0f, 300f, 100f);
+        UIDraggablePanel drag = panelGo.AddComponent<UIDraggablePanel>();
+        GameObject tableGo = new GameObject("table");
+        tableGo.transform.parent = panelGo.transform;
+        UITable table = tableGo.AddComponent<UITable>();
+        table.columns = 100;
+        table.padding = new Vector2(100f, 0f);
+        UITableManager manager = tableGo.AddComponent<UITableManager>();
+        manager.draggablePanel = drag;
+        manager.isY = false;
+        manager.GameObjectCount = 5;
+        manager.TopCount = 2;
+        manager.BottonCount = 2;
+        manager.ResetPanelValues();
+        System.Collections.Generic.Dictionary<GameObject, int> shown = new System.Collections.Generic.Dictionary<GameObject, int>();
+        manager.StartUITableManager(20, 0, template, (index, row) => shown[row] = index);
+
+        // Two drags to the left bring items 5 to 8 in on the right; a drag back right leaves 2 rows past the right edge.
+        foreach (float move in new[] { -300f, -200f, 50f })
+        {
+            drag.MoveRelative(new Vector3(move, 0f, 0f));
+            drag.Press(false);
+        }
+        // Each row shows the item its place stands for: items 2 to 6.
+        Assert.Equal(new[] { 2, 3, 4, 5, 6 }, shown.OrderBy(r => r.Key.transform.localPosition.x).Select(r => r.Value));
+        Assert.All(shown, r => Assert.Equal(r.Value * 100f, r.Key.transform.localPosition.x));
+        UnityEngine.Object.DestroyImmediate(root);
+        UnityEngine.Object.DestroyImmediate(template);
+    }
+
+    [Fact]
+    public void DragablePanel_AnIndexMoveWithinTheVisibleRowsKeepsTheListAtRestAndAJumpKeepsItsRow()
+    {
+        // The raid rewards' vertical list resting at (10, 50): its first rows are already in view.
+        GameObject list = new GameObject("list");
+        list.transform.localPosition = new Vector3(10f, 50f, 0f);
+        list.AddComponent<UIPanel>().clipRange = new Vector4(0f, 0f, 400f, 300f);
+        UIDragablePanelExtend panel = list.AddComponent<UIDragablePanelExtend>();
+        panel.scale = new Vector3(0f, 1f, 0f);
+        panel.MoveToTargetIndex(6, 1.5f, 0);
+        EngineHost.Advance(1f);
+        Assert.Equal(new Vector3(10f, 50f, 0f), list.transform.localPosition);
+
+        // A horizontal map at y 50 jumps to x 300: it moves along x only.
+        panel.scale = new Vector3(1f, 0f, 0f);
+        panel.JumpTo(new Vector3(300f, 0f, 0f));
+        Assert.Equal(50f, list.transform.localPosition.y);
+        UnityEngine.Object.DestroyImmediate(list);
+    }
 }

@@ -176,4 +176,25 @@ public class MainUiScreensTests : IDisposable
         Transform row = page.transform.FindChild("GROUP_HERO_ORDER_LIST/Table").GetComponentsInChildren<PveRankingItem>().Single().transform;
         Assert.Contains("ranked-77", row.FindChild("label_item_nick").GetComponent<QMUILabelExtend>().GetText());
     }
+
+    [Fact]
+    public void TheUnlockPreviewNamesTheNextModuleToOpen()
+    {
+        // a module flagged for the preview that opens above the player's level, and its name text
+        QMTextEnglishConfig text = new QMTextEnglishConfig { iText_id = 4243 };
+        System.Text.Encoding.ASCII.GetBytes("Forge").CopyTo(text.szText_english_string, 0);
+        Game.Tests.ConfigTableFile.Load(dir =>
+        {
+            Game.Tests.ConfigTableFile.Write(dir, "QMModuleOpenConfig",
+                new QMModuleOpenConfig { iIModuleNameType = (int)QMModuleType.UNDEFINE, iIModuleOpenLevel = 99, iIfPreviewShow = 1, iIModuleNameID = 4243 });
+            Game.Tests.ConfigTableFile.Write(dir, "QMTextEnglishConfig", text);
+        });
+        RootUIManager ui = Ui();
+        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI);
+
+        // The prefab's part: the preview on the main UI, found as MainUIScreen finds it; it fills itself when enabled.
+        Transform preview = ui.GetPageGameObjectByType(SCREEN_TYPE.MAINUI).transform.FindChild(PrefabPath.UnlockModulePreview);
+        preview.GetComponent<UnlockModulePreview>();
+        Assert.Equal("Forge", preview.FindChild("PreviewItem/module_name_label").GetComponent<QMUILabelExtend>().GetText());
+    }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Text;
 using GameConfig;
 using UnityEngine;
 using Xunit;
@@ -137,6 +139,76 @@ namespace Game.Tests
         {
             LoadAll(Path.Combine(RepositoryRoot(), ConfigTableFile.ShippedDirectory));
             Assert.Equal("127.0.0.1", QMConfigCenter.Instance.GeneralConfigManager.AccoutServerIP);
+        }
+
+        [Fact]
+        public void SkillConditionWithNoParameterTextLoadsWithItsParametersUnset()
+        {
+            string dir = NewTableDirectory();
+            ConfigTableFile.Write(dir, "QMSkillConditionConfig", new QMSkillConditionConfig { iConditionId = 7, iConditionTotal = 1 });
+            LoadAll(dir);
+
+            SkillCondition condition = QMConfigCenter.Instance.SkillConditionConfigManager.GetSkillConditionConfigById(7).GetAllConditions()[0];
+            Assert.Equal(-1, condition.Param1);
+            Assert.Equal(-1, condition.Param4);
+        }
+
+        [Fact]
+        public void GameIntroStartsAtTheLowestStepWhenEveryStepIsPast100()
+        {
+            string dir = NewTableDirectory();
+            ConfigTableFile.Write(dir, "QMGameIntroConfig",
+                new QMGameIntroConfig { iStepId = 102, iType = (int)QMTutorialBehaviorGetType.INTRO_OVER },
+                new QMGameIntroConfig { iStepId = 101, iType = (int)QMTutorialBehaviorGetType.INTRO_OVER });
+            LoadAll(dir);
+
+            Assert.Equal(101, QMConfigCenter.Instance.GameIntroConfigManager.GetFirstIntroConfig()[0].StepId);
+        }
+
+        [Fact]
+        public void AccountLoginPicksItsPidRowAfterTheLoginScreenAskedAFunctionSwitch()
+        {
+            string dir = NewTableDirectory();
+            QMGeneralConfig other = ConfigTableFile.GeneralConfig("10.0.0.1", 9100);
+            Encoding.ASCII.GetBytes("other").CopyTo(other.szPid_list, 0);
+            other.iFuncOnOff = 0;
+            QMGeneralConfig mine = ConfigTableFile.GeneralConfig("127.0.0.1", 9100);
+            Encoding.ASCII.GetBytes("acc1").CopyTo(mine.szPid_list, 0);
+            ConfigTableFile.Write(dir, "QMGeneralConfig", other, mine);
+            LoadAll(dir);
+
+            QMGeneralConfigManager general = QMConfigCenter.Instance.GeneralConfigManager;
+            // The login screen reads the login-server switch before the account logs in.
+            general.IsFunctionOpen(FUNC_TYPE.LOGIN_SERVER);
+            QMGeneralConfigManager.OnAccountLogin("acc1");
+            Assert.Equal("127.0.0.1", general.AccoutServerIP);
+            Assert.True(general.IsFunctionOpen(FUNC_TYPE.USER_CENTER));
+        }
+
+        [Fact]
+        public void StoryMonsterPositionsReadAlikeOnADeviceWithACommaDecimalSeparator()
+        {
+            string dir = NewTableDirectory();
+            QMBattleStoryTriggerConfig row = new QMBattleStoryTriggerConfig { iSmallLevelID = 3001, iStoryType = (int)QMStoryType.STORY_MONSTER_APPEAR };
+            Encoding.ASCII.GetBytes("101,2,fx_smoke,1.5,-3").CopyTo(row.szStoryParam, 0);
+            ConfigTableFile.Write(dir, "QMBattleStoryTriggerConfig", row);
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            comma.NumberFormat.NumberDecimalSeparator = ",";
+            comma.NumberFormat.NumberGroupSeparator = ".";
+            CultureInfo.CurrentCulture = comma;
+            try
+            {
+                LoadAll(dir);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+
+            MonsterAppearTriggerConfig appear = (MonsterAppearTriggerConfig)QMConfigCenter.Instance.BattleStoryTriggerConfigMgr.GetBattleStoryTriggerConf(3001)[(QMBattleStoryTriggerTypeMode)0][0];
+            Assert.Equal(1.5f, appear.Pos.x);
+            Assert.Equal(-3f, appear.Pos.y);
         }
     }
 }

@@ -541,6 +541,91 @@ public class HeroBagScreensTests
         }
     }
 
+    // A level up (5 to 6, from a daily task's reward) that unlocks a module with a screen to go to, the level-up page as the
+    // page queue shows it in the main scene: the new-module popup's ok sends the main UI to that module's screen. Another
+    // module unlocked at 6 has only a line in the level-up text, no screen.
+    [Fact]
+    public void TeamLevelUpsNewModuleOkOpensTheUnlockedModulesScreen()
+    {
+        RootUIManager ui = Ui();
+        Dictionary<QMModuleType, QMModuleOpenConfig> modules = QMModuleUnlockConfigManager.Configs;
+        modules[QMModuleType.QM_MODLUE_TYPE_LEVELUP] = new QMModuleOpenConfig { iIModuleNameType = (int)QMModuleType.QM_MODLUE_TYPE_LEVELUP, iIModuleOpenLevel = 1 };
+        modules[QMModuleType.QM_MODLUE_TYPE_DRAWCARD] = new QMModuleOpenConfig { iIModuleNameType = (int)QMModuleType.QM_MODLUE_TYPE_DRAWCARD, iIModuleOpenLevel = 6, iIModuleNameID = 15361 };
+        modules[QMModuleType.QM_MODLUE_TYPE_ARENA] = new QMModuleOpenConfig { iIModuleNameType = (int)QMModuleType.QM_MODLUE_TYPE_ARENA, iIModuleOpenLevel = 6, iIModuleNameID = 15362,
+            iIIfShow = 1, iNeedOpenScreen = (int)QMScreenType.BIG_LEVEL_SCREEN };
+        App.Smithy.ModuleUnlockManager.GetInstance().RebuildUnlockConfigs();
+        string level = Application.loadedLevelName;
+        Application.LoadLevel(EncodedStringCache.Ob());
+        try
+        {
+            Player.SetLevel(5);
+            Dispatch((int)ProtocolMsgID.MSGID_ZONE_GETDAILYTASKREWARD_RESPONSE, b => b.m_stZone_GetDailyTaskReward_Response = new Zone_GetDailyTaskReward_Response { stTeamRewardInfo = new TeamRewardInfo { iNewLevel = 6 } });
+            PageManager.GetInstance().TryShowNextScreen();
+            GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_TEAM_LEVELUP);
+            EngineHost.Advance(2.5f);
+            Click(page.transform.FindChild("shadow").gameObject);
+            EngineHost.Advance(2f);
+            Click(page.transform.FindChild("NewUnlockPop_go/ok_btn").gameObject);
+
+            Assert.Equal(SCREEN_TYPE.PVE_BIG_LEVEL_SCREEN, ui.LoadMainUINeedOpen);
+        }
+        finally
+        {
+            ui.LoadMainUINeedOpen = SCREEN_TYPE.INVALID;
+            PageManager.GetInstance().ClearPages();
+            Application.LoadLevel(level);
+            modules.Remove(QMModuleType.QM_MODLUE_TYPE_LEVELUP);
+            modules.Remove(QMModuleType.QM_MODLUE_TYPE_DRAWCARD);
+            modules.Remove(QMModuleType.QM_MODLUE_TYPE_ARENA);
+            App.Smithy.ModuleUnlockManager.GetInstance().RebuildUnlockConfigs();
+        }
+    }
+
+    // The snatch records screen, opened as the snatch player list opens it, asks the server for the history its list waits
+    // for; the history answer turns the list's camera and input back on.
+    [Fact]
+    public void SnatchRecordsScreenAsksForTheHistoryAndItsAnswerTurnsTheListBackOn()
+    {
+        RootUIManager ui = Ui();
+        using (LoopbackZone wire = new LoopbackZone(Level.High))
+        {
+            try
+            {
+                // the prefab's part: the screen class (its records list gets its manager)
+                Open(ui, SCREEN_TYPE.PLAYER_EVENT).AddComponent<SnatchRecordsScreen>();
+                Transform list = ui.GetPageGameObjectByType(SCREEN_TYPE.PLAYER_EVENT).transform.FindChild(EncodedStringCache.Baq()).FindChild(EncodedStringCache.Ie());
+                Assert.Equal(0, list.GetComponent<Camera>().cullingMask);
+                Assert.Equal(new[] { ProtocolMsgID.MSGID_WRESTHISTORY_REQUEST }, wire.SentIds());
+
+                Dispatch((int)ProtocolMsgID.MSGID_WRESTHISTORY_RESPONSE, b => b.m_stZone_WrestHistory_Response = new Zone_WrestHistory_Response { stHistory = new RoleWrestHistory() });
+                Assert.NotEqual(0, list.GetComponent<Camera>().cullingMask);
+                Assert.NotEqual(0, (int)list.GetComponent<UICamera>().eventReceiverMask);
+            }
+            finally
+            {
+                PageManager.GetInstance().ClearPages();
+            }
+        }
+    }
+
+    // The server's item notice with a new slot of an equipment the equipment table lacks, then a prop: the client makes no
+    // item of the first and still takes the prop.
+    [Fact]
+    public void AnItemNoticeSkipsEquipmentMissingFromTheTableAndTakesTheRest()
+    {
+        Ui();
+        Player.GetBagManager().SetBag(QMBagType.PROP, 20, 0);
+        Dispatch(1359, b =>
+        {
+            b.m_stZone_Items_Notify = new Zone_Items_Notify();
+            b.m_stZone_Items_Notify.stUpdateSingleItem.Add(new Zone_UpdateSingleItem { iItemSlotId = 81, stItemInfo = new ItemInfo { eType = enItemType.EQUIP_ARMOR, iItemID = 3999, iItemNum = 1 } });
+            b.m_stZone_Items_Notify.stUpdateSingleItem.Add(new Zone_UpdateSingleItem { iItemSlotId = 82, stItemInfo = s_props });
+        });
+        Assert.Null(Player.GetItemBySlotId(81));
+        Assert.Equal(3, Player.GetItemCount(7001));
+        Items(82, new ItemInfo { eType = enItemType.ITEM_NORMAL });
+    }
+
     // The server's answer to a team change that puts hero 101 (index 1) in the first position while the team screen's copy of
     // the team is still empty: the team screen opens the new hero's panel on its equipment.
     [Fact]

@@ -91,7 +91,9 @@ namespace Game.Tests
         {
             if (QMConfigCenter.Instance.TextConfigManager == null)
             {
-                QMConfigCenter.Instance.Init(() => { }, (i, n) => { }, name => "file:///no-tables/" + name);
+                bool over = false;
+                QMConfigCenter.Instance.Init(() => over = true, (i, n) => { }, name => "file:///no-tables/" + name);
+                Assert.True(EngineHost.RunUntil(() => over, 3000));
             }
         }
 

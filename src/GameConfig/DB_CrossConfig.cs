@@ -305,7 +305,7 @@ public class QMCrossConfig : tsf4g_csharp_interface
 	/// </summary>
 	public QMCrossConfig()
 	{
-		this.astAstRewards = new QMLuckyChestItemConfig[(int)(5)];
+		this.astAstRewards = new QMLuckyChestItemConfig[5];
 		for (int i=0; i<5; ++i)
 		{
 			this.astAstRewards[i] = new QMLuckyChestItemConfig();

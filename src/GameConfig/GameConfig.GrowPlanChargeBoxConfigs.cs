@@ -12,7 +12,7 @@ namespace GameConfig
         /// </summary>
         public QMGrowPlanPartConfig()
         {
-            szICostIcon = new byte[(int)128];
+            szICostIcon = new byte[128];
         }
         public static readonly uint BASEVERSION = 1;
         public static readonly uint CURRVERSION = 1;
@@ -343,7 +343,7 @@ namespace GameConfig
         /// </summary>
         public QMGrowPlanConfig()
         {
-            astAstPlanPartCfg = new QMGrowPlanPartConfig[(int)12];
+            astAstPlanPartCfg = new QMGrowPlanPartConfig[12];
             for (int i = 0; i < 12; ++i)
             {
                 astAstPlanPartCfg[i] = new QMGrowPlanPartConfig();

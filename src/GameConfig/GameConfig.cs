@@ -225,7 +225,7 @@ namespace GameConfig
             // The array always has five non-null elements; pack, unpack and load index it directly
             // without null checks and depend on this length matching the limit of five.
             astAstCostInfo = new SQMQualityCostInfo[5];
-            for (int i = 0; i < (int)5; ++i)
+            for (int i = 0; i < 5; ++i)
             {
                 astAstCostInfo[i] = new SQMQualityCostInfo();
             }
@@ -441,7 +441,7 @@ namespace GameConfig
             }
             // load always reads all five cost slots regardless of iITotalCostNum, so fixed-layout
             // data must hold five entries; unused slots are still consumed and overwritten.
-            for (int i=0;i<(int)5; i++)
+            for (int i=0;i<5; i++)
             {
                 iRet = astAstCostInfo[i].load(ref srcBuf, cutVer);
                 if (iRet != 0)

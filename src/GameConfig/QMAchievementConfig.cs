@@ -89,7 +89,7 @@ namespace GameConfig
 			int szIcon_StrLen = TdrTypeUtil.cstrlen( szIcon);
 			
 			// At most 127 characters are allowed, so that the terminator still fits in 128 bytes.
-			if (szIcon_StrLen >= (int)(128)) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
+			if (szIcon_StrLen >= 128) return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
 			
 			iRet = destBuf.writeCString( szIcon, szIcon_StrLen);
 			

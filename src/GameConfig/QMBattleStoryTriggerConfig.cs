@@ -245,7 +245,7 @@ namespace GameConfig {
                 return error.TDR_ERR_STR_LEN_TOO_BIG;
             }
             // Zero is rejected because every packed string includes at least its terminator.
-            if ((Int32)1 > common_szStoryParam_len) {
+            if (1 > common_szStoryParam_len) {
                 return error.TDR_ERR_STR_LEN_TOO_SMALL;
             }
             ret = srcBuf.readCString(ref this.szStoryParam, (Int32)common_szStoryParam_len);
@@ -284,7 +284,7 @@ namespace GameConfig {
             {
                 return error.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            if ((Int32)1 > common_szPicTextName_len) {
+            if (1 > common_szPicTextName_len) {
                 return error.TDR_ERR_STR_LEN_TOO_SMALL;
             }
             ret = srcBuf.readCString(ref this.szPicTextName, (Int32)common_szPicTextName_len);

@@ -171,7 +171,7 @@ namespace GameConfig {
                 return error.TDR_ERR_STR_LEN_TOO_BIG;
             }
             // A length of 0 could not hold even the terminator, which pack always writes.
-            if ((Int32)1 > common_szSModelIcon_len) {
+            if (1 > common_szSModelIcon_len) {
                 return error.TDR_ERR_STR_LEN_TOO_SMALL;
             }
             ret = srcBuf.readCString(ref this.szSModelIcon, (Int32)common_szSModelIcon_len);

@@ -13,7 +13,7 @@ public class QMSmallLevelConfig : tsf4g_csharp_interface
 	/// </summary>
 	public QMSmallLevelConfig ()
 	{
-		for (int i = 0;i < (int)5;i++)
+		for (int i = 0;i < 5;i++)
 		{
 			astAstRewards[i] = new QMCrossReward();
 		}
@@ -354,7 +354,7 @@ public class QMSmallLevelConfig : tsf4g_csharp_interface
 			return ret;
 		// Always reads five reward slots, whatever iITotalRewardNum says. The layout is
 		// fixed-size, so the fields after the rewards sit at the same offset in every record.
-		for (int i0 = 0;i0 < (int)5;i0++)
+		for (int i0 = 0;i0 < 5;i0++)
 		{
 			ret = astAstRewards[i0].load(ref srcBuf, cutVer);
 			if (ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -558,7 +558,7 @@ public class QMSmallLevelConfig : tsf4g_csharp_interface
 	/// <summary>
 	/// Fixed length of five. The count checks and the load loop rely on this exact length.
 	/// </summary>
-	public QMCrossReward[] astAstRewards = new QMCrossReward[(int)5];
+	public QMCrossReward[] astAstRewards = new QMCrossReward[5];
 	public int iMonsterId;
 	public int iReviveCost;
 	public int iIThreeStarMin;

@@ -30,7 +30,7 @@ namespace GameConfig
 				// The array is always allocated at 20 slots, the upper bound every count check
 				// below enforces. The serializers index into it without resizing, so this length
 				// must match those bounds.
-				PrestoComposeCostInfos = new int[(int)(20)]; 
+				PrestoComposeCostInfos = new int[20]; 
         }
 		public TdrError.ErrorType construct()
 		{
@@ -351,7 +351,7 @@ namespace GameConfig
 			// Unlike unpack, load always reads all 20 slots whatever iLackChipsAmount says, so the
 			// table format holds a fixed-width array. A record here is always 9 + 20 = 29 int32
 			// values, or 116 bytes, and iLackChipsAmount is not range-checked on this path.
-			for(int i0=0;i0<(int)(20);++i0)
+			for(int i0=0;i0<20;++i0)
             {
                 ret = srcBuf.readInt32(ref this.PrestoComposeCostInfos[i0]);
                 if (ret != TdrError.ErrorType.TDR_NO_ERROR)

@@ -13,8 +13,8 @@ namespace GameConfig
         {
             // All 4 item slots are filled up front, so the pack, unpack and load loops can index
             // any slot below 4 without a null check.
-            astStMailItems = new QMFixedItemConfig[(int)(4)];
-            for (int i=0; i<(int)(4); ++i)
+            astStMailItems = new QMFixedItemConfig[4];
+            for (int i=0; i<4; ++i)
             {
                 astStMailItems[i] = new QMFixedItemConfig();
             }

@@ -90,23 +90,23 @@ namespace GameConfig
         /// </summary>
         public QMVipConfig()
         {
-            astSt_equip_probability_list = new QMStEquipProbability[(int)(5)];
-            for ( int i1=0; i1<(int)(5); ++i1 )
+            astSt_equip_probability_list = new QMStEquipProbability[5];
+            for ( int i1=0; i1<5; ++i1 )
             {
                 astSt_equip_probability_list[i1] = new QMStEquipProbability();
             }
-            astLimitBuyCountItemList = new QMVipLimitBuyCountItem[(int)(99)];
-            for ( int i1=0; i1<(int)(99); ++i1 )
+            astLimitBuyCountItemList = new QMVipLimitBuyCountItem[99];
+            for ( int i1=0; i1<99; ++i1 )
             {
                 astLimitBuyCountItemList[i1] = new QMVipLimitBuyCountItem();
             }
-            astVipPrivilegeTextList = new QMVipTextShow[(int)(20)];
-            for ( int i1=0; i1<(int)(20); ++i1 )
+            astVipPrivilegeTextList = new QMVipTextShow[20];
+            for ( int i1=0; i1<20; ++i1 )
             {
                 astVipPrivilegeTextList[i1] = new QMVipTextShow();
             }
-            astFuncLimitBuyList = new QMVipLimitBuyCountFunc[(int)(20)];
-            for ( int i1=0; i1<(int)(20); ++i1 )
+            astFuncLimitBuyList = new QMVipLimitBuyCountFunc[20];
+            for ( int i1=0; i1<20; ++i1 )
             {
                 astFuncLimitBuyList[i1] = new QMVipLimitBuyCountFunc();
             }
@@ -128,7 +128,7 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if (null == buffer || ((int)0) ==buffer.GetLength(0) || size > buffer.GetLength(0))
+            if (null == buffer || 0 ==buffer.GetLength(0) || size > buffer.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -387,7 +387,7 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if (null == buffer || ((int)0) ==buffer.GetLength(0) || size > buffer.GetLength(0))
+            if (null == buffer || 0 ==buffer.GetLength(0) || size > buffer.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -629,7 +629,7 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            if (null == buffer || ((int)0) ==buffer.GetLength(0) || size > buffer.GetLength(0))
+            if (null == buffer || 0 ==buffer.GetLength(0) || size > buffer.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
@@ -1126,7 +1126,7 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref UInt32 sizeInfo)
         {
-            if (((int)0) == buffer.GetLength(0) || size > buffer.GetLength(0))
+            if (0 == buffer.GetLength(0) || size > buffer.GetLength(0))
             {
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }

@@ -12,13 +12,13 @@ namespace GameConfig
         {
             // Both arrays are filled with instances here because pack, unpack and load index into
             // them without null checks.
-            astBull = new SingleBull[(int)5];
-            for (int i = 0; i < (int)5; i++)
+            astBull = new SingleBull[5];
+            for (int i = 0; i < 5; i++)
             {
                 astBull[i] = new SingleBull();
             }
-            astBoxinfo = new SingleBoxInfo[(int)5];
-            for (int i = 0; i < (int)5; i++)
+            astBoxinfo = new SingleBoxInfo[5];
+            for (int i = 0; i < 5; i++)
             {
                 astBoxinfo[i] = new SingleBoxInfo();
             }
@@ -130,7 +130,7 @@ namespace GameConfig
             }
             
             // Counts above the array capacity of 5 are refused, which keeps astBull[i] in bounds.
-            if ( (int)5 < iIbullcount )
+            if ( 5 < iIbullcount )
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
@@ -160,7 +160,7 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
             }
             
-            if ( (int)5 < iBoxnum )
+            if ( 5 < iBoxnum )
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
@@ -251,7 +251,7 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
             }
             
-            if ( (int)5 < iIbullcount )
+            if ( 5 < iIbullcount )
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
@@ -279,7 +279,7 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
             }
             
-            if ( (int)5 < iBoxnum )
+            if ( 5 < iBoxnum )
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
@@ -371,7 +371,7 @@ namespace GameConfig
 		    
 		    // Always five entries regardless of iIbullcount, so the table layout has a fixed size;
 		    // the count is not range-checked here.
-		    for (int __loop=0; __loop < (int)5; __loop++)
+		    for (int __loop=0; __loop < 5; __loop++)
 		    {
 		        iRet = astBull[__loop].load(ref srcBuf,cutVer);
 		        if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
@@ -392,7 +392,7 @@ namespace GameConfig
 		    
 		    // Same fixed five-slot read for boxes; a count in the data larger than 5 is accepted
 		    // by load.
-		    for (int __loop=0; __loop < (int)5; __loop++)
+		    for (int __loop=0; __loop < 5; __loop++)
 		    {
 		        iRet = astBoxinfo[__loop].load(ref srcBuf,cutVer);
 		        if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
@@ -460,7 +460,7 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
             }
             
-            if ( (int)5 < iIbullcount )
+            if ( 5 < iIbullcount )
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }
@@ -507,7 +507,7 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_MINUS_REFER_VALUE;
             }
             
-            if ( (int)5 < iBoxnum )
+            if ( 5 < iBoxnum )
             {
                 return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
             }

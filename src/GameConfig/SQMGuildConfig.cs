@@ -586,7 +586,7 @@ namespace GameConfig
 
             // A full 256 bytes are always consumed for the notice, whatever its text length. This
             // keeps the following fields at fixed offsets.
-            iCount = ((int)256);
+            iCount = 256;
             iRet = srcBuf.readCString(ref this.szStrDefaultNotice, iCount);
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {
@@ -594,7 +594,7 @@ namespace GameConfig
             }
 
             // Likewise, the declaration always takes a full 256-byte block.
-            iCount = ((int)256);
+            iCount = 256;
             iRet = srcBuf.readCString(ref this.szStrDefaultDeclare, iCount);
             if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
             {

@@ -202,8 +202,8 @@ public class SQMHeroSkillConfig : tsf4g_csharp_interface
 
 		// All 14 slots are filled at construction, so indexing up to 13 never meets null unless a
 		// caller replaces an entry.
-		astAstHeroSkills = new QMHeroSkill[(int)(14)];
-		for (int i=0; i<(int)(14); ++i)
+		astAstHeroSkills = new QMHeroSkill[14];
+		for (int i=0; i<14; ++i)
 		{
 			astAstHeroSkills[i] = new QMHeroSkill();
 		}
@@ -389,7 +389,7 @@ public class SQMHeroSkillConfig : tsf4g_csharp_interface
 
 		// Every slot is overwritten, so the array contents after load do not depend on earlier
 		// values unless reading fails part way.
-		for (int i=0; i<(int)(14); ++i)
+		for (int i=0; i<14; ++i)
 		{
 			iRet = astAstHeroSkills[i].load(ref srcBuf, cutVer);
 			if(TdrError.ErrorType.TDR_NO_ERROR != iRet)

@@ -14,17 +14,17 @@ namespace GameConfig
 		/// </summary>
 		public SQMVIPConfig()
 		{
-			astStStrengthenLevels = new QMStrengtenRateConfig[(int)(5)];
+			astStStrengthenLevels = new QMStrengtenRateConfig[5];
 			for (int i=0;i<5;++i)
 			{
 				astStStrengthenLevels[i] = new QMStrengtenRateConfig();
 			}
-			astStLimitShopItems = new QMShopItemLimitConfig[(int)(7)];
+			astStLimitShopItems = new QMShopItemLimitConfig[7];
 			for (int i=0;i<7;++i)
 			{
 				astStLimitShopItems[i] = new QMShopItemLimitConfig();
 			}
-			astStFuncBuyLimit = new QMFuncLimitConfig[(int)(20)];
+			astStFuncBuyLimit = new QMFuncLimitConfig[20];
 			for (int i=0;i<20;++i)
 			{
 				astStFuncBuyLimit[i] = new QMFuncLimitConfig();

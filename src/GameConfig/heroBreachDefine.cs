@@ -396,8 +396,8 @@ namespace GameConfig
 			// All five cost slots are allocated up front, so pack, unpack and load can index
 			// astCostitem[j] for any j below 5 without null checks. The visualize loop still skips
 			// null slots in case a caller replaces the array contents.
-			astCostitem = new BreachSingleCost[(int)(5)];
-			for(int i = 0; i < (int)(5); i++)
+			astCostitem = new BreachSingleCost[5];
+			for(int i = 0; i < 5; i++)
 			{
 				astCostitem[i] = new BreachSingleCost();
 			}

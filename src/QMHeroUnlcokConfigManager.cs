@@ -31,7 +31,7 @@ public class QMHeroUnlcokConfigManager : GenericBaseConfManager<GameConfig.QMHer
 
             if (m_configs.ContainsKey(hero_class_id) == false)
             {
-                m_configs.Add((int)hero_class_id, ((QMHeroUnlockConfig)config_unit));
+                m_configs.Add(hero_class_id, ((QMHeroUnlockConfig)config_unit));
 
                 // The rate check runs only in debug builds and only logs; the row is kept either
                 // way.

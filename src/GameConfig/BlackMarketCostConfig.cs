@@ -31,7 +31,7 @@ namespace GameConfig
 		{
 			// Rejects a null or empty array, and a size larger than the array, before any buffer
 			// object is built.
-			if (buffer == null || ((int)buffer.GetLength(0)) == 0 || size > ((int)buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			if (buffer == null || buffer.GetLength(0) == 0 || size > (buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		
 			TdrWriteBuf destBuf_ = new TdrWriteBuf( ref buffer, size);
 		
@@ -70,7 +70,7 @@ namespace GameConfig
 		//! unpack
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			if (buffer == null || ((int)buffer.GetLength(0)) == 0 || size > ((int)buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			if (buffer == null || buffer.GetLength(0) == 0 || size > (buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		
 			TdrReadBuf srcBuf_ = new TdrReadBuf( ref buffer, size);
 		
@@ -102,7 +102,7 @@ namespace GameConfig
 		//! load
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			if (buffer == null || ((int)buffer.GetLength(0)) == 0 || size > ((int)buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			if (buffer == null || buffer.GetLength(0) == 0 || size > (buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		
 			TdrReadBuf srcBuf_ = new TdrReadBuf( ref buffer, size);
 		
@@ -177,7 +177,7 @@ namespace GameConfig
 		{
 			// Unlike the other entry points, this does not test for null, so a null array throws
 			// instead of returning an error code.
-			if (((int)buffer.GetLength(0)) == 0 || size > ((int)buffer.GetLength(0))) return  TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			if (buffer.GetLength(0) == 0 || size > (buffer.GetLength(0))) return  TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			TdrReadBuf src = new TdrReadBuf( ref buffer, size);
 			TdrError.ErrorType iRet = getSizeInfo( src, ref sizeInfo);
 			return iRet;

@@ -67,13 +67,13 @@ namespace GameConfig
 				return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iPosylv));
+			ret = destBuf.writeInt32(this.iPosylv);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iPro));
+			ret = destBuf.writeInt32(this.iPro);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;

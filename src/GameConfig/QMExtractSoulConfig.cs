@@ -48,7 +48,7 @@ public class QMExtractSoulConfig :  tsf4g_csharp_interface
 	
 	public TdrError.ErrorType pack(ref byte[] buffer,int size,ref int usedSize,uint cutVer)
 	{
-		if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+		if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 		{
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -184,7 +184,7 @@ public class QMExtractSoulConfig :  tsf4g_csharp_interface
 	
 	public TdrError.ErrorType unpack(ref byte[] buffer,int size,ref int usedSize,uint cutVer)
 	{
-		if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+		if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 		{
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -308,7 +308,7 @@ public class QMExtractSoulConfig :  tsf4g_csharp_interface
 	
 	public TdrError.ErrorType load(ref byte[] buffer,int size,ref int usedSize,uint cutVer)
 	{
-		if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+		if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 		{
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -560,7 +560,7 @@ public class QMExtractSoulConfig :  tsf4g_csharp_interface
 	
 	public TdrError.ErrorType getSizeInfo(byte[] buffer,int size, ref uint sizeInfo)
 	{
-		if ((int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+		if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 		{
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}

@@ -90,35 +90,35 @@ namespace GameConfig
             #endregion          
             
             #region 类型为 int 的成员 iIHeroID 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIHeroID); 
+            iRet = destBuf.writeInt32(this.iIHeroID); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIHeroProf 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIHeroProf); 
+            iRet = destBuf.writeInt32(this.iIHeroProf); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIHeroLevel 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIHeroLevel); 
+            iRet = destBuf.writeInt32(this.iIHeroLevel); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iILvUpExp 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iILvUpExp); 
+            iRet = destBuf.writeInt32(this.iILvUpExp); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iINextID 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iINextID); 
+            iRet = destBuf.writeInt32(this.iINextID); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIHeroPower 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIHeroPower); 
+            iRet = destBuf.writeInt32(this.iIHeroPower); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIPos 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIPos); 
+            iRet = destBuf.writeInt32(this.iIPos); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iISameID 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iISameID); 
+            iRet = destBuf.writeInt32(this.iISameID); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
 

@@ -215,13 +215,13 @@ public class QMHeroUnlockConfig : tsf4g_csharp_interface
             return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
 
-        ret = destBuf.writeInt32((Int32)iHero_id);
+        ret = destBuf.writeInt32(iHero_id);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iHero_quality);
+        ret = destBuf.writeInt32(iHero_quality);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
@@ -247,7 +247,7 @@ public class QMHeroUnlockConfig : tsf4g_csharp_interface
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
 
-            ret = destBuf.writeCString(szHero_icon, (int)usedStrlen);
+            ret = destBuf.writeCString(szHero_icon, usedStrlen);
         }
 
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR)
@@ -274,25 +274,25 @@ public class QMHeroUnlockConfig : tsf4g_csharp_interface
             return ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iOrder);
+        ret = destBuf.writeInt32(iOrder);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iAttack_type);
+        ret = destBuf.writeInt32(iAttack_type);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iCrit_attack_id);
+        ret = destBuf.writeInt32(iCrit_attack_id);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iTotal_normal_attack);
+        ret = destBuf.writeInt32(iTotal_normal_attack);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
@@ -314,7 +314,7 @@ public class QMHeroUnlockConfig : tsf4g_csharp_interface
 
         // Only the first iTotal_normal_attack entries are packed, so the stream length depends on
         // the count and unpack must read the same count first.
-        for(int i = 0; i < (int)iTotal_normal_attack; ++i)
+        for(int i = 0; i < iTotal_normal_attack; ++i)
         {
             ret =  astNormal_attacks[i].pack(ref destBuf, cutVer);
             if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
@@ -323,7 +323,7 @@ public class QMHeroUnlockConfig : tsf4g_csharp_interface
             }
         }    
 
-        ret = destBuf.writeInt32((Int32)iTotal_auto_attack);
+        ret = destBuf.writeInt32(iTotal_auto_attack);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
@@ -342,7 +342,7 @@ public class QMHeroUnlockConfig : tsf4g_csharp_interface
 
         // Same rule as the normal attacks: the count 0..5 precedes exactly that many packed
         // entries.
-        for(int i = 0; i < (int)iTotal_auto_attack; ++i)
+        for(int i = 0; i < iTotal_auto_attack; ++i)
         {
             ret =  astAuto_attacks[i].pack(ref destBuf, cutVer);
             if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
@@ -351,61 +351,61 @@ public class QMHeroUnlockConfig : tsf4g_csharp_interface
             }
         }    
 
-        ret = destBuf.writeInt32((Int32)iHero_describ);
+        ret = destBuf.writeInt32(iHero_describ);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iHero_name_id);
+        ret = destBuf.writeInt32(iHero_name_id);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iHero_degree_limit);
+        ret = destBuf.writeInt32(iHero_degree_limit);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iAptitude);
+        ret = destBuf.writeInt32(iAptitude);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iBase_stars);
+        ret = destBuf.writeInt32(iBase_stars);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iStars);
+        ret = destBuf.writeInt32(iStars);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iDecompose_res_type);
+        ret = destBuf.writeInt32(iDecompose_res_type);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iDecompose_res_amount);
+        ret = destBuf.writeInt32(iDecompose_res_amount);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iVoice_id);
+        ret = destBuf.writeInt32(iVoice_id);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
         }
 
-        ret = destBuf.writeInt32((Int32)iIllustration_id);
+        ret = destBuf.writeInt32(iIllustration_id);
         if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
         {
             return  ret;
@@ -562,7 +562,7 @@ public class QMHeroUnlockConfig : tsf4g_csharp_interface
 
 
         // Entries beyond the count keep whatever they held before this call; they are not cleared.
-        for(int i = 0; i < (int)iTotal_normal_attack; ++i)
+        for(int i = 0; i < iTotal_normal_attack; ++i)
         {
             ret =  astNormal_attacks[i].unpack(ref srcBuf, cutVer);
             if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
@@ -588,7 +588,7 @@ public class QMHeroUnlockConfig : tsf4g_csharp_interface
         }
 
 
-        for(int i = 0; i < (int)iTotal_auto_attack; ++i)
+        for(int i = 0; i < iTotal_auto_attack; ++i)
         {
             ret =  astAuto_attacks[i].unpack(ref srcBuf, cutVer);
             if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
@@ -931,13 +931,13 @@ public class QMHeroUnlockConfig : tsf4g_csharp_interface
         }
 
 
-        for(int i = 0; i < (int)iTotal_normal_attack; ++i)
+        for(int i = 0; i < iTotal_normal_attack; ++i)
         {
             if ( null == astNormal_attacks[i] )
             {
                 continue;
             }
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astNormal_attacks]", (int)i, true);
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astNormal_attacks]", i, true);
             if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
             {
                 return  ret;
@@ -975,13 +975,13 @@ public class QMHeroUnlockConfig : tsf4g_csharp_interface
         }
 
 
-        for(int i = 0; i < (int)iTotal_auto_attack; ++i)
+        for(int i = 0; i < iTotal_auto_attack; ++i)
         {
             if ( null == astAuto_attacks[i] )
             {
                 continue;
             }
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astAuto_attacks]", (int)i, true);
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astAuto_attacks]", i, true);
             if ( ret != TdrError.ErrorType.TDR_NO_ERROR )
             {
                 return  ret;

@@ -71,43 +71,43 @@ namespace GameConfig
 
 
 			iRet			= destBuf.writeInt32(iBox_param);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iBox_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iBox_buy_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iKey_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iKey_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iKey_buy_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 
-			return (TdrError.ErrorType)iRet;
+			return iRet;
 		}
 
 		public TdrError.ErrorType unpack( ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -145,43 +145,43 @@ namespace GameConfig
 			}
 
 			iRet = srcBuf.readInt32( ref iBox_param);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iBox_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iBox_buy_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iKey_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iKey_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iKey_buy_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 
-			return (TdrError.ErrorType)iRet;
+			return iRet;
 		}
 
 		public TdrError.ErrorType load( ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -226,41 +226,41 @@ namespace GameConfig
 			iRet = srcBuf.readInt32( ref iBox_param);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iBox_id);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iBox_buy_id);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iKey_id);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iKey_count);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iKey_buy_id);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 
-			return (TdrError.ErrorType)iRet;
+			return iRet;
 		}
 		
 		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
@@ -276,43 +276,43 @@ namespace GameConfig
 			TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iBox_param]", "{0:d}", iBox_param);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iBox_id]", "{0:d}", iBox_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iBox_buy_id]", "{0:d}", iBox_buy_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iKey_id]", "{0:d}", iKey_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iKey_count]", "{0:d}", iKey_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iKey_buy_id]", "{0:d}", iKey_buy_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 
-			return (TdrError.ErrorType)iRet;
+			return iRet;
 		}
 
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)

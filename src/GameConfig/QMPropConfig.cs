@@ -71,81 +71,81 @@ namespace GameConfig
 
 
 			iRet			= destBuf.writeInt32(iProp_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iName_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iProp_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iProp_describe);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iIQuality);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iIs_stack);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iStack_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iIs_only);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iIs_sell);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iMoney_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iIs_use);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iNeeded_level);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iPrice_sale);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			
@@ -155,9 +155,9 @@ namespace GameConfig
 			// after the string is written. The slot has to come before the string so that unpack
 			// reads the length first.
 			iRet = destBuf.reserve(sizeof(uint));
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 			
 			//for common
@@ -173,12 +173,12 @@ namespace GameConfig
 			iRet = destBuf.writeCString(szIcon, _iCount_szIcon);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 			iRet = destBuf.writeUInt8(0); // terminated 0.
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 			
 			//for default use sizeinfo
@@ -188,40 +188,40 @@ namespace GameConfig
 				// the write position.
 				uint _Cur_Used_Size = (uint)(destBuf.getUsedSize() - _pOff_szIcon);	
 				iRet = destBuf.writeUInt32(_Cur_Used_Size, _hoff_szIcon);
-				if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
-					return (TdrError.ErrorType)iRet;
+					return iRet;
 				}
 			}
 			
 			iRet			= destBuf.writeInt32(iProp_use_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iProp_use_param);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iProp_use_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iSnatch_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet			= destBuf.writeInt32(iSource_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
             //for host count
@@ -240,19 +240,19 @@ namespace GameConfig
 			for (int i = 0; i < iSource_count; i++)
 			{
 				iRet = astSource_item_list[i].pack(ref destBuf,cutVer);
-				if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
-					return (TdrError.ErrorType)iRet;
+					return iRet;
 				}
 			}
 
 			iRet			= destBuf.writeInt32(iDaily_used_limit);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
-			return (TdrError.ErrorType)iRet;
+			return iRet;
 		}
 
 		public TdrError.ErrorType unpack( ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -292,90 +292,90 @@ namespace GameConfig
 			}
 
 			iRet = srcBuf.readInt32( ref iProp_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iName_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iProp_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iProp_describe);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iIQuality);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iIs_stack);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iStack_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iIs_only);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iIs_sell);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iMoney_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iIs_use);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iNeeded_level);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iPrice_sale);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			
 			//for default use sizeinfo
 			uint szIcon_sizeinfo = 0;
 			iRet  = srcBuf.readUInt32(ref szIcon_sizeinfo);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 			// The declared icon length must fit in the bytes left in the buffer and in the
 			// 128-byte field, and it must be at least 1 to leave room for the terminator. A length
@@ -397,7 +397,7 @@ namespace GameConfig
 			iRet = srcBuf.readCString(ref szIcon, (int)szIcon_sizeinfo);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 			// The last declared byte has to be the terminator, and the first zero must sit exactly
 			// there. For example, a length of 4 holding "ab\0\0" is rejected, because cstrlen+1
@@ -413,33 +413,33 @@ namespace GameConfig
 			}
 			
 			iRet = srcBuf.readInt32( ref iProp_use_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iProp_use_param);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iProp_use_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iSnatch_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iSource_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
             //for host count
@@ -457,19 +457,19 @@ namespace GameConfig
 			for (int i = 0; i < iSource_count; i++)
 			{
 				iRet = astSource_item_list[i].unpack(ref srcBuf,cutVer);
-				if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
-					return (TdrError.ErrorType)iRet;
+					return iRet;
 				}
 			}
 
 			iRet = srcBuf.readInt32( ref iDaily_used_limit);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
-			return (TdrError.ErrorType)iRet;
+			return iRet;
 		}
 
 		public TdrError.ErrorType load( ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -516,117 +516,117 @@ namespace GameConfig
 			iRet = srcBuf.readInt32( ref iProp_id);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iName_id);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iProp_type);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iProp_describe);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iIQuality);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iIs_stack);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iStack_count);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iIs_only);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iIs_sell);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iMoney_type);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iIs_use);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iNeeded_level);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iPrice_sale);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			// In this form the icon always takes up the whole 128-byte field, whatever the length
 			// of the string inside it.
 			iRet = srcBuf.readCString(ref szIcon, _nCount_szIcon);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iProp_use_type);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iProp_use_param);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iProp_use_count);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iSnatch_type);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = srcBuf.readInt32( ref iSource_count);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			// All 5 slots are read no matter what iSource_count says, and the count is not
@@ -635,19 +635,19 @@ namespace GameConfig
 			for (int i = 0; i < 5; i++)
 			{
 				iRet = astSource_item_list[i].load(ref srcBuf,cutVer);
-				if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
-					return (TdrError.ErrorType)iRet;
+					return iRet;
 				}
 			}
 
 			iRet = srcBuf.readInt32( ref iDaily_used_limit);
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
-			return (TdrError.ErrorType)iRet;
+			return iRet;
 		}
 		
 		public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
@@ -663,117 +663,117 @@ namespace GameConfig
 			TdrError.ErrorType iRet = TdrError.ErrorType.TDR_NO_ERROR;
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iProp_id]", "{0:d}", iProp_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iName_id]", "{0:d}", iName_id);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iProp_type]", "{0:d}", iProp_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iProp_describe]", "{0:d}", iProp_describe);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIQuality]", "{0:d}", iIQuality);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIs_stack]", "{0:d}", iIs_stack);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iStack_count]", "{0:d}", iStack_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIs_only]", "{0:d}", iIs_only);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIs_sell]", "{0:d}", iIs_sell);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iMoney_type]", "{0:d}", iMoney_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIs_use]", "{0:d}", iIs_use);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iNeeded_level]", "{0:d}", iNeeded_level);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iPrice_sale]", "{0:d}", iPrice_sale);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printString(ref destBuf, indent, separator, "[szIcon]", szIcon);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iProp_use_type]", "{0:d}", iProp_use_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iProp_use_param]", "{0:d}", iProp_use_param);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iProp_use_count]", "{0:d}", iProp_use_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSnatch_type]", "{0:d}", iSnatch_type);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSource_count]", "{0:d}", iSource_count);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
             //for host count
@@ -795,9 +795,9 @@ namespace GameConfig
 					continue;
 				}
 				iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astSource_item_list]", i, true);
-				if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
-					return (TdrError.ErrorType)iRet;
+					return iRet;
 				}
 				// A negative indent is passed down unchanged instead of being deepened for the
 				// nested source item.
@@ -810,21 +810,21 @@ namespace GameConfig
 					iRet = astSource_item_list[i].visualize( ref destBuf, indent + 1, separator);
 				}
 				
-				if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+				if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 				{
-					return (TdrError.ErrorType)iRet;
+					return iRet;
 				}
 				
 				
 			}
 
 			iRet = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iDaily_used_limit]", "{0:d}", iDaily_used_limit);
-			if (TdrError.ErrorType.TDR_NO_ERROR != (TdrError.ErrorType)iRet)
+			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
-				return (TdrError.ErrorType)iRet;
+				return iRet;
 			}
 
-			return (TdrError.ErrorType)iRet;
+			return iRet;
 		}
 
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)

@@ -254,7 +254,7 @@ public TdrError.ErrorType load (ref TdrReadBuf srcBuf,uint cutVer)
     {
       int tdr_array_occur_attr_szParam;
       tdr_array_occur_attr_szParam = 128;
-      iRet = srcBuf.readCString (ref szParam, (int)tdr_array_occur_attr_szParam);
+      iRet = srcBuf.readCString (ref szParam, tdr_array_occur_attr_szParam);
       
       if (iRet != TdrError.ErrorType.TDR_NO_ERROR)
       {

@@ -32,7 +32,7 @@ namespace GameConfig
 		//! pack
 		public TdrError.ErrorType pack( ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			if (buffer == null || ((int)buffer.GetLength(0)) == 0 || size > ((int)buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			if (buffer == null || buffer.GetLength(0) == 0 || size > (buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		
 			TdrWriteBuf destBuf_ = new TdrWriteBuf( ref buffer, size);
 		
@@ -73,7 +73,7 @@ namespace GameConfig
 		//! unpack
 		public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			if (buffer == null || ((int)buffer.GetLength(0)) == 0 || size > ((int)buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			if (buffer == null || buffer.GetLength(0) == 0 || size > (buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		
 			TdrReadBuf srcBuf_ = new TdrReadBuf( ref buffer, size);
 		
@@ -108,7 +108,7 @@ namespace GameConfig
 		//! load
 		public TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
 		{
-			if (buffer == null || ((int)buffer.GetLength(0)) == 0 || size > ((int)buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			if (buffer == null || buffer.GetLength(0) == 0 || size > (buffer.GetLength(0))) return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		
 			TdrReadBuf srcBuf_ = new TdrReadBuf( ref buffer, size);
 		
@@ -189,7 +189,7 @@ namespace GameConfig
 		public TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
 		{
 			// A null array is not checked here and will throw.
-			if (((int)buffer.GetLength(0)) == 0 || size > ((int)buffer.GetLength(0))) return  TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
+			if (buffer.GetLength(0) == 0 || size > (buffer.GetLength(0))) return  TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 			TdrReadBuf src = new TdrReadBuf( ref buffer, size);
 			TdrError.ErrorType iRet = getSizeInfo( src, ref sizeInfo);
 			return iRet;

@@ -410,7 +410,7 @@ namespace GameConfig
             }
             
             int strLenOfszIcon = tsf4g_tdr_csharp.TdrTypeUtil.cstrlen(szIcon) + 1;
-            if((UInt32)n_sizeOfszIcon != strLenOfszIcon)
+            if(n_sizeOfszIcon != strLenOfszIcon)
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_STR_LEN_CONFLICT;
             }            

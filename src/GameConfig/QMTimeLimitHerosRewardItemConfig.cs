@@ -71,13 +71,13 @@ public class QMTimeLimitHerosRewardItemConfig : tsf4g_csharp_interface
             return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
 
-        iRet = destBuf.writeInt32((int)(iResourceType));
+        iRet = destBuf.writeInt32(iResourceType);
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             return iRet;
-        iRet = destBuf.writeInt32((int)(iItemID));
+        iRet = destBuf.writeInt32(iItemID);
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             return iRet;
-        iRet = destBuf.writeInt32((int)(iItemAmount));
+        iRet = destBuf.writeInt32(iItemAmount);
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             return iRet;
         // Success writes exactly 12 bytes, e.g. type 4, ID 3, amount 1 becomes three 4-byte ints.

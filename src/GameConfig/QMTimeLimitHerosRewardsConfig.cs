@@ -67,18 +67,18 @@ public class QMTimeLimitHerosRewardsConfig : tsf4g_csharp_interface
             return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
 
-        iRet = destBuf.writeInt32((int)(iActivityID));
+        iRet = destBuf.writeInt32(iActivityID);
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             return iRet;
-        iRet = destBuf.writeInt32((int)(iOrderMin));
+        iRet = destBuf.writeInt32(iOrderMin);
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             return iRet;
-        iRet = destBuf.writeInt32((int)(iOrderMax));
+        iRet = destBuf.writeInt32(iOrderMax);
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             return iRet;
         // The count is written before it is validated, so a failing pack has already put 16 bytes
         // into destBuf.
-        iRet = destBuf.writeInt32((int)(iRewardsAmount));
+        iRet = destBuf.writeInt32(iRewardsAmount);
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             return iRet;
 

@@ -55,12 +55,12 @@ public class QMTimeLimitHerosShowConfig : tsf4g_csharp_interface
             return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
         }
 
-        iRet = destBuf.writeInt32((int)(iActivityID));
+        iRet = destBuf.writeInt32(iActivityID);
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             return iRet;
         // The count is written before validation, so a rejected count still leaves 8 bytes in
         // destBuf.
-        iRet = destBuf.writeInt32((int)(iHerosAmount));
+        iRet = destBuf.writeInt32(iHerosAmount);
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
             return iRet;
 

@@ -52,17 +52,17 @@ public class QMTrapWorkEffect : tsf4g_csharp_interface
     {
       return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
     }
-    terrno = destBuf.writeInt32((Int32)(this.iType));
+    terrno = destBuf.writeInt32(this.iType);
     if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
     {
       return terrno;
     }
-    terrno = destBuf.writeInt32((Int32)(this.iTarget));
+    terrno = destBuf.writeInt32(this.iTarget);
     if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
     {
       return terrno;
     }
-    terrno = destBuf.writeInt32((Int32)(this.iParam));
+    terrno = destBuf.writeInt32(this.iParam);
     if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
     {
       return terrno;
@@ -166,17 +166,17 @@ public class QMTrapWorkEffect : tsf4g_csharp_interface
   public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
   {
     TdrError.ErrorType terrno = TdrError.ErrorType.TDR_NO_ERROR;
-    terrno = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iType]", "{0:d}", (Int32)(this.iType));
+    terrno = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iType]", "{0:d}", this.iType);
     if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
     {
       return terrno;
     }
-    terrno = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iTarget]", "{0:d}", (Int32)(this.iTarget));
+    terrno = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iTarget]", "{0:d}", this.iTarget);
     if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
     {
       return terrno;
     }
-    terrno = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iParam]", "{0:d}", (Int32)(this.iParam));
+    terrno = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iParam]", "{0:d}", this.iParam);
     if (TdrError.ErrorType.TDR_NO_ERROR != terrno)
     {
       return terrno;

@@ -22,7 +22,7 @@ public class QNumPoolConfig :  tsf4g_csharp_interface
 	{
 		// An empty buffer, or a size larger than the array, is rejected before any write takes
 		// place.
-		if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+		if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 		{
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -78,7 +78,7 @@ public class QNumPoolConfig :  tsf4g_csharp_interface
 	
 	public TdrError.ErrorType unpack(ref byte[] buffer,int size,ref int usedSize,uint cutVer)
 	{
-		if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+		if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 		{
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -127,7 +127,7 @@ public class QNumPoolConfig :  tsf4g_csharp_interface
 	
 	public TdrError.ErrorType load(ref byte[] buffer,int size,ref int usedSize,uint cutVer)
 	{
-		if (buffer == null || (int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+		if (buffer == null || buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 		{
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}
@@ -212,7 +212,7 @@ public class QNumPoolConfig :  tsf4g_csharp_interface
 	
 	public TdrError.ErrorType getSizeInfo(byte[] buffer,int size, ref uint sizeInfo)
 	{
-		if ((int)buffer.GetLength(0) == 0 || size > (int)buffer.GetLength(0))
+		if (buffer.GetLength(0) == 0 || size > buffer.GetLength(0))
 		{
 			return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
 		}

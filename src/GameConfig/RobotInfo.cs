@@ -184,15 +184,15 @@ namespace GameConfig
             TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iHeroid]", "{0:d}", (Int32)(iHeroid));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iHeroid]", "{0:d}", iHeroid);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iHerolv]", "{0:d}", (Int32)(iHerolv));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iHerolv]", "{0:d}", iHerolv);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSlot]", "{0:d}", (Int32)(iSlot));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iSlot]", "{0:d}", iSlot);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
             return ret;

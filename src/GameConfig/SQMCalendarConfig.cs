@@ -289,7 +289,7 @@ public class SQMCalendarConfig : tsf4g_csharp_interface
         // The fixed layout always spends the full 64 bytes on the start time, whatever its actual
         // length.
         int iCountOfStrut64 = 64;
-        iRet = srcBuf.readCString(ref szSzStartTime, (int)iCountOfStrut64);
+        iRet = srcBuf.readCString(ref szSzStartTime, iCountOfStrut64);
         if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
         {
             return iRet;

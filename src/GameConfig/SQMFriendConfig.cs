@@ -274,39 +274,39 @@ namespace GameConfig
             TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iISendEnergyNum]", "{0:d}", (Int32)(iISendEnergyNum));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iISendEnergyNum]", "{0:d}", iISendEnergyNum);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIMaxSendTimes]", "{0:d}", (Int32)(iIMaxSendTimes));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIMaxSendTimes]", "{0:d}", iIMaxSendTimes);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIGetEnergyNum]", "{0:d}", (Int32)(iIGetEnergyNum));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIGetEnergyNum]", "{0:d}", iIGetEnergyNum);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIMaxGetTimes]", "{0:d}", (Int32)(iIMaxGetTimes));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIMaxGetTimes]", "{0:d}", iIMaxGetTimes);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIMaxFriendsNum]", "{0:d}", (Int32)(iIMaxFriendsNum));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIMaxFriendsNum]", "{0:d}", iIMaxFriendsNum);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIMaxEvtNum]", "{0:d}", (Int32)(iIMaxEvtNum));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIMaxEvtNum]", "{0:d}", iIMaxEvtNum);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIAllCombatLimits]", "{0:d}", (Int32)(iIAllCombatLimits));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIAllCombatLimits]", "{0:d}", iIAllCombatLimits);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIOneCombatLimits]", "{0:d}", (Int32)(iIOneCombatLimits));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIOneCombatLimits]", "{0:d}", iIOneCombatLimits);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
 
-            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iICombatRecordNum]", "{0:d}", (Int32)(iICombatRecordNum));
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iICombatRecordNum]", "{0:d}", iICombatRecordNum);
             if (TdrError.ErrorType.TDR_NO_ERROR != ret) return ret;
 
             return ret;

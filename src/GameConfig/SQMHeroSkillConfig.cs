@@ -276,7 +276,7 @@ public class SQMHeroSkillConfig : tsf4g_csharp_interface
 		}
 		// Only the first iITotalSkillNum entries are written. Later slots are skipped whatever
 		// they hold.
-		for (int i=0; i<(int)(iITotalSkillNum); ++i)
+		for (int i=0; i<iITotalSkillNum; ++i)
 		{
 			iRet = astAstHeroSkills[i].pack(ref destBuf, cutVer);
 			if(TdrError.ErrorType.TDR_NO_ERROR != iRet)
@@ -334,7 +334,7 @@ public class SQMHeroSkillConfig : tsf4g_csharp_interface
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		}
 		// Entries from index count up to 13 are not touched and keep whatever they held before.
-		for (int i=0; i<(int)(iITotalSkillNum); ++i)
+		for (int i=0; i<iITotalSkillNum; ++i)
 		{
 			iRet = astAstHeroSkills[i].unpack(ref srcBuf, cutVer);
 			if(TdrError.ErrorType.TDR_NO_ERROR != iRet)
@@ -431,7 +431,7 @@ public class SQMHeroSkillConfig : tsf4g_csharp_interface
 		{
 			return TdrError.ErrorType.TDR_ERR_REFER_SURPASS_COUNT;
 		}
-		for (int i=0; i<(int)(iITotalSkillNum); ++i)
+		for (int i=0; i<iITotalSkillNum; ++i)
 		{
 			// Null slots are skipped silently, so the printed indices may have gaps.
 			if(null == astAstHeroSkills[i])

@@ -97,47 +97,47 @@ namespace GameConfig
             #endregion          
             
             #region 类型为 int 的成员 iIHeroID 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIHeroID); 
+            iRet = destBuf.writeInt32(this.iIHeroID); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIQuelity 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIQuelity); 
+            iRet = destBuf.writeInt32(this.iIQuelity); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIProfType 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIProfType); 
+            iRet = destBuf.writeInt32(this.iIProfType); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iINameId 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iINameId); 
+            iRet = destBuf.writeInt32(this.iINameId); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIstepupmax 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIstepupmax); 
+            iRet = destBuf.writeInt32(this.iIstepupmax); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iItrait 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iItrait); 
+            iRet = destBuf.writeInt32(this.iItrait); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIInitStar 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIInitStar); 
+            iRet = destBuf.writeInt32(this.iIInitStar); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIMaxStar 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIMaxStar); 
+            iRet = destBuf.writeInt32(this.iIMaxStar); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIGetResType 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIGetResType); 
+            iRet = destBuf.writeInt32(this.iIGetResType); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIGetResAmt 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIGetResAmt); 
+            iRet = destBuf.writeInt32(this.iIGetResAmt); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
             #region 类型为 int 的成员 iIShowTag 的 Pack 处理
-            iRet = destBuf.writeInt32((int)this.iIShowTag); 
+            iRet = destBuf.writeInt32(this.iIShowTag); 
             if (TdrError.ErrorType.TDR_NO_ERROR != iRet) { return iRet; }
             #endregion
 

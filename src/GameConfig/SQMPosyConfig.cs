@@ -90,85 +90,85 @@ namespace GameConfig
 
 			// Each write stops at the first failure, leaving the earlier fields already in the
 			// buffer and the remaining ones unwritten.
-			ret = destBuf.writeInt32((int)(this.iIPosyID));
+			ret = destBuf.writeInt32(this.iIPosyID);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iINameID));
+			ret = destBuf.writeInt32(this.iINameID);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iIPosyType));
+			ret = destBuf.writeInt32(this.iIPosyType);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iIPosyLv));
+			ret = destBuf.writeInt32(this.iIPosyLv);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iIQuality));
+			ret = destBuf.writeInt32(this.iIQuality);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iIBagType));
+			ret = destBuf.writeInt32(this.iIBagType);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iICanStack));
+			ret = destBuf.writeInt32(this.iICanStack);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iIMaxStack));
+			ret = destBuf.writeInt32(this.iIMaxStack);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iICanSell));
+			ret = destBuf.writeInt32(this.iICanSell);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iISellType));
+			ret = destBuf.writeInt32(this.iISellType);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iISellPrice));
+			ret = destBuf.writeInt32(this.iISellPrice);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iITarit));
+			ret = destBuf.writeInt32(this.iITarit);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iIStars));
+			ret = destBuf.writeInt32(this.iIStars);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
 
-			ret = destBuf.writeInt32((int)(this.iIShowTag));
+			ret = destBuf.writeInt32(this.iIShowTag);
 			if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;

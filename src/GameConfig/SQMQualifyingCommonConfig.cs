@@ -75,7 +75,7 @@ namespace GameConfig
             {
                 // Each field is cast to Int32 and written as one value. The casts do not change
                 // anything because the fields are already Int32.
-                System.Int32 stTdrNumberTmp = (System.Int32)iIFightTimes;
+                System.Int32 stTdrNumberTmp = iIFightTimes;
                 // On a write error, the fields before this one are already in destBuf, and the
                 // error is returned without undoing them.
                 ret = destBuf.writeInt32(stTdrNumberTmp);
@@ -86,7 +86,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIRefreshCostType;
+                System.Int32 stTdrNumberTmp = iIRefreshCostType;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -95,7 +95,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIRefreshCostNum;
+                System.Int32 stTdrNumberTmp = iIRefreshCostNum;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -104,7 +104,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIRefreshCD;
+                System.Int32 stTdrNumberTmp = iIRefreshCD;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -113,7 +113,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIFightCD;
+                System.Int32 stTdrNumberTmp = iIFightCD;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -122,7 +122,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIResetCostType;
+                System.Int32 stTdrNumberTmp = iIResetCostType;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -131,7 +131,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIResetCostNum;
+                System.Int32 stTdrNumberTmp = iIResetCostNum;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -142,7 +142,7 @@ namespace GameConfig
             {
                 // iIRankMin is written before iIRankMax. No relation between the two is checked
                 // here, in unpack or in load.
-                System.Int32 stTdrNumberTmp = (System.Int32)iIRankMin;
+                System.Int32 stTdrNumberTmp = iIRankMin;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -151,7 +151,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIRankMax;
+                System.Int32 stTdrNumberTmp = iIRankMax;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -160,7 +160,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIAtkParam1;
+                System.Int32 stTdrNumberTmp = iIAtkParam1;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -169,7 +169,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIAtkParam2;
+                System.Int32 stTdrNumberTmp = iIAtkParam2;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -178,7 +178,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIAtkParam3;
+                System.Int32 stTdrNumberTmp = iIAtkParam3;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -187,7 +187,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIAtkParam4;
+                System.Int32 stTdrNumberTmp = iIAtkParam4;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -196,7 +196,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIDefParam1;
+                System.Int32 stTdrNumberTmp = iIDefParam1;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -205,7 +205,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIDefParam2;
+                System.Int32 stTdrNumberTmp = iIDefParam2;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -214,7 +214,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIDefParam3;
+                System.Int32 stTdrNumberTmp = iIDefParam3;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -223,7 +223,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iIDefParam4;
+                System.Int32 stTdrNumberTmp = iIDefParam4;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -282,7 +282,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIFightTimes = (Int32)stTdrNumberTmp;
+                iIFightTimes = stTdrNumberTmp;
             }
 
             {
@@ -293,7 +293,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIRefreshCostType = (Int32)stTdrNumberTmp;
+                iIRefreshCostType = stTdrNumberTmp;
             }
 
             {
@@ -304,7 +304,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIRefreshCostNum = (Int32)stTdrNumberTmp;
+                iIRefreshCostNum = stTdrNumberTmp;
             }
 
             {
@@ -315,7 +315,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIRefreshCD = (Int32)stTdrNumberTmp;
+                iIRefreshCD = stTdrNumberTmp;
             }
 
             {
@@ -326,7 +326,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIFightCD = (Int32)stTdrNumberTmp;
+                iIFightCD = stTdrNumberTmp;
             }
 
             {
@@ -337,7 +337,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIResetCostType = (Int32)stTdrNumberTmp;
+                iIResetCostType = stTdrNumberTmp;
             }
 
             {
@@ -348,7 +348,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIResetCostNum = (Int32)stTdrNumberTmp;
+                iIResetCostNum = stTdrNumberTmp;
             }
 
             {
@@ -359,7 +359,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIRankMin = (Int32)stTdrNumberTmp;
+                iIRankMin = stTdrNumberTmp;
             }
 
             {
@@ -370,7 +370,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIRankMax = (Int32)stTdrNumberTmp;
+                iIRankMax = stTdrNumberTmp;
             }
 
             {
@@ -381,7 +381,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIAtkParam1 = (Int32)stTdrNumberTmp;
+                iIAtkParam1 = stTdrNumberTmp;
             }
 
             {
@@ -392,7 +392,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIAtkParam2 = (Int32)stTdrNumberTmp;
+                iIAtkParam2 = stTdrNumberTmp;
             }
 
             {
@@ -403,7 +403,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIAtkParam3 = (Int32)stTdrNumberTmp;
+                iIAtkParam3 = stTdrNumberTmp;
             }
 
             {
@@ -414,7 +414,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIAtkParam4 = (Int32)stTdrNumberTmp;
+                iIAtkParam4 = stTdrNumberTmp;
             }
 
             {
@@ -425,7 +425,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIDefParam1 = (Int32)stTdrNumberTmp;
+                iIDefParam1 = stTdrNumberTmp;
             }
 
             {
@@ -436,7 +436,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIDefParam2 = (Int32)stTdrNumberTmp;
+                iIDefParam2 = stTdrNumberTmp;
             }
 
             {
@@ -447,7 +447,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIDefParam3 = (Int32)stTdrNumberTmp;
+                iIDefParam3 = stTdrNumberTmp;
             }
 
             {
@@ -458,7 +458,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIDefParam4 = (Int32)stTdrNumberTmp;
+                iIDefParam4 = stTdrNumberTmp;
             }
 
             return ret;
@@ -514,7 +514,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIFightTimes = (Int32)stTdrNumberTmp;
+                iIFightTimes = stTdrNumberTmp;
             }
 
             {
@@ -525,7 +525,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIRefreshCostType = (Int32)stTdrNumberTmp;
+                iIRefreshCostType = stTdrNumberTmp;
             }
 
             {
@@ -536,7 +536,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIRefreshCostNum = (Int32)stTdrNumberTmp;
+                iIRefreshCostNum = stTdrNumberTmp;
             }
 
             {
@@ -547,7 +547,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIRefreshCD = (Int32)stTdrNumberTmp;
+                iIRefreshCD = stTdrNumberTmp;
             }
 
             {
@@ -558,7 +558,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIFightCD = (Int32)stTdrNumberTmp;
+                iIFightCD = stTdrNumberTmp;
             }
 
             {
@@ -569,7 +569,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIResetCostType = (Int32)stTdrNumberTmp;
+                iIResetCostType = stTdrNumberTmp;
             }
 
             {
@@ -580,7 +580,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIResetCostNum = (Int32)stTdrNumberTmp;
+                iIResetCostNum = stTdrNumberTmp;
             }
 
             {
@@ -591,7 +591,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIRankMin = (Int32)stTdrNumberTmp;
+                iIRankMin = stTdrNumberTmp;
             }
 
             {
@@ -602,7 +602,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIRankMax = (Int32)stTdrNumberTmp;
+                iIRankMax = stTdrNumberTmp;
             }
 
             {
@@ -613,7 +613,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIAtkParam1 = (Int32)stTdrNumberTmp;
+                iIAtkParam1 = stTdrNumberTmp;
             }
 
             {
@@ -624,7 +624,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIAtkParam2 = (Int32)stTdrNumberTmp;
+                iIAtkParam2 = stTdrNumberTmp;
             }
 
             {
@@ -635,7 +635,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIAtkParam3 = (Int32)stTdrNumberTmp;
+                iIAtkParam3 = stTdrNumberTmp;
             }
 
             {
@@ -646,7 +646,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIAtkParam4 = (Int32)stTdrNumberTmp;
+                iIAtkParam4 = stTdrNumberTmp;
             }
 
             {
@@ -657,7 +657,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIDefParam1 = (Int32)stTdrNumberTmp;
+                iIDefParam1 = stTdrNumberTmp;
             }
 
             {
@@ -668,7 +668,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIDefParam2 = (Int32)stTdrNumberTmp;
+                iIDefParam2 = stTdrNumberTmp;
             }
 
             {
@@ -679,7 +679,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIDefParam3 = (Int32)stTdrNumberTmp;
+                iIDefParam3 = stTdrNumberTmp;
             }
 
             {
@@ -690,7 +690,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIDefParam4 = (Int32)stTdrNumberTmp;
+                iIDefParam4 = stTdrNumberTmp;
             }
 
             return ret;

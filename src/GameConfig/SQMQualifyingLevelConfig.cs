@@ -78,7 +78,7 @@ namespace GameConfig
             }
             
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iILevel;
+                System.Int32 stTdrNumberTmp = iILevel;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -87,7 +87,7 @@ namespace GameConfig
             }
 
             {
-                System.Int32 stTdrNumberTmp = (System.Int32)iINeedScore;
+                System.Int32 stTdrNumberTmp = iINeedScore;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -98,7 +98,7 @@ namespace GameConfig
             {
                 // The item count is written before it is range-checked. If iIItemNum is outside
                 // 0..4, three Int32 values are already in destBuf when the error is returned.
-                System.Int32 stTdrNumberTmp = (System.Int32)iIItemNum;
+                System.Int32 stTdrNumberTmp = iIItemNum;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -131,7 +131,7 @@ namespace GameConfig
             {
                 // iILowScore comes after the variable item block. Its offset therefore depends on
                 // iIItemNum.
-                System.Int32 stTdrNumberTmp = (System.Int32)iILowScore;
+                System.Int32 stTdrNumberTmp = iILowScore;
                 ret = destBuf.writeInt32(stTdrNumberTmp);
                 if (tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != ret)
                 {
@@ -185,7 +185,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iILevel = (Int32)stTdrNumberTmp;
+                iILevel = stTdrNumberTmp;
             }
 
             {
@@ -196,7 +196,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iINeedScore = (Int32)stTdrNumberTmp;
+                iINeedScore = stTdrNumberTmp;
             }
 
             {
@@ -207,7 +207,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iIItemNum = (Int32)stTdrNumberTmp;
+                iIItemNum = stTdrNumberTmp;
             }
 
             // Rejects a negative or oversized count read from the buffer before the item loop uses
@@ -240,7 +240,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iILowScore = (Int32)stTdrNumberTmp;
+                iILowScore = stTdrNumberTmp;
             }
 
             return ret;
@@ -288,7 +288,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iILevel = (Int32)stTdrNumberTmp;
+                iILevel = stTdrNumberTmp;
             }
 
             {
@@ -299,7 +299,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iINeedScore = (Int32)stTdrNumberTmp;
+                iINeedScore = stTdrNumberTmp;
             }
 
             {
@@ -311,7 +311,7 @@ namespace GameConfig
                 }
 
                 // load performs no range check on iIItemNum.
-                iIItemNum = (Int32)stTdrNumberTmp;
+                iIItemNum = stTdrNumberTmp;
             }
 
             // All 4 item slots are read whatever iIItemNum holds. In this layout the item block
@@ -333,7 +333,7 @@ namespace GameConfig
                     return ret;
                 }
 
-                iILowScore = (Int32)stTdrNumberTmp;
+                iILowScore = stTdrNumberTmp;
             }
 
             return ret;

@@ -27,7 +27,7 @@ namespace GameConfig
         /// </summary>
         public SQMTailorRewardConfig()
         {
-            astAstChestScore = new QMChestScoreConfig[(int)TDR_ELEM_NUM_astAstChestScore_MAX];
+            astAstChestScore = new QMChestScoreConfig[TDR_ELEM_NUM_astAstChestScore_MAX];
             for (int i = 0; i < TDR_ELEM_NUM_astAstChestScore_MAX; ++i)
             {
                 astAstChestScore[i] = new QMChestScoreConfig();

@@ -104,42 +104,42 @@ namespace GameConfig
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 
-			ret = destBuf.writeInt32((int)(iIVipLevel));
+			ret = destBuf.writeInt32(iIVipLevel);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iICrossResetNum));
+			ret = destBuf.writeInt32(iICrossResetNum);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIBuyEnergyTimes));
+			ret = destBuf.writeInt32(iIBuyEnergyTimes);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIArchFreeTimes));
+			ret = destBuf.writeInt32(iIArchFreeTimes);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIArchCostTimes));
+			ret = destBuf.writeInt32(iIArchCostTimes);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIRefineGoldFreeTimes));
+			ret = destBuf.writeInt32(iIRefineGoldFreeTimes);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIRefineGoldCostTimes));
+			ret = destBuf.writeInt32(iIRefineGoldCostTimes);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIStrengthenLevel));
+			ret = destBuf.writeInt32(iIStrengthenLevel);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
@@ -168,32 +168,32 @@ namespace GameConfig
 					return ret;
 				}
 			}
-			ret = destBuf.writeInt32((int)(iIMysShopCostUpdateLimit));
+			ret = destBuf.writeInt32(iIMysShopCostUpdateLimit);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIMysShopFreeUpdateLimit));
+			ret = destBuf.writeInt32(iIMysShopFreeUpdateLimit);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIpvpfight));
+			ret = destBuf.writeInt32(iIpvpfight);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIwrestcount));
+			ret = destBuf.writeInt32(iIwrestcount);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIWorshipTimes));
+			ret = destBuf.writeInt32(iIWorshipTimes);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iILimtShopItemNum));
+			ret = destBuf.writeInt32(iILimtShopItemNum);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
@@ -215,22 +215,22 @@ namespace GameConfig
 					return ret;
 				}
 			}
-			ret = destBuf.writeInt32((int)(iIRechargeAmt));
+			ret = destBuf.writeInt32(iIRechargeAmt);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIFreeSweepAmt));
+			ret = destBuf.writeInt32(iIFreeSweepAmt);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIBuyCrossLimit));
+			ret = destBuf.writeInt32(iIBuyCrossLimit);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;
 			}
-			ret = destBuf.writeInt32((int)(iIFuncNum));
+			ret = destBuf.writeInt32(iIFuncNum);
 			if (TdrError.ErrorType.TDR_NO_ERROR != ret)
 			{
 				return ret;

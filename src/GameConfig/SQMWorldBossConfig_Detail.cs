@@ -73,13 +73,13 @@ namespace GameConfig
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 
-			result = destBuf.writeInt32((int)iItype);
+			result = destBuf.writeInt32(iItype);
 			if (TdrError.ErrorType.TDR_NO_ERROR != result)
 			{
 				return result;
 			}
 
-			result = destBuf.writeInt32((int)iIcount);
+			result = destBuf.writeInt32(iIcount);
 			if (TdrError.ErrorType.TDR_NO_ERROR != result)
 			{
 				return result;
@@ -105,7 +105,7 @@ namespace GameConfig
 			// iIcount encoded awards; slots past the count are not written.
 			for (int i = 0; i < iIcount; i++)
 			{
-				result = astAward[i].pack( ref destBuf, (uint)cutVer);
+				result = astAward[i].pack( ref destBuf, cutVer);
 			
 				if (TdrError.ErrorType.TDR_NO_ERROR != result)
 				{
@@ -176,7 +176,7 @@ namespace GameConfig
 			// across unpacks can leave stale awards behind.
 			for (int i = 0; i < iIcount; i++)
 			{
-				result = astAward[i].unpack( ref srcBuf, (uint)cutVer);
+				result = astAward[i].unpack( ref srcBuf, cutVer);
 			
 				if (TdrError.ErrorType.TDR_NO_ERROR != result)
 				{
@@ -237,7 +237,7 @@ namespace GameConfig
 			// fixed-size; unlike unpack, iIcount is not range-checked here.
 			for (int i = 0; i < 50; i++)
 			{
-				result = astAward[i].load( ref srcBuf, (uint)cutVer);
+				result = astAward[i].load( ref srcBuf, cutVer);
 			
 				if (TdrError.ErrorType.TDR_NO_ERROR != result)
 				{
@@ -411,37 +411,37 @@ namespace GameConfig
 
 			// pack, unpack, load and visualize must keep this same field order, or data written by
 			// one will be read into the wrong fields by another.
-			result = destBuf.writeInt32((int)iIbosstime);
+			result = destBuf.writeInt32(iIbosstime);
 			if (TdrError.ErrorType.TDR_NO_ERROR != result)
 			{
 				return result;
 			}
 
-			result = destBuf.writeInt32((int)iIspace);
+			result = destBuf.writeInt32(iIspace);
 			if (TdrError.ErrorType.TDR_NO_ERROR != result)
 			{
 				return result;
 			}
 
-			result = destBuf.writeInt32((int)iIrobotcount);
+			result = destBuf.writeInt32(iIrobotcount);
 			if (TdrError.ErrorType.TDR_NO_ERROR != result)
 			{
 				return result;
 			}
 
-			result = destBuf.writeInt32((int)iIfightcd);
+			result = destBuf.writeInt32(iIfightcd);
 			if (TdrError.ErrorType.TDR_NO_ERROR != result)
 			{
 				return result;
 			}
 
-			result = destBuf.writeInt32((int)iIfreshtype);
+			result = destBuf.writeInt32(iIfreshtype);
 			if (TdrError.ErrorType.TDR_NO_ERROR != result)
 			{
 				return result;
 			}
 
-			result = destBuf.writeInt32((int)iIfreshvalue);
+			result = destBuf.writeInt32(iIfreshvalue);
 			if (TdrError.ErrorType.TDR_NO_ERROR != result)
 			{
 				return result;
@@ -727,19 +727,19 @@ namespace GameConfig
 
 			// Here iIcount is a plain value with no bound, unlike the award count in the loot
 			// list; it is written without any range check.
-			result = destBuf.writeInt32((int)iIcount);
+			result = destBuf.writeInt32(iIcount);
 			if (TdrError.ErrorType.TDR_NO_ERROR != result)
 			{
 				return result;
 			}
 
-			result = destBuf.writeInt32((int)iIfreshtype);
+			result = destBuf.writeInt32(iIfreshtype);
 			if (TdrError.ErrorType.TDR_NO_ERROR != result)
 			{
 				return result;
 			}
 
-			result = destBuf.writeInt32((int)iIfreshvalue);
+			result = destBuf.writeInt32(iIfreshvalue);
 			if (TdrError.ErrorType.TDR_NO_ERROR != result)
 			{
 				return result;

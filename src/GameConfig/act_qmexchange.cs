@@ -73,20 +73,20 @@ namespace GameConfig
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iIActId); 
+			iRet = destBuf.writeInt32( iIActId); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iIExchange); 
+			iRet = destBuf.writeInt32( iIExchange); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeInt32( (Int32)iIItemNum); 
+			iRet = destBuf.writeInt32( iIItemNum); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
@@ -117,27 +117,27 @@ namespace GameConfig
 				}
 
 			}
-			iRet = destBuf.writeInt32( (Int32)iIRewardType); 
+			iRet = destBuf.writeInt32( iIRewardType); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iIRewardId); 
+			iRet = destBuf.writeInt32( iIRewardId); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
-			iRet = destBuf.writeInt32( (Int32)iIRewardAmt); 
+			iRet = destBuf.writeInt32( iIRewardAmt); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iIExchangeLimit); 
+			iRet = destBuf.writeInt32( iIExchangeLimit); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
@@ -535,21 +535,21 @@ namespace GameConfig
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iIDropGrpId); 
+			iRet = destBuf.writeInt32( iIDropGrpId); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iIDropRate); 
+			iRet = destBuf.writeInt32( iIDropRate); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iIHeroID); 
+			iRet = destBuf.writeInt32( iIHeroID); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
@@ -780,42 +780,42 @@ namespace GameConfig
 				return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iIId); 
+			iRet = destBuf.writeInt32( iIId); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iISourceType); 
+			iRet = destBuf.writeInt32( iISourceType); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iICrossTag); 
+			iRet = destBuf.writeInt32( iICrossTag); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iIDropTag); 
+			iRet = destBuf.writeInt32( iIDropTag); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iIDropRate); 
+			iRet = destBuf.writeInt32( iIDropRate); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{
 				return iRet;
 			}
 
-			iRet = destBuf.writeInt32( (Int32)iIDropNum); 
+			iRet = destBuf.writeInt32( iIDropNum); 
 
 			if (TdrError.ErrorType.TDR_NO_ERROR != iRet)
 			{

@@ -11,8 +11,7 @@ public class CommonTools
         // Null gives an empty string. Decoding stops at the first zero byte, as in a C string.
         if (bytes != null)
         {
-            string str_result = Encoding.UTF8.GetString(bytes, 0, cstrlen(bytes));
-            return str_result;
+            return Encoding.UTF8.GetString(bytes, 0, cstrlen(bytes));
         }
 
         return String.Empty;

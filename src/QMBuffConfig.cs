@@ -118,8 +118,7 @@ public class BuffConfig
 	{
 		get
 		{
-			EFFECT_POS ep = ConfigTypeConverter.ConvertEffectPosType(m_config.iBuff_effect_pos_bodypart);
-			return ep;
+			return ConfigTypeConverter.ConvertEffectPosType(m_config.iBuff_effect_pos_bodypart);
 		}
 	}
 

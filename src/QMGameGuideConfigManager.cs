@@ -91,11 +91,9 @@ public class QMGameGuideConfigManager : GenericBaseConfManager<QMGameGuideConfig
     {
         if (m_configs.Count > 0)
         {
-            QMGameGuideConfig value;
             foreach(QMGameGuideConfig config in m_configs.Values)
             {
-                value = config;
-                return value;
+                return config;
             }
         }
         return null;

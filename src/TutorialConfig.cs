@@ -46,8 +46,7 @@ public class TutorialConfig
     {
         get 
         { 
-            string str = CommonTools.GetStringFromByteArr(m_config.szPrompt);
-            return str;
+            return CommonTools.GetStringFromByteArr(m_config.szPrompt);
         }
     }
 

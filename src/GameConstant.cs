@@ -215,11 +215,11 @@ public class GameConstant
         get
         {
             float scale = 1f;
-            float strd_as = STANDARD_ASPECT;
-            float dev_as = GameConstant.DEVICE_ASPECT;
-            if (dev_as < strd_as)
+            float standard_aspect = STANDARD_ASPECT;
+            float device_aspect = GameConstant.DEVICE_ASPECT;
+            if (device_aspect < standard_aspect)
             {
-                scale = strd_as/dev_as;
+                scale = standard_aspect/device_aspect;
             }
             
             return scale;

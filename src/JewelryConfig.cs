@@ -13,12 +13,12 @@ public class JewelryConfig : EquipConfig
     /// </summary>
     public class StrengthenUnlockAttConfig
     {
-        public StrengthenUnlockAttConfig(int level, SOLDIER_ATTRIBUTE_TYPE type, bool isPercent, int va)
+        public StrengthenUnlockAttConfig(int level, SOLDIER_ATTRIBUTE_TYPE type, bool isPercent, int value)
         {
             UnLockLevel = level;
             AType = type;
             IsPercent = isPercent;
-            AValue = va;
+            AValue = value;
         }
         public int UnLockLevel
         {

@@ -30,9 +30,9 @@ public class QMHeroJourneyStoreFreshConfigManager : GenericBaseConfManager<GameC
     /// </summary>
     public int GetRefreshCost(int refreshCount) {
         GameConfig.QMJourneyStoreFreshLoft[] loft = m_config.astCostLoftList;
-        foreach (GameConfig.QMJourneyStoreFreshLoft l in loft) {
-            if (l != null && refreshCount >= l.iTimesMin && refreshCount <= l.iTimesMax) {
-                return l.iCount;
+        foreach (GameConfig.QMJourneyStoreFreshLoft tier in loft) {
+            if (tier != null && refreshCount >= tier.iTimesMin && refreshCount <= tier.iTimesMax) {
+                return tier.iCount;
             }
         }
         return loft[loft.Length - 1].iCount;

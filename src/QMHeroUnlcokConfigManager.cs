@@ -75,14 +75,14 @@ public class QMHeroUnlcokConfigManager : GenericBaseConfManager<GameConfig.QMHer
 
     /// <summary>
     /// Treats iOrder as 1-based and sets one bit per order. Orders 1..N for N heroes should fill
-    /// the low N bits, and any gap leaves a bit in ret2. With orders 1, 2 and 4 for three heroes,
-    /// ret is 0b1011 against a target of 0b0111.
+    /// the low N bits, and any gap leaves a bit in missingBits. With orders 1, 2 and 4 for three
+    /// heroes, orderBits is 0b1011 against a target of 0b0111.
     /// </summary>
     private void CheckHeroOrder()
     {
         if (Debug.isDebugBuild)
         {
-            int ret = 0;
+            int orderBits = 0;
 
             List<QMHeroUnlockConfig> heroList = GetAllHeroUnlockConf();
 
@@ -91,22 +91,22 @@ public class QMHeroUnlcokConfigManager : GenericBaseConfManager<GameConfig.QMHer
                 int order = heroList[i].iOrder;
                 // An order of 0 or less, or above 32, shifts by an out-of-range amount, which C#
                 // masks to the low five bits.
-                ret = ret | (1 << (order - 1));
+                orderBits = orderBits | (1 << (order - 1));
             }
 
             foreach (var config in heroList)
             {
                 int order = config.iOrder;
-                ret = ret | (1 << (order - 1));
+                orderBits = orderBits | (1 << (order - 1));
             }
 
             int target = (1 << heroList.Count) - 1;
-            int ret2 = target ^ ret;
-            if (ret2 != 0)
+            int missingBits = target ^ orderBits;
+            if (missingBits != 0)
             {
                 // Log base 2 of the leftover bits, truncated, names the highest bit that differs,
                 // counted from 0.
-                UnityMiddleWare.LogError("QMHeroUnlockConfigManager CheckHeroOrder, no order at " + (int)Mathf.Log(ret2, 2));
+                UnityMiddleWare.LogError("QMHeroUnlockConfigManager CheckHeroOrder, no order at " + (int)Mathf.Log(missingBits, 2));
             }
         }
     }
@@ -172,13 +172,13 @@ public class QMHeroUnlcokConfigManager : GenericBaseConfManager<GameConfig.QMHer
     }
     /// <summary>
     /// Never returns 0, even for equal illustration ids, so ties come out in no fixed order. An id
-    /// with no unlock row makes aa or bb null.
+    /// with no unlock row makes configA or configB null.
     /// </summary>
     private int Compare(int a, int b)
     {
-        QMHeroUnlockConfig aa = GetHeroUnlockConf(a);
-        QMHeroUnlockConfig bb = GetHeroUnlockConf(b);
-        if (aa.iIllustration_id < bb.iIllustration_id)
+        QMHeroUnlockConfig configA = GetHeroUnlockConf(a);
+        QMHeroUnlockConfig configB = GetHeroUnlockConf(b);
+        if (configA.iIllustration_id < configB.iIllustration_id)
         {
             return -1;
         }

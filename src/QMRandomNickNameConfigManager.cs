@@ -36,8 +36,8 @@ public class QMRandomNickNameConfigManager : GenericBaseConfManager<GameConfig.Q
     {
         // Assuming the upper bound of Random is exclusive, as in Unity's integer Random.Range, the
         // index stays inside the list. With no rows loaded, indexing throws.
-        int index = UnityMiddleWare.Random(0, mPartOneNames.Count);
-        int index2 = UnityMiddleWare.Random(0, mPartTwoNames.Count);
-        return mPartOneNames[index] + mPartTwoNames[index2];
+        int partOneIndex = UnityMiddleWare.Random(0, mPartOneNames.Count);
+        int partTwoIndex = UnityMiddleWare.Random(0, mPartTwoNames.Count);
+        return mPartOneNames[partOneIndex] + mPartTwoNames[partTwoIndex];
     }
 }

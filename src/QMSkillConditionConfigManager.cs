@@ -62,29 +62,29 @@ public class SkillConditionConfig
             // A missing parameter stays -1. For example, "5,2" gives rr=5, tc=2, hp=-1 and hpC=-1.
             // Empty text gives no fields. A field that is not a number, including an empty one
             // between commas, makes int.Parse throw.
-            string[] parama = params_string.Length == 0 ? new string[0] : params_string.Split(',');
+            string[] param_fields = params_string.Length == 0 ? new string[0] : params_string.Split(',');
             int rr = -1;
-            if (parama.Length >= 1)
+            if (param_fields.Length >= 1)
             {
-                rr = int.Parse(parama[0]);
+                rr = int.Parse(param_fields[0]);
             }
 
             int tc = -1;
-            if (parama.Length >= 2)
+            if (param_fields.Length >= 2)
             {
-                tc = int.Parse(parama[1]);
+                tc = int.Parse(param_fields[1]);
             }
 
             int hp = -1;
-            if (parama.Length >= 3)
+            if (param_fields.Length >= 3)
             {
-                hp = int.Parse(parama[2]);
+                hp = int.Parse(param_fields[2]);
             }
 
             int hpC = -1;
-            if (parama.Length >= 4)
+            if (param_fields.Length >= 4)
             {
-                hpC = int.Parse(parama[3]);
+                hpC = int.Parse(param_fields[3]);
             }
 
             SkillCondition scond = new SkillCondition(type, rr, tc, hp, hpC);
@@ -98,29 +98,29 @@ public class SkillConditionConfig
             QMSkillConditionItem item = mConfig.astPvponditionList[i];
             SKILL_PVP_CONDITION_TYPE type = (SKILL_PVP_CONDITION_TYPE)item.iType;
             string params_string = CommonTools.GetStringFromByteArr(item.szParam);
-            string[] parama = params_string.Length == 0 ? new string[0] : params_string.Split(',');
+            string[] param_fields = params_string.Length == 0 ? new string[0] : params_string.Split(',');
             int rr = -1;
-            if (parama.Length >= 1)
+            if (param_fields.Length >= 1)
             {
-                rr = int.Parse(parama[0]);
+                rr = int.Parse(param_fields[0]);
             }
 
             int tc = -1;
-            if (parama.Length >= 2)
+            if (param_fields.Length >= 2)
             {
-                tc = int.Parse(parama[1]);
+                tc = int.Parse(param_fields[1]);
             }
 
             int hp = -1;
-            if (parama.Length >= 3)
+            if (param_fields.Length >= 3)
             {
-                hp = int.Parse(parama[2]);
+                hp = int.Parse(param_fields[2]);
             }
 
             int hpC = -1;
-            if (parama.Length >= 4)
+            if (param_fields.Length >= 4)
             {
-                hpC = int.Parse(parama[3]);
+                hpC = int.Parse(param_fields[3]);
             }
 
             SkillCondition scond = new SkillCondition(type, rr, tc, hp, hpC);
@@ -214,11 +214,11 @@ public class QMSkillConditionConfigManager : GenericBaseConfManager<GameConfig.Q
         if (null != config_unit)
         {
             // Condition ids must be unique; a repeat stops the game.
-            int conditionIgd = config_unit.iConditionId;
+            int conditionId = config_unit.iConditionId;
 
-            if (m_configs.ContainsKey(conditionIgd))
+            if (m_configs.ContainsKey(conditionId))
             {
-                UnityMiddleWare.LogError("QMSkillConditionConfigManager AddConfigUnit, repeated conditionId " + conditionIgd);
+                UnityMiddleWare.LogError("QMSkillConditionConfigManager AddConfigUnit, repeated conditionId " + conditionId);
                 UnityMiddleWare.ForceExit();
             }
             else
@@ -226,7 +226,7 @@ public class QMSkillConditionConfigManager : GenericBaseConfManager<GameConfig.Q
                 // Parsing happens here, at load time, so a bad parameter string fails while the
                 // table loads rather than at cast time.
                 SkillConditionConfig scc = new SkillConditionConfig(config_unit);
-                m_configs.Add(conditionIgd, scc);
+                m_configs.Add(conditionId, scc);
             }
         }
         else

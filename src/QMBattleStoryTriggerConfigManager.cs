@@ -234,7 +234,7 @@ public class QMBattleStoryTriggerConfigManager : GenericBaseConfManager<GameConf
 
             if (null != battleStoryTriggerConfig)
             {
-                QMBattleStoryTriggerTypeMode triggerMode = (QMBattleStoryTriggerTypeMode)battleStoryTriggerConfig.TriggerTypeMode;
+                QMBattleStoryTriggerTypeMode triggerMode = battleStoryTriggerConfig.TriggerTypeMode;
                 // Builds the nested map level by level. Rows under the same level and mode stay in
                 // table order.
                 if (m_configs.ContainsKey(levelId))

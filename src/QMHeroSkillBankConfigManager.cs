@@ -37,7 +37,7 @@ public class QMHeroSkillBankConfigManager : GenericBaseConfManager<QMHeroSkillBa
     {
         if (config_unit != null)
         {
-            int soldier_id = ((QMHeroSkillBankConfig)config_unit).iHero_class_id;
+            int soldier_id = config_unit.iHero_class_id;
             if (m_configs.ContainsKey(soldier_id))
             {
                 UnityMiddleWare.LogError(soldier_id + " repeated ");
@@ -45,7 +45,7 @@ public class QMHeroSkillBankConfigManager : GenericBaseConfManager<QMHeroSkillBa
             }
             else
             {
-                m_configs.Add(soldier_id, (QMHeroSkillBankConfig)config_unit);
+                m_configs.Add(soldier_id, config_unit);
             }
         }
         else

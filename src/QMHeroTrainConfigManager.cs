@@ -22,7 +22,7 @@ public class QMHeroTrainConfigManager : GenericBaseConfManager<QMHeroTrainConfig
     {
         if(config_unit != null)
         {
-            int level = ((QMHeroTrainConfig)config_unit).iLevel;
+            int level = config_unit.iLevel;
             if (m_configs.ContainsKey(level) == false)
             {
                 // MAX_LEVEL grows only with rows that are kept; a duplicate level is logged and
@@ -31,7 +31,7 @@ public class QMHeroTrainConfigManager : GenericBaseConfManager<QMHeroTrainConfig
                 {
                     MAX_LEVEL = level;
                 }
-                m_configs.Add(level, ((QMHeroTrainConfig)config_unit));
+                m_configs.Add(level, config_unit);
             }
             else
             {

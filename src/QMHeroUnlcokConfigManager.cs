@@ -27,15 +27,15 @@ public class QMHeroUnlcokConfigManager : GenericBaseConfManager<GameConfig.QMHer
     {
         if (config_unit != null)
         {
-            int hero_class_id = ((QMHeroUnlockConfig)config_unit).iHero_id;
+            int hero_class_id = config_unit.iHero_id;
 
             if (m_configs.ContainsKey(hero_class_id) == false)
             {
-                m_configs.Add(hero_class_id, ((QMHeroUnlockConfig)config_unit));
+                m_configs.Add(hero_class_id, config_unit);
 
                 // The rate check runs only in debug builds and only logs; the row is kept either
                 // way.
-                CheckNormalAttackRate ((QMHeroUnlockConfig) config_unit);
+                CheckNormalAttackRate (config_unit);
             }
             else
             {

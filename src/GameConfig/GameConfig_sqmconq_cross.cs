@@ -34,9 +34,9 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-            TdrError.ErrorType type = this.load(ref srcBuf, cutVer);
+            TdrError.ErrorType ret = this.load(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace GameConfig
         public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
         {
             srcBuf.disableEndian();
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             // Version 1 is the only layout; 0 or anything larger is treated as 1.
             if ((cutVer == 0) || ((uint) 1 < cutVer))
             {
@@ -57,17 +57,17 @@ namespace GameConfig
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIpro);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIpro);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIlv);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIlv);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -80,13 +80,13 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
-            TdrError.ErrorType type = this.pack(ref destBuf, cutVer);
-            if (type == TdrError.ErrorType.TDR_NO_ERROR)
+            TdrError.ErrorType ret = this.pack(ref destBuf, cutVer);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
             {
                 buffer = destBuf.getBeginPtr();
                 usedSize = destBuf.getUsedSize();
             }
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || ((uint) 1 < cutVer))
             {
                 cutVer = (uint) 1;
@@ -104,17 +104,17 @@ namespace GameConfig
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIpro);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIpro);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIlv);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIlv);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -124,9 +124,9 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-            TdrError.ErrorType type = this.unpack(ref srcBuf, cutVer);
+            TdrError.ErrorType ret = this.unpack(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || ((uint) 1 < cutVer))
             {
                 cutVer = (uint) 1;
@@ -144,25 +144,25 @@ namespace GameConfig
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIpro);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIpro);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIlv);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIlv);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
         {
             TdrVisualBuf destBuf = new TdrVisualBuf();
-            TdrError.ErrorType type = this.visualize(ref destBuf, indent, separator);
+            TdrError.ErrorType ret = this.visualize(ref destBuf, indent, separator);
             buffer = destBuf.getVisualBuf();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -171,18 +171,18 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
         {
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIpro]", "{0:d}", new object[] { this.iIpro });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIpro]", "{0:d}", new object[] { this.iIpro });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIlv]", "{0:d}", new object[] { this.iIlv });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIlv]", "{0:d}", new object[] { this.iIlv });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         public static readonly uint BASEVERSION = 1;
@@ -236,9 +236,9 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-            TdrError.ErrorType type = this.load(ref srcBuf, cutVer);
+            TdrError.ErrorType ret = this.load(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace GameConfig
             // Endian conversion is disabled once here. Each child load disables it again on the
             // same buffer.
             srcBuf.disableEndian();
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || ((uint) 1 < cutVer))
             {
                 cutVer = (uint) 1;
@@ -260,57 +260,57 @@ namespace GameConfig
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIlayer);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIlayer);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcrossid);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcrossid);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIspecialcount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIspecialcount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
             // The loop bound is the array size, not iIspecialcount. Slots beyond the count are
             // still read and overwritten from the buffer.
             for (int i = 0; i < 10; i++)
             {
-                tDR_NO_ERROR = this.astSpeciallayer[i].load(ref srcBuf, cutVer);
-                if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.astSpeciallayer[i].load(ref srcBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tDR_NO_ERROR;
+                    return ret;
                 }
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIawardid);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIawardid);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIRewardBoxId);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIRewardBoxId);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIRewardBoxRate);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIRewardBoxRate);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIRewardVipLv);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIRewardVipLv);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIVipRewardId);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIVipRewardId);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         public TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -320,13 +320,13 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
-            TdrError.ErrorType type = this.pack(ref destBuf, cutVer);
-            if (type == TdrError.ErrorType.TDR_NO_ERROR)
+            TdrError.ErrorType ret = this.pack(ref destBuf, cutVer);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
             {
                 buffer = destBuf.getBeginPtr();
                 usedSize = destBuf.getUsedSize();
             }
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || ((uint) 1 < cutVer))
             {
                 cutVer = (uint) 1;
@@ -344,23 +344,23 @@ namespace GameConfig
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIlayer);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIlayer);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIcrossid);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIcrossid);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
             // The count is written before it is range-checked. When validation fails, those first
             // 12 bytes are already in destBuf, although the array-level pack then reports the
             // error and leaves usedSize unchanged.
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIspecialcount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIspecialcount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
             // The count must lie in 0..10 to stay inside the ten-slot array. A negative count and
             // a count above 10 each return their own error code before any entry is written.
@@ -375,38 +375,38 @@ namespace GameConfig
             // A count of 0 writes no entries, and the reward fields follow the header directly.
             for (int i = 0; i < this.iIspecialcount; i++)
             {
-                tDR_NO_ERROR = this.astSpeciallayer[i].pack(ref destBuf, cutVer);
-                if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.astSpeciallayer[i].pack(ref destBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tDR_NO_ERROR;
+                    return ret;
                 }
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIawardid);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIawardid);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIRewardBoxId);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIRewardBoxId);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIRewardBoxRate);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIRewardBoxRate);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIRewardVipLv);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIRewardVipLv);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIVipRewardId);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIVipRewardId);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         public TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -416,9 +416,9 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-            TdrError.ErrorType type = this.unpack(ref srcBuf, cutVer);
+            TdrError.ErrorType ret = this.unpack(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -428,7 +428,7 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || ((uint) 1 < cutVer))
             {
                 cutVer = (uint) 1;
@@ -437,20 +437,20 @@ namespace GameConfig
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIlayer);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIlayer);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcrossid);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcrossid);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIspecialcount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIspecialcount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
             // The count must lie in 0..10 to stay inside the ten-slot array. A count outside that
             // range fails here, and iIspecialcount itself is left holding the bad value that was
@@ -467,46 +467,46 @@ namespace GameConfig
             // bytes before iIawardid.
             for (int i = 0; i < this.iIspecialcount; i++)
             {
-                tDR_NO_ERROR = this.astSpeciallayer[i].unpack(ref srcBuf, cutVer);
-                if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                ret = this.astSpeciallayer[i].unpack(ref srcBuf, cutVer);
+                if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                 {
-                    return tDR_NO_ERROR;
+                    return ret;
                 }
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIawardid);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIawardid);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIRewardBoxId);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIRewardBoxId);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIRewardBoxRate);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIRewardBoxRate);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIRewardVipLv);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIRewardVipLv);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIVipRewardId);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIVipRewardId);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
         {
             TdrVisualBuf destBuf = new TdrVisualBuf();
-            TdrError.ErrorType type = this.visualize(ref destBuf, indent, separator);
+            TdrError.ErrorType ret = this.visualize(ref destBuf, indent, separator);
             buffer = destBuf.getVisualBuf();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -515,21 +515,21 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
         {
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIlayer]", "{0:d}", new object[] { this.iIlayer });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIlayer]", "{0:d}", new object[] { this.iIlayer });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcrossid]", "{0:d}", new object[] { this.iIcrossid });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcrossid]", "{0:d}", new object[] { this.iIcrossid });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIspecialcount]", "{0:d}", new object[] { this.iIspecialcount });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIspecialcount]", "{0:d}", new object[] { this.iIspecialcount });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
             // Same 0..10 range rule as pack and unpack. When the count is out of range, the text
             // stops after the header fields and the reward fields are never printed.
@@ -547,46 +547,46 @@ namespace GameConfig
                 // entry does not stop the rest of the printout.
                 if (this.astSpeciallayer[i] != null)
                 {
-                    tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astSpeciallayer]", i, true);
-                    if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                    ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[astSpeciallayer]", i, true);
+                    if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                     {
-                        return tDR_NO_ERROR;
+                        return ret;
                     }
                     // Nested entries are printed one level deeper. A negative indent is passed
                     // through unchanged, so every entry then prints at that same negative indent.
-                    tDR_NO_ERROR = (indent >= 0) ? this.astSpeciallayer[i].visualize(ref destBuf, indent + 1, separator) : this.astSpeciallayer[i].visualize(ref destBuf, indent, separator);
-                    if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+                    ret = (indent >= 0) ? this.astSpeciallayer[i].visualize(ref destBuf, indent + 1, separator) : this.astSpeciallayer[i].visualize(ref destBuf, indent, separator);
+                    if (ret != TdrError.ErrorType.TDR_NO_ERROR)
                     {
-                        return tDR_NO_ERROR;
+                        return ret;
                     }
                 }
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIawardid]", "{0:d}", new object[] { this.iIawardid });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIawardid]", "{0:d}", new object[] { this.iIawardid });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIRewardBoxId]", "{0:d}", new object[] { this.iIRewardBoxId });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIRewardBoxId]", "{0:d}", new object[] { this.iIRewardBoxId });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIRewardBoxRate]", "{0:d}", new object[] { this.iIRewardBoxRate });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIRewardBoxRate]", "{0:d}", new object[] { this.iIRewardBoxRate });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIRewardVipLv]", "{0:d}", new object[] { this.iIRewardVipLv });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIRewardVipLv]", "{0:d}", new object[] { this.iIRewardVipLv });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIVipRewardId]", "{0:d}", new object[] { this.iIVipRewardId });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIVipRewardId]", "{0:d}", new object[] { this.iIVipRewardId });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         public static readonly uint BASEVERSION = 1;

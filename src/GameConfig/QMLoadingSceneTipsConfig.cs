@@ -15,8 +15,8 @@ namespace GameConfig
 
         public tsf4g_tdr_csharp.TdrError.ErrorType construct()
         {
-            tsf4g_tdr_csharp.TdrError.ErrorType tdr_NO_ERROR = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
-            return tdr_NO_ERROR;
+            tsf4g_tdr_csharp.TdrError.ErrorType ret = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -24,14 +24,14 @@ namespace GameConfig
         /// </summary>
         public tsf4g_tdr_csharp.TdrError.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
         {
-            tsf4g_tdr_csharp.TdrError.ErrorType tdr_HAVE_NOT_SET_SIZEINFO;
+            tsf4g_tdr_csharp.TdrError.ErrorType ret;
             if ((buffer.GetLength(0) == 0) || (size > buffer.GetLength(0)))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tsf4g_tdr_csharp.TdrReadBuf srcBuf = new tsf4g_tdr_csharp.TdrReadBuf(ref buffer, size);
-            tdr_HAVE_NOT_SET_SIZEINFO = this.getSizeInfo(srcBuf, ref sizeInfo);
-            return tdr_HAVE_NOT_SET_SIZEINFO;
+            ret = this.getSizeInfo(srcBuf, ref sizeInfo);
+            return ret;
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace GameConfig
         /// </summary>
         public tsf4g_tdr_csharp.TdrError.ErrorType load(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            tsf4g_tdr_csharp.TdrError.ErrorType tdr_CUTVER_TOO_SMALL;
+            tsf4g_tdr_csharp.TdrError.ErrorType ret;
             if ((buffer == null) || (buffer.GetLength(0) == 0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
@@ -57,18 +57,18 @@ namespace GameConfig
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tsf4g_tdr_csharp.TdrReadBuf srcBuf = new tsf4g_tdr_csharp.TdrReadBuf(ref buffer, size);
-            tdr_CUTVER_TOO_SMALL = this.load(ref srcBuf, cutVer);
+            ret = this.load(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return tdr_CUTVER_TOO_SMALL;
+            return ret;
         }
 
         public tsf4g_tdr_csharp.TdrError.ErrorType load(ref tsf4g_tdr_csharp.TdrReadBuf srcBuf, uint cutVer)
         {
-            tsf4g_tdr_csharp.TdrError.ErrorType tdr_CUTVER_TOO_SMALL;
+            tsf4g_tdr_csharp.TdrError.ErrorType ret;
             // Endian swapping is turned off only here, so table files are read in native order
             // while unpack keeps the library default.
             srcBuf.disableEndian();
-            tdr_CUTVER_TOO_SMALL = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
+            ret = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
             // 0 or a value above CURRVERSION means current; with both versions at 1 the
             // lower-bound check cannot trigger.
             if ((cutVer == 0) || (CURRVERSION < cutVer))
@@ -79,17 +79,17 @@ namespace GameConfig
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_CUTVER_TOO_SMALL = srcBuf.readInt32(ref this.iTextId);
-            if (tdr_CUTVER_TOO_SMALL != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iTextId);
+            if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_CUTVER_TOO_SMALL;
+                return ret;
             }
-            tdr_CUTVER_TOO_SMALL = srcBuf.readInt32(ref this.iRate);
-            if (tdr_CUTVER_TOO_SMALL != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iRate);
+            if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_CUTVER_TOO_SMALL;
+                return ret;
             }
-            return tdr_CUTVER_TOO_SMALL;
+            return ret;
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace GameConfig
         /// </summary>
         public tsf4g_tdr_csharp.TdrError.ErrorType pack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            tsf4g_tdr_csharp.TdrError.ErrorType tdr_CUTVER_TOO_SMALL;
+            tsf4g_tdr_csharp.TdrError.ErrorType ret;
             if ((buffer == null) || (buffer.GetLength(0) == 0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
@@ -108,13 +108,13 @@ namespace GameConfig
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tsf4g_tdr_csharp.TdrWriteBuf destBuf = new tsf4g_tdr_csharp.TdrWriteBuf(ref buffer, size);
-            tdr_CUTVER_TOO_SMALL = this.pack(ref destBuf, cutVer);
-            if (tdr_CUTVER_TOO_SMALL == tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
+            ret = this.pack(ref destBuf, cutVer);
+            if (ret == tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
                 buffer = destBuf.getBeginPtr();
                 usedSize = destBuf.getUsedSize();
             }
-            return tdr_CUTVER_TOO_SMALL;
+            return ret;
         }
 
         /// <summary>
@@ -122,8 +122,8 @@ namespace GameConfig
         /// </summary>
         public tsf4g_tdr_csharp.TdrError.ErrorType pack(ref tsf4g_tdr_csharp.TdrWriteBuf destBuf, uint cutVer)
         {
-            tsf4g_tdr_csharp.TdrError.ErrorType tdr_CUTVER_TOO_SMALL;
-            tdr_CUTVER_TOO_SMALL = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
+            tsf4g_tdr_csharp.TdrError.ErrorType ret;
+            ret = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -132,22 +132,22 @@ namespace GameConfig
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_CUTVER_TOO_SMALL = destBuf.writeInt32(this.iTextId);
-            if (tdr_CUTVER_TOO_SMALL != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iTextId);
+            if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_CUTVER_TOO_SMALL;
+                return ret;
             }
-            tdr_CUTVER_TOO_SMALL = destBuf.writeInt32(this.iRate);
-            if (tdr_CUTVER_TOO_SMALL != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iRate);
+            if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_CUTVER_TOO_SMALL;
+                return ret;
             }
-            return tdr_CUTVER_TOO_SMALL;
+            return ret;
         }
 
         public tsf4g_tdr_csharp.TdrError.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
         {
-            tsf4g_tdr_csharp.TdrError.ErrorType tdr_CUTVER_TOO_SMALL;
+            tsf4g_tdr_csharp.TdrError.ErrorType ret;
             if ((buffer == null) || (buffer.GetLength(0) == 0))
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
@@ -157,9 +157,9 @@ namespace GameConfig
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tsf4g_tdr_csharp.TdrReadBuf srcBuf = new tsf4g_tdr_csharp.TdrReadBuf(ref buffer, size);
-            tdr_CUTVER_TOO_SMALL = this.unpack(ref srcBuf, cutVer);
+            ret = this.unpack(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return tdr_CUTVER_TOO_SMALL;
+            return ret;
         }
 
         /// <summary>
@@ -167,8 +167,8 @@ namespace GameConfig
         /// </summary>
         public tsf4g_tdr_csharp.TdrError.ErrorType unpack(ref tsf4g_tdr_csharp.TdrReadBuf srcBuf, uint cutVer)
         {
-            tsf4g_tdr_csharp.TdrError.ErrorType tdr_CUTVER_TOO_SMALL;
-            tdr_CUTVER_TOO_SMALL = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
+            tsf4g_tdr_csharp.TdrError.ErrorType ret;
+            ret = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -177,17 +177,17 @@ namespace GameConfig
             {
                 return tsf4g_tdr_csharp.TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tdr_CUTVER_TOO_SMALL = srcBuf.readInt32(ref this.iTextId);
-            if (tdr_CUTVER_TOO_SMALL != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iTextId);
+            if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_CUTVER_TOO_SMALL;
+                return ret;
             }
-            tdr_CUTVER_TOO_SMALL = srcBuf.readInt32(ref this.iRate);
-            if (tdr_CUTVER_TOO_SMALL != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iRate);
+            if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_CUTVER_TOO_SMALL;
+                return ret;
             }
-            return tdr_CUTVER_TOO_SMALL;
+            return ret;
         }
 
         /// <summary>
@@ -196,26 +196,26 @@ namespace GameConfig
         public tsf4g_tdr_csharp.TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
         {
             tsf4g_tdr_csharp.TdrVisualBuf destBuf = new tsf4g_tdr_csharp.TdrVisualBuf();
-            tsf4g_tdr_csharp.TdrError.ErrorType tdr_CUTVER_TOO_SMALL = this.visualize(ref destBuf, indent, separator);
+            tsf4g_tdr_csharp.TdrError.ErrorType ret = this.visualize(ref destBuf, indent, separator);
             buffer = destBuf.getVisualBuf();
-            return tdr_CUTVER_TOO_SMALL;
+            return ret;
         }
 
         public tsf4g_tdr_csharp.TdrError.ErrorType visualize(ref tsf4g_tdr_csharp.TdrVisualBuf destBuf, int indent, char separator)
         {
-            tsf4g_tdr_csharp.TdrError.ErrorType tdr_CUTVER_TOO_SMALL;
-            tdr_CUTVER_TOO_SMALL = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
-            tdr_CUTVER_TOO_SMALL = tsf4g_tdr_csharp.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iTextId]", "{0:d}", new object[]{ this.iTextId });
-            if (tdr_CUTVER_TOO_SMALL != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
+            tsf4g_tdr_csharp.TdrError.ErrorType ret;
+            ret = tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR;
+            ret = tsf4g_tdr_csharp.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iTextId]", "{0:d}", new object[]{ this.iTextId });
+            if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_CUTVER_TOO_SMALL;
+                return ret;
             }
-            tdr_CUTVER_TOO_SMALL = tsf4g_tdr_csharp.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iRate]", "{0:d}", new object[]{ this.iRate });
-            if (tdr_CUTVER_TOO_SMALL != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
+            ret = tsf4g_tdr_csharp.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iRate]", "{0:d}", new object[]{ this.iRate });
+            if (ret != tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tdr_CUTVER_TOO_SMALL;
+                return ret;
             }
-            return tdr_CUTVER_TOO_SMALL;
+            return ret;
         }
     }
 }

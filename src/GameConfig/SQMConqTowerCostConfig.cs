@@ -22,8 +22,8 @@ namespace GameConfig
 
         public tdr_error.ErrorType construct()
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
-            return tDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
+            return ret;
         }
 
         public tdr_error.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
@@ -56,9 +56,9 @@ namespace GameConfig
                 return tdr_error.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tdr_buf_util.TdrReadBuf srcBuf = new tdr_buf_util.TdrReadBuf(ref buffer, size);
-            tdr_error.ErrorType type = this.load(ref srcBuf, cutVer);
+            tdr_error.ErrorType ret = this.load(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace GameConfig
         public tdr_error.ErrorType load(ref tdr_buf_util.TdrReadBuf srcBuf, uint cutVer)
         {
             srcBuf.disableEndian();
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
             // 0 selects the current version, and larger values are capped to it.
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
@@ -79,22 +79,22 @@ namespace GameConfig
                 return tdr_error.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             // Stops at the first failed read, leaving any later fields with their previous values.
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIbuycount);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIbuycount);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcosttype);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcosttype);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcostvalue);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcostvalue);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -107,13 +107,13 @@ namespace GameConfig
                 return tdr_error.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tdr_buf_util.TdrWriteBuf destBuf = new tdr_buf_util.TdrWriteBuf(ref buffer, size);
-            tdr_error.ErrorType type = this.pack(ref destBuf, cutVer);
-            if (type == tdr_error.ErrorType.TDR_NO_ERROR)
+            tdr_error.ErrorType ret = this.pack(ref destBuf, cutVer);
+            if (ret == tdr_error.ErrorType.TDR_NO_ERROR)
             {
                 buffer = destBuf.getBeginPtr();
                 usedSize = destBuf.getUsedSize();
             }
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace GameConfig
         /// </summary>
         public tdr_error.ErrorType pack(ref tdr_buf_util.TdrWriteBuf destBuf, uint cutVer)
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -130,22 +130,22 @@ namespace GameConfig
             {
                 return tdr_error.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIbuycount);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIbuycount);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIcosttype);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIcosttype);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIcostvalue);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIcostvalue);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         public tdr_error.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -155,9 +155,9 @@ namespace GameConfig
                 return tdr_error.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tdr_buf_util.TdrReadBuf srcBuf = new tdr_buf_util.TdrReadBuf(ref buffer, size);
-            tdr_error.ErrorType type = this.unpack(ref srcBuf, cutVer);
+            tdr_error.ErrorType ret = this.unpack(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace GameConfig
         /// </summary>
         public tdr_error.ErrorType unpack(ref tdr_buf_util.TdrReadBuf srcBuf, uint cutVer)
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -174,22 +174,22 @@ namespace GameConfig
             {
                 return tdr_error.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIbuycount);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIbuycount);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcosttype);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcosttype);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcostvalue);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcostvalue);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -198,30 +198,30 @@ namespace GameConfig
         public tdr_error.ErrorType visualize(ref string buffer, int indent, char separator)
         {
             tdr_buf_util.TdrVisualBuf destBuf = new tdr_buf_util.TdrVisualBuf();
-            tdr_error.ErrorType type = this.visualize(ref destBuf, indent, separator);
+            tdr_error.ErrorType ret = this.visualize(ref destBuf, indent, separator);
             buffer = destBuf.getVisualBuf();
-            return type;
+            return ret;
         }
 
         public tdr_error.ErrorType visualize(ref tdr_buf_util.TdrVisualBuf destBuf, int indent, char separator)
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIbuycount]", "{0:d}", new object[] { this.iIbuycount });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIbuycount]", "{0:d}", new object[] { this.iIbuycount });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcosttype]", "{0:d}", new object[] { this.iIcosttype });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcosttype]", "{0:d}", new object[] { this.iIcosttype });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcostvalue]", "{0:d}", new object[] { this.iIcostvalue });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcostvalue]", "{0:d}", new object[] { this.iIcostvalue });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
     }
 }

@@ -50,9 +50,9 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-            TdrError.ErrorType type = this.load(ref srcBuf, cutVer);
+            TdrError.ErrorType ret = this.load(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace GameConfig
         public TdrError.ErrorType load(ref TdrReadBuf srcBuf, uint cutVer)
         {
             srcBuf.disableEndian();
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             // Version 1 is the only layout. A cutVer of 0 means "current" and anything higher is
             // clamped down, so every caller gets version 1.
             if ((cutVer == 0) || ((uint) 1 < cutVer))
@@ -74,47 +74,47 @@ namespace GameConfig
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIfreecount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIfreecount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIspecialcount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIspecialcount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIsweeptime);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIsweeptime);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcosttype);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcosttype);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcostvalue);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcostvalue);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIlasttime);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIlasttime);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIGetEquipTimes);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIGetEquipTimes);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -128,13 +128,13 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrWriteBuf destBuf = new TdrWriteBuf(ref buffer, size);
-            TdrError.ErrorType type = this.pack(ref destBuf, cutVer);
-            if (type == TdrError.ErrorType.TDR_NO_ERROR)
+            TdrError.ErrorType ret = this.pack(ref destBuf, cutVer);
+            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
             {
                 buffer = destBuf.getBeginPtr();
                 usedSize = destBuf.getUsedSize();
             }
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType pack(ref TdrWriteBuf destBuf, uint cutVer)
         {
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             // Same clamp as in load: 0 or any value above 1 becomes 1.
             if ((cutVer == 0) || ((uint) 1 < cutVer))
             {
@@ -153,47 +153,47 @@ namespace GameConfig
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIfreecount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIfreecount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIcount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIcount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIspecialcount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIspecialcount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIsweeptime);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIsweeptime);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIcosttype);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIcosttype);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIcostvalue);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIcostvalue);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIlasttime);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIlasttime);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIGetEquipTimes);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIGetEquipTimes);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -207,9 +207,9 @@ namespace GameConfig
                 return TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             TdrReadBuf srcBuf = new TdrReadBuf(ref buffer, size);
-            TdrError.ErrorType type = this.unpack(ref srcBuf, cutVer);
+            TdrError.ErrorType ret = this.unpack(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType unpack(ref TdrReadBuf srcBuf, uint cutVer)
         {
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || ((uint) 1 < cutVer))
             {
                 cutVer = (uint) 1;
@@ -227,47 +227,47 @@ namespace GameConfig
             {
                 return TdrError.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIfreecount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIfreecount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIspecialcount);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIspecialcount);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIsweeptime);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIsweeptime);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcosttype);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcosttype);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcostvalue);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcostvalue);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIlasttime);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIlasttime);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIGetEquipTimes);
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIGetEquipTimes);
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -277,9 +277,9 @@ namespace GameConfig
         public TdrError.ErrorType visualize(ref string buffer, int indent, char separator)
         {
             TdrVisualBuf destBuf = new TdrVisualBuf();
-            TdrError.ErrorType type = this.visualize(ref destBuf, indent, separator);
+            TdrError.ErrorType ret = this.visualize(ref destBuf, indent, separator);
             buffer = destBuf.getVisualBuf();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -288,48 +288,48 @@ namespace GameConfig
         /// </summary>
         public TdrError.ErrorType visualize(ref TdrVisualBuf destBuf, int indent, char separator)
         {
-            TdrError.ErrorType tDR_NO_ERROR = TdrError.ErrorType.TDR_NO_ERROR;
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIfreecount]", "{0:d}", new object[] { this.iIfreecount });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            TdrError.ErrorType ret = TdrError.ErrorType.TDR_NO_ERROR;
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIfreecount]", "{0:d}", new object[] { this.iIfreecount });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcount]", "{0:d}", new object[] { this.iIcount });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcount]", "{0:d}", new object[] { this.iIcount });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIspecialcount]", "{0:d}", new object[] { this.iIspecialcount });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIspecialcount]", "{0:d}", new object[] { this.iIspecialcount });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIsweeptime]", "{0:d}", new object[] { this.iIsweeptime });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIsweeptime]", "{0:d}", new object[] { this.iIsweeptime });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcosttype]", "{0:d}", new object[] { this.iIcosttype });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcosttype]", "{0:d}", new object[] { this.iIcosttype });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcostvalue]", "{0:d}", new object[] { this.iIcostvalue });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcostvalue]", "{0:d}", new object[] { this.iIcostvalue });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIlasttime]", "{0:d}", new object[] { this.iIlasttime });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIlasttime]", "{0:d}", new object[] { this.iIlasttime });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIGetEquipTimes]", "{0:d}", new object[] { this.iIGetEquipTimes });
-            if (tDR_NO_ERROR != TdrError.ErrorType.TDR_NO_ERROR)
+            ret = TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIGetEquipTimes]", "{0:d}", new object[] { this.iIGetEquipTimes });
+            if (ret != TdrError.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>

@@ -28,8 +28,8 @@ namespace GameConfig
         /// </summary>
         public tdr_error.ErrorType construct()
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
-            return tDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
+            return ret;
         }
 
         public tdr_error.ErrorType getSizeInfo(byte[] buffer, int size, ref uint sizeInfo)
@@ -64,9 +64,9 @@ namespace GameConfig
                 return tdr_error.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tdr_buf_util.TdrReadBuf srcBuf = new tdr_buf_util.TdrReadBuf(ref buffer, size);
-            tdr_error.ErrorType type = this.load(ref srcBuf, cutVer);
+            tdr_error.ErrorType ret = this.load(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace GameConfig
         public tdr_error.ErrorType load(ref tdr_buf_util.TdrReadBuf srcBuf, uint cutVer)
         {
             srcBuf.disableEndian();
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
             // A cutVer of 0 means "current", and any newer request is capped to what this record
             // knows, so a cutVer of 5 reads as version 1.
             if ((cutVer == 0) || (CURRVERSION < cutVer))
@@ -90,27 +90,27 @@ namespace GameConfig
             }
             // Each read stops at the first failure; fields after it keep their earlier values, so
             // a partly filled record can remain after an error.
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIspecialid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIspecialid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIspeciallv);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIspeciallv);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcrossid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcrossid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIawardid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIawardid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -124,13 +124,13 @@ namespace GameConfig
                 return tdr_error.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tdr_buf_util.TdrWriteBuf destBuf = new tdr_buf_util.TdrWriteBuf(ref buffer, size);
-            tdr_error.ErrorType type = this.pack(ref destBuf, cutVer);
-            if (type == tdr_error.ErrorType.TDR_NO_ERROR)
+            tdr_error.ErrorType ret = this.pack(ref destBuf, cutVer);
+            if (ret == tdr_error.ErrorType.TDR_NO_ERROR)
             {
                 buffer = destBuf.getBeginPtr();
                 usedSize = destBuf.getUsedSize();
             }
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace GameConfig
         /// </summary>
         public tdr_error.ErrorType pack(ref tdr_buf_util.TdrWriteBuf destBuf, uint cutVer)
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -147,27 +147,27 @@ namespace GameConfig
             {
                 return tdr_error.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIspecialid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIspecialid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIspeciallv);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIspeciallv);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIcrossid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIcrossid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIawardid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIawardid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         public tdr_error.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -177,9 +177,9 @@ namespace GameConfig
                 return tdr_error.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tdr_buf_util.TdrReadBuf srcBuf = new tdr_buf_util.TdrReadBuf(ref buffer, size);
-            tdr_error.ErrorType type = this.unpack(ref srcBuf, cutVer);
+            tdr_error.ErrorType ret = this.unpack(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace GameConfig
         /// </summary>
         public tdr_error.ErrorType unpack(ref tdr_buf_util.TdrReadBuf srcBuf, uint cutVer)
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -196,27 +196,27 @@ namespace GameConfig
             {
                 return tdr_error.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIspecialid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIspecialid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIspeciallv);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIspeciallv);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcrossid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcrossid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIawardid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIawardid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -226,9 +226,9 @@ namespace GameConfig
         public tdr_error.ErrorType visualize(ref string buffer, int indent, char separator)
         {
             tdr_buf_util.TdrVisualBuf destBuf = new tdr_buf_util.TdrVisualBuf();
-            tdr_error.ErrorType type = this.visualize(ref destBuf, indent, separator);
+            tdr_error.ErrorType ret = this.visualize(ref destBuf, indent, separator);
             buffer = destBuf.getVisualBuf();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -236,28 +236,28 @@ namespace GameConfig
         /// </summary>
         public tdr_error.ErrorType visualize(ref tdr_buf_util.TdrVisualBuf destBuf, int indent, char separator)
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIspecialid]", "{0:d}", new object[] { this.iIspecialid });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIspecialid]", "{0:d}", new object[] { this.iIspecialid });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIspeciallv]", "{0:d}", new object[] { this.iIspeciallv });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIspeciallv]", "{0:d}", new object[] { this.iIspeciallv });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcrossid]", "{0:d}", new object[] { this.iIcrossid });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcrossid]", "{0:d}", new object[] { this.iIcrossid });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIawardid]", "{0:d}", new object[] { this.iIawardid });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIawardid]", "{0:d}", new object[] { this.iIawardid });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
     }
 }

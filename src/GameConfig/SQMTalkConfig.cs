@@ -24,8 +24,8 @@ namespace GameConfig
 
         public tdr_error.ErrorType construct()
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
-            return tDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -61,9 +61,9 @@ namespace GameConfig
                 return tdr_error.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tdr_buf_util.TdrReadBuf srcBuf = new tdr_buf_util.TdrReadBuf(ref buffer, size);
-            tdr_error.ErrorType type = this.load(ref srcBuf, cutVer);
+            tdr_error.ErrorType ret = this.load(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace GameConfig
         public tdr_error.ErrorType load(ref tdr_buf_util.TdrReadBuf srcBuf, uint cutVer)
         {
             srcBuf.disableEndian();
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
             // cutVer 0 means "current"; anything above CURRVERSION is treated as CURRVERSION.
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
@@ -84,37 +84,37 @@ namespace GameConfig
                 return tdr_error.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
             // The first failed read returns at once; the fields after it keep their old values.
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIchannal);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIchannal);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIfreecount);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIfreecount);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcostid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcostid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcost);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcost);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIspacetime);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIspacetime);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iInum);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iInum);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -127,13 +127,13 @@ namespace GameConfig
                 return tdr_error.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tdr_buf_util.TdrWriteBuf destBuf = new tdr_buf_util.TdrWriteBuf(ref buffer, size);
-            tdr_error.ErrorType type = this.pack(ref destBuf, cutVer);
-            if (type == tdr_error.ErrorType.TDR_NO_ERROR)
+            tdr_error.ErrorType ret = this.pack(ref destBuf, cutVer);
+            if (ret == tdr_error.ErrorType.TDR_NO_ERROR)
             {
                 buffer = destBuf.getBeginPtr();
                 usedSize = destBuf.getUsedSize();
             }
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace GameConfig
         /// </summary>
         public tdr_error.ErrorType pack(ref tdr_buf_util.TdrWriteBuf destBuf, uint cutVer)
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -150,37 +150,37 @@ namespace GameConfig
             {
                 return tdr_error.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIchannal);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIchannal);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIfreecount);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIfreecount);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIcostid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIcostid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIcost);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIcost);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iIspacetime);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iIspacetime);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = destBuf.writeInt32(this.iInum);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = destBuf.writeInt32(this.iInum);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         public tdr_error.ErrorType unpack(ref byte[] buffer, int size, ref int usedSize, uint cutVer)
@@ -190,9 +190,9 @@ namespace GameConfig
                 return tdr_error.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             tdr_buf_util.TdrReadBuf srcBuf = new tdr_buf_util.TdrReadBuf(ref buffer, size);
-            tdr_error.ErrorType type = this.unpack(ref srcBuf, cutVer);
+            tdr_error.ErrorType ret = this.unpack(ref srcBuf, cutVer);
             usedSize = srcBuf.getUsedSize();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace GameConfig
         /// </summary>
         public tdr_error.ErrorType unpack(ref tdr_buf_util.TdrReadBuf srcBuf, uint cutVer)
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
             if ((cutVer == 0) || (CURRVERSION < cutVer))
             {
                 cutVer = CURRVERSION;
@@ -209,37 +209,37 @@ namespace GameConfig
             {
                 return tdr_error.ErrorType.TDR_ERR_CUTVER_TOO_SMALL;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIchannal);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIchannal);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIfreecount);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIfreecount);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcostid);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcostid);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIcost);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIcost);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iIspacetime);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iIspacetime);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = srcBuf.readInt32(ref this.iInum);
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = srcBuf.readInt32(ref this.iInum);
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
 
         /// <summary>
@@ -248,9 +248,9 @@ namespace GameConfig
         public tdr_error.ErrorType visualize(ref string buffer, int indent, char separator)
         {
             tdr_buf_util.TdrVisualBuf destBuf = new tdr_buf_util.TdrVisualBuf();
-            tdr_error.ErrorType type = this.visualize(ref destBuf, indent, separator);
+            tdr_error.ErrorType ret = this.visualize(ref destBuf, indent, separator);
             buffer = destBuf.getVisualBuf();
-            return type;
+            return ret;
         }
 
         /// <summary>
@@ -258,38 +258,38 @@ namespace GameConfig
         /// </summary>
         public tdr_error.ErrorType visualize(ref tdr_buf_util.TdrVisualBuf destBuf, int indent, char separator)
         {
-            tdr_error.ErrorType tDR_NO_ERROR = tdr_error.ErrorType.TDR_NO_ERROR;
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIchannal]", "{0:d}", new object[] { this.iIchannal });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            tdr_error.ErrorType ret = tdr_error.ErrorType.TDR_NO_ERROR;
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIchannal]", "{0:d}", new object[] { this.iIchannal });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIfreecount]", "{0:d}", new object[] { this.iIfreecount });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIfreecount]", "{0:d}", new object[] { this.iIfreecount });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcostid]", "{0:d}", new object[] { this.iIcostid });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcostid]", "{0:d}", new object[] { this.iIcostid });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcost]", "{0:d}", new object[] { this.iIcost });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIcost]", "{0:d}", new object[] { this.iIcost });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIspacetime]", "{0:d}", new object[] { this.iIspacetime });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iIspacetime]", "{0:d}", new object[] { this.iIspacetime });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            tDR_NO_ERROR = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iInum]", "{0:d}", new object[] { this.iInum });
-            if (tDR_NO_ERROR != tdr_error.ErrorType.TDR_NO_ERROR)
+            ret = tdr_buf_util.TdrBufUtil.printVariable(ref destBuf, indent, separator, "[iInum]", "{0:d}", new object[] { this.iInum });
+            if (ret != tdr_error.ErrorType.TDR_NO_ERROR)
             {
-                return tDR_NO_ERROR;
+                return ret;
             }
-            return tDR_NO_ERROR;
+            return ret;
         }
     }
 }

@@ -61,9 +61,9 @@ namespace Activities
 			return this.reportingEnabled;
 		}
 
-		public void SetReportingEnabled(bool aa)
+		public void SetReportingEnabled(bool enabled)
 		{
-			this.reportingEnabled = aa;
+			this.reportingEnabled = enabled;
 		}
 
 		/// <summary>
@@ -81,9 +81,9 @@ namespace Activities
 			return this.m_is_open;
 		}
 
-		public void SetOpen(bool aa)
+		public void SetOpen(bool open)
 		{
-			this.m_is_open = aa;
+			this.m_is_open = open;
 		}
 
 		/// <summary>
@@ -120,29 +120,29 @@ namespace Activities
 		/// Null account fields are replaced with fixed defaults, so the account call never receives
 		/// null.
 		/// </summary>
-		public void SetAccountInfo(string aa, string ab)
+		public void SetAccountInfo(string accountId, string serverId)
 		{
 			if (this.m_is_open)
 			{
-				if (aa == null)
+				if (accountId == null)
 				{
-					aa = Strings.EncodedStringCache.Eo();
+					accountId = Strings.EncodedStringCache.Eo();
 				}
 				
-				if (ab == null)
+				if (serverId == null)
 				{
-					ab = Strings.EncodedStringCache.EP();
+					serverId = Strings.EncodedStringCache.EP();
 				}
 
-				global::A.n.A(aa, ab);
+				global::A.n.A(accountId, serverId);
 			}
 		}
 
-		public void ReportCounter(int aa)
+		public void ReportCounter(int level)
 		{
 			if (this.m_is_open && this.IsReportingEnabled())
 			{
-				global::A.n.A(aa);
+				global::A.n.A(level);
 			}
 		}
 
@@ -150,60 +150,60 @@ namespace Activities
 		/// Both values are sent under the same key prefix, each joined to its number, for example
 		/// prefix plus "5".
 		/// </summary>
-		public void ReportKeyValue(int aa, int ab)
+		public void ReportKeyValue(int oldValue, int newValue)
 		{
 			if (this.m_is_open && this.IsReportingEnabled())
 			{
-				global::A.n.B(Strings.EncodedStringCache.Ep(), Strings.EncodedStringCache.Ep() + aa.ToString());
-				global::A.n.a(Strings.EncodedStringCache.Ep(), Strings.EncodedStringCache.Ep() + ab.ToString());
+				global::A.n.B(Strings.EncodedStringCache.Ep(), Strings.EncodedStringCache.Ep() + oldValue.ToString());
+				global::A.n.a(Strings.EncodedStringCache.Ep(), Strings.EncodedStringCache.Ep() + newValue.ToString());
 			}
 		}
 
-		public void ReportMessage(MessageType2 aa, int ab)
+		public void ReportMessage(MessageType2 type, int param)
 		{
 			if (this.m_is_open)
 			{
-				global::A.S.A(this.GetMessage(aa, ab.ToString()), global::A.r.A);
+				global::A.S.A(this.GetMessage(type, param.ToString()), global::A.r.A);
 			}
 		}
 
-		public void ShowMessage(string aa)
+		public void ShowMessage(string message)
 		{
-			if (this.m_is_open && aa != null)
+			if (this.m_is_open && message != null)
 			{
-				global::A.S.A(aa, global::A.r.A);
+				global::A.S.A(message, global::A.r.A);
 			}
 		}
 
-		public void ShowMessageWithTitle(string aa, string ab)
+		public void ShowMessageWithTitle(string message, string title)
 		{
-			if (this.m_is_open && aa != null && ab != null)
+			if (this.m_is_open && message != null && title != null)
 			{
-				global::A.S.A(aa, ab);
+				global::A.S.A(message, title);
 			}
 		}
 
-		public void ShowTextMessage(string aa)
+		public void ShowTextMessage(string message)
 		{
-			if (this.m_is_open && aa != null)
+			if (this.m_is_open && message != null)
 			{
-				global::A.S.A(aa);
+				global::A.S.A(message);
 			}
 		}
 
-		public void ShowMessageWithTag(MessageType2 aa, int ab, string ac)
+		public void ShowMessageWithTag(MessageType2 type, int param, string tag)
 		{
-			if (this.m_is_open && ac != null)
+			if (this.m_is_open && tag != null)
 			{
-				global::A.S.A(this.GetMessage(aa, ab.ToString()), ac);
+				global::A.S.A(this.GetMessage(type, param.ToString()), tag);
 			}
 		}
 
-		public void ShowTypedMessage(MessageType2 aa, int ab)
+		public void ShowTypedMessage(MessageType2 type, int param)
 		{
 			if (this.m_is_open)
 			{
-				global::A.S.A(this.GetMessage(aa, ab.ToString()));
+				global::A.S.A(this.GetMessage(type, param.ToString()));
 			}
 		}
 
@@ -213,57 +213,57 @@ namespace Activities
 		/// </summary>
 		private string GetMessage(MessageType2 type, string parm)
 		{
-			string aa = string.Empty;
+			string message = string.Empty;
 
 			switch (type)
 			{
 				case MessageType2.A:
 				{
-					aa = Strings.EncodedStringCache.EQ() + parm;
+					message = Strings.EncodedStringCache.EQ() + parm;
 
 					break;
 				}
 
 				case MessageType2.a:
 				{
-					aa = Strings.EncodedStringCache.Eq();
+					message = Strings.EncodedStringCache.Eq();
 
 					break;
 				}
 
 				case MessageType2.B:
 				{
-					aa = Strings.EncodedStringCache.ER() + parm;
+					message = Strings.EncodedStringCache.ER() + parm;
 
 					break;
 				}
 			}
 
-			return aa;
+			return message;
 		}
 
-		public void ShowLevelMessage(int aa, int ab)
+		public void ShowLevelMessage(int bigLevelId, int smallLevelId)
 		{
 			if (this.m_is_open)
 			{
-				string ac = this.GetLevelMessage(aa, ab);
+				string message = this.GetLevelMessage(bigLevelId, smallLevelId);
 
-				if (ac != null)
+				if (message != null)
 				{
-					global::A.R.A(ac);
+					global::A.R.A(message);
 				}
 			}
 		}
 
-		public void ShowLevelWarning(int aa, int ab)
+		public void ShowLevelWarning(int bigLevelId, int smallLevelId)
 		{
 			if (this.m_is_open)
 			{
-				string ac = this.GetLevelMessage(aa, ab);
+				string message = this.GetLevelMessage(bigLevelId, smallLevelId);
 
-				if (ac != null)
+				if (message != null)
 				{
-					global::A.R.a(ac);
+					global::A.R.a(message);
 				}
 			}
 		}
@@ -274,149 +274,149 @@ namespace Activities
 		/// </summary>
 		private string GetLevelMessage(int big_id, int smallLevelId)
 		{
-			GameConfig.QMBigLevelConfig aa = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(big_id);
-			string ab = Display.LocalizedText2.GetTextById(aa.iINameID);
-			GameConfig.QMBigLevelType ac = (GameConfig.QMBigLevelType)aa.iIType;
-			string ad = this.GetBigLevelTypeStr(ac) + ab;
-			GameConfig.QMSmallLevelConfig ae = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(smallLevelId);
-			string af = Display.LocalizedText2.GetTextById(ae.iINameID);
+			GameConfig.QMBigLevelConfig bigLevelConfig = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(big_id);
+			string bigLevelName = Display.LocalizedText2.GetTextById(bigLevelConfig.iINameID);
+			GameConfig.QMBigLevelType bigLevelType = (GameConfig.QMBigLevelType)bigLevelConfig.iIType;
+			string message = this.GetBigLevelTypeStr(bigLevelType) + bigLevelName;
+			GameConfig.QMSmallLevelConfig smallLevelConfig = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(smallLevelId);
+			string smallLevelName = Display.LocalizedText2.GetTextById(smallLevelConfig.iINameID);
 
 			// For super levels the label carries a 1-based position; it stays 1 when no matching
 			// normal level is found, for example a match at index 2 shows as 3.
-			if (ac == GameConfig.QMBigLevelType.QMBLT_Super)
+			if (bigLevelType == GameConfig.QMBigLevelType.QMBLT_Super)
 			{
-				System.Collections.Generic.Dictionary<GameConfig.QMSmallLevelMode, GameConfig.QMSmallLevelConfig> ag = QMConfigCenter.Instance.SmallLevelConfigManager.GetListSmallLevelConfigByGroupId(ae.iICrossGroupID);
-				System.Collections.Generic.List<GameConfig.QMSmallLevelConfig> ah = QMConfigCenter.Instance.SmallLevelConfigManager.GetListNormalSmallLevelByNormalBigLevel(big_id);
-				int ai = 0;
+				System.Collections.Generic.Dictionary<GameConfig.QMSmallLevelMode, GameConfig.QMSmallLevelConfig> groupLevels = QMConfigCenter.Instance.SmallLevelConfigManager.GetListSmallLevelConfigByGroupId(smallLevelConfig.iICrossGroupID);
+				System.Collections.Generic.List<GameConfig.QMSmallLevelConfig> normalLevels = QMConfigCenter.Instance.SmallLevelConfigManager.GetListNormalSmallLevelByNormalBigLevel(big_id);
+				int normalIndex = 0;
 
-				if (ag != null && ag.ContainsKey(GameConfig.QMSmallLevelMode.QMSLMode_Normal))
+				if (groupLevels != null && groupLevels.ContainsKey(GameConfig.QMSmallLevelMode.QMSLMode_Normal))
 				{
-					for (int aj = 0; aj < ah.Count; aj++)
+					for (int i = 0; i < normalLevels.Count; i++)
 					{
-						if (ah[aj].iICrossID == ag[GameConfig.QMSmallLevelMode.QMSLMode_Normal].iICrossID)
+						if (normalLevels[i].iICrossID == groupLevels[GameConfig.QMSmallLevelMode.QMSLMode_Normal].iICrossID)
 						{
-							ai = aj;
+							normalIndex = i;
 							break;
 						}
 					}
 				}
 
-				ad = ad + Strings.EncodedStringCache.Er() + (ai + 1).ToString() + Strings.EncodedStringCache.ES();
-				ad = ad + af + Strings.EncodedStringCache.Es();
-				ad += this.GetSmallLevelModeStr((GameConfig.QMSmallLevelMode)ae.iMode);
+				message = message + Strings.EncodedStringCache.Er() + (normalIndex + 1).ToString() + Strings.EncodedStringCache.ES();
+				message = message + smallLevelName + Strings.EncodedStringCache.Es();
+				message += this.GetSmallLevelModeStr((GameConfig.QMSmallLevelMode)smallLevelConfig.iMode);
 			}
-			else if (ac == GameConfig.QMBigLevelType.QMBLT_Story)
+			else if (bigLevelType == GameConfig.QMBigLevelType.QMBLT_Story)
 			{
-				ad += af;
+				message += smallLevelName;
 			}
-			else if (ac == GameConfig.QMBigLevelType.QMBLT_Elite)
+			else if (bigLevelType == GameConfig.QMBigLevelType.QMBLT_Elite)
 			{
-				ad += af;
+				message += smallLevelName;
 				// Elite labels add a difficulty number from GetSmallLevelModelevel, from 1 to 3.
-				ad = ad + Strings.EncodedStringCache.ET() + this.GetSmallLevelModelevel((GameConfig.QMSmallLevelMode)ae.iMode).ToString() + Strings.EncodedStringCache.Et();
+				message = message + Strings.EncodedStringCache.ET() + this.GetSmallLevelModelevel((GameConfig.QMSmallLevelMode)smallLevelConfig.iMode).ToString() + Strings.EncodedStringCache.Et();
 			}
-			else if (ac == GameConfig.QMBigLevelType.QMLBT_Tutorial)
+			else if (bigLevelType == GameConfig.QMBigLevelType.QMLBT_Tutorial)
 			{
 				// Tutorial and all other level types use the raw small level id instead of a
 				// localized name.
-				ad += smallLevelId.ToString();
+				message += smallLevelId.ToString();
 			}
 			else
 			{
-				ad += smallLevelId.ToString();
+				message += smallLevelId.ToString();
 			}
 
-			return ad;
+			return message;
 		}
 
 		private string GetBigLevelTypeStr(GameConfig.QMBigLevelType bigLevelType)
 		{
-			string aa = string.Empty;
+			string typeName = string.Empty;
 
 			switch (bigLevelType)
 			{
 				case GameConfig.QMBigLevelType.QMBLT_Super:
 				{
-					aa = Strings.EncodedStringCache.EU();
+					typeName = Strings.EncodedStringCache.EU();
 
 					break;
 				}
 
 				case GameConfig.QMBigLevelType.QMBLT_Elite:
 				{
-					aa = Strings.EncodedStringCache.Eu();
+					typeName = Strings.EncodedStringCache.Eu();
 
 					break;
 				}
 
 				case GameConfig.QMBigLevelType.QMBLT_Story:
 				{
-					aa = Strings.EncodedStringCache.EV();
+					typeName = Strings.EncodedStringCache.EV();
 
 					break;
 				}
 
 				case GameConfig.QMBigLevelType.QMLBT_Tutorial:
 				{
-					aa = Strings.EncodedStringCache.Ev();
+					typeName = Strings.EncodedStringCache.Ev();
 
 					break;
 				}
 
 				case GameConfig.QMBigLevelType.QMBLT_ELITE_ACTIVE:
 				{
-					aa = Strings.EncodedStringCache.EW();
+					typeName = Strings.EncodedStringCache.EW();
 
 					break;
 				}
 
 				case GameConfig.QMBigLevelType.QMBLT_ACTIVE:
 				{
-					aa = Strings.EncodedStringCache.Ew();
+					typeName = Strings.EncodedStringCache.Ew();
 
 					break;
 				}
 			}
 
-			return aa;
+			return typeName;
 		}
 
 		private string GetSmallLevelModeStr(GameConfig.QMSmallLevelMode smallLevelMode)
 		{
-			string aa = string.Empty;
+			string modeName = string.Empty;
 
 			switch (smallLevelMode)
 			{
 				case GameConfig.QMSmallLevelMode.QMSLMode_Normal:
 				{
-					aa = Strings.EncodedStringCache.EX();
+					modeName = Strings.EncodedStringCache.EX();
 
 					break;
 				}
 
 				case GameConfig.QMSmallLevelMode.QMSLMode_Hard:
 				{
-					aa = Strings.EncodedStringCache.Ex();
+					modeName = Strings.EncodedStringCache.Ex();
 
 					break;
 				}
 
 				case GameConfig.QMSmallLevelMode.QMSLMode_SuperHard:
 				{
-					aa = Strings.EncodedStringCache.EY();
+					modeName = Strings.EncodedStringCache.EY();
 
 					break;
 				}
 
 				case GameConfig.QMSmallLevelMode.QMSLMode_Story:
 				{
-					aa = Strings.EncodedStringCache.Ey();
+					modeName = Strings.EncodedStringCache.Ey();
 
 					break;
 				}
 			}
 
-			return aa;
+			return modeName;
 		}
 
 		/// <summary>
@@ -424,60 +424,60 @@ namespace Activities
 		/// </summary>
 		private int GetSmallLevelModelevel(GameConfig.QMSmallLevelMode smallLevelMode)
 		{
-			int aa = 1;
+			int level = 1;
 
 			switch (smallLevelMode)
 			{
 				case GameConfig.QMSmallLevelMode.QMSLMode_Normal:
 				{
-					aa = 1;
+					level = 1;
 
 					break;
 				}
 
 				case GameConfig.QMSmallLevelMode.QMSLMode_Hard:
 				{
-					aa = 2;
+					level = 2;
 					break;
 				}
 
 				case GameConfig.QMSmallLevelMode.QMSLMode_SuperHard:
 				{
-					aa = 3;
+					level = 3;
 
 					break;
 				}
 			}
 
-			return aa;
+			return level;
 		}
 
-		public void ShowLevelMessageWithTag(int aa, int ab, string ac)
+		public void ShowLevelMessageWithTag(int bigLevelId, int smallLevelId, string tag)
 		{
 			if (this.m_is_open)
 			{
-				string ad = this.GetLevelMessage(aa, ab);
+				string message = this.GetLevelMessage(bigLevelId, smallLevelId);
 
-				if (ad != null)
+				if (message != null)
 				{
-					global::A.R.A(ad, ac);
+					global::A.R.A(message, tag);
 				}
 			}
 		}
 
-		public void ReportLog(string aa)
+		public void ReportLog(string text)
 		{
-			if (this.m_is_open && aa != null)
+			if (this.m_is_open && text != null)
 			{
-				global::A.Q.A(aa);
+				global::A.Q.A(text);
 			}
 		}
 
-		public void ReportErrorEvent(string aa, string ab)
+		public void ReportErrorEvent(string title, string error)
 		{
-			if (this.m_is_open && aa != null && ab != null)
+			if (this.m_is_open && title != null && error != null)
 			{
-				DCAgent.reportError(aa, ab);
+				DCAgent.reportError(title, error);
 			}
 		}
 
@@ -485,27 +485,27 @@ namespace Activities
 		/// Builds a label from the recharge config when one exists; the result goes only into the
 		/// local parameter, so nothing is sent.
 		/// </summary>
-		public void BuildRechargeMessage(string aa, int ab)
+		public void BuildRechargeMessage(string message, int rechargeId)
 		{
 			if (this.m_is_open)
 			{
-				float ac = 0F;
-				GameConfig.QMClientRechargeConfig ad = QMConfigCenter.Instance.RechargeMallMgr.GetRechargeConfig(ab);
+				float price = 0F;
+				GameConfig.QMClientRechargeConfig rechargeConfig = QMConfigCenter.Instance.RechargeMallMgr.GetRechargeConfig(rechargeId);
 
-				if (ad != null)
+				if (rechargeConfig != null)
 				{
-					string ae = Display.LocalizedText2.GetTextById(ad.iShopName);
-					ac = ad.fShopPrice;
-					int af = ad.iRechargeNum;
-					string ag = aa;
-					aa = ag + Strings.EncodedStringCache.EZ() + ae + Strings.EncodedStringCache.Ez() + af + Strings.EncodedStringCache.GetString10();
+					string shopName = Display.LocalizedText2.GetTextById(rechargeConfig.iShopName);
+					price = rechargeConfig.fShopPrice;
+					int rechargeNum = rechargeConfig.iRechargeNum;
+					string oldMessage = message;
+					message = oldMessage + Strings.EncodedStringCache.EZ() + shopName + Strings.EncodedStringCache.Ez() + rechargeNum + Strings.EncodedStringCache.GetString10();
 				}
 			}
 		}
 
-		public void OnResourceChanged(ECONOMY_RESOURCE_TYPE aa, long ab)
+		public void OnResourceChanged(ECONOMY_RESOURCE_TYPE resourceType, long count)
 		{
-			switch (aa)
+			switch (resourceType)
 			{
 				case ECONOMY_RESOURCE_TYPE.DIAMOND:
 					{
@@ -529,97 +529,97 @@ namespace Activities
 			}
 		}
 
-		public void ReportTransaction(string aa, string ab, long ac, long ad)
+		public void ReportTransaction(string currency, string reason, long amount, long balance)
 		{
 			if (this.m_is_open)
 			{
 			}
 		}
 
-		public void ReportTransactionDetailed(string aa, string ab, long ac, long ad)
+		public void ReportTransactionDetailed(string currency, string reason, long amount, long balance)
 		{
 			if (this.m_is_open)
 			{
 			}
 		}
 
-		public void SetDiamondSource(ClaimKind aa, string ab)
+		public void SetDiamondSource(ClaimKind sourceType, string param)
 		{
-			this.mDiamondSourceType = aa;
-			this.mDiamondSourctParam = ab;
+			this.mDiamondSourceType = sourceType;
+			this.mDiamondSourctParam = param;
 		}
 
-		public void SetDiamondConsume(DiamondConsumeType aa, object ab)
+		public void SetDiamondConsume(DiamondConsumeType consumeType, object param)
 		{
-			this.mDiamondConsumeType = aa;
-			this.mDiamondConsumeParam = ab;
+			this.mDiamondConsumeType = consumeType;
+			this.mDiamondConsumeParam = param;
 		}
 
-		public void SetSoulStoneConsumeParam(string aa)
+		public void SetSoulStoneConsumeParam(string param)
 		{
-			this.mSoulStoneConsumeParam = aa;
+			this.mSoulStoneConsumeParam = param;
 		}
 
-		public void SetEquipSoulStoneConsumeParam(string aa)
+		public void SetEquipSoulStoneConsumeParam(string param)
 		{
-			this.mEquipSoulStoneConsumeParam = aa;
+			this.mEquipSoulStoneConsumeParam = param;
 		}
 
-		public void SetGoldSource(ChatEventKey aa, string ab)
+		public void SetGoldSource(ChatEventKey sourceType, string param)
 		{
-			this.mGoldSourceType = aa;
-			this.mGoldSourceParam = ab;
+			this.mGoldSourceType = sourceType;
+			this.mGoldSourceParam = param;
 		}
 
-		public void SetGoldConsume(AnalyticsCategory aa, string ab)
+		public void SetGoldConsume(AnalyticsCategory consumeType, string param)
 		{
-			this.mGoldConsumeType = aa;
-			this.mGoldConsumeParam = ab;
+			this.mGoldConsumeType = consumeType;
+			this.mGoldConsumeParam = param;
 		}
 
-		public void SetItemSource(ClaimStateKind aa, string ab)
+		public void SetItemSource(ClaimStateKind sourceType, string param)
 		{
-			this.mItemGetSourceType = aa;
-			this.mItemGetSourceParam = ab;
+			this.mItemGetSourceType = sourceType;
+			this.mItemGetSourceParam = param;
 		}
 
-		public void SetItemConsume(AnalyticsAction aa, string ab)
+		public void SetItemConsume(AnalyticsAction consumeType, string param)
 		{
-			this.mItemConsumeType = aa;
-			this.mItemConsumeParam = ab;
+			this.mItemConsumeType = consumeType;
+			this.mItemConsumeParam = param;
 		}
 
 		/// <summary>
 		/// A positive amount is a gain and a negative one a spend; zero reports nothing. The result
 		/// argument is the balance after the change.
 		/// </summary>
-		public void ReportResourceChange(ECONOMY_RESOURCE_TYPE aa, int ab, int ac)
+		public void ReportResourceChange(ECONOMY_RESOURCE_TYPE resourceType, int updateNum, int result)
 		{
 			if (this.m_is_open && this.IsReportingEnabled())
 			{
-				switch (aa)
+				switch (resourceType)
 				{
 					case ECONOMY_RESOURCE_TYPE.DIAMOND:
 					{
-						this.UpdateDiamond(ab, ac);
+						this.UpdateDiamond(updateNum, result);
 
 						break;
 					}
 					case ECONOMY_RESOURCE_TYPE.GOLD:
 					{
-						this.UpdateGold(ab, ac);
+						this.UpdateGold(updateNum, result);
 
 						break;
 					}
 					case ECONOMY_RESOURCE_TYPE.SoulPoint:
 					{
-						this.UpdateSoulStone(ab, ac);
+						this.UpdateSoulStone(updateNum, result);
 
 						break;
 					}
 					case ECONOMY_RESOURCE_TYPE.FORGEPOINT:
 					{
-						this.UpdateEquipSoulStone(ab, ac);
+						this.UpdateEquipSoulStone(updateNum, result);
 
 						break;
 					}
@@ -627,7 +627,7 @@ namespace Activities
 			}
 		}
 
-		public void ReportItemEvent(bool aa, int ab, int ac, bool ad)
+		public void ReportItemEvent(bool messageCanClose, int itemId, int addNum, bool isNewAdd)
 		{
 		}
 
@@ -636,63 +636,63 @@ namespace Activities
 		/// </summary>
 		private TupleStruct<string, string> GetItemName(bool isEquip, int itemId)
 		{
-			string aa = string.Empty;
-			string ab = string.Empty;
+			string name = string.Empty;
+			string category = string.Empty;
 
 			if (isEquip)
 			{
-				EquipConfig ac = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(itemId);
+				EquipConfig equipConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(itemId);
 
-				if (ac != null)
+				if (equipConfig != null)
 				{
-					if (ac is NormalEquipConfig)
+					if (equipConfig is NormalEquipConfig)
 					{
-						ab = Strings.EncodedStringCache.eA();
+						category = Strings.EncodedStringCache.eA();
 					}
-					else if (ac is JewelryConfig)
+					else if (equipConfig is JewelryConfig)
 					{
-						ab = Strings.EncodedStringCache.ea();
+						category = Strings.EncodedStringCache.ea();
 					}
 
-					aa = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(ac.Name);
+					name = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(equipConfig.Name);
 				}
 			}
 			else
 			{
-				PropConfig ad = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(itemId);
+				PropConfig propConfig = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(itemId);
 
-				if (ad != null)
+				if (propConfig != null)
 				{
-					if (ad.Type == PROP_TYPE.ePropItem)
+					if (propConfig.Type == PROP_TYPE.ePropItem)
 					{
-						ab = Strings.EncodedStringCache.eB();
+						category = Strings.EncodedStringCache.eB();
 					}
-					else if (ad.Type == PROP_TYPE.eSpecItem)
+					else if (propConfig.Type == PROP_TYPE.eSpecItem)
 					{
-						ab = Strings.EncodedStringCache.eb();
+						category = Strings.EncodedStringCache.eb();
 					}
-					else if (ad.Type == PROP_TYPE.eMiscItem)
+					else if (propConfig.Type == PROP_TYPE.eMiscItem)
 					{
-						ab = Strings.EncodedStringCache.eC();
+						category = Strings.EncodedStringCache.eC();
 					}
-					else if (ad.Type == PROP_TYPE.eMiscInterestItem)
+					else if (propConfig.Type == PROP_TYPE.eMiscInterestItem)
 					{
-						ab = Strings.EncodedStringCache.ec();
+						category = Strings.EncodedStringCache.ec();
 					}
-					else if (ad.Type == PROP_TYPE.eMiscAttrPillItem)
+					else if (propConfig.Type == PROP_TYPE.eMiscAttrPillItem)
 					{
-						ab = Strings.EncodedStringCache.eD();
+						category = Strings.EncodedStringCache.eD();
 					}
-					else if (ad.Type == PROP_TYPE.eJewelStone)
+					else if (propConfig.Type == PROP_TYPE.eJewelStone)
 					{
-						ab = Strings.EncodedStringCache.ed();
+						category = Strings.EncodedStringCache.ed();
 					}
 
-					aa = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(ad.NameId);
+					name = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(propConfig.NameId);
 				}
 			}
 
-			return new TupleStruct<string, string>(ab, aa);
+			return new TupleStruct<string, string>(category, name);
 		}
 
 		/// <summary>
@@ -705,11 +705,11 @@ namespace Activities
 			{
 				if (this.mDiamondSourceType != ClaimKind.A)
 				{
-					int aa = 0;
-					string ab = this.GetDiamondSourceReason(ref aa);
+					int extraDiamond = 0;
+					string reason = this.GetDiamondSourceReason(ref extraDiamond);
 					// When the source adds extra diamonds, for example a first-recharge bonus,
 					// that extra amount is reported in place of updateNum.
-					this.ReportTransactionDetailed(Strings.EncodedStringCache.GetString10(), ab, (long)((aa == 0) ? updateNum : aa), (long)result);
+					this.ReportTransactionDetailed(Strings.EncodedStringCache.GetString10(), reason, (long)((extraDiamond == 0) ? updateNum : extraDiamond), (long)result);
 
 					// This source type is changed to another after one report, so a later gain is
 					// not reported under it again.
@@ -802,28 +802,28 @@ namespace Activities
 		/// </summary>
 		private string GetDiamondSourceReason(ref int extraDiamond)
 		{
-			string aa = string.Empty;
+			string reason = string.Empty;
 
 			switch (this.mDiamondSourceType)
 			{
 				case ClaimKind.a:
 					{
-						aa = Strings.EncodedStringCache.eJ();
+						reason = Strings.EncodedStringCache.eJ();
 						// The parameter must be a recharge id here; int.Parse throws on anything
 						// else, and a missing config throws when its bonus is read.
-						int ab = int.Parse(this.mDiamondSourctParam);
-						GameConfig.QMClientRechargeConfig ac = QMConfigCenter.Instance.RechargeMallMgr.GetRechargeConfig(ab);
-						int ad = global::Battle2.GameContext.q().v().GetRechargeCount(ab);
+						int rechargeId = int.Parse(this.mDiamondSourctParam);
+						GameConfig.QMClientRechargeConfig rechargeConfig = QMConfigCenter.Instance.RechargeMallMgr.GetRechargeConfig(rechargeId);
+						int rechargeCount = global::Battle2.GameContext.q().v().GetRechargeCount(rechargeId);
 
 						// A recharge count of zero or less picks the first-recharge bonus instead
 						// of the normal bonus.
-						if (ad <= 0)
+						if (rechargeCount <= 0)
 						{
-							extraDiamond = ac.iFirstRechargeGive;
+							extraDiamond = rechargeConfig.iFirstRechargeGive;
 						}
 						else
 						{
-							extraDiamond = ac.iGiveNum;
+							extraDiamond = rechargeConfig.iGiveNum;
 						}
 
 						break;
@@ -831,140 +831,140 @@ namespace Activities
 
 				case ClaimKind.B:
 					{
-						aa = Strings.EncodedStringCache.ej();
+						reason = Strings.EncodedStringCache.ej();
 						break;
 					}
 
 				case ClaimKind.b:
 					{
-						aa = Strings.EncodedStringCache.eK();
+						reason = Strings.EncodedStringCache.eK();
 						break;
 					}
 
 				case ClaimKind.C:
 					{
-						aa = Strings.EncodedStringCache.ek();
+						reason = Strings.EncodedStringCache.ek();
 						break;
 					}
 
 				case ClaimKind.c:
 					{
-						aa = Strings.EncodedStringCache.eL();
+						reason = Strings.EncodedStringCache.eL();
 						break;
 					}
 
 				case ClaimKind.D:
 					{
-						aa = Strings.EncodedStringCache.el();
+						reason = Strings.EncodedStringCache.el();
 						break;
 					}
 
 				case ClaimKind.d:
 					{
-						aa = Strings.EncodedStringCache.eM();
+						reason = Strings.EncodedStringCache.eM();
 						break;
 					}
 
 				case ClaimKind.E:
 					{
-						aa = Strings.EncodedStringCache.em();
+						reason = Strings.EncodedStringCache.em();
 						break;
 					}
 
 				case ClaimKind.e:
 					{
-						aa = Strings.EncodedStringCache.eN();
+						reason = Strings.EncodedStringCache.eN();
 						break;
 					}
 
 				case ClaimKind.F:
 					{
-						aa = Strings.EncodedStringCache.en();
+						reason = Strings.EncodedStringCache.en();
 						break;
 					}
 
 				case ClaimKind.f:
 					{
-						aa = Strings.EncodedStringCache.eO();
+						reason = Strings.EncodedStringCache.eO();
 						break;
 					}
 
 				case ClaimKind.G:
 					{
-						aa = Strings.EncodedStringCache.eo();
+						reason = Strings.EncodedStringCache.eo();
 						break;
 					}
 
 				case ClaimKind.g:
 					{
-						aa = Strings.EncodedStringCache.eP();
+						reason = Strings.EncodedStringCache.eP();
 						break;
 					}
 
 				case ClaimKind.H:
 					{
-						aa = Strings.EncodedStringCache.ep();
+						reason = Strings.EncodedStringCache.ep();
 						break;
 					}
 
 				case ClaimKind.h:
 					{
-						aa = Strings.EncodedStringCache.eQ();
+						reason = Strings.EncodedStringCache.eQ();
 						break;
 					}
 
 				case ClaimKind.I:
 					{
-						aa = Strings.EncodedStringCache.eq();
+						reason = Strings.EncodedStringCache.eq();
 						break;
 					}
 
 				case ClaimKind.i:
 					{
-						aa = Strings.EncodedStringCache.eR() + this.mDiamondSourctParam;
+						reason = Strings.EncodedStringCache.eR() + this.mDiamondSourctParam;
 						break;
 					}
 
 				case ClaimKind.J:
 					{
-						aa = Strings.EncodedStringCache.er();
+						reason = Strings.EncodedStringCache.er();
 						break;
 					}
 
 				case ClaimKind.j:
 					{
-						aa = Strings.EncodedStringCache.eS();
+						reason = Strings.EncodedStringCache.eS();
 						break;
 					}
 			}
 
-			return aa;
+			return reason;
 		}
 
 		private string GetDiamondConsumeReason()
 		{
-			string aa = string.Empty;
+			string reason = string.Empty;
 
 			switch (this.mDiamondConsumeType)
 			{
 				case DiamondConsumeType.a:
 					{
-						aa = Strings.EncodedStringCache.es();
+						reason = Strings.EncodedStringCache.es();
 						break;
 					}
 				case DiamondConsumeType.B:
 					{
-						aa = Strings.EncodedStringCache.eT();
+						reason = Strings.EncodedStringCache.eT();
 						break;
 					}
 				case DiamondConsumeType.b:
 					{
-						aa = Strings.EncodedStringCache.ek();
+						reason = Strings.EncodedStringCache.ek();
 						break;
 					}
 				case DiamondConsumeType.C:
 					{
-						aa = Strings.EncodedStringCache.et();
+						reason = Strings.EncodedStringCache.et();
 						break;
 					}
 				case DiamondConsumeType.c:
@@ -973,7 +973,7 @@ namespace Activities
 						// and otherwise stays empty.
 						if (this.mDiamondConsumeParam is string)
 						{
-							aa = (string)this.mDiamondConsumeParam;
+							reason = (string)this.mDiamondConsumeParam;
 						}
 
 						break;
@@ -982,7 +982,7 @@ namespace Activities
 					{
 						if (this.mDiamondConsumeParam is string)
 						{
-							aa = (string)this.mDiamondConsumeParam;
+							reason = (string)this.mDiamondConsumeParam;
 						}
 
 						break;
@@ -991,216 +991,216 @@ namespace Activities
 					{
 						if (this.mDiamondConsumeParam is string)
 						{
-							aa = (string)this.mDiamondConsumeParam;
+							reason = (string)this.mDiamondConsumeParam;
 						}
 
 						break;
 					}
 				case DiamondConsumeType.E:
 					{
-						aa = Strings.EncodedStringCache.eU();
+						reason = Strings.EncodedStringCache.eU();
 						break;
 					}
 				case DiamondConsumeType.e:
 					{
-						aa = Strings.EncodedStringCache.eu();
+						reason = Strings.EncodedStringCache.eu();
 						break;
 					}
 				case DiamondConsumeType.F:
 					{
-						aa = Strings.EncodedStringCache.eV();
+						reason = Strings.EncodedStringCache.eV();
 						break;
 					}
 				case DiamondConsumeType.f:
 					{
-						aa = Strings.EncodedStringCache.ev();
+						reason = Strings.EncodedStringCache.ev();
 						break;
 					}
 				case DiamondConsumeType.G:
 					{
-						aa = Strings.EncodedStringCache.eW();
+						reason = Strings.EncodedStringCache.eW();
 						break;
 					}
 				case DiamondConsumeType.g:
 					{
-						aa = Strings.EncodedStringCache.ew();
+						reason = Strings.EncodedStringCache.ew();
 						break;
 					}
 				case DiamondConsumeType.H:
 					{
 						// The unboxing cast requires the parameter to be a boxed int; any other
 						// object throws here.
-						GameConfig.QMBagType ab = (GameConfig.QMBagType)(int)this.mDiamondConsumeParam;
-						aa = Strings.EncodedStringCache.eX() + this.GetBagName(ab);
+						GameConfig.QMBagType bagType = (GameConfig.QMBagType)(int)this.mDiamondConsumeParam;
+						reason = Strings.EncodedStringCache.eX() + this.GetBagName(bagType);
 						break;
 					}
 				case DiamondConsumeType.h:
 					{
 						if (this.mDiamondConsumeParam is string)
 						{
-							aa = (string)this.mDiamondConsumeParam;
+							reason = (string)this.mDiamondConsumeParam;
 						}
 
 						break;
 					}
 				case DiamondConsumeType.I:
 					{
-						aa = Strings.EncodedStringCache.ex();
+						reason = Strings.EncodedStringCache.ex();
 						break;
 					}
 				case DiamondConsumeType.i:
 					{
-						aa = Strings.EncodedStringCache.eY();
+						reason = Strings.EncodedStringCache.eY();
 						break;
 					}
 			}
 
-			return aa;
+			return reason;
 		}
 
 		private string GetBagName(GameConfig.QMBagType bagType)
 		{
-			string aa = string.Empty;
+			string bagName = string.Empty;
 
 			switch (bagType)
 			{
 				case GameConfig.QMBagType.BAG_TYPE_SKILL_STONE:
 					{
-						aa = Strings.EncodedStringCache.ey();
+						bagName = Strings.EncodedStringCache.ey();
 						break;
 					}
 				case GameConfig.QMBagType.BAG_TYPE_BASIC_INFO:
 					{
-						aa = Strings.EncodedStringCache.eZ();
+						bagName = Strings.EncodedStringCache.eZ();
 						break;
 					}
 				case GameConfig.QMBagType.BAG_TYPE_FORGE_TICKET:
 					{
-						aa = Strings.EncodedStringCache.ez();
+						bagName = Strings.EncodedStringCache.ez();
 						break;
 					}
 				case GameConfig.QMBagType.BAG_TYPE_CONSUMABLES:
 					{
-						aa = Strings.EncodedStringCache.FA();
+						bagName = Strings.EncodedStringCache.FA();
 						break;
 					}
 				case GameConfig.QMBagType.BAG_TYPE_RAW_MATERIALS:
 					{
-						aa = Strings.EncodedStringCache.Fa();
+						bagName = Strings.EncodedStringCache.Fa();
 						break;
 					}
 				case GameConfig.QMBagType.BAG_TYPE_JEWEL_STONE:
 					{
-						aa = Strings.EncodedStringCache.FB();
+						bagName = Strings.EncodedStringCache.FB();
 						break;
 					}
 				case GameConfig.QMBagType.BAG_TYPE_SOUL_STONE:
 					{
-						aa = Strings.EncodedStringCache.Fb();
+						bagName = Strings.EncodedStringCache.Fb();
 						break;
 					}
 				case GameConfig.QMBagType.BAG_TYPE_ATTR_PILL:
 					{
-						aa = Strings.EncodedStringCache.FC();
+						bagName = Strings.EncodedStringCache.FC();
 						break;
 					}
 				case GameConfig.QMBagType.BAG_TYPE_FRAGMENT_ITEM:
 					{
-						aa = Strings.EncodedStringCache.Fc();
+						bagName = Strings.EncodedStringCache.Fc();
 						break;
 					}
 			}
 
-			return aa;
+			return bagName;
 		}
 
 		private string GetGoldSourceReason()
 		{
-			string aa = string.Empty;
+			string reason = string.Empty;
 
 			switch (this.mGoldSourceType)
 			{
 				case ChatEventKey.a:
 					{
-						aa = Strings.EncodedStringCache.EU() + this.mGoldSourceParam;
+						reason = Strings.EncodedStringCache.EU() + this.mGoldSourceParam;
 						break;
 					}
 
 				case ChatEventKey.B:
 					{
-						aa = Strings.EncodedStringCache.FD();
+						reason = Strings.EncodedStringCache.FD();
 						break;
 					}
 
 				case ChatEventKey.b:
 					{
-						aa = this.mGoldSourceParam;
+						reason = this.mGoldSourceParam;
 						break;
 					}
 
 				case ChatEventKey.C:
 					{
-						aa = Strings.EncodedStringCache.EV() + this.mGoldSourceParam;
+						reason = Strings.EncodedStringCache.EV() + this.mGoldSourceParam;
 						break;
 					}
 
 				case ChatEventKey.c:
 					{
-						aa = Strings.EncodedStringCache.ej();
+						reason = Strings.EncodedStringCache.ej();
 						break;
 					}
 
 				case ChatEventKey.D:
 					{
-						aa = Strings.EncodedStringCache.Fd();
+						reason = Strings.EncodedStringCache.Fd();
 						break;
 					}
 
 				case ChatEventKey.d:
 					{
-						aa = Strings.EncodedStringCache.ep();
+						reason = Strings.EncodedStringCache.ep();
 						break;
 					}
 
 				case ChatEventKey.E:
 					{
-						aa = Strings.EncodedStringCache.FE();
+						reason = Strings.EncodedStringCache.FE();
 						break;
 					}
 
 				case ChatEventKey.e:
 					{
-						aa = Strings.EncodedStringCache.Fe();
+						reason = Strings.EncodedStringCache.Fe();
 						break;
 					}
 
 				case ChatEventKey.F:
 					{
-						aa = Strings.EncodedStringCache.FF();
+						reason = Strings.EncodedStringCache.FF();
 						break;
 					}
 
 				case ChatEventKey.f:
 					{
-						aa = Strings.EncodedStringCache.et();
+						reason = Strings.EncodedStringCache.et();
 						break;
 					}
 
 				case ChatEventKey.G:
 					{
-						aa = Strings.EncodedStringCache.em();
+						reason = Strings.EncodedStringCache.em();
 						break;
 					}
 
 				case ChatEventKey.g:
 					{
-						aa = Strings.EncodedStringCache.eM();
+						reason = Strings.EncodedStringCache.eM();
 						break;
 					}
 
 				case ChatEventKey.H:
 					{
-						aa = Strings.EncodedStringCache.eO();
+						reason = Strings.EncodedStringCache.eO();
 						break;
 					}
 
@@ -1212,88 +1212,88 @@ namespace Activities
 
 				case ChatEventKey.I:
 					{
-						aa = Strings.EncodedStringCache.ew();
+						reason = Strings.EncodedStringCache.ew();
 						break;
 					}
 
 				case ChatEventKey.i:
 					{
-						aa = Strings.EncodedStringCache.Ff() + this.mGoldSourceParam;
+						reason = Strings.EncodedStringCache.Ff() + this.mGoldSourceParam;
 						break;
 					}
 
 				case ChatEventKey.J:
 					{
-						aa = Strings.EncodedStringCache.FG();
+						reason = Strings.EncodedStringCache.FG();
 						break;
 					}
 
 				case ChatEventKey.j:
 					{
-						aa = Strings.EncodedStringCache.Fg();
+						reason = Strings.EncodedStringCache.Fg();
 						break;
 					}
 
 				case ChatEventKey.K:
 					{
-						aa = Strings.EncodedStringCache.FH() + this.mGoldSourceParam;
+						reason = Strings.EncodedStringCache.FH() + this.mGoldSourceParam;
 						break;
 					}
 
 				case ChatEventKey.k:
 					{
-						aa = Strings.EncodedStringCache.Fh();
+						reason = Strings.EncodedStringCache.Fh();
 						break;
 					}
 			}
 
-			return aa;
+			return reason;
 		}
 
 		private string GetGoldConsumeReason()
 		{
-			string aa = string.Empty;
+			string reason = string.Empty;
 
 			switch (this.mGoldConsumeType)
 			{
 				case AnalyticsCategory.a:
 					{
-						aa = Strings.EncodedStringCache.FI();
+						reason = Strings.EncodedStringCache.FI();
 						break;
 					}
 				case AnalyticsCategory.B:
 					{
-						aa = Strings.EncodedStringCache.Fi();
+						reason = Strings.EncodedStringCache.Fi();
 						break;
 					}
 				case AnalyticsCategory.b:
 					{
-						aa = Strings.EncodedStringCache.FJ();
+						reason = Strings.EncodedStringCache.FJ();
 						break;
 					}
 				case AnalyticsCategory.C:
 					{
-						aa = Strings.EncodedStringCache.Fj();
+						reason = Strings.EncodedStringCache.Fj();
 						break;
 					}
 				case AnalyticsCategory.c:
 					{
-						aa = Strings.EncodedStringCache.FK();
+						reason = Strings.EncodedStringCache.FK();
 						break;
 					}
 				case AnalyticsCategory.D:
 					{
-						aa = Strings.EncodedStringCache.Fk();
+						reason = Strings.EncodedStringCache.Fk();
 						break;
 					}
 				case AnalyticsCategory.d:
 					{
-						aa = Strings.EncodedStringCache.FL();
+						reason = Strings.EncodedStringCache.FL();
 						break;
 					}
 			}
 
-			return aa;
+			return reason;
 		}
 
 		/// <summary>
@@ -1302,214 +1302,214 @@ namespace Activities
 		/// </summary>
 		private string GetItemSouceReason()
 		{
-			string aa = string.Empty;
+			string reason = string.Empty;
 
 			switch (this.mItemGetSourceType)
 			{
 				case ClaimStateKind.a:
 					{
-						aa = Strings.EncodedStringCache.EU() + this.mItemGetSourceParam + Strings.EncodedStringCache.Fl();
+						reason = Strings.EncodedStringCache.EU() + this.mItemGetSourceParam + Strings.EncodedStringCache.Fl();
 						break;
 					}
 
 				case ClaimStateKind.B:
 					{
-						aa = Strings.EncodedStringCache.FD();
+						reason = Strings.EncodedStringCache.FD();
 						break;
 					}
 
 				case ClaimStateKind.b:
 					{
-						aa = this.mItemGetSourceParam + Strings.EncodedStringCache.Fl();
+						reason = this.mItemGetSourceParam + Strings.EncodedStringCache.Fl();
 						break;
 					}
 
 				case ClaimStateKind.C:
 					{
-						aa = Strings.EncodedStringCache.EV() + this.mItemGetSourceParam + Strings.EncodedStringCache.Fl();
+						reason = Strings.EncodedStringCache.EV() + this.mItemGetSourceParam + Strings.EncodedStringCache.Fl();
 						break;
 					}
 
 				case ClaimStateKind.c:
 					{
-						aa = Strings.EncodedStringCache.ej();
+						reason = Strings.EncodedStringCache.ej();
 						break;
 					}
 
 				case ClaimStateKind.D:
 					{
-						aa = Strings.EncodedStringCache.Fd();
+						reason = Strings.EncodedStringCache.Fd();
 						break;
 					}
 
 				case ClaimStateKind.d:
 					{
-						aa = Strings.EncodedStringCache.ep();
+						reason = Strings.EncodedStringCache.ep();
 						break;
 					}
 
 				case ClaimStateKind.E:
 					{
-						aa = Strings.EncodedStringCache.FM();
+						reason = Strings.EncodedStringCache.FM();
 						break;
 					}
 
 				case ClaimStateKind.e:
 					{
-						aa = Strings.EncodedStringCache.FF();
+						reason = Strings.EncodedStringCache.FF();
 						break;
 					}
 
 				case ClaimStateKind.F:
 					{
-						aa = Strings.EncodedStringCache.em();
+						reason = Strings.EncodedStringCache.em();
 						break;
 					}
 
 				case ClaimStateKind.f:
 					{
-						aa = Strings.EncodedStringCache.eM();
+						reason = Strings.EncodedStringCache.eM();
 						break;
 					}
 
 				case ClaimStateKind.G:
 					{
-						aa = Strings.EncodedStringCache.Fm();
+						reason = Strings.EncodedStringCache.Fm();
 						break;
 					}
 
 				case ClaimStateKind.g:
 					{
-						aa = Strings.EncodedStringCache.en();
+						reason = Strings.EncodedStringCache.en();
 						break;
 					}
 
 				case ClaimStateKind.H:
 					{
-						aa = Strings.EncodedStringCache.eS();
+						reason = Strings.EncodedStringCache.eS();
 						break;
 					}
 
 				case ClaimStateKind.h:
 					{
-						aa = Strings.EncodedStringCache.FG();
+						reason = Strings.EncodedStringCache.FG();
 						break;
 					}
 
 				case ClaimStateKind.I:
 					{
-						aa = Strings.EncodedStringCache.FN();
+						reason = Strings.EncodedStringCache.FN();
 						break;
 					}
 
 				case ClaimStateKind.i:
 					{
-						aa = Strings.EncodedStringCache.eJ();
+						reason = Strings.EncodedStringCache.eJ();
 						break;
 					}
 
 				case ClaimStateKind.J:
 					{
-						aa = this.mItemGetSourceParam;
+						reason = this.mItemGetSourceParam;
 						break;
 					}
 
 				case ClaimStateKind.j:
 					{
-						aa = this.mItemGetSourceParam;
+						reason = this.mItemGetSourceParam;
 						break;
 					}
 
 				case ClaimStateKind.K:
 					{
-						aa = this.mItemGetSourceParam;
+						reason = this.mItemGetSourceParam;
 						break;
 					}
 
 				case ClaimStateKind.k:
 					{
-						aa = this.mItemGetSourceParam;
+						reason = this.mItemGetSourceParam;
 						break;
 					}
 
 				case ClaimStateKind.L:
 					{
-						aa = this.mItemGetSourceParam;
+						reason = this.mItemGetSourceParam;
 						break;
 					}
 
 				case ClaimStateKind.l:
 					{
-						aa = Strings.EncodedStringCache.Fh();
+						reason = Strings.EncodedStringCache.Fh();
 						break;
 					}
 			}
 
-			return aa;
+			return reason;
 		}
 
 		private string GetItemConsumeReason()
 		{
-			string aa = string.Empty;
+			string reason = string.Empty;
 
 			switch (this.mItemConsumeType)
 			{
 				case AnalyticsAction.a:
 					{
-						aa = this.mItemConsumeParam;
+						reason = this.mItemConsumeParam;
 						break;
 					}
 
 				case AnalyticsAction.B:
 					{
-						aa = Strings.EncodedStringCache.Fn();
+						reason = Strings.EncodedStringCache.Fn();
 						break;
 					}
 
 				case AnalyticsAction.b:
 					{
-						aa = Strings.EncodedStringCache.FO();
+						reason = Strings.EncodedStringCache.FO();
 						break;
 					}
 
 				case AnalyticsAction.C:
 					{
-						aa = Strings.EncodedStringCache.Fo();
+						reason = Strings.EncodedStringCache.Fo();
 						break;
 					}
 
 				case AnalyticsAction.c:
 					{
-						aa = Strings.EncodedStringCache.FJ();
+						reason = Strings.EncodedStringCache.FJ();
 						break;
 					}
 
 				case AnalyticsAction.D:
 					{
-						aa = Strings.EncodedStringCache.FK();
+						reason = Strings.EncodedStringCache.FK();
 						break;
 					}
 
 				case AnalyticsAction.d:
 					{
-						aa = Strings.EncodedStringCache.Fk();
+						reason = Strings.EncodedStringCache.Fk();
 						break;
 					}
 
 				case AnalyticsAction.E:
 					{
-						aa = Strings.EncodedStringCache.FL();
+						reason = Strings.EncodedStringCache.FL();
 						break;
 					}
 
 				case AnalyticsAction.e:
 					{
-						aa = this.mItemConsumeParam;
+						reason = this.mItemConsumeParam;
 						break;
 					}
 			}
 
-			return aa;
+			return reason;
 		}
 
 		private static AnalyticsManager _instance = null;

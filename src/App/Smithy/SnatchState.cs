@@ -33,56 +33,56 @@ namespace App.Smithy
         /// <summary>
         /// 所有可争夺的装备
         /// </summary>
-        public static List<int> GetEquipIdsByTag(QMEquipmentSubType aa)
+        public static List<int> GetEquipIdsByTag(QMEquipmentSubType tag)
         {
-            List<int> ab = new List<int>();
+            List<int> equipIds = new List<int>();
 
             // Keeps only equips whose slot matches the tag and that CanComposeEquip accepts; the
             // result follows config order and is empty when nothing qualifies.
-            List<EquipConfig> ac = QMConfigCenter.Instance.EquipmentConfigManager.GetAllEquips();
-            for (int ad = 0; ad < ac.Count; ad++)
+            List<EquipConfig> allEquips = QMConfigCenter.Instance.EquipmentConfigManager.GetAllEquips();
+            for (int i = 0; i < allEquips.Count; i++)
             {
-                if (ac[ad].EquipPos == ConfigTypeConverter.ConvertEquipSubType(aa) && SnatchState.CanComposeEquip(ac[ad].EquipId))
+                if (allEquips[i].EquipPos == ConfigTypeConverter.ConvertEquipSubType(tag) && SnatchState.CanComposeEquip(allEquips[i].EquipId))
                 {
-                    ab.Add(ac[ad].EquipId);
+                    equipIds.Add(allEquips[i].EquipId);
                 }
             }
-            return ab;
+            return equipIds;
         }
 
         /// <summary>
         /// 碎片是否增加了数量
         /// </summary>
-        public static bool CanComposeEquip(int aa)
+        public static bool CanComposeEquip(int equipId)
         {
             // Ids that are not JewelryConfig give null here and count as not composable.
-            JewelryConfig ab = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(aa) as JewelryConfig;
-            bool ac = false;
-            if (ab != null)
+            JewelryConfig jewelryConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(equipId) as JewelryConfig;
+            bool canCompose = false;
+            if (jewelryConfig != null)
             {
-                ITEM_QUALITY ad = ab.Quality;
+                ITEM_QUALITY quality = jewelryConfig.Quality;
                 // Special gold equips are always listed; every other quality needs at least one of
                 // its chips in the special equipment chip bag.
-                if (ad == ITEM_QUALITY.ITEM_QUALITY_GOLD && ab.IsSpecial)
+                if (quality == ITEM_QUALITY.ITEM_QUALITY_GOLD && jewelryConfig.IsSpecial)
                 {
-                    ac = true;
+                    canCompose = true;
                 }
                 else
                 {
-                    BagManager ae = GameContext.q().v().g();
-                    BagContainer af = ae.GetBag(QMBagType.SPECIAL_EQUIPMENT_CHIP_BAG);
-                    List<int> ag = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(ab.EquipId);
-                    for (int ah = 0; ah < ag.Count; ah++)
+                    BagManager bagManager = GameContext.q().v().g();
+                    BagContainer chipBag = bagManager.GetBag(QMBagType.SPECIAL_EQUIPMENT_CHIP_BAG);
+                    List<int> neededChips = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(jewelryConfig.EquipId);
+                    for (int i = 0; i < neededChips.Count; i++)
                     {
-                        if (af.CountByType(ag[ah]) > 0)
+                        if (chipBag.CountByType(neededChips[i]) > 0)
                         {
-                            ac = true;
+                            canCompose = true;
                             break;
                         }
                     }
                 }
             }
-            return ac;
+            return canCompose;
         }
 
 
@@ -91,48 +91,48 @@ namespace App.Smithy
         /// </summary>
         public static List<int> GetComposableProps()
         {
-            List<int> aa = new List<int>();
-            ReadOnlyCollection<PropConfig> ab = QMConfigCenter.Instance.PropConfigManager.GetProConfigList();
-            for (int ac = 0; ac < ab.Count; ac++)
+            List<int> propIds = new List<int>();
+            ReadOnlyCollection<PropConfig> propConfigs = QMConfigCenter.Instance.PropConfigManager.GetProConfigList();
+            for (int i = 0; i < propConfigs.Count; i++)
             {
-                PropConfig ad = ab[ac];
+                PropConfig propConfig = propConfigs[i];
                 // Fragments point at their composed item through UseParam, so several fragments of
                 // one item are deduplicated by the Contains check.
-                if (ad != null && ad.Type == PROP_TYPE.FRAGMENT && (int)ad.UseType == 3712 && !aa.Contains(ad.UseParam) && SnatchState.CanComposeProp(ad.UseParam))
+                if (propConfig != null && propConfig.Type == PROP_TYPE.FRAGMENT && (int)propConfig.UseType == 3712 && !propIds.Contains(propConfig.UseParam) && SnatchState.CanComposeProp(propConfig.UseParam))
                 {
-                    aa.Add(ad.UseParam);
+                    propIds.Add(propConfig.UseParam);
                 }
             }
-            return aa;
+            return propIds;
         }
 
-        public static bool CanComposeProp(int aa)
+        public static bool CanComposeProp(int propId)
         {
-            bool ab = false;
-            PropConfig ac = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(aa);
+            bool canCompose = false;
+            PropConfig propConfig = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(propId);
 
-            if (ac != null && (int)ac.UseType == 3712)
+            if (propConfig != null && (int)propConfig.UseType == 3712)
             {
-                ITEM_QUALITY ad = ac.Quality;
+                ITEM_QUALITY quality = propConfig.Quality;
 
                 // Silver is always snatchable; gold, purple and diamond need at least one owned
                 // chip from the chip bag; lower or unknown qualities never are.
-                switch (ad)
+                switch (quality)
                 {
                     case ITEM_QUALITY.ITEM_QUALITY_SILVER:
-                        ab = true;
+                        canCompose = true;
                         break;
                     case ITEM_QUALITY.ITEM_QUALITY_GOLD:
                     case ITEM_QUALITY.ITEM_QUALITY_PURPLE:
                     case ITEM_QUALITY.ITEM_QUALITY_DIAMOND:
-                        BagManager ae = GameContext.q().v().g();
-                        BagContainer af = ae.GetBag(QMBagType.CHIP_BAG);
-                        List<int> ag = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(aa);
-                        for (int ah = 0; ah < ag.Count; ah++)
+                        BagManager bagManager = GameContext.q().v().g();
+                        BagContainer chipBag = bagManager.GetBag(QMBagType.CHIP_BAG);
+                        List<int> neededChips = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(propId);
+                        for (int i = 0; i < neededChips.Count; i++)
                         {
-                            if (af.CountByType(ag[ah]) > 0)
+                            if (chipBag.CountByType(neededChips[i]) > 0)
                             {
-                                ab = true;
+                                canCompose = true;
                                 break;
                             }
                         }
@@ -142,74 +142,74 @@ namespace App.Smithy
                     case ITEM_QUALITY.ITEM_QUALITY_GREEN:
                     case ITEM_QUALITY.ITEM_QUALITY_BLUE:
                     default:
-                        ab = false;
+                        canCompose = false;
                         break;
                 }
             }
-            return ab;
+            return canCompose;
         }
 
         /// <summary>
         /// 该道具当前是否可以拿来合成
         /// </summary>
-        public static bool HasAllChips(int aa)
+        public static bool HasAllChips(int accId)
         {
             // Returns true when no chips are needed, because the loop never runs.
-            bool ab = true;
-            List<int> ac = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(aa);
-            for (int ad = 0; ad < ac.Count; ad++)
+            bool hasAllChips = true;
+            List<int> neededChips = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(accId);
+            for (int i = 0; i < neededChips.Count; i++)
             {
-                BagManager ae = GameContext.q().v().g();
-                BagContainer af = ae.GetBag(QMBagType.SPECIAL_EQUIPMENT_CHIP_BAG);
-                int ag = af.CountByType(ac[ad]);
-                if (ag <= 0)
+                BagManager bagManager = GameContext.q().v().g();
+                BagContainer chipBag = bagManager.GetBag(QMBagType.SPECIAL_EQUIPMENT_CHIP_BAG);
+                int count = chipBag.CountByType(neededChips[i]);
+                if (count <= 0)
                 {
-                    ab = false;
+                    hasAllChips = false;
                     break;
                 }
             }
-            return ab;
+            return hasAllChips;
         }
 
         #endregion
 
         #region //合成CD
-        public static void LoadComposeCDs(List<SingleCompose> aa)
+        public static void LoadComposeCDs(List<SingleCompose> composes)
         {
             // The server list replaces local state entirely; a duplicate id keeps its first end
             // time and is only logged.
             mComposeCDInfos.Clear();
-            if (aa != null)
+            if (composes != null)
             {
-                for (int ab = 0; ab < aa.Count; ab++)
+                for (int i = 0; i < composes.Count; i++)
                 {
-                    int ac = aa[ab].iComposeid;
-                    if (!mComposeCDInfos.ContainsKey(ac))
+                    int composeId = composes[i].iComposeid;
+                    if (!mComposeCDInfos.ContainsKey(composeId))
                     {
-                        mComposeCDInfos.Add(ac, aa[ab].iEndTime);
+                        mComposeCDInfos.Add(composeId, composes[i].iEndTime);
 
                     }
                     else
                     {
-                        UnityMiddleWare.LogError(EncodedStringCache.ro() + ac);
+                        UnityMiddleWare.LogError(EncodedStringCache.ro() + composeId);
                     }
                 }
             }
         }
 
-        public static void SetComposeCD(int aa, int ab)
+        public static void SetComposeCD(int accId, int endTime)
         {
             // Cooldowns are stored only when config gives this acc a positive compose CD duration;
             // otherwise the call does nothing.
-            if (SnatchState.HasComposeCD(aa))
+            if (SnatchState.HasComposeCD(accId))
             {
-                if (mComposeCDInfos.ContainsKey(aa))
+                if (mComposeCDInfos.ContainsKey(accId))
                 {
-                    mComposeCDInfos[aa] = ab;
+                    mComposeCDInfos[accId] = endTime;
                 }
                 else
                 {
-                    mComposeCDInfos.Add(aa, ab);
+                    mComposeCDInfos.Add(accId, endTime);
                 }
             }
         }
@@ -217,43 +217,43 @@ namespace App.Smithy
         /// <summary>
         /// 获得万象合成的剩余冷却时间
         /// </summary>
-        public static int GetComposeRestTime(int aa)
+        public static int GetComposeRestTime(int accId)
         {
-            int ab = 0;
-            if (mComposeCDInfos.ContainsKey(aa))
+            int restTime = 0;
+            if (mComposeCDInfos.ContainsKey(accId))
             {
                 // Clamped at zero, so an expired cooldown reads the same as having none.
-                ab = mComposeCDInfos[aa] - GameUtility.GetServerTimestamp();
-                if (ab < 0)
+                restTime = mComposeCDInfos[accId] - GameUtility.GetServerTimestamp();
+                if (restTime < 0)
                 {
-                    ab = 0;
+                    restTime = 0;
                 }
             }
-            return ab;
+            return restTime;
         }
 
         /// <summary>
         /// 清除CD费用
         /// </summary>
-        public static int GetClearCDCost(int aa)
+        public static int GetClearCDCost(int accId)
         {
-            int ab = SnatchState.GetComposeRestTime(aa);
-            return SnatchState.CalculateClearCDCost(aa, ab);
+            int restTime = SnatchState.GetComposeRestTime(accId);
+            return SnatchState.CalculateClearCDCost(accId, restTime);
         }
 
         private static int CalculateClearCDCost(int accId, int restCdTime)
         {
-            int aa = 0;
-            QMSnatchConfig ab = QMConfigCenter.Instance.SnatchConfigMgr.GetConfigByAcc(accId, QMSnatchTargetType.Equip);
+            int cost = 0;
+            QMSnatchConfig snatchConfig = QMConfigCenter.Instance.SnatchConfigMgr.GetConfigByAcc(accId, QMSnatchTargetType.Equip);
             // A block size of zero would divide by zero, so that config yields a cost of 0.
-            if (ab != null && ab.iCLEAR_COMPOSE_CD_COST_AREA != 0)
+            if (snatchConfig != null && snatchConfig.iCLEAR_COMPOSE_CD_COST_AREA != 0)
             {
                 // Ceiling division, so every started block is charged. Example: 125 seconds left
                 // with a 60 second block and a cost of 5 gives 3 blocks, so 15.
-                int ac = (restCdTime % ab.iCLEAR_COMPOSE_CD_COST_AREA == 0) ? (restCdTime / ab.iCLEAR_COMPOSE_CD_COST_AREA) : (restCdTime / ab.iCLEAR_COMPOSE_CD_COST_AREA + 1);
-                aa = ac * ab.iCLEAR_COMPOSE_CD_COST_AMOUNT;
+                int blockCount = (restCdTime % snatchConfig.iCLEAR_COMPOSE_CD_COST_AREA == 0) ? (restCdTime / snatchConfig.iCLEAR_COMPOSE_CD_COST_AREA) : (restCdTime / snatchConfig.iCLEAR_COMPOSE_CD_COST_AREA + 1);
+                cost = blockCount * snatchConfig.iCLEAR_COMPOSE_CD_COST_AMOUNT;
             }
-            return aa;
+            return cost;
         }
         #endregion
 
@@ -261,60 +261,60 @@ namespace App.Smithy
         /// <summary>
         /// 构成数量
         /// </summary>
-        public static int CountMissingChips(int aa)
+        public static int CountMissingChips(int accId)
         {
             // Counts needed chips with none in the special equipment chip bag; a chip listed twice
             // in the needed list is counted twice.
-            List<int> ab = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(aa);
-            int ac = ab.Count;
-            BagManager ad = GameContext.q().v().g();
-            BagContainer ae = ad.GetBag(QMBagType.SPECIAL_EQUIPMENT_CHIP_BAG);
-            for (int af = 0; af < ab.Count; af++)
+            List<int> neededChips = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(accId);
+            int missingCount = neededChips.Count;
+            BagManager bagManager = GameContext.q().v().g();
+            BagContainer chipBag = bagManager.GetBag(QMBagType.SPECIAL_EQUIPMENT_CHIP_BAG);
+            for (int i = 0; i < neededChips.Count; i++)
             {
-                int ag = ae.CountByType(ab[af]);
-                if (ag > 0)
+                int count = chipBag.CountByType(neededChips[i]);
+                if (count > 0)
                 {
-                    ac--;
+                    missingCount--;
                 }
             }
-            return ac;
+            return missingCount;
         }
 
         /// <summary>
         /// 瞬时合成费用的库id
         /// </summary>
-        public static int GetPrestoComposeCost(int aa)
+        public static int GetPrestoComposeCost(int accId)
         {
-            int ab = 0;
-            QMSnatchConfig ac = QMConfigCenter.Instance.SnatchConfigMgr.GetConfigByAcc(aa, QMSnatchTargetType.Equip);
-            if (ac != null)
+            int cost = 0;
+            QMSnatchConfig snatchConfig = QMConfigCenter.Instance.SnatchConfigMgr.GetConfigByAcc(accId, QMSnatchTargetType.Equip);
+            if (snatchConfig != null)
             {
                 // With zero rest time the CD part is always 0, so the presto cost comes only from
                 // missing chips.
-                int ad = SnatchState.CalculateClearCDCost(aa, 0);
-                int ae = 0;
-                int af = SnatchState.CountMissingChips(aa);
-                if (af > 0)
+                int cdCost = SnatchState.CalculateClearCDCost(accId, 0);
+                int chipCost = 0;
+                int missingCount = SnatchState.CountMissingChips(accId);
+                if (missingCount > 0)
                 {
                     // The cost table is indexed by missing count minus one: one missing chip reads
                     // entry 0. The table needs at least as many entries as the most chips any item
                     // can lack.
-                    ae = ac.PrestoComposeCostInfos[--af];
+                    chipCost = snatchConfig.PrestoComposeCostInfos[--missingCount];
                 }
-                ab = ad + ae;
+                cost = cdCost + chipCost;
             }
-            return ab;
+            return cost;
         }
 
-        public static bool HasComposeCD(int aa)
+        public static bool HasComposeCD(int accId)
         {
-            bool ab = false;
-            QMSnatchConfig ac = QMConfigCenter.Instance.SnatchConfigMgr.GetConfigByAcc(aa, QMSnatchTargetType.Equip);
-            if (ac != null)
+            bool hasComposeCD = false;
+            QMSnatchConfig snatchConfig = QMConfigCenter.Instance.SnatchConfigMgr.GetConfigByAcc(accId, QMSnatchTargetType.Equip);
+            if (snatchConfig != null)
             {
-                ab = ac.iCOMPOSE_CD_DURATION > 0;
+                hasComposeCD = snatchConfig.iCOMPOSE_CD_DURATION > 0;
             }
-            return ab;
+            return hasComposeCD;
         }
 
         #endregion
@@ -336,28 +336,28 @@ namespace App.Smithy
             }
         }
         #region //争夺值恢复剩余时间
-        public static void SetLastRecoverTime(int aa)
+        public static void SetLastRecoverTime(int lastRecoverTime)
         {
-            mLastRecoverTime = aa;
+            mLastRecoverTime = lastRecoverTime;
         }
 
         public static int RecoverRemainTime()
         {
             {
-                int aa = 0;
-                QMSnatchCountConfig ab = QMConfigCenter.Instance.SnatchCountConfigMgr.GetConfig();
-                if (GameContext.q().v().RestSnatchCount() < ab.iCountLimit)
+                int remainTime = 0;
+                QMSnatchCountConfig countConfig = QMConfigCenter.Instance.SnatchCountConfigMgr.GetConfig();
+                if (GameContext.q().v().RestSnatchCount() < countConfig.iCountLimit)
                 {
                     // Recovery counts down only below the count limit; at or above the limit it
                     // reads 0. Example: last recovery at 1000 with a need time of 300, now 1200,
                     // gives 100.
-                    aa = mLastRecoverTime + ab.iNeedTime - GameUtility.GetServerTimestamp();
-                    if (aa < 0)
+                    remainTime = mLastRecoverTime + countConfig.iNeedTime - GameUtility.GetServerTimestamp();
+                    if (remainTime < 0)
                     {
-                        aa = 0;
+                        remainTime = 0;
                     }
                 }
-                return aa;
+                return remainTime;
             }
         }
 
@@ -367,16 +367,16 @@ namespace App.Smithy
         /// </summary>
         public static string BuildSnatchCountText()
         {
-            int aa = GameContext.q().v().RestSnatchCount();
-            ColorTag ab = ColorTag.Tone23;
+            int restCount = GameContext.q().v().RestSnatchCount();
+            ColorTag colorTag = ColorTag.Tone23;
             // Zero or negative snatch points use a different colour tag than positive ones.
-            if (aa <= 0)
+            if (restCount <= 0)
             {
-                ab = ColorTag.Tone32;
+                colorTag = ColorTag.Tone32;
             }
-            string ac = new LocalizedText2(aa.ToString(), ab).GetText();
-            string ad = ac + EncodedStringCache.rD() + QMConfigCenter.Instance.SnatchCountConfigMgr.GetConfig().iCountLimit.ToString();
-            return ad;
+            string countText = new LocalizedText2(restCount.ToString(), colorTag).GetText();
+            string text = countText + EncodedStringCache.rD() + QMConfigCenter.Instance.SnatchCountConfigMgr.GetConfig().iCountLimit.ToString();
+            return text;
         }
 
         #endregion
@@ -389,9 +389,9 @@ namespace App.Smithy
             {
                 // The getter returns a copy, so callers that change it do not touch the stored
                 // list; the setter copies too and treats null as empty.
-                List<FightInfo> aa = new List<FightInfo>();
-                aa.AddRange(mOppositePlayers);
-                return aa;
+                List<FightInfo> players = new List<FightInfo>();
+                players.AddRange(mOppositePlayers);
+                return players;
             }
         }
 
@@ -559,16 +559,16 @@ namespace App.Smithy
             {
                 // The key includes the value from GameContext so each account keeps its own flag
                 // in PlayerPrefs; a missing key reads 0, which is false.
-                int aa = PlayerPrefs.GetInt(GameContext.q().v().d() + EncodedStringCache.rP());
-                return aa == 1;
+                int flag = PlayerPrefs.GetInt(GameContext.q().v().d() + EncodedStringCache.rP());
+                return flag == 1;
             }
         }
 
         public static void FightRecordFlag(bool value)
         {
             {
-                int ab = value ? 1 : 0;
-                PlayerPrefs.SetInt(GameContext.q().v().d() + EncodedStringCache.rP(), ab);
+                int flagValue = value ? 1 : 0;
+                PlayerPrefs.SetInt(GameContext.q().v().d() + EncodedStringCache.rP(), flagValue);
                 // Setting the flag also refreshes the fight record red point.
                 RedPointManager.RefreshNotice(RedPointManager.NoticeType.FIGHT_RECORD_SNATCH);
             }

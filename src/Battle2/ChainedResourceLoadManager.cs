@@ -122,9 +122,9 @@ namespace Battle2
 			AddResource(global::Traps.ResourceType.AudioClip2, audio_paths);
 		}
 
-		protected bool IsCollected(string aa)
+		protected bool IsCollected(string name)
 		{
-			if (m_collected_resource.Contains(aa))
+			if (m_collected_resource.Contains(name))
 			{
 				return true;
 			}
@@ -136,36 +136,36 @@ namespace Battle2
 		/// with a different resource type is treated as fatal: it is logged and the app exits,
 		/// because one name cannot be loaded as two types.
 		/// </summary>
-		protected void AddResource(global::Traps.ResourceType aa, string ab)
+		protected void AddResource(global::Traps.ResourceType type, string resource_name)
 		{
-			string name = ab;
+			string name = resource_name;
 			if (!string.IsNullOrEmpty(name))
 			{
 				if (!IsCollected(name))
 				{
-					global::Traps.ResourceEntry ac = new global::Traps.ResourceEntry(aa, name);
+					global::Traps.ResourceEntry entry = new global::Traps.ResourceEntry(type, name);
 					// A name the manager already holds is not marked collected, so a later call
 					// with the same name appends another entry.
 					if (!global::Traps.ResourceManager.Instance().HasResource(name))
 					{
 						m_collected_resource.Add(name);
 					}
-					m_all_resource_list.Add(ac);
+					m_all_resource_list.Add(entry);
 				}
 				else
 				{
 					// Find is a linear scan, so a repeated name costs O(n) over the list.
-					global::Traps.ResourceEntry ad = m_all_resource_list.Find((global::Traps.ResourceEntry s) =>
+					global::Traps.ResourceEntry existing_entry = m_all_resource_list.Find((global::Traps.ResourceEntry s) =>
 					{
 						return s.GetResourceName() == name;
 					});
-					global::Traps.ResourceType ae = global::Traps.ResourceType.Prefab;
-					if (ad != null)
+					global::Traps.ResourceType existing_type = global::Traps.ResourceType.Prefab;
+					if (existing_entry != null)
 					{
-						ae = ad.GetResourceType();
-						if (ae != aa)
+						existing_type = existing_entry.GetResourceType();
+						if (existing_type != type)
 						{
-							UnityMiddleWare.LogError(Strings.EncodedStringCache.wO() + name + Strings.EncodedStringCache.wo() + aa + Strings.EncodedStringCache.wP() + ae);
+							UnityMiddleWare.LogError(Strings.EncodedStringCache.wO() + name + Strings.EncodedStringCache.wo() + type + Strings.EncodedStringCache.wP() + existing_type);
 							UnityMiddleWare.ForceExit();
 						}
 					}
@@ -243,23 +243,23 @@ namespace Battle2
 		/// </summary>
 		protected virtual void CollectHeroResources()
 		{
-			global::Traps.PlayerData aa = GameContext.GetInstance().GetSelfPlayerData();
+			global::Traps.PlayerData player_data = GameContext.GetInstance().GetSelfPlayerData();
 			// Every formation slot is tried; empty slots return null and are skipped.
-			Array ab = Enum.GetValues(typeof(global::Traps.FormationSlot));
-			for (int ac = 0; ac < ab.Length; ac++)
+			Array slots = Enum.GetValues(typeof(global::Traps.FormationSlot));
+			for (int i = 0; i < slots.Length; i++)
 			{
-				global::Traps.FormationSlot ad = (global::Traps.FormationSlot)ab.GetValue(ac);
-				global::Traps.Hero ae = aa.GetFightHero(GameContext.GetInstance().GetSelfFightListType(), ad);
-				if (ae != null)
+				global::Traps.FormationSlot slot = (global::Traps.FormationSlot)slots.GetValue(i);
+				global::Traps.Hero hero = player_data.GetFightHero(GameContext.GetInstance().GetSelfFightListType(), slot);
+				if (hero != null)
 				{
-					HeroConfig af = ae.Config();
-					string ag = af.ModelName;
-					AddResource(global::Traps.ResourceType.SmAnimation, ag);
-					AddResource(global::Traps.ResourceType.TextureDetail, af.IconName);
+					HeroConfig hero_conf = hero.Config();
+					string model_name = hero_conf.ModelName;
+					AddResource(global::Traps.ResourceType.SmAnimation, model_name);
+					AddResource(global::Traps.ResourceType.TextureDetail, hero_conf.IconName);
 					// Only own heroes get ultimate skill icons, because the defending side adds no
 					// CollectSkillEffects call.
-					CollectSkillEffects(ae.SoldierAttribute());
-					CollectUnitResources(ae.SoldierAttribute());
+					CollectSkillEffects(hero.SoldierAttribute());
+					CollectUnitResources(hero.SoldierAttribute());
 				}
 			}
 		}
@@ -268,39 +268,39 @@ namespace Battle2
 		/// </summary>
 		protected virtual void CollectDefendHeroResources()
 		{
-			global::Traps.PlayerData aa = GameContext.GetInstance().GetEnemyPlayerData();
-			Array ab = Enum.GetValues(typeof(global::Traps.FormationSlot));
-			for (int ac = 0; ac < ab.Length; ac++)
+			global::Traps.PlayerData enemy_data = GameContext.GetInstance().GetEnemyPlayerData();
+			Array slots = Enum.GetValues(typeof(global::Traps.FormationSlot));
+			for (int i = 0; i < slots.Length; i++)
 			{
-				global::Traps.FormationSlot ad = (global::Traps.FormationSlot)ab.GetValue(ac);
+				global::Traps.FormationSlot slot = (global::Traps.FormationSlot)slots.GetValue(i);
 				// Defenders are always read from the DEFEND fight list, whatever list the local
 				// player uses.
-				global::Traps.Hero ae = aa.GetFightHero(FIGHT_LIST_TYPE.FIGHT_LIST_TYPE_DEFEND, ad);
-				if (ae != null)
+				global::Traps.Hero hero = enemy_data.GetFightHero(FIGHT_LIST_TYPE.FIGHT_LIST_TYPE_DEFEND, slot);
+				if (hero != null)
 				{
-					HeroConfig af = ae.Config();
-					string ag = af.ModelName;
-					AddResource(global::Traps.ResourceType.SmAnimation, ag);
-					AddResource(global::Traps.ResourceType.TextureDetail, af.IconName);
-					CollectUnitResources(ae.SoldierAttribute());
+					HeroConfig hero_conf = hero.Config();
+					string model_name = hero_conf.ModelName;
+					AddResource(global::Traps.ResourceType.SmAnimation, model_name);
+					AddResource(global::Traps.ResourceType.TextureDetail, hero_conf.IconName);
+					CollectUnitResources(hero.SoldierAttribute());
 				}
 			}
 		}
 		/// <summary>
 		/// 主动技能图标
 		/// </summary>
-		protected void CollectSkillEffects(global::Display.FightSoldier aa)
+		protected void CollectSkillEffects(global::Display.FightSoldier soldier)
 		{
-			if (aa != null)
+			if (soldier != null)
 			{
-				List<global::Traps.SkillInstance> ab = aa.PositiveSkills();
-				for (int ac = 0; ac < ab.Count; ac++)
+				List<global::Traps.SkillInstance> skills = soldier.PositiveSkills();
+				for (int i = 0; i < skills.Count; i++)
 				{
-					var ad = ab[ac];
+					var skill = skills[i];
 					// Only ultimate skills have an icon here, and it is loaded as TextureHd.
-					if (ad != null && ad.GetSkillType() == SKILL_TYPE.SKILL_TYPE_ULTIMATE)
+					if (skill != null && skill.GetSkillType() == SKILL_TYPE.SKILL_TYPE_ULTIMATE)
 					{
-						AddResource(global::Traps.ResourceType.TextureHd, ad.GetIconName());
+						AddResource(global::Traps.ResourceType.TextureHd, skill.GetIconName());
 					}
 				}
 			}
@@ -310,46 +310,46 @@ namespace Battle2
 		/// </summary>
 		protected virtual void CollectMonsterResources()
 		{
-			int aa = GameContext.GetInstance().GetSmallLevelId();
-			var ab = global::Traps.MonsterWaveManager.GetInstance().GetLevelMonsters(aa);
-			for (int ac = 0; ac < ab.Count; ac++)
+			int small_level_id = GameContext.GetInstance().GetSmallLevelId();
+			var spawn_points = global::Traps.MonsterWaveManager.GetInstance().GetLevelMonsters(small_level_id);
+			for (int i = 0; i < spawn_points.Count; i++)
 			{
-				var ad = ab[ac];
+				var spawn_point = spawn_points[i];
 				// Interval is passed as the monster id for the config lookup, and SpawnCount is
 				// passed to GetMonsterAttribute.
-				int ae = ad.SpawnCount;
-				int af = ad.Interval;
-				var ag = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(af, GameContext.GetInstance().GetSmallLevelId());
+				int monster_index = spawn_point.SpawnCount;
+				int monster_id = spawn_point.Interval;
+				var monster_conf = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monster_id, GameContext.GetInstance().GetSmallLevelId());
 
 				// The config is read without a null check, so every spawn point must have a config
 				// for this small level.
-				string ah = ag.ModelName;
-				AddResource(global::Traps.ResourceType.SmAnimation, ah);
-				CollectUnitResources(global::Traps.MonsterWaveManager.GetInstance().GetMonsterAttribute(ae));
-				CollectMonsterEffects(ag);
-				CollectMonsterScript(ag);
-				CollectDropResources(ag);
+				string model_name = monster_conf.ModelName;
+				AddResource(global::Traps.ResourceType.SmAnimation, model_name);
+				CollectUnitResources(global::Traps.MonsterWaveManager.GetInstance().GetMonsterAttribute(monster_index));
+				CollectMonsterEffects(monster_conf);
+				CollectMonsterScript(monster_conf);
+				CollectDropResources(monster_conf);
 			}
 		}
-		protected void CollectDropResources(MonsterConfig aa)
+		protected void CollectDropResources(MonsterConfig monster_conf)
 		{
-			if (aa != null)
+			if (monster_conf != null)
 			{
-				var ab = aa.RandomDrops;
-				for (int ac = 0; ac < ab.Count; ac++)
+				var random_drops = monster_conf.RandomDrops;
+				for (int i = 0; i < random_drops.Count; i++)
 				{
-					var ad = ab[ac];
+					var drop = random_drops[i];
 					// Drop types are converted into economy types. Only equip and prop drops
 					// produce an icon; other types add nothing.
-					var ae = ConfigTypeConverter.ConvertResourceType(ad.iDrop_type);
-					AddDropIconResource(ae, ad.iDrop_id);
+					var drop_type = ConfigTypeConverter.ConvertResourceType(drop.iDrop_type);
+					AddDropIconResource(drop_type, drop.iDrop_id);
 				}
-				var af = aa.BossDrops;
-				for (int ag = 0; ag < af.Count; ag++)
+				var boss_drops = monster_conf.BossDrops;
+				for (int i = 0; i < boss_drops.Count; i++)
 				{
-					var ah = af[ag];
-					var ai = ConfigTypeConverter.ConvertResourceType(ah.iDrop_type);
-					AddDropIconResource(ai, ah.iDrop_id);
+					var drop = boss_drops[i];
+					var drop_type = ConfigTypeConverter.ConvertResourceType(drop.iDrop_type);
+					AddDropIconResource(drop_type, drop.iDrop_id);
 				}
 			}
 		}
@@ -401,9 +401,9 @@ namespace Battle2
 		/// </summary>
 		protected void CollectBattleStoryResources()
 		{
-			int aa = GameContext.GetInstance().GetSmallLevelId();
+			int small_level_id = GameContext.GetInstance().GetSmallLevelId();
 			// A null dictionary means the level has no story triggers.
-			Dictionary<GameConfig.QMBattleStoryTriggerTypeMode, List<BattleStoryTriggerConfig>> dict = QMConfigCenter.Instance.BattleStoryTriggerConfigMgr.GetBattleStoryTriggerConf(aa);
+			Dictionary<GameConfig.QMBattleStoryTriggerTypeMode, List<BattleStoryTriggerConfig>> dict = QMConfigCenter.Instance.BattleStoryTriggerConfigMgr.GetBattleStoryTriggerConf(small_level_id);
 			if (dict != null)
 			{
 				foreach (KeyValuePair<GameConfig.QMBattleStoryTriggerTypeMode, List<BattleStoryTriggerConfig>> item in dict)
@@ -420,9 +420,9 @@ namespace Battle2
 							// level, and the result is dereferenced without a check.
 							MonsterConfig monsterConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monsterID, 0);
 
-							string aj = monsterConfig.ModelName;
+							string model_name = monsterConfig.ModelName;
 
-							AddResource(global::Traps.ResourceType.SmAnimation, aj);
+							AddResource(global::Traps.ResourceType.SmAnimation, model_name);
 
 							string effect_name = config.EffectName;
 							AddResource(global::Traps.ResourceType.SmAnimationLite, effect_name);
@@ -442,78 +442,78 @@ namespace Battle2
 		/// This runs at most once per monster id per collection. A repeat only logs, which also
 		/// ends summon cycles.
 		/// </summary>
-		protected void CollectMonsterById(int aa)
+		protected void CollectMonsterById(int monster_id)
 		{
-			if (!collectedMonsterIds.Contains(aa))
+			if (!collectedMonsterIds.Contains(monster_id))
 			{
-				collectedMonsterIds.Add(aa);
-				MonsterConfig ab = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(aa, GameContext.GetInstance().GetSmallLevelId());
-				if (ab != null)
+				collectedMonsterIds.Add(monster_id);
+				MonsterConfig monster_conf = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monster_id, GameContext.GetInstance().GetSmallLevelId());
+				if (monster_conf != null)
 				{
-					string ac = ab.ModelName;
-					AddResource(global::Traps.ResourceType.SmAnimation, ac);
+					string model_name = monster_conf.ModelName;
+					AddResource(global::Traps.ResourceType.SmAnimation, model_name);
 					// A temporary FightSoldier is built only so that the monster's skills can be
 					// walked.
-					global::Display.FightSoldier ad = new global::Display.FightSoldier(0, PARTY_TYPE.PARTY_TYPE_NONE, ab);
-					CollectUnitResources(ad);
-					CollectMonsterEffects(ab);
-					CollectMonsterScript(ab);
+					global::Display.FightSoldier soldier = new global::Display.FightSoldier(0, PARTY_TYPE.PARTY_TYPE_NONE, monster_conf);
+					CollectUnitResources(soldier);
+					CollectMonsterEffects(monster_conf);
+					CollectMonsterScript(monster_conf);
 				}
 				else
 				{
-					UnityMiddleWare.LogError(Strings.EncodedStringCache.wQ() + aa);
+					UnityMiddleWare.LogError(Strings.EncodedStringCache.wQ() + monster_id);
 				}
 			}
 			else
 			{
-				UnityMiddleWare.LogError(Strings.EncodedStringCache.wq() + aa);
+				UnityMiddleWare.LogError(Strings.EncodedStringCache.wq() + monster_id);
 			}
 		}
 		/// <summary>
 		/// This walks every skill list: normal, positive, auto, passive and skill-output. Each one
 		/// is expanded through CollectSkillResources.
 		/// </summary>
-		protected void CollectUnitResources(global::Display.FightSoldier aa)
+		protected void CollectUnitResources(global::Display.FightSoldier soldier)
 		{
-			if (aa != null)
+			if (soldier != null)
 			{
-				List<global::Traps.SkillInstance> ab = aa.NormalSkills();
-				for (int ac = 0; ac < ab.Count; ac++)
+				List<global::Traps.SkillInstance> normal_skills = soldier.NormalSkills();
+				for (int i = 0; i < normal_skills.Count; i++)
 				{
-					var ad = ab[ac];
-					CollectSkillResources(ad);
+					var skill = normal_skills[i];
+					CollectSkillResources(skill);
 				}
 
-				List<global::Traps.SkillInstance> ae = aa.PositiveSkills();
-				for (int af = 0; af < ae.Count; af++)
+				List<global::Traps.SkillInstance> positive_skills = soldier.PositiveSkills();
+				for (int i = 0; i < positive_skills.Count; i++)
 				{
-					var ag = ae[af];
-					CollectSkillResources(ag);
+					var skill = positive_skills[i];
+					CollectSkillResources(skill);
 				}
-				List<global::Traps.SkillInstance> ah = aa.AutoSkills();
-				for (int ai = 0; ai < ah.Count; ai++)
+				List<global::Traps.SkillInstance> auto_skills = soldier.AutoSkills();
+				for (int i = 0; i < auto_skills.Count; i++)
 				{
-					var aj = ah[ai];
-					CollectSkillResources(aj);
+					var skill = auto_skills[i];
+					CollectSkillResources(skill);
 				}
-				List<global::Traps.SkillInstance> ak = aa.AllPassiveSkills();
-				for (int al = 0; al < ak.Count; al++)
+				List<global::Traps.SkillInstance> passive_skills = soldier.AllPassiveSkills();
+				for (int i = 0; i < passive_skills.Count; i++)
 				{
-					var am = ak[al];
-					CollectSkillResources(am);
+					var skill = passive_skills[i];
+					CollectSkillResources(skill);
 				}
-				List<global::Traps.SkillInstance> an = aa.SkillOutputSkills();
-				for (int ao = 0; ao < an.Count; ao++)
+				List<global::Traps.SkillInstance> output_skills = soldier.SkillOutputSkills();
+				for (int i = 0; i < output_skills.Count; i++)
 				{
-					var ap = an[ao];
-					CollectSkillResources(ap);
+					var skill = output_skills[i];
+					CollectSkillResources(skill);
 				}
 				// Only equipment slot 1 contributes an effect, and its name comes from GetLevel.
-				var aq = aa.GetEquipment(global::GameProtocol.enHeroEquipType.enHeroEquipType_1);
-				if (aq != null)
+				var equipment = soldier.GetEquipment(global::GameProtocol.enHeroEquipType.enHeroEquipType_1);
+				if (equipment != null)
 				{
-					string ar = aq.GetLevel();
-					AddResource(global::Traps.ResourceType.SmAnimationLite, ar);
+					string effect_name = equipment.GetLevel();
+					AddResource(global::Traps.ResourceType.SmAnimationLite, effect_name);
 				}
 			}
 			else
@@ -521,20 +521,20 @@ namespace Battle2
 				UnityMiddleWare.LogError(Strings.EncodedStringCache.wR());
 			}
 		}
-		protected void CollectSkillResources(global::Traps.SkillInstance aa)
+		protected void CollectSkillResources(global::Traps.SkillInstance skill)
 		{
-			if (aa != null)
+			if (skill != null)
 			{
-				string ab = aa.GetEffectName();
-				AddResource(global::Traps.ResourceType.SmAnimationLite, ab);
-				AddResource(global::Traps.ResourceType.SmAnimationLite, aa.GetTriggerEffect());
-				AddAudioResourceItem(aa.GetCastAudio());
-				List<global::Traps.SkillInstance.SkillDirectOutput> l1 = aa.GetDirectOutputs();
-				for (int ac = 0; ac < l1.Count; ac++)
+				string effect_name = skill.GetEffectName();
+				AddResource(global::Traps.ResourceType.SmAnimationLite, effect_name);
+				AddResource(global::Traps.ResourceType.SmAnimationLite, skill.GetTriggerEffect());
+				AddAudioResourceItem(skill.GetCastAudio());
+				List<global::Traps.SkillInstance.SkillDirectOutput> l1 = skill.GetDirectOutputs();
+				for (int i = 0; i < l1.Count; i++)
 				{
-					global::Traps.SkillInstance.SkillDirectOutput skill_output = l1[ac];
-					string ad = skill_output.WoundEffect;
-					AddResource(global::Traps.ResourceType.SmAnimationLite, ad);
+					global::Traps.SkillInstance.SkillDirectOutput skill_output = l1[i];
+					string wound_effect = skill_output.WoundEffect;
+					AddResource(global::Traps.ResourceType.SmAnimationLite, wound_effect);
 
 					SKILL_OUTPUT_TYPE output_type = skill_output.OutputType;
 					// These four output types carry a monster id in OutputValue, and that monster
@@ -551,23 +551,23 @@ namespace Battle2
 						AddAudioResourceItem(skill_output.OutputHurtAudioID);
 					}
 				}
-				ReadOnlyCollection<global::Traps.BuffState> buff_list = aa.GetDirectBuffs();
-				for (int ae = 0; ae < buff_list.Count; ae++)
+				ReadOnlyCollection<global::Traps.BuffState> buff_list = skill.GetDirectBuffs();
+				for (int i = 0; i < buff_list.Count; i++)
 				{
-					global::Traps.BuffState buff_inst = buff_list[ae];
+					global::Traps.BuffState buff_inst = buff_list[i];
 					BuffConfig bffconfig = buff_inst.GetConfig();
-					string af = bffconfig.BirthEffectName;
-					string ag = bffconfig.DurativeEffectName;
-					string ah = bffconfig.EndEffectName;
-					AddResource(global::Traps.ResourceType.SmAnimationLite, af);
-					AddResource(global::Traps.ResourceType.SmAnimationLite, ag);
-					AddResource(global::Traps.ResourceType.SmAnimationLite, ah);
+					string birth_effect = bffconfig.BirthEffectName;
+					string durative_effect = bffconfig.DurativeEffectName;
+					string end_effect = bffconfig.EndEffectName;
+					AddResource(global::Traps.ResourceType.SmAnimationLite, birth_effect);
+					AddResource(global::Traps.ResourceType.SmAnimationLite, durative_effect);
+					AddResource(global::Traps.ResourceType.SmAnimationLite, end_effect);
 				}
 
-				ReadOnlyCollection<global::Traps.TrapRuntimeData> l2 = aa.GetDirectTraps();
-				for (int ai = 0; ai < l2.Count; ai++)
+				ReadOnlyCollection<global::Traps.TrapRuntimeData> l2 = skill.GetDirectTraps();
+				for (int i = 0; i < l2.Count; i++)
 				{
-					global::Traps.TrapRuntimeData trap = l2[ai];
+					global::Traps.TrapRuntimeData trap = l2[i];
 					if (trap != null)
 					{
 						CollectTrapResources(trap.GetConfig());
@@ -575,27 +575,27 @@ namespace Battle2
 				}
 			}
 		}
-		protected void CollectTrapResources(TrapConfig aa)
+		protected void CollectTrapResources(TrapConfig trap_conf)
 		{
-			if (aa != null)
+			if (trap_conf != null)
 			{
 				// Each trap id is expanded once. The repeat branch stops mutual SUMMON_TRAP
 				// chains.
-				if (!collectedTrapIds.Contains(aa.ID))
+				if (!collectedTrapIds.Contains(trap_conf.ID))
 				{
-					collectedTrapIds.Add(aa.ID);
-					AddResource(global::Traps.ResourceType.SmAnimationLite, aa.TriggerPreEffect);
-					AddResource(global::Traps.ResourceType.SmAnimationLite, aa.BirthEffect);
-					AddResource(global::Traps.ResourceType.SmAnimationLite, aa.DurativeEffect);
-					AddResource(global::Traps.ResourceType.SmAnimationLite, aa.EndEffect);
-					for (int ab = 0; ab < aa.WorkEffects.Count; ab++)
+					collectedTrapIds.Add(trap_conf.ID);
+					AddResource(global::Traps.ResourceType.SmAnimationLite, trap_conf.TriggerPreEffect);
+					AddResource(global::Traps.ResourceType.SmAnimationLite, trap_conf.BirthEffect);
+					AddResource(global::Traps.ResourceType.SmAnimationLite, trap_conf.DurativeEffect);
+					AddResource(global::Traps.ResourceType.SmAnimationLite, trap_conf.EndEffect);
+					for (int i = 0; i < trap_conf.WorkEffects.Count; i++)
 					{
-						TrapConfig.TrapWorkEffect ac = aa.WorkEffects[ab];
-						var ad = ac.WorkType;
-						if (ad == TRAP_WORK_TYPE.TRAP_WORK_TYPE_BUFF_OWNER || ad == TRAP_WORK_TYPE.TRAP_WORK_TYPE_BUFF_OPPONENT)
+						TrapConfig.TrapWorkEffect work_effect = trap_conf.WorkEffects[i];
+						var work_type = work_effect.WorkType;
+						if (work_type == TRAP_WORK_TYPE.TRAP_WORK_TYPE_BUFF_OWNER || work_type == TRAP_WORK_TYPE.TRAP_WORK_TYPE_BUFF_OPPONENT)
 						{
-							int ae = ac.WorkParam;
-							BuffConfig bffconf = QMConfigCenter.Instance.BuffConfigManager.GetBuffConfig(ae);
+							int buff_id = work_effect.WorkParam;
+							BuffConfig bffconf = QMConfigCenter.Instance.BuffConfigManager.GetBuffConfig(buff_id);
 							if (bffconf != null)
 							{
 								AddResource(global::Traps.ResourceType.SmAnimationLite, bffconf.BirthEffectName);
@@ -603,42 +603,42 @@ namespace Battle2
 								AddResource(global::Traps.ResourceType.SmAnimationLite, bffconf.EndEffectName);
 							}
 						}
-						else if (ad == TRAP_WORK_TYPE.TRAP_WORK_TYPE_SUMMON_TRAP)
+						else if (work_type == TRAP_WORK_TYPE.TRAP_WORK_TYPE_SUMMON_TRAP)
 						{
-							int ag = ac.WorkParam;
-							TrapConfig another_trap = QMConfigCenter.Instance.TrapConfigManager.GetTrapConfig(ag);
+							int trap_id = work_effect.WorkParam;
+							TrapConfig another_trap = QMConfigCenter.Instance.TrapConfigManager.GetTrapConfig(trap_id);
 							// A null trap config from this lookup is ignored by the check at the
 							// top.
 							CollectTrapResources(another_trap);
 						}
-						else if (ad == TRAP_WORK_TYPE.TRAP_WORK_TYPE_SUMMON_MONSTER || ad == TRAP_WORK_TYPE.TRAP_WORK_TYPE_SUMMON_MONSTER_TEAM)
+						else if (work_type == TRAP_WORK_TYPE.TRAP_WORK_TYPE_SUMMON_MONSTER || work_type == TRAP_WORK_TYPE.TRAP_WORK_TYPE_SUMMON_MONSTER_TEAM)
 						{
-							int ai = ac.WorkParam;
-							CollectMonsterById(ai);
+							int monster_id = work_effect.WorkParam;
+							CollectMonsterById(monster_id);
 						}
 					}
 				}
 				else
 				{
-					UnityMiddleWare.LogError(Strings.EncodedStringCache.wr() + aa.ID);
+					UnityMiddleWare.LogError(Strings.EncodedStringCache.wr() + trap_conf.ID);
 				}
 			}
 		}
 
-		protected void CollectMonsterEffects(MonsterConfig aa)
+		protected void CollectMonsterEffects(MonsterConfig monster_conf)
 		{
-			if (aa != null)
+			if (monster_conf != null)
 			{
-				AddResource(global::Traps.ResourceType.SmAnimationLite, aa.BirthEffectName);
+				AddResource(global::Traps.ResourceType.SmAnimationLite, monster_conf.BirthEffectName);
 			}
 		}
 
 
-		protected void CollectMonsterScript(MonsterConfig aa)
+		protected void CollectMonsterScript(MonsterConfig monster_conf)
 		{
-			if (aa != null)
+			if (monster_conf != null)
 			{
-				AddResource(global::Traps.ResourceType.TextAsset2, aa.AIScript);
+				AddResource(global::Traps.ResourceType.TextAsset2, monster_conf.AIScript);
 			}
 		}
 	}
@@ -674,8 +674,8 @@ namespace IntroBehaviours
 					var monster_conf = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monsterId, global::Battle2.GameContext.GetInstance().GetSmallLevelId());
 					// The monster config is read without a null check, so every MonsterAppear
 					// tutorial entry needs a config for the current small level.
-					string ac = monster_conf.ModelName;
-					AddResource(global::Traps.ResourceType.SmAnimation, ac);
+					string model_name = monster_conf.ModelName;
+					AddResource(global::Traps.ResourceType.SmAnimation, model_name);
 					CollectMonsterEffects(monster_conf);
 					CollectMonsterScript(monster_conf);
 				}
@@ -691,16 +691,16 @@ namespace IntroBehaviours
 				if (tutorial_conf != null)
 				{
 					int heroID = tutorial_conf.HeroID;
-					global::Traps.PlayerData ya = global::Battle2.GameContext.GetInstance().GetSelfPlayerData();
+					global::Traps.PlayerData player_data = global::Battle2.GameContext.GetInstance().GetSelfPlayerData();
 					// The hero must be owned by the player; a missing hero only logs, and its
 					// resources are skipped.
-					global::Traps.Hero ad = ya.GetHero(heroID);
-					if (ad != null)
+					global::Traps.Hero hero = player_data.GetHero(heroID);
+					if (hero != null)
 					{
-						HeroConfig ae = ad.Config();
-						string ag = ae.ModelName;
-						AddResource(global::Traps.ResourceType.SmAnimation, ag);
-						CollectUnitResources(ad.SoldierAttribute());
+						HeroConfig hero_conf = hero.Config();
+						string model_name = hero_conf.ModelName;
+						AddResource(global::Traps.ResourceType.SmAnimation, model_name);
+						CollectUnitResources(hero.SoldierAttribute());
 					}
 					else
 					{

@@ -102,15 +102,15 @@ public class TutorialManager : MonoBehaviour
             AttackPositionManager.GetInstance().Reset();
             FightScene.Instance.Trans.FindChild(EncodedStringCache.aAK()).gameObject.SetActive(false);
             mSoldierList.Clear();
-            foreach (TutorialConfig ab in mTutorialConfigList)
+            foreach (TutorialConfig config in mTutorialConfigList)
             {
-                if (ab is HeroAppearTutorialConfig)
+                if (config is HeroAppearTutorialConfig)
                 {
-                    AddHeroToScene(ab as HeroAppearTutorialConfig);
+                    AddHeroToScene(config as HeroAppearTutorialConfig);
                 }
-                else if (ab is MonsterAppearTutorialConfig)
+                else if (config is MonsterAppearTutorialConfig)
                 {
-                    AddMonsterToScene(ab as MonsterAppearTutorialConfig);
+                    AddMonsterToScene(config as MonsterAppearTutorialConfig);
                 }
             }
         }
@@ -125,10 +125,10 @@ public class TutorialManager : MonoBehaviour
     private void Start()
     {
         mAperture = LineMaker.Instance.gameObject.transform.parent.FindChild(EncodedStringCache.aAj()).gameObject;
-        QMUITextureLoader ac = UnityMiddleWare.GetComponentInChildren<QMUITextureLoader>(mAperture, true);
-        if (ac != null)
+        QMUITextureLoader textureLoader = UnityMiddleWare.GetComponentInChildren<QMUITextureLoader>(mAperture, true);
+        if (textureLoader != null)
         {
-            ac.StartLoad(EncodedStringCache.aAj());
+            textureLoader.StartLoad(EncodedStringCache.aAj());
         }
 
         // After the first battle the tutorial waits for the EventKind.A event and unregisters the
@@ -214,73 +214,73 @@ public class TutorialManager : MonoBehaviour
 
         ScreenShadow(config.isShadow);
 
-        TutorialBehaviour ac = null;
+        TutorialBehaviour behaviour = null;
         // Reused behaviours keep fields from their previous run; Begin must reassign all state it
         // relies on.
         if (mTutorialList.ContainsKey(config.type))
         {
-            ac = mTutorialList[config.type];
+            behaviour = mTutorialList[config.type];
         }
         else
         {
-            // Returns null for types without a case, such as Tutorial_Over, and ac.Begin would
+            // Returns null for types without a case, such as Tutorial_Over, and behaviour.Begin would
             // then fail.
-            ac = CreateTutorialViewBehaviour(config);
-            mTutorialList.Add(config.type, ac);
+            behaviour = CreateTutorialViewBehaviour(config);
+            mTutorialList.Add(config.type, behaviour);
         }
 
-        if (ac.BehaviorType != GameConfig.QMTutorialBehaviorGetType.Left_Dialog || ac.BehaviorType != GameConfig.QMTutorialBehaviorGetType.Right_Dialog)
+        if (behaviour.BehaviorType != GameConfig.QMTutorialBehaviorGetType.Left_Dialog || behaviour.BehaviorType != GameConfig.QMTutorialBehaviorGetType.Right_Dialog)
         {
             mSpeak.gameObject.SetActive(false);
         }
 
-        ac.Begin(config);
+        behaviour.Begin(config);
     }
 
     private TutorialBehaviour CreateTutorialViewBehaviour(TutorialConfig config)
     {
-        TutorialBehaviour ab = null;
+        TutorialBehaviour behaviour = null;
         switch (config.type)
         {
             case GameConfig.QMTutorialBehaviorGetType.Left_Dialog:
-                ab = new IntroBehaviours.LeftDialogTutorialBehaviour();
+                behaviour = new IntroBehaviours.LeftDialogTutorialBehaviour();
                 break;
             case GameConfig.QMTutorialBehaviorGetType.Right_Dialog:
-                ab = new Game.Requests.RightDialogTutorialBehaviour();
+                behaviour = new Game.Requests.RightDialogTutorialBehaviour();
                 break;
             case GameConfig.QMTutorialBehaviorGetType.Hero_Drag:
-                ab = new IntroBehaviours.HeroAppearTutorial();
+                behaviour = new IntroBehaviours.HeroAppearTutorial();
                 break;
             case GameConfig.QMTutorialBehaviorGetType.Group_Drag:
-                ab = new IntroBehaviours.HeroDragTutorial();
+                behaviour = new IntroBehaviours.HeroDragTutorial();
                 break;
             case GameConfig.QMTutorialBehaviorGetType.Wait:
-                ab = new IntroBehaviours.HeroAttackTutorial();
+                behaviour = new IntroBehaviours.HeroAttackTutorial();
                 break;
             case GameConfig.QMTutorialBehaviorGetType.Monster_Appear:
-                ab = new Game.Requests.MonsterAppearTutorialBehaviour();
+                behaviour = new Game.Requests.MonsterAppearTutorialBehaviour();
                 break;
             case GameConfig.QMTutorialBehaviorGetType.Monster_Attack:
-                ab = new Game.Requests.MonsterAttackTutorialBehaviour();
+                behaviour = new Game.Requests.MonsterAttackTutorialBehaviour();
                 break;
             case GameConfig.QMTutorialBehaviorGetType.Monster_Activating:
-                ab = new IntroBehaviours.MonsterActivatingTutorialBehaviour();
+                behaviour = new IntroBehaviours.MonsterActivatingTutorialBehaviour();
                 break;
             case GameConfig.QMTutorialBehaviorGetType.InPut:
-                ab = new IntroBehaviours.CureFriendTutorial();
+                behaviour = new IntroBehaviours.CureFriendTutorial();
                 break;
             case GameConfig.QMTutorialBehaviorGetType.Hero_Select:
-                ab = new IntroBehaviours.HeroSelectTutorialBehaviour();
+                behaviour = new IntroBehaviours.HeroSelectTutorialBehaviour();
                 break;
             case GameConfig.QMTutorialBehaviorGetType.UseSkill:
-                ab = new Game.Requests.ReleaseSkillTutorialBehaviour();
+                behaviour = new Game.Requests.ReleaseSkillTutorialBehaviour();
                 break;
             case GameConfig.QMTutorialBehaviorGetType.Lock:
-                ab = new IntroBehaviours.PauseTimeTutorialBehaviour();
+                behaviour = new IntroBehaviours.PauseTimeTutorialBehaviour();
                 break;
         }
 
-        return ab;
+        return behaviour;
     }
 
     /// <summary>
@@ -291,8 +291,8 @@ public class TutorialManager : MonoBehaviour
     {
         // On the last step of a lesson, progress goes to the server first; NetWorkServiceSuccess
         // then moves to the next step.
-        TutorialConfig aa = QMConfigCenter.Instance.TutorialConfigManager.GetTutorialLessionEndConfig(tc.Id);
-        if (aa.StepId == tc.StepId)
+        TutorialConfig lessonEndConfig = QMConfigCenter.Instance.TutorialConfigManager.GetTutorialLessionEndConfig(tc.Id);
+        if (lessonEndConfig.StepId == tc.StepId)
         {
             // Reports the next lesson id, current id + 1, e.g. lesson 3 reports 4.
             UpdateBeginnerRequest.SendUpdateBeginner(tc.Id + 1);
@@ -316,11 +316,11 @@ public class TutorialManager : MonoBehaviour
         // before EndFight, so code that checks IsTutorialPveEnd during EndFight already sees true.
         FightController.GetInstance().ArrangeFormation();
         AudioPlayer.Instance.PlayAudio(30);
-        foreach (BaseSoldierBehaviour ab in mSoldierList.Values)
+        foreach (BaseSoldierBehaviour soldier in mSoldierList.Values)
         {
-            if (ab is HeroBehaviour)
+            if (soldier is HeroBehaviour)
             {
-                (ab as HeroBehaviour).OnGameOver();
+                (soldier as HeroBehaviour).OnGameOver();
             }
         }
 
@@ -371,10 +371,10 @@ public class TutorialManager : MonoBehaviour
         // Walks lessons from the given id down to 1 and re-activates each lesson's hero.
         for (int i = tutorialLessionId; i >= 1; i--)
         {
-            TutorialConfig ac = QMConfigCenter.Instance.TutorialConfigManager.GetTutorialLessionHeroAppearConfig(i);
-            if (ac != null)
+            TutorialConfig heroAppearConfig = QMConfigCenter.Instance.TutorialConfigManager.GetTutorialLessionHeroAppearConfig(i);
+            if (heroAppearConfig != null)
             {
-                AddSolderToSceneActive(ac as HeroAppearTutorialConfig, tutorialLessionId);
+                AddSolderToSceneActive(heroAppearConfig as HeroAppearTutorialConfig, tutorialLessionId);
             }
         }
     }
@@ -384,113 +384,113 @@ public class TutorialManager : MonoBehaviour
     /// </summary>
     private int GetFirstHeroIndex()
     {
-        int aa = 1;
+        int heroIndex = 1;
 
         for (int i = 0; i < mTutorialConfigList.Count; i++)
         {
             if (mTutorialConfigList[i] is HeroAppearTutorialConfig)
             {
-                aa = (mTutorialConfigList[i] as HeroAppearTutorialConfig).HeroIndex;
+                heroIndex = (mTutorialConfigList[i] as HeroAppearTutorialConfig).HeroIndex;
                 break;
             }
         }
 
-        return aa;
+        return heroIndex;
     }
 
     /// <summary>
     /// The loop stops at the first monster-appear config, so the drag config must come before it in
-    /// the list or aa stays null. Past that monster's step the hero is at the monster step's
+    /// the list or dragConfig stays null. Past that monster's step the hero is at the monster step's
     /// TargetPoint; otherwise it is at the first drag target.
     /// </summary>
     private Vector2 GetFirshHeroAppearPos(int tutorialLessionId)
     {
-        HeroDragTutorialConfig aa = null;
-        MonsterAppearTutorialConfig ab = null;
+        HeroDragTutorialConfig dragConfig = null;
+        MonsterAppearTutorialConfig monsterAppearConfig = null;
 
         for (int i = 0; i < mTutorialConfigList.Count; i++)
         {
-            if (aa == null && mTutorialConfigList[i] is HeroDragTutorialConfig)
+            if (dragConfig == null && mTutorialConfigList[i] is HeroDragTutorialConfig)
             {
-                aa = mTutorialConfigList[i] as HeroDragTutorialConfig;
+                dragConfig = mTutorialConfigList[i] as HeroDragTutorialConfig;
             }
 
-            if (ab == null && mTutorialConfigList[i] is MonsterAppearTutorialConfig)
+            if (monsterAppearConfig == null && mTutorialConfigList[i] is MonsterAppearTutorialConfig)
             {
-                ab = mTutorialConfigList[i] as MonsterAppearTutorialConfig;
+                monsterAppearConfig = mTutorialConfigList[i] as MonsterAppearTutorialConfig;
                 break;
             }
         }
 
-        if (tutorialLessionId > ab.Id)
+        if (tutorialLessionId > monsterAppearConfig.Id)
         {
-            return ab.TargetPoint;
+            return monsterAppearConfig.TargetPoint;
         }
 
-        return aa.TargetPointList[0];
+        return dragConfig.TargetPointList[0];
     }
 
     private void AddSolderToSceneActive(HeroAppearTutorialConfig config, int tutorialLessionId)
     {
         if (mSoldierList.ContainsKey(config.HeroIndex) == true)
         {
-            BaseSoldierBehaviour ac = mSoldierList[config.HeroIndex];
-            HeroBehaviour ab = ac as HeroBehaviour;
+            BaseSoldierBehaviour soldier = mSoldierList[config.HeroIndex];
+            HeroBehaviour hero = soldier as HeroBehaviour;
 
-            ab.gameObject.SetActive(true);
+            hero.gameObject.SetActive(true);
             if (config.HeroIndex != GetFirstHeroIndex())
             {
-                ab.transform.localPosition = new Vector3(config.TargetPoint.x, config.TargetPoint.y, 0);
+                hero.transform.localPosition = new Vector3(config.TargetPoint.x, config.TargetPoint.y, 0);
             }
             else
             {
-                Vector2 aa = GetFirshHeroAppearPos(tutorialLessionId);
-                ab.transform.localPosition = new Vector3(aa.x, aa.y, 0);
+                Vector2 appearPos = GetFirshHeroAppearPos(tutorialLessionId);
+                hero.transform.localPosition = new Vector3(appearPos.x, appearPos.y, 0);
             }
 
             // Only soldiers created in Awake can be reactivated; indexes not in the list are
             // skipped without a log.
-            ab.IsSkillLocked();
+            hero.IsSkillLocked();
         }
     }
 
     private void AddMonsterToScene(MonsterAppearTutorialConfig config)
     {
-        MonsterConfig aa = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(config.MonsterId, GameContext.q().w());
-        GameObject ab = ResourceManager.Instance().GetResource(aa.ModelName) as GameObject;
-        if (ab != null)
+        MonsterConfig monsterConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(config.MonsterId, GameContext.q().w());
+        GameObject prefab = ResourceManager.Instance().GetResource(monsterConfig.ModelName) as GameObject;
+        if (prefab != null)
         {
-            GameObject ac = UnityMiddleWare.InstantiateGameObject(ab);
-            if (ac != null)
+            GameObject monsterObject = UnityMiddleWare.InstantiateGameObject(prefab);
+            if (monsterObject != null)
             {
-                ac.transform.parent = mSoldierParent;
+                monsterObject.transform.parent = mSoldierParent;
                 // A random depth keeps overlapping models apart in z.
-                int ad = UnityMiddleWare.Random(-1, -100);
-                Vector3 ae = new Vector3(config.TargetPoint.x, config.TargetPoint.y, ad);
+                int depth = UnityMiddleWare.Random(-1, -100);
+                Vector3 position = new Vector3(config.TargetPoint.x, config.TargetPoint.y, depth);
 
-                ac.transform.localPosition = ae;
-                ac.name = config.MonsterId.ToString();
-                ac.transform.localScale = Vector3.one;
+                monsterObject.transform.localPosition = position;
+                monsterObject.name = config.MonsterId.ToString();
+                monsterObject.transform.localScale = Vector3.one;
                 // Moves the model by the gap between its origin and the child found here, e.g.
                 // origin y 100 with the child at 80 gives y 120, which brings that child up to the
                 // configured point.
-                Vector3 af = ac.transform.FindChild(EncodedStringCache.Em()).position;
-                af = UnityMiddleWare.WorldToLocalPoint(mSoldierParent, af);
-                float ag = ae.y - af.y;
-                ae.y += ag;
-                ac.transform.localPosition = ae;
+                Vector3 childPos = monsterObject.transform.FindChild(EncodedStringCache.Em()).position;
+                childPos = UnityMiddleWare.WorldToLocalPoint(mSoldierParent, childPos);
+                float offsetY = position.y - childPos.y;
+                position.y += offsetY;
+                monsterObject.transform.localPosition = position;
 
-                FightSoldier ah = new FightSoldier(config.MonsterIndex, PARTY_TYPE.PT_INIMICAL, aa);
-                MonsterBehaviour ai = ac.AddComponent<MonsterBehaviour>();
-                ai.BindAttribute(ah);
+                FightSoldier soldier = new FightSoldier(config.MonsterIndex, PARTY_TYPE.PT_INIMICAL, monsterConfig);
+                MonsterBehaviour monsterBehaviour = monsterObject.AddComponent<MonsterBehaviour>();
+                monsterBehaviour.BindAttribute(soldier);
                 // Briefly activated to set the layer on the whole hierarchy, then hidden until its
                 // appear step.
-                ac.SetActive(true);
-                UnityMiddleWare.SetLayerRecursively(ac, EncodedStringCache.EI());
-                ac.SetActive(false);
+                monsterObject.SetActive(true);
+                UnityMiddleWare.SetLayerRecursively(monsterObject, EncodedStringCache.EI());
+                monsterObject.SetActive(false);
 
                 // Add throws on a duplicate MonsterIndex.
-                mSoldierList.Add(config.MonsterIndex, ai);
+                mSoldierList.Add(config.MonsterIndex, monsterBehaviour);
             }
             else
             {
@@ -506,69 +506,69 @@ public class TutorialManager : MonoBehaviour
     /// <param name="config">Config.</param>
     private void AddHeroToScene(HeroAppearTutorialConfig config)
     {
-        PlayerData ac = GameContext.q().v();
-        Hero aa = ac.FindHeroByConfigId(config.HeroID);
+        PlayerData playerData = GameContext.q().v();
+        Hero hero = playerData.FindHeroByConfigId(config.HeroID);
         // Rally slot stays A unless the hero is found among the fight equip slots.
-        FormationSlot ad = FormationSlot.A;
+        FormationSlot rallySlot = FormationSlot.A;
 
-        foreach (FIGHT_EQUIP_INDEX ae in Enum.GetValues(typeof(FIGHT_EQUIP_INDEX)))
+        foreach (FIGHT_EQUIP_INDEX equipIndex in Enum.GetValues(typeof(FIGHT_EQUIP_INDEX)))
         {
-            Hero af = ac.A(ae);
-            if (af != null && af.Config().SoldierID == config.HeroID)
+            Hero fightHero = playerData.A(equipIndex);
+            if (fightHero != null && fightHero.Config().SoldierID == config.HeroID)
             {
-                ad = ac.A(af, GameContext.q().Y());
+                rallySlot = playerData.A(fightHero, GameContext.q().Y());
                 break;
             }
         }
 
-        if (aa != null)
+        if (hero != null)
         {
-            HeroConfig ae = aa.Config();
-            string ag = ae.ModelName;
-            GameObject ah = FightRoleModelManager.GetModelObject(ag);
-            if (ah != null)
+            HeroConfig heroConfig = hero.Config();
+            string modelName = heroConfig.ModelName;
+            GameObject heroObject = FightRoleModelManager.GetModelObject(modelName);
+            if (heroObject != null)
             {
-                ah.transform.parent = mSoldierParent;
-                int ai = UnityMiddleWare.Random(-1, -100);
-                Vector3 aj = new Vector3(config.StartPoint.x, config.StartPoint.y, ai);
-                ah.name = ag;
-                ah.transform.localScale = Vector3.one;
-                ah.transform.localRotation = Quaternion.identity;
-                ah.transform.localPosition = aj;
-                Vector3 ak = ah.transform.FindChild(EncodedStringCache.Em()).position;
-                ak = UnityMiddleWare.WorldToLocalPoint(mSoldierParent, ak);
-                float al = aj.y - ak.y;
-                aj.y += al;
-                ah.transform.localPosition = aj;
+                heroObject.transform.parent = mSoldierParent;
+                int depth = UnityMiddleWare.Random(-1, -100);
+                Vector3 position = new Vector3(config.StartPoint.x, config.StartPoint.y, depth);
+                heroObject.name = modelName;
+                heroObject.transform.localScale = Vector3.one;
+                heroObject.transform.localRotation = Quaternion.identity;
+                heroObject.transform.localPosition = position;
+                Vector3 childPos = heroObject.transform.FindChild(EncodedStringCache.Em()).position;
+                childPos = UnityMiddleWare.WorldToLocalPoint(mSoldierParent, childPos);
+                float offsetY = position.y - childPos.y;
+                position.y += offsetY;
+                heroObject.transform.localPosition = position;
 
-                HeroBehaviour am = null;
-                // Any other AI type leaves am null and the BindAttribute call below throws.
-                switch (aa.Config().AI)
+                HeroBehaviour heroBehaviour = null;
+                // Any other AI type leaves heroBehaviour null and the BindAttribute call below throws.
+                switch (hero.Config().AI)
                 {
                     case BASE_BEHAVIOR_TYPE.BBT_TOWARDS_CLOSETO:
-                        am = ah.AddComponent<CounterAttackHero>();
+                        heroBehaviour = heroObject.AddComponent<CounterAttackHero>();
                         break;
                     case BASE_BEHAVIOR_TYPE.BBT_SHOTRANGE_ATTACK:
-                        am = ah.AddComponent<PlayerControlledHero>();
+                        heroBehaviour = heroObject.AddComponent<PlayerControlledHero>();
                         break;
                     default:
-                        UnityMiddleWare.LogError(Strings.EncodedStringCache.aAL() + aa.Config().AI);
+                        UnityMiddleWare.LogError(Strings.EncodedStringCache.aAL() + hero.Config().AI);
                         break;
                 }
 
-                aa.SoldierAttribute().FightParty(PARTY_TYPE.PT_FRIENDLY);
-                am.BindAttribute(aa.SoldierAttribute());
-                ah.SetActive(true);
-                am.SetRallyPosition(ad);
-                FightController.GetInstance().AddSelfSoldier(am);
-                AttackPositionManager.GetInstance().AddSoldierRecord(am);
+                hero.SoldierAttribute().FightParty(PARTY_TYPE.PT_FRIENDLY);
+                heroBehaviour.BindAttribute(hero.SoldierAttribute());
+                heroObject.SetActive(true);
+                heroBehaviour.SetRallyPosition(rallySlot);
+                FightController.GetInstance().AddSelfSoldier(heroBehaviour);
+                AttackPositionManager.GetInstance().AddSoldierRecord(heroBehaviour);
                 // Registered with the fight while hidden; its drag step shows it later.
-                ah.SetActive(false);
-                mSoldierList.Add(config.HeroIndex, am);
+                heroObject.SetActive(false);
+                mSoldierList.Add(config.HeroIndex, heroBehaviour);
             }
             else
             {
-                UnityMiddleWare.LogError(Strings.EncodedStringCache.aAl() + ag);
+                UnityMiddleWare.LogError(Strings.EncodedStringCache.aAl() + modelName);
             }
         }
         else
@@ -595,9 +595,9 @@ public class TutorialManager : MonoBehaviour
         // sprites.
         mPrompt.localPosition = new Vector3(0, 220, -400);
         mPrompt.FindChild(EncodedStringCache.aAm()).gameObject.SetActive(false);
-        UISprite ab = mPrompt.FindChild(EncodedStringCache.aAN()).GetComponent<UISprite>();
-        ab.spriteName = tc.Prompt.ToString();
-        ab.MakePixelPerfect();
+        UISprite promptSprite = mPrompt.FindChild(EncodedStringCache.aAN()).GetComponent<UISprite>();
+        promptSprite.spriteName = tc.Prompt.ToString();
+        promptSprite.MakePixelPerfect();
     }
 
     public void SetGroupPrompt(TutorialConfig tc, int currentCount)
@@ -609,19 +609,19 @@ public class TutorialManager : MonoBehaviour
             mPrompt.gameObject.SetActive(true);
             mPrompt.localPosition = new Vector3(-40, 220, -400);
             mPrompt.FindChild(EncodedStringCache.aAm()).gameObject.SetActive(true);
-            UISprite ab = mPrompt.FindChild(EncodedStringCache.aAN()).GetComponent<UISprite>();
-            ab.spriteName = config.Prompt.ToString();
-            ab.MakePixelPerfect();
+            UISprite promptSprite = mPrompt.FindChild(EncodedStringCache.aAN()).GetComponent<UISprite>();
+            promptSprite.spriteName = config.Prompt.ToString();
+            promptSprite.MakePixelPerfect();
 
-            UISprite ac = mPrompt.FindChild(EncodedStringCache.aAn()).GetComponent<UISprite>();
+            UISprite countSprite = mPrompt.FindChild(EncodedStringCache.aAn()).GetComponent<UISprite>();
             // Sprite names are digits, so counts must match existing sprites, e.g. 2 and 3 show
             // "2/3" style art.
-            ac.spriteName = currentCount.ToString();
-            ac.MakePixelPerfect();
+            countSprite.spriteName = currentCount.ToString();
+            countSprite.MakePixelPerfect();
 
-            UISprite ad = mPrompt.FindChild(EncodedStringCache.aAO()).GetComponent<UISprite>();
-            ad.spriteName = config.TargetPointList.Count.ToString();
-            ad.MakePixelPerfect();
+            UISprite totalSprite = mPrompt.FindChild(EncodedStringCache.aAO()).GetComponent<UISprite>();
+            totalSprite.spriteName = config.TargetPointList.Count.ToString();
+            totalSprite.MakePixelPerfect();
         }
     }
 
@@ -631,9 +631,9 @@ public class TutorialManager : MonoBehaviour
         mApertuerArrow.SetActive(true);
         mAperture.transform.localPosition = new Vector3(target.x, target.y, 0);
         mApertuerArrow.transform.localPosition = new Vector3(target.x, target.y, -100);
-        BoxCollider aa = mAperture.GetComponent<BoxCollider>();
+        BoxCollider boxCollider = mAperture.GetComponent<BoxCollider>();
         // Keeps the collider depth and resizes only its width and height.
-        aa.size = new Vector3(range.x, range.y, aa.size.z);
+        boxCollider.size = new Vector3(range.x, range.y, boxCollider.size.z);
         mAperture.GetComponent<ApertureDetection>().OnHeroTriggerAperture = apertureOver;
     }
 
@@ -660,15 +660,15 @@ public class TutorialManager : MonoBehaviour
 
     public void SetMapClick(Vector3 position, Vector2 range, FightTutorialMapClick.TutorialMapClick tmc)
     {
-        Transform aa = transform.FindChild(EncodedStringCache.aAo());
-        aa.gameObject.SetActive(true);
+        Transform clickArea = transform.FindChild(EncodedStringCache.aAo());
+        clickArea.gameObject.SetActive(true);
 
-        BoxCollider ab = aa.GetComponent<BoxCollider>();
-        aa.localPosition = position;
+        BoxCollider boxCollider = clickArea.GetComponent<BoxCollider>();
+        clickArea.localPosition = position;
         // Depth is zero, so the click area is a flat collider.
-        ab.size = new Vector3(range.x, range.y, 0);
+        boxCollider.size = new Vector3(range.x, range.y, 0);
 
-        aa.GetComponent<FightTutorialMapClick>().OnTutorialMapClick = tmc;
+        clickArea.GetComponent<FightTutorialMapClick>().OnTutorialMapClick = tmc;
     }
 
     void OnApplicationQuit()

@@ -21,70 +21,70 @@ namespace Activities
 		/// <summary>
 		/// Returns null when no info or progress has arrived yet for this kind.
 		/// </summary>
-		public static ArchaeologyData GetArchData(QM_ARCHAEOLOGY_TYPE aa)
+		public static ArchaeologyData GetArchData(QM_ARCHAEOLOGY_TYPE type)
 		{
-			ArchaeologyData ab = null;
-			if (ArchaeologyManager.mArchData.ContainsKey(aa))
+			ArchaeologyData data = null;
+			if (ArchaeologyManager.mArchData.ContainsKey(type))
 			{
-				ab = ArchaeologyManager.mArchData[aa];
+				data = ArchaeologyManager.mArchData[type];
 			}
-			return ab;
+			return data;
 		}
 		
-		public static void SetArchInfo(QM_ARCHAEOLOGY_TYPE aa, SingleArchInfo ab)
+		public static void SetArchInfo(QM_ARCHAEOLOGY_TYPE type, SingleArchInfo info)
 		{
-			ArchaeologyData ac = null;
-			if (ArchaeologyManager.mArchData.ContainsKey(aa))
+			ArchaeologyData data = null;
+			if (ArchaeologyManager.mArchData.ContainsKey(type))
 			{
-				ac = ArchaeologyManager.mArchData[aa];
+				data = ArchaeologyManager.mArchData[type];
 			}
 			else
 			{
-				ac = new ArchaeologyData(aa);
-				ArchaeologyManager.mArchData.Add(aa, ac);
+				data = new ArchaeologyData(type);
+				ArchaeologyManager.mArchData.Add(type, data);
 			}
 			// One list serves both reward sets: SetRewards copies its contents, so clearing it
 			// before the daily pass leaves the weekly rewards intact.
-			List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>> ad = new List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>>();
+			List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>> rewards = new List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>>();
 			// Weekly and daily reward lists come from the random reward box config, looked up by
 			// the box ids sent for this event.
-			List<QMPVPRandomReward> ae = QMConfigCenter.Instance.PVPRandomRewardManager.GetRewardBoxListByBoxId(ab.iWeekID);
-			for (int af = 0; af < ae.Count; af++)
+			List<QMPVPRandomReward> rewardBoxes = QMConfigCenter.Instance.PVPRandomRewardManager.GetRewardBoxListByBoxId(info.iWeekID);
+			for (int i = 0; i < rewardBoxes.Count; i++)
 			{
-				ECONOMY_RESOURCE_TYPE ag = ConfigTypeConverter.ConvertResourceType(ae[af].iItemType);
-				int ah = ae[af].iItemID;
-				int ai = ae[af].iItemCount;
-				TupleClass<ECONOMY_RESOURCE_TYPE, int, int> aj = new TupleClass<ECONOMY_RESOURCE_TYPE, int, int>(ag, ah, ai);
-				ad.Add(aj);
+				ECONOMY_RESOURCE_TYPE itemType = ConfigTypeConverter.ConvertResourceType(rewardBoxes[i].iItemType);
+				int itemId = rewardBoxes[i].iItemID;
+				int itemCount = rewardBoxes[i].iItemCount;
+				TupleClass<ECONOMY_RESOURCE_TYPE, int, int> reward = new TupleClass<ECONOMY_RESOURCE_TYPE, int, int>(itemType, itemId, itemCount);
+				rewards.Add(reward);
 			}
 			// Each call replaces, not appends to, the stored list for that reward set.
-			ac.SetRewards(QM_ARCHAEOLOGY_HOT_TYPE.WEEKLY, ad);
-			ae = QMConfigCenter.Instance.PVPRandomRewardManager.GetRewardBoxListByBoxId(ab.iDailyID);
-			ad.Clear();
-			for (int ak = 0; ak < ae.Count; ak++)
+			data.SetRewards(QM_ARCHAEOLOGY_HOT_TYPE.WEEKLY, rewards);
+			rewardBoxes = QMConfigCenter.Instance.PVPRandomRewardManager.GetRewardBoxListByBoxId(info.iDailyID);
+			rewards.Clear();
+			for (int i = 0; i < rewardBoxes.Count; i++)
 			{
-				ECONOMY_RESOURCE_TYPE al = ConfigTypeConverter.ConvertResourceType(ae[ak].iItemType);
-				int am = ae[ak].iItemID;
-				int an = ae[ak].iItemCount;
-				TupleClass<ECONOMY_RESOURCE_TYPE, int, int> ao = new TupleClass<ECONOMY_RESOURCE_TYPE, int, int>(al, am, an);
-				ad.Add(ao);
+				ECONOMY_RESOURCE_TYPE itemType = ConfigTypeConverter.ConvertResourceType(rewardBoxes[i].iItemType);
+				int itemId = rewardBoxes[i].iItemID;
+				int itemCount = rewardBoxes[i].iItemCount;
+				TupleClass<ECONOMY_RESOURCE_TYPE, int, int> reward = new TupleClass<ECONOMY_RESOURCE_TYPE, int, int>(itemType, itemId, itemCount);
+				rewards.Add(reward);
 			}
-			ac.SetRewards(QM_ARCHAEOLOGY_HOT_TYPE.DAILY, ad);
+			data.SetRewards(QM_ARCHAEOLOGY_HOT_TYPE.DAILY, rewards);
 		}
 		
-		public static void SetProgress(QM_ARCHAEOLOGY_TYPE aa, int ab)
+		public static void SetProgress(QM_ARCHAEOLOGY_TYPE type, int progress)
 		{
-			ArchaeologyData ac = null;
-			if (ArchaeologyManager.mArchData.ContainsKey(aa))
+			ArchaeologyData data = null;
+			if (ArchaeologyManager.mArchData.ContainsKey(type))
 			{
-				ac = ArchaeologyManager.mArchData[aa];
+				data = ArchaeologyManager.mArchData[type];
 			}
 			else
 			{
-				ac = new ArchaeologyData(aa);
-				ArchaeologyManager.mArchData.Add(aa, ac);
+				data = new ArchaeologyData(type);
+				ArchaeologyManager.mArchData.Add(type, data);
 			}
-			ac.Progress = ab;
+			data.Progress = progress;
 		}
 		public static void Reset()
 		{
@@ -95,10 +95,10 @@ namespace Activities
 		{
 			// Key is the player-id text joined to the screen name, so each player on a device
 			// keeps a separate last-viewed time.
-			string aa = GameContext.q().v().d().ToString() + SCREEN_TYPE.ARCHAEOLOGY.ToString();
+			string key = GameContext.q().v().d().ToString() + SCREEN_TYPE.ARCHAEOLOGY.ToString();
 			// The last-viewed time must be saved before the refresh so the red dot is recalculated
 			// against it.
-			PlayerPrefs.SetInt(aa, GameUtility.GetServerTimestamp());
+			PlayerPrefs.SetInt(key, GameUtility.GetServerTimestamp());
 			RedPointManager.RefreshNotice(RedPointManager.NoticeType.ARCHAEOLOGY);
 		}
 	}

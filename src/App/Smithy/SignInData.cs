@@ -27,9 +27,9 @@ namespace App.Smithy
             return mHaveGotten_SevenDays;
         }
 
-        public static void SetSevenDaysRewarded(bool aa)
+        public static void SetSevenDaysRewarded(bool rewarded)
         {
-            mHaveGotten_SevenDays = aa;
+            mHaveGotten_SevenDays = rewarded;
         }
 
         //	至少签到十五天，能拿的奖励
@@ -38,9 +38,9 @@ namespace App.Smithy
             return mHaveGotten_FifteenDays;
         }
 
-        public static void SetFifteenDaysRewarded(bool aa)
+        public static void SetFifteenDaysRewarded(bool rewarded)
         {
-            mHaveGotten_FifteenDays = aa;
+            mHaveGotten_FifteenDays = rewarded;
         }
 
         //	至少签到全月之后能拿的奖励
@@ -49,9 +49,9 @@ namespace App.Smithy
             return mHaveGotten_FullDays;
         }
 
-        public static void SetFullDaysRewarded(bool aa)
+        public static void SetFullDaysRewarded(bool rewarded)
         {
-            mHaveGotten_FullDays = aa;
+            mHaveGotten_FullDays = rewarded;
         }
 
         /// <summary>
@@ -93,9 +93,9 @@ namespace App.Smithy
             return mRepairSignedInCount;
         }
 
-        public static void SetRepairSignedInCount(int aa)
+        public static void SetRepairSignedInCount(int count)
         {
-            mRepairSignedInCount = aa;
+            mRepairSignedInCount = count;
         }
 
         /// <summary>
@@ -120,10 +120,10 @@ namespace App.Smithy
             return enable;
         }
 
-        public static void SetSignedInDays(List<int> aa)
+        public static void SetSignedInDays(List<int> days)
         {
             mSignedInDays.Clear();
-            mSignedInDays.AddRange(aa);
+            mSignedInDays.AddRange(days);
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.SIGN_IN);
         }
 
@@ -150,7 +150,7 @@ namespace App.Smithy
         /// <summary>
         /// 判断这个索引的签到是不是今天
         /// </summary>
-        public static bool IsCurrentDay(int aa)
+        public static bool IsCurrentDay(int dayIndex)
         {
             bool isToday = false;
             //	如果已经开启了新月模式
@@ -158,7 +158,7 @@ namespace App.Smithy
             {
                 // In new-month mode, index 1 is the start date; for example, a start on the 10th
                 // and a server day of the 12th make index 3 today.
-                if (aa == Display.GameUtility.GetServerTime().Day - Battle2.GameContext.q().j().Day + 1)
+                if (dayIndex == Display.GameUtility.GetServerTime().Day - Battle2.GameContext.q().j().Day + 1)
                 {
                     isToday = true;
                 }
@@ -166,7 +166,7 @@ namespace App.Smithy
             else
             {
                 //	没有开启新月模式
-                if (Display.GameUtility.GetServerTime().Day == aa)
+                if (Display.GameUtility.GetServerTime().Day == dayIndex)
                 {
                     isToday = true;
                 }
@@ -174,10 +174,10 @@ namespace App.Smithy
             return isToday;
         }
 
-        public static bool IsDaySignedIn(int aa)
+        public static bool IsDaySignedIn(int day)
         {
             bool haveSignedIn = false;
-            if (mSignedInDays.Contains(aa))
+            if (mSignedInDays.Contains(day))
             {
                 haveSignedIn = true;
             }
@@ -187,7 +187,7 @@ namespace App.Smithy
         /// <summary>
         /// 判断是否能补签某天
         /// </summary>
-        public static bool CanRepairDay(int aa)
+        public static bool CanRepairDay(int dayIndex)
         {
             bool canRepair = false;
             DateTime current = Display.GameUtility.GetServerTime();
@@ -198,8 +198,8 @@ namespace App.Smithy
                 // Turns the index back into a calendar day; for example, index 3 with a start on
                 // the 10th gives day 12, which can be made up only once the server day is later
                 // than 12.
-                int day = aa + startDate.Day - 1;
-                if ((day >= startDate.Day) && (day < current.Day) && !IsDaySignedIn(aa))
+                int day = dayIndex + startDate.Day - 1;
+                if ((day >= startDate.Day) && (day < current.Day) && !IsDaySignedIn(dayIndex))
                 {
                     canRepair = true;
                 }
@@ -207,10 +207,10 @@ namespace App.Smithy
             else
             {
                 //	没有开启新月模式
-                if (aa < current.Day)
+                if (dayIndex < current.Day)
                 {
                     //	还必须是没有签到的
-                    if (!IsDaySignedIn(aa))
+                    if (!IsDaySignedIn(dayIndex))
                     {
                         canRepair = true;
                     }
@@ -223,21 +223,21 @@ namespace App.Smithy
         /// 获得至少签到N天才能领取的奖励
         /// </summary>
         ///	1 - 7天; 2 - 半月; 3 - 全月
-        public static List<SingleDropInfo> GetTierDropList(int aa)
+        public static List<SingleDropInfo> GetTierDropList(int tier)
         {
             List<SingleDropInfo> retList = new List<SingleDropInfo>();
             int chestId = 0;
-            if (aa == 1)
+            if (tier == 1)
             {
                 QMSignInConfig config = QMConfigCenter.Instance.SignInConfigManager.GetConfig(7);
                 chestId = config.iTotalSignInChestId;
             }
-            else if (aa == 2)
+            else if (tier == 2)
             {
                 QMSignInConfig config = QMConfigCenter.Instance.SignInConfigManager.GetConfig(15);
                 chestId = config.iTotalSignInChestId;
             }
-            else if (aa == 3)
+            else if (tier == 3)
             {
                 // The full-month reward is read from the day 31 config, so a config for day 31
                 // must exist even in shorter months.
@@ -264,12 +264,12 @@ namespace App.Smithy
         /// <summary>
         /// 获得签到天数的奖励
         /// </summary>
-        public static List<SingleDropInfo> GetDayDropList(int aa)
+        public static List<SingleDropInfo> GetDayDropList(int dayIndex)
         {
             List<SingleDropInfo> retList = new List<SingleDropInfo>();
             // Throws if the day has no config; callers must pass an index that GetSignInConfigs
             // returns.
-            QMSignInConfig config = QMConfigCenter.Instance.SignInConfigManager.GetConfig(aa);
+            QMSignInConfig config = QMConfigCenter.Instance.SignInConfigManager.GetConfig(dayIndex);
             int rewardBoxID = config.iChestId;
             QMRewardBoxConfig rewardConfig = QMConfigCenter.Instance.RewardBoxConfigManager.GetQMRewardBoxConfig(rewardBoxID);
             if (rewardConfig != null)

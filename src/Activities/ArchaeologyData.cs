@@ -17,33 +17,33 @@ namespace Activities
 		
 		
 		
-		public ArchaeologyData(QM_ARCHAEOLOGY_TYPE aa)
+		public ArchaeologyData(QM_ARCHAEOLOGY_TYPE archType)
 		{
-			this.archType = aa;
+			this.archType = archType;
 		}
 		
-		public List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>> GetRewards(QM_ARCHAEOLOGY_HOT_TYPE aa)
+		public List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>> GetRewards(QM_ARCHAEOLOGY_HOT_TYPE hotType)
 		{
-			List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>> ab = new List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>>();
-			if (this.rewardsByHotType.ContainsKey(aa))
+			List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>> rewards = new List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>>();
+			if (this.rewardsByHotType.ContainsKey(hotType))
 			{
-				ab.AddRange(this.rewardsByHotType[aa]);
+				rewards.AddRange(this.rewardsByHotType[hotType]);
 			}
-			return ab;
+			return rewards;
 		}
 		
-		public void SetRewards(QM_ARCHAEOLOGY_HOT_TYPE aa, List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>> ab)
+		public void SetRewards(QM_ARCHAEOLOGY_HOT_TYPE hotType, List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>> rewards)
 		{
-			if (this.rewardsByHotType.ContainsKey(aa))
+			if (this.rewardsByHotType.ContainsKey(hotType))
 			{
-				this.rewardsByHotType[aa].Clear();
-				this.rewardsByHotType[aa].AddRange(ab);
+				this.rewardsByHotType[hotType].Clear();
+				this.rewardsByHotType[hotType].AddRange(rewards);
 			}
 			else
 			{
-				List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>> ac = new List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>>();
-				ac.AddRange(ab);
-				this.rewardsByHotType.Add(aa, ac);
+				List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>> storedRewards = new List<TupleClass<ECONOMY_RESOURCE_TYPE, int, int>>();
+				storedRewards.AddRange(rewards);
+				this.rewardsByHotType.Add(hotType, storedRewards);
 			}
 		}
 
@@ -69,19 +69,19 @@ namespace Activities
 			{
 				return 10 - this.Progress;
 			}
-			int aa = (this.Progress - 10) % 10;
-			return 10 - aa;
+			int cycleProgress = (this.Progress - 10) % 10;
+			return 10 - cycleProgress;
 		}
 		
 		/// <summary>
 		/// Only a count of exactly 1 uses the single-draw cost; any other count uses the ten-draw
 		/// cost.
 		/// </summary>
-		public int GetOperateCost(int aa)
+		public int GetOperateCost(int count)
 		{
-			QMArchaeologyBasicConfig ab = QMConfigCenter.Instance.ArchBasicConfigMgr.GetConfig((int)this.archType);
-			int ac = (aa != 1) ? ab.iOperateTenCost : ab.iOperateOnceCost;
-			return ac;
+			QMArchaeologyBasicConfig config = QMConfigCenter.Instance.ArchBasicConfigMgr.GetConfig((int)this.archType);
+			int cost = (count != 1) ? config.iOperateTenCost : config.iOperateOnceCost;
+			return cost;
 		}
 		
 		/// <summary>
@@ -90,21 +90,21 @@ namespace Activities
 		/// </summary>
 		public int GetRequiredVip()
 		{
-			QMModuleType aa = QMModuleType.Archaeology;
+			QMModuleType moduleType = QMModuleType.Archaeology;
 			QM_ARCHAEOLOGY_TYPE qM_ARCHAEOLOGY_TYPE = this.archType;
 			if (qM_ARCHAEOLOGY_TYPE != QM_ARCHAEOLOGY_TYPE.NORMAL)
 			{
 				if (qM_ARCHAEOLOGY_TYPE == QM_ARCHAEOLOGY_TYPE.ADVANCED)
 				{
-					aa = QMModuleType.ArchaeologyAdvanced;
+					moduleType = QMModuleType.ArchaeologyAdvanced;
 				}
 			}
 			else
 			{
-				aa = QMModuleType.ArchaeologyNormal;
+				moduleType = QMModuleType.ArchaeologyNormal;
 			}
-			QMModuleOpenConfig ab = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(aa);
-			return ab.iIModuleOpenVip;
+			QMModuleOpenConfig unlockConfig = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(moduleType);
+			return unlockConfig.iIModuleOpenVip;
 		}
 	}
 }

@@ -29,26 +29,26 @@ namespace IntroBehaviours
         /// Stops after logging when the config is null or is not a hero-select config; the step
         /// then never calls Finish.
         /// </summary>
-        public override void Begin(TutorialConfig aa)
+        public override void Begin(TutorialConfig config)
         {
-            if (aa == null)
+            if (config == null)
             {
                 UnityMiddleWare.LogError(EncodedStringCache.aVR());
                 return;
             }
-            base.Begin(aa);
+            base.Begin(config);
 
-            HeroSelectTutorialConfig ab = currentConfig as HeroSelectTutorialConfig;
-            if (ab == null)
+            HeroSelectTutorialConfig selectConfig = currentConfig as HeroSelectTutorialConfig;
+            if (selectConfig == null)
             {
                 UnityMiddleWare.LogError(EncodedStringCache.aVr());
                 return;
             }
-            BaseSoldierBehaviour ac = TutorialManager.Instance.GetSoldierByIndex(ab.TargetIndex);
+            BaseSoldierBehaviour soldier = TutorialManager.Instance.GetSoldierByIndex(selectConfig.TargetIndex);
 
             // The soldier at TargetIndex must be a hero already placed by the manager, or the next
             // line fails.
-            mHeroBehaviour = ac as Battle.HeroBehaviour;
+            mHeroBehaviour = soldier as Battle.HeroBehaviour;
             mHeroBehaviour.OnSelected = OnHeroSelected;
             mHeroBehaviour.SetSkillLocked(false);
 
@@ -57,23 +57,23 @@ namespace IntroBehaviours
 
         private void SetFinger()
         {
-            GameObject aa = TutorialManager.Instance.GetFinger();
-            aa.SetActive(true);
-            aa.GetComponent<FingerBehaviour>().enabled = false;
+            GameObject finger = TutorialManager.Instance.GetFinger();
+            finger.SetActive(true);
+            finger.GetComponent<FingerBehaviour>().enabled = false;
             // The finger and its marker share a parent, so the hero's world position is converted
             // into that parent's space.
-            Vector3 ab = UnityMiddleWare.WorldToLocalPoint(aa.transform.parent, mHeroBehaviour.transform.position);
+            Vector3 position = UnityMiddleWare.WorldToLocalPoint(finger.transform.parent, mHeroBehaviour.transform.position);
 
-            aa.transform.parent.FindChild(EncodedStringCache.Ek()).gameObject.SetActive(true);
-            aa.transform.parent.FindChild(EncodedStringCache.Ek()).localPosition = new Vector3(ab.x, ab.y, -50);
+            finger.transform.parent.FindChild(EncodedStringCache.Ek()).gameObject.SetActive(true);
+            finger.transform.parent.FindChild(EncodedStringCache.Ek()).localPosition = new Vector3(position.x, position.y, -50);
 
             // Offsets the finger 15 units up and right of the hero and puts it nearer the camera
             // (-100) than the marker (-50).
-            ab = new Vector3(ab.x + 15, ab.y + 15, -100);
-            aa.transform.localPosition = ab;
-            aa.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, 60));
+            position = new Vector3(position.x + 15, position.y + 15, -100);
+            finger.transform.localPosition = position;
+            finger.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, 60));
 
-            aa.transform.FindChild(EncodedStringCache.aVT()).GetComponent<TweenPosition>().enabled = true;
+            finger.transform.FindChild(EncodedStringCache.aVT()).GetComponent<TweenPosition>().enabled = true;
         }
 
         /// <summary>
@@ -82,11 +82,11 @@ namespace IntroBehaviours
         /// </summary>
         private void OnHeroSelected()
         {
-            GameObject aa = TutorialManager.Instance.GetFinger();
-            aa.transform.FindChild(EncodedStringCache.aVT()).GetComponent<TweenPosition>().enabled = false;
-            aa.transform.parent.FindChild(EncodedStringCache.Ek()).gameObject.SetActive(false);
+            GameObject finger = TutorialManager.Instance.GetFinger();
+            finger.transform.FindChild(EncodedStringCache.aVT()).GetComponent<TweenPosition>().enabled = false;
+            finger.transform.parent.FindChild(EncodedStringCache.Ek()).gameObject.SetActive(false);
 
-            aa.SetActive(false);
+            finger.SetActive(false);
             mHeroBehaviour.OnSelected = null;
             mHeroBehaviour.SetSkillLocked(true);
             Finish();

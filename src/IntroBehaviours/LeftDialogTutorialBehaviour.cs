@@ -24,15 +24,15 @@ namespace IntroBehaviours
             SetBehaviorType(QMTutorialBehaviorGetType.Left_Dialog);
         }
 
-        public override void Begin(TutorialConfig aa)
+        public override void Begin(TutorialConfig config)
         {
-            base.Begin(aa);
-            LeftDialogTutorialConfig ab = currentConfig as LeftDialogTutorialConfig;
+            base.Begin(config);
+            LeftDialogTutorialConfig dialogConfig = currentConfig as LeftDialogTutorialConfig;
 
             mLeftSpeak = TutorialManager.Instance.GetSpeak();
-            IntroSpeak ac = mLeftSpeak.GetComponent<IntroSpeak>();
+            IntroSpeak introSpeak = mLeftSpeak.GetComponent<IntroSpeak>();
             // The first argument is true here and false in the right-hand dialog step.
-            ac.StartSpeak(true, ab.contentId, ab.NameId, ab.iconName, SpeakOver);
+            introSpeak.StartSpeak(true, dialogConfig.contentId, dialogConfig.NameId, dialogConfig.iconName, SpeakOver);
         }
 
         private void SpeakOver()

@@ -25,18 +25,18 @@ namespace IntroBehaviours
             SetBehaviorType(QMTutorialBehaviorGetType.Monster_Activating);
         }
 
-        public override void Begin(TutorialConfig aa)
+        public override void Begin(TutorialConfig config)
         {
-            if (aa == null)
+            if (config == null)
             {
                 UnityMiddleWare.LogError(EncodedStringCache.aVR());
                 return;
             }
-            base.Begin(aa);
+            base.Begin(config);
 
-            MonsterActivatingTutorialConfig ab = currentConfig as MonsterActivatingTutorialConfig;
-            mMonster = TutorialManager.Instance.GetSoldierByIndex(ab.MonsterIndex) as MonsterBehaviour;
-            mHero = TutorialManager.Instance.GetSoldierByIndex(ab.TargetIndex) as Battle.HeroBehaviour;
+            MonsterActivatingTutorialConfig activatingConfig = currentConfig as MonsterActivatingTutorialConfig;
+            mMonster = TutorialManager.Instance.GetSoldierByIndex(activatingConfig.MonsterIndex) as MonsterBehaviour;
+            mHero = TutorialManager.Instance.GetSoldierByIndex(activatingConfig.TargetIndex) as Battle.HeroBehaviour;
 
             mMonster.OnDeath = OnMonsterDeaded;
             mMonster.OnTargetChanged(mHero);

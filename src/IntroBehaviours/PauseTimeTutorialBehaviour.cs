@@ -24,19 +24,19 @@ namespace IntroBehaviours
             SetBehaviorType(QMTutorialBehaviorGetType.Lock);
         }
 
-        public override void Begin(TutorialConfig aa)
+        public override void Begin(TutorialConfig config)
         {
-            if (aa == null)
+            if (config == null)
             {
                 UnityMiddleWare.LogError(EncodedStringCache.aVu());
                 return;
             }
-            base.Begin(aa);
-            LockTutorialConfig ab = currentConfig as LockTutorialConfig;
+            base.Begin(config);
+            LockTutorialConfig lockConfig = currentConfig as LockTutorialConfig;
             // Runs the stored start event's OnEnd and restores the story handler before the wait
             // begins.
             TutorialManager.Instance.PveStart();
-            CoroutineDriver.Instance.BeginCoroutine(PauseTime(ab.LockTime));
+            CoroutineDriver.Instance.BeginCoroutine(PauseTime(lockConfig.LockTime));
         }
 
         private IEnumerator PauseTime(float t)

@@ -22,19 +22,19 @@ namespace Game.Requests
             SetBehaviorType(QMTutorialBehaviorGetType.Monster_Appear);
         }
 
-        public override void Begin(TutorialConfig aa)
+        public override void Begin(TutorialConfig config)
         {
-            if (aa == null)
+            if (config == null)
             {
                 UnityMiddleWare.LogError(EncodedStringCache.aVR());
                 return;
             }
-            base.Begin(aa);
+            base.Begin(config);
 
-            MonsterAppearTutorialConfig ab = currentConfig as MonsterAppearTutorialConfig;
-            if (ab != null)
+            MonsterAppearTutorialConfig appearConfig = currentConfig as MonsterAppearTutorialConfig;
+            if (appearConfig != null)
             {
-                AddSoldierToScene(ab);
+                AddSoldierToScene(appearConfig);
             }
             else
             {
@@ -44,16 +44,16 @@ namespace Game.Requests
 
         private void AddSoldierToScene(MonsterAppearTutorialConfig config)
         {
-            BaseSoldierBehaviour aa = TutorialManager.Instance.GetSoldierByIndex(config.MonsterIndex);
+            BaseSoldierBehaviour soldier = TutorialManager.Instance.GetSoldierByIndex(config.MonsterIndex);
             // When the index is not in the manager's list, no coroutine starts and the step never
             // finishes.
-            if (aa != null)
+            if (soldier != null)
             {
-                MonsterBehaviour ab = aa as MonsterBehaviour;
-                ab.gameObject.SetActive(true);
+                MonsterBehaviour monster = soldier as MonsterBehaviour;
+                monster.gameObject.SetActive(true);
                 // Animation states are set up after activation, since the object was hidden until
                 // now.
-                ab.SetupAnimationStates();
+                monster.SetupAnimationStates();
                 CoroutineDriver.Instance.BeginCoroutine(MonsterAppear());
             }
         }

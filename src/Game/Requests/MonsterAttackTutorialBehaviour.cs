@@ -26,22 +26,22 @@ namespace Game.Requests
             SetBehaviorType(QMTutorialBehaviorGetType.Monster_Attack);
         }
 
-        public override void Begin(TutorialConfig aa)
+        public override void Begin(TutorialConfig config)
         {
-            if (aa == null)
+            if (config == null)
             {
                 UnityMiddleWare.LogError(EncodedStringCache.aVR());
                 return;
             }
-            base.Begin(aa);
-            MonsterAttackTutorialConfig ab = currentConfig as MonsterAttackTutorialConfig;
-            if (ab == null)
+            base.Begin(config);
+            MonsterAttackTutorialConfig attackConfig = currentConfig as MonsterAttackTutorialConfig;
+            if (attackConfig == null)
             {
                 UnityMiddleWare.LogError(EncodedStringCache.aVV());
                 return;
             }
-            mMonster = TutorialManager.Instance.GetSoldierByIndex(ab.MonsterIndex) as MonsterBehaviour;
-            mHero = TutorialManager.Instance.GetSoldierByIndex(ab.TargetIndex) as HeroBehaviour;
+            mMonster = TutorialManager.Instance.GetSoldierByIndex(attackConfig.MonsterIndex) as MonsterBehaviour;
+            mHero = TutorialManager.Instance.GetSoldierByIndex(attackConfig.TargetIndex) as HeroBehaviour;
             mMonster.OnTargetChanged(mHero);
             // The HP is recorded before the callback is set, so only damage after this point
             // counts.

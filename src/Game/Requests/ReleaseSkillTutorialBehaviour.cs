@@ -27,21 +27,21 @@ namespace Game.Requests
             SetBehaviorType(QMTutorialBehaviorGetType.UseSkill);
         }
 
-        public override void Begin(TutorialConfig aa)
+        public override void Begin(TutorialConfig config)
         {
-            if (aa == null)
+            if (config == null)
             {
                 UnityMiddleWare.LogError(EncodedStringCache.aVt());
                 return;
             }
-            base.Begin(aa);
-            ReleaseSkillTutorialConfig ab = currentConfig as ReleaseSkillTutorialConfig;
+            base.Begin(config);
+            ReleaseSkillTutorialConfig skillConfig = currentConfig as ReleaseSkillTutorialConfig;
 
-            mHero = TutorialManager.Instance.GetSoldierByIndex(ab.SourceIndex) as HeroBehaviour;
+            mHero = TutorialManager.Instance.GetSoldierByIndex(skillConfig.SourceIndex) as HeroBehaviour;
             FightController.GetInstance().SetPveStarting(true);
-            HeroIconBehaviour ac = FightHudTutorialMode.ChildInstance.GetHeroIconBehaviour(mHero.GetRallyPosition());
+            HeroIconBehaviour heroIcon = FightHudTutorialMode.ChildInstance.GetHeroIconBehaviour(mHero.GetRallyPosition());
             // Without the hero's icon the step returns with no callbacks, so it never finishes.
-            if (ac == null)
+            if (heroIcon == null)
             {
                 return;
             }
@@ -51,17 +51,17 @@ namespace Game.Requests
             // Rotated 120 degrees here, against 60 in hero select, so the finger points at the
             // icon from another side.
             mFinger.transform.localRotation = Quaternion.Euler(new Vector3(0, 0, 120));
-            Vector3 ad = UnityMiddleWare.WorldToLocalPoint(mFinger.transform.parent, ac.mAllSkillIcon[0].transform.position);
+            Vector3 position = UnityMiddleWare.WorldToLocalPoint(mFinger.transform.parent, heroIcon.mAllSkillIcon[0].transform.position);
             mFinger.transform.parent.FindChild(EncodedStringCache.Ek()).gameObject.SetActive(true);
-            mFinger.transform.parent.FindChild(EncodedStringCache.Ek()).localPosition = new Vector3(ad.x, ad.y, -10);
+            mFinger.transform.parent.FindChild(EncodedStringCache.Ek()).localPosition = new Vector3(position.x, position.y, -10);
             // The finger is 15 units above the icon and at -100, nearer the camera than the marker
             // at -10.
-            ad = new Vector3(ad.x, ad.y + 15, -100);
-            mFinger.transform.localPosition = ad;
+            position = new Vector3(position.x, position.y + 15, -100);
+            mFinger.transform.localPosition = position;
 
             mFinger.transform.FindChild(EncodedStringCache.aVT()).GetComponent<TweenPosition>().enabled = true;
 
-            mTargetSoldier = TutorialManager.Instance.GetSoldierByIndex(ab.TargetIndex);
+            mTargetSoldier = TutorialManager.Instance.GetSoldierByIndex(skillConfig.TargetIndex);
             mHero.SelectTarget(mTargetSoldier);
 
             // Only this hero is unsilenced, so only its skill can move the step on.

@@ -23,15 +23,15 @@ namespace Game.Requests
             SetBehaviorType(QMTutorialBehaviorGetType.Right_Dialog);
         }
 
-        public override void Begin(TutorialConfig aa)
+        public override void Begin(TutorialConfig config)
         {
-            base.Begin(aa);
-            RightDialogTutorialConfig ab = currentConfig as RightDialogTutorialConfig;
+            base.Begin(config);
+            RightDialogTutorialConfig dialogConfig = currentConfig as RightDialogTutorialConfig;
 
             mRightSpeak = TutorialManager.Instance.GetSpeak();
-            IntroSpeak ac = mRightSpeak.GetComponent<IntroSpeak>();
+            IntroSpeak introSpeak = mRightSpeak.GetComponent<IntroSpeak>();
             // The first argument is false here and true in the left-hand dialog step.
-            ac.StartSpeak(false, ab.contentId, ab.NameId, ab.iconName, SpeakOver);
+            introSpeak.StartSpeak(false, dialogConfig.contentId, dialogConfig.NameId, dialogConfig.iconName, SpeakOver);
         }
 
         private void SpeakOver()

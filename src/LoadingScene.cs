@@ -142,9 +142,9 @@ public class LoadingScene : MonoBehaviour
         }
         else
         {
-            ElementType bd = GameContext.GetInstance().GetFightType();
+            ElementType fight_type = GameContext.GetInstance().GetFightType();
             // Banner fights, which include tutorials, have no wave monsters to pool.
-            if (bd != ElementType.Banner)
+            if (fight_type != ElementType.Banner)
             {
                 InitPveStoryResource();
                 Dictionary<int, int> need_monster_sum = ComputeNeededMonster();
@@ -171,24 +171,24 @@ public class LoadingScene : MonoBehaviour
     /// </summary>
     private void InitHeroResource()
     {
-        Traps.PlayerData ya = GameContext.GetInstance().GetSelfPlayerData();
-        Array ab = Enum.GetValues(typeof(FormationSlot));
-        for (int ac = 0; ac < ab.Length; ac++)
+        Traps.PlayerData player_data = GameContext.GetInstance().GetSelfPlayerData();
+        Array slots = Enum.GetValues(typeof(FormationSlot));
+        for (int i = 0; i < slots.Length; i++)
         {
-            FormationSlot ad = (FormationSlot)ab.GetValue(ac);
-            Hero ae = ya.GetFightHero(GameContext.GetInstance().GetSelfFightListType(), ad);
-            if (ae != null)
+            FormationSlot slot = (FormationSlot)slots.GetValue(i);
+            Hero hero = player_data.GetFightHero(GameContext.GetInstance().GetSelfFightListType(), slot);
+            if (hero != null)
             {
-                HeroConfig af = ae.Config();
-                string ag = af.ModelName;
-                FightRoleModelManager.PreloadModel(ag, false);
-                FightEffectManager.PreloadUnitEffects(ae.SoldierAttribute());
+                HeroConfig hero_conf = hero.Config();
+                string model_name = hero_conf.ModelName;
+                FightRoleModelManager.PreloadModel(model_name, false);
+                FightEffectManager.PreloadUnitEffects(hero.SoldierAttribute());
                 // One folder pool entry is added per hero present in the formation.
                 ResourcePool.AddResource(Strings.EncodedStringCache.fH());
             }
             else
             {
-                UnityMiddleWare.Log(Strings.EncodedStringCache.ws() + ad);
+                UnityMiddleWare.Log(Strings.EncodedStringCache.ws() + slot);
             }
         }
     }
@@ -198,49 +198,49 @@ public class LoadingScene : MonoBehaviour
     /// </summary>
     private void InitDefendHeroResource()
     {
-        Traps.PlayerData ya = GameContext.GetInstance().GetEnemyPlayerData();
-        Array ab = Enum.GetValues(typeof(FormationSlot));
-        for (int ac = 0; ac < ab.Length; ac++)
+        Traps.PlayerData enemy_data = GameContext.GetInstance().GetEnemyPlayerData();
+        Array slots = Enum.GetValues(typeof(FormationSlot));
+        for (int i = 0; i < slots.Length; i++)
         {
-            FormationSlot ad = (FormationSlot)ab.GetValue(ac);
-            Hero ae = ya.GetFightHero(FIGHT_LIST_TYPE.FIGHT_LIST_TYPE_DEFEND, ad);
-            if (ae != null)
+            FormationSlot slot = (FormationSlot)slots.GetValue(i);
+            Hero hero = enemy_data.GetFightHero(FIGHT_LIST_TYPE.FIGHT_LIST_TYPE_DEFEND, slot);
+            if (hero != null)
             {
-                HeroConfig af = ae.Config();
-                string ag = af.ModelName;
-                FightRoleModelManager.PreloadModel(ag, false);
-                FightEffectManager.PreloadUnitEffects(ae.SoldierAttribute());
+                HeroConfig hero_conf = hero.Config();
+                string model_name = hero_conf.ModelName;
+                FightRoleModelManager.PreloadModel(model_name, false);
+                FightEffectManager.PreloadUnitEffects(hero.SoldierAttribute());
                 ResourcePool.AddResource(Strings.EncodedStringCache.fH());
             }
             else
             {
-                UnityMiddleWare.LogError(Strings.EncodedStringCache.ws() + ad);
+                UnityMiddleWare.LogError(Strings.EncodedStringCache.ws() + slot);
             }
         }
     }
 
     private void InitQualifyingDefendHeroResource()
     {
-        Traps.PlayerData ya = GameContext.GetInstance().GetEnemyPlayerData();
-        List<FormationSlot> yb = BanPickState.GetInstance().GetEnemyBanHeros();
-        Array ab = Enum.GetValues(typeof(FormationSlot));
-        for (int ac = 0; ac < ab.Length; ac++)
+        Traps.PlayerData enemy_data = GameContext.GetInstance().GetEnemyPlayerData();
+        List<FormationSlot> banned_slots = BanPickState.GetInstance().GetEnemyBanHeros();
+        Array slots = Enum.GetValues(typeof(FormationSlot));
+        for (int i = 0; i < slots.Length; i++)
         {
-            FormationSlot ad = (FormationSlot)ab.GetValue(ac);
-            if (!yb.Contains(ad))
+            FormationSlot slot = (FormationSlot)slots.GetValue(i);
+            if (!banned_slots.Contains(slot))
             {
-                Hero ae = ya.GetFightHero(FIGHT_LIST_TYPE.FIGHT_LIST_TYPE_REWAED, ad);
-                if (ae != null)
+                Hero hero = enemy_data.GetFightHero(FIGHT_LIST_TYPE.FIGHT_LIST_TYPE_REWAED, slot);
+                if (hero != null)
                 {
-                    HeroConfig af = ae.Config();
-                    string ag = af.ModelName;
-                    FightRoleModelManager.PreloadModel(ag, false);
-                    FightEffectManager.PreloadUnitEffects(ae.SoldierAttribute());
+                    HeroConfig hero_conf = hero.Config();
+                    string model_name = hero_conf.ModelName;
+                    FightRoleModelManager.PreloadModel(model_name, false);
+                    FightEffectManager.PreloadUnitEffects(hero.SoldierAttribute());
                     ResourcePool.AddResource(Strings.EncodedStringCache.fH());
                 }
                 else
                 {
-                    UnityMiddleWare.LogError(Strings.EncodedStringCache.ws() + ad);
+                    UnityMiddleWare.LogError(Strings.EncodedStringCache.ws() + slot);
                 }
             }
         }
@@ -344,9 +344,9 @@ public class LoadingScene : MonoBehaviour
                         // CollectBattleStoryResources.
                         MonsterConfig monsterConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monsterID, 0);
 
-                        string aj = monsterConfig.ModelName;
+                        string model_name = monsterConfig.ModelName;
 
-                        FightRoleModelManager.PreloadModel(aj, false);
+                        FightRoleModelManager.PreloadModel(model_name, false);
                     }
                 }
             }

@@ -32,9 +32,9 @@ public class ActivityNormalItem : MonoBehaviour
     /// Must run before Refresh; Refresh returns without changes until both the activity and the
     /// tier are set.
     /// </summary>
-    public void Init(RewardActivity ad, ActivityReward activityRewardData)
+    public void Init(RewardActivity activityData, ActivityReward activityRewardData)
     {
-        mActivityData = ad;
+        mActivityData = activityData;
         mActivityRewardData = activityRewardData;
         Init();
     }

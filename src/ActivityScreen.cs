@@ -358,9 +358,9 @@ public partial class ActivityScreen : PopRegisteredInScreenType
     /// Selection highlight moves only when the panel switch succeeds. A refused click, such as a
     /// locked module or an expired activity, keeps the old tab highlighted.
     /// </summary>
-    public void OnTagBtnClick(DailyActivityType type, ActivityEntry ad, GameObject go)
+    public void OnTagBtnClick(DailyActivityType type, ActivityEntry activityData, GameObject go)
     {
-        if (TagBtnClick(type, ad))
+        if (TagBtnClick(type, activityData))
         {
             for (int cnt = 0; cnt < mActivityTagBtnList.Count; ++cnt)
             {
@@ -385,22 +385,22 @@ public partial class ActivityScreen : PopRegisteredInScreenType
     /// Returns false to reject the tab switch. Rejected clicks still run the side effects above the
     /// guards, such as saving the recharge pref.
     /// </summary>
-    bool TagBtnClick(DailyActivityType dat, ActivityEntry ad)
+    bool TagBtnClick(DailyActivityType dat, ActivityEntry activityData)
     {
         DailyActivityType type = dat;
         if (type == DailyActivityType.RECHARGE_REWARD)// 连续充值
         {
             // Stores this activity's end time under a per-player key before the recharge-reward
-            // red point is refreshed. ad must be non-null for this type.
+            // red point is refreshed. activityData must be non-null for this type.
             string prefKey = GameContext.GetPlayerMgr().GetMyPlayerInfo().GetUin().ToString() + LOGIN_REWARD_TIMES;
-            PlayerPrefs.SetInt(prefKey, ad.GetEndTime());
+            PlayerPrefs.SetInt(prefKey, activityData.GetEndTime());
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.ACTIVITY_RECHARGE_REWARD);
         }
         else if (type == DailyActivityType.DOUBLE_BATTLE)
         {
-            if (ad as DoubleBattleActivity != null)
+            if (activityData as DoubleBattleActivity != null)
             {
-                DoubleBattleActivity dad = ad as DoubleBattleActivity;
+                DoubleBattleActivity dad = activityData as DoubleBattleActivity;
                 dad.GetActivityType();
             }
         }
@@ -415,7 +415,7 @@ public partial class ActivityScreen : PopRegisteredInScreenType
         // notice and refuses the switch.
         if (ActivityManager.GetInstance().IsDailyRewardType(type))
         {
-            if (ad == null || GameUtility.GetServerTimestamp() > ad.GetEndTime())
+            if (activityData == null || GameUtility.GetServerTimestamp() > activityData.GetEndTime())
             {
                 NoticeManager.Instance.PopNotice(COST_END, 27017, ColorTag.Tone9, NoticeStyle.DefaultParam);
                 return false;
@@ -450,7 +450,7 @@ public partial class ActivityScreen : PopRegisteredInScreenType
             {
                 // When the data is not an ExchangeActivity the panel is shown without Init and the
                 // switch still counts as success.
-                ExchangeActivity convert_data = ad as ExchangeActivity;
+                ExchangeActivity convert_data = activityData as ExchangeActivity;
                 if (convert_data != null)
                 {
                     child_go.GetComponent<ActivityTimeLimitConvertScreen>().Init(convert_data);
@@ -459,7 +459,7 @@ public partial class ActivityScreen : PopRegisteredInScreenType
             }
             else if (type == DailyActivityType.ACTIVITY_TIME_SALE)
             {
-                ExchangeActivity buy_data = ad as ExchangeActivity;
+                ExchangeActivity buy_data = activityData as ExchangeActivity;
                 if (buy_data != null)
                 {
                     child_go.GetComponent<ActivityTimeLimitBuyScreen>().Init(buy_data);
@@ -468,9 +468,9 @@ public partial class ActivityScreen : PopRegisteredInScreenType
             }
             else if (type == DailyActivityType.DOUBLE_BATTLE)
             {
-                if (ad as DoubleBattleActivity != null)
+                if (activityData as DoubleBattleActivity != null)
                 {
-                    child_go.GetComponent<DoubleActivityPanel>().SetData(ad as DoubleBattleActivity);
+                    child_go.GetComponent<DoubleActivityPanel>().SetData(activityData as DoubleBattleActivity);
                 }
                 return true;
             }

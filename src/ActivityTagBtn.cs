@@ -28,11 +28,11 @@ public class ActivityTagBtn : MonoBehaviour
     /// <summary>
     /// Called again when buttons are rebound, so every field and visual is overwritten each time.
     /// </summary>
-    public void Init(DailyActivityType dat, ActivityScreen activityScreen, ActivityEntry ad)
+    public void Init(DailyActivityType dat, ActivityScreen activityScreen, ActivityEntry activityData)
     {
         mActivityBtnType = dat;
         mActivityScreen = activityScreen;
-        mActivityData = ad;
+        mActivityData = activityData;
         Init();
     }
 
@@ -298,10 +298,10 @@ public class ActivityTagBtn : MonoBehaviour
             case DailyActivityType.ACTIVITY_TIME_SALE:
                 if (mActivityData != null)
                 {
-                    ExchangeActivity ah = mActivityData as ExchangeActivity;
-                    if (ah != null)
+                    ExchangeActivity exchange_data = mActivityData as ExchangeActivity;
+                    if (exchange_data != null)
                     {
-                        type = ah.ActiveNotice;
+                        type = exchange_data.ActiveNotice;
                     }
                 }
                 break;

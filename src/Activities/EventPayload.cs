@@ -16,17 +16,17 @@ namespace Activities
 
 		public EventPayload.EventEndDelegate OnEnd;
 
-		public EventPayload(EventKind aa, int ab, float ac, EventPayload.EventEndDelegate ad)
+		public EventPayload(EventKind kind, int value, float ratio, EventPayload.EventEndDelegate onEnd)
 		{
-			this.kind = aa;
-			this.value = ab;
-			this.ratio = ac;
-			this.OnEnd = ad;
+			this.kind = kind;
+			this.value = value;
+			this.ratio = ratio;
+			this.OnEnd = onEnd;
 		}
 
-		public void SetKind(EventKind aa)
+		public void SetKind(EventKind kind)
 		{
-			this.kind = aa;
+			this.kind = kind;
 		}
 
 		public EventKind Kind()
@@ -34,9 +34,9 @@ namespace Activities
 			return this.kind;
 		}
 
-		public void SetValue(int aa)
+		public void SetValue(int value)
 		{
-			this.value = aa;
+			this.value = value;
 		}
 
 		public int Value()
@@ -44,9 +44,9 @@ namespace Activities
 			return this.value;
 		}
 
-		public void SetRatio(float aa)
+		public void SetRatio(float ratio)
 		{
-			this.ratio = aa;
+			this.ratio = ratio;
 		}
 
 		public float Ratio()

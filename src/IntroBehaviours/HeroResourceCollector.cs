@@ -25,47 +25,47 @@ namespace IntroBehaviours
         /// </summary>
         protected override void CollectHeroResources()
         {
-            Traps.PlayerData ya = GameContext.GetInstance().GetSelfPlayerData();
-            List<FormationSlot> yb = BanPickState.GetInstance().GetSelfBanHeros();
-            Array ab = Enum.GetValues(typeof(FormationSlot));
-            for (int s = 0; s < ab.Length; s++)
+            Traps.PlayerData player_data = GameContext.GetInstance().GetSelfPlayerData();
+            List<FormationSlot> banned_slots = BanPickState.GetInstance().GetSelfBanHeros();
+            Array slots = Enum.GetValues(typeof(FormationSlot));
+            for (int s = 0; s < slots.Length; s++)
             {
-                FormationSlot yc = (FormationSlot)ab.GetValue(s);
-                if (!yb.Contains(yc))
+                FormationSlot slot = (FormationSlot)slots.GetValue(s);
+                if (!banned_slots.Contains(slot))
                 {
-                    Hero yd = ya.GetFightHero(GameContext.GetInstance().GetSelfFightListType(), yc);
-                    if (yd != null)
+                    Hero hero = player_data.GetFightHero(GameContext.GetInstance().GetSelfFightListType(), slot);
+                    if (hero != null)
                     {
-                        HeroConfig ae = yd.Config();
-                        string yf = ae.ModelName;
-                        AddResource(global::Traps.ResourceType.SmAnimation, yf);
-                        AddResource(global::Traps.ResourceType.TextureDetail, ae.IconName);
-                        CollectSkillEffects(yd.SoldierAttribute());
-                        CollectUnitResources(yd.SoldierAttribute());
+                        HeroConfig hero_conf = hero.Config();
+                        string model_name = hero_conf.ModelName;
+                        AddResource(global::Traps.ResourceType.SmAnimation, model_name);
+                        AddResource(global::Traps.ResourceType.TextureDetail, hero_conf.IconName);
+                        CollectSkillEffects(hero.SoldierAttribute());
+                        CollectUnitResources(hero.SoldierAttribute());
                     }
                 }
             }
         }
         protected override void CollectDefendHeroResources()
         {
-            Traps.PlayerData ya = GameContext.GetInstance().GetEnemyPlayerData();
-            List<FormationSlot> yb = BanPickState.GetInstance().GetEnemyBanHeros();
-            Array ab = Enum.GetValues(typeof(FormationSlot));
-            for (int s = 0; s < ab.Length; s++)
+            Traps.PlayerData enemy_data = GameContext.GetInstance().GetEnemyPlayerData();
+            List<FormationSlot> banned_slots = BanPickState.GetInstance().GetEnemyBanHeros();
+            Array slots = Enum.GetValues(typeof(FormationSlot));
+            for (int s = 0; s < slots.Length; s++)
             {
-                FormationSlot yc = (FormationSlot)ab.GetValue(s);
-                if (!yb.Contains(yc))
+                FormationSlot slot = (FormationSlot)slots.GetValue(s);
+                if (!banned_slots.Contains(slot))
                 {
                     // Enemy qualifying heroes come from the REWAED list, not DEFEND, and must
                     // match InitQualifyingDefendHeroResource.
-                    Hero yd = ya.GetFightHero(FIGHT_LIST_TYPE.FIGHT_LIST_TYPE_REWAED, yc);
-                    if (yd != null)
+                    Hero hero = enemy_data.GetFightHero(FIGHT_LIST_TYPE.FIGHT_LIST_TYPE_REWAED, slot);
+                    if (hero != null)
                     {
-                        HeroConfig ae = yd.Config();
-                        string yf = ae.ModelName;
-                        AddResource(global::Traps.ResourceType.SmAnimation, yf);
-                        AddResource(global::Traps.ResourceType.TextureDetail, ae.IconName);
-                        CollectUnitResources(yd.SoldierAttribute());
+                        HeroConfig hero_conf = hero.Config();
+                        string model_name = hero_conf.ModelName;
+                        AddResource(global::Traps.ResourceType.SmAnimation, model_name);
+                        AddResource(global::Traps.ResourceType.TextureDetail, hero_conf.IconName);
+                        CollectUnitResources(hero.SoldierAttribute());
                     }
                 }
             }

@@ -18,12 +18,12 @@ namespace App.Smithy
         /// Returns a new list; the input list is left in its original order. An empty input gives
         /// an empty list.
         /// </summary>
-        public static List<Hero> SortAccessories(List<Hero> aa, SmithyScreen.OperationType ab)
+        public static List<Hero> SortAccessories(List<Hero> heroes, SmithyScreen.OperationType oType)
         {
             List<InfoToBeSorted<Hero>> list = new List<InfoToBeSorted<Hero>>();
-            foreach (Hero hero in aa)
+            foreach (Hero hero in heroes)
             {
-                list.Add(new InfoToBeSorted<Hero>(CreateHeroInfoSortIDStr(hero, ab), hero));
+                list.Add(new InfoToBeSorted<Hero>(CreateHeroInfoSortIDStr(hero, oType), hero));
             }
             // List.Sort is not stable, so heroes with equal keys may come out in any relative
             // order.
@@ -124,12 +124,12 @@ namespace App.Smithy
         /// <summary>
         /// Same procedure as the hero overload, keyed by CreateEquipInfoSortIDStr.
         /// </summary>
-        public static List<NormalEquipment> SortAccessories(List<NormalEquipment> aa, SmithyScreen.OperationType ab)
+        public static List<NormalEquipment> SortAccessories(List<NormalEquipment> equips, SmithyScreen.OperationType oType)
         {
             List<InfoToBeSorted<NormalEquipment>> list = new List<InfoToBeSorted<NormalEquipment>>();
-            foreach (NormalEquipment equip in aa)
+            foreach (NormalEquipment equip in equips)
             {
-                list.Add(new InfoToBeSorted<NormalEquipment>(CreateEquipInfoSortIDStr(equip, ab), equip));
+                list.Add(new InfoToBeSorted<NormalEquipment>(CreateEquipInfoSortIDStr(equip, oType), equip));
             }
             list.Sort(new Comparison<InfoToBeSorted<NormalEquipment>>(CompareSortIDStrOfInfoToSort));
             List<NormalEquipment> list2 = new List<NormalEquipment>();
@@ -199,12 +199,12 @@ namespace App.Smithy
         /// <summary>
         /// Same procedure as the other overloads, keyed by CreateAccInfoSortIDStr.
         /// </summary>
-        public static List<JewelryItem2> SortAccessories(List<JewelryItem2> aa, SmithyScreen.OperationType ab)
+        public static List<JewelryItem2> SortAccessories(List<JewelryItem2> accs, SmithyScreen.OperationType oType)
         {
             List<InfoToBeSorted<JewelryItem2>> list = new List<InfoToBeSorted<JewelryItem2>>();
-            foreach (JewelryItem2 acc in aa)
+            foreach (JewelryItem2 acc in accs)
             {
-                list.Add(new InfoToBeSorted<JewelryItem2>(CreateAccInfoSortIDStr(acc, ab), acc));
+                list.Add(new InfoToBeSorted<JewelryItem2>(CreateAccInfoSortIDStr(acc, oType), acc));
             }
             list.Sort(new Comparison<InfoToBeSorted<JewelryItem2>>(CompareSortIDStrOfInfoToSort));
             List<JewelryItem2> list2 = new List<JewelryItem2>();

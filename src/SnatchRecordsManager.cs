@@ -64,9 +64,9 @@ public class SnatchRecordsManager : MonoBehaviour {
             }
             else
             {
-                for (int ab = 0; ab < mItems.Count; ab++)
+                for (int i = 0; i < mItems.Count; i++)
                 {
-                    mItems[ab].Init(mRecords[ab]);
+                    mItems[i].Init(mRecords[i]);
                 }
                 mTable.GetComponent<UITable>().Reposition();
             }

@@ -387,9 +387,9 @@ namespace Activities
         {
             return mHasMaterial;
         }
-        public void SetHasMaterial(bool aa)
+        public void SetHasMaterial(bool value)
         {
-            mHasMaterial = aa;
+            mHasMaterial = value;
         }
 
         #region 对应的原料图标名称

@@ -1,6 +1,6 @@
 // The engine's part of the start, and no more: the scene's root object (an engine asset, so a blank placeholder)
 // gets the program's own first class, QMSplashController, or the scene root class named as the first argument;
-// then frames run (second argument: how many) and the program's log is printed by the engine stand-in.
+// then frames run (second argument: how many) and the program's log is printed by the engine stubs.
 using System;
 using UnityEngine;
 

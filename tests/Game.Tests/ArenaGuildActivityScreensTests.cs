@@ -12,7 +12,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI (issue 8, job 3): the qualifying (arena family), guild creation, tailor and hero journey screens, each on
+// Screens and UI: the qualifying (arena family), guild creation, tailor and hero journey screens, each on
 // the page object RootUIManager loaded, show client state and config rows and send their requests from their buttons.
 [Collection("Engine")]
 public class ArenaGuildActivityScreensTests : IDisposable

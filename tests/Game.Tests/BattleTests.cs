@@ -11,8 +11,8 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Battle (issue 9): the Lua runtime the fight scripts run in, the attribute modifiers buffs and
-    /// equipment stack on a soldier, and how the fight modes start and end (job 5).
+    /// Battle: the Lua runtime the fight scripts run in, the attribute modifiers buffs and
+    /// equipment stack on a soldier, and how the fight modes start and end.
     [Collection("Engine")]
     public class BattleTests : IDisposable
     {

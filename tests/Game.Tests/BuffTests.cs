@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Skills and buffs (issue 9, job 2) on the live soldiers of a PVE level started as PveFightTests
+    /// Skills and buffs on the live soldiers of a PVE level started as PveFightTests
     /// starts it: each buff changes its target as the code rules and stops on expiry.
     [Collection("Engine")]
     public class BuffTests

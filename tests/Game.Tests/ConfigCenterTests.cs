@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// QMConfigCenter.Init over table files written as the records' load reads them (issue 6).
+    /// QMConfigCenter.Init over table files written as the records' load reads them.
     [Collection("Engine")]
     public class ConfigCenterTests : IDisposable
     {

@@ -3,9 +3,9 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Engine stand-in (issue 4), through the project's own engine scripts: the frame loop with a coroutine and a tween,
+// The engine stubs, through the project's own engine scripts: the frame loop with a coroutine and a tween,
 // and widgets keeping what a script sets (a coroutine resuming after a WWW read runs in ConfigCenterTests).
-// The engine stand-in is one world driven from one thread, like Unity's main thread: no two tests run at once.
+// The engine stubs are one world driven from one thread, like Unity's main thread: no two tests run at once.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 [Collection("Engine")]

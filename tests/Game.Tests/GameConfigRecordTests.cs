@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Config records over the TDR buffers (issue 3).
+    /// Config records over the TDR buffers.
     public class GameConfigRecordTests
     {
         static QMAvatarConfig Avatar()

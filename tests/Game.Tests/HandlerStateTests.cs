@@ -9,7 +9,7 @@ using GameProtocol;
 using GameProtocol.CS;
 using Xunit;
 
-// Answers and notifies that change the client state their handlers own (issue 7, job 2), read
+// Answers and notifies that change the client state their handlers own, read
 // against config tables written as the records' load reads them.
 [Collection("Network")]
 public class HandlerStateTests

@@ -12,7 +12,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI (issue 8): the main UI's gold, level, name and fight power; bag item, hero (train, star), equipment
+// Screens and UI: the main UI's gold, level, name and fight power; bag item, hero (train, star), equipment
 // (strengthen, refine), settings and nickname screens, each through its screen class on the page object RootUIManager loaded.
 [Collection("Engine")]
 public class HeroBagScreensTests

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Battle (issue 9), jobs 3-4: story and tutorial steps, the Lua runtime.
+    /// Battle: story and tutorial steps, the Lua runtime.
     [Collection("Engine")]
     public class IntroModeTests : IDisposable
     {

@@ -12,7 +12,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// The login job from the login scene's own classes (LoginRootUI, LoginScreen, BaseLogin) against the server stand-in.
+// The login from the login scene's own classes (LoginRootUI, LoginScreen, BaseLogin) against the stub zone server.
 [Collection("Network")]
 public class LoginFlowTests : IDisposable
 {

@@ -10,7 +10,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI (issue 8, jobs 1 and 3): the screens the main scene leads to (athletics and its modes, smithy and its
+// Screens and UI: the screens the main scene leads to (athletics and its modes, smithy and its
 // mysterious store, guild main, world boss, both rankings) load through RootUIManager on their layer under the main UI;
 // the PVE ranking asks for its board and lists the answer.
 [Collection("Engine")]

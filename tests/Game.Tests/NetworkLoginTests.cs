@@ -6,7 +6,7 @@ using GameProtocol;
 using GameRequests;
 using Xunit;
 
-// The network job through the program's own classes, against the server stand-in on a free loopback port.
+// The network code through the program's own classes, against the stub zone server on a free loopback port.
 [Collection("Network")]
 public class NetworkLoginTests : IDisposable
 {
@@ -50,9 +50,9 @@ public class NetworkLoginTests : IDisposable
     }
 }
 
-// The server stand-in on a free loopback port, the client's zone connection registered to it, and the message box prefab
+// The stub zone server on a free loopback port, the client's zone connection registered to it, and the message box prefab
 // with its script, as the editor gives it (the loading overlay shows on it when an answer comes in a later second than its
-// request): the tests against the stand-in share it.
+// request): the tests against the stub server share it.
 sealed class ZoneServerLink : IDisposable
 {
     public readonly ZoneServer Server = ZoneServer.Start(0);

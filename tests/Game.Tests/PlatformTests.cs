@@ -19,7 +19,7 @@ using UnityEngine;
 using Xunit;
 using ZoneRequests;
 
-// Platform and media (issue 10): voice, resource update, platform login and recharge, push settings, quit and app events.
+// Platform and media: voice, resource update, platform login and recharge, push settings, quit and app events.
 [Collection("Engine")]
 public class PlatformTests
 {
@@ -374,7 +374,7 @@ public class PlatformTests
         }
     }
 
-    // ---------- the game-state reset and the pushes on the tables' own members (issue 17) ----------
+    // ---------- the game-state reset and the pushes on the tables' own members ----------
 
     [Fact]
     public void GameStateResetAndPushRegistration_ReadTheRowsTheTablesHoldUnderTheirOwnMembers()

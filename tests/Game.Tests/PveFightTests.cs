@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// A PVE fight (issue 9): FightScene builds the player's heroes and the level's monster waves
+    /// A PVE fight: FightScene builds the player's heroes and the level's monster waves
     /// from config tables, the soldiers fight frame by frame, and the end goes to PveFinFightRequest.
     [Collection("Engine")]
     public class PveFightTests

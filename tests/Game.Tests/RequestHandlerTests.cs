@@ -16,7 +16,7 @@ using ProtoBuf;
 using Xunit;
 using ZoneRequests;
 
-// Requests and protocol handlers (issue 7): what each request puts on the wire, read back by a
+// Requests and protocol handlers: what each request puts on the wire, read back by a
 // loopback listener of the test's own, and what the registered handlers do with the server's answers.
 [Collection("Network")]
 public class RequestHandlerTests : IDisposable

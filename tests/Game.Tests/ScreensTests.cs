@@ -9,7 +9,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI (issue 8): RootUIManager's layers, the module lock and PageManager's queue.
+// Screens and UI: RootUIManager's layers, the module lock and PageManager's queue.
 [Collection("Engine")]
 public class ScreensTests
 {
@@ -137,7 +137,7 @@ public class ScreensTests
         }
     }
 
-    // Issue 18: the screens the code switches to or queues that had no entry (../shared/gaps/screens-without-entry.tsv).
+    // Screens the code switches to or queues.
     static readonly SCREEN_TYPE[] s_screensOpened =
     {
         SCREEN_TYPE.TAVERN, SCREEN_TYPE.MineScreen, SCREEN_TYPE.SCREEN_FORMATION, SCREEN_TYPE.GUILD_LAUNCH_SCREEN, SCREEN_TYPE.PVE_REWARD,

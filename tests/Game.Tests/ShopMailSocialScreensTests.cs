@@ -11,7 +11,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI (issue 8, job 3): mail, sign-in, buddies, the diamond mall, guild store, black market and chat, each through its screen class
+// Screens and UI: mail, sign-in, buddies, the diamond mall, guild store, black market and chat, each through its screen class
 // on the page object RootUIManager loaded; what a button sends is read back by a loopback listener.
 [Collection("Engine")]
 public class ShopMailSocialScreensTests : IDisposable

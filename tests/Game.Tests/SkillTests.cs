@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// Skills (issue 9, job 2): a hero's active skill from its skill bank, cast in the PVE fight,
+    /// Skills: a hero's active skill from its skill bank, cast in the PVE fight,
     /// hurts its target as its config says; a passive skill changes the hero's skills on its event.
     [Collection("Engine")]
     public class SkillTests

@@ -12,7 +12,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI (issue 8, job 3): the smithy, the world boss and the guild levels (Activities/), each through its screen
+// Screens and UI: the smithy, the world boss and the guild levels (Activities/), each through its screen
 // class on the page object RootUIManager loaded; what a button sends is read back by a loopback listener. (Daily tasks
 // and the activity screen build their rows from the prefab's template row, which a placeholder table lacks: not tested.)
 [Collection("Engine")]

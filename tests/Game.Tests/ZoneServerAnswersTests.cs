@@ -11,7 +11,7 @@ using ProgressRequests;
 using Xunit;
 using ZoneRequests;
 
-// The program's requests answered by the server stand-in, each answer read by the program's own handler (issue 19).
+// The program's requests answered by the stub zone server, each answer read by the program's own handler.
 [Collection("Network")]
 public class ZoneServerAnswersTests : IDisposable
 {

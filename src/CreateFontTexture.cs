@@ -1,7 +1,7 @@
 using UnityEngine;
 
-// Sits on the login scene's UI root; the dynamic font texture it builds is the engine's, so the
-// engine stand-in only records the request.
+// Sits on the login scene's UI root; the dynamic font texture is the engine's to build, so CreateFont
+// only logs the request.
 public class CreateFontTexture : MonoBehaviour
 {
     public void CreateFont()

@@ -1,7 +1,7 @@
 /// <summary>
 /// Result codes the login and reply handlers compare iResult with. Success is 0; the numbers of
 /// the other codes are the server's and are not in the repository, so they only need to differ
-/// from 0 and from each other (the server stand-in answers 0).
+/// from 0 and from each other (the stub zone server answers 0).
 /// </summary>
 public static class ErrorCodeDefine
 {

@@ -172,7 +172,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
 
         Click(screen, HerosJourney.BOTTOM_PART_NAME + "/" + HerosJourney.RESTART_BTN_NAME);
         Click(screen, HerosJourney.RESET_PANEL_NAME + "/Btn_Ok");
-        Assert.Equal((ProtocolMsgID)1827, Assert.Single(m_zone.Sent()).m_stMsgHead.m_uiMsgID);
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_RESETANABASIS_REQUEST, Assert.Single(m_zone.Sent()).m_stMsgHead.m_uiMsgID);
 
         journey.UpdateJourneyState(0, 4, 15, 0, null, null, 4);
         Click(screen, HerosJourney.BOTTOM_PART_NAME + "/" + HerosJourney.RESTART_BTN_NAME);

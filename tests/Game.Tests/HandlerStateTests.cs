@@ -79,12 +79,12 @@ public class HandlerStateTests
         LoadTables(Table("QMPropConfig",
             new QMPropConfig { iProp_id = 10001, iProp_use_type = (int)QMFuncType.FUNC_PVPTIMES, iSource_count = 5 },
             new QMPropConfig { iProp_id = 10002, iSource_count = 5 }));
-        var heard = Dispatch((ProtocolMsgID)1399, b => b.m_stZone_UseItem_Response = new Zone_UseItem_Response { iItemId = 10001, iPVPFightCount = 4 });
+        var heard = Dispatch(ProtocolMsgID.MSGID_ZONE_USEITEM_RESPONSE, b => b.m_stZone_UseItem_Response = new Zone_UseItem_Response { iItemId = 10001, iPVPFightCount = 4 });
         Assert.Equal(0, heard.Single().Item1);
         Assert.Equal(4, m_player.RestPvpChallengeCount());
 
         // A box passes its drops to listeners instead of the reply.
-        heard = Dispatch((ProtocolMsgID)1399, b =>
+        heard = Dispatch(ProtocolMsgID.MSGID_ZONE_USEITEM_RESPONSE, b =>
         {
             b.m_stZone_UseItem_Response = new Zone_UseItem_Response { iItemId = 10002, stDropList = new DropInfoList() };
             b.m_stZone_UseItem_Response.stDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropID = 10001, iDropAmt = 2 });

@@ -81,7 +81,7 @@ public class HeroBagScreensTests
     internal static void Items(int slot, ItemInfo info)
     {
         Player.GetBagManager().SetBag(QMBagType.PROP, 20, 0);
-        Dispatch(1359, b => (b.m_stZone_Items_Notify = new Zone_Items_Notify()).stUpdateSingleItem.Add(new Zone_UpdateSingleItem { iItemSlotId = slot, stItemInfo = info }));
+        Dispatch((int)ProtocolMsgID.MSGID_ZONE_UPDATEITEM_NOTIFY, b => (b.m_stZone_Items_Notify = new Zone_Items_Notify()).stUpdateSingleItem.Add(new Zone_UpdateSingleItem { iItemSlotId = slot, stItemInfo = info }));
     }
 
     // The server's new hero notice, through its handler.
@@ -128,7 +128,7 @@ public class HeroBagScreensTests
             Assert.Equal("500", page.transform.FindChild(PrefabPath.FIGTHNUMBER).GetComponent<UISpriteNumberGroup>().Text);
 
             // The server's resource push, through its handler: the label counts up to it.
-            Dispatch(1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 900 });
+            Dispatch((int)ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 900 });
             EngineHost.Advance(1.5f);
             Assert.Equal("900", gold.GetText());
 
@@ -192,7 +192,7 @@ public class HeroBagScreensTests
         {
             using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
             {
-                Dispatch(2083, b => b.m_stLoginItemInfo_Notify = new LoginItemInfo_Notify { stItemInfo = login });
+                Dispatch((int)ProtocolMsgID.MSGID_ZONE_LOGIN_ITEMS_NOTIFY, b => b.m_stLoginItemInfo_Notify = new LoginItemInfo_Notify { stItemInfo = login });
             }
             GameObject main = Open(ui, SCREEN_TYPE.MAINUI);
             main.AddComponent<MainUIScreen>();
@@ -414,7 +414,7 @@ public class HeroBagScreensTests
                 Items(21, Equipment(2));
                 screen.Init((Buffs.NormalEquipment)Player.GetItems()[21]);
                 Click(refine);
-                Assert.Equal(new[] { (ProtocolMsgID)1843 }, wire.SentIds());
+                Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_NEWEQUIPREFINE_REQUEST }, wire.SentIds());
             }
         }
         finally
@@ -615,7 +615,7 @@ public class HeroBagScreensTests
     {
         Ui();
         Player.GetBagManager().SetBag(QMBagType.PROP, 20, 0);
-        Dispatch(1359, b =>
+        Dispatch((int)ProtocolMsgID.MSGID_ZONE_UPDATEITEM_NOTIFY, b =>
         {
             b.m_stZone_Items_Notify = new Zone_Items_Notify();
             b.m_stZone_Items_Notify.stUpdateSingleItem.Add(new Zone_UpdateSingleItem { iItemSlotId = 81, stItemInfo = new ItemInfo { eType = enItemType.EQUIP_ARMOR, iItemID = 3999, iItemNum = 1 } });

@@ -216,7 +216,7 @@ public class PlatformTests
                 Assert.True(ui.transform.Find("Loading").gameObject.activeSelf);
 
                 string log = CaptureLog(() => Click(box.ok_btn_trans.gameObject));
-                Assert.Equal((ProtocolMsgID)1868, zone.Read().m_stMsgHead.m_uiMsgID);
+                Assert.Equal(ProtocolMsgID.MSGID_ZONE_CANCELLINEUP_REQUEST, zone.Read().m_stMsgHead.m_uiMsgID);
                 Assert.False(ui.transform.Find("Loading").gameObject.activeSelf);
                 Assert.DoesNotContain("has no receiver", log);
             }

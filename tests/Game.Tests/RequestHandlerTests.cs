@@ -274,7 +274,7 @@ public class RequestHandlerTests : IDisposable
         Traps.PlayerData player = GameContext.Instance().GetPlayerData();
         int coins = (int)GameConfig.enResourceType.EN_RESOURCE_COINS;
         // Listeners get the resource type as the code; the amount is set outright.
-        Assert.Equal(new List<int> { coins }, Dispatch(Answer((ProtocolMsgID)1312, b =>
+        Assert.Equal(new List<int> { coins }, Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, b =>
             b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = coins, iNewResNum = 1234 })));
         Assert.Equal(1234, player.GetGold());
 

@@ -309,7 +309,7 @@ public class ScreensTests
         Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.OBTAINITEM));
         GameObject got = ui.GetPageGameObjectByType(SCREEN_TYPE.OBTAINITEM);
         ((GameObject)Object.Instantiate(Resources.Load("GetItem"))).transform.parent = got.transform.FindChild(EncodedStringCache.ItemGetScreen_SmallPanel() + "/" + EncodedStringCache.GetString_1698());
-        HeroBagScreensTests.Dispatch(1382, b => (b.m_stZone_GetReward_Response = new Zone_GetReward_Response { iRewardType = (int)QMRewardModule.QM_LEVEL_UP_REWARD, iRewardParam = 6, stDropList = new DropInfoList() })
+        HeroBagScreensTests.Dispatch((int)ProtocolMsgID.MSGID_ZONE_GETREWARD_RESPONSE, b => (b.m_stZone_GetReward_Response = new Zone_GetReward_Response { iRewardType = (int)QMRewardModule.QM_LEVEL_UP_REWARD, iRewardParam = 6, stDropList = new DropInfoList() })
             .stDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropType = (int)enResourceType.EN_RESOURCE_EQUIPMENT, iDropID = 3001, iDropAmt = 47 }));
         Assert.True(Shows(got, "47"));
 

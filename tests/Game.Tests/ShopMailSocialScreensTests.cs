@@ -134,7 +134,7 @@ public class ShopMailSocialScreensTests : IDisposable
             // as the login answer and the resource notify give: two other days signed, 1234 coins
             App.Smithy.SignInData.SetSignedInDays(Enumerable.Range(1, 31).Where(d => d != today && d != missed).Take(2).ToList());
             App.Smithy.SignInData.SetRepairSignedInCount(0);
-            Answer((ProtocolMsgID)1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 1234 });
+            Answer(ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 1234 });
 
             GameObject page = Open<SignInScreen>(ui, SCREEN_TYPE.SIGNINSCREEN);
             Assert.True(ScreensTests.Shows(page, "signed:" + LocalizedText2.ApplyColor("2", ColorTag.Tone11)));
@@ -206,7 +206,7 @@ public class ShopMailSocialScreensTests : IDisposable
 
         // as guild main's store button does; with no goods yet it asks for them, and the answer shows the price
         GameObject page = Open<GuildStoreScreen>(ui, SCREEN_TYPE.SCREEN_UI_GUILD_STORE);
-        Assert.Single(Sent((ProtocolMsgID)2065));
+        Assert.Single(Sent(ProtocolMsgID.MSGID_ZONE_GUILD_SHOPLOAD_REQUEST));
         Answer(ProtocolMsgID.MSGID_Zone_GUILD_SHOPLOAD_RESPONSE, b => b.m_stZone_Guild_ShopLoad_Response = new Zone_Guild_ShopLoad_Response { iShopType = (int)QMRandShopType.GUILD_STORE, stShopInfo = new GuildShopInfo() });
         Assert.True(ScreensTests.Shows(page, Tags.STR_GUILD_REFRESH_PRICE + "2"));
 
@@ -216,10 +216,10 @@ public class ShopMailSocialScreensTests : IDisposable
         Assert.Equal(LocalizedText2.GetTextById(136140), ScreensTests.LastNotice().GetContent().GetText());
         player.SetFuncBuyCount(QMFuncType.FUNCTION_ADDITIONAL_REFRESH_NUM, 2);
         Click(page.transform.FindChild(Tags.GuildShopRefreshNode));
-        Assert.Empty(Sent((ProtocolMsgID)2064));
+        Assert.Empty(Sent(ProtocolMsgID.MSGID_ZONE_GUILD_SHOPREFRESH_REQUEST));
         Click(ui.GetPageGameObjectByType(SCREEN_TYPE.COMMONTIP).transform.FindChild(ConstString.SCREEN_CONTENT + "/" + ConstString.CONFIRM_BTN));
         EngineHost.Frames(1); // the closed tip is destroyed at the frame's end, which runs its confirm
-        Assert.Single(Sent((ProtocolMsgID)2064));
+        Assert.Single(Sent(ProtocolMsgID.MSGID_ZONE_GUILD_SHOPREFRESH_REQUEST));
         player.SetFuncBuyCount(QMFuncType.FUNCTION_ADDITIONAL_REFRESH_NUM, 0);
     }
 
@@ -292,7 +292,7 @@ public class ShopMailSocialScreensTests : IDisposable
         LoadTables(new (int, string)[0], dir => ConfigTableFile.Write(dir, "QMModuleOpenConfig", Row(312, row => BitConverter.GetBytes((int)QMModuleType.LITTLE_SPEAKER).CopyTo(row, 4))),
             ("QMChatParamsConfig", new QMChatParamsConfig { iChannalType = (int)QMChatChannalType.WORLD, iDiamondCost = 5 }));
         RootUIManager ui = Ui();
-        Answer((ProtocolMsgID)1312, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_DIAMOND, iNewResNum = 50 });
+        Answer(ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_DIAMOND, iNewResNum = 50 });
 
         // as the main UI's chat button does
         GameObject page = Open<ChatScreen>(ui, SCREEN_TYPE.ChatScreen);

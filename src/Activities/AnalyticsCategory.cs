@@ -1,7 +1,7 @@
 namespace Activities
 {
 	/// <summary>
-	/// Reason kinds that AnalyticsManager keeps for its reports; only the members the callers use.
+	/// Reasons for spending gold that AnalyticsManager.SetGoldConsume reports; only the members the callers use.
 	/// </summary>
 	public enum AnalyticsCategory
 	{

@@ -1,7 +1,7 @@
 namespace Activities
 {
 	/// <summary>
-	/// Reason kinds that AnalyticsManager keeps for its reports; only the members the callers use.
+	/// Sources of gold that AnalyticsManager.SetGoldSource reports; only the members the callers use.
 	/// </summary>
 	public enum ChatEventKey
 	{

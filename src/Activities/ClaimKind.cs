@@ -1,7 +1,7 @@
 namespace Activities
 {
 	/// <summary>
-	/// Reason kinds that AnalyticsManager keeps for its reports; only the members the callers use.
+	/// Sources of diamonds that AnalyticsManager.SetDiamondSource reports; only the members the callers use.
 	/// </summary>
 	public enum ClaimKind
 	{

@@ -1,7 +1,7 @@
 namespace Activities
 {
 	/// <summary>
-	/// Reason kinds that AnalyticsManager keeps for its reports; only the members the callers use.
+	/// Reasons for spending diamonds that AnalyticsManager.SetDiamondConsume reports; only the members the callers use.
 	/// </summary>
 	public enum DiamondConsumeType
 	{

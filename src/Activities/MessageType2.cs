@@ -1,7 +1,7 @@
 namespace Activities
 {
 	/// <summary>
-	/// Reason kinds that AnalyticsManager keeps for its reports; only the members the callers use.
+	/// Kinds of message that AnalyticsManager reports (ReportMessage, ShowMessageWithTag, ShowTypedMessage); only the members the callers use.
 	/// </summary>
 	public enum MessageType2
 	{

@@ -5,7 +5,7 @@ public static class UnityMiddleWare
 {
     public static void Init()
     {
-        CoroutineDriver driver = CoroutineDriver.Instance;
+        _ = CoroutineDriver.Instance;
     }
 
     public static void Log(object message) { Debug.Log(message); }

@@ -169,7 +169,7 @@ public class MainUiScreensTests : IDisposable
 
         // The board's answer through its handler fills one row per player.
         ProtocolCSMsg answer = new ProtocolCSMsg { m_stMsgHead = new CSMsgHead { m_uiMsgID = ProtocolMsgID.MSGID_ZONE_RANKLIST_RESPONSE }, m_stMsgBody = new CSMsgBody() };
-        answer.m_stMsgBody.m_stZone_RankList_Response = new Zone_RankList_Response { iRankType = 3, iRankFrom = 1 };
+        answer.m_stMsgBody.m_stZone_RankList_Response = new Zone_RankList_Response { iRankType = (int)RankType.enRankType_PVECROSS, iRankFrom = 1 };
         answer.m_stMsgBody.m_stZone_RankList_Response.stPlyInfoList.Add(new BasicPlayerSummary { iRoleId = 77, strNickName = "ranked-77" });
         HandlerRegistry.GetInstance().DispatchMessage(answer);
         EngineHost.Frames(2);

@@ -54,7 +54,7 @@ public class HeroBagScreensTests
                 new QMPropConfig { iProp_id = 7007, iIs_use = 1, iProp_use_type = (int)QMFuncType.FUNCTYPE_LUCKYCHEST, iProp_use_param = 1 },
                 new QMPropConfig { iProp_id = 7008 });
             ConfigTableFile.Write(dir, "QMPropBoxLuckValueConfig", new QMPropBoxLuckValueConfig { iBox_param = 1, iBox_id = 7007, iKey_id = 7008, iKey_count = 1 });
-            ConfigTableFile.Write(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = 206, iCostAmount = 50 },
+            ConfigTableFile.Write(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = (int)enResourceType.EN_RESOURCE_DIAMOND, iCostAmount = 50 },
                 new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
             ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1, iInit_attack = 10 });
             ConfigTableFile.Write(dir, "QMJewelryQualityTrainConfig", new QMJewelryQualityTrainConfig());

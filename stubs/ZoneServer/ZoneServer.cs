@@ -267,7 +267,7 @@ public class ZoneServer
         }
         // The login info asked for (base, items, fight) comes as the zone's login notify of that kind.
         int kind = asked == null || asked.m_stLoginOtherInfo_Request == null ? 0 : asked.m_stLoginOtherInfo_Request.iLoginInfoType;
-        if (kind >= 1 && kind <= 3)
+        if (kind >= (int)enLoginInfoType.ENUM_ALL_LOGIN_INFO_BASE && kind <= (int)enLoginInfoType.ENUM_ALL_LOGIN_INFO_FIGHT)
         {
             answer.m_stMsgHead.m_uiMsgID = ProtocolMsgID.MSGID_ZONE_LOGIN_HEROS_NOTIFY + (kind - 1);
             string[] notifies = { "m_stLoginHeroInfo_Notify", "m_stLoginItemInfo_Notify", "m_stLoginFightInfo_Notify" };

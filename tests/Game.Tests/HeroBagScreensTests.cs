@@ -72,20 +72,20 @@ public class HeroBagScreensTests
         });
     }
 
-    internal static void Dispatch(int id, Action<CSMsgBody> fill)
+    internal static void Dispatch(ProtocolMsgID id, Action<CSMsgBody> fill)
     {
-        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message((ProtocolMsgID)id, fill));
+        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(id, fill));
     }
 
     // The server's item notice (1359), through its handler.
     internal static void Items(int slot, ItemInfo info)
     {
         Player.GetBagManager().SetBag(QMBagType.PROP, 20, 0);
-        Dispatch((int)ProtocolMsgID.MSGID_ZONE_UPDATEITEM_NOTIFY, b => (b.m_stZone_Items_Notify = new Zone_Items_Notify()).stUpdateSingleItem.Add(new Zone_UpdateSingleItem { iItemSlotId = slot, stItemInfo = info }));
+        Dispatch(ProtocolMsgID.MSGID_ZONE_UPDATEITEM_NOTIFY, b => (b.m_stZone_Items_Notify = new Zone_Items_Notify()).stUpdateSingleItem.Add(new Zone_UpdateSingleItem { iItemSlotId = slot, stItemInfo = info }));
     }
 
     // The server's new hero notice, through its handler.
-    static void AddHero(int index, uint id) => Dispatch((int)ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = index, uHeroID = id, uStarGrade = 1, iFosterLevel = 1 } });
+    static void AddHero(int index, uint id) => Dispatch(ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = new OneHeroInfo { iHeroIndex = index, uHeroID = id, uStarGrade = 1, iFosterLevel = 1 } });
 
     // hero 101 at index 1
     static void AddHero() => AddHero(1, 101);
@@ -128,13 +128,13 @@ public class HeroBagScreensTests
             Assert.Equal("500", page.transform.FindChild(PrefabPath.FIGTHNUMBER).GetComponent<UISpriteNumberGroup>().Text);
 
             // The server's resource push, through its handler: the label counts up to it.
-            Dispatch((int)ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 900 });
+            Dispatch(ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 900 });
             EngineHost.Advance(1.5f);
             Assert.Equal("900", gold.GetText());
 
             // A level up from a handler (a daily task's reward) reaches the level label.
             Player.SetLevel(5);
-            Dispatch((int)ProtocolMsgID.MSGID_ZONE_GETDAILYTASKREWARD_RESPONSE, b => b.m_stZone_GetDailyTaskReward_Response = new Zone_GetDailyTaskReward_Response { stTeamRewardInfo = new TeamRewardInfo { iNewLevel = 6 } });
+            Dispatch(ProtocolMsgID.MSGID_ZONE_GETDAILYTASKREWARD_RESPONSE, b => b.m_stZone_GetDailyTaskReward_Response = new Zone_GetDailyTaskReward_Response { stTeamRewardInfo = new TeamRewardInfo { iNewLevel = 6 } });
             Assert.Contains("6", level.GetText());
         }
         finally
@@ -192,7 +192,7 @@ public class HeroBagScreensTests
         {
             using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
             {
-                Dispatch((int)ProtocolMsgID.MSGID_ZONE_LOGIN_ITEMS_NOTIFY, b => b.m_stLoginItemInfo_Notify = new LoginItemInfo_Notify { stItemInfo = login });
+                Dispatch(ProtocolMsgID.MSGID_ZONE_LOGIN_ITEMS_NOTIFY, b => b.m_stLoginItemInfo_Notify = new LoginItemInfo_Notify { stItemInfo = login });
             }
             GameObject main = Open(ui, SCREEN_TYPE.MAINUI);
             main.AddComponent<MainUIScreen>();
@@ -341,7 +341,7 @@ public class HeroBagScreensTests
             Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_REQUEST }, wire.SentIds());
 
             // The answer's handler keeps the new name and the main UI shows it.
-            Dispatch((int)ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_RESPONSE, b => b.m_stZone_ChangeNickName_Response = new Zone_ChangeNickName_Response { strName = "12345" });
+            Dispatch(ProtocolMsgID.MSGID_ZONE_CHANGENICKNAME_RESPONSE, b => b.m_stZone_ChangeNickName_Response = new Zone_ChangeNickName_Response { strName = "12345" });
             Assert.Contains("12345", main.transform.FindChild(PrefabPath.USER_NICKNAME).GetComponent<QMUILabelExtend>().GetText());
         }
         MainUIScreen.Instance = null;
@@ -559,7 +559,7 @@ public class HeroBagScreensTests
         try
         {
             Player.SetLevel(5);
-            Dispatch((int)ProtocolMsgID.MSGID_ZONE_GETDAILYTASKREWARD_RESPONSE, b => b.m_stZone_GetDailyTaskReward_Response = new Zone_GetDailyTaskReward_Response { stTeamRewardInfo = new TeamRewardInfo { iNewLevel = 6 } });
+            Dispatch(ProtocolMsgID.MSGID_ZONE_GETDAILYTASKREWARD_RESPONSE, b => b.m_stZone_GetDailyTaskReward_Response = new Zone_GetDailyTaskReward_Response { stTeamRewardInfo = new TeamRewardInfo { iNewLevel = 6 } });
             PageManager.GetInstance().TryShowNextScreen();
             GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_TEAM_LEVELUP);
             EngineHost.Advance(2.5f);
@@ -597,7 +597,7 @@ public class HeroBagScreensTests
                 Assert.Equal(0, list.GetComponent<Camera>().cullingMask);
                 Assert.Equal(new[] { ProtocolMsgID.MSGID_WRESTHISTORY_REQUEST }, wire.SentIds());
 
-                Dispatch((int)ProtocolMsgID.MSGID_WRESTHISTORY_RESPONSE, b => b.m_stZone_WrestHistory_Response = new Zone_WrestHistory_Response { stHistory = new RoleWrestHistory() });
+                Dispatch(ProtocolMsgID.MSGID_WRESTHISTORY_RESPONSE, b => b.m_stZone_WrestHistory_Response = new Zone_WrestHistory_Response { stHistory = new RoleWrestHistory() });
                 Assert.NotEqual(0, list.GetComponent<Camera>().cullingMask);
                 Assert.NotEqual(0, (int)list.GetComponent<UICamera>().eventReceiverMask);
             }
@@ -615,7 +615,7 @@ public class HeroBagScreensTests
     {
         Ui();
         Player.GetBagManager().SetBag(QMBagType.PROP, 20, 0);
-        Dispatch((int)ProtocolMsgID.MSGID_ZONE_UPDATEITEM_NOTIFY, b =>
+        Dispatch(ProtocolMsgID.MSGID_ZONE_UPDATEITEM_NOTIFY, b =>
         {
             b.m_stZone_Items_Notify = new Zone_Items_Notify();
             b.m_stZone_Items_Notify.stUpdateSingleItem.Add(new Zone_UpdateSingleItem { iItemSlotId = 81, stItemInfo = new ItemInfo { eType = enItemType.EQUIP_ARMOR, iItemID = 3999, iItemNum = 1 } });
@@ -640,13 +640,13 @@ public class HeroBagScreensTests
         team.mParent = screen; // as the prefab links the team panel to its screen
         HeroFormGame form = new HeroFormGame();
         form.stHeroFormInfos.Add(new OneHeroFormGame { iHeroIndex = 1 });
-        Dispatch((int)ProtocolMsgID.MSGID_ZONE_SETFIGHTFORM_RESPONSE, b => b.m_stZone_SetFightForm_Response = new Zone_SetFightForm_Response { stForm = form });
+        Dispatch(ProtocolMsgID.MSGID_ZONE_SETFIGHTFORM_RESPONSE, b => b.m_stZone_SetFightForm_Response = new Zone_SetFightForm_Response { stForm = form });
         Transform hero = screen.GetHeroMessage().transform;
         Assert.True(hero.FindChild("ContentEquipScreen").gameObject.activeSelf);
         Assert.False(hero.FindChild("ContentPosyScreen").gameObject.activeSelf);
 
         // The second position is empty: an equipment answer while its panel shows leaves it as it is.
         team.OnFightItemClick(FIGHT_EQUIP_INDEX.SECOND);
-        Dispatch((int)ProtocolMsgID.MSGID_ZONE_HEROEQUIPOPERA_RESPONSE, b => b.m_stZone_HeroEquip_Response = new Zone_HeroEquip_Response());
+        Dispatch(ProtocolMsgID.MSGID_ZONE_HEROEQUIPOPERA_RESPONSE, b => b.m_stZone_HeroEquip_Response = new Zone_HeroEquip_Response());
     }
 }

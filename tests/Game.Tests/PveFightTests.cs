@@ -482,7 +482,7 @@ namespace Game.Tests
                 PveReward reward = new PveReward { stDropList = new DropInfoList() };
                 reward.stDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropType = (int)enResourceType.EN_RESOURCE_PROPS, iDropID = 7001, iDropAmt = 5 });
                 reward.stDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropType = (int)enResourceType.EN_RESOURCE_PROPS, iDropID = 7001, iDropAmt = 3 });
-                HeroBagScreensTests.Dispatch((int)ProtocolMsgID.MSGID_ZONE_SWEEPCROSS_RESPONSE,
+                HeroBagScreensTests.Dispatch(ProtocolMsgID.MSGID_ZONE_SWEEPCROSS_RESPONSE,
                     b => b.m_stZone_Sweep_Response = new Zone_Sweep_Response { stFightCount = new PVEFightCount(), stRewards = { reward } });
                 MopUpEndItem row = page.GetComponentsInChildren<MopUpEndItem>(true).Single();
                 Assert.Equal("8", row.transform.Find("ItemList/Item1/Amount").GetComponent<QMUILabelExtend>().GetText());

@@ -247,7 +247,7 @@ public class ScreensTests
             // The mail list's row: the click sends the read and opens the mail in the detail screen,
             // which shows a text longer than 512 bytes whole.
             string body = string.Concat(Enumerable.Repeat("long mail text. ", 40));
-            HeroBagScreensTests.Dispatch((int)ProtocolMsgID.MSGID_ZONE_FETCHMAILLIST_RESPONSE, b => b.m_stZone_FetchMailList_Response = new Zone_FetchMailList_Response
+            HeroBagScreensTests.Dispatch(ProtocolMsgID.MSGID_ZONE_FETCHMAILLIST_RESPONSE, b => b.m_stZone_FetchMailList_Response = new Zone_FetchMailList_Response
             {
                 stMailList = { new OneMail { iMailId = 41, strTitle = "screens-mail-detail", strContent = body, stMailAttachment = new GameProtocol.MailAttachment(), iSendDateTime = (int)(GameUtility.GetServerTime().AddHours(-1) - new System.DateTime(1970, 1, 1)).TotalSeconds } }
             });
@@ -309,7 +309,7 @@ public class ScreensTests
         Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.OBTAINITEM));
         GameObject got = ui.GetPageGameObjectByType(SCREEN_TYPE.OBTAINITEM);
         ((GameObject)Object.Instantiate(Resources.Load("GetItem"))).transform.parent = got.transform.FindChild(EncodedStringCache.ItemGetScreen_SmallPanel() + "/" + EncodedStringCache.GetString_1698());
-        HeroBagScreensTests.Dispatch((int)ProtocolMsgID.MSGID_ZONE_GETREWARD_RESPONSE, b => (b.m_stZone_GetReward_Response = new Zone_GetReward_Response { iRewardType = (int)QMRewardModule.QM_LEVEL_UP_REWARD, iRewardParam = 6, stDropList = new DropInfoList() })
+        HeroBagScreensTests.Dispatch(ProtocolMsgID.MSGID_ZONE_GETREWARD_RESPONSE, b => (b.m_stZone_GetReward_Response = new Zone_GetReward_Response { iRewardType = (int)QMRewardModule.QM_LEVEL_UP_REWARD, iRewardParam = 6, stDropList = new DropInfoList() })
             .stDropList.stSingleDropInfo.Add(new SingleDropInfo { iDropType = (int)enResourceType.EN_RESOURCE_EQUIPMENT, iDropID = 3001, iDropAmt = 47 }));
         Assert.True(Shows(got, "47"));
 

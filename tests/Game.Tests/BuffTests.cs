@@ -74,10 +74,10 @@ namespace Game.Tests
             }, 600));
         }
 
-        static Buff Apply(BaseSoldierBehaviour holder, BaseSoldierBehaviour caster, int type, float param, float seconds, float gap = 0f)
+        static Buff Apply(BaseSoldierBehaviour holder, BaseSoldierBehaviour caster, BUFF_TYPE type, float param, float seconds, float gap = 0f)
         {
             Buff.BuffSource source = new Buff.BuffSource(Buff.BUFF_SOURCE_TYPE.SKILL, caster.GetSoldierAttribute().FindSkill(AttackSkill));
-            return BuffApplier.ApplyBuffType(holder.GetSoldierAttribute(), caster.GetSoldierAttribute(), (BUFF_TYPE)type, source, param,
+            return BuffApplier.ApplyBuffType(holder.GetSoldierAttribute(), caster.GetSoldierAttribute(), type, source, param,
                 Buff.BUFF_DURATION_TYPE.DURATION, seconds, gap);
         }
 
@@ -89,10 +89,10 @@ namespace Game.Tests
                 hero.OnHitted(hero.GetSoldierAttribute().CreateSkillDamage(AttackSkill, SKILL_OUTPUT_TYPE.HURT, hero.GetSoldierAttribute()));
                 int hp = hero.GetCurrentHP();
                 Assert.True(hp < 1000);
-                Apply(monster, hero, 3, 0f, 3f); // the monster is stunned meanwhile, so only the heal changes the hero's HP
+                Apply(monster, hero, BUFF_TYPE.GIDDY, 0f, 3f); // the monster is stunned meanwhile, so only the heal changes the hero's HP
                 // Param 20 is a rate of 0.2 on the skill's heal (attack 100 * 0.5), every 0.5 s for 1.2 s: ticks of 10 (two when run alone;
                 // some whole-project runs see one, cause not found).
-                Buff heal = Apply(hero, hero, 11, 20f, 1.2f, 0.5f);
+                Buff heal = Apply(hero, hero, BUFF_TYPE.CONTINUAL_HEAL, 20f, 1.2f, 0.5f);
                 Assert.True(EngineHost.RunUntil(() => heal.IsRemoved(), 200));
                 int healed = hero.GetCurrentHP();
                 Assert.Contains(healed - hp, new[] { 10, 20 });
@@ -107,14 +107,14 @@ namespace Game.Tests
         {
             InFight("return {} --silence", (hero, monster) =>
             {
-                Buff silence = Apply(monster, hero, 62, 0f, 0.5f);
+                Buff silence = Apply(monster, hero, BUFF_TYPE.NO_SKILL_SILENCE, 0f, 0.5f);
                 Assert.True(monster.IsNoSkillSilence);
                 Assert.False(monster.UseSkill(0));
                 Assert.True(EngineHost.RunUntil(() => silence.IsRemoved(), 200));
                 Assert.False(monster.IsNoSkillSilence);
 
                 // A stun (created for GIDDY) is what the state checks read as FAINT: the soldier is held FIXED until it ends.
-                Buff stun = Apply(monster, hero, 3, 0f, 0.5f);
+                Buff stun = Apply(monster, hero, BUFF_TYPE.GIDDY, 0f, 0.5f);
                 Assert.True(monster.GetSoldierAttribute().HasBuff(BUFF_TYPE.FAINT));
                 EngineHost.Frames(5);
                 Assert.Equal(SoldierState.FIXED, monster.CurrentState);
@@ -123,7 +123,7 @@ namespace Game.Tests
 
                 // The knockback starts on the buff's first event (its being added), slides the target and is gone.
                 Vector3 from = monster.transform.localPosition;
-                Buff repel = Apply(monster, hero, 5, 100f, 0.2f);
+                Buff repel = Apply(monster, hero, BUFF_TYPE.REPEL, 100f, 0.2f);
                 Assert.True(repel.IsRemoved());
                 Assert.DoesNotContain(repel, monster.GetSoldierAttribute().BuffList());
                 TweenPosition slide = monster.GetComponent<TweenPosition>();
@@ -143,7 +143,7 @@ namespace Game.Tests
                 + "return { AI_ON_HIT = hit, AI_ON_CRITICAL_HIT = hit, AI_SEARCH_TARGET = search } --stunned", (hero, monster) =>
             {
                 Assert.True(EngineHost.RunUntil(() => monster.GetCurrentHP() < monster.GetMaxHP(), 300));
-                Buff stun = Apply(monster, hero, 3, 0f, 0.5f);
+                Buff stun = Apply(monster, hero, BUFF_TYPE.GIDDY, 0f, 0.5f);
                 Assert.True(EngineHost.RunUntil(() => stun.IsRemoved(), 200));
                 // Its search as the stun ends sees the stun gone, so it strikes again instead of standing idle.
                 Assert.True(EngineHost.RunUntil(() => monster.CurrentState == SoldierState.ATTACKING_NORMAL, 30));
@@ -155,7 +155,7 @@ namespace Game.Tests
         {
             InFight("return {} --blinking", (hero, monster) =>
             {
-                Buff blink = Apply(hero, hero, 20, 0f, 30f);
+                Buff blink = Apply(hero, hero, BUFF_TYPE.BLINK, 0f, 30f);
                 Assert.IsType<Buffs.BlinkBuff>(blink);
                 Assert.Contains(blink, hero.GetSoldierAttribute().BuffList());
                 // The move order's position is the blink's event: the hero is there at once, not after a walk.

@@ -76,8 +76,8 @@ namespace Game.Tests
                 + "</WaveElementName></LevelElementName></levels>");
 
             // How a held fear (QMBuffType 1101) takes a new buff: another fear replaces it, burn (1108) is
-            // kept out, sacrifice (1115) stacks beside it.
-            QMBuffRelationConfig fear = new QMBuffRelationConfig { iBuff_type = 1101, iBuff_type_count = 15 };
+            // kept out, convert-hurt (1115) stacks beside it.
+            QMBuffRelationConfig fear = new QMBuffRelationConfig { iBuff_type = (int)QMBuffType.FEAR, iBuff_type_count = 15 };
             fear.astBuff_type_list[0].iRelation = (int)BUFF_RELATION.BR_REPLACE;
             fear.astBuff_type_list[7].iRelation = (int)BUFF_RELATION.BR_DETER;
             fear.astBuff_type_list[14].iRelation = (int)BUFF_RELATION.BR_SEPARATE;
@@ -431,20 +431,20 @@ namespace Game.Tests
                 FightSoldier holder = new FightSoldier(1, PARTY_TYPE.ENEMY, config);
                 FightSoldier caster = new FightSoldier(2, PARTY_TYPE.SELF, config);
                 IntroBehaviours.Buff.BuffSource source = new IntroBehaviours.Buff.BuffSource(IntroBehaviours.Buff.BUFF_SOURCE_TYPE.BUFF, null);
-                Func<int, float, IntroBehaviours.Buff> apply = (type, seconds) => BuffApplier.ApplyBuffType(holder, caster, (BUFF_TYPE)type, source, 50f,
+                Func<BUFF_TYPE, float, IntroBehaviours.Buff> apply = (type, seconds) => BuffApplier.ApplyBuffType(holder, caster, type, source, 50f,
                     IntroBehaviours.Buff.BUFF_DURATION_TYPE.DURATION, seconds, 1f);
 
-                IntroBehaviours.Buff first = apply(1, 1f);
+                IntroBehaviours.Buff first = apply(BUFF_TYPE.FEAR, 1f);
                 Assert.IsType<Buffs.SilenceRunBuff>(first);
-                IntroBehaviours.Buff second = apply(1, 1f);
+                IntroBehaviours.Buff second = apply(BUFF_TYPE.FEAR, 1f);
                 Assert.Equal(new[] { second }, holder.BuffList());
                 Assert.True(first.IsRemoved());
 
-                apply(8, 1f);
-                Assert.False(holder.HasBuff((BUFF_TYPE)8));
+                apply(BUFF_TYPE.BURN, 1f);
+                Assert.False(holder.HasBuff(BUFF_TYPE.BURN));
                 Assert.Equal(new[] { second }, holder.BuffList());
 
-                IntroBehaviours.Buff shared = apply(15, 3f);
+                IntroBehaviours.Buff shared = apply(BUFF_TYPE.CONVERT_HURT, 3f);
                 Assert.Equal(new[] { second, shared }, holder.BuffList());
 
                 // The one-second buff is gone after its time; the three-second one stays.

@@ -193,7 +193,7 @@ public class RequestHandlerTests : IDisposable
         Assert.Equal(12, start.m_stMsgBody.m_stZone_StartQualifyingFight_Request.iWorldId);
         Assert.Equal(345, start.m_stMsgBody.m_stZone_StartQualifyingFight_Request.iRoleID);
 
-        // Sent its own request id as the awaited answer before; the answer is the response id.
+        // The awaited answer is the response id, not the request's own id.
         FetchQualifyingPlySender.Send(12, 345);
         ProtocolCSMsg fetch = NextSent();
         Assert.Equal(345, fetch.m_stMsgBody.m_stZone_FetchQualifyingPly_Request.iRoleId);

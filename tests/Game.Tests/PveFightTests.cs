@@ -155,6 +155,10 @@ namespace Game.Tests
             {
                 if (part != null) UnityEngine.Object.Destroy(part.transform.root.gameObject);
             }
+            // A story manager left by an earlier fight listens on an event hub that a later game-state reset
+            // rebuilt empty; the fight makes its own.
+            GameObject story = GameObject.Find("BattleStoryManager");
+            if (story != null) UnityEngine.Object.DestroyImmediate(story);
             EngineHost.Frames(1);
             ScreensTests.SelfPlayer().Init();
             sentBefore.Clear();

@@ -120,30 +120,30 @@ public class SignInRewardsScreen : MonoBehaviour
 		{
 			mConfirmBtn_Correct = mConfirmBtn_Center;
 		}
-		QMUILabelExtend component2 = mConfirmBtn_Correct.transform.FindChild("Label").GetComponent<QMUILabelExtend>();
-		UISprite component3 = mConfirmBtn_Correct.transform.FindChild("Sprite").GetComponent<UISprite>();
+		QMUILabelExtend buttonLabel = mConfirmBtn_Correct.transform.FindChild("Label").GetComponent<QMUILabelExtend>();
+		UISprite buttonSprite = mConfirmBtn_Correct.transform.FindChild("Sprite").GetComponent<UISprite>();
 		// Checking "already claimed" first is what keeps a reached tier from being claimable
 		// twice. If the two branches were swapped, a claimed tier would show the gold claim button
 		// again.
 		if ((progress == 1 && SignInData.IsSevenDaysRewarded()) || (progress == 2 && SignInData.IsFifteenDaysRewarded()) || (progress == 3 && SignInData.IsFullDaysRewarded()))
 		{
-			component3.spriteName = "4_public_bai";
-			component2.SetText(LocalizedText2.GetTextById(13306));
-			component2.effectStyle = UILabel.Effect.None;
+			buttonSprite.spriteName = "4_public_bai";
+			buttonLabel.SetText(LocalizedText2.GetTextById(13306));
+			buttonLabel.effectStyle = UILabel.Effect.None;
 			UIEventListener.Get(mConfirmBtn_Correct).onClick = HaveGottenBtnClick;
 		}
 		else if ((progress == 1 && SignInData.GetRewardTier() >= 1) || (progress == 2 && SignInData.GetRewardTier() >= 2) || (progress == 3 && SignInData.GetRewardTier() >= 3))
 		{
-			component3.spriteName = "4_public_jin";
-			component2.SetText(LocalizedText2.GetTextById(17368));
-			component2.effectStyle = UILabel.Effect.Outline;
+			buttonSprite.spriteName = "4_public_jin";
+			buttonLabel.SetText(LocalizedText2.GetTextById(17368));
+			buttonLabel.effectStyle = UILabel.Effect.Outline;
 			UIEventListener.Get(mConfirmBtn_Correct).onClick = GetContantSignInRewardsBtnClick;
 		}
 		else
 		{
-			component3.spriteName = "4_public_bai";
-			component2.SetText(LocalizedText2.GetTextById(17368));
-			component2.effectStyle = UILabel.Effect.None;
+			buttonSprite.spriteName = "4_public_bai";
+			buttonLabel.SetText(LocalizedText2.GetTextById(17368));
+			buttonLabel.effectStyle = UILabel.Effect.None;
 			UIEventListener.Get(mConfirmBtn_Correct).onClick = CanNotGetBtnClick;
 		}
 		UIEventListener.Get(mMask).onClick = CloseBtnClick;

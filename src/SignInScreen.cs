@@ -38,10 +38,10 @@ public class SignInScreen : PopRegisteredInScreenType
 		mRewardsManager = transform.FindChild("SignInRewardItemsManager").GetComponent<SignInRewardItemsManager>();
 		mSignedInCount = transform.FindChild("CurDaysLabel").GetComponent<QMUILabelExtend>();
 		mSignInProgress = transform.FindChild("GD_Process").GetComponent<UISlider>();
-		Transform transform2 = transform.FindChild("Buttons");
-		mRewardBtn1 = transform2.FindChild("Button_01_01").gameObject;
-		mRewardBtn2 = transform2.FindChild("Button_01_02").gameObject;
-		mRewardBtn3 = transform2.FindChild("Button_01_03").gameObject;
+		Transform buttons = transform.FindChild("Buttons");
+		mRewardBtn1 = buttons.FindChild("Button_01_01").gameObject;
+		mRewardBtn2 = buttons.FindChild("Button_01_02").gameObject;
+		mRewardBtn3 = buttons.FindChild("Button_01_03").gameObject;
 		mInfoBtn = transform.FindChild("Button_Info").gameObject;
 		UIEventListener.Get(mCloseBtn).onClick = CloseBtnClick;
 		UIEventListener.Get(mRewardBtn1).onClick = RewardBtn1Click;
@@ -88,42 +88,42 @@ public class SignInScreen : PopRegisteredInScreenType
 	/// </summary>
 	private void Show()
 	{
-		UITexture component = mRewardBtn1.transform.FindChild("Icon").GetComponent<UITexture>();
-		UITexture component2 = mRewardBtn2.transform.FindChild("Icon").GetComponent<UITexture>();
-		UITexture component3 = mRewardBtn3.transform.FindChild("Icon").GetComponent<UITexture>();
+		UITexture icon1 = mRewardBtn1.transform.FindChild("Icon").GetComponent<UITexture>();
+		UITexture icon2 = mRewardBtn2.transform.FindChild("Icon").GetComponent<UITexture>();
+		UITexture icon3 = mRewardBtn3.transform.FindChild("Icon").GetComponent<UITexture>();
 		int signInCount = SignInData.GetRewardTier();
 		// The reward tier controls how many chests get the normal UI shader. Chests above the tier
 		// use the other shader. A tier outside 1..3 is treated as 0.
 		if (signInCount == 3)
 		{
-			component.shader = Shader.Find("QyShader_UI/Normal");
-			component2.shader = Shader.Find("QyShader_UI/Normal");
-			component3.shader = Shader.Find("QyShader_UI/Normal");
+			icon1.shader = Shader.Find("QyShader_UI/Normal");
+			icon2.shader = Shader.Find("QyShader_UI/Normal");
+			icon3.shader = Shader.Find("QyShader_UI/Normal");
 		}
 		else if (signInCount == 2)
 		{
-			component.shader = Shader.Find("QyShader_UI/Normal");
-			component2.shader = Shader.Find("QyShader_UI/Normal");
-			component3.shader = Shader.Find("3DStandard");
+			icon1.shader = Shader.Find("QyShader_UI/Normal");
+			icon2.shader = Shader.Find("QyShader_UI/Normal");
+			icon3.shader = Shader.Find("3DStandard");
 		}
 		else if (signInCount == 1)
 		{
-			component.shader = Shader.Find("QyShader_UI/Normal");
-			component2.shader = Shader.Find("3DStandard");
-			component3.shader = Shader.Find("3DStandard");
+			icon1.shader = Shader.Find("QyShader_UI/Normal");
+			icon2.shader = Shader.Find("3DStandard");
+			icon3.shader = Shader.Find("3DStandard");
 		}
 		else
 		{
-			component.shader = Shader.Find("3DStandard");
-			component2.shader = Shader.Find("3DStandard");
-			component3.shader = Shader.Find("3DStandard");
+			icon1.shader = Shader.Find("3DStandard");
+			icon2.shader = Shader.Find("3DStandard");
+			icon3.shader = Shader.Find("3DStandard");
 		}
 		SetConstantSignInRewardAnimation();
 		int count = SignInData.GetSignedInDays().Count;
-		int num = GameUtility.GetDaysInServerMonth();
+		int daysInMonth = GameUtility.GetDaysInServerMonth();
 		// Fraction of the server month already signed. For example, 12 signed days in a 30-day
 		// month gives 0.4. If GetDaysInServerMonth returned 0, the value would be infinity or NaN.
-		double sliderValue = (double)count * 1.0 / (double)num;
+		double sliderValue = (double)count * 1.0 / (double)daysInMonth;
 		mSignInProgress.sliderValue = (float)sliderValue;
 		string content = new LocalizedText2(count.ToString(), ColorTag.Tone11).GetText();
 		LocalizedText2 mst = new LocalizedText2(21003, ColorTag.Tone0, new object[] { content });
@@ -278,19 +278,19 @@ public class SignInScreen : PopRegisteredInScreenType
 					text = text.Replace("</c>", "</color>");
 					text = text.Replace(TagName.BRACKET_BEGIN, ColorMst.TAG_END);
 					text = text.Replace(TagName.BRACKETS_END, TagName.BRACKETS_END_WITH_SLASH);
-					string text2 = new LocalizedText2(TagName.BRACKETS_BEGIN + singleDropInfo.iDropAmt.ToString(), ColorTag.Tone14).GetText();
+					string amountText = new LocalizedText2(TagName.BRACKETS_BEGIN + singleDropInfo.iDropAmt.ToString(), ColorTag.Tone14).GetText();
 					string content = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(15361);
 					content = new LocalizedText2(content, ColorTag.Tone14).GetText();
-					string content2 = content + text + text2;
+					string noticeText = content + text + amountText;
 					if (type == ECONOMY_RESOURCE_TYPE.ERT_VIRTUAL_SKY_CRYSTAL || type == ECONOMY_RESOURCE_TYPE.ERT_VIRTUAL_GOLD)
 					{
 						// These Replace results are discarded because strings are immutable.
 						// Crystal and gold differ only by the blanks added around the name.
 						text.Replace("</color>", string.Empty);
 						text.Replace(TagName.BRACKETS_BEGIN, string.Empty);
-						content2 = content + TagName.BLANK + text + TagName.BLANK + text2;
+						noticeText = content + TagName.BLANK + text + TagName.BLANK + amountText;
 					}
-					LocalizedText2 item = new LocalizedText2(content2);
+					LocalizedText2 item = new LocalizedText2(noticeText);
 					list.Add(item);
 				}
 				NoticeManager.Instance.PopNotice(string.Empty, new LocalizedText2(string.Empty, ColorTag.Tone1), list, Vector3.zero, NoticeStyle.NEEDTIMES);

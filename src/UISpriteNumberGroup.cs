@@ -91,10 +91,10 @@ public class UISpriteNumberGroup : MonoBehaviour
 		}
 		set
 		{
-			float num = value;
-			float num2 = this.positionGap;
-			this.positionGap = num;
-			if (num != num2)
+			float newGap = value;
+			float oldGap = this.positionGap;
+			this.positionGap = newGap;
+			if (newGap != oldGap)
 			{
 				this.RefreshSpriteList();
 			}
@@ -109,10 +109,10 @@ public class UISpriteNumberGroup : MonoBehaviour
 		}
 		set
 		{
-			string text = value;
-			string text2 = this.picPrifix;
-			this.picPrifix = text;
-			if (text != text2)
+			string newPrefix = value;
+			string oldPrefix = this.picPrifix;
+			this.picPrifix = newPrefix;
+			if (newPrefix != oldPrefix)
 			{
 				this.RefreshSpriteList();
 			}
@@ -151,10 +151,10 @@ public class UISpriteNumberGroup : MonoBehaviour
 		this.m_sprite_pool.AddRange(this.mSpriteList);
 		for (int j = 0; j < this.m_sprite_pool.Count; j++)
 		{
-			UISprite uisprite = this.m_sprite_pool[j];
-			if (uisprite != null && uisprite.gameObject.activeSelf)
+			UISprite pooledSprite = this.m_sprite_pool[j];
+			if (pooledSprite != null && pooledSprite.gameObject.activeSelf)
 			{
-				uisprite.gameObject.SetActive(false);
+				pooledSprite.gameObject.SetActive(false);
 			}
 		}
 		this.mSpriteList.Clear();
@@ -165,100 +165,100 @@ public class UISpriteNumberGroup : MonoBehaviour
 			if (this.numberMap.ContainsKey(c))
 			{
 				string text = this.numberMap[c];
-				UISprite uisprite2 = null;
+				UISprite sprite = null;
 				if (this.m_sprite_pool.Count <= 0)
 				{
 					GameObject gameObject = new GameObject(text);
-					uisprite2 = gameObject.AddComponent<UISprite>();
-					uisprite2.atlas = this.mAtlas;
-					uisprite2.transform.parent = base.transform;
+					sprite = gameObject.AddComponent<UISprite>();
+					sprite.atlas = this.mAtlas;
+					sprite.transform.parent = base.transform;
 				}
 				else
 				{
-					uisprite2 = this.m_sprite_pool[this.m_sprite_pool.Count - 1];
+					sprite = this.m_sprite_pool[this.m_sprite_pool.Count - 1];
 					this.m_sprite_pool.RemoveAt(this.m_sprite_pool.Count - 1);
 				}
 				// Depth follows the character's place in the string, so later characters draw
 				// above earlier ones.
-				uisprite2.depth = k;
-				uisprite2.transform.name = text;
-				uisprite2.transform.localPosition = Vector3.zero;
-				uisprite2.spriteName = this.picPrifix + text;
-				uisprite2.gameObject.SetActive(true);
-				uisprite2.MakePixelPerfect();
-				this.mSpriteList.Add(uisprite2);
+				sprite.depth = k;
+				sprite.transform.name = text;
+				sprite.transform.localPosition = Vector3.zero;
+				sprite.spriteName = this.picPrifix + text;
+				sprite.gameObject.SetActive(true);
+				sprite.MakePixelPerfect();
+				this.mSpriteList.Add(sprite);
 			}
 			else
 			{
 				UnityMiddleWare.LogError(EncodedStringCache.GetNumberDictionaryError() + c);
 			}
 		}
-		float num = this.GetLeftXpos();
+		float x = this.GetLeftXpos();
 		for (int l = 0; l < this.mSpriteList.Count; l++)
 		{
-			UISprite uisprite3 = this.mSpriteList[l];
+			UISprite sprite = this.mSpriteList[l];
 			if (l != 0)
 			{
 				// Each step moves the centre by half the previous width, less the gap, plus half
 				// the current width, so a positive PicGap makes sprites overlap.
-				num += uisprite3.transform.localScale.x / 2f;
-				num -= this.PicGap;
+				x += sprite.transform.localScale.x / 2f;
+				x -= this.PicGap;
 			}
-			uisprite3.transform.localPosition = new Vector3(num, 0f);
-			num += uisprite3.transform.localScale.x / 2f;
+			sprite.transform.localPosition = new Vector3(x, 0f);
+			x += sprite.transform.localScale.x / 2f;
 		}
 	}
 
 	private float GetLeftXpos()
 	{
 		float result = 0f;
-		float num = 0f;
+		float distance = 0f;
 		// Finds the first sprite's centre so the row is centred: for an odd count, half-widths out
 		// to the middle sprite; for an even count, widths up to the midpoint.
 		if (this.mSpriteList.Count % 2 > 0)
 		{
-			int num2 = this.mSpriteList.Count / 2;
-			for (int i = 0; i <= num2; i++)
+			int middleIndex = this.mSpriteList.Count / 2;
+			for (int i = 0; i <= middleIndex; i++)
 			{
-				if (i == 0 || i == num2)
+				if (i == 0 || i == middleIndex)
 				{
-					num += this.mSpriteList[i].transform.localScale.x / 2f;
+					distance += this.mSpriteList[i].transform.localScale.x / 2f;
 				}
 				else
 				{
-					num += this.mSpriteList[i].transform.localScale.x;
+					distance += this.mSpriteList[i].transform.localScale.x;
 				}
-				if (i < num2)
+				if (i < middleIndex)
 				{
-					num -= this.PicGap;
+					distance -= this.PicGap;
 				}
 			}
-			if (num2 == 0)
+			if (middleIndex == 0)
 			{
 				// A single sprite sits at x = 0.
-				num = 0f;
+				distance = 0f;
 			}
-			result = -num;
+			result = -distance;
 		}
 		else
 		{
-			int num3 = this.mSpriteList.Count / 2;
-			for (int j = 0; j < num3; j++)
+			int halfCount = this.mSpriteList.Count / 2;
+			for (int j = 0; j < halfCount; j++)
 			{
 				if (j == 0)
 				{
-					num += this.mSpriteList[j].transform.localScale.x / 2f;
+					distance += this.mSpriteList[j].transform.localScale.x / 2f;
 				}
 				else
 				{
-					num += this.mSpriteList[j].transform.localScale.x;
+					distance += this.mSpriteList[j].transform.localScale.x;
 				}
-				if (j < num3)
+				if (j < halfCount)
 				{
-					num -= this.PicGap;
+					distance -= this.PicGap;
 				}
 			}
-			result = -num;
+			result = -distance;
 		}
 		return result;
 	}

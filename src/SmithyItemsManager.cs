@@ -251,12 +251,12 @@ public class SmithyItemsManager : MonoBehaviour
         if (!CheckIfSelected(lefts) && CheckIfSelected(rights)) {
             return 1;
         }
-        bool flag = heroChip.ItemCount() >= heroChip.UseCount();
-        bool flag2 = heroChip2.ItemCount() >= heroChip2.UseCount();
-        if (flag && !flag2) {
+        bool leftReachesUseCount = heroChip.ItemCount() >= heroChip.UseCount();
+        bool rightReachesUseCount = heroChip2.ItemCount() >= heroChip2.UseCount();
+        if (leftReachesUseCount && !rightReachesUseCount) {
             return -1;
         }
-        if (!flag && flag2) {
+        if (!leftReachesUseCount && rightReachesUseCount) {
             return 1;
         }
         int quality = (int)heroChip.GetQuality();
@@ -571,68 +571,68 @@ public class SmithyItemsManager : MonoBehaviour
     public static List<SmithyItemData> GetDatasByAmount(SmithyScreen.OperationType oType, SelectSmithyItemScreen.TagType tType, int amount) {
         List<SmithyItemData> list = new List<SmithyItemData>();
         if (tType == SelectSmithyItemScreen.TagType.HERO) {
-            List<Hero> list2 = null;
+            List<Hero> heroes = null;
             if (oType == SmithyScreen.OperationType.INTENSIFY) {
-                list2 = DecomposeSelector.GetHeroDecomposeCandidates(amount);
+                heroes = DecomposeSelector.GetHeroDecomposeCandidates(amount);
             } else if (oType == SmithyScreen.OperationType.RELIVE) {
-                list2 = ReliveSelector.GetHeroReliveCandidates(amount);
+                heroes = ReliveSelector.GetHeroReliveCandidates(amount);
             }
-            for (int i = 0; i < list2.Count; i++) {
-                Hero hero = list2[i];
+            for (int i = 0; i < heroes.Count; i++) {
+                Hero hero = heroes[i];
                 SmithyItemData item = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.HERO, hero.ConfigId(), hero.Uid(), 1);
                 list.Add(item);
             }
         }
         else if (tType == SelectSmithyItemScreen.TagType.EQUIP) {
-            List<NormalEquipment> list3 = null;
+            List<NormalEquipment> equipments = null;
             if (oType == SmithyScreen.OperationType.INTENSIFY) {
-                list3 = DecomposeSelector.GetEquipDecomposeCandidates(amount);
+                equipments = DecomposeSelector.GetEquipDecomposeCandidates(amount);
             } else if (oType == SmithyScreen.OperationType.RELIVE) {
-                list3 = ReliveSelector.GetEquipReliveCandidates(amount);
+                equipments = ReliveSelector.GetEquipReliveCandidates(amount);
             }
-            for (int j = 0; j < list3.Count; j++) {
-                NormalEquipment equipment = list3[j];
-                SmithyItemData item2 = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.EQUIPMENT, equipment.ItemId(), equipment.SlotId(), 1);
-                list.Add(item2);
+            for (int j = 0; j < equipments.Count; j++) {
+                NormalEquipment equipment = equipments[j];
+                SmithyItemData item = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.EQUIPMENT, equipment.ItemId(), equipment.SlotId(), 1);
+                list.Add(item);
             }
         }
         else if (tType == SelectSmithyItemScreen.TagType.ACC) {
-            List<JewelryItem2> list4 = null;
+            List<JewelryItem2> accessories = null;
             if (oType == SmithyScreen.OperationType.INTENSIFY) {
-                list4 = DecomposeSelector.GetJewelryDecomposeCandidates(amount);
+                accessories = DecomposeSelector.GetJewelryDecomposeCandidates(amount);
             } else if (oType == SmithyScreen.OperationType.RELIVE) {
-                list4 = ReliveSelector.GetJewelryReliveCandidates(amount);
+                accessories = ReliveSelector.GetJewelryReliveCandidates(amount);
             }
-            for (int k = 0; k < list4.Count; k++) {
-                JewelryItem2 accessory = list4[k];
+            for (int k = 0; k < accessories.Count; k++) {
+                JewelryItem2 accessory = accessories[k];
                 // Jewelry is tagged EQUIPMENT, the same resource type as normal equipment.
-                SmithyItemData item3 = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.EQUIPMENT, accessory.ItemId(), accessory.SlotId(), 1);
-                list.Add(item3);
+                SmithyItemData item = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.EQUIPMENT, accessory.ItemId(), accessory.SlotId(), 1);
+                list.Add(item);
             }
         }
         else if (tType == SelectSmithyItemScreen.TagType.EQUIP_CHIP) {
-            List<PropItem> list5 = null;
+            List<PropItem> equipChips = null;
             if (oType == SmithyScreen.OperationType.INTENSIFY) {
-                list5 = DecomposeSelector.GetEquipChips(amount);
+                equipChips = DecomposeSelector.GetEquipChips(amount);
             }
-            if (list5 != null) {
-                for (int l = 0; l < list5.Count; l++) {
-                    PropItem equipChip = list5[l];
-                    SmithyItemData item4 = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.CHIP, equipChip.ItemId(), ((ItemBase)equipChip).SlotId(), equipChip.ItemCount());
-                    list.Add(item4);
+            if (equipChips != null) {
+                for (int l = 0; l < equipChips.Count; l++) {
+                    PropItem equipChip = equipChips[l];
+                    SmithyItemData item = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.CHIP, equipChip.ItemId(), ((ItemBase)equipChip).SlotId(), equipChip.ItemCount());
+                    list.Add(item);
                 }
             }
         }
         else if (tType == SelectSmithyItemScreen.TagType.HERO_CHIP) {
-            List<PropItem> list6 = null;
+            List<PropItem> heroChips = null;
             if (oType == SmithyScreen.OperationType.INTENSIFY) {
-                list6 = DecomposeSelector.GetHeroChips(amount);
+                heroChips = DecomposeSelector.GetHeroChips(amount);
             }
-            if (list6 != null) {
-                for (int m = 0; m < list6.Count; m++) {
-                    PropItem heroChip = list6[m];
-                    SmithyItemData item5 = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.CHIP, heroChip.ItemId(), ((ItemBase)heroChip).SlotId(), heroChip.ItemCount());
-                    list.Add(item5);
+            if (heroChips != null) {
+                for (int m = 0; m < heroChips.Count; m++) {
+                    PropItem heroChip = heroChips[m];
+                    SmithyItemData item = SmithyItemData.CreateData(ECONOMY_RESOURCE_TYPE.CHIP, heroChip.ItemId(), ((ItemBase)heroChip).SlotId(), heroChip.ItemCount());
+                    list.Add(item);
                 }
             }
         }

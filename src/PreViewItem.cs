@@ -19,9 +19,9 @@ public class PreViewItem : MonoBehaviour
         this.mItemAmount = base.transform.FindChild("amount");
         this.mQuaAndIcon = base.transform.FindChild("QuaAndIcon");
         QuaAndIconAttach component = this.mQuaAndIcon.GetComponent<QuaAndIconAttach>();
-        QMUILabelExtend component2 = this.mName.GetComponent<QMUILabelExtend>();
+        QMUILabelExtend nameLabel = this.mName.GetComponent<QMUILabelExtend>();
         ECONOMY_RESOURCE_TYPE resourceType = ConfigTypeConverter.ConvertResourceType(Items.iDropType);
-        GameUtility.SetResourceLabel(component2, resourceType, Items.iDropID);
+        GameUtility.SetResourceLabel(nameLabel, resourceType, Items.iDropID);
         // Blanks the name that SetResourceLabel has just set, so the row shows no name text.
         this.mName.GetComponent<QMUILabelExtend>().SetText(string.Empty);
         // The amount badge shows only for drops of two or more, and its background is refit to the

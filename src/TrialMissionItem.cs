@@ -73,23 +73,23 @@ public class TrialMissionItem : MonoBehaviour
 
 	private void SetUnlockColor()
 	{
-		UISprite component = base.transform.FindChild("iconBg/Background").GetComponent<UISprite>();
-		UITexture component2 = base.transform.FindChild("iconBg/icon").GetComponent<UITexture>();
-		QMUILabelExtend component3 = base.transform.FindChild("info/nameTxt").GetComponent<QMUILabelExtend>();
+		UISprite background = base.transform.FindChild("iconBg/Background").GetComponent<UISprite>();
+		UITexture icon = base.transform.FindChild("iconBg/icon").GetComponent<UITexture>();
+		QMUILabelExtend nameLabel = base.transform.FindChild("info/nameTxt").GetComponent<QMUILabelExtend>();
 		if (this.mIfUnlock)
 		{
-			component.atlas = this.mAtlas_color;
-			component2.shader = Shader.Find("Unlit/Transparent Colored");
-			component3.effectStyle = UILabel.Effect.Outline;
+			background.atlas = this.mAtlas_color;
+			icon.shader = Shader.Find("Unlit/Transparent Colored");
+			nameLabel.effectStyle = UILabel.Effect.Outline;
 			// The label is given its own current text again so that only its color tag changes.
-			component3.SetText(new LocalizedText2(component3.GetText(), ColorTag.Tone5));
+			nameLabel.SetText(new LocalizedText2(nameLabel.GetText(), ColorTag.Tone5));
 		}
 		else
 		{
-			component.atlas = this.mAtlas_gray;
-			component2.shader = Shader.Find("Unlit/Transparent Colored Gray R-Gradient");
-			component3.effectStyle = UILabel.Effect.None;
-			component3.color = new Color(0.63f, 0.63f, 0.63f);
+			background.atlas = this.mAtlas_gray;
+			icon.shader = Shader.Find("Unlit/Transparent Colored Gray R-Gradient");
+			nameLabel.effectStyle = UILabel.Effect.None;
+			nameLabel.color = new Color(0.63f, 0.63f, 0.63f);
 		}
 	}
 

@@ -87,15 +87,15 @@ public class UIDragablePanelExtend : UIDraggablePanel
 		{
 			this.mCalculatedBounds = false;
 			Vector3 constrainOffset = this.mTrans.localPosition + this.constraint;
-			float num = Mathf.Abs(this.bounds.min.x - this.bounds.max.x);
-			float num2 = Mathf.Abs(this.bounds.min.y - this.bounds.max.y);
+			float contentWidth = Mathf.Abs(this.bounds.min.x - this.bounds.max.x);
+			float contentHeight = Mathf.Abs(this.bounds.min.y - this.bounds.max.y);
 			// When the content is no wider than the clip, the spring target is the larger of the
 			// press-time x (negated) and the original x, rather than NGUI's computed offset.
-			if (this.scale.x >= 1f && num <= (float)this.mDeltaX)
+			if (this.scale.x >= 1f && contentWidth <= (float)this.mDeltaX)
 			{
 				constrainOffset.x = Mathf.Max(-this.mOldClipRX, this.m_ori_panel_pos.x);
 			}
-			if (this.scale.y >= 1f && num2 <= (float)this.mDeltaY)
+			if (this.scale.y >= 1f && contentHeight <= (float)this.mDeltaY)
 			{
 				// Unlike x, the press-time y is not negated here, because vertical scrolling moves
 				// the panel in the opposite sign.
@@ -121,19 +121,19 @@ public class UIDragablePanelExtend : UIDraggablePanel
 		if (target_index > num_in_range && this.mTrans != null)
 		{
 			this.ReplaceToOriginalPos();
-			float num = 0f;
+			float offset = 0f;
 			Vector3 v = Vector3.zero;
 			if (this.scale.x == 1f)
 			{
 				// Offset is proportional to the item's position in the list: bounds 1000, total
 				// 20, in range 5, target 9 gives 1000*4/20 = 200.
-				num = this.bounds.size.x * (float)(target_index - num_in_range) * 1f / (float)total_index;
-				v = new Vector3(this.mTrans.localPosition.x - num, this.mTrans.localPosition.y, this.mTrans.localPosition.z);
+				offset = this.bounds.size.x * (float)(target_index - num_in_range) * 1f / (float)total_index;
+				v = new Vector3(this.mTrans.localPosition.x - offset, this.mTrans.localPosition.y, this.mTrans.localPosition.z);
 			}
 			else if (this.scale.y == 1f)
 			{
-				num = this.bounds.size.y * (float)(target_index - num_in_range) * 1f / (float)total_index;
-				v = new Vector3(this.mTrans.localPosition.x, this.mTrans.localPosition.y + num, this.mTrans.localPosition.z);
+				offset = this.bounds.size.y * (float)(target_index - num_in_range) * 1f / (float)total_index;
+				v = new Vector3(this.mTrans.localPosition.x, this.mTrans.localPosition.y + offset, this.mTrans.localPosition.z);
 			}
 			SpringPanel.Begin(this.mPanel.gameObject, v, 13f);
 		}
@@ -143,12 +143,12 @@ public class UIDragablePanelExtend : UIDraggablePanel
 	{
 		if (this.mTrans != null)
 		{
-			float num = 0f;
+			float offset = 0f;
 			Vector3 v = Vector3.zero;
 			if (this.scale.x == 1f && targetPos.x > 0f)
 			{
-				num = targetPos.x - this.mTrans.localPosition.x;
-				v = new Vector3(this.mTrans.localPosition.x - num, this.mTrans.localPosition.y, this.mTrans.localPosition.z);
+				offset = targetPos.x - this.mTrans.localPosition.x;
+				v = new Vector3(this.mTrans.localPosition.x - offset, this.mTrans.localPosition.y, this.mTrans.localPosition.z);
 				// The bounds check runs first, so the spring toward the current x moved by
 				// -(target x - current x) is the one that plays.
 				this.RestrictWithinBounds(false);
@@ -161,12 +161,12 @@ public class UIDragablePanelExtend : UIDraggablePanel
 	{
 		if (this.mTrans != null)
 		{
-			float num = 0f;
+			float offset = 0f;
 			Vector3 vector = Vector3.zero;
 			if (this.scale.x == 1f && targetPos.x > 0f)
 			{
-				num = targetPos.x - this.mTrans.localPosition.x;
-				vector = new Vector3(-num, 0f, 0f);
+				offset = targetPos.x - this.mTrans.localPosition.x;
+				vector = new Vector3(-offset, 0f, 0f);
 				this.MoveRelative(vector);
 				this.RestrictWithinBounds(false);
 			}
@@ -177,30 +177,30 @@ public class UIDragablePanelExtend : UIDraggablePanel
 	{
 		if (this.mTrans != null)
 		{
-			float num = 0f;
+			float offset = 0f;
 			Vector3 v = this.m_ori_panel_pos;
 			if (this.scale.x == 1f)
 			{
 				// Centres the target: with 4 items visible, target 10 starts the view at 8,
 				// clamped between 0 and total minus visible.
-				float num2 = (float)target_index - num_in_range / 2f;
-				if (num2 < 0f)
+				float startIndex = (float)target_index - num_in_range / 2f;
+				if (startIndex < 0f)
 				{
-					num2 = 0f;
+					startIndex = 0f;
 				}
-				else if (num2 >= (float)total_index - num_in_range)
+				else if (startIndex >= (float)total_index - num_in_range)
 				{
-					num2 = (float)total_index - num_in_range;
+					startIndex = (float)total_index - num_in_range;
 				}
-				num = this.bounds.size.x * num2 / (float)total_index;
+				offset = this.bounds.size.x * startIndex / (float)total_index;
 				// Built from the original y and z so that only x moves, whatever the panel has
 				// scrolled to.
-				v = new Vector3(this.m_ori_panel_pos.x - num, this.m_ori_panel_pos.y, this.m_ori_panel_pos.z);
+				v = new Vector3(this.m_ori_panel_pos.x - offset, this.m_ori_panel_pos.y, this.m_ori_panel_pos.z);
 			}
 			else if (this.scale.y == 1f && (float)target_index > num_in_range)
 			{
-				num = this.bounds.size.y * ((float)target_index - num_in_range) * 1f / (float)total_index;
-				v = new Vector3(this.m_ori_panel_pos.x, this.m_ori_panel_pos.y + num, this.m_ori_panel_pos.z);
+				offset = this.bounds.size.y * ((float)target_index - num_in_range) * 1f / (float)total_index;
+				v = new Vector3(this.m_ori_panel_pos.x, this.m_ori_panel_pos.y + offset, this.m_ori_panel_pos.z);
 			}
 			SpringPanel.Begin(this.mPanel.gameObject, v, 13f);
 		}
@@ -211,17 +211,17 @@ public class UIDragablePanelExtend : UIDraggablePanel
 		if (target_index > num_in_range && this.mTrans != null)
 		{
 			this.ReplaceToOriginalPos();
-			float num = 0f;
+			float offset = 0f;
 			Vector3 b = Vector3.zero;
 			if (this.scale.x == 1f)
 			{
-				num = this.bounds.size.x * (float)(target_index - num_in_range) * 1f / (float)total_index;
-				b = new Vector3(this.m_ori_panel_pos.x - num, this.m_ori_panel_pos.y, this.m_ori_panel_pos.z);
+				offset = this.bounds.size.x * (float)(target_index - num_in_range) * 1f / (float)total_index;
+				b = new Vector3(this.m_ori_panel_pos.x - offset, this.m_ori_panel_pos.y, this.m_ori_panel_pos.z);
 			}
 			else if (this.scale.y == 1f)
 			{
-				num = this.bounds.size.y * (float)(target_index - num_in_range) * 1f / (float)total_index;
-				b = new Vector3(this.m_ori_panel_pos.x, this.m_ori_panel_pos.y + num, this.m_ori_panel_pos.z);
+				offset = this.bounds.size.y * (float)(target_index - num_in_range) * 1f / (float)total_index;
+				b = new Vector3(this.m_ori_panel_pos.x, this.m_ori_panel_pos.y + offset, this.m_ori_panel_pos.z);
 			}
 			// MoveRelative needs a delta, so the absolute goal is turned back into an offset from
 			// the original position restored just above.
@@ -235,17 +235,17 @@ public class UIDragablePanelExtend : UIDraggablePanel
 		if ((float)target_index > num_in_range && this.mTrans != null)
 		{
 			this.ReplaceToOriginalPos();
-			float num = 0f;
+			float offset = 0f;
 			Vector3 b = Vector3.zero;
 			if (this.scale.x == 1f)
 			{
-				num = this.bounds.size.x * (float)(target_index - num_in_range) * 1f / (float)total_index;
-				b = new Vector3(this.m_ori_panel_pos.x - num, this.m_ori_panel_pos.y, this.m_ori_panel_pos.z);
+				offset = this.bounds.size.x * (float)(target_index - num_in_range) * 1f / (float)total_index;
+				b = new Vector3(this.m_ori_panel_pos.x - offset, this.m_ori_panel_pos.y, this.m_ori_panel_pos.z);
 			}
 			else if (this.scale.y == 1f)
 			{
-				num = this.bounds.size.y * (float)(target_index - num_in_range) * 1f / (float)total_index;
-				b = new Vector3(this.m_ori_panel_pos.x, this.m_ori_panel_pos.y + num, this.m_ori_panel_pos.z);
+				offset = this.bounds.size.y * (float)(target_index - num_in_range) * 1f / (float)total_index;
+				b = new Vector3(this.m_ori_panel_pos.x, this.m_ori_panel_pos.y + offset, this.m_ori_panel_pos.z);
 			}
 			Vector3 v = b - this.m_ori_panel_pos;
 			this.MoveRelative(v);
@@ -257,17 +257,17 @@ public class UIDragablePanelExtend : UIDraggablePanel
 		if (target_index > num_in_range && this.mTrans != null)
 		{
 			this.ReplaceToOriginalPos();
-			float num = 0f;
+			float offset = 0f;
 			Vector3 b = Vector3.zero;
 			if (this.scale.x == 1f)
 			{
-				num = this.bounds.size.x * (target_index - num_in_range) * 1f / (float)total_index;
-				b = new Vector3(this.m_ori_panel_pos.x - num, this.m_ori_panel_pos.y, this.m_ori_panel_pos.z);
+				offset = this.bounds.size.x * (target_index - num_in_range) * 1f / (float)total_index;
+				b = new Vector3(this.m_ori_panel_pos.x - offset, this.m_ori_panel_pos.y, this.m_ori_panel_pos.z);
 			}
 			else if (this.scale.y == 1f)
 			{
-				num = this.bounds.size.y * (target_index - num_in_range) * 1f / (float)total_index;
-				b = new Vector3(this.m_ori_panel_pos.x, this.m_ori_panel_pos.y + num, this.m_ori_panel_pos.z);
+				offset = this.bounds.size.y * (target_index - num_in_range) * 1f / (float)total_index;
+				b = new Vector3(this.m_ori_panel_pos.x, this.m_ori_panel_pos.y + offset, this.m_ori_panel_pos.z);
 			}
 			Vector3 v = b - this.m_ori_panel_pos;
 			this.MoveRelative(v);
@@ -351,8 +351,8 @@ public class UIDragablePanelExtend : UIDraggablePanel
 				}
 				else
 				{
-					Vector3 vector2 = this.mPanel.CalculateConstrainOffset(this.bounds.min, this.bounds.max);
-					if (vector2.magnitude > 0.001f)
+					Vector3 constrainOffset = this.mPanel.CalculateConstrainOffset(this.bounds.min, this.bounds.max);
+					if (constrainOffset.magnitude > 0.001f)
 					{
 						// With iOS emulation on, motion past the bounds is halved and momentum
 						// damped, so the panel resists being pulled further out.

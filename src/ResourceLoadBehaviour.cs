@@ -81,13 +81,13 @@ public class ResourceLoadBehaviour : MonoBehaviour
         {
             if (null == m_instace)
             {
-                GameObject obj2 = GameObject.Find(EncodedStringCache.Yz());
-                if (obj2 == null)
+                GameObject holder = GameObject.Find(EncodedStringCache.Yz());
+                if (holder == null)
                 {
-                    obj2 = UnityMiddleWare.AddGameObject(EncodedStringCache.Yz());
+                    holder = UnityMiddleWare.AddGameObject(EncodedStringCache.Yz());
                 }
-                m_instace = obj2.AddComponent<ResourceLoadBehaviour>();
-                UnityEngine.Object.DontDestroyOnLoad(obj2);
+                m_instace = holder.AddComponent<ResourceLoadBehaviour>();
+                UnityEngine.Object.DontDestroyOnLoad(holder);
             }
             return m_instace;
         }
@@ -211,11 +211,11 @@ public class ResourceLoadBehaviour : MonoBehaviour
         this.m_resource_count = 0;
         if (this.m_load_finish_delegate != null)
         {
-            ResourceManager.LoadFinishDelegate delegate2 = this.m_load_finish_delegate;
+            ResourceManager.LoadFinishDelegate finish_delegate = this.m_load_finish_delegate;
             this.m_load_finish_delegate = null;
             List<string> resouce_names = new List<string>(this.m_resouce_names);
             this.m_resouce_names.Clear();
-            delegate2(resouce_names);
+            finish_delegate(resouce_names);
         }
     }
 
@@ -362,13 +362,13 @@ public class ResourceLoadBehaviour : MonoBehaviour
                             {
                                 UnityMiddleWare.LogError(EncodedStringCache.aun() + load_item.resource_name + EncodedStringCache.auO() + load_item.type);
                             }
-                            GameObject obj2 = UnityMiddleWare.InstantiateGameObject(www.assetBundle.Load(load_item.resource_name, typeof(GameObject)));
-                            if (obj2 != null)
+                            GameObject instance = UnityMiddleWare.InstantiateGameObject(www.assetBundle.Load(load_item.resource_name, typeof(GameObject)));
+                            if (instance != null)
                             {
                                 // The instantiated copy is switched off so it stays hidden until a
                                 // pool clones it.
-                                obj2.SetActive(false);
-                                obj = obj2;
+                                instance.SetActive(false);
+                                obj = instance;
                             }
                             else
                             {
@@ -408,8 +408,8 @@ public class ResourceLoadBehaviour : MonoBehaviour
                         }
                         case ResourceType.TextAsset2:
                         {
-                            TextAsset asset2 = www.assetBundle.mainAsset as TextAsset;
-                            obj = asset2;
+                            TextAsset text_asset = www.assetBundle.mainAsset as TextAsset;
+                            obj = text_asset;
                             assetBundle = www.assetBundle;
                             break;
                         }

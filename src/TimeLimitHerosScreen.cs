@@ -369,40 +369,40 @@ public class TimeLimitHerosScreen : PopRegisteredInScreenType
     {
         List<QMTimeLimitHerosRewardsConfig> list = QMConfigCenter.Instance.LimitTimeHerosRewardsConfigManager.GetRewardsConfig(TimeLimitHerosState.GetActivityId());
         QMTimeLimitHerosRewardsConfig rewardsConfig = list[index];
-        List<QMTimeLimitHerosRewardItemConfig> list2 = new List<QMTimeLimitHerosRewardItemConfig>();
+        List<QMTimeLimitHerosRewardItemConfig> rewardItems = new List<QMTimeLimitHerosRewardItemConfig>();
         for (int i = 0; i < rewardsConfig.iRewardsAmount; i++)
         {
-            list2.Add(rewardsConfig.astRewardsList[i]);
+            rewardItems.Add(rewardsConfig.astRewardsList[i]);
         }
         int iOrderMin = rewardsConfig.iOrderMin;
         int iOrderMax = rewardsConfig.iOrderMax;
-        string str = string.Empty;
+        string rankText = string.Empty;
         // A single rank shows one number. A range shows "min-max", e.g. 4 to 10 as "4-10".
         if (iOrderMin == iOrderMax)
         {
-            str = LocalizedText2.GetTextById(15395) + new LocalizedText2(iOrderMin.ToString(), ColorTag.Tone9).GetText() + LocalizedText2.GetTextById(202170);
+            rankText = LocalizedText2.GetTextById(15395) + new LocalizedText2(iOrderMin.ToString(), ColorTag.Tone9).GetText() + LocalizedText2.GetTextById(202170);
         }
         else
         {
-            str = LocalizedText2.GetTextById(15395) + new LocalizedText2(iOrderMin.ToString() + EncodedStringCache.Dash() + iOrderMax.ToString(), ColorTag.Tone9).GetText() + LocalizedText2.GetTextById(202170);
+            rankText = LocalizedText2.GetTextById(15395) + new LocalizedText2(iOrderMin.ToString() + EncodedStringCache.Dash() + iOrderMax.ToString(), ColorTag.Tone9).GetText() + LocalizedText2.GetTextById(202170);
         }
-        string str2 = string.Empty;
-        for (int i = 0; i < list2.Count; i++)
+        string rewardsText = string.Empty;
+        for (int i = 0; i < rewardItems.Count; i++)
         {
-            QMTimeLimitHerosRewardItemConfig eachRewardConfig = list2[i];
+            QMTimeLimitHerosRewardItemConfig eachRewardConfig = rewardItems[i];
             ECONOMY_RESOURCE_TYPE itemType = ConfigTypeConverter.ConvertResourceType(eachRewardConfig.iResourceType);
             string coloredName = QMNGUITools.GetColoredName(itemType, eachRewardConfig.iItemID);
             // Puts a separator between items but not after the last one.
-            if (i != list2.Count - 1)
+            if (i != rewardItems.Count - 1)
             {
-                str2 = str2 + coloredName + EncodedStringCache.GetString315() + eachRewardConfig.iItemAmount + EncodedStringCache.Separator();
+                rewardsText = rewardsText + coloredName + EncodedStringCache.GetString315() + eachRewardConfig.iItemAmount + EncodedStringCache.Separator();
             }
             else
             {
-                str2 = str2 + coloredName + EncodedStringCache.GetString315() + eachRewardConfig.iItemAmount;
+                rewardsText = rewardsText + coloredName + EncodedStringCache.GetString315() + eachRewardConfig.iItemAmount;
             }
         }
-        go.transform.FindChild(EncodedStringCache.Target()).GetComponent<QMUILabelExtend>().SetText(str + str2);
+        go.transform.FindChild(EncodedStringCache.Target()).GetComponent<QMUILabelExtend>().SetText(rankText + rewardsText);
         UITable component = this.mTableManager_rewards.GetComponent<UITable>();
         if (component != null)
         {

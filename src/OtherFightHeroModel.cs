@@ -114,41 +114,41 @@ public class OtherFightHeroModel
         }
         for (int j = 0; j < this.mFightHeroModelList.Count; j++)
         {
-            GameObject gameObject = this.mFightHeroModelList[j];
-            if (!this.mAllModelName.Contains(gameObject.name))
+            GameObject model = this.mFightHeroModelList[j];
+            if (!this.mAllModelName.Contains(model.name))
             {
-                this.mFightHeroModelList.Remove(gameObject);
-                ResourceManager.Instance().UnloadResource(gameObject.name);
-                UnityEngine.Object.DestroyImmediate(gameObject);
+                this.mFightHeroModelList.Remove(model);
+                ResourceManager.Instance().UnloadResource(model.name);
+                UnityEngine.Object.DestroyImmediate(model);
                 // Removing shifts later items down by one, so the index steps back to avoid
                 // skipping one.
                 j--;
             }
         }
         Hero currentHero = this.mOtherPlayer.A(this.mCurrentViewIndex);
-        string text = null;
+        string currentModelName = null;
         if (currentHero != null)
         {
-            text = currentHero.Config().ModelName;
+            currentModelName = currentHero.Config().ModelName;
         }
         for (int k = 0; k < this.mFightHeroModelList.Count; k++)
         {
-            GameObject gameObject2 = this.mFightHeroModelList[k];
+            GameObject model = this.mFightHeroModelList[k];
             // The count is checked again on every pass, so destroying stops once 4 remain and the
             // rest are hidden instead.
             if (this.mFightHeroModelList.Count > 4)
             {
-                if (!(text == gameObject2.name))
+                if (!(currentModelName == model.name))
                 {
-                    this.mFightHeroModelList.Remove(gameObject2);
-                    ResourceManager.Instance().UnloadResource(gameObject2.name);
-                    UnityEngine.Object.DestroyImmediate(gameObject2);
+                    this.mFightHeroModelList.Remove(model);
+                    ResourceManager.Instance().UnloadResource(model.name);
+                    UnityEngine.Object.DestroyImmediate(model);
                     k--;
                 }
             }
-            else if (!(text == gameObject2.name))
+            else if (!(currentModelName == model.name))
             {
-                gameObject2.SetActive(false);
+                model.SetActive(false);
             }
         }
     }

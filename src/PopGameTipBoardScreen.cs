@@ -41,13 +41,13 @@ public class PopGameTipBoardScreen : BaseUI
 		}
 		else if (this.my_current_type == QM_GAME_BOARD_TYPE.QM_GAME_BOARD_TYPE_DAILY_ACTIVE)
 		{
-			ResourceEntry item2 = new ResourceEntry(ResourceType.TextureOther, EncodedStringCache.aIw());
-			list.Add(item2);
+			ResourceEntry item = new ResourceEntry(ResourceType.TextureOther, EncodedStringCache.aIw());
+			list.Add(item);
 		}
 		else if (this.my_current_type == QM_GAME_BOARD_TYPE.QM_GAME_BOARD_TYPE_SHI_LIAN)
 		{
-			ResourceEntry item3 = new ResourceEntry(ResourceType.TextureOther, EncodedStringCache.aIX());
-			list.Add(item3);
+			ResourceEntry item = new ResourceEntry(ResourceType.TextureOther, EncodedStringCache.aIX());
+			list.Add(item);
 		}
 		// Both paths end in EndLogic, either directly or through the LoadAllIconOver callback.
 		if (list.Count > 0)

@@ -25,20 +25,20 @@ public class UIFullPanelAdjustor : MonoBehaviour
 		if (this.m_panel != null)
 		{
 			Vector4 clipRange = this.m_panel.clipRange;
-			float num = 0f;
-			float num2 = 1.5f;
+			float scale = 0f;
+			float standardAspect = GameConstant.STANDARD_ASPECT;
 			float deviceAspect = GameConstant.DEVICE_ASPECT;
 			// A narrower screen grows only the clip height and a wider one only the width; for
 			// aspect 1.2 the height becomes 640*1.25 = 800.
-			if (deviceAspect < num2)
+			if (deviceAspect < standardAspect)
 			{
-				num = num2 / deviceAspect;
-				clipRange.w = this.standard_height * num;
+				scale = standardAspect / deviceAspect;
+				clipRange.w = this.standard_height * scale;
 			}
 			else
 			{
-				num = deviceAspect / num2;
-				clipRange.z = this.standard_width * num;
+				scale = deviceAspect / standardAspect;
+				clipRange.z = this.standard_width * scale;
 			}
 			this.m_panel.clipRange = clipRange;
 		}

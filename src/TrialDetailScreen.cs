@@ -81,19 +81,19 @@ public class TrialDetailScreen : MonoBehaviour
 	{
 		this.m_rewardList.Clear();
 		List<int> monsterIds = MonsterWaveManager.GetInstance().GetMonsterIdsInLevel(this.m_missionID);
-		foreach (int current in monsterIds)
+		foreach (int monsterId in monsterIds)
 		{
-			MonsterConfig configByMonsterIdAndSmallLevId = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(current, this.m_missionID);
+			MonsterConfig configByMonsterIdAndSmallLevId = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monsterId, this.m_missionID);
 			if (configByMonsterIdAndSmallLevId != null)
 			{
 				List<GameConfig.QMRandomDrop> randomDrops = configByMonsterIdAndSmallLevId.RandomDrops;
-				foreach (GameConfig.QMRandomDrop current2 in randomDrops)
+				foreach (GameConfig.QMRandomDrop drop in randomDrops)
 				{
-					int iDrop_id = current2.iDrop_id;
-					ECONOMY_RESOURCE_TYPE eCONOMY_RESOURCE_TYPE = ConfigTypeConverter.ConvertResourceType(current2.iDrop_type);
-					if (eCONOMY_RESOURCE_TYPE == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_ITEM || eCONOMY_RESOURCE_TYPE == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_EQUIPMENT)
+					int iDrop_id = drop.iDrop_id;
+					ECONOMY_RESOURCE_TYPE dropType = ConfigTypeConverter.ConvertResourceType(drop.iDrop_type);
+					if (dropType == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_ITEM || dropType == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_EQUIPMENT)
 					{
-						TupleClass<ECONOMY_RESOURCE_TYPE, int> item = new TupleClass<ECONOMY_RESOURCE_TYPE, int>(eCONOMY_RESOURCE_TYPE, iDrop_id);
+						TupleClass<ECONOMY_RESOURCE_TYPE, int> item = new TupleClass<ECONOMY_RESOURCE_TYPE, int>(dropType, iDrop_id);
 						// The literal equals STONE_ITEM_ID; the stone is left off this list.
 						if (iDrop_id > 0 && iDrop_id != 91001 && !this.m_rewardList.Contains(item))
 						{
@@ -108,16 +108,16 @@ public class TrialDetailScreen : MonoBehaviour
 		// slots than are in use.
 		for (int i = 0; i < smallLevelConfByID.iITotalRewardNum; i++)
 		{
-			GameConfig.QMCrossReward qMCrossReward = smallLevelConfByID.astAstRewards[i];
-			ECONOMY_RESOURCE_TYPE eCONOMY_RESOURCE_TYPE2 = ConfigTypeConverter.ConvertResourceType(qMCrossReward.iIRewardType);
+			GameConfig.QMCrossReward crossReward = smallLevelConfByID.astAstRewards[i];
+			ECONOMY_RESOURCE_TYPE rewardType = ConfigTypeConverter.ConvertResourceType(crossReward.iIRewardType);
 			// Coin is shown on its own label, so only experience and coin are excluded here; other
 			// types pass through.
-			if (eCONOMY_RESOURCE_TYPE2 != ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_PLAYER_EXP && eCONOMY_RESOURCE_TYPE2 != ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_COIN)
+			if (rewardType != ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_PLAYER_EXP && rewardType != ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_COIN)
 			{
-				TupleClass<ECONOMY_RESOURCE_TYPE, int> item2 = new TupleClass<ECONOMY_RESOURCE_TYPE, int>(eCONOMY_RESOURCE_TYPE2, qMCrossReward.iId);
-				if (qMCrossReward.iId > 0 && qMCrossReward.iId != 91001 && !this.m_rewardList.Contains(item2))
+				TupleClass<ECONOMY_RESOURCE_TYPE, int> item = new TupleClass<ECONOMY_RESOURCE_TYPE, int>(rewardType, crossReward.iId);
+				if (crossReward.iId > 0 && crossReward.iId != 91001 && !this.m_rewardList.Contains(item))
 				{
-					this.m_rewardList.Add(item2);
+					this.m_rewardList.Add(item);
 				}
 			}
 		}
@@ -224,10 +224,10 @@ public class TrialDetailScreen : MonoBehaviour
 
 	private void ShowTrialRewards()
 	{
-		int rewardNumSmallLevel = QMConfigCenter.Instance.SmallLevelConfigManager.GetRewardNumSmallLevel(this.m_missionID, GameConfig.enResourceType.enResource_Coin);
-		int rewardNumSmallLevel2 = QMConfigCenter.Instance.SmallLevelConfigManager.GetRewardNumSmallLevel(this.m_missionID, GameConfig.enResourceType.EquipSoul);
-		this.goldNumGO.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(rewardNumSmallLevel.ToString(), ColorTag.DefaultNoticeText));
-		this.mEquipSoulLabel.SetText(new LocalizedText2(rewardNumSmallLevel2.ToString(), ColorTag.DefaultNoticeText));
+		int coinAmount = QMConfigCenter.Instance.SmallLevelConfigManager.GetRewardNumSmallLevel(this.m_missionID, GameConfig.enResourceType.enResource_Coin);
+		int equipSoulAmount = QMConfigCenter.Instance.SmallLevelConfigManager.GetRewardNumSmallLevel(this.m_missionID, GameConfig.enResourceType.EquipSoul);
+		this.goldNumGO.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(coinAmount.ToString(), ColorTag.DefaultNoticeText));
+		this.mEquipSoulLabel.SetText(new LocalizedText2(equipSoulAmount.ToString(), ColorTag.DefaultNoticeText));
 		int iINameID = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(this.m_missionID).iINameID;
 		string stringByTextID = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(iINameID);
 		this.titleGO.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(stringByTextID, ColorTag.Tone11));

@@ -94,8 +94,8 @@ public class TrialDetailScreen : MonoBehaviour
 					if (dropType == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_ITEM || dropType == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_EQUIPMENT)
 					{
 						TupleClass<ECONOMY_RESOURCE_TYPE, int> item = new TupleClass<ECONOMY_RESOURCE_TYPE, int>(dropType, iDrop_id);
-						// The literal equals STONE_ITEM_ID; the stone is left off this list.
-						if (iDrop_id > 0 && iDrop_id != 91001 && !this.m_rewardList.Contains(item))
+						// The stone is left off this list.
+						if (iDrop_id > 0 && iDrop_id != STONE_ITEM_ID && !this.m_rewardList.Contains(item))
 						{
 							this.m_rewardList.Add(item);
 						}
@@ -115,7 +115,7 @@ public class TrialDetailScreen : MonoBehaviour
 			if (rewardType != ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_PLAYER_EXP && rewardType != ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_COIN)
 			{
 				TupleClass<ECONOMY_RESOURCE_TYPE, int> item = new TupleClass<ECONOMY_RESOURCE_TYPE, int>(rewardType, crossReward.iId);
-				if (crossReward.iId > 0 && crossReward.iId != 91001 && !this.m_rewardList.Contains(item))
+				if (crossReward.iId > 0 && crossReward.iId != STONE_ITEM_ID && !this.m_rewardList.Contains(item))
 				{
 					this.m_rewardList.Add(item);
 				}

@@ -26,32 +26,32 @@ public class QMRecCompressor : MonoBehaviour
 	{
 		mData.Clear();
 		short[] input = PcmConverter.FloatToShort(samples);
-		byte[] array = mEncoder.Encode(input);
-		mData.AddRange(array);
-		UnityMiddleWare.Log(EncodedStringCache.Scathe() + Mathf.CeilToInt((float)array.Length / 1024f) + EncodedStringCache.SchlepMitten());
-		byte[] array2 = Zip(mData.ToArray());
-		UnityMiddleWare.Log(EncodedStringCache.PeculiarForsaken() + Mathf.CeilToInt((float)array2.Length / 1024f) + EncodedStringCache.SchlepMitten());
-		return array2;
+		byte[] encoded = mEncoder.Encode(input);
+		mData.AddRange(encoded);
+		UnityMiddleWare.Log(EncodedStringCache.Scathe() + Mathf.CeilToInt((float)encoded.Length / 1024f) + EncodedStringCache.SchlepMitten());
+		byte[] zipped = Zip(mData.ToArray());
+		UnityMiddleWare.Log(EncodedStringCache.PeculiarForsaken() + Mathf.CeilToInt((float)zipped.Length / 1024f) + EncodedStringCache.SchlepMitten());
+		return zipped;
 	}
 
 	private static byte[] Zip(byte[] data)
 	{
-		MemoryStream memoryStream = new MemoryStream(data);
-		MemoryStream memoryStream2 = new MemoryStream();
+		MemoryStream input = new MemoryStream(data);
+		MemoryStream zipped = new MemoryStream();
 		// The gzip stream must be disposed before ToArray so its trailer is written.
-		using (GZipStream output = new GZipStream(memoryStream2, CompressionMode.Compress))
+		using (GZipStream output = new GZipStream(zipped, CompressionMode.Compress))
 		{
-			memoryStream.WriteTo(output);
+			input.WriteTo(output);
 		}
-		return memoryStream2.ToArray();
+		return zipped.ToArray();
 	}
 
 	public static float[] Decompress(byte[] data)
 	{
-		byte[] data2 = Unzip(data);
-		short[] array = mEncoder.Decode(data2);
+		byte[] unzipped = Unzip(data);
+		short[] pcm = mEncoder.Decode(unzipped);
 		mTmp.Clear();
-		mTmp.AddRange(array);
+		mTmp.AddRange(pcm);
 		return PcmConverter.ShortToFloat(mTmp.ToArray());
 	}
 
@@ -69,12 +69,12 @@ public class QMRecCompressor : MonoBehaviour
 		// Reads until Read returns 0, which marks the end of the gzip data.
 		while (true)
 		{
-			int num = input.Read(buffer, 0, buffer.Length);
-			if (num <= 0)
+			int bytesRead = input.Read(buffer, 0, buffer.Length);
+			if (bytesRead <= 0)
 			{
 				break;
 			}
-			output.Write(buffer, 0, num);
+			output.Write(buffer, 0, bytesRead);
 		}
 	}
 }

@@ -27,16 +27,16 @@ public class QMShowStarLevel : MonoBehaviour
         // added.
         if (starAmount > childCount && mChilds.Count > 1)
         {
-            float num = mChilds[1].localPosition.x - mChilds[0].localPosition.x;
+            float spacing = mChilds[1].localPosition.x - mChilds[0].localPosition.x;
             for (int j = childCount; j < starAmount; j++)
             {
-                GameObject gameObject = UnityMiddleWare.InstantiateGameObject(mChilds[0].gameObject);
-                gameObject.transform.parent = mChilds[0].parent;
-                gameObject.transform.localScale = mChilds[0].localScale;
+                GameObject star = UnityMiddleWare.InstantiateGameObject(mChilds[0].gameObject);
+                star.transform.parent = mChilds[0].parent;
+                star.transform.localScale = mChilds[0].localScale;
                 // Each clone is placed one spacing to the right of the current last star, at the
                 // first star's y and z.
-                gameObject.transform.localPosition = new Vector3(mChilds[(mChilds.Count - 1)].localPosition.x + num, mChilds[0].localPosition.y, mChilds[0].localPosition.z);
-                mChilds.Add(gameObject.transform);
+                star.transform.localPosition = new Vector3(mChilds[(mChilds.Count - 1)].localPosition.x + spacing, mChilds[0].localPosition.y, mChilds[0].localPosition.z);
+                mChilds.Add(star.transform);
             }
         }
         for (int k = 0; k < mChilds.Count; k++)
@@ -53,9 +53,9 @@ public class QMShowStarLevel : MonoBehaviour
         }
         // Uses the child count taken before cloning. With 5 children and 3 stars, x = -340 + 2 *
         // 7.5 = -325, which shifts the row right as fewer stars show.
-        float num2 = mOriginX + ((float)childCount - (float)starAmount) * 7.5f;
+        float x = mOriginX + ((float)childCount - (float)starAmount) * 7.5f;
         Vector3 localPosition = base.transform.localPosition;
-        localPosition.x = num2;
+        localPosition.x = x;
         base.transform.localPosition = localPosition;
     }
 

@@ -59,7 +59,7 @@ public class SelectSmithyItemScreen : PopRegisteredInScreenType
 		// reachable through Instance.
 		SelectSmithyItemScreen.Instance = this;
 		Transform transform = base.transform.FindChild(Strings.EncodedStringCache.GetPanelName());
-		Transform transform2 = transform.FindChild(Strings.EncodedStringCache.GetTabName());
+		Transform tabs = transform.FindChild(Strings.EncodedStringCache.GetTabName());
 		// mTagBtn1..5 must be assigned in the inspector before Awake. They map to tabs as: 1 hero,
 		// 2 hero fragment, 3 equipment, 4 equipment fragment, 5 accessory.
 		this.mHeroTagBtn_Selected = this.mTagBtn1.FindChild(Strings.EncodedStringCache.GetSelectedName());

@@ -376,8 +376,8 @@ public class MySteriousStoreItemDetail : BaseUI
         // The owned count shown is looked up by ItemId(). The colour chosen above comes from
         // IfChipsEnough, which checks ItemCount() against UseCount() instead, so the two can
         // disagree.
-        int num = GameContext.q().v().V(((ItemBase)m_propInfo).ItemId());
-        string curNum = LocalizedText2.ApplyColor(num.ToString(), colorEnouth);
+        int ownedCount = GameContext.q().v().V(((ItemBase)m_propInfo).ItemId());
+        string curNum = LocalizedText2.ApplyColor(ownedCount.ToString(), colorEnouth);
         string allNum = LocalizedText2.ApplyColor(m_propInfo.UseCount().ToString(), ColorTag.Tone1);
         string havaString = LocalizedText2.GetTextByIdFormat(13222, new object[] { curNum, allNum });
 

@@ -48,11 +48,11 @@ public class OtherFightHeroModel
     public void ViewHeroModel(FIGHT_EQUIP_INDEX fightEquipIndex)
     {
         this.mCurrentViewIndex = fightEquipIndex;
-        int num = (int)fightEquipIndex;
+        int index = (int)fightEquipIndex;
         Vector3 localPosition = this.mHeroModelTrans.localPosition;
         // The container goes to -200 - 400*index, and each model sits at +400*index inside it. The
         // chosen model therefore always lands at -200; for index 2 that is -1000 + 800.
-        this.mHeroModelTrans.localPosition = new Vector3((float)(-200 - 400 * num), localPosition.y, localPosition.z);
+        this.mHeroModelTrans.localPosition = new Vector3((float)(-200 - 400 * index), localPosition.y, localPosition.z);
         this.LoadHero();
     }
 
@@ -60,10 +60,10 @@ public class OtherFightHeroModel
     {
         this.mCurrentViewIndex = fightEquipIndex;
         Vector3 localPosition = this.mHeroModelTrans.localPosition;
-        int num = (int)fightEquipIndex;
+        int index = (int)fightEquipIndex;
         // The slide takes 0.2s, but LoadHero runs at once, so the model can appear while the
         // container is still moving.
-        TweenPosition.Begin(this.mHeroModelTrans.gameObject, 0.2f, new Vector3((float)(-200 - 400 * num), localPosition.y, localPosition.z));
+        TweenPosition.Begin(this.mHeroModelTrans.gameObject, 0.2f, new Vector3((float)(-200 - 400 * index), localPosition.y, localPosition.z));
         this.LoadHero();
     }
 
@@ -161,7 +161,7 @@ public class OtherFightHeroModel
             {
                 this.mFightHeroModelList.Add(model);
             }
-            int num = (int)this.mCurrentViewIndex;
+            int index = (int)this.mCurrentViewIndex;
             Transform heroModelTrans = this.mHeroModelTrans;
             // The name must equal the model name, because lookups by FindChild and the cleanup
             // comparisons match on it.
@@ -173,7 +173,7 @@ public class OtherFightHeroModel
             model.SetActive(true);
             // The y position is the negative of the DEF_LENGTH point's local height, so that point
             // sits on the container's line.
-            model.transform.localPosition = new Vector3((float)(400 * num), -this.CalculateHeroPos(model.transform), 0f);
+            model.transform.localPosition = new Vector3((float)(400 * index), -this.CalculateHeroPos(model.transform), 0f);
             model.transform.FindChild(HeroScreen.HERO_HAIR).GetComponent<BoneAnimation>().wrapMode = WrapMode.Loop;
             model.transform.FindChild(HeroScreen.HERO_HAIR).GetComponent<BoneAnimation>().Play(HeroScreen.IDLE_DOWN);
             HeroModelAnimation heroModelAnimation = UnityMiddleWare.AddOnlyComponent<HeroModelAnimation>(model);

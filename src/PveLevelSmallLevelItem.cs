@@ -181,16 +181,16 @@ public class PveLevelSmallLevelItem : MonoBehaviour {
 	}
 	
 	private void FillStar(){
-		int num = 0;
+		int starCount = 0;
 		Dictionary<QMSmallLevelMode, QMSmallLevelConfig> list = QMConfigCenter.Instance.SmallLevelConfigManager.GetListSmallLevelConfigByGroupId( mSmallLevelConfig.iICrossGroupID);
         // Each mode configured for the stage group gets one star, at most three, in the
         // dictionary's value order.
         List<QMSmallLevelConfig> sl = new List<QMSmallLevelConfig>();
         sl.AddRange(list.Values);
-        num = sl.Count;
+        starCount = sl.Count;
 		Transform starNode = mTran.FindChild("star");
 		
-		if(!mIsUnlock || num == 0){
+		if(!mIsUnlock || starCount == 0){
 			starNode.gameObject.SetActive(false);
 			return;
 		}
@@ -198,7 +198,7 @@ public class PveLevelSmallLevelItem : MonoBehaviour {
 		Transform star = starNode.FindChild("starType");
 		for(int i=1;i<=  3; i++){
 			GameObject go = star.FindChild("star"+i).gameObject;
-			if(i <= num){
+			if(i <= starCount){
 				go.gameObject.SetActive(true);
                 QMSmallLevelConfig slc = sl[i - 1];
 				if (mBigLevelInfo.IsSmallLevelPassed(slc.iICrossID))
@@ -215,7 +215,7 @@ public class PveLevelSmallLevelItem : MonoBehaviour {
 		Vector3 localPos = star.localPosition;
 		// The stars are centred by shifting them 9.5 per missing star. For example, one star
 		// shifts by (3 - 1) * 9.5 = 19.
-		localPos.x = (3 - num) * 9.5f;
+		localPos.x = (3 - starCount) * 9.5f;
 		star.localPosition = localPos;
 	}
 	

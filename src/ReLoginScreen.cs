@@ -41,27 +41,27 @@ public class ReloginScreen : BaseLogin
         {
             return;
         }
-        int num = 13274;
+        int textId = 13274;
         switch (break_reason)
         {
             case NetStatus.BREAK_REASON.GM_KICKOFF:
-                num = 13276;
+                textId = 13276;
                 break;
             case NetStatus.BREAK_REASON.LOGIN_ELSEWHERE:
-                num = 13277;
+                textId = 13277;
                 break;
             case NetStatus.BREAK_REASON.SERVER_KICKOFF:
-                num = 13273;
+                textId = 13273;
                 break;
             case NetStatus.BREAK_REASON.TIMEOUT:
-                num = 13274;
+                textId = 13274;
                 break;
             default:
-                num = 13274;
+                textId = 13274;
                 break;
         }
         base.gameObject.SetActive(true);
-        this.m_msg_label.SetText(num);
+        this.m_msg_label.SetText(textId);
         this.Init();
     }
 

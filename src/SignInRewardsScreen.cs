@@ -159,18 +159,18 @@ public class SignInRewardsScreen : MonoBehaviour
 	/// </summary>
 	private void GetContantSignInRewardsBtnClick(GameObject go)
 	{
-		int num = 0;
+		int rewardDays = 0;
 		if (mProcess == 1)
 		{
-			num = 7;
+			rewardDays = 7;
 		}
 		else if (mProcess == 2)
 		{
-			num = 15;
+			rewardDays = 15;
 		}
 		else if (mProcess == 3)
 		{
-			num = 31;
+			rewardDays = 31;
 		}
 		// The front mask blocks further clicks until OnReceiveSignInMsg turns it off, so a double
 		// tap cannot send two claims.
@@ -178,7 +178,7 @@ public class SignInRewardsScreen : MonoBehaviour
 		AnalyticsManager.Instance().SetDiamondSource(ClaimKind.COMBINE_SIGN_IN_REWARDS_BTN, string.Empty);
 		AnalyticsManager.Instance().SetGoldSource(ChatEventKey.COMBINE_SIGN_IN_REWARDS, string.Empty);
 		AnalyticsManager.Instance().SetItemSource(ClaimStateKind.CONTINUOUS_SIGN_IN_REWARDS, string.Empty);
-		GetRewardRequest.SendGetReward(GameConfig.QMRewardModule.QMRM_COMBINE_REWARD, num);
+		GetRewardRequest.SendGetReward(GameConfig.QMRewardModule.QMRM_COMBINE_REWARD, rewardDays);
 	}
 
 	private void CanNotGetBtnClick(GameObject go)

@@ -77,16 +77,16 @@ public class StoryBehaviour : MonoBehaviour
     /// </summary>
     void OnResourceLoadOver(List<string> names)
     {
-        int num = 0;
+        int missingCount = 0;
         for (int i = 0; i < mHeadIcon.Count; i++)
         {
             if (names.Contains(mHeadIcon[i]) == false)
             {
-                num++;
+                missingCount++;
             }
         }
 
-        if (num == 0)
+        if (missingCount == 0)
         {
             EndLogic();
         }

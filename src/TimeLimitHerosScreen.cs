@@ -224,8 +224,8 @@ public class TimeLimitHerosScreen : PopRegisteredInScreenType
         }
         // At least one item is required even for a free recruit. The free recruit only skips the
         // currency check.
-        int num = GameContext.GetInstance().GetPlayerData().GetResourceCount(ECONOMY_RESOURCE_TYPE.RT_HEAVENLY_COCOON);
-        if (num < 1)
+        int cocoonCount = GameContext.GetInstance().GetPlayerData().GetResourceCount(ECONOMY_RESOURCE_TYPE.RT_HEAVENLY_COCOON);
+        if (cocoonCount < 1)
         {
             OpenGoToSmithyScreen();
             return;
@@ -275,8 +275,8 @@ public class TimeLimitHerosScreen : PopRegisteredInScreenType
             NoticeManager.Instance.PopNotice(string.Empty, 270177, ColorTag.Tone1, NoticeStyle.DefaultParam);
             return;
         }
-        int num = GameContext.GetInstance().GetPlayerData().GetResourceCount(ECONOMY_RESOURCE_TYPE.RT_HEAVENLY_COCOON);
-        if (num < 10)
+        int cocoonCount = GameContext.GetInstance().GetPlayerData().GetResourceCount(ECONOMY_RESOURCE_TYPE.RT_HEAVENLY_COCOON);
+        if (cocoonCount < 10)
         {
             OpenGoToSmithyScreen();
             return;

@@ -63,8 +63,7 @@ public class PageChageAttach : MonoBehaviour
             float tmp = Mathf.Abs(panel.transform.localPosition.x - panelOriginLocalPos.x);
             // Page = scroll distance divided by (page width - offset). With eachPageDistance 420
             // and offset 20, a shift of 850 gives page 2.
-            int result = (int)(tmp / Mathf.Abs(eachPageDistance - offset));
-            return result;
+            return (int)(tmp / Mathf.Abs(eachPageDistance - offset));
         }
     }
 

@@ -1228,9 +1228,7 @@ public class QMNGUITools
     public static string GetChineseNumByIndex(int Index)
     {
         // Returns the number as written in digits. Negative values keep their sign.
-        string obsolute = Index.ToString();
-
-        return obsolute;
+        return Index.ToString();
     }
 
     /// <summary>

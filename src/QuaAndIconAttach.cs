@@ -117,8 +117,7 @@ public class QuaAndIconAttach : MonoBehaviour
     {
         get
         {
-            TupleClass<ECONOMY_RESOURCE_TYPE, int, CheckType> result = new TupleClass<ECONOMY_RESOURCE_TYPE, int, CheckType>(this.m_resourceType, this.m_id, this.m_checkType);
-            return result;
+            return new TupleClass<ECONOMY_RESOURCE_TYPE, int, CheckType>(this.m_resourceType, this.m_id, this.m_checkType);
         }
     }
 

@@ -500,8 +500,7 @@ public class RootUIManager
             this.m_dic_Screen.Remove(type);
             UnityEngine.Object.Destroy(gameObject);
             // This records when a screen was last unregistered, in whole seconds.
-            int num = GameUtility.GetNowSeconds();
-            this.mLastUnregTime = num;
+            this.mLastUnregTime = GameUtility.GetNowSeconds();
             // Assets are unloaded on every unregister, so frequent closing of destroy-on-close
             // screens repeats this cost each time.
             Resources.UnloadUnusedAssets();

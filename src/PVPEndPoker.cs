@@ -37,7 +37,7 @@ public class PVPEndPoker : MonoBehaviour
 
     void ShowClickSign()
     {
-        ((Transform)this.transform.FindChild("Mask")).gameObject.SetActive(true);
+        this.transform.FindChild("Mask").gameObject.SetActive(true);
     }
 
     public void PlayAnim(string animName)

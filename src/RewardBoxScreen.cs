@@ -176,7 +176,7 @@ public class RewardBoxScreen : BaseUI
             PropItem prop = new PropItem(m_rewardBox.Items[index - 1].iItemId);
             return QMNGUITools.GetEquipQualityEffectColor(prop.GetQuality());
         }
-        return new Color32((byte)57, (byte)41, (byte)27, (byte)255);
+        return new Color32(57, 41, 27, 255);
     }
 
 

@@ -19,7 +19,7 @@ public class MainSceneEditorStarter : MonoBehaviour
     void Awake()
     {
         ResourceManager.Instance().Reinitialize();
-        MainSceneManager.GetInstance().InitializeScene((MainSceneScript)null);
+        MainSceneManager.GetInstance().InitializeScene(null);
     }
 
     void Update()

@@ -302,7 +302,7 @@ public class PveLevelMopUpScreen : BaseUI
         {
             //显示预制体
             Vector3 vec = mRewardObjList[i].transform.localPosition;
-            vec.x = (float)_x;
+            vec.x = _x;
             mRewardObjList[i].transform.localPosition = vec;
             if (mIsTrialLevel)
             {

@@ -70,12 +70,12 @@ public class TimeLimitConvertConvertProtocolHandler : ProtocolHandlerBase
                 NoticeManager.Instance.PopNotice(string.Empty, new LocalizedText2(string.Empty, ColorTag.Tone1), dropInfoElements, UnityEngine.Vector3.zero, NoticeStyle.ItemList);
             }
 
-            this.Notify((int)result, null);
+            this.Notify(result, null);
         }
         else
         {
-            UnityMiddleWare.LogError(EncodedStringCache.GetString4975() + (int)result);
-            NoticeManager.Instance.PopNotice(string.Empty, (int)result, ColorTag.Tone9, NoticeStyle.DefaultParam);
+            UnityMiddleWare.LogError(EncodedStringCache.GetString4975() + result);
+            NoticeManager.Instance.PopNotice(string.Empty, result, ColorTag.Tone9, NoticeStyle.DefaultParam);
         }
     }
 }

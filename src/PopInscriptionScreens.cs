@@ -375,14 +375,14 @@ public class PopInscriptionScreens : BaseUI
         {
             // The first row holds up to three items. With 2 items max_num is 1. With 0 items
             // max_num is -1 and the loop adds nothing.
-            max_num = mGraverBagList.Count >= 3 ? 2 : mGraverBagList.Count - 1;
+            max_num = mGraverBagList.Count >= COLUMN_NUMBER ? 2 : mGraverBagList.Count - 1;
         }
         else
         {
-            min_num = index * 3;
+            min_num = index * COLUMN_NUMBER;
             // Later rows start at index*3. With 7 items, row 2 covers only item 6 because 7-6=1
             // gives max_num=6. A full row ends at min_num+2.
-            max_num = mGraverBagList.Count - index * 3 >= 3 ? min_num + 3 - 1 : min_num + mGraverBagList.Count - index * 3 - 1;
+            max_num = mGraverBagList.Count - index * COLUMN_NUMBER >= COLUMN_NUMBER ? min_num + COLUMN_NUMBER - 1 : min_num + mGraverBagList.Count - index * COLUMN_NUMBER - 1;
         }
         List<BagSlot> _temp = new List<BagSlot>();
         for (int i = min_num; i <= max_num; i++)

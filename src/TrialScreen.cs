@@ -214,7 +214,7 @@ public class TrialScreen : BaseUI
         if (missionCount > CAPACITY_OF_ONEPAGE)
         {
             // Ceiling division, e.g. 13 levels give 13 / 6 + 1 = 3 pages and 12 give exactly 2.
-            totalPageCount = missionCount % 6 == 0 ? missionCount / 6 : missionCount / 6 + 1;
+            totalPageCount = missionCount % CAPACITY_OF_ONEPAGE == 0 ? missionCount / CAPACITY_OF_ONEPAGE : missionCount / CAPACITY_OF_ONEPAGE + 1;
         }
 
         for (int i = 0; i < totalPageCount; i++)

@@ -78,9 +78,9 @@ public class PVEDefeatScreen : MonoBehaviour
 
         FightController.GetInstance().SetFightEnded(true);
         int bigLevelType = (int)QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelTypeByID(GameContext.GetInstance().GetBigLevelId());
-        // The retry button is hidden for big level types 1706, 1707 and 1708, and while the
+        // The retry button is hidden for world boss and tower levels, and while the
         // EquipFragmentCompose module is still locked; in those cases only give-up shows, centred.
-        if ((bigLevelType == 1707 || bigLevelType == 1708 || bigLevelType == 1706) ||
+        if ((bigLevelType == (int)GameConfig.QMBigLevelType.BIG_CONQ_TOWER || bigLevelType == (int)GameConfig.QMBigLevelType.BIG_SPECIAL_TOWER || bigLevelType == (int)GameConfig.QMBigLevelType.BIG_WORLD_BOSS) ||
             !RootUIManager.Instance.ModuleUnlockCheck(GameConfig.QMModuleType.EquipFragmentCompose, false))
         {
             SetBtnsStatus(false);

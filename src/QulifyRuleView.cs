@@ -103,14 +103,14 @@ public class QulifyRuleView : MonoBehaviour
         // The division config is looked up again by that integration for every access.
         for (int i = 0; i < QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(Score).astItemList.Length; i++)
         {
-            // Only items of type 20035 (medal label) and 206 (diamond label) are shown, and all
+            // Only qualifying badges (medal label) and diamonds (diamond label) are shown, and all
             // other types are skipped. If a type is missing from the list, its label keeps
             // whatever text it had before.
-            if (QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(Score).astItemList[i].iType == 20035)
+            if (QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(Score).astItemList[i].iType == (int)enResourceType.EN_QUALIFY_BADGE)
             {
                 medalLabel.SetText(QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(Score).astItemList[i].iCount.ToString());
             }
-            else if (QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(Score).astItemList[i].iType == 206)
+            else if (QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(Score).astItemList[i].iType == (int)enResourceType.EN_RESOURCE_DIAMOND)
             {
                 diamondLabel.SetText(QMConfigCenter.Instance.QualifyingDivisionConfigManager.GetDivisionConfigByIntegration(Score).astItemList[i].iCount.ToString());
             }
@@ -181,11 +181,11 @@ public class QulifyRuleView : MonoBehaviour
             {
                 // This uses the same type mapping as the per-win rewards in Init. If a tier has no
                 // item of a type, that row's label keeps the template's text.
-                if (configList[i].astItemList[j].iType == 20035)
+                if (configList[i].astItemList[j].iType == (int)enResourceType.EN_QUALIFY_BADGE)
                 {
                     item.transform.FindChild(EncodedStringCache.GetMedalRewardLabelName()).GetComponent<QMUILabelExtend>().SetText(configList[i].astItemList[j].iCount.ToString());
                 }
-                else if (configList[i].astItemList[j].iType == 206)
+                else if (configList[i].astItemList[j].iType == (int)enResourceType.EN_RESOURCE_DIAMOND)
                 {
                     item.transform.FindChild(EncodedStringCache.GetDiamondRewardLabelName()).GetComponent<QMUILabelExtend>().SetText(configList[i].astItemList[j].iCount.ToString());
                 }

@@ -42,8 +42,8 @@ public class SkillDetail : BaseUI
         mTran.FindChild(StringConstant.skillName).GetComponent<QMUILabelExtend>().SetText(mSkillConfig.iSkill_name_id, ColorTag.Tone22);
         //设置技能类型
         LocalizedText2 typeContent = new LocalizedText2(string.Empty);
-        // Skill type 802 gets text 15019, and every other type gets 15020.
-        if (mSkillConfig.iSkill_type == 802)
+        // Active skills (type 802) get text 15019, and every other type gets 15020.
+        if (mSkillConfig.iSkill_type == (int)QMSkillType.POSITIVE)
         {
             typeContent += new LocalizedText2(15019, ColorTag.Tone1);
         }

@@ -292,10 +292,10 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
                 }
                 if (nameAndNum != null && equipOrPosyInfo is NormalEquipment)
                 {
-                    NormalEquipment temp = (NormalEquipment)equipOrPosyInfo;
+                    NormalEquipment equipment = (NormalEquipment)equipOrPosyInfo;
                     // For normal equipment the name-and-number label is shown only when SlotId is
                     // non-zero. The text is set either way.
-                    if (temp.SlotId() != 0)
+                    if (equipment.SlotId() != 0)
                     {
                         nameAndNum.gameObject.SetActive(true);
                     }
@@ -303,26 +303,26 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
                     string strateStr = string.Empty;
                     // The "+N" suffix is added only when the count is positive; otherwise the
                     // label is set to an empty string.
-                    if (temp.ObtainedTime > 0)
+                    if (equipment.ObtainedTime > 0)
                     {
-                        strateStr = EncodedStringCache.GetString849() + temp.ObtainedTime.ToString();
+                        strateStr = EncodedStringCache.GetString849() + equipment.ObtainedTime.ToString();
                     }
 
-                    equipHolderUI.FindChild(EncodedStringCache.GetString1193()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(strateStr, QMNGUITools.GetFontColorByQuality(temp.GetQuality())));
-                    equipHolderUI.FindChild(EncodedStringCache.GetString1193()).GetComponent<QMUILabelExtend>().effectColor = QMNGUITools.GetEquipQualityEffectColor(temp.GetQuality());
+                    equipHolderUI.FindChild(EncodedStringCache.GetString1193()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(strateStr, QMNGUITools.GetFontColorByQuality(equipment.GetQuality())));
+                    equipHolderUI.FindChild(EncodedStringCache.GetString1193()).GetComponent<QMUILabelExtend>().effectColor = QMNGUITools.GetEquipQualityEffectColor(equipment.GetQuality());
 
                 }
                 else if (equipOrPosyInfo is JewelryItem2)
                 {
-                    JewelryItem2 temp2 = (JewelryItem2)equipOrPosyInfo;
+                    JewelryItem2 jewelry = (JewelryItem2)equipOrPosyInfo;
                     string strateStr = string.Empty;
-                    if (temp2.ItemCount() > 0)
+                    if (jewelry.ItemCount() > 0)
                     {
-                        strateStr = EncodedStringCache.GetString849() + temp2.ItemCount().ToString();
+                        strateStr = EncodedStringCache.GetString849() + jewelry.ItemCount().ToString();
                     }
 
-                    equipHolderUI.FindChild(EncodedStringCache.GetString1193()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(strateStr, QMNGUITools.GetFontColorByQuality(temp2.GetQuality())));
-                    equipHolderUI.FindChild(EncodedStringCache.GetString1193()).GetComponent<QMUILabelExtend>().effectColor = QMNGUITools.GetEquipQualityEffectColor(temp2.GetQuality());
+                    equipHolderUI.FindChild(EncodedStringCache.GetString1193()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(strateStr, QMNGUITools.GetFontColorByQuality(jewelry.GetQuality())));
+                    equipHolderUI.FindChild(EncodedStringCache.GetString1193()).GetComponent<QMUILabelExtend>().effectColor = QMNGUITools.GetEquipQualityEffectColor(jewelry.GetQuality());
                 }
             }
             else

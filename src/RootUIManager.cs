@@ -1031,16 +1031,16 @@ public class RootUIManager
 
     public void NoticeFightPowerChange(int newFightPower)
     {
-        GameObject pageGameObjectByType = this.GetPageGameObjectByType(SCREEN_TYPE.MAINUI);
-        if (pageGameObjectByType != null)
+        GameObject mainUIPage = this.GetPageGameObjectByType(SCREEN_TYPE.MAINUI);
+        if (mainUIPage != null)
         {
             // The message's name is a hidden string; the main UI's own class takes the notice, as the team screen's does below.
-            pageGameObjectByType.GetComponent<MainUIScreen>().FightPowerChangedNotify(newFightPower);
+            mainUIPage.GetComponent<MainUIScreen>().FightPowerChangedNotify(newFightPower);
         }
-        GameObject pageGameObjectByType2 = this.GetPageGameObjectByType(SCREEN_TYPE.HEROTEAMSCREEN);
-        if (pageGameObjectByType2 != null)
+        GameObject heroTeamPage = this.GetPageGameObjectByType(SCREEN_TYPE.HEROTEAMSCREEN);
+        if (heroTeamPage != null)
         {
-            pageGameObjectByType2.GetComponent<HeroTeamScreen>().RefreshFightPower(newFightPower);
+            heroTeamPage.GetComponent<HeroTeamScreen>().RefreshFightPower(newFightPower);
         }
     }
 

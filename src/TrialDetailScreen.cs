@@ -150,15 +150,15 @@ public class TrialDetailScreen : MonoBehaviour
 		}
 		if (left.Value1 == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_EQUIPMENT && right.Value1 == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_EQUIPMENT)
 		{
-			EquipConfig equipmentConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(left.Value2);
-			EquipConfig equipmentConfig2 = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(right.Value2);
-			if (equipmentConfig != null && equipmentConfig2 != null)
+			EquipConfig leftEquip = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(left.Value2);
+			EquipConfig rightEquip = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(right.Value2);
+			if (leftEquip != null && rightEquip != null)
 			{
-				if (equipmentConfig.Quality > equipmentConfig2.Quality)
+				if (leftEquip.Quality > rightEquip.Quality)
 				{
 					return -1;
 				}
-				if (equipmentConfig.Quality < equipmentConfig2.Quality)
+				if (leftEquip.Quality < rightEquip.Quality)
 				{
 					return 1;
 				}
@@ -173,23 +173,23 @@ public class TrialDetailScreen : MonoBehaviour
 		{
 			if (left.Value1 == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_ITEM && right.Value1 == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_ITEM)
 			{
-				PropConfig propConfig = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(left.Value2);
-				PropConfig propConfig2 = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(right.Value2);
-				if (propConfig != null && propConfig2 != null)
+				PropConfig leftProp = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(left.Value2);
+				PropConfig rightProp = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(right.Value2);
+				if (leftProp != null && rightProp != null)
 				{
-					if (propConfig.Type != PROP_TYPE.PROP_TYPE_IMMEDIATELY_USE && propConfig2.Type == PROP_TYPE.PROP_TYPE_IMMEDIATELY_USE)
+					if (leftProp.Type != PROP_TYPE.PROP_TYPE_IMMEDIATELY_USE && rightProp.Type == PROP_TYPE.PROP_TYPE_IMMEDIATELY_USE)
 					{
 						return -1;
 					}
-					if (propConfig.Type == PROP_TYPE.PROP_TYPE_IMMEDIATELY_USE && propConfig2.Type != PROP_TYPE.PROP_TYPE_IMMEDIATELY_USE)
+					if (leftProp.Type == PROP_TYPE.PROP_TYPE_IMMEDIATELY_USE && rightProp.Type != PROP_TYPE.PROP_TYPE_IMMEDIATELY_USE)
 					{
 						return 1;
 					}
-					if (propConfig.Quality > propConfig2.Quality)
+					if (leftProp.Quality > rightProp.Quality)
 					{
 						return -1;
 					}
-					if (propConfig.Quality < propConfig2.Quality)
+					if (leftProp.Quality < rightProp.Quality)
 					{
 						return 1;
 					}
@@ -398,8 +398,8 @@ public class TrialDetailScreen : MonoBehaviour
 		{
 			PropItem data = new PropItem(rewardID);
 			RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_NONE, SCREEN_TYPE.SCREEN_ITEM_INFO);
-			GameObject pageGameObjectByType = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_ITEM_INFO);
-			pageGameObjectByType.GetComponent<ItemDetailScreen>().SetPreViewPropInfo(data);
+			GameObject itemInfoPage = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_ITEM_INFO);
+			itemInfoPage.GetComponent<ItemDetailScreen>().SetPreViewPropInfo(data);
 			break;
 		}
 		case ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_TYPE_EQUIPMENT:
@@ -411,15 +411,15 @@ public class TrialDetailScreen : MonoBehaviour
 			{
 				NormalEquipment equipData = new NormalEquipment(rewardID);
 				RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_NONE, SCREEN_TYPE.SCREEN_EQUIP_INFO);
-				GameObject pageGameObjectByType2 = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_EQUIP_INFO);
-				pageGameObjectByType2.GetComponent<EquipDetail>().InitDetail(equipData, DetailMode.EquipPreView);
+				GameObject equipInfoPage = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_EQUIP_INFO);
+				equipInfoPage.GetComponent<EquipDetail>().InitDetail(equipData, DetailMode.EquipPreView);
 			}
 			else if (equipmentConfig is JewelryConfig)
 			{
 				JewelryItem2 jewelryData = new JewelryItem2(rewardID);
 				RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_NONE, SCREEN_TYPE.SCREEN_JEWELRY_INFO);
-				GameObject pageGameObjectByType3 = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_JEWELRY_INFO);
-				pageGameObjectByType3.GetComponent<JewelryDetail>().InitDetail(jewelryData, DetailMode.EquipPreView);
+				GameObject jewelryInfoPage = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_JEWELRY_INFO);
+				jewelryInfoPage.GetComponent<JewelryDetail>().InitDetail(jewelryData, DetailMode.EquipPreView);
 			}
 			break;
 		}

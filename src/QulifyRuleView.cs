@@ -206,12 +206,12 @@ public class QulifyRuleView : MonoBehaviour
             }
         }
         //奖励容器的大小随着奖励数增加变大
-        Transform bgTransform2 = rankRewardTable.parent.FindChild(EncodedStringCache.GetBgName());
-        Vector3 vec = bgTransform2.localScale;
+        Transform rewardBgTransform = rankRewardTable.parent.FindChild(EncodedStringCache.GetBgName());
+        Vector3 vec = rewardBgTransform.localScale;
         // The container grows by 60 units per tier. For example, 8 configs give a y scale of 480.
         // The row height of the template has to match this value.
         vec.y = 60 * configList.Count;
-        bgTransform2.localScale = vec;
+        rewardBgTransform.localScale = vec;
         rankRewardTable.GetComponent<UITable>().repositionNow = true;
     }
     /// <summary>

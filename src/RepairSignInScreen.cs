@@ -69,9 +69,9 @@ public class RepairSignInScreen : PopRegisteredInScreenType
 
     private void ShowConfigTexts()
     {
-        Transform texts2 = transform.FindChild(EncodedStringCache.BAO());
-        texts2.FindChild(EncodedStringCache.BAo()).GetComponent<QMUILabelExtend>().SetText(21014);
-        texts2.FindChild(EncodedStringCache.BAP()).GetComponent<QMUILabelExtend>().SetText(21015);
+        Transform texts = transform.FindChild(EncodedStringCache.BAO());
+        texts.FindChild(EncodedStringCache.BAo()).GetComponent<QMUILabelExtend>().SetText(21014);
+        texts.FindChild(EncodedStringCache.BAP()).GetComponent<QMUILabelExtend>().SetText(21015);
     }
 
     /// <summary>

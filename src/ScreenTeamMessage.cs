@@ -77,15 +77,15 @@ public class ScreenTeamMessage : MonoBehaviour
     {
         if (result == 0)
         {
-            bool isChange = false;
-            bool isChang1 = false;
+            bool isSlotFilled = false;
+            bool isTeamChanged = false;
             FIGHT_EQUIP_INDEX fightIndex = FIGHT_EQUIP_INDEX.UNKNOWN;
             List<int> sendSoldiers = GameContext.GetInstance().GetUser().GetFightEquipList();
             for (int i = 0; i < sendSoldiers.Count; i++)
             {
                 if (i >= mFightSoldiers.Count || sendSoldiers[i] != mFightSoldiers[i])
                 {
-                    isChang1 = true;
+                    isTeamChanged = true;
 
                 }
 
@@ -94,13 +94,13 @@ public class ScreenTeamMessage : MonoBehaviour
                     // If several slots were filled at once, the last such index wins because the
                     // loop keeps overwriting it.
                     fightIndex = (FIGHT_EQUIP_INDEX)i;
-                    isChange = true;
+                    isSlotFilled = true;
                 }
             }
 
-            if (isChang1)
+            if (isTeamChanged)
             {
-                if (isChange)
+                if (isSlotFilled)
                 {
                     OnFightItemClick(fightIndex);
                     if (fightIndex != FIGHT_EQUIP_INDEX.UNKNOWN)

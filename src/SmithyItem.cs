@@ -446,14 +446,14 @@ public class SmithyItem : MonoBehaviour
                 // 属性
                 List<KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, object>> accList = new List<KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, object>>();
 
-                Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> accAttributeList = tmpAccessory.GetKind();
-                foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, float> kv in accAttributeList)
+                Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> accFloatAttributes = tmpAccessory.GetKind();
+                foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, float> kv in accFloatAttributes)
                 {
                     accList.Add(new KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, object>(kv.Key, new TupleClass<float>(kv.Value)));
                 }
 
-                Dictionary<SOLDIER_ATTRIBUTE_TYPE, int> accAttributeList2 = tmpAccessory.GetLevel();
-                foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, int> kv in accAttributeList2)
+                Dictionary<SOLDIER_ATTRIBUTE_TYPE, int> accIntAttributes = tmpAccessory.GetLevel();
+                foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, int> kv in accIntAttributes)
                 {
                     accList.Add(new KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, object>(kv.Key, new TupleClass<int>(kv.Value)));
                 }

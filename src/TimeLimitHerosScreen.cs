@@ -239,8 +239,8 @@ public class TimeLimitHerosScreen : PopRegisteredInScreenType
         }
         else
         {
-            QMTimeLimitHerosBasicConfig config2 = QMConfigCenter.Instance.LimitTimeHerosBasicConfigManager.GetConfig(TimeLimitHerosState.GetActivityId());
-            int iRecruitOneCostAmount = config2.iRecruitOneCostAmount;
+            QMTimeLimitHerosBasicConfig basicConfig = QMConfigCenter.Instance.LimitTimeHerosBasicConfigManager.GetConfig(TimeLimitHerosState.GetActivityId());
+            int iRecruitOneCostAmount = basicConfig.iRecruitOneCostAmount;
             int amountByEnumType = GameContext.GetInstance().GetPlayerData().GetWorldAmount();
             if (amountByEnumType < iRecruitOneCostAmount)
             {
@@ -281,8 +281,8 @@ public class TimeLimitHerosScreen : PopRegisteredInScreenType
             OpenGoToSmithyScreen();
             return;
         }
-        QMTimeLimitHerosBasicConfig config2 = QMConfigCenter.Instance.LimitTimeHerosBasicConfigManager.GetConfig(TimeLimitHerosState.GetActivityId());
-        int iRecruitTenCostAmount = config2.iRecruitTenCostAmount;
+        QMTimeLimitHerosBasicConfig basicConfig = QMConfigCenter.Instance.LimitTimeHerosBasicConfigManager.GetConfig(TimeLimitHerosState.GetActivityId());
+        int iRecruitTenCostAmount = basicConfig.iRecruitTenCostAmount;
         int amountByEnumType = GameContext.GetInstance().GetPlayerData().GetWorldAmount();
         if (amountByEnumType < iRecruitTenCostAmount)
         {

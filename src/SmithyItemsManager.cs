@@ -199,40 +199,40 @@ public class SmithyItemsManager : MonoBehaviour
     /// equip position.
     /// </summary>
     public int SortDatasEquipChipSelected(SmithyItemData lefts, SmithyItemData rights) {
-        PropItem equipChip = GameContext.GetInstance().GetBackpackData().GetPropBySlotId(lefts.SlotId) as PropItem;
-        PropItem equipChip2 = GameContext.GetInstance().GetBackpackData().GetPropBySlotId(rights.SlotId) as PropItem;
+        PropItem leftChip = GameContext.GetInstance().GetBackpackData().GetPropBySlotId(lefts.SlotId) as PropItem;
+        PropItem rightChip = GameContext.GetInstance().GetBackpackData().GetPropBySlotId(rights.SlotId) as PropItem;
         if (CheckIfSelected(lefts) && !CheckIfSelected(rights)) {
             return -1;
         }
         if (!CheckIfSelected(lefts) && CheckIfSelected(rights)) {
             return 1;
         }
-        if (equipChip.GetQuality() > equipChip2.GetQuality()) {
+        if (leftChip.GetQuality() > rightChip.GetQuality()) {
             return 1;
         }
-        if (equipChip.GetQuality() < equipChip2.GetQuality()) {
+        if (leftChip.GetQuality() < rightChip.GetQuality()) {
             return -1;
         }
         // The equipment config is looked up with ObtainedTime(), not an item id; the ordering
         // depends on that key.
-        EquipConfig equipmentConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(equipChip.ObtainedTime());
-        EquipConfig equipmentConfig2 = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(equipChip2.ObtainedTime());
-        if (equipmentConfig.AssignMark > equipmentConfig2.AssignMark) {
+        EquipConfig leftConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(leftChip.ObtainedTime());
+        EquipConfig rightConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(rightChip.ObtainedTime());
+        if (leftConfig.AssignMark > rightConfig.AssignMark) {
             return 1;
         }
-        if (equipmentConfig.AssignMark < equipmentConfig2.AssignMark) {
+        if (leftConfig.AssignMark < rightConfig.AssignMark) {
             return -1;
         }
-        if (equipChip.ItemCount() > equipChip2.ItemCount()) {
+        if (leftChip.ItemCount() > rightChip.ItemCount()) {
             return 1;
         }
-        if (equipChip.ItemCount() < equipChip2.ItemCount()) {
+        if (leftChip.ItemCount() < rightChip.ItemCount()) {
             return -1;
         }
-        if (equipmentConfig.EquipPos < equipmentConfig2.EquipPos) {
+        if (leftConfig.EquipPos < rightConfig.EquipPos) {
             return -1;
         }
-        if (equipmentConfig.EquipPos > equipmentConfig2.EquipPos) {
+        if (leftConfig.EquipPos > rightConfig.EquipPos) {
             return 1;
         }
         return 0;
@@ -243,34 +243,34 @@ public class SmithyItemsManager : MonoBehaviour
     /// not, then ascending quality and count.
     /// </summary>
     public int SortDatasHeroChipSelected(SmithyItemData lefts, SmithyItemData rights) {
-        PropItem heroChip = GameContext.GetInstance().GetBackpackData().GetPropBySlotId(lefts.SlotId) as PropItem;
-        PropItem heroChip2 = GameContext.GetInstance().GetBackpackData().GetPropBySlotId(rights.SlotId) as PropItem;
+        PropItem leftChip = GameContext.GetInstance().GetBackpackData().GetPropBySlotId(lefts.SlotId) as PropItem;
+        PropItem rightChip = GameContext.GetInstance().GetBackpackData().GetPropBySlotId(rights.SlotId) as PropItem;
         if (CheckIfSelected(lefts) && !CheckIfSelected(rights)) {
             return -1;
         }
         if (!CheckIfSelected(lefts) && CheckIfSelected(rights)) {
             return 1;
         }
-        bool leftReachesUseCount = heroChip.ItemCount() >= heroChip.UseCount();
-        bool rightReachesUseCount = heroChip2.ItemCount() >= heroChip2.UseCount();
+        bool leftReachesUseCount = leftChip.ItemCount() >= leftChip.UseCount();
+        bool rightReachesUseCount = rightChip.ItemCount() >= rightChip.UseCount();
         if (leftReachesUseCount && !rightReachesUseCount) {
             return -1;
         }
         if (!leftReachesUseCount && rightReachesUseCount) {
             return 1;
         }
-        int quality = (int)heroChip.GetQuality();
-        int quality2 = (int)heroChip2.GetQuality();
-        if (quality > quality2) {
+        int leftQuality = (int)leftChip.GetQuality();
+        int rightQuality = (int)rightChip.GetQuality();
+        if (leftQuality > rightQuality) {
             return 1;
         }
-        if (quality < quality2) {
+        if (leftQuality < rightQuality) {
             return -1;
         }
-        if (heroChip.ItemCount() > heroChip2.ItemCount()) {
+        if (leftChip.ItemCount() > rightChip.ItemCount()) {
             return 1;
         }
-        if (heroChip.ItemCount() < heroChip2.ItemCount()) {
+        if (leftChip.ItemCount() < rightChip.ItemCount()) {
             return -1;
         }
         return 0;
@@ -281,8 +281,8 @@ public class SmithyItemsManager : MonoBehaviour
     /// stage, train level, star and config id first.
     /// </summary>
     public int SortDatasHeroSelected(SmithyItemData lefts, SmithyItemData rights) {
-        Hero heroById = GameContext.GetInstance().GetBackpackData().GetHero(lefts.SlotId);
-        Hero heroById2 = GameContext.GetInstance().GetBackpackData().GetHero(rights.SlotId);
+        Hero leftHero = GameContext.GetInstance().GetBackpackData().GetHero(lefts.SlotId);
+        Hero rightHero = GameContext.GetInstance().GetBackpackData().GetHero(rights.SlotId);
         // Uses full-struct equality rather than Id, because several heroes can share one config
         // Id.
         if (CheckIfSelectedOld(lefts) && !CheckIfSelectedOld(rights)) {
@@ -291,36 +291,36 @@ public class SmithyItemsManager : MonoBehaviour
         if (!CheckIfSelectedOld(lefts) && CheckIfSelectedOld(rights)) {
             return 1;
         }
-        int iHero_quality = QMConfigCenter.Instance.HeroUnlockManager.GetHeroUnlockConf(heroById.ConfigId()).iHero_quality;
-        int iHero_quality2 = QMConfigCenter.Instance.HeroUnlockManager.GetHeroUnlockConf(heroById2.ConfigId()).iHero_quality;
-        if (iHero_quality < iHero_quality2) {
+        int leftQuality = QMConfigCenter.Instance.HeroUnlockManager.GetHeroUnlockConf(leftHero.ConfigId()).iHero_quality;
+        int rightQuality = QMConfigCenter.Instance.HeroUnlockManager.GetHeroUnlockConf(rightHero.ConfigId()).iHero_quality;
+        if (leftQuality < rightQuality) {
             return -1;
         }
-        if (iHero_quality > iHero_quality2) {
+        if (leftQuality > rightQuality) {
             return 1;
         }
-        if (heroById.DegreeStage() > heroById2.DegreeStage()) {
+        if (leftHero.DegreeStage() > rightHero.DegreeStage()) {
             return -1;
         }
-        if (heroById.DegreeStage() < heroById2.DegreeStage()) {
+        if (leftHero.DegreeStage() < rightHero.DegreeStage()) {
             return 1;
         }
-        if (heroById.TrainLevel() > heroById2.TrainLevel()) {
+        if (leftHero.TrainLevel() > rightHero.TrainLevel()) {
             return -1;
         }
-        if (heroById.TrainLevel() < heroById2.TrainLevel()) {
+        if (leftHero.TrainLevel() < rightHero.TrainLevel()) {
             return 1;
         }
-        if (heroById.Star() > heroById2.Star()) {
+        if (leftHero.Star() > rightHero.Star()) {
             return -1;
         }
-        if (heroById.Star() < heroById2.Star()) {
+        if (leftHero.Star() < rightHero.Star()) {
             return 1;
         }
-        if (heroById.ConfigId() > heroById2.ConfigId()) {
+        if (leftHero.ConfigId() > rightHero.ConfigId()) {
             return -1;
         }
-        if (heroById.ConfigId() < heroById2.ConfigId()) {
+        if (leftHero.ConfigId() < rightHero.ConfigId()) {
             return 1;
         }
         return 0;
@@ -330,36 +330,36 @@ public class SmithyItemsManager : MonoBehaviour
     /// Equipment: selected first, then ascending quality, item id, level and obtained time.
     /// </summary>
     public int SortDatasEquipSelected(SmithyItemData lefts, SmithyItemData rights) {
-        NormalEquipment equipmentById = GameContext.GetInstance().GetBackpackData().GetEquipBySlotId(lefts.SlotId);
-        NormalEquipment equipmentById2 = GameContext.GetInstance().GetBackpackData().GetEquipBySlotId(rights.SlotId);
+        NormalEquipment leftEquip = GameContext.GetInstance().GetBackpackData().GetEquipBySlotId(lefts.SlotId);
+        NormalEquipment rightEquip = GameContext.GetInstance().GetBackpackData().GetEquipBySlotId(rights.SlotId);
         if (CheckIfSelectedOld(lefts) && !CheckIfSelectedOld(rights)) {
             return -1;
         }
         if (!CheckIfSelectedOld(lefts) && CheckIfSelectedOld(rights)) {
             return 1;
         }
-        if (equipmentById.GetQuality() < equipmentById2.GetQuality()) {
+        if (leftEquip.GetQuality() < rightEquip.GetQuality()) {
             return -1;
         }
-        if (equipmentById.GetQuality() > equipmentById2.GetQuality()) {
+        if (leftEquip.GetQuality() > rightEquip.GetQuality()) {
             return 1;
         }
-        if (equipmentById.ItemId() < equipmentById2.ItemId()) {
+        if (leftEquip.ItemId() < rightEquip.ItemId()) {
             return -1;
         }
-        if (equipmentById.ItemId() > equipmentById2.ItemId()) {
+        if (leftEquip.ItemId() > rightEquip.ItemId()) {
             return 1;
         }
-        if (((EquipmentBase)equipmentById).GetLevel() < ((EquipmentBase)equipmentById2).GetLevel()) {
+        if (((EquipmentBase)leftEquip).GetLevel() < ((EquipmentBase)rightEquip).GetLevel()) {
             return -1;
         }
-        if (((EquipmentBase)equipmentById).GetLevel() > ((EquipmentBase)equipmentById2).GetLevel()) {
+        if (((EquipmentBase)leftEquip).GetLevel() > ((EquipmentBase)rightEquip).GetLevel()) {
             return 1;
         }
-        if (equipmentById.ObtainedTime < equipmentById2.ObtainedTime) {
+        if (leftEquip.ObtainedTime < rightEquip.ObtainedTime) {
             return -1;
         }
-        if (equipmentById.ObtainedTime > equipmentById2.ObtainedTime) {
+        if (leftEquip.ObtainedTime > rightEquip.ObtainedTime) {
             return 1;
         }
         return 0;
@@ -369,36 +369,36 @@ public class SmithyItemsManager : MonoBehaviour
     /// Jewelry: selected first, then ascending quality, item id, level and count.
     /// </summary>
     public int SortDatasAccSelected(SmithyItemData lefts, SmithyItemData rights) {
-        JewelryItem2 accessoryById = GameContext.GetInstance().GetBackpackData().GetJewelryBySlotId(lefts.SlotId);
-        JewelryItem2 accessoryById2 = GameContext.GetInstance().GetBackpackData().GetJewelryBySlotId(rights.SlotId);
+        JewelryItem2 leftAccessory = GameContext.GetInstance().GetBackpackData().GetJewelryBySlotId(lefts.SlotId);
+        JewelryItem2 rightAccessory = GameContext.GetInstance().GetBackpackData().GetJewelryBySlotId(rights.SlotId);
         if (CheckIfSelectedOld(lefts) && !CheckIfSelectedOld(rights)) {
             return -1;
         }
         if (!CheckIfSelectedOld(lefts) && CheckIfSelectedOld(rights)) {
             return 1;
         }
-        if (accessoryById.GetQuality() < accessoryById2.GetQuality()) {
+        if (leftAccessory.GetQuality() < rightAccessory.GetQuality()) {
             return -1;
         }
-        if (accessoryById.GetQuality() > accessoryById2.GetQuality()) {
+        if (leftAccessory.GetQuality() > rightAccessory.GetQuality()) {
             return 1;
         }
-        if (accessoryById.ItemId() < accessoryById2.ItemId()) {
+        if (leftAccessory.ItemId() < rightAccessory.ItemId()) {
             return -1;
         }
-        if (accessoryById.ItemId() > accessoryById2.ItemId()) {
+        if (leftAccessory.ItemId() > rightAccessory.ItemId()) {
             return 1;
         }
-        if (((EquipmentBase)accessoryById).GetLevel() < ((EquipmentBase)accessoryById2).GetLevel()) {
+        if (((EquipmentBase)leftAccessory).GetLevel() < ((EquipmentBase)rightAccessory).GetLevel()) {
             return -1;
         }
-        if (((EquipmentBase)accessoryById).GetLevel() > ((EquipmentBase)accessoryById2).GetLevel()) {
+        if (((EquipmentBase)leftAccessory).GetLevel() > ((EquipmentBase)rightAccessory).GetLevel()) {
             return 1;
         }
-        if (accessoryById.ItemCount() < accessoryById2.ItemCount()) {
+        if (leftAccessory.ItemCount() < rightAccessory.ItemCount()) {
             return -1;
         }
-        if (accessoryById.ItemCount() > accessoryById2.ItemCount()) {
+        if (leftAccessory.ItemCount() > rightAccessory.ItemCount()) {
             return 1;
         }
         return 0;

@@ -25,9 +25,9 @@ public class OtherHeroTeamItem : MonoBehaviour {
         Hero v_soldier_info = my_other_player.A(fightIndex);
         mSoldier = v_soldier_info;
 
-		GameConfig.QMModuleOpenConfig moudleInfo1 = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(GameUtility.GetFightEquipModule(mFightIndex));
+		GameConfig.QMModuleOpenConfig moduleInfo = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(GameUtility.GetFightEquipModule(mFightIndex));
 		// A slot with no module config is never locked.
-		if (moudleInfo1 != null&&other_player.m()<moudleInfo1.iIModuleOpenLevel)
+		if (moduleInfo != null&&other_player.m()<moduleInfo.iIModuleOpenLevel)
 		{
 			mIsLock = true;
 		}

@@ -171,20 +171,20 @@ public class RewardProtocolHandler : Display.ProtocolHandlerBase
                     break;
             }
 
-            GameConfig.QMRewardModule rewardType2 = (GameConfig.QMRewardModule)info.iRewardType;
+            GameConfig.QMRewardModule rewardModule = (GameConfig.QMRewardModule)info.iRewardType;
 
             //添加签到的时候不需要飘字,广播
-            if (rewardType2 == GameConfig.QMRewardModule.QM_CONSECUTIVE_SIGNIN_REWARD ||
-                rewardType2 == GameConfig.QMRewardModule.QM_SIGNIN_IN_PAGE_REAWRD ||
-                rewardType2 == GameConfig.QMRewardModule.QM_MONTH_REWARD
+            if (rewardModule == GameConfig.QMRewardModule.QM_CONSECUTIVE_SIGNIN_REWARD ||
+                rewardModule == GameConfig.QMRewardModule.QM_SIGNIN_IN_PAGE_REAWRD ||
+                rewardModule == GameConfig.QMRewardModule.QM_MONTH_REWARD
                 )
             {
                 Notify(info.iResult, info );
             }
-            else if (rewardType2 != GameConfig.QMRewardModule.QM_LEVEL_UP_REWARD &&
-                    rewardType2 != GameConfig.QMRewardModule.QM_OPEN_SEVER_REWARD &&
-                    rewardType2 != GameConfig.QMRewardModule.QM_VIP_LEVEL_REWARD &&
-                    rewardType2 != GameConfig.QMRewardModule.QM_WEEK_SIGNIN_REWARD)
+            else if (rewardModule != GameConfig.QMRewardModule.QM_LEVEL_UP_REWARD &&
+                    rewardModule != GameConfig.QMRewardModule.QM_OPEN_SEVER_REWARD &&
+                    rewardModule != GameConfig.QMRewardModule.QM_VIP_LEVEL_REWARD &&
+                    rewardModule != GameConfig.QMRewardModule.QM_WEEK_SIGNIN_REWARD)
             {
                 List<GameProtocol.SingleDropInfo> singleItemRewardList = info.stDropList.stSingleDropInfo;
                 Notify(info.iResult, singleItemRewardList);

@@ -62,7 +62,7 @@ public class UIBackOnePartAdjustor : MonoBehaviour {
     //等比例适配处理 , 根据屏幕的宽高比 来设置
     void SetBackgroundSize(Transform back_trans)
     {
-        float standerdScale = 1.5f; // 960 / 640
+        float standerdScale = GameConstant.STANDARD_ASPECT; // 960 / 640
         float cur_scale = GameConstant.DEVICE_ASPECT; // in android & ios & win8 ,in unity editor = 1.77f
         float adjust_scale = 1.0f;
         float device_scale = 1.0f;

@@ -10,8 +10,8 @@ public class UIBackgroundAdjustor : MonoBehaviour {
     private float sprite_width;
     private float sprite_height;
     private float m_adjust_scale;
-    private float standard_width = 960.0f;
-    private float standard_height = 640.0f;
+    private float standard_width = GameConstant.BASE_SCREEN_WIDTH;
+    private float standard_height = GameConstant.BASE_SCREEN_HEIGHT;
 
     void Awake()
     {
@@ -74,7 +74,7 @@ public class UIBackgroundAdjustor : MonoBehaviour {
             Debug.LogWarning("[UIBackgroundAdjustor] It may be too small");
         }
         //设备横纵坐标比
-        float standerdScale = 1.5f; // 960 / 640
+        float standerdScale = GameConstant.STANDARD_ASPECT; // 960 / 640
         float cur_scale = GameConstant.DEVICE_ASPECT; // in android & ios & win8 ,in unity editor = 1.77f
         float sprite_scale = sprite_width / sprite_height;
         float adjust_scale = 1.0f;

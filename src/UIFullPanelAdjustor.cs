@@ -14,8 +14,8 @@ public class UIFullPanelAdjustor : MonoBehaviour
 	private void Awake()
 	{
 		// These are the reference layout sizes for the 1.5 design aspect, 960/640, tested below.
-		this.standard_width = 960f;
-		this.standard_height = 640f;
+		this.standard_width = GameConstant.BASE_SCREEN_WIDTH;
+		this.standard_height = GameConstant.BASE_SCREEN_HEIGHT;
 		this.m_panel = base.GetComponent<UIPanel>();
 		this.AdjustPanelClipRange();
 	}

@@ -12,7 +12,7 @@ public class RankAllProtocolHander : Display.ProtocolHandlerBase
     /// <returns></returns>
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler((GameProtocol.ProtocolMsgID)1567, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_RANKLIST_RESPONSE, this);
     }
 
     /// <summary>

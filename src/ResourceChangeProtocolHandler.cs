@@ -8,7 +8,7 @@ public class ResourceChangeProtocolHandler : Display.ProtocolHandlerBase
     { }
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler((GameProtocol.ProtocolMsgID)1312, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, this);
     }
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
     {

@@ -7,7 +7,7 @@ public class SellUserItemProtocolHandler : Display.ProtocolHandlerBase
     { }
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler((GameProtocol.ProtocolMsgID)1324, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_SELLUSERITEM_RESPONSE, this);
     }
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
     {

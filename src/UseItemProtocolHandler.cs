@@ -7,7 +7,7 @@ public class UseItemProtocolHandler : Display.ProtocolHandlerBase
     { }
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler((GameProtocol.ProtocolMsgID)1399, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_USEITEM_RESPONSE, this);
     }
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
     {

@@ -7,7 +7,7 @@ public class ZoneLoginFightInfoNotifyProtocolHandler : Display.ProtocolHandlerBa
     { }
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler((GameProtocol.ProtocolMsgID)2084, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_LOGIN_FIGHTINFO_NOTIFY, this);
     }
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
     {

@@ -7,7 +7,7 @@ public class ZoneLoginItemsNotifyProtocolHandler : Display.ProtocolHandlerBase
     { }
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler((GameProtocol.ProtocolMsgID)2083, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_LOGIN_ITEMS_NOTIFY, this);
     }
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
     {

@@ -338,15 +338,15 @@ public class ResourceLoadBehaviour : MonoBehaviour
                             SMAnimationData data = www.assetBundle.Load(sm_data_name, typeof(SMAnimationData)) as SMAnimationData;
                             if (data != null)
                             {
-                                int num;
-                                for (num = 0; num < data.triggerFrames.Length; num++)
+                                int i;
+                                for (i = 0; i < data.triggerFrames.Length; i++)
                                 {
-                                    SmoothMoves.TriggerFrame frame = data.triggerFrames[num];
+                                    SmoothMoves.TriggerFrame frame = data.triggerFrames[i];
                                     frame.RebuildTriggerFrameBones(data.reusedTriggerFrameBones);
                                 }
-                                for (num = 0; num < data.mAnimationClips.Length; num++)
+                                for (i = 0; i < data.mAnimationClips.Length; i++)
                                 {
-                                    SmoothMoves.AnimationClipSM_Lite lite = data.mAnimationClips[num];
+                                    SmoothMoves.AnimationClipSM_Lite lite = data.mAnimationClips[i];
                                     if (lite != null)
                                     {
                                         lite.BuildBoneDict();

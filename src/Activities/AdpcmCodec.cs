@@ -56,14 +56,14 @@ namespace Activities
 				{
 					break;
 				}
-				byte b = PcmEncode(pcm[i * 2]);
-				byte b2 = 0;
+				byte low = PcmEncode(pcm[i * 2]);
+				byte high = 0;
 				if (i * 2 + 1 < pcm.Length)
 				{
-					b2 = PcmEncode(pcm[i * 2 + 1]);
+					high = PcmEncode(pcm[i * 2 + 1]);
 				}
 				// The second sample goes in the high nibble; Decode reads the low nibble first.
-				byte b3 = (byte)((b2 << 4) | b);
+				byte b3 = (byte)((high << 4) | low);
 				array[i] = b3;
 			}
 			return array;
@@ -84,15 +84,15 @@ namespace Activities
 				num = -num;
 			}
 			byte b = 4;
-			int num2 = mStepsize;
+			int step = mStepsize;
 			for (int i = 0; i < 3; i++)
 			{
-				if (num >= num2)
+				if (num >= step)
 				{
 					mNewSample |= b;
-					num -= num2;
+					num -= step;
 				}
-				num2 >>= 1;
+				step >>= 1;
 				b >>= 1;
 			}
 			// The decoder must rebuild the same difference so that both sides keep the same

@@ -254,30 +254,30 @@ namespace Activities
         private static bool IfDuringTime(int startScheduleId, int endScheduleId)
         {
             bool result = false;
-            TupleClass<int, int> dayIndexAndEveryDaySecs = GetDayIndexAndEveryDaySecs(startScheduleId);
-            TupleClass<int, int> dayIndexAndEveryDaySecs2 = GetDayIndexAndEveryDaySecs(endScheduleId);
-            int num = GameUtility.GetIsoDayOfWeek(GameUtility.GetServerTime());
-            int index = GameUtility.GetServerSecondOfDay();
+            TupleClass<int, int> startDayAndSecs = GetDayIndexAndEveryDaySecs(startScheduleId);
+            TupleClass<int, int> endDayAndSecs = GetDayIndexAndEveryDaySecs(endScheduleId);
+            int today = GameUtility.GetIsoDayOfWeek(GameUtility.GetServerTime());
+            int nowSecs = GameUtility.GetServerSecondOfDay();
             // Same-day window: inside only on that day between the two times, both ends inclusive.
-            if (dayIndexAndEveryDaySecs.Value1 == dayIndexAndEveryDaySecs2.Value1)
+            if (startDayAndSecs.Value1 == endDayAndSecs.Value1)
             {
-                if (num == dayIndexAndEveryDaySecs.Value1 && index >= dayIndexAndEveryDaySecs.Value2 && index <= dayIndexAndEveryDaySecs2.Value2)
+                if (today == startDayAndSecs.Value1 && nowSecs >= startDayAndSecs.Value2 && nowSecs <= endDayAndSecs.Value2)
                 {
                     result = true;
                 }
             }
-            else if ((num == dayIndexAndEveryDaySecs.Value1 && index >= dayIndexAndEveryDaySecs.Value2) || (num == dayIndexAndEveryDaySecs2.Value1 && index <= dayIndexAndEveryDaySecs2.Value2))
+            else if ((today == startDayAndSecs.Value1 && nowSecs >= startDayAndSecs.Value2) || (today == endDayAndSecs.Value1 && nowSecs <= endDayAndSecs.Value2))
             {
                 result = true;
             }
-            else if (dayIndexAndEveryDaySecs.Value1 < dayIndexAndEveryDaySecs2.Value1)
+            else if (startDayAndSecs.Value1 < endDayAndSecs.Value1)
             {
-                if (num > dayIndexAndEveryDaySecs.Value1 && num < dayIndexAndEveryDaySecs2.Value1)
+                if (today > startDayAndSecs.Value1 && today < endDayAndSecs.Value1)
                 {
                     result = true;
                 }
             }
-            else if (num > dayIndexAndEveryDaySecs.Value1 || num < dayIndexAndEveryDaySecs2.Value1)
+            else if (today > startDayAndSecs.Value1 || today < endDayAndSecs.Value1)
             {
                 result = true;
             }
@@ -292,9 +292,9 @@ namespace Activities
         {
             QMScheduleConfig config = QMConfigCenter.Instance.ScheduleConfigMgr.GetConfig(scheduleId);
             string stringFromByteArr = CommonTools.GetStringFromByteArr(config.astTriggerTimeList[0].szTrigTime);
-            int num = GameUtility.ParseTriggerTimeSeconds(stringFromByteArr);
-            int num2 = GameUtility.GetSetBitPositions(config.iOpenParams)[0];
-            return new TupleClass<int, int>(num2, num);
+            int everyDaySecs = GameUtility.ParseTriggerTimeSeconds(stringFromByteArr);
+            int dayIndex = GameUtility.GetSetBitPositions(config.iOpenParams)[0];
+            return new TupleClass<int, int>(dayIndex, everyDaySecs);
         }
 
         /// <summary>
@@ -316,13 +316,13 @@ namespace Activities
                 }
                 else
                 {
-                    int num = GameUtility.GetIsoDayOfWeek(GameUtility.GetServerTime());
-                    int num2 = list[0];
+                    int today = GameUtility.GetIsoDayOfWeek(GameUtility.GetServerTime());
+                    int openDay = list[0];
                     // Days ahead wrapped into 0..6, e.g. open day 1 and today 5 gives -4 + 7 = 3.
-                    int num3 = num2 - num;
-                    if (num3 < 0)
+                    int daysAhead = openDay - today;
+                    if (daysAhead < 0)
                     {
-                        num3 += 7;
+                        daysAhead += 7;
                     }
                     QMSubScheduleConfig[] astTriggerTimeList = config.astTriggerTimeList;
                     if (astTriggerTimeList == null || config.iTriggerAmount <= 0)
@@ -331,21 +331,21 @@ namespace Activities
                     }
                     else
                     {
-                        int num4 = GameUtility.GetServerSecondOfDay();
+                        int nowSecs = GameUtility.GetServerSecondOfDay();
                         string stringFromByteArr = CommonTools.GetStringFromByteArr(config.astTriggerTimeList[0].szTrigTime);
-                        int num5 = GameUtility.ParseTriggerTimeSeconds(stringFromByteArr);
+                        int startSecs = GameUtility.ParseTriggerTimeSeconds(stringFromByteArr);
                         // Today's start already passed, so aim at the same day next week; a start
                         // exactly now gives 0.
-                        if (num3 == 0 && num5 < num4)
+                        if (daysAhead == 0 && startSecs < nowSecs)
                         {
-                            result = 24 * 3600 * 7 + num5 - num4;
+                            result = 24 * 3600 * 7 + startSecs - nowSecs;
                         }
                         else
                         {
-                            // When num3 > 0 and the start time is earlier than now, the negative
+                            // When daysAhead > 0 and the start time is earlier than now, the negative
                             // part only trims the day total, e.g. 1 day with start 3600 and now
                             // 7200 gives 82800.
-                            result = num3 * 3600 * 24 + num5 - num4;
+                            result = daysAhead * 3600 * 24 + startSecs - nowSecs;
                         }
                     }
                 }

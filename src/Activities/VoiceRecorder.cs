@@ -89,21 +89,21 @@ namespace Activities
 			float num = Time.time;
 			// Elapsed seconds rounded up and kept within 0..mAllowedRecTime; 2.1 seconds gives 3,
 			// which is 24000 samples.
-			int num2 = Mathf.CeilToInt(num - mStartRecTime);
-			num2 = ((num2 >= 0) ? num2 : 0);
-			num2 = ((num2 <= mAllowedRecTime) ? num2 : mAllowedRecTime);
+			int recSeconds = Mathf.CeilToInt(num - mStartRecTime);
+			recSeconds = ((recSeconds >= 0) ? recSeconds : 0);
+			recSeconds = ((recSeconds <= mAllowedRecTime) ? recSeconds : mAllowedRecTime);
 			// Still runs after the mic has stopped on its own at the limit, as long as the full
 			// time has passed.
-			if (mHasMicroPhone && (mIsRecording || num2 >= mAllowedRecTime) && Clip != null)
+			if (mHasMicroPhone && (mIsRecording || recSeconds >= mAllowedRecTime) && Clip != null)
 			{
 				Microphone.End(null);
 				float[] data = new float[Clip.samples * Clip.channels];
 				Clip.GetData(data, 0);
-				int num3 = SampleRate * num2;
+				int sampleCount = SampleRate * recSeconds;
 				System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
 				// Keeps only the spoken seconds, so the silent tail of the fixed-length clip is
 				// dropped.
-				for (int i = 0; i < num3; i++)
+				for (int i = 0; i < sampleCount; i++)
 				{
 					list.Add(data[i]);
 				}

@@ -45,9 +45,9 @@ namespace Battle
                     this.isMovingByPlayer = true;
                     // Screen point goes to world, then to the parent's local space, then is
                     // clamped to the battle border, so the hero never walks off the field.
-                    Vector2 vector = (Vector2) UnityMiddleWare.ScreenToWorldPoint(this.m_camera, z);
-                    Vector2 vector2 = (Vector2) UnityMiddleWare.WorldToLocalPoint(this.m_trans.parent, vector);
-                    Vector2 position = (Vector2) FightController.GetInstance().ClampToBorder((Vector3) vector2);
+                    Vector2 worldPoint = (Vector2) UnityMiddleWare.ScreenToWorldPoint(this.m_camera, z);
+                    Vector2 localPoint = (Vector2) UnityMiddleWare.WorldToLocalPoint(this.m_trans.parent, worldPoint);
+                    Vector2 position = (Vector2) FightController.GetInstance().ClampToBorder((Vector3) localPoint);
                     this.MoveToPosition(position);
                 }
             }
@@ -101,12 +101,12 @@ namespace Battle
             {
                 if (((this.m_soldier_state == SoldierState.Move) && !this.isMovingByPlayer) && ((z != null) && (this.GetTargetSoldier() != null)))
                 {
-                    Vector2 vector = (Vector2) z.PivotLocalPosition();
-                    Vector2 vector2 = (Vector2) this.GetTargetSoldier().PivotLocalPosition();
-                    Vector2 vector3 = (Vector2) this.PivotLocalPosition();
+                    Vector2 newcomerPos = (Vector2) z.PivotLocalPosition();
+                    Vector2 targetPos = (Vector2) this.GetTargetSoldier().PivotLocalPosition();
+                    Vector2 selfPos = (Vector2) this.PivotLocalPosition();
                     // Compares distances from this hero's pivot, so for example 40 against 70
                     // switches to the newcomer.
-                    if (Vector2.Distance(vector3, vector) < Vector2.Distance(vector3, vector2))
+                    if (Vector2.Distance(selfPos, newcomerPos) < Vector2.Distance(selfPos, targetPos))
                     {
                         this.EngageTarget(z);
                     }
@@ -231,15 +231,15 @@ namespace Battle
                 {
                     if ((skillAttribute.GetSkillType() == SKILL_TYPE.ACTIVE) || (skillAttribute.GetSkillType() == SKILL_TYPE.AUTO))
                     {
-                        Vector2 vector = skillAttribute.GetCastDistance();
-                        Vector2 vector2 = (Vector2) this.PivotLocalPosition();
-                        Vector2 vector3 = ((Vector2) this.m_target_soldier.PivotLocalPosition()) - vector2;
-                        vector3.x = Mathf.Abs(vector3.x);
-                        vector3.y = Mathf.Abs(vector3.y);
+                        Vector2 castDistance = skillAttribute.GetCastDistance();
+                        Vector2 selfPos = (Vector2) this.PivotLocalPosition();
+                        Vector2 gap = ((Vector2) this.m_target_soldier.PivotLocalPosition()) - selfPos;
+                        gap.x = Mathf.Abs(gap.x);
+                        gap.y = Mathf.Abs(gap.y);
                         // Body width is used for both axes, for example a gap of (100, 30) with
                         // half widths 10 and 15 becomes (75, 5).
-                        vector3 = (vector3 - new Vector2(this.GetBodySize().x / 2f, this.GetBodySize().x / 2f)) - new Vector2(this.m_target_soldier.GetBodySize().x / 2f, this.m_target_soldier.GetBodySize().x / 2f);
-                        if ((vector3.x <= vector.x) && (vector3.y <= vector.y))
+                        gap = (gap - new Vector2(this.GetBodySize().x / 2f, this.GetBodySize().x / 2f)) - new Vector2(this.m_target_soldier.GetBodySize().x / 2f, this.m_target_soldier.GetBodySize().x / 2f);
+                        if ((gap.x <= castDistance.x) && (gap.y <= castDistance.y))
                         {
                             return true;
                         }

@@ -261,14 +261,14 @@ namespace Battle2
 
     public bool IsSameMonthAsServer()
     {
-      bool flag1 = false;
+      bool sameMonth = false;
       DateTime lastLoginTime = GameContext.Instance().LastLoginTime();
       DateTime serverTime = GameUtility.GetServerTime();
       // Both year and month must match: a login in December of one year and server time in
       // December of the next give false.
       if (lastLoginTime.Year == serverTime.Year && lastLoginTime.Month == serverTime.Month)
-        flag1 = true;
-      return flag1;
+        sameMonth = true;
+      return sameMonth;
     }
 
     /// <summary>

@@ -238,11 +238,11 @@ namespace Battle2
 			    {
 	                // The skill config is looked up by Level, not by Kind or Slot, so the level
 	                // value doubles as the config key here.
-	                GameConfig.QMSkillConfig item1 = QMConfigCenter.Instance.SkillConfigManager.GetSkillConfig(this.Level);
-	                if(item1 != null)
+	                GameConfig.QMSkillConfig skillConfig = QMConfigCenter.Instance.SkillConfigManager.GetSkillConfig(this.Level);
+	                if(skillConfig != null)
 	                {
-	                    SKILL_TYPE item2 = ConfigTypeConverter.ConvertSkillType((int)item1.iSkill_type);
-	                    if(item2 == SKILL_TYPE.GeneralSkill || item2 == SKILL_TYPE.ComboSkill || item2 == SKILL_TYPE.PetSkill)
+	                    SKILL_TYPE skillType = ConfigTypeConverter.ConvertSkillType((int)skillConfig.iSkill_type);
+	                    if(skillType == SKILL_TYPE.GeneralSkill || skillType == SKILL_TYPE.ComboSkill || skillType == SKILL_TYPE.PetSkill)
 	                    {
 	                        m_is_skill = 1;
 	                    }

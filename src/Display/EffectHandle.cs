@@ -50,14 +50,14 @@ namespace Display
         {
             get
             {
-                GameObject obj2 = null;
+                GameObject clone = null;
                 if (this.m_auto_cloned_effect != null)
                 {
                     // Each read of this property acquires another instance from the pool, so read
                     // it once per use.
-                    obj2 = this.m_auto_cloned_effect.AcquireObject();
+                    clone = this.m_auto_cloned_effect.AcquireObject();
                 }
-                return obj2;
+                return clone;
             }
         }
 

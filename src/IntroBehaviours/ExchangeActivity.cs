@@ -41,11 +41,11 @@ namespace IntroBehaviours
             }
             else if (base.GetActivityType() == SQMActivityType._ACT_EXCHANGE_EQUIP_COMMON)
             {
-                List<RedPointManager.NoticeType> list2 = ActivityManager.GetInstance().RedPointList();
+                List<RedPointManager.NoticeType> redPoints = ActivityManager.GetInstance().RedPointList();
                 // Same slot scheme for equipment exchanges, using the values 86 to 90.
                 for (int j = 86; j <= 90; j++)
                 {
-                    if (!list2.Contains((RedPointManager.NoticeType)j))
+                    if (!redPoints.Contains((RedPointManager.NoticeType)j))
                     {
                         ActiveNotice = (RedPointManager.NoticeType)j;
                         ActivityManager.GetInstance().RedPointList().Add(ActiveNotice);

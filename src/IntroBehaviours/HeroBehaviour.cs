@@ -131,8 +131,8 @@ namespace IntroBehaviours
 			UISprite component = gameObject.GetComponent<UISprite>();
 			this.HideSelectFlag();
 			this.overlayCamera = (GameObject.Find(EncodedStringCache.aVM()).camera);
-			GameObject gameObject2 = GameObject.Find(EncodedStringCache.aVm());
-			this.selectFlagTransform.parent = gameObject2.transform;
+			GameObject flagParent = GameObject.Find(EncodedStringCache.aVm());
+			this.selectFlagTransform.parent = flagParent.transform;
 			this.selectFlagTransform.localRotation = Quaternion.identity;
 			component.MakePixelPerfect();
 			// Scales the marker after MakePixelPerfect, so the factor applies to the sprite's
@@ -542,8 +542,8 @@ namespace IntroBehaviours
 			// A free end point is clamped to the battlefield border. When an enemy is hovered, the
 			// line snaps to that enemy's pivot instead.
 			Vector2 value = FightController.GetInstance().ClampToBorder(endPosition);
-			Vector2 vector2 = UnityMiddleWare.LocalToWorldPoint(this.m_trans.parent, value);
-			oppositeStartPosition = UnityMiddleWare.WorldToScreenPoint(this.m_camera, vector2);
+			Vector2 clampedWorldPoint = UnityMiddleWare.LocalToWorldPoint(this.m_trans.parent, value);
+			oppositeStartPosition = UnityMiddleWare.WorldToScreenPoint(this.m_camera, clampedWorldPoint);
 			if (this.m_try_lock_target_soldier != null)
 			{
 				oppositeStartPosition = this.m_try_lock_target_soldier.PivotScreenPosition();
@@ -574,8 +574,8 @@ namespace IntroBehaviours
 					try_search_target_soldier.OnTryLockRelease();
 				}
 				Vector2 value = FightController.GetInstance().ClampToBorder(position);
-				Vector2 vector2 = UnityMiddleWare.LocalToWorldPoint(this.m_trans.parent, value);
-				endPosition = UnityMiddleWare.WorldToScreenPoint(this.m_camera, vector2);
+				Vector2 clampedWorldPoint = UnityMiddleWare.LocalToWorldPoint(this.m_trans.parent, value);
+				endPosition = UnityMiddleWare.WorldToScreenPoint(this.m_camera, clampedWorldPoint);
 				if (this.m_try_lock_target_soldier != null)
 				{
 					endPosition = this.m_try_lock_target_soldier.PivotScreenPosition();

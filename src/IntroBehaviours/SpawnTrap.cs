@@ -112,14 +112,14 @@ namespace IntroBehaviours
         protected override void PlayTriggerPreEffect(float curtime)
         {
             string name = GetEffectName(EFFECT_TYPE.TRIGGERPRE, Settings.GetConfig());
-            GameObject obj1 = global::Traps.FightEffectManager.GetEffectObject(name);
-            if (null != obj1)
+            GameObject effectObject = global::Traps.FightEffectManager.GetEffectObject(name);
+            if (null != effectObject)
             {
-                var effecttransform = obj1.transform;
+                var effecttransform = effectObject.transform;
                 effecttransform.parent = FightScene.Instance.Trans;
                 effecttransform.localScale = Vector3.one;
                 effecttransform.localPosition = GetEffectPosition();
-                MainEffect = UnityMiddleWare.AddOnlyComponent<EffectBehaviour>(obj1);
+                MainEffect = UnityMiddleWare.AddOnlyComponent<EffectBehaviour>(effectObject);
                 // The trigger-pre effect loops until Release stops it, because this trap has no
                 // fixed duration.
                 MainEffect.StartLoopEffect();

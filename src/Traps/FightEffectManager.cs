@@ -270,8 +270,8 @@ namespace Traps
                 // expanded again for the next skill and add more clones.
                 m_handled_traps.Clear();
                 ReadOnlyCollection<BuffState> bufferOutputs = skill.GetDirectBuffs();
-                int num3 = bufferOutputs.Count;
-                for (int i = 0; i < num3; i++)
+                int buffCount = bufferOutputs.Count;
+                for (int i = 0; i < buffCount; i++)
                 {
                     BuffState buff = bufferOutputs[i];
                     if (buff != null)
@@ -280,8 +280,8 @@ namespace Traps
                     }
                 }
                 ReadOnlyCollection<TrapRuntimeData> summonedTraps = skill.GetDirectTraps();
-                int num5 = summonedTraps.Count;
-                for (int j = 0; j < num5; j++)
+                int trapCount = summonedTraps.Count;
+                for (int j = 0; j < trapCount; j++)
                 {
                     TrapRuntimeData trap = summonedTraps[j];
                     if (trap != null)
@@ -341,25 +341,25 @@ namespace Traps
                         if ((workType == TRAP_WORK_TYPE.TRAP_WORK_TYPE_ADD_BUFF) || (workType == TRAP_WORK_TYPE.TRAP_WORK_TYPE_REMOVE_BUFF))
                         {
                             int workParam = item.WorkParam;
-                            BuffConfig config2 = QMConfigCenter.Instance.BuffConfigManager.GetBuffConfig(workParam);
-                            AddBuffEffect(config2);
+                            BuffConfig buffConfig = QMConfigCenter.Instance.BuffConfigManager.GetBuffConfig(workParam);
+                            AddBuffEffect(buffConfig);
                         }
                         else if (workType == TRAP_WORK_TYPE.TRAP_WORK_TYPE_ADD_TRAP)
                         {
-                            int num3 = item.WorkParam;
-                            TrapConfig config3 = QMConfigCenter.Instance.TrapConfigManager.GetTrapConfig(num3);
-                            AddTrapEffect(config3);
+                            int trapId = item.WorkParam;
+                            TrapConfig trapConfig = QMConfigCenter.Instance.TrapConfigManager.GetTrapConfig(trapId);
+                            AddTrapEffect(trapConfig);
                         }
                         else if ((workType == TRAP_WORK_TYPE.TRAP_WORK_TYPE_SUMMONED_SOLDIERS) || (workType == TRAP_WORK_TYPE.TRAP_WORK_TYPE_SUMMONED_MERCENARIES))
                         {
-                            int num4 = item.WorkParam;
-                            MonsterConfig configByMonsterIdAndSmallLevId = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(num4, GameContext.q().w());
+                            int monsterId = item.WorkParam;
+                            MonsterConfig configByMonsterIdAndSmallLevId = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monsterId, GameContext.q().w());
                             if (configByMonsterIdAndSmallLevId != null)
                             {
                                 FightRoleModelManager.PreloadModel(configByMonsterIdAndSmallLevId.ModelName, false);
-                                if (!m_handled_monsters.Contains(num4))
+                                if (!m_handled_monsters.Contains(monsterId))
                                 {
-                                    PreloadMonsterEffects(num4, false);
+                                    PreloadMonsterEffects(monsterId, false);
                                 }
                             }
                         }
@@ -461,11 +461,11 @@ namespace Traps
                         go = UnityMiddleWare.InstantiateGameObject(this.prefab);
                         if (go != null)
                         {
-                            SmoothMoves.BoneAnimation animation2 = UnityMiddleWare.GetComponentInChildren<SmoothMoves.BoneAnimation>(go, true);
-                            if (animation2 != null)
+                            SmoothMoves.BoneAnimation cloneAnimation = UnityMiddleWare.GetComponentInChildren<SmoothMoves.BoneAnimation>(go, true);
+                            if (cloneAnimation != null)
                             {
-                                BoneAnimationUtil.LoadAnimationData(animation2, this.name);
-                                animation2.InitBoneAnimation();
+                                BoneAnimationUtil.LoadAnimationData(cloneAnimation, this.name);
+                                cloneAnimation.InitBoneAnimation();
                             }
                             this.AddAvailableObject(go);
                         }

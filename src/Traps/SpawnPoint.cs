@@ -36,18 +36,18 @@ namespace Traps
 			Vector3 vector = this.m_birth_pos;
 			vector.y *= (float)(640 - FightController.GetTopMargin() - FightController.BottomBorderMargin) / (float)(640 - FightController.SceneScaleBase - FightController.BottomBorderMargin);
 			vector.y += (float)FightController.BottomBorderMargin / 2f - (float)FightController.GetTopMargin() / 2f;
-			float num = 1.5f;
+			float baseAspect = 1.5f;
 			float deviceAspect = GameConstant.DEVICE_ASPECT;
-			float num2 = 0f;
-			if (deviceAspect >= num)
+			float scale = 0f;
+			if (deviceAspect >= baseAspect)
 			{
-				num2 = deviceAspect / num;
-				vector.x *= num2;
+				scale = deviceAspect / baseAspect;
+				vector.x *= scale;
 			}
 			else
 			{
-				num2 = num / deviceAspect;
-				vector.y *= num2;
+				scale = baseAspect / deviceAspect;
+				vector.y *= scale;
 			}
 			return vector;
 		}

@@ -100,7 +100,7 @@ namespace Activities
 						GuildManager.GetInstance().FormatTimeWithPrefix(this.GetClearTime(this.mItemBooty.iDropTime), string.Empty)
 					}));
 					this.mItemTran.FindChild(EncodedStringCache.jt()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(15377, ColorTag.Tone13));
-					this.mItemTran.FindChild(EncodedStringCache.jt()).GetComponent<QMUILabelExtend>().effectColor = new UnityEngine.Color32((byte)81, (byte)38, (byte)0, (byte)255);
+					this.mItemTran.FindChild(EncodedStringCache.jt()).GetComponent<QMUILabelExtend>().effectColor = new UnityEngine.Color32(81, 38, 0, 255);
 				}
 				this.mItemTran.FindChild(EncodedStringCache.jU()).GetComponent<QMUILabelExtend>().SetText(this.mItemBooty.iOfferPrice.ToString());
 			}

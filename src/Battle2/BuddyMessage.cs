@@ -42,7 +42,7 @@ namespace Battle2
 				mSeconds = value;
 				// Whole days since the timestamp, rounded down: 90000 seconds ago gives 1.
 				int deltaValue = GameUtility.GetServerTimestamp() - mSeconds;
-				Days = (int)Mathf.FloorToInt(deltaValue*1.0f/3600/24);
+				Days = Mathf.FloorToInt(deltaValue*1.0f/3600/24);
 			}
 		}
 

@@ -867,7 +867,7 @@ namespace Battle2
                 // ItemCount() is used as the equipment position within the hero's six-entry list,
                 // so it must be 0 to 5. A later item at the same position replaces the earlier
                 // one.
-                int position = (int) equipment.ItemCount();
+                int position = equipment.ItemCount();
                 if (dictionary.ContainsKey(iSlot))
                 {
                   dictionary[iSlot][position] = itemSlot;
@@ -990,7 +990,7 @@ namespace Battle2
               EquipmentBase equipment = (object) this.m_pvp_defend_player.GetItemBySlot(itemSlot) as EquipmentBase;
               if (equipment != null)
               {
-                int position = (int) equipment.ItemCount();
+                int position = equipment.ItemCount();
                 if (dictionary.ContainsKey(iSlot))
                 {
                   dictionary[iSlot][position] = itemSlot;
@@ -1077,7 +1077,7 @@ namespace Battle2
               EquipmentBase equipment = (object) this.m_pvp_defend_player.GetItemBySlot(itemSlot) as EquipmentBase;
               if (equipment != null)
               {
-                int position = (int) equipment.ItemCount();
+                int position = equipment.ItemCount();
                 if (dictionary.ContainsKey(iSlot))
                 {
                   dictionary[iSlot][position] = itemSlot;

@@ -224,7 +224,7 @@ namespace Battle2
 							{
 								// The equipment's ItemCount value is used as its position in a
 								// six-slot list, so it must be 0 through 5 or the indexer throws.
-								int position = (int)equipment.ItemCount();
+								int position = equipment.ItemCount();
 								if (equipSlots.ContainsKey(formIndex))
 								{
 									equipSlots[formIndex][position] = slot;

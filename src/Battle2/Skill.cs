@@ -241,7 +241,7 @@ namespace Battle2
 	                GameConfig.QMSkillConfig skillConfig = QMConfigCenter.Instance.SkillConfigManager.GetSkillConfig(this.Level);
 	                if(skillConfig != null)
 	                {
-	                    SKILL_TYPE skillType = ConfigTypeConverter.ConvertSkillType((int)skillConfig.iSkill_type);
+	                    SKILL_TYPE skillType = ConfigTypeConverter.ConvertSkillType(skillConfig.iSkill_type);
 	                    if(skillType == SKILL_TYPE.GeneralSkill || skillType == SKILL_TYPE.ComboSkill || skillType == SKILL_TYPE.PetSkill)
 	                    {
 	                        m_is_skill = 1;

@@ -603,14 +603,14 @@ namespace IntroBehaviours
 				if(SelfSoldiers[i] !=null && SelfSoldiers[i].IsAlive()){
 					// 0 * (i+1) and an offset of 0 make every positive skill start with a cooldown
 					// of 0 on both sides.
-					SetSkillCooldowns(SelfSoldiers[i],(int)(0 * (i+1)),timeOffset);
+					SetSkillCooldowns(SelfSoldiers[i],(0 * (i+1)),timeOffset);
 				}
 			}
 			
 			timeOffset =0;
 			for (int i=0; i<EnemySoldiers.Count; i++) {
 				if(EnemySoldiers[i] !=null && EnemySoldiers[i].IsAlive()){
-					SetSkillCooldowns(EnemySoldiers[i],(int)(0 * (i+1)),timeOffset);
+					SetSkillCooldowns(EnemySoldiers[i],(0 * (i+1)),timeOffset);
 				}
 			}
 		}

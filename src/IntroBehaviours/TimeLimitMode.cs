@@ -41,7 +41,7 @@ namespace IntroBehaviours
 			// zero. It fires again on every call after that.
 			int now = (int)(TimeScaleManager.ElapsedTime()  - GetBattleStartTime());
 			
-			int left = (int)( ScoreBonus - now	) > 0 ? (int)( ScoreBonus - now	) : 0;
+			int left = ( ScoreBonus - now	) > 0 ? ( ScoreBonus - now	) : 0;
 			if(left == 0)
 			{
 				DoWhenTimeOver();
@@ -55,7 +55,7 @@ namespace IntroBehaviours
 			// display.
 			int now = (int)(TimeScaleManager.ElapsedTime()  - GetBattleStartTime());
 
-			int left = (int)( ScoreBonus - now	) > 0 ? (int)( ScoreBonus - now	) : 0;
+			int left = ( ScoreBonus - now	) > 0 ? ( ScoreBonus - now	) : 0;
 
 			return left;
 		}

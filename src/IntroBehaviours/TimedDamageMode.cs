@@ -75,7 +75,7 @@ namespace IntroBehaviours
 			// so on, and reaches 0 once 60 full seconds have passed.
 			int now = (int)(TimeScaleManager.ElapsedTime()  - FightController.GetInstance().GetBattleStartTime());
 			
-			int left = (int)( ScoreBonus - now	) > 0 ? (int)( ScoreBonus - now	) : 0;
+			int left = ( ScoreBonus - now	) > 0 ? ( ScoreBonus - now	) : 0;
 			if(left == 0)
 			{
 				// Reaching zero counts as a win, because this mode rewards damage dealt, not a

@@ -100,7 +100,7 @@ namespace IntroBehaviours
 		{
 			int now = (int)(TimeScaleManager.ElapsedTime()  - FightController.GetInstance().GetBattleStartTime());
 			
-			int left = (int)( m_totalTime - now	) > 0 ? (int)( m_totalTime - now	) : 0;
+			int left = ( m_totalTime - now	) > 0 ? ( m_totalTime - now	) : 0;
 			if(left == 0)
 			{
 				DoWhenTimeOver();

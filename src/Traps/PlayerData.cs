@@ -2809,7 +2809,7 @@ namespace Traps
 		public void UpdateRechargeInfo(GameProtocol.ONERECHARGE_INFO oneRechargeInfo)
 		{
 			RechargeTrigger rechargeInfo = new RechargeTrigger (oneRechargeInfo.iItemId, oneRechargeInfo.iItemAmt, oneRechargeInfo.iEndTime,oneRechargeInfo.iLastGetTime);
-			mServerRechargeList[(int)oneRechargeInfo.iItemId] = rechargeInfo;
+			mServerRechargeList[oneRechargeInfo.iItemId] = rechargeInfo;
 			RedPointManager.RefreshNotice(RedPointManager.NoticeType.DAILY_TASK);
 		}
 
@@ -2935,7 +2935,7 @@ namespace Traps
 						continue;
 					// The end time is shifted by the local UTC offset so it can be compared with
 					// the server time measured from 1970 in the same frame.
-					int deathLineTimeStamp = (int)(rechargeInfo.Reward + GameUtility.GetLocalUtcOffset());
+					int deathLineTimeStamp = (rechargeInfo.Reward + GameUtility.GetLocalUtcOffset());
 					int localCurTimeStamp = (int)(GameUtility.GetServerTime() - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds;
 					int dis = deathLineTimeStamp - localCurTimeStamp;
 					if (dis > 0)

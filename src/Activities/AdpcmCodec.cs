@@ -63,8 +63,7 @@ namespace Activities
 					high = PcmEncode(pcm[i * 2 + 1]);
 				}
 				// The second sample goes in the high nibble; Decode reads the low nibble first.
-				byte b3 = (byte)((high << 4) | low);
-				array[i] = b3;
+				array[i] = (byte)((high << 4) | low);
 			}
 			return array;
 		}

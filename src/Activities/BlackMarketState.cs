@@ -170,8 +170,7 @@ namespace Activities
             BlackMarketCostConfig config = QMConfigCenter.Instance.BlackMarketRefreshConfigMgr.GetConfig(GetRefreshCount());
             ECONOMY_RESOURCE_TYPE costResType = ConfigTypeConverter.ConvertResourceType(config.iMoneyType);
             int costResAmt = config.iCostAmount;
-            TupleClass<ECONOMY_RESOURCE_TYPE, int> ret = new TupleClass<ECONOMY_RESOURCE_TYPE, int>(costResType, costResAmt);
-            return ret;
+            return new TupleClass<ECONOMY_RESOURCE_TYPE, int>(costResType, costResAmt);
         }
 
         /// <summary>

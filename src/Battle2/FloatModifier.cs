@@ -129,26 +129,22 @@ namespace Battle2
 
 		public static FloatModifier operator +(FloatModifier modifier, ModifierBase.Source source)
 		{
-			FloatModifier result = Operate(modifier, source, ModifierBase.SOURCE_OPERATION.ADD);
-			return result;
+			return Operate(modifier, source, ModifierBase.SOURCE_OPERATION.ADD);
 		}
 
 		public static FloatModifier operator -(FloatModifier modifier, ModifierBase.Source source)
 		{
-			FloatModifier result = Operate(modifier, source, ModifierBase.SOURCE_OPERATION.SUB);
-			return result;
+			return Operate(modifier, source, ModifierBase.SOURCE_OPERATION.SUB);
 		}
 
 		public static FloatModifier operator *(FloatModifier modifier, ModifierBase.Source source)
 		{
-			FloatModifier result = Operate(modifier, source, ModifierBase.SOURCE_OPERATION.MUL);
-			return result;
+			return Operate(modifier, source, ModifierBase.SOURCE_OPERATION.MUL);
 		}
 
 		public static FloatModifier operator /(FloatModifier modifier, ModifierBase.Source source)
 		{
-			FloatModifier result = Operate(modifier, source, ModifierBase.SOURCE_OPERATION.DIV);
-			return result;
+			return Operate(modifier, source, ModifierBase.SOURCE_OPERATION.DIV);
 		}
 	}
 }

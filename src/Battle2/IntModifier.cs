@@ -153,26 +153,22 @@ namespace Battle2
 
 		public static IntModifier operator +(IntModifier modifier, ModifierBase.Source source)
 		{
-			IntModifier result = Operate(modifier, source, ModifierBase.SOURCE_OPERATION.ADD);
-			return result;
+			return Operate(modifier, source, ModifierBase.SOURCE_OPERATION.ADD);
 		}
 
 		public static IntModifier operator -(IntModifier modifier, ModifierBase.Source source)
 		{
-			IntModifier result = Operate(modifier, source, ModifierBase.SOURCE_OPERATION.SUB);
-			return result;
+			return Operate(modifier, source, ModifierBase.SOURCE_OPERATION.SUB);
 		}
 
 		public static IntModifier operator *(IntModifier modifier, ModifierBase.Source source)
 		{
-			IntModifier result = Operate(modifier, source, ModifierBase.SOURCE_OPERATION.MUL);
-			return result;
+			return Operate(modifier, source, ModifierBase.SOURCE_OPERATION.MUL);
 		}
 
 		public static IntModifier operator /(IntModifier modifier, ModifierBase.Source source)
 		{
-			IntModifier result = Operate(modifier, source, ModifierBase.SOURCE_OPERATION.DIV);
-			return result;
+			return Operate(modifier, source, ModifierBase.SOURCE_OPERATION.DIV);
 		}
 	}
 }

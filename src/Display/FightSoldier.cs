@@ -2093,8 +2093,7 @@ namespace Display
         /// <returns></returns>
         public float RandomOutputFactor()
         {
-            float y = UnityMiddleWare.Random(m_fight_bottom_output_factor, m_fight_top_output_factor);
-            return y;
+            return UnityMiddleWare.Random(m_fight_bottom_output_factor, m_fight_top_output_factor);
         }
         public UnityEngine.Vector2 OutputFactorRange()
         {

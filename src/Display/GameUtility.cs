@@ -377,8 +377,7 @@ namespace Display
 			// Drops the date and returns only the time of day as seconds. DateTime.Parse throws on
 			// text it cannot parse.
 			DateTime time = DateTime.Parse(text);
-			int seconds = time.Hour * 3600 + time.Minute * 60 + time.Second;
-			return seconds;
+			return time.Hour * 3600 + time.Minute * 60 + time.Second;
 		}
 		public static TimeSpan GetTimeSpanBetween(string startText, string endText)
 		{

@@ -87,8 +87,7 @@ namespace IntroBehaviours
         public int GetTimeNow()
         {
             int time = (int)(TimeScaleManager.ElapsedTime() - GetBattleStartTime());
-            int ret = ScoreBonus - time > 0 ? ScoreBonus - time : 0;
-            return ret;
+            return ScoreBonus - time > 0 ? ScoreBonus - time : 0;
         }
         public int GetTotalTime()
         {

@@ -433,8 +433,7 @@ namespace Traps {
         /// A fresh object for each call; buffs hold per-holder state, so none are shared.
         /// </summary>
         private static Buff InstantiateBuff<T>() where T : Buff, new() {
-            Buff buff = new T();
-            return buff;
+            return new T();
         }
     }
 }

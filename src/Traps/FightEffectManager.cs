@@ -91,8 +91,7 @@ namespace Traps
             {
                 // This fixed effect is queued for every unit, so each preloaded unit adds one more
                 // clone of it.
-                string str2 = EncodedStringCache.wp();
-                AddEffect(str2, false);
+                AddEffect(EncodedStringCache.wp(), false);
                 AddEffect(fight_role.BirthEffectName(), false);
                 List<SkillInstance> item = fight_role.NormalSkills();
                 // AddRange is called on the list NormalSkills returns; if that is the unit's own

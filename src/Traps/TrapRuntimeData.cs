@@ -79,8 +79,7 @@ namespace Traps
         /// </summary>
         public ReadOnlyCollection<TrapConfig.TrapWorkEffect> GetWorkEffects()
         {
-            ReadOnlyCollection<TrapConfig.TrapWorkEffect> results = m_work_effects.AsReadOnly();
-            return results;
+            return m_work_effects.AsReadOnly();
         }
     }
 }

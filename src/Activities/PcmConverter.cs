@@ -25,8 +25,8 @@ namespace Activities
 						num = -1f;
 					}
 				}
-				float num2 = num * 3267f;
-				array[i] = (short)num2;
+				float scaled = num * 3267f;
+				array[i] = (short)scaled;
 			}
 			return array;
 		}

@@ -58,37 +58,37 @@ namespace Traps
 		/// </summary>
 		public static Color32 GetTalentColor(int _TalentIndex)
 		{
-			Color32 white = new Color32(92, 92, 92, 255);
+			Color32 color = new Color32(92, 92, 92, 255);
 			TeamTalentConfig currentTalentByIndex = QMConfigCenter.Instance.TeamTalentConfigManager.GetCurrentTalentByIndex(_TalentIndex);
 			if (currentTalentByIndex != null)
 			{
 				switch (currentTalentByIndex.ColorType)
 				{
 				case QMColorType.QUALITY_GREY:
-					white = new Color32(92, 92, 92, 255);
+					color = new Color32(92, 92, 92, 255);
 					break;
 				case QMColorType.QUALITY_GREEN:
-					white = new Color32(18, 70, 35, 255);
+					color = new Color32(18, 70, 35, 255);
 					break;
 				case QMColorType.QUALITY_BLUE:
-					white = new Color32(30, 45, 111, 255);
+					color = new Color32(30, 45, 111, 255);
 					break;
 				case QMColorType.QUALITY_PURPLE:
-					white = new Color32(47, 16, 113, 255);
+					color = new Color32(47, 16, 113, 255);
 					break;
 				case QMColorType.QUALITY_RED:
-					white = new Color32(126, 22, 22, 255);
+					color = new Color32(126, 22, 22, 255);
 					break;
 				case QMColorType.QUALITY_ORANGE:
-					white = new Color32(69, 18, 15, 255);
+					color = new Color32(69, 18, 15, 255);
 					break;
 				default:
-					white = new Color32(92, 92, 92, 255);
+					color = new Color32(92, 92, 92, 255);
 					UnityMiddleWare.LogError(EncodedStringCache.Yj() + currentTalentByIndex.ColorType);
 					break;
 				}
 			}
-			return white;
+			return color;
 		}
 
 		/// <summary>

@@ -338,14 +338,14 @@ namespace Activities
                         // exactly now gives 0.
                         if (daysAhead == 0 && startSecs < nowSecs)
                         {
-                            result = 24 * 3600 * 7 + startSecs - nowSecs;
+                            result = 24 * GlobalDefine.SecondsPerHour * 7 + startSecs - nowSecs;
                         }
                         else
                         {
                             // When daysAhead > 0 and the start time is earlier than now, the negative
                             // part only trims the day total, e.g. 1 day with start 3600 and now
                             // 7200 gives 82800.
-                            result = daysAhead * 3600 * 24 + startSecs - nowSecs;
+                            result = daysAhead * GlobalDefine.SecondsPerHour * 24 + startSecs - nowSecs;
                         }
                     }
                 }

@@ -78,7 +78,7 @@ namespace Activities
 				result = true;
 				mAllowedRecTime = allowedTimeLimit;
 				mStartRecTime = Time.time;
-				Clip = Microphone.Start(null, false, mAllowedRecTime, 8000);
+				Clip = Microphone.Start(null, false, mAllowedRecTime, SampleRate);
 			}
 			return result;
 		}

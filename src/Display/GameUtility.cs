@@ -116,7 +116,7 @@ namespace Display
 		public static int GetServerSecondOfDay()
 		{
 			DateTime now = GetServerTime();
-			return now.Hour * 3600 + now.Minute * 60 + now.Second;
+			return now.Hour * GlobalDefine.SecondsPerHour + now.Minute * GlobalDefine.SecondsPerMin + now.Second;
 		}
 		/// <summary>
 		/// Adds the local-minus-server zone difference to the time.
@@ -137,7 +137,7 @@ namespace Display
 			DateTime time = new DateTime(2000, 7, 3, 0, 0, 0);
 			time = time.AddSeconds((double)seconds);
 			time = ToServerTime(time);
-			return time.Hour * 3600 + time.Minute * 60 + time.Second;
+			return time.Hour * GlobalDefine.SecondsPerHour + time.Minute * GlobalDefine.SecondsPerMin + time.Second;
 		}
 		/// <summary>
 		/// Monday is 1 and Sunday is 7, matching the weekly bit positions used by IsScheduleActive.
@@ -192,7 +192,7 @@ namespace Display
 		private static int GetDiffLocalAndServer()
 		{
 			int localOffset = GetLocalUtcOffset();
-			int serverOffset = 3600 * GameContext.GetInstance().GetServerTimeZoneHours();
+			int serverOffset = GlobalDefine.SecondsPerHour * GameContext.GetInstance().GetServerTimeZoneHours();
 			int diff = localOffset - serverOffset;
 			return diff;
 		}
@@ -211,13 +211,13 @@ namespace Display
 		{
 			// Inverse of ToServerSeconds. For example, 0 with a server zone of +8 gives 1970-01-01
 			// 08:00.
-			return new DateTime(1970, 1, 1, 0, 0, 0).AddSeconds((double)(seconds + 3600 * GameContext.GetInstance().GetServerTimeZoneHours()));
+			return new DateTime(1970, 1, 1, 0, 0, 0).AddSeconds((double)(seconds + GlobalDefine.SecondsPerHour * GameContext.GetInstance().GetServerTimeZoneHours()));
 		}
 		public static int ToServerSeconds(DateTime time)
 		{
 			// Removes the server zone so the result counts from the epoch in UTC. A fractional
 			// second is truncated.
-			double seconds = (time - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds - 3600 * GameContext.GetInstance().GetServerTimeZoneHours();
+			double seconds = (time - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds - GlobalDefine.SecondsPerHour * GameContext.GetInstance().GetServerTimeZoneHours();
 			return (int)seconds;
 		}
 		public static bool IsScheduleActive(int scheduleId)
@@ -336,7 +336,7 @@ namespace Display
         public static int ParseTriggerTimeSeconds(string text)//获取时间的从00:00:00开始的秒数 (这里的date是时间，不设计里年，月，日)里的字符串
         {
             DateTime time = Convert.ToDateTime(text);
-            int seconds = time.Hour*3600 + time.Minute*60 + time.Second;
+            int seconds = time.Hour*GlobalDefine.SecondsPerHour + time.Minute*GlobalDefine.SecondsPerMin + time.Second;
             return seconds;//这里仍然没有转换为_UTCOffset的时间。
         }
 		/// <summary>
@@ -377,7 +377,7 @@ namespace Display
 			// Drops the date and returns only the time of day as seconds. DateTime.Parse throws on
 			// text it cannot parse.
 			DateTime time = DateTime.Parse(text);
-			return time.Hour * 3600 + time.Minute * 60 + time.Second;
+			return time.Hour * GlobalDefine.SecondsPerHour + time.Minute * GlobalDefine.SecondsPerMin + time.Second;
 		}
 		public static TimeSpan GetTimeSpanBetween(string startText, string endText)
 		{
@@ -459,8 +459,8 @@ namespace Display
 		public static string FormatHoursMinutesSeconds(int totalSeconds)
 		{
 			// Negative totals print as all zeros.
-			int hours = totalSeconds >= 0 ? totalSeconds / 3600 : 0;
-			int minutes = totalSeconds >= 0 ? (totalSeconds % 3600) / 60 : 0;
+			int hours = totalSeconds >= 0 ? totalSeconds / GlobalDefine.SecondsPerHour : 0;
+			int minutes = totalSeconds >= 0 ? (totalSeconds % GlobalDefine.SecondsPerHour) / GlobalDefine.SecondsPerMin : 0;
 			int seconds = totalSeconds >= 0 ? totalSeconds % 60 : 0;
 			string text = hours.ToString(EncodedStringCache.GetTwoDigitNumberFormat()) + EncodedStringCache.GetTimeSeparator() + minutes.ToString(EncodedStringCache.GetTwoDigitNumberFormat()) + EncodedStringCache.GetTimeSeparator() + seconds.ToString(EncodedStringCache.GetTwoDigitNumberFormat());
 			return text;
@@ -468,8 +468,8 @@ namespace Display
 		public static string FormatDuration(int totalSeconds)
 		{
 			int days = totalSeconds >= 0 ? totalSeconds / 86400 : 0;
-			int hours = totalSeconds >= 0 ? ((totalSeconds % 86400) / 3600) : 0;
-			int minutes = totalSeconds >= 0 ? (totalSeconds % 3600) / 60 : 0;
+			int hours = totalSeconds >= 0 ? ((totalSeconds % 86400) / GlobalDefine.SecondsPerHour) : 0;
+			int minutes = totalSeconds >= 0 ? (totalSeconds % GlobalDefine.SecondsPerHour) / GlobalDefine.SecondsPerMin : 0;
 			// A positive total under one minute shows as one minute rather than zero. For example,
 			// 45 gives 00 hours 01 minute.
 			if (days == 0 && hours == 0 && minutes == 0 && totalSeconds > 0)

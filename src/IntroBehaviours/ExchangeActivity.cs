@@ -29,7 +29,7 @@ namespace IntroBehaviours
                 // Takes the first notice value from 75 to 79 not already in the shared list, so at
                 // most five multi-exchange activities get distinct notices; a sixth keeps the
                 // default notice value.
-                for (int i = 75; i <= 79; i++)
+                for (int i = (int)RedPointManager.NoticeType.TIME_LIMIT_CONVERT1; i <= (int)RedPointManager.NoticeType.TIME_LIMIT_CONVERT5; i++)
                 {
                     if (!list.Contains((RedPointManager.NoticeType)i))
                     {
@@ -43,7 +43,7 @@ namespace IntroBehaviours
             {
                 List<RedPointManager.NoticeType> redPoints = ActivityManager.GetInstance().RedPointList();
                 // Same slot scheme for equipment exchanges, using the values 86 to 90.
-                for (int j = 86; j <= 90; j++)
+                for (int j = (int)RedPointManager.NoticeType.TIME_LIMIT_BUY1; j <= (int)RedPointManager.NoticeType.TIME_LIMIT_BUY5; j++)
                 {
                     if (!redPoints.Contains((RedPointManager.NoticeType)j))
                     {

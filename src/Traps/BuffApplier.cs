@@ -154,7 +154,7 @@ namespace Traps {
                 return;
             }
 
-            PARTY_TYPE holderParty = (PARTY_TYPE)0;
+            PARTY_TYPE holderParty = PARTY_TYPE.UNKNOWN;
             BaseSoldierBehaviour behaviour = null;
             if (holder != null) {
                 holderParty = holder.BaseParty();

@@ -34,9 +34,9 @@ namespace Traps
 		public Vector3 GetScreenBirthPosition()
 		{
 			Vector3 vector = this.m_birth_pos;
-			vector.y *= (float)(640 - FightController.GetTopMargin() - FightController.BottomBorderMargin) / (float)(640 - FightController.SceneScaleBase - FightController.BottomBorderMargin);
+			vector.y *= (float)(GameConstant.BASE_SCREEN_HEIGHT - FightController.GetTopMargin() - FightController.BottomBorderMargin) / (float)(GameConstant.BASE_SCREEN_HEIGHT - FightController.SceneScaleBase - FightController.BottomBorderMargin);
 			vector.y += (float)FightController.BottomBorderMargin / 2f - (float)FightController.GetTopMargin() / 2f;
-			float baseAspect = 1.5f;
+			float baseAspect = GameConstant.STANDARD_ASPECT;
 			float deviceAspect = GameConstant.DEVICE_ASPECT;
 			float scale = 0f;
 			if (deviceAspect >= baseAspect)

@@ -98,7 +98,7 @@ namespace App.Smithy
                 PropConfig propConfig = propConfigs[i];
                 // Fragments point at their composed item through UseParam, so several fragments of
                 // one item are deduplicated by the Contains check.
-                if (propConfig != null && propConfig.Type == PROP_TYPE.FRAGMENT && (int)propConfig.UseType == 3712 && !propIds.Contains(propConfig.UseParam) && SnatchState.CanComposeProp(propConfig.UseParam))
+                if (propConfig != null && propConfig.Type == PROP_TYPE.FRAGMENT && propConfig.UseType == QMFuncType.FUNCTYPE_EXCHANGE_PROPS && !propIds.Contains(propConfig.UseParam) && SnatchState.CanComposeProp(propConfig.UseParam))
                 {
                     propIds.Add(propConfig.UseParam);
                 }
@@ -111,7 +111,7 @@ namespace App.Smithy
             bool canCompose = false;
             PropConfig propConfig = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(propId);
 
-            if (propConfig != null && (int)propConfig.UseType == 3712)
+            if (propConfig != null && propConfig.UseType == QMFuncType.FUNCTYPE_EXCHANGE_PROPS)
             {
                 ITEM_QUALITY quality = propConfig.Quality;
 

@@ -20,7 +20,7 @@ namespace Battle
             base.Awake();
         }
 
-        public override void HandleTapCommand(UnityEngine.Vector3 z)
+        public override void HandleTapCommand(UnityEngine.Vector3 screenPosition)
         {
             // Taps are ignored entirely while the action-protect window is active.
             if (!this.IsInActionProtect())
@@ -31,7 +31,7 @@ namespace Battle
                     // restarted.
                     if (!BaseSoldierBehaviour.IsSameSoldier(this.m_try_lock_target_soldier, this.GetTargetSoldier()))
                     {
-                        base.HandleTapCommand(z);
+                        base.HandleTapCommand(screenPosition);
                         this.isMovingByPlayer = true;
                         this.EngageTarget(this.m_try_lock_target_soldier);
                     }
@@ -40,12 +40,12 @@ namespace Battle
                 {
                     // An empty-ground tap drops the current target before moving, otherwise the
                     // hero would turn back to chase it.
-                    base.HandleTapCommand(z);
+                    base.HandleTapCommand(screenPosition);
                     this.SetNewTarget(null);
                     this.isMovingByPlayer = true;
                     // Screen point goes to world, then to the parent's local space, then is
                     // clamped to the battle border, so the hero never walks off the field.
-                    Vector2 worldPoint = (Vector2) UnityMiddleWare.ScreenToWorldPoint(this.m_camera, z);
+                    Vector2 worldPoint = (Vector2) UnityMiddleWare.ScreenToWorldPoint(this.m_camera, screenPosition);
                     Vector2 localPoint = (Vector2) UnityMiddleWare.WorldToLocalPoint(this.m_trans.parent, worldPoint);
                     Vector2 position = (Vector2) FightController.GetInstance().ClampToBorder((Vector3) localPoint);
                     this.MoveToPosition(position);
@@ -95,25 +95,25 @@ namespace Battle
         /// A newly spawned soldier inside the border is switched to only when it is nearer than the
         /// current target and the hero is walking on its own, not on a player order.
         /// </summary>
-        public override void OnSoldierBirth(BaseSoldierBehaviour z)
+        public override void OnSoldierBirth(BaseSoldierBehaviour birthSoldier)
         {
-            if (FightController.GetInstance().IsInBorder(z))
+            if (FightController.GetInstance().IsInBorder(birthSoldier))
             {
-                if (((this.m_soldier_state == SoldierState.Move) && !this.isMovingByPlayer) && ((z != null) && (this.GetTargetSoldier() != null)))
+                if (((this.m_soldier_state == SoldierState.Move) && !this.isMovingByPlayer) && ((birthSoldier != null) && (this.GetTargetSoldier() != null)))
                 {
-                    Vector2 newcomerPos = (Vector2) z.PivotLocalPosition();
+                    Vector2 newcomerPos = (Vector2) birthSoldier.PivotLocalPosition();
                     Vector2 targetPos = (Vector2) this.GetTargetSoldier().PivotLocalPosition();
                     Vector2 selfPos = (Vector2) this.PivotLocalPosition();
                     // Compares distances from this hero's pivot, so for example 40 against 70
                     // switches to the newcomer.
                     if (Vector2.Distance(selfPos, newcomerPos) < Vector2.Distance(selfPos, targetPos))
                     {
-                        this.EngageTarget(z);
+                        this.EngageTarget(birthSoldier);
                     }
                 }
                 else
                 {
-                    this.OnSoldierMove(z);
+                    this.OnSoldierMove(birthSoldier);
                 }
             }
         }
@@ -122,22 +122,22 @@ namespace Battle
         /// Reacts to any soldier moving: it follows its own target, or engages a stranger that
         /// enters search range when auto-targeting is allowed.
         /// </summary>
-        public override void OnSoldierMove(BaseSoldierBehaviour z)
+        public override void OnSoldierMove(BaseSoldierBehaviour movedSoldier)
         {
-            if ((null == z) || (BaseSoldierBehaviour.IsSameSoldier(z, this) || (this.m_soldier_state == SoldierState.Dead || this.IsSyncope())))
+            if ((null == movedSoldier) || (BaseSoldierBehaviour.IsSameSoldier(movedSoldier, this) || (this.m_soldier_state == SoldierState.Dead || this.IsSyncope())))
             {
                 return;
             }
-            base.OnSoldierMove(z);
-            if (z != null)
+            base.OnSoldierMove(movedSoldier);
+            if (movedSoldier != null)
             {
                 // Dying or vanishing soldiers are neither chased nor engaged.
-                if ((z.CurrentState == SoldierState.Dying) || (z.CurrentState == SoldierState.Vanish))
+                if ((movedSoldier.CurrentState == SoldierState.Dying) || (movedSoldier.CurrentState == SoldierState.Vanish))
                 {
                     return;
                 }
             }
-            if (BaseSoldierBehaviour.IsSameSoldier(this.m_target_soldier, z))
+            if (BaseSoldierBehaviour.IsSameSoldier(this.m_target_soldier, movedSoldier))
             {
                 this.TurnFaceToTarget(this.m_target_soldier);
                 if (this.m_is_slide_move)
@@ -149,9 +149,9 @@ namespace Battle
                     this.MoveToTarget(this.m_target_soldier);
                 }
             }
-            else if (this.CanAutoSetNewTarget() && this.IsAtSearchRange(z))
+            else if (this.CanAutoSetNewTarget() && this.IsAtSearchRange(movedSoldier))
             {
-                this.EngageTarget(z);
+                this.EngageTarget(movedSoldier);
             }
         }
 
@@ -176,20 +176,20 @@ namespace Battle
         /// Active and auto skills set the target and start output at once; any other case only
         /// walks toward the target.
         /// </summary>
-        protected void EngageTarget(BaseSoldierBehaviour z)
+        protected void EngageTarget(BaseSoldierBehaviour soldier)
         {
             SkillInstance skillAttribute = this.GetSoldierAttribute().C(this.m_current_skill_id);
             if (skillAttribute != null)
             {
                 if ((skillAttribute.GetSkillType() == SKILL_TYPE.ACTIVE) || (skillAttribute.GetSkillType() == SKILL_TYPE.AUTO))
                 {
-                    this.TurnFaceToTarget(z);
-                    this.SetNewTarget(z);
+                    this.TurnFaceToTarget(soldier);
+                    this.SetNewTarget(soldier);
                     this.StartFightOutput();
                     return;
                 }
             }
-            this.MoveToTarget(z);
+            this.MoveToTarget(soldier);
         }
 
         protected override void StartFightOutput()

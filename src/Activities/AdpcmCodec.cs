@@ -143,10 +143,10 @@ namespace Activities
 			for (int i = 0; i < pcm.Length; i++)
 			{
 				byte b = pcm[i];
-				byte originalSample = (byte)(b & 0xF);
-				byte originalSample2 = (byte)(b >> 4);
-				array[i * 2] = PcmDecode(originalSample);
-				array[i * 2 + 1] = PcmDecode(originalSample2);
+				byte lowNibble = (byte)(b & 0xF);
+				byte highNibble = (byte)(b >> 4);
+				array[i * 2] = PcmDecode(lowNibble);
+				array[i * 2 + 1] = PcmDecode(highNibble);
 			}
 			return array;
 		}

@@ -236,9 +236,9 @@ namespace Activities
             string text = QMConfigCenter.Instance.FightMasterConfigMgr.GetConfig().iScheduleId.ToString();
             if (text.Length == 4)
             {
-                string s = text.Substring(0, 2);
-                string s2 = text.Substring(2, 2);
-                result = new TupleClass<int, int>(int.Parse(s), int.Parse(s2));
+                string startText = text.Substring(0, 2);
+                string endText = text.Substring(2, 2);
+                result = new TupleClass<int, int>(int.Parse(startText), int.Parse(endText));
             }
             else
             {

@@ -864,20 +864,20 @@ namespace Display
             if (mIsAssetsReady && mIsConfigReady && mNeedUpdateAssetsList.Count + mNeedUpdateConfigsList.Count > 0)
             {
                 mUpdateSize = 0f;
-                using (Dictionary<string, TupleClass<int, int, string>>.ValueCollection.Enumerator enumerator = mNeedUpdateAssetsList.Values.GetEnumerator())
+                using (Dictionary<string, TupleClass<int, int, string>>.ValueCollection.Enumerator asset_enumerator = mNeedUpdateAssetsList.Values.GetEnumerator())
                 {
-                    while (enumerator.MoveNext())
+                    while (asset_enumerator.MoveNext())
                     {
-                        TupleClass<int, int, string> current = enumerator.Current;
-                        mUpdateSize += (float)current.Value1 / 1024.0f / 1024.0f;
+                        TupleClass<int, int, string> asset_entry = asset_enumerator.Current;
+                        mUpdateSize += (float)asset_entry.Value1 / 1024.0f / 1024.0f;
                     }
                 }
-                using (Dictionary<string, TupleClass<int, int, string>>.ValueCollection.Enumerator enumerator2 = mNeedUpdateConfigsList.Values.GetEnumerator())
+                using (Dictionary<string, TupleClass<int, int, string>>.ValueCollection.Enumerator config_enumerator = mNeedUpdateConfigsList.Values.GetEnumerator())
                 {
-                    while (enumerator2.MoveNext())
+                    while (config_enumerator.MoveNext())
                     {
-                        TupleClass<int, int, string> current2 = enumerator2.Current;
-                        mUpdateSize += (float)current2.Value1 / 1024.0f / 1024.0f;
+                        TupleClass<int, int, string> config_entry = config_enumerator.Current;
+                        mUpdateSize += (float)config_entry.Value1 / 1024.0f / 1024.0f;
                     }
                 }
                 UnityMiddleWare.Log(EncodedStringCache.aai() + mUpdateSize + EncodedStringCache.aaJ() + mNeedUpdateAssetsList.Count + EncodedStringCache.aaj() + mNeedUpdateConfigsList.Count);
@@ -1007,13 +1007,13 @@ namespace Display
                 m_cache_conf_path_xml = new XDocument();
                 m_cache_conf_list_xml_root = new XElement(EncodedStringCache.aAu());
                 m_cache_conf_path_xml.Add(m_cache_conf_list_xml_root);
-                using (HashSet<string>.Enumerator it2 = mCacheConfigs.GetEnumerator())
+                using (HashSet<string>.Enumerator it = mCacheConfigs.GetEnumerator())
                 {
-                    while (it2.MoveNext())
+                    while (it.MoveNext())
                     {
-                        string current2 = it2.Current;
+                        string file_name = it.Current;
                         XElement node = new XElement(EncodedStringCache.aAs());
-                        node.SetAttributeValue(EncodedStringCache.dt(), current2);
+                        node.SetAttributeValue(EncodedStringCache.dt(), file_name);
                         m_cache_conf_list_xml_root.Add(node);
                     }
                 }

@@ -32,24 +32,24 @@ namespace IntroBehaviours
 				AppearIntroConfig config = introConfigList[i] as AppearIntroConfig;
 				DestoryIntroConfig config_destory = introConfigList[i] as DestoryIntroConfig;
 
-				int soldierId1 = 0;
+				int soldierId = 0;
 				PARTY_TYPE party = PARTY_TYPE.PARTY_ENEMY;
 				// When an entry is both kinds, the appear config is read second and wins.
 				if (config_destory != null)
 				{
-					soldierId1 = config_destory.AppearSoldierId;
+					soldierId = config_destory.AppearSoldierId;
 					party = config_destory.PartyType;
 				}
 				if (config != null)
 				{
-					soldierId1 = config.SoldierId;
+					soldierId = config.SoldierId;
 					party = config.PartyType;
 				}
 				
 				// An id of 0 means the entry has no unit to preload.
-				if (soldierId1 != 0)
+				if (soldierId != 0)
 				{
-					MonsterConfig monsterConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(soldierId1, GameContext.q().w());
+					MonsterConfig monsterConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(soldierId, GameContext.q().w());
 					
 					string modelName = monsterConfig.ModelName;
 					AddResource(Traps.ResourceType.SmAnimation, modelName);

@@ -102,10 +102,10 @@ namespace IntroBehaviours
                 SetDrawFreeCoolDown(activityInfo.iParamA);
                 SetTotalTicketCost(activityInfo.iParamB);
                 mUsedFreeCount = activityInfo.iParamC;
-                int paramD1 = activityInfo.iRewardParam;
+                int rewardParam = activityInfo.iRewardParam;
                 // Bit 1 of the reward parameter marks the score reward as already taken.
                 int mask = 2;
-                if ((mask & paramD1) == mask)
+                if ((mask & rewardParam) == mask)
                 {
                     mScoreRewardStatus = ScoreRewardGetType.OVER;
                 }

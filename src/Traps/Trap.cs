@@ -930,18 +930,18 @@ namespace Traps
                         // looping audio when it ends.
                         LaterEffect.StartEffect(Settings.GetDurationTime(), new EffectBehaviour.ReleaseDelegate(StopPlayEffectAudio), OnReleaseDelegate);
 
-                        int audioId1 = Settings.GetConfig().GetAudioID(QM_TRAP_VOICE_TYPE.duration);
-                        if (audioId1 != 0)
+                        int durationAudioId = Settings.GetConfig().GetAudioID(QM_TRAP_VOICE_TYPE.duration);
+                        if (durationAudioId != 0)
                         {
-                            AudioPlayer.Instance.PlayDurationAudio(out mAudioPlayer_effect, audioId1);
+                            AudioPlayer.Instance.PlayDurationAudio(out mAudioPlayer_effect, durationAudioId);
                         }
                         break;
                     case EFFECT_TYPE.END:
                         LaterEffect.StartEffect(OnReleaseDelegate);
-                        int audioId2 = Settings.GetConfig().GetAudioID(QM_TRAP_VOICE_TYPE.disappear);
-                        if (audioId2 != 0)
+                        int disappearAudioId = Settings.GetConfig().GetAudioID(QM_TRAP_VOICE_TYPE.disappear);
+                        if (disappearAudioId != 0)
                         {
-                            AudioPlayer.Instance.PlayAudio(audioId2);
+                            AudioPlayer.Instance.PlayAudio(disappearAudioId);
                         }
                         break;
                     default:

@@ -497,8 +497,7 @@ namespace Activities
 					string shopName = Display.LocalizedText2.GetTextById(rechargeConfig.iShopName);
 					price = rechargeConfig.fShopPrice;
 					int rechargeNum = rechargeConfig.iRechargeNum;
-					string oldMessage = message;
-					message = oldMessage + Strings.EncodedStringCache.EZ() + shopName + Strings.EncodedStringCache.Ez() + rechargeNum + Strings.EncodedStringCache.GetString10();
+					message = message + Strings.EncodedStringCache.EZ() + shopName + Strings.EncodedStringCache.Ez() + rechargeNum + Strings.EncodedStringCache.GetString10();
 				}
 			}
 		}

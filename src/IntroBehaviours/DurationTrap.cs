@@ -245,11 +245,10 @@ namespace IntroBehaviours
                                 {
                                     skill_id = skill.GetSkillId();
                                 }
-                                int work_param2 = work_param;
                                 Vector2 pos = (Vector2)UnityMiddleWare.LocalToWorldPoint(FightScene.Instance.Trans, this.GetEffectPosition());
                                 // The position is the effect position converted through the fight
                                 // scene transform to world space.
-                                SkillBehaviour.SummonSoldier(this.GetSoldier(), skill_id, Party, work_param2, pos, false);
+                                SkillBehaviour.SummonSoldier(this.GetSoldier(), skill_id, Party, work_param, pos, false);
                                 // continue skips the bNeedIter block, because summons have no
                                 // output to total.
                                 continue;
@@ -262,9 +261,8 @@ namespace IntroBehaviours
                                 {
                                     skill_id = skill.GetSkillId();
                                 }
-                                int work_param2 = work_param;
                                 Vector2 pos = (Vector2)UnityMiddleWare.LocalToWorldPoint(FightScene.Instance.Trans, this.GetEffectPosition());
-                                SkillBehaviour.SummonSoldier(this.GetSoldier(), skill_id, Party, work_param2, pos, true);
+                                SkillBehaviour.SummonSoldier(this.GetSoldier(), skill_id, Party, work_param, pos, true);
                                 continue;
                             }
                         case TRAP_WORK_TYPE.SUMMON_TRAP:

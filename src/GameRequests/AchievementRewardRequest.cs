@@ -15,7 +15,7 @@ namespace GameRequests
         public static void Send(int achievementId, int subAchievementId)
         {
             // Sends as message 1823 and pairs it with reply id 1824.
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1823, (ProtocolMsgID)1824);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_GETACHIEVEMENTREWARD_REQUEST, ProtocolMsgID.MSGID_ZONE_GETACHIEVEMENTREWARD_RESPONSE);
             Zone_GetAchievementReward_Request request = new Zone_GetAchievementReward_Request();
             request.iAchievementId = achievementId;
             request.iSubAchievementId = subAchievementId;

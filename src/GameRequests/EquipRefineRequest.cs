@@ -14,7 +14,7 @@ namespace GameRequests
     {
         public static void Send(int slotId, List<int> materialSlots)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1843, (ProtocolMsgID)1844);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_NEWEQUIPREFINE_REQUEST, ProtocolMsgID.MSGID_ZONE_NEWEQUIPREFINE_RESPONSE);
             Zone_NewEquipRefine_Request request = new Zone_NewEquipRefine_Request();
             // Clearing first means only the caller's list is sent, even if the field came
             // pre-filled.

@@ -11,7 +11,7 @@ namespace GameRequests
     {
         public static void Send(int batchId, int actId)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1852, (ProtocolMsgID)1853);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_ACTSCORERANK_REQUEST, ProtocolMsgID.MSGID_ZONE_ACTSCORERANK_RESPONSE);
             Zone_ActScoreRank_Request request = new Zone_ActScoreRank_Request();
             request.iBatchId = batchId;
             request.iActID = actId;
@@ -27,7 +27,7 @@ namespace GameRequests
     {
         public static void Send(int batchId, int actId, int extractCount, bool freeExtract)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1854, (ProtocolMsgID)1855);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_ACTEXTRACTREWARD_REQUEST, ProtocolMsgID.MSGID_ZONE_ACTEXTRACTREWARD_RESPONSE);
             Zone_ActExtractReward_Request request = new Zone_ActExtractReward_Request();
             request.iBatchId = batchId;
             request.iActId = actId;
@@ -45,7 +45,7 @@ namespace GameRequests
     {
         public static void Send(int batchId, QMPVPRandomReward reward)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1856, (ProtocolMsgID)1857);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_GETACTRANKREWARD_REQUEST, ProtocolMsgID.MSGID_ZONE_GETACTRANKREWARD_RESPONSE);
             Zone_GetActRankReward_Request request = new Zone_GetActRankReward_Request();
             request.iBatchId = batchId;
             // With a null reward only the batch id is set, and the chest and item fields keep
@@ -70,7 +70,7 @@ namespace GameRequests
         /// </summary>
         public static void Send(int batchId, int exchangeId, List<int> equipSlotIds, List<int> heroIndexes)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1858, (ProtocolMsgID)1859);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_ACTEXCHANGE_REQUEST, ProtocolMsgID.MSGID_ZONE_ACTEXCHANGE_RESPONSE);
             Zone_ActExchange_Request request = new Zone_ActExchange_Request();
             request.iBatchId = batchId;
             request.iExchangeId = exchangeId;

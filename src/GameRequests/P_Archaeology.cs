@@ -13,7 +13,7 @@ namespace GameRequests
     {
         public static void Send(QM_ARCHAEOLOGY_TYPE type, int extractCount)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1863, (ProtocolMsgID)1864);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_ARCHEXTRACT_REQUEST, ProtocolMsgID.MSGID_ZONE_ARCHEXTRACT_RESPONSE);
             Zone_ArchExtract_Request request = new Zone_ArchExtract_Request();
             // The config enum is mapped to the protocol's own type value rather than cast
             // directly.
@@ -28,7 +28,7 @@ namespace GameRequests
     {
         public static void Send(FIGHT_LIST_TYPE formType, List<int> formIndexes)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1865, (ProtocolMsgID)1866);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_SETATTACKFORM_REQUEST, ProtocolMsgID.MSGID_ZONE_SETATTACKFORM_RESPONSE);
             Zone_SetAttackForm_Request request = new Zone_SetAttackForm_Request();
             // The enum is sent as its underlying int, so its numbering has to match the server's.
             request.iAttachFormType = (int)formType;
@@ -44,7 +44,7 @@ namespace GameRequests
         public static void Send()
         {
             // Sends an empty body; the message id alone identifies the action.
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1868, (ProtocolMsgID)1869);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_CANCELLINEUP_REQUEST, ProtocolMsgID.MSGID_ZONE_CANCELLINEUP_RESPONSE);
             Zone_CancelLineUp_Request request = new Zone_CancelLineUp_Request();
             msg.m_stMsgBody.m_stZone_CancelLineUp_Request = request;
             MessageSender.SendMessage(msg, Level.High);
@@ -55,7 +55,7 @@ namespace GameRequests
     {
         public static void Send(int heroIdx)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1875, (ProtocolMsgID)1876);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_HERO_BREACH_REQUEST, ProtocolMsgID.MSGID_ZONE_HERO_BREACH_RESPONSE);
             Zone_HeroBreach_Request request = new Zone_HeroBreach_Request();
             request.iHeroIdx = heroIdx;
             // Always sends an empty material info object instead of leaving the field unset.
@@ -73,7 +73,7 @@ namespace GameRequests
     {
         public static void Send(int roleId)
         {
-            ProtocolCSMsg msg = MessageSender.CreateMsg((ProtocolMsgID)1877);
+            ProtocolCSMsg msg = MessageSender.CreateMsg(ProtocolMsgID.MSGID_ZONE_STARTFIGHTFRIEND_REQUEST);
             Zone_StartFightFriend_Request request = new Zone_StartFightFriend_Request();
             request.iRoleId = roleId;
             msg.m_stMsgBody.m_stZone_StartFightFriend_Request = request;
@@ -85,7 +85,7 @@ namespace GameRequests
     {
         public static void Send(int roleId, QMCombatResult result)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1881, (ProtocolMsgID)1882);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_FINISHFIGHTFRIEND_REQUEST, ProtocolMsgID.MSGID_ZONE_FINISHFIGHTFRIEND_RESPONSE);
             Zone_FinishFightFriend_Request request = new Zone_FinishFightFriend_Request();
             request.iRoleId = roleId;
             request.iCombatResult = (int)result;
@@ -106,7 +106,7 @@ namespace GameRequests
         {
             if (attacker != null && target != null && skill != null)
             {
-                ProtocolCSMsg msg = MessageSender.CreateMsg((ProtocolMsgID)1889);
+                ProtocolCSMsg msg = MessageSender.CreateMsg(ProtocolMsgID.MSGID_ZONE_FIGHTVERIFY_NOTIFY);
                 Zone_FightVerify_Notify notify = new Zone_FightVerify_Notify();
                 msg.m_stMsgBody.m_stZone_FightVerify_Notify = notify;
                 FightVerify verify = new FightVerify();
@@ -150,7 +150,7 @@ namespace GameRequests
         {
             if (attacker != null)
             {
-                ProtocolCSMsg msg = MessageSender.CreateMsg((ProtocolMsgID)1889);
+                ProtocolCSMsg msg = MessageSender.CreateMsg(ProtocolMsgID.MSGID_ZONE_FIGHTVERIFY_NOTIFY);
                 Zone_FightVerify_Notify notify = new Zone_FightVerify_Notify();
                 msg.m_stMsgBody.m_stZone_FightVerify_Notify = notify;
                 FightVerify verify = new FightVerify();
@@ -172,7 +172,7 @@ namespace GameRequests
         /// </summary>
         public static void Send()
         {
-            ProtocolCSMsg msg = MessageSender.CreateMsg((ProtocolMsgID)1889);
+            ProtocolCSMsg msg = MessageSender.CreateMsg(ProtocolMsgID.MSGID_ZONE_FIGHTVERIFY_NOTIFY);
             Zone_FightVerify_Notify notify = new Zone_FightVerify_Notify();
             msg.m_stMsgBody.m_stZone_FightVerify_Notify = notify;
             FightVerify verify = new FightVerify();

@@ -12,7 +12,7 @@ namespace GameRequests
     {
         public static void Send()
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1644, (ProtocolMsgID)1645);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_BESTHERORANKLIST_REQUEST, ProtocolMsgID.MSGID_ZONE_BESTHERORANKLIST_RESPONSE);
             Zone_BestHeroRankList_Request request = new Zone_BestHeroRankList_Request();
             // Assumes an activity of this type is running; with none, the next line dereferences
             // null.
@@ -28,7 +28,7 @@ namespace GameRequests
     {
         public static void Send(int extractCount)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1642, (ProtocolMsgID)1643);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_EXTRACTBESTHERO_REQUEST, ProtocolMsgID.MSGID_ZONE_EXTRACTBESTHERO_RESPONSE);
             Zone_ExtractBestHero_Request request = new Zone_ExtractBestHero_Request();
             ActivityEntry activity = ActivityManager.GetInstance().GetCurrentActivity((SQMActivityType)4803);
             request.iBatchId = activity.GetBatchId();

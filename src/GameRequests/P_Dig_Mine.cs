@@ -21,7 +21,7 @@ namespace GameRequests
     {
         public static void Send(int type, List<int> defForm)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2008, (ProtocolMsgID)2009);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_MINETREASURE_REQUEST, ProtocolMsgID.MSGID_ZONE_MINETREASURE_RESPONSE);
             Zone_MineTreasure_Request request = new Zone_MineTreasure_Request();
             request.iType = type;
             // Appended without a clear, unlike the Anabasis requests, so this relies on a freshly
@@ -37,7 +37,7 @@ namespace GameRequests
     {
         public static void Send(int treasureIdx, List<int> roleIds)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2030, (ProtocolMsgID)2031);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_INVAITETREASURE_REQUEST, ProtocolMsgID.MSGID_ZONE_INVAITETREASURE_RESPONSE);
             Zone_InviteTreasure_Request request = new Zone_InviteTreasure_Request();
             request.iTreasureIdx = treasureIdx;
             request.RoleList.AddRange((IEnumerable<int>)roleIds);
@@ -50,7 +50,7 @@ namespace GameRequests
     {
         public static void Send(int treasureIdx, List<int> defForm)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2010, (ProtocolMsgID)2011);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_ACKINVITE_REQUEST, ProtocolMsgID.MSGID_ZONE_ACKINVITE_RESPONSE);
             Zone_AckInviteTreasure_Request request = new Zone_AckInviteTreasure_Request();
             request.iTreasureIdx = treasureIdx;
             request.DefForm.AddRange((IEnumerable<int>)defForm);
@@ -66,7 +66,7 @@ namespace GameRequests
         {
             // Logs the fight value supplied by the caller, which is sent as is and not recomputed.
             Debug.Log((object)(EncodedStringCache.GetChangeMineFormLog() + fightValue));
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2012, (ProtocolMsgID)2013);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_CHANGEMINEFORM_REQUEST, ProtocolMsgID.MSGID_ZONE_CHANGEMINEFORM_RESPONSE);
             Zone_ChangeMineForm_Request request = new Zone_ChangeMineForm_Request();
             request.iTreasureIdx = treasureIdx;
             request.iSlot = slot;
@@ -81,7 +81,7 @@ namespace GameRequests
     {
         public static void Send(QM_GNOME_TREASURE_REWARD_TYPE type, int treasureIdx)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2014, (ProtocolMsgID)2015);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_GETMINEAWARD_REQUEST, ProtocolMsgID.MSGID_ZONE_GETMINEAWARD_RESPONSE);
             Zone_GetMineTreasureAward_Request request = new Zone_GetMineTreasureAward_Request();
             request.iType = (int)type;
             request.iTreasureIdx = treasureIdx;
@@ -94,7 +94,7 @@ namespace GameRequests
     {
         public static void Send()
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2018, (ProtocolMsgID)2019);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_SEARCHTREASURE_REQUEST, ProtocolMsgID.MSGID_ZONE_SEARCHTREASURE_RESPONSE);
             Zone_SearchTreasure_Request request = new Zone_SearchTreasure_Request();
             msg.m_stMsgBody.m_stZone_SearchTreasure_Request = request;
             MessageSender.SendMessage(msg, Level.High);
@@ -105,7 +105,7 @@ namespace GameRequests
     {
         public static void Send(QM_GNOME_TREASURE_MINE_TYPE type, int treasureIdx, int crossId)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2020, (ProtocolMsgID)2021);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_CHECKTREASUREFORM_REQUEST, ProtocolMsgID.MSGID_ZONE_CHECKTREASUREFORM_RESPONSE);
             Zone_CheckTreasureForm_Request request = new Zone_CheckTreasureForm_Request();
             request.iType = (int)type;
             request.iTreasureIdx = treasureIdx;
@@ -122,7 +122,7 @@ namespace GameRequests
             // Updates the current cross group before the request goes out, so later handlers see
             // this crossing id.
             MineTreasureManager.CurrentCrossGroup.CrossId = crossId;
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2022, (ProtocolMsgID)2023);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_STARTROBTREASURE_REQUEST, ProtocolMsgID.MSGID_ZONE_STARTROBTREASURE_RESPONSE);
             Zone_StartRobTreasure_Request request = new Zone_StartRobTreasure_Request();
             request.iCrossid = crossId;
             msg.m_stMsgBody.m_stZone_StartRobTreasure_Request = request;
@@ -150,7 +150,7 @@ namespace GameRequests
             {
                 Debug.Log((object)(EncodedStringCache.GetRobOppBloodLog() + oppHeroes[index].iHeroBlood + EncodedStringCache.GetRobOppIndexLog() + oppHeroes[index].iHeroIdx));
             }
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2024, (ProtocolMsgID)2025);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_FINROBTREASURE_REQUEST, ProtocolMsgID.MSGID_ZONE_FINROBTREASURE_RESPONSE);
             Zone_FinRobTreasure_Request request = new Zone_FinRobTreasure_Request();
             request.iCrossid = crossId;
             request.iFightResult = fightResult;
@@ -165,7 +165,7 @@ namespace GameRequests
     {
         public static void Send(int treasureIdx)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2068, (ProtocolMsgID)2069);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_CHECKTREASUREINFO_REQUEST, ProtocolMsgID.MSGID_ZONE_CHECKTREASUREINFO_RESPONSE);
             Zone_CheckTreasure_Request request = new Zone_CheckTreasure_Request();
             request.iTreasureIdx = treasureIdx;
             msg.m_stMsgBody.m_stZone_CheckTreasure_Request = request;

@@ -14,7 +14,7 @@ namespace GameRequests
         /// </summary>
         public static void Send(List<PosyCompose> sources, int composeType)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2088, (ProtocolMsgID)2089);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_POSYCOMPOSE_REQUEST, ProtocolMsgID.MSGID_ZONE_POSYCOMPOSE_RESPONSE);
             Zone_PosyCompose_Request request = new Zone_PosyCompose_Request();
             request.iComposeType = composeType;
             request.stSourceList.AddRange((IEnumerable<PosyCompose>)sources);
@@ -27,7 +27,7 @@ namespace GameRequests
     {
         public static void Send(int sourceSlot, int destPosyType, int sourceNum)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2090, (ProtocolMsgID)2091);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_POSYCHANGE_REQUEST, ProtocolMsgID.MSGID_ZONE_POSYCHANGE_RESPONSE);
             Zone_PosyChange_Request request = new Zone_PosyChange_Request();
             request.iSourceSlot = sourceSlot;
             request.iDestPosyType = destPosyType;
@@ -41,7 +41,7 @@ namespace GameRequests
     {
         public static void Send(FIGHT_EQUIP_INDEX formIdx, QM_POSY_INDEX_IN_HERO_TEAM destSlot, int sourceSlot, bool wear)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2092, (ProtocolMsgID)2093);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_WEARPOSY_REQUEST, ProtocolMsgID.MSGID_ZONE_WEARPOSY_RESPONSE);
             Zone_WearPosy_Request request = new Zone_WearPosy_Request();
             request.iFormIdx = (int)formIdx;
             request.iDestSlot = (int)destSlot;

@@ -11,7 +11,7 @@ namespace GameRequests
         public static void Send(enLoginInfoType infoType)
         {
             // Sends as a notify with no paired reply id.
-            ProtocolCSMsg msg = MessageSender.CreateMsg((ProtocolMsgID)2085);
+            ProtocolCSMsg msg = MessageSender.CreateMsg(ProtocolMsgID.MSGID_ZONE_LOGIN_OTHERINFO_REQUEST);
             LoginOtherInfo_Request request = new LoginOtherInfo_Request();
             request.iLoginInfoType = (int)infoType;
             msg.m_stMsgBody.m_stLoginOtherInfo_Request = request;
@@ -26,7 +26,7 @@ namespace GameRequests
         /// </summary>
         public static void Send(int graveCount, int graveType)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2086, (ProtocolMsgID)2087);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_GRAVE_REQUEST, ProtocolMsgID.MSGID_ZONE_GRAVE_RESPONSE);
             Zone_Grave_Request request = new Zone_Grave_Request();
             request.iGraveCount = graveCount;
             request.iGraveType = graveType;

@@ -10,7 +10,7 @@ namespace GameRequests
     {
         public static void Send(int level)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2028, (ProtocolMsgID)2029);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_TAILOR_LEVELUP_REQUEST, ProtocolMsgID.MSGID_ZONE_TAILOR_LEVELUP_RESPONSE);
             Zone_Tailor_LevelUp_Request request = new Zone_Tailor_LevelUp_Request();
             request.ilevel = level;
             msg.m_stMsgBody.m_stZone_Tailor_LevelUp_Request = request;
@@ -22,7 +22,7 @@ namespace GameRequests
     {
         public static void Send(QMRandShopType shopType, int goodId)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2062, (ProtocolMsgID)2063);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_SHOPBUY_REQUEST, ProtocolMsgID.MSGID_ZONE_GUILD_SHOPBUY_RESPONSE);
             Zone_Guild_ShopBuy_Request request = new Zone_Guild_ShopBuy_Request();
             request.iShopType = (int)shopType;
             request.iGoodId = goodId;
@@ -39,7 +39,7 @@ namespace GameRequests
         public static void Send(QMRandShopType shopType)
         {
             // Refresh and load share reply 2066, so a reply handler cannot tell them apart by id.
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2064, (ProtocolMsgID)2066);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_SHOPREFRESH_REQUEST, ProtocolMsgID.MSGID_Zone_GUILD_SHOPLOAD_RESPONSE);
             Zone_Guild_ShopRefresh_Request request = new Zone_Guild_ShopRefresh_Request();
             request.iShopType = (int)shopType;
             msg.m_stMsgBody.m_stZone_Guild_ShopRefresh_Request = request;
@@ -51,7 +51,7 @@ namespace GameRequests
     {
         public static void Send(QMRandShopType shopType)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)2065, (ProtocolMsgID)2066);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_GUILD_SHOPLOAD_REQUEST, ProtocolMsgID.MSGID_Zone_GUILD_SHOPLOAD_RESPONSE);
             Zone_Guild_ShopLoad_Request request = new Zone_Guild_ShopLoad_Request();
             request.iShopType = (int)shopType;
             msg.m_stMsgBody.m_stZone_Guild_ShopLoad_Request = request;

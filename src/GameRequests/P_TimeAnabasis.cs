@@ -14,7 +14,7 @@ namespace GameRequests
     {
         public static void Send()
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1827, (ProtocolMsgID)1828);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_RESETANABASIS_REQUEST, ProtocolMsgID.MSGID_ZONE_RESETANABASIS_RESPONSE);
             MessageSender.SendMessage(msg, Level.High);
         }
     }
@@ -26,7 +26,7 @@ namespace GameRequests
         /// </summary>
         public static void Send(int crossId)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1829, (ProtocolMsgID)1830);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_STARTANABASIS_REQUEST, ProtocolMsgID.MSGID_ZONE_STARTANABASIS_RESPONSE);
             Zone_StartAnabasis_Request request = new Zone_StartAnabasis_Request();
             request.iCrossid = crossId;
             msg.m_stMsgBody.m_stZone_StartAnabasis_Request = request;
@@ -41,7 +41,7 @@ namespace GameRequests
         /// </summary>
         public static void Send(int fightResult, int crossId, List<AnabasisInfo> myHeroes, List<AnabasisInfo> oppHeroes)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1831, (ProtocolMsgID)1832);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_FINANABASIS_REQUEST, ProtocolMsgID.MSGID_ZONE_FINANABASIS_RESPONSE);
             Zone_FinAnabasis_Request request = new Zone_FinAnabasis_Request();
             request.iFightResult = fightResult;
             // Both hero lists are cleared before copying, so they hold exactly the caller's
@@ -63,7 +63,7 @@ namespace GameRequests
     {
         public static void Send()
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1833, (ProtocolMsgID)1834);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_GETAWARDANABASIS_REQUEST, ProtocolMsgID.MSGID_ZONE_GETAWARDANABASIS_RESPONSE);
             MessageSender.SendMessage(msg, Level.High);
         }
     }
@@ -72,7 +72,7 @@ namespace GameRequests
     {
         public static void Send(int itemId, int itemNum)
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1835, (ProtocolMsgID)1836);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_BUYANABASIS_REQUEST, ProtocolMsgID.MSGID_ZONE_BUYANABASIS_RESPONSE);
             Zone_AnabasisStore_Buy_Request request = new Zone_AnabasisStore_Buy_Request();
             request.iItemid = itemId;
             request.iItemNum = itemNum;
@@ -88,7 +88,7 @@ namespace GameRequests
     {
         public static void Send()
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1837, (ProtocolMsgID)1838);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_FRESHSTOREANABASIS_REQUEST, ProtocolMsgID.MSGID_ZONE_FRESHSTOREANABASIS_RESPONSE);
             MessageSender.SendMessage(msg, Level.High);
         }
     }

@@ -14,7 +14,7 @@ namespace GameRequests
     {
         public static void Send()
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1801, (ProtocolMsgID)1802);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_RELOGIN_REQUEST, ProtocolMsgID.MSGID_ZONE_RELOGIN_RESPONSE);
             Zone_ReloginServer_Request request = new Zone_ReloginServer_Request();
             request.uin = GameContext.GetInstance().GetUin();
             request.strSessionKey = GameContext.GetInstance().PlayerSessionKey();

@@ -13,7 +13,7 @@ namespace GameRequests
     {
         public static void Send()
         {
-            ProtocolCSMsg msg = MessageSender.SendRequest((ProtocolMsgID)1879, (ProtocolMsgID)1880);
+            ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_ANABASISSWEEP_REQUEST, ProtocolMsgID.MSGID_ZONE_ANABASISSWEEP_RESPONSE);
             MessageSender.SendMessage(msg, Level.High);
         }
     }

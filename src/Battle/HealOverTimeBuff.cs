@@ -53,7 +53,7 @@ namespace Battle {
                 return;
             }
 
-            Battle2.Skill heal = GetSourceSoldier().CreateSkillDamage(GetSourceSkillId(), (SKILL_OUTPUT_TYPE)2, targetSoldierAttribute);
+            Battle2.Skill heal = GetSourceSoldier().CreateSkillDamage(GetSourceSkillId(), SKILL_OUTPUT_TYPE.HEAL, targetSoldierAttribute);
             if (heal != null) {
                 // A rate of 0.25 on a heal of 400 restores 100; casting to int truncates the
                 // fraction.

@@ -45,7 +45,7 @@ namespace Battle {
                 float rate = buffParam / 100f;
                 if (GetSourceSoldier() != null) {
                     int skillId = GetSourceSkillId();
-                    Skill daMage = GetSourceSoldier().CreateSkillDamage(skillId, (SKILL_OUTPUT_TYPE)1, targetSoldierAttribute);
+                    Skill daMage = GetSourceSoldier().CreateSkillDamage(skillId, SKILL_OUTPUT_TYPE.HURT, targetSoldierAttribute);
                     if (daMage != null) {
                         daMage.Slot((int)(daMage.Slot() * rate));
                     }

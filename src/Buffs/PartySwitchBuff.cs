@@ -50,7 +50,7 @@ namespace Buffs {
                 
                 // Any living soldier on either side that targets the switched soldier has its
                 // silence ended, so it can choose a new target.
-                List<BaseSoldierBehaviour> self_monsters = Battle2.FightController.GetInstance().GetAllSoldiersByParty((PARTY_TYPE)1);
+                List<BaseSoldierBehaviour> self_monsters = Battle2.FightController.GetInstance().GetAllSoldiersByParty(PARTY_TYPE.SELF);
                 for (int i = 0; i < self_monsters.Count; ++i) {
                     BaseSoldierBehaviour bhv = self_monsters[i];
                     if (bhv.IsAlive() && bhv.GetTargetSoldierID() == targetSoldierBehaviour.GetUserSoldierID()) {
@@ -58,7 +58,7 @@ namespace Buffs {
                     }
                 }
 
-                List<BaseSoldierBehaviour> enemy_monsters = Battle2.FightController.GetInstance().GetAllSoldiersByParty((PARTY_TYPE)2);
+                List<BaseSoldierBehaviour> enemy_monsters = Battle2.FightController.GetInstance().GetAllSoldiersByParty(PARTY_TYPE.ENEMY);
                 for (int i = 0; i < enemy_monsters.Count; ++i) {
                     BaseSoldierBehaviour bhv = enemy_monsters[i];
                     if (bhv.IsAlive() && bhv.GetTargetSoldierID() == targetSoldierBehaviour.GetUserSoldierID()) {
@@ -68,11 +68,11 @@ namespace Buffs {
 
                 // Only parties 1 and 2 are swapped; any other party value is left as it is, and
                 // the soldier is still registered again.
-                if (oldparty == (PARTY_TYPE)1) {
-                    targetSoldierAttribute.SetParties((PARTY_TYPE)2);
+                if (oldparty == PARTY_TYPE.SELF) {
+                    targetSoldierAttribute.SetParties(PARTY_TYPE.ENEMY);
                 }
-                else if (oldparty == (PARTY_TYPE)2) {
-                    targetSoldierAttribute.SetParties((PARTY_TYPE)1);
+                else if (oldparty == PARTY_TYPE.ENEMY) {
+                    targetSoldierAttribute.SetParties(PARTY_TYPE.SELF);
                 }
 
                 // Registering comes before the birth notice, so listeners that handle the notice

@@ -112,7 +112,7 @@ namespace GameRequests
                 FightVerify verify = new FightVerify();
                 verify.iUseSkill = 0;
                 // A base party of 1 is sent as camp 1, and every other party as camp 2.
-                verify.iCamp = attacker.BaseParty() == (PARTY_TYPE)1 ? 1 : 2;
+                verify.iCamp = attacker.BaseParty() == PARTY_TYPE.SELF ? 1 : 2;
                 // These fields are filled from skill getters whose names differ from the field
                 // names, so the server must read them with the same mapping.
                 verify.iCrit = Skill.IsPassive(skill) ? 1 : 0;
@@ -155,7 +155,7 @@ namespace GameRequests
                 msg.m_stMsgBody.m_stZone_FightVerify_Notify = notify;
                 FightVerify verify = new FightVerify();
                 verify.iUseSkill = 1;
-                verify.iCamp = attacker.BaseParty() == (PARTY_TYPE)1 ? 1 : 2;
+                verify.iCamp = attacker.BaseParty() == PARTY_TYPE.SELF ? 1 : 2;
                 verify.iSkillID = skillId;
                 verify.iTime = GameUtility.GetServerTimestamp();
                 GameProtocol.Attribute attackAttribute = new GameProtocol.Attribute();

@@ -16,7 +16,7 @@ namespace GameRequests
             Zone_BestHeroRankList_Request request = new Zone_BestHeroRankList_Request();
             // Assumes an activity of this type is running; with none, the next line dereferences
             // null.
-            ActivityEntry activity = ActivityManager.GetInstance().GetCurrentActivity((SQMActivityType)4803);
+            ActivityEntry activity = ActivityManager.GetInstance().GetCurrentActivity(SQMActivityType.ACT_BEST_HERO);
             request.iBatchId = activity.GetBatchId();
             request.iActID = activity.GetActivityId();
             msg.m_stMsgBody.m_stZone_BestHeroRankList_Request = request;
@@ -30,7 +30,7 @@ namespace GameRequests
         {
             ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_EXTRACTBESTHERO_REQUEST, ProtocolMsgID.MSGID_ZONE_EXTRACTBESTHERO_RESPONSE);
             Zone_ExtractBestHero_Request request = new Zone_ExtractBestHero_Request();
-            ActivityEntry activity = ActivityManager.GetInstance().GetCurrentActivity((SQMActivityType)4803);
+            ActivityEntry activity = ActivityManager.GetInstance().GetCurrentActivity(SQMActivityType.ACT_BEST_HERO);
             request.iBatchId = activity.GetBatchId();
             request.iActId = activity.GetActivityId();
             request.iExtractCount = extractCount;

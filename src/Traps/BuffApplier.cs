@@ -172,7 +172,7 @@ namespace Traps {
             // other side. For party 1, a foreign source gives the maroon text; for other parties
             // the choice is mirrored.
             bool fromOtherParty = sourceParty != holderParty;
-            if (holderParty == (PARTY_TYPE)1) {
+            if (holderParty == PARTY_TYPE.SELF) {
                 if (fromOtherParty) {
                     text = EncodedStringCache.Tt();
                     color = Buff.ColorMaroon;

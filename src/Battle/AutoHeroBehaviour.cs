@@ -51,10 +51,10 @@ namespace Battle
 					// Marks the move as player-ordered, so automatic skills stay blocked until
 					// ReachDestination.
 					this.isMovingByPlayer = true;
-					Vector2 value = UnityMiddleWare.ScreenToWorldPoint(this.m_camera, screenPosition);
-					Vector2 value2 = UnityMiddleWare.WorldToLocalPoint(this.m_trans.parent, value);
-					Vector2 value3 = FightController.GetInstance().ClampToBorder(value2);
-					this.MoveToPosition(value3);
+					Vector2 worldPoint = UnityMiddleWare.ScreenToWorldPoint(this.m_camera, screenPosition);
+					Vector2 localPoint = UnityMiddleWare.WorldToLocalPoint(this.m_trans.parent, worldPoint);
+					Vector2 position = FightController.GetInstance().ClampToBorder(localPoint);
+					this.MoveToPosition(position);
 				}
 			}
 		}

@@ -41,27 +41,27 @@ namespace Traps
 			{
 				TeamTalentConfig teamTalentConfig = havedTalentListByTalentIndex[i];
 				Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> initPercentAttributeList = teamTalentConfig.GetInitPercentAttributeList();
-				foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, float> keyValuePair in initPercentAttributeList)
+				foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, float> percentPair in initPercentAttributeList)
 				{
-					if (this.m_percent_attribute_list.ContainsKey(keyValuePair.Key))
+					if (this.m_percent_attribute_list.ContainsKey(percentPair.Key))
 					{
-						this.m_percent_attribute_list[keyValuePair.Key] += keyValuePair.Value;
+						this.m_percent_attribute_list[percentPair.Key] += percentPair.Value;
 					}
 					else
 					{
-						this.m_percent_attribute_list.Add(keyValuePair.Key, keyValuePair.Value);
+						this.m_percent_attribute_list.Add(percentPair.Key, percentPair.Value);
 					}
 				}
 				Dictionary<SOLDIER_ATTRIBUTE_TYPE, int> initIntAttributeList = teamTalentConfig.GetInitIntAttributeList();
-				foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, int> keyValuePair2 in initIntAttributeList)
+				foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, int> intPair in initIntAttributeList)
 				{
-					if (this.m_int_attribute_list.ContainsKey(keyValuePair2.Key))
+					if (this.m_int_attribute_list.ContainsKey(intPair.Key))
 					{
-						this.m_int_attribute_list[keyValuePair2.Key] += keyValuePair2.Value;
+						this.m_int_attribute_list[intPair.Key] += intPair.Value;
 					}
 					else
 					{
-						this.m_int_attribute_list.Add(keyValuePair2.Key, keyValuePair2.Value);
+						this.m_int_attribute_list.Add(intPair.Key, intPair.Value);
 					}
 				}
 			}

@@ -80,8 +80,7 @@ namespace Activities
 		public int GetOperateCost(int count)
 		{
 			QMArchaeologyBasicConfig config = QMConfigCenter.Instance.ArchBasicConfigMgr.GetConfig((int)this.archType);
-			int cost = (count != 1) ? config.iOperateTenCost : config.iOperateOnceCost;
-			return cost;
+			return (count != 1) ? config.iOperateTenCost : config.iOperateOnceCost;
 		}
 		
 		/// <summary>

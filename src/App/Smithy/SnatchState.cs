@@ -375,8 +375,7 @@ namespace App.Smithy
                 colorTag = ColorTag.Tone32;
             }
             string countText = new LocalizedText2(restCount.ToString(), colorTag).GetText();
-            string text = countText + EncodedStringCache.rD() + QMConfigCenter.Instance.SnatchCountConfigMgr.GetConfig().iCountLimit.ToString();
-            return text;
+            return countText + EncodedStringCache.rD() + QMConfigCenter.Instance.SnatchCountConfigMgr.GetConfig().iCountLimit.ToString();
         }
 
         #endregion

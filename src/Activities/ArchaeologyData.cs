@@ -90,10 +90,10 @@ namespace Activities
 		public int GetRequiredVip()
 		{
 			QMModuleType moduleType = QMModuleType.Archaeology;
-			QM_ARCHAEOLOGY_TYPE qM_ARCHAEOLOGY_TYPE = this.archType;
-			if (qM_ARCHAEOLOGY_TYPE != QM_ARCHAEOLOGY_TYPE.NORMAL)
+			QM_ARCHAEOLOGY_TYPE archKind = this.archType;
+			if (archKind != QM_ARCHAEOLOGY_TYPE.NORMAL)
 			{
-				if (qM_ARCHAEOLOGY_TYPE == QM_ARCHAEOLOGY_TYPE.ADVANCED)
+				if (archKind == QM_ARCHAEOLOGY_TYPE.ADVANCED)
 				{
 					moduleType = QMModuleType.ArchaeologyAdvanced;
 				}

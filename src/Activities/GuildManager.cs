@@ -1760,8 +1760,8 @@ namespace Activities
 		public LocalizedText2 GetPositionDisplayName(int position)
 		{
 			ColorTag color = ColorTag.Tone1;
-			SQMGuildPosType sQMGuildPosType = (SQMGuildPosType)position;
-			switch (sQMGuildPosType)
+			SQMGuildPosType posType = (SQMGuildPosType)position;
+			switch (posType)
 			{
 			case SQMGuildPosType.GUILD_POS_MEMBER:
 				color = ColorTag.Tone23;
@@ -1786,8 +1786,8 @@ namespace Activities
 		public Color32 GetPositionColor(int position)
 		{
 			Color32 result = default(Color32);
-			SQMGuildPosType sQMGuildPosType = (SQMGuildPosType)position;
-			switch (sQMGuildPosType)
+			SQMGuildPosType posType = (SQMGuildPosType)position;
+			switch (posType)
 			{
 			case SQMGuildPosType.GUILD_POS_MEMBER:
 				result = QMNGUITools.GetEquipQualityEffectColor(ITEM_QUALITY.ITEM_QUALITY_GREEN);

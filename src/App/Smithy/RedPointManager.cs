@@ -831,7 +831,7 @@ namespace App.Smithy
         /// </summary>
         private static List<InscriptionItem> GetIsTrueCanAdd(int Amount)
         {
-            List<InscriptionItem> qMPosys = new List<InscriptionItem>();
+            List<InscriptionItem> posys = new List<InscriptionItem>();
 
             BagContainer bag = GameContext.GetInstance().GetPlayerData().GetBagManager().GetBag(GameConfig.QMBagType.PosyBag);
             if (bag != null && bag.GetSortedItems() != null)
@@ -879,9 +879,9 @@ namespace App.Smithy
                                 // never holds more than Amount entries.
                                 for (int m = 0; m < bagArray[i].Count(); m++)
                                 {
-                                    if (qMPosys.Count < posyNeedAmount)
+                                    if (posys.Count < posyNeedAmount)
                                     {
-                                        qMPosys.Add(posy_jiHe);
+                                        posys.Add(posy_jiHe);
                                     }
                                     else
                                     {
@@ -895,7 +895,7 @@ namespace App.Smithy
                             {
                                 for (int m = 0; m < bagArray[i].Count(); m++)
                                 {
-                                    qMPosys.Add(posy_jiHe);
+                                    posys.Add(posy_jiHe);
                                 }
                             }
                         }
@@ -903,7 +903,7 @@ namespace App.Smithy
                         {
                             // A new level has started. The previous level's partial run is
                             // discarded, since a compose needs items of a single level.
-                            qMPosys.Clear();
+                            posys.Clear();
                             temp_haveAmount = 0;
                             // Moves to this slot's level. The comparison on the next matching slot
                             // uses this counter, so later slots of the same level continue the run.
@@ -913,9 +913,9 @@ namespace App.Smithy
                             {
                                 for (int m = 0; m < bagArray[i].Count(); m++)
                                 {
-                                    if (qMPosys.Count < posyNeedAmount)
+                                    if (posys.Count < posyNeedAmount)
                                     {
-                                        qMPosys.Add(posy_jiHe);
+                                        posys.Add(posy_jiHe);
                                     }
                                     else
                                     {
@@ -928,7 +928,7 @@ namespace App.Smithy
                             {
                                 for (int m = 0; m < bagArray[i].Count(); m++)
                                 {
-                                    qMPosys.Add(posy_jiHe);
+                                    posys.Add(posy_jiHe);
                                 }
                             }
                         }
@@ -936,7 +936,7 @@ namespace App.Smithy
                 }
 
             }
-            return qMPosys;
+            return posys;
         }
 
         /// <summary>

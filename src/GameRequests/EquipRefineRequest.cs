@@ -19,7 +19,7 @@ namespace GameRequests
             // Clearing first means only the caller's list is sent, even if the field came
             // pre-filled.
             request.iMaterialSlots.Clear();
-            request.iMaterialSlots.AddRange((IEnumerable<int>)materialSlots);
+            request.iMaterialSlots.AddRange(materialSlots);
             request.iSlotId = slotId;
             msg.m_stMsgBody.m_stZone_NewEquipRefine_Request = request;
             MessageSender.SendMessage(msg, Level.High);

@@ -75,9 +75,9 @@ namespace GameRequests
             request.iBatchId = batchId;
             request.iExchangeId = exchangeId;
             request.iEquipSlotIds.Clear();
-            request.iEquipSlotIds.AddRange((IEnumerable<int>)equipSlotIds);
+            request.iEquipSlotIds.AddRange(equipSlotIds);
             request.iHeroIndexs.Clear();
-            request.iHeroIndexs.AddRange((IEnumerable<int>)heroIndexes);
+            request.iHeroIndexs.AddRange(heroIndexes);
             msg.m_stMsgBody.m_stZone_ActExchange_Request = request;
             MessageSender.SendMessage(msg, Level.High);
         }

@@ -33,7 +33,7 @@ namespace GameRequests
             // The enum is sent as its underlying int, so its numbering has to match the server's.
             request.iAttachFormType = (int)formType;
             request.iFormIndex.Clear();
-            request.iFormIndex.AddRange((IEnumerable<int>)formIndexes);
+            request.iFormIndex.AddRange(formIndexes);
             msg.m_stMsgBody.m_stZone_SetAttackForm_Request = request;
             MessageSender.SendMessage(msg, Level.High);
         }

@@ -26,7 +26,7 @@ namespace GameRequests
             request.iType = type;
             // Appended without a clear, unlike the Anabasis requests, so this relies on a freshly
             // built request.
-            request.DefForm.AddRange((IEnumerable<int>)defForm);
+            request.DefForm.AddRange(defForm);
             request.iFightValue = MineTreasureManager.CalculateFightPower(defForm);
             msg.m_stMsgBody.m_stZone_MineTreasure_Request = request;
             MessageSender.SendMessage(msg, Level.High);
@@ -40,7 +40,7 @@ namespace GameRequests
             ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_INVAITETREASURE_REQUEST, ProtocolMsgID.MSGID_ZONE_INVAITETREASURE_RESPONSE);
             Zone_InviteTreasure_Request request = new Zone_InviteTreasure_Request();
             request.iTreasureIdx = treasureIdx;
-            request.RoleList.AddRange((IEnumerable<int>)roleIds);
+            request.RoleList.AddRange(roleIds);
             msg.m_stMsgBody.m_stZone_InviteTreasure_Request = request;
             MessageSender.SendMessage(msg, Level.High);
         }
@@ -53,7 +53,7 @@ namespace GameRequests
             ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_ACKINVITE_REQUEST, ProtocolMsgID.MSGID_ZONE_ACKINVITE_RESPONSE);
             Zone_AckInviteTreasure_Request request = new Zone_AckInviteTreasure_Request();
             request.iTreasureIdx = treasureIdx;
-            request.DefForm.AddRange((IEnumerable<int>)defForm);
+            request.DefForm.AddRange(defForm);
             request.iFightValue = MineTreasureManager.CalculateFightPower(defForm);
             msg.m_stMsgBody.m_stZone_AckInviteTreasure_Request = request;
             MessageSender.SendMessage(msg, Level.High);
@@ -70,7 +70,7 @@ namespace GameRequests
             Zone_ChangeMineForm_Request request = new Zone_ChangeMineForm_Request();
             request.iTreasureIdx = treasureIdx;
             request.iSlot = slot;
-            request.DefForm.AddRange((IEnumerable<int>)defForm);
+            request.DefForm.AddRange(defForm);
             request.iFightValue = fightValue;
             msg.m_stMsgBody.m_stZone_ChangeMineForm_Request = request;
             MessageSender.SendMessage(msg, Level.High);
@@ -154,8 +154,8 @@ namespace GameRequests
             Zone_FinRobTreasure_Request request = new Zone_FinRobTreasure_Request();
             request.iCrossid = crossId;
             request.iFightResult = fightResult;
-            request.stMyHero.AddRange((IEnumerable<AnabasisInfo>)myHeroes);
-            request.stOppHero.AddRange((IEnumerable<AnabasisInfo>)oppHeroes);
+            request.stMyHero.AddRange(myHeroes);
+            request.stOppHero.AddRange(oppHeroes);
             msg.m_stMsgBody.m_stZone_FinRobTreasure_Request = request;
             MessageSender.SendMessage(msg, Level.High);
         }

@@ -17,7 +17,7 @@ namespace GameRequests
             ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_POSYCOMPOSE_REQUEST, ProtocolMsgID.MSGID_ZONE_POSYCOMPOSE_RESPONSE);
             Zone_PosyCompose_Request request = new Zone_PosyCompose_Request();
             request.iComposeType = composeType;
-            request.stSourceList.AddRange((IEnumerable<PosyCompose>)sources);
+            request.stSourceList.AddRange(sources);
             msg.m_stMsgBody.m_stZone_PosyCompose_Request = request;
             MessageSender.SendMessage(msg, Level.High);
         }

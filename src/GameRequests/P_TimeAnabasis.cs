@@ -47,9 +47,9 @@ namespace GameRequests
             // Both hero lists are cleared before copying, so they hold exactly the caller's
             // entries.
             request.stMyHero.Clear();
-            request.stMyHero.AddRange((IEnumerable<AnabasisInfo>)myHeroes);
+            request.stMyHero.AddRange(myHeroes);
             request.stOppHero.Clear();
-            request.stOppHero.AddRange((IEnumerable<AnabasisInfo>)oppHeroes);
+            request.stOppHero.AddRange(oppHeroes);
             request.iCrossid = crossId;
             msg.m_stMsgBody.m_stZone_FinAnabasis_Request = request;
             MessageSender.SendMessage(msg, Level.High);

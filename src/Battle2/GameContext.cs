@@ -594,7 +594,7 @@ namespace Battle2
 
     public void EnterSmallLevel(int smallLevelId)
     {
-      UnityMiddleWare.Log((object) (EncodedStringCache.EnterSmallLevelLog() + smallLevelId));
+      UnityMiddleWare.Log(EncodedStringCache.EnterSmallLevelLog() + smallLevelId);
       // Stored before the request so the rest of the session reads the same id that was sent.
       this.SmallLevelId(smallLevelId);
       PveStartFightRequest.SendPveStartFight((uint) this.BigLevelId(), (uint) this.SmallLevelId());
@@ -861,7 +861,7 @@ namespace Battle2
             {
               int itemSlot = (int) current.iSlot;
               this.m_pvp_defend_player.AddItem(itemSlot, current);
-              EquipmentBase equipment = (object) this.m_pvp_defend_player.GetItemBySlot(itemSlot) as EquipmentBase;
+              EquipmentBase equipment = this.m_pvp_defend_player.GetItemBySlot(itemSlot) as EquipmentBase;
               if (equipment != null)
               {
                 // ItemCount() is used as the equipment position within the hero's six-entry list,
@@ -908,7 +908,7 @@ namespace Battle2
         }
         else
         {
-          UnityMiddleWare.LogError((object) (EncodedStringCache.DuplicateFightIndexLog() + fightIndex[index]));
+          UnityMiddleWare.LogError(EncodedStringCache.DuplicateFightIndexLog() + fightIndex[index]);
           fightList.Add(-1);
         }
       }
@@ -987,7 +987,7 @@ namespace Battle2
             {
               int itemSlot = (int) current.iSlot;
               this.m_pvp_defend_player.AddItem(itemSlot, current);
-              EquipmentBase equipment = (object) this.m_pvp_defend_player.GetItemBySlot(itemSlot) as EquipmentBase;
+              EquipmentBase equipment = this.m_pvp_defend_player.GetItemBySlot(itemSlot) as EquipmentBase;
               if (equipment != null)
               {
                 int position = equipment.ItemCount();
@@ -1025,7 +1025,7 @@ namespace Battle2
         }
         else
         {
-          UnityMiddleWare.LogError((object) (EncodedStringCache.DuplicateFightIndexLog2() + fightIndex[index]));
+          UnityMiddleWare.LogError(EncodedStringCache.DuplicateFightIndexLog2() + fightIndex[index]);
           fightList.Add(-1);
         }
       }
@@ -1074,7 +1074,7 @@ namespace Battle2
             {
               int itemSlot = (int) current.iSlot;
               this.m_pvp_defend_player.AddItem(itemSlot, current);
-              EquipmentBase equipment = (object) this.m_pvp_defend_player.GetItemBySlot(itemSlot) as EquipmentBase;
+              EquipmentBase equipment = this.m_pvp_defend_player.GetItemBySlot(itemSlot) as EquipmentBase;
               if (equipment != null)
               {
                 int position = equipment.ItemCount();
@@ -1114,7 +1114,7 @@ namespace Battle2
         }
         else
         {
-          UnityMiddleWare.LogError((object) (EncodedStringCache.DuplicateFightIndexLog2() + fightIndex[index]));
+          UnityMiddleWare.LogError(EncodedStringCache.DuplicateFightIndexLog2() + fightIndex[index]);
           fightList.Add(-1);
         }
       }
@@ -1221,7 +1221,7 @@ namespace Battle2
         GameUtility.LoadScene(EncodedStringCache.FightSceneName());
       }
       else
-        UnityMiddleWare.LogError((object) EncodedStringCache.MissingDefendPlayerLog());
+        UnityMiddleWare.LogError(EncodedStringCache.MissingDefendPlayerLog());
     }
 
     public void SetupBanPickDefendPlayer(int playerId, int worldId)
@@ -1252,7 +1252,7 @@ namespace Battle2
         GameUtility.LoadScene(EncodedStringCache.FightSceneName());
       }
       else
-        UnityMiddleWare.LogError((object) EncodedStringCache.MissingDefendPlayerLog());
+        UnityMiddleWare.LogError(EncodedStringCache.MissingDefendPlayerLog());
     }
 
     private void CheckSoldierGenuine()

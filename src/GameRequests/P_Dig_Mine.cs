@@ -65,7 +65,7 @@ namespace GameRequests
         public static void Send(int treasureIdx, int slot, List<int> defForm, int fightValue)
         {
             // Logs the fight value supplied by the caller, which is sent as is and not recomputed.
-            Debug.Log((object)(EncodedStringCache.GetChangeMineFormLog() + fightValue));
+            Debug.Log(EncodedStringCache.GetChangeMineFormLog() + fightValue);
             ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_CHANGEMINEFORM_REQUEST, ProtocolMsgID.MSGID_ZONE_CHANGEMINEFORM_RESPONSE);
             Zone_ChangeMineForm_Request request = new Zone_ChangeMineForm_Request();
             request.iTreasureIdx = treasureIdx;
@@ -144,11 +144,11 @@ namespace GameRequests
                     hero.SetDefenseBonusRate((float)myHeroes[index].iHeroBlood);
                 }
             }
-            Debug.Log((object)(EncodedStringCache.GetRobOppCountLog() + oppHeroes.Count));
+            Debug.Log(EncodedStringCache.GetRobOppCountLog() + oppHeroes.Count);
             // Only logs the opponent's remaining blood per hero; it has no other effect.
             for (int index = 0; index < oppHeroes.Count; index++)
             {
-                Debug.Log((object)(EncodedStringCache.GetRobOppBloodLog() + oppHeroes[index].iHeroBlood + EncodedStringCache.GetRobOppIndexLog() + oppHeroes[index].iHeroIdx));
+                Debug.Log(EncodedStringCache.GetRobOppBloodLog() + oppHeroes[index].iHeroBlood + EncodedStringCache.GetRobOppIndexLog() + oppHeroes[index].iHeroIdx);
             }
             ProtocolCSMsg msg = MessageSender.SendRequest(ProtocolMsgID.MSGID_ZONE_FINROBTREASURE_REQUEST, ProtocolMsgID.MSGID_ZONE_FINROBTREASURE_RESPONSE);
             Zone_FinRobTreasure_Request request = new Zone_FinRobTreasure_Request();

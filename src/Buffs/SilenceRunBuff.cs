@@ -6,8 +6,7 @@ namespace Buffs {
     public class SilenceRunBuff : IntroBehaviours.Buff {
 
         /// <summary>
-        /// This is the move speed the holder is pushed to while fleeing; it must match the literal
-        /// 240f that HandleEvent uses.
+        /// This is the move speed the holder is pushed to while fleeing.
         /// </summary>
         public const float SpeedThreshold = 240f;
 
@@ -68,7 +67,7 @@ namespace Buffs {
                 // The modifier adds the gap to 240. For example, a base speed of 100 gives +140,
                 // so speed becomes 240. The same source is subtracted in Stop, so the gap must be
                 // kept.
-                m_complex_num_source = new ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.BUFF, GetCellId(), 240f - targetSoldierAttribute.FightMoveSpeed().a());
+                m_complex_num_source = new ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.BUFF, GetCellId(), SpeedThreshold - targetSoldierAttribute.FightMoveSpeed().a());
                 targetSoldierAttribute.FightMoveSpeed(targetSoldierAttribute.FightMoveSpeed() + m_complex_num_source);
                 targetSoldierBehaviour.RefreshMoveAnimationSpeed();
                 targetSoldierBehaviour.PlayAnimation(Strings.EncodedStringCache.EM());

@@ -1090,12 +1090,12 @@ namespace Display
             WWW www = null;
             //统计当前加载的资源
             mCurWWWCount++;
-            float wwwLoadTime = 50;
+            float wwwLoadTime = CHECK_WWW_TIME;
             bool isTimeOut = false;
             do
             {
                 isTimeOut = false;
-                wwwLoadTime = 50f;
+                wwwLoadTime = CHECK_WWW_TIME;
                 //将要更新的资源加载进入www中
                 www = UnityMiddleWare.OpenURL(url);
                 while (www != null && !www.isDone && string.IsNullOrEmpty(www.error))

@@ -10,7 +10,7 @@ namespace GameRequests
     /// <summary>
     /// Sends the empty request 1827 and expects reply 1828.
     /// </summary>
-    public class Request1827 : MessageSender
+    public class ResetAnabasisRequest : MessageSender
     {
         public static void Send()
         {
@@ -59,7 +59,7 @@ namespace GameRequests
     /// <summary>
     /// Sends the empty request 1833 and expects reply 1834.
     /// </summary>
-    public class Request1833 : MessageSender
+    public class GetAwardAnabasisRequest : MessageSender
     {
         public static void Send()
         {
@@ -84,7 +84,7 @@ namespace GameRequests
     /// <summary>
     /// Sends the empty request 1837 and expects reply 1838.
     /// </summary>
-    public class Request1837 : MessageSender
+    public class FreshStoreAnabasisRequest : MessageSender
     {
         public static void Send()
         {

@@ -179,7 +179,7 @@ namespace App.Smithy
         /// </summary>
         public void RequestJourneyRefresh()
         {
-            Request1827.Send();    
+            ResetAnabasisRequest.Send();    
         }
         /// <summary>
         /// 请求选择关卡
@@ -222,7 +222,7 @@ namespace App.Smithy
         }
         public void RequestLeaveJourney()
         {
-            Request1833.Send();
+            GetAwardAnabasisRequest.Send();
         }
 
         public void RequestCrossAction(int cmd,int idx)
@@ -232,7 +232,7 @@ namespace App.Smithy
 
         public void RequestRaidStart()
         {
-            Request1837.Send();
+            FreshStoreAnabasisRequest.Send();
         }
 
         public void RequestReward()

@@ -402,72 +402,72 @@ public class HandBookScreen : BaseUI
 	{
 		if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.TANK || this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.WEAPONS || this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.PENDANT)
 		{
-			Transform transform = this.mTag1.Find(EncodedStringCache.GetLabelPath());
-			transform.gameObject.SetActive(true);
+			Transform tagLabel = this.mTag1.Find(EncodedStringCache.GetLabelPath());
+			tagLabel.gameObject.SetActive(true);
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.TANK)
 			{
-				transform.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22007));
+				tagLabel.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22007));
 			}
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.WEAPONS)
 			{
-				transform.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22001));
+				tagLabel.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22001));
 			}
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.PENDANT)
 			{
-				transform.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22005));
+				tagLabel.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22005));
 			}
 		}
 		if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.HEAL || this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.BREAST_PLATE || this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.RINGS)
 		{
-			Transform transform2 = this.mTag2.Find(EncodedStringCache.GetLabelPath());
-			transform2.gameObject.SetActive(true);
+			Transform tagLabel = this.mTag2.Find(EncodedStringCache.GetLabelPath());
+			tagLabel.gameObject.SetActive(true);
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.HEAL)
 			{
-				transform2.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22008));
+				tagLabel.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22008));
 			}
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.BREAST_PLATE)
 			{
-				transform2.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22002));
+				tagLabel.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22002));
 			}
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.RINGS)
 			{
-				transform2.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22006));
+				tagLabel.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22006));
 			}
 		}
 		if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.NEAR_FIGHT || this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.HELMET)
 		{
-			Transform transform3 = this.mTag3.Find(EncodedStringCache.GetLabelPath());
-			transform3.gameObject.SetActive(true);
+			Transform tagLabel = this.mTag3.Find(EncodedStringCache.GetLabelPath());
+			tagLabel.gameObject.SetActive(true);
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.NEAR_FIGHT)
 			{
-				transform3.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(15122));
+				tagLabel.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(15122));
 			}
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.HELMET)
 			{
-				transform3.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22003));
+				tagLabel.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22003));
 			}
 		}
 		if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.FAR_FIGHT || this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.CLOAK)
 		{
-			Transform transform4 = this.mTag4.Find(EncodedStringCache.GetLabelPath());
-			transform4.gameObject.SetActive(true);
+			Transform tagLabel = this.mTag4.Find(EncodedStringCache.GetLabelPath());
+			tagLabel.gameObject.SetActive(true);
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.FAR_FIGHT)
 			{
-				transform4.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(15121));
+				tagLabel.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(15121));
 			}
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.CLOAK)
 			{
-				transform4.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22004));
+				tagLabel.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(22004));
 			}
 		}
 		// SPT is the only tag in the fifth slot, so the inner check always holds here.
 		if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.SPT)
 		{
-			Transform transform5 = this.mTag5.Find(EncodedStringCache.GetLabelPath());
-			transform5.gameObject.SetActive(true);
+			Transform tagLabel = this.mTag5.Find(EncodedStringCache.GetLabelPath());
+			tagLabel.gameObject.SetActive(true);
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.SPT)
 			{
-				transform5.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(151221));
+				tagLabel.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(151221));
 			}
 		}
 	}
@@ -523,89 +523,89 @@ public class HandBookScreen : BaseUI
 		List<int> list = new List<int>();
 		int num = 0;
 		bool flag = true;
-		List<int> list2 = null;
-		List<int> list3 = null;
-		List<int> list4 = null;
-		List<int> list5 = null;
-		List<int> list6 = null;
-		foreach (int num2 in this.mHeroConfigs)
+		List<int> tankHeroes = null;
+		List<int> healHeroes = null;
+		List<int> nearFightHeroes = null;
+		List<int> farFightHeroes = null;
+		List<int> sptHeroes = null;
+		foreach (int heroId in this.mHeroConfigs)
 		{
-			HeroConfig heroConfig = QMConfigCenter.Instance.HeroConfigManager.GetHeroConfig(num2);
+			HeroConfig heroConfig = QMConfigCenter.Instance.HeroConfigManager.GetHeroConfig(heroId);
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.TANK && heroConfig.Race == SOLDIER_RACE.TANK)
 			{
 				if (flag)
 				{
-					list2 = new List<int>();
+					tankHeroes = new List<int>();
 					flag = false;
 					num = 1;
 				}
-				list2.Add(num2);
+				tankHeroes.Add(heroId);
 			}
 			else if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.HEAL && heroConfig.Race == SOLDIER_RACE.HEAL)
 			{
 				if (flag)
 				{
-					list3 = new List<int>();
+					healHeroes = new List<int>();
 					flag = false;
 					num = 2;
 				}
-				list3.Add(num2);
+				healHeroes.Add(heroId);
 			}
 			else if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.NEAR_FIGHT && heroConfig.Race == SOLDIER_RACE.NEAR_FIGHT)
 			{
 				if (flag)
 				{
-					list4 = new List<int>();
+					nearFightHeroes = new List<int>();
 					flag = false;
 					num = 3;
 				}
-				list4.Add(num2);
+				nearFightHeroes.Add(heroId);
 			}
 			else if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.FAR_FIGHT && heroConfig.Race == SOLDIER_RACE.FAR_FIGHT)
 			{
 				if (flag)
 				{
-					list5 = new List<int>();
+					farFightHeroes = new List<int>();
 					flag = false;
 					num = 4;
 				}
-				list5.Add(num2);
+				farFightHeroes.Add(heroId);
 			}
 			else if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.SPT && heroConfig.Race == SOLDIER_RACE.SP)
 			{
 				if (flag)
 				{
-					list6 = new List<int>();
+					sptHeroes = new List<int>();
 					flag = false;
 					num = 5;
 				}
-				list6.Add(num2);
+				sptHeroes.Add(heroId);
 			}
 		}
 		if (num == 1)
 		{
-			list = this.GetNumberOfStar(list2);
-			this.SetItemToHeroList(this.mHeroList.Find(EncodedStringCache.GetHeroPanelPath()), list2, list);
+			list = this.GetNumberOfStar(tankHeroes);
+			this.SetItemToHeroList(this.mHeroList.Find(EncodedStringCache.GetHeroPanelPath()), tankHeroes, list);
 		}
 		else if (num == 2)
 		{
-			list = this.GetNumberOfStar(list3);
-			this.SetItemToHeroList(this.mHeroList.Find(EncodedStringCache.GetHeroPanelPath()), list3, list);
+			list = this.GetNumberOfStar(healHeroes);
+			this.SetItemToHeroList(this.mHeroList.Find(EncodedStringCache.GetHeroPanelPath()), healHeroes, list);
 		}
 		else if (num == 3)
 		{
-			list = this.GetNumberOfStar(list4);
-			this.SetItemToHeroList(this.mHeroList.Find(EncodedStringCache.GetHeroPanelPath()), list4, list);
+			list = this.GetNumberOfStar(nearFightHeroes);
+			this.SetItemToHeroList(this.mHeroList.Find(EncodedStringCache.GetHeroPanelPath()), nearFightHeroes, list);
 		}
 		else if (num == 4)
 		{
-			list = this.GetNumberOfStar(list5);
-			this.SetItemToHeroList(this.mHeroList.Find(EncodedStringCache.GetHeroPanelPath()), list5, list);
+			list = this.GetNumberOfStar(farFightHeroes);
+			this.SetItemToHeroList(this.mHeroList.Find(EncodedStringCache.GetHeroPanelPath()), farFightHeroes, list);
 		}
 		else if (num == 5)
 		{
-			list = this.GetNumberOfStar(list6);
-			this.SetItemToHeroList(this.mHeroList.Find(EncodedStringCache.GetHeroPanelPath()), list6, list);
+			list = this.GetNumberOfStar(sptHeroes);
+			this.SetItemToHeroList(this.mHeroList.Find(EncodedStringCache.GetHeroPanelPath()), sptHeroes, list);
 		}
 	}
 
@@ -637,16 +637,16 @@ public class HandBookScreen : BaseUI
 	private HERO_QUALITY_TYPE GetMaxNumOfList(ref List<int> infos)
 	{
 		int num = infos[0];
-		int num2 = 0;
+		int maxIndex = 0;
 		for (int i = 0; i < infos.Count; i++)
 		{
 			if (num < infos[i])
 			{
 				num = infos[i];
-				num2 = i;
+				maxIndex = i;
 			}
 		}
-		infos[num2] = -1;
+		infos[maxIndex] = -1;
 		HERO_QUALITY_TYPE result = ConfigTypeConverter.ConvertHeroQuality(num);
 		return result;
 	}
@@ -793,7 +793,7 @@ public class HandBookScreen : BaseUI
 				component.transform.GetChild(j).gameObject.SetActive(false);
 			}
 		}
-		int num2 = 0;
+		int slotIndex = 0;
 		for (int k = 0; k < m_list.Count; k++)
 		{
 			GameConfig.QMHeroUnlockConfig heroUnlockConf = QMConfigCenter.Instance.HeroUnlockManager.GetHeroUnlockConf(m_list[k]);
@@ -803,18 +803,18 @@ public class HandBookScreen : BaseUI
 			if (star == hero_QUALITY_TYPE)
 			{
 				// Reuses icon slots in order and instantiates only past the existing children.
-				// Each hero therefore lands in slot index num2, which the name pass below relies
+				// Each hero therefore lands in slot slotIndex, which the name pass below relies
 				// on.
-				if (childCount == 0 || num2 >= childCount || num2 >= num)
+				if (childCount == 0 || slotIndex >= childCount || slotIndex >= num)
 				{
 					gameObject = UnityMiddleWare.InstantiateGameObject(this.mIconsItem.gameObject);
 					flag = false;
 				}
 				else
 				{
-					gameObject = component.transform.GetChild(num2).gameObject;
+					gameObject = component.transform.GetChild(slotIndex).gameObject;
 					gameObject.SetActive(true);
-					num2++;
+					slotIndex++;
 					flag = true;
 				}
 				if (gameObject != null && !flag)
@@ -855,9 +855,9 @@ public class HandBookScreen : BaseUI
 		}
 		component.Reposition();
 		// The name labels are matched to icons by walking the heroes in the same order and with
-		// the same quality filter as the fill pass. Child num3 is therefore the icon of the same
+		// the same quality filter as the fill pass. Child nameIndex is therefore the icon of the same
 		// hero. Changing either loop's order or filter desynchronises names and icons.
-		int num3 = 0;
+		int nameIndex = 0;
 		for (int l = 0; l < m_list.Count; l++)
 		{
 			GameConfig.QMHeroUnlockConfig heroUnlockConf = QMConfigCenter.Instance.HeroUnlockManager.GetHeroUnlockConf(m_list[l]);
@@ -865,23 +865,23 @@ public class HandBookScreen : BaseUI
 			if (star == hero_QUALITY_TYPE)
 			{
 				HeroConfig heroConfig = QMConfigCenter.Instance.HeroConfigManager.GetHeroConfig(m_list[l]);
-				QMUILabelExtend component2 = component.transform.GetChild(num3).Find(EncodedStringCache.GetIconNameLabelPath()).GetComponent<QMUILabelExtend>();
+				QMUILabelExtend nameLabel = component.transform.GetChild(nameIndex).Find(EncodedStringCache.GetIconNameLabelPath()).GetComponent<QMUILabelExtend>();
 				LocalizedText2 s;
 				if (this.IsTrueHaveThisIllustration(m_list[l], false))
 				{
 					ColorTag fontColorByHeroQuality = QMNGUITools.GetFontColorByHeroQuality(hero_QUALITY_TYPE);
 					s = new LocalizedText2(heroConfig.SoldierNameID, fontColorByHeroQuality);
-					component2.effectColor = QMNGUITools.GetHeroQualityEffectColor(hero_QUALITY_TYPE);
+					nameLabel.effectColor = QMNGUITools.GetHeroQualityEffectColor(hero_QUALITY_TYPE);
 				}
 				else
 				{
 					s = new LocalizedText2(heroConfig.SoldierNameID, ColorTag.DefaultNoticeText);
 					// Locked heroes use a fixed dark brown outline instead of the quality effect
 					// colour.
-					component2.effectColor = new Color32(57, 41, 27, byte.MaxValue);
+					nameLabel.effectColor = new Color32(57, 41, 27, byte.MaxValue);
 				}
-				component2.SetText(s);
-				num3++;
+				nameLabel.SetText(s);
+				nameIndex++;
 			}
 		}
 	}
@@ -957,73 +957,73 @@ public class HandBookScreen : BaseUI
 		List<int> list = new List<int>();
 		int num = 0;
 		bool flag = true;
-		List<int> list2 = null;
-		List<int> list3 = null;
-		List<int> list4 = null;
-		List<int> list5 = null;
-		foreach (int num2 in this.mEquipConfigs)
+		List<int> weapons = null;
+		List<int> armours = null;
+		List<int> helms = null;
+		List<int> cloaks = null;
+		foreach (int equipId in this.mEquipConfigs)
 		{
-			EquipConfig equipmentConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(num2);
+			EquipConfig equipmentConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(equipId);
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.WEAPONS && equipmentConfig.EquipPos == GameProtocol.enHeroEquipType.WEAPON)
 			{
 				if (flag)
 				{
-					list2 = new List<int>();
+					weapons = new List<int>();
 					flag = false;
 					num = 0;
 				}
-				list2.Add(num2);
+				weapons.Add(equipId);
 			}
 			else if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.HELMET && equipmentConfig.EquipPos == GameProtocol.enHeroEquipType.HELM)
 			{
 				if (flag)
 				{
-					list4 = new List<int>();
+					helms = new List<int>();
 					flag = false;
 					num = 1;
 				}
-				list4.Add(num2);
+				helms.Add(equipId);
 			}
 			else if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.CLOAK && equipmentConfig.EquipPos == GameProtocol.enHeroEquipType.GLOAK)
 			{
 				if (flag)
 				{
-					list5 = new List<int>();
+					cloaks = new List<int>();
 					flag = false;
 					num = 3;
 				}
-				list5.Add(num2);
+				cloaks.Add(equipId);
 			}
 			else if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.BREAST_PLATE && equipmentConfig.EquipPos == GameProtocol.enHeroEquipType.ARMOR)
 			{
 				if (flag)
 				{
-					list3 = new List<int>();
+					armours = new List<int>();
 					flag = false;
 					num = 2;
 				}
-				list3.Add(num2);
+				armours.Add(equipId);
 			}
 		}
 		if (num == 0)
 		{
-			list = this.GetEquipNumberOfStar(list2);
-			this.SetItemToEquipList(this.mEquipList.Find(EncodedStringCache.GetEquipPanelPath()), list2, list, false);
+			list = this.GetEquipNumberOfStar(weapons);
+			this.SetItemToEquipList(this.mEquipList.Find(EncodedStringCache.GetEquipPanelPath()), weapons, list, false);
 		}
 		else if (num == 1)
 		{
-			list = this.GetEquipNumberOfStar(list4);
-			this.SetItemToEquipList(this.mEquipList.Find(EncodedStringCache.GetEquipPanelPath()), list4, list, false);
+			list = this.GetEquipNumberOfStar(helms);
+			this.SetItemToEquipList(this.mEquipList.Find(EncodedStringCache.GetEquipPanelPath()), helms, list, false);
 		}
 		else if (num == 3)
 		{
-			list = this.GetEquipNumberOfStar(list5);
-			this.SetItemToEquipList(this.mEquipList.Find(EncodedStringCache.GetEquipPanelPath()), list5, list, false);
+			list = this.GetEquipNumberOfStar(cloaks);
+			this.SetItemToEquipList(this.mEquipList.Find(EncodedStringCache.GetEquipPanelPath()), cloaks, list, false);
 		}
 		else if (num == 2)
 		{
-			list = this.GetEquipNumberOfStar(list3);
-			this.SetItemToEquipList(this.mEquipList.Find(EncodedStringCache.GetEquipPanelPath()), list3, list, false);
+			list = this.GetEquipNumberOfStar(armours);
+			this.SetItemToEquipList(this.mEquipList.Find(EncodedStringCache.GetEquipPanelPath()), armours, list, false);
 		}
 	}
 
@@ -1054,16 +1054,16 @@ public class HandBookScreen : BaseUI
 	private ITEM_QUALITY GetMaxEquipType(ref List<int> Equips)
 	{
 		int num = Equips[0];
-		int num2 = 0;
+		int maxIndex = 0;
 		for (int i = 0; i < Equips.Count; i++)
 		{
 			if (num < Equips[i])
 			{
 				num = Equips[i];
-				num2 = i;
+				maxIndex = i;
 			}
 		}
-		Equips[num2] = -1;
+		Equips[maxIndex] = -1;
 		return (ITEM_QUALITY)num;
 	}
 
@@ -1208,7 +1208,7 @@ public class HandBookScreen : BaseUI
 	/// <summary>
 	/// First the icon slots are sized to exactly the number of items of this quality. Then the
 	/// slots are filled in list order, and then the names are set in the same order, so child index
-	/// num4 matches the item filled at num3.
+	/// nameIndex matches the item filled at slotIndex.
 	/// </summary>
 	private void SetEquipIconToItem(Transform Item, List<int> m_list, ITEM_QUALITY star)
 	{
@@ -1225,12 +1225,12 @@ public class HandBookScreen : BaseUI
 		}
 		if (childCount > num)
 		{
-			int num2 = num;
-			component.transform.GetChild(num2).gameObject.SetActive(true);
-			while (num2 < childCount)
+			int spareIndex = num;
+			component.transform.GetChild(spareIndex).gameObject.SetActive(true);
+			while (spareIndex < childCount)
 			{
-				component.transform.GetChild(num2).gameObject.SetActive(false);
-				num2++;
+				component.transform.GetChild(spareIndex).gameObject.SetActive(false);
+				spareIndex++;
 			}
 		}
 		if (num > childCount)
@@ -1262,80 +1262,80 @@ public class HandBookScreen : BaseUI
 			}
 		}
 		component.Reposition();
-		int num3 = 0;
+		int slotIndex = 0;
 		for (int l = 0; l < m_list.Count; l++)
 		{
 			EquipConfig equipmentConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(m_list[l]);
-			GameObject gameObject2 = null;
+			GameObject icon = null;
 			if (star == equipmentConfig.Quality)
 			{
-				if (childCount != 0 && num3 < childCount && num3 < num)
+				if (childCount != 0 && slotIndex < childCount && slotIndex < num)
 				{
-					gameObject2 = component.transform.GetChild(num3).gameObject;
-					gameObject2.SetActive(true);
-					num3++;
+					icon = component.transform.GetChild(slotIndex).gameObject;
+					icon.SetActive(true);
+					slotIndex++;
 				}
 				ITEM_QUALITY quality = equipmentConfig.Quality;
-				UITexture component2 = gameObject2.transform.Find(EncodedStringCache.GetIconTexturePath()).GetComponent<UITexture>();
-				gameObject2.transform.Find(EncodedStringCache.GetIdLabelPath()).GetComponent<QMUILabelExtend>().SetText(string.Empty + m_list[l]);
-				gameObject2.transform.Find(EncodedStringCache.GetString337()).GetComponent<QMUILabelExtend>().SetText(EncodedStringCache.GetEquipCaption());
-				Transform transform2 = gameObject2.transform.FindChild(EncodedStringCache.GetSuitMarkPath());
-				if (transform2 != null)
+				UITexture iconTexture = icon.transform.Find(EncodedStringCache.GetIconTexturePath()).GetComponent<UITexture>();
+				icon.transform.Find(EncodedStringCache.GetIdLabelPath()).GetComponent<QMUILabelExtend>().SetText(string.Empty + m_list[l]);
+				icon.transform.Find(EncodedStringCache.GetString337()).GetComponent<QMUILabelExtend>().SetText(EncodedStringCache.GetEquipCaption());
+				Transform suitMark = icon.transform.FindChild(EncodedStringCache.GetSuitMarkPath());
+				if (suitMark != null)
 				{
-					transform2.gameObject.SetActive(false);
+					suitMark.gameObject.SetActive(false);
 				}
 				if (this.IsTrueHaveThisIllustration(m_list[l], true))
 				{
-					component2.shader = Shader.Find(EncodedStringCache.GetNormalShaderName());
-					QMNGUITools.SetItemQuality(gameObject2.transform.Find(EncodedStringCache.GetBackgroundPath()).GetComponent<UISprite>(), quality);
-					gameObject2.transform.Find(EncodedStringCache.GetMaskPath()).gameObject.SetActive(false);
+					iconTexture.shader = Shader.Find(EncodedStringCache.GetNormalShaderName());
+					QMNGUITools.SetItemQuality(icon.transform.Find(EncodedStringCache.GetBackgroundPath()).GetComponent<UISprite>(), quality);
+					icon.transform.Find(EncodedStringCache.GetMaskPath()).gameObject.SetActive(false);
 					EquipConfig equipmentConfig2 = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(m_list[l]);
 					// The suit mark is shown only for owned normal equipment with a non-zero
 					// SuitId.
-					if (equipmentConfig2 is NormalEquipConfig && transform2 != null && ((NormalEquipConfig)equipmentConfig2).SuitId != 0)
+					if (equipmentConfig2 is NormalEquipConfig && suitMark != null && ((NormalEquipConfig)equipmentConfig2).SuitId != 0)
 					{
-						transform2.gameObject.SetActive(true);
+						suitMark.gameObject.SetActive(true);
 					}
 				}
 				else
 				{
-					component2.shader = Shader.Find(EncodedStringCache.GetGrayShaderName());
-					gameObject2.transform.Find(EncodedStringCache.GetBackgroundPath()).GetComponent<UISprite>().spriteName = EncodedStringCache.GetLockedSpriteName();
-					gameObject2.transform.Find(EncodedStringCache.GetMaskPath()).gameObject.SetActive(true);
+					iconTexture.shader = Shader.Find(EncodedStringCache.GetGrayShaderName());
+					icon.transform.Find(EncodedStringCache.GetBackgroundPath()).GetComponent<UISprite>().spriteName = EncodedStringCache.GetLockedSpriteName();
+					icon.transform.Find(EncodedStringCache.GetMaskPath()).gameObject.SetActive(true);
 				}
 				ResourceType type = this.GetTypeByLoadResourceType();
-				gameObject2.transform.Find(EncodedStringCache.GetIconRootPath()).transform.localPosition = new Vector3(0f, 0f, -3f);
+				icon.transform.Find(EncodedStringCache.GetIconRootPath()).transform.localPosition = new Vector3(0f, 0f, -3f);
 				if (!this.mResourceTextureNameList.Contains(equipmentConfig.Icon))
 				{
 					this.mResourceTextureNameList.Add(equipmentConfig.Icon);
 				}
-				gameObject2.transform.Find(EncodedStringCache.GetIconTexturePath()).GetComponent<QMUITextureLoader>().StartLoad(type, equipmentConfig.Icon, new Vector3(0.75f, 0.75f, 0f));
-				gameObject2.transform.Find(EncodedStringCache.GetIconNameLabelPath()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(string.Empty));
+				icon.transform.Find(EncodedStringCache.GetIconTexturePath()).GetComponent<QMUITextureLoader>().StartLoad(type, equipmentConfig.Icon, new Vector3(0.75f, 0.75f, 0f));
+				icon.transform.Find(EncodedStringCache.GetIconNameLabelPath()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(string.Empty));
 			}
 		}
-		int num4 = 0;
+		int nameIndex = 0;
 		for (int m = 0; m < m_list.Count; m++)
 		{
 			EquipConfig equipmentConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(m_list[m]);
 			if (star == equipmentConfig.Quality)
 			{
-				QMUILabelExtend component3 = component.transform.GetChild(num4).Find(EncodedStringCache.GetIconNameLabelPath()).GetComponent<QMUILabelExtend>();
+				QMUILabelExtend nameLabel = component.transform.GetChild(nameIndex).Find(EncodedStringCache.GetIconNameLabelPath()).GetComponent<QMUILabelExtend>();
 				LocalizedText2 s;
 				if (this.IsTrueHaveThisIllustration(m_list[m], true))
 				{
 					ITEM_QUALITY quality2 = equipmentConfig.Quality;
 					ColorTag fontColorByQuality = QMNGUITools.GetFontColorByQuality(quality2);
 					s = new LocalizedText2(equipmentConfig.Name, fontColorByQuality);
-					component3.effectColor = QMNGUITools.GetEquipQualityEffectColor(quality2);
+					nameLabel.effectColor = QMNGUITools.GetEquipQualityEffectColor(quality2);
 				}
 				else
 				{
 					s = new LocalizedText2(equipmentConfig.Name, ColorTag.DefaultNoticeText);
 					// Locked items use the green-quality outline whatever their own quality is.
-					component3.effectColor = QMNGUITools.GetEquipQualityEffectColor(ITEM_QUALITY.ITEM_GREEN);
+					nameLabel.effectColor = QMNGUITools.GetEquipQualityEffectColor(ITEM_QUALITY.ITEM_GREEN);
 				}
-				component3.SetText(s);
-				num4++;
+				nameLabel.SetText(s);
+				nameIndex++;
 			}
 		}
 	}
@@ -1348,41 +1348,41 @@ public class HandBookScreen : BaseUI
 		List<int> list = new List<int>();
 		int num = 0;
 		bool flag = true;
-		List<int> list2 = null;
-		List<int> list3 = null;
-		foreach (int num2 in this.mJewelryListConfigs)
+		List<int> necklaces = null;
+		List<int> rings = null;
+		foreach (int equipId in this.mJewelryListConfigs)
 		{
-			EquipConfig equipmentConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(num2);
+			EquipConfig equipmentConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(equipId);
 			if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.PENDANT && equipmentConfig.EquipPos == GameProtocol.enHeroEquipType.NECK)
 			{
 				if (flag)
 				{
-					list2 = new List<int>();
+					necklaces = new List<int>();
 					flag = false;
 					num = 4;
 				}
-				list2.Add(num2);
+				necklaces.Add(equipId);
 			}
 			else if (this.mTagCurrentType == HandBookScreen.CURRENT_TAG_TYPE.RINGS && equipmentConfig.EquipPos == GameProtocol.enHeroEquipType.RING)
 			{
 				if (flag)
 				{
-					list3 = new List<int>();
+					rings = new List<int>();
 					flag = false;
 					num = 5;
 				}
-				list3.Add(num2);
+				rings.Add(equipId);
 			}
 		}
 		if (num == 4)
 		{
-			list = this.GetEquipNumberOfStar(list2);
-			this.SetItemToEquipList(this.mJewelryList.Find(EncodedStringCache.GetJewelryPanelPath()), list2, list, true);
+			list = this.GetEquipNumberOfStar(necklaces);
+			this.SetItemToEquipList(this.mJewelryList.Find(EncodedStringCache.GetJewelryPanelPath()), necklaces, list, true);
 		}
 		else if (num == 5)
 		{
-			list = this.GetEquipNumberOfStar(list3);
-			this.SetItemToEquipList(this.mJewelryList.Find(EncodedStringCache.GetJewelryPanelPath()), list3, list, true);
+			list = this.GetEquipNumberOfStar(rings);
+			this.SetItemToEquipList(this.mJewelryList.Find(EncodedStringCache.GetJewelryPanelPath()), rings, list, true);
 		}
 	}
 
@@ -1394,10 +1394,10 @@ public class HandBookScreen : BaseUI
 	/// </summary>
 	private void DealWithNumsOfIllustration()
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
-		num = this.mSelfPlayer.GetHeroIllustrations().Count;
+		int heroCount = 0;
+		int equipCount = 0;
+		int jewelryCount = 0;
+		heroCount = this.mSelfPlayer.GetHeroIllustrations().Count;
 		foreach (int equipID in this.mSelfPlayer.GetEquipIllustrations())
 		{
 			EquipConfig equipmentConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(equipID);
@@ -1406,32 +1406,32 @@ public class HandBookScreen : BaseUI
 				JewelryConfig jewelryConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(equipID) as JewelryConfig;
 				if (jewelryConfig != null && !jewelryConfig.IsSpecial)
 				{
-					num3++;
+					jewelryCount++;
 				}
 			}
 			else
 			{
-				num2++;
+				equipCount++;
 			}
 		}
 		// The float casts keep the ratio fractional, where integer division would give 0 for any
 		// partial collection.
-		this.mHeroSlider.sliderValue = (float)num * 1f / (float)this.mHeroConfigs.Count;
+		this.mHeroSlider.sliderValue = (float)heroCount * 1f / (float)this.mHeroConfigs.Count;
 		this.mHeroSlider.transform.Find(EncodedStringCache.GetTextLabelPath()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(EncodedStringCache.GetCountFormat(), ColorTag.DefaultNoticeText, new object[]
 		{
-			num,
+			heroCount,
 			this.mHeroConfigs.Count
 		}));
-		this.mEquipSlider.sliderValue = (float)num2 * 1f / (float)this.mEquipConfigs.Count;
+		this.mEquipSlider.sliderValue = (float)equipCount * 1f / (float)this.mEquipConfigs.Count;
 		this.mEquipSlider.transform.Find(EncodedStringCache.GetTextLabelPath()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(EncodedStringCache.GetCountFormat(), ColorTag.DefaultNoticeText, new object[]
 		{
-			num2,
+			equipCount,
 			this.mEquipConfigs.Count
 		}));
-		this.mJewelrySlider.sliderValue = (float)num3 * 1f / (float)this.mJewelryListConfigs.Count;
+		this.mJewelrySlider.sliderValue = (float)jewelryCount * 1f / (float)this.mJewelryListConfigs.Count;
 		this.mJewelrySlider.transform.Find(EncodedStringCache.GetTextLabelPath()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(EncodedStringCache.GetCountFormat(), ColorTag.DefaultNoticeText, new object[]
 		{
-			num3,
+			jewelryCount,
 			this.mJewelryListConfigs.Count
 		}));
 	}

@@ -53,9 +53,9 @@ public class ItemSourceScreen : BaseUI
     private void Awake()
     {
         mTran = transform;
-        Transform transform2 = mTran.FindChild(UINameConst.xwo_bg);
-        transform2.FindChild(UINameConst.biaoTiLable).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(15334, ColorTag.Tone1));
-        UIEventListener.Get(transform2.gameObject).onClick = OnComposeBtnClick;
+        Transform background = mTran.FindChild(UINameConst.xwo_bg);
+        background.FindChild(UINameConst.biaoTiLable).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(15334, ColorTag.Tone1));
+        UIEventListener.Get(background.gameObject).onClick = OnComposeBtnClick;
         UIEventListener.Get(mTran.FindChild(UINameConst.btnBack).gameObject).onClick = OnCloseClick;
         UIEventListener.Get(mTran.FindChild(UINameConst.btnCancel).gameObject).onClick = OnCloseClick;
         mAllNormalBigLevels = QMConfigCenter.Instance.BigLevelConfigManager.GetAllNormalBigLevels();
@@ -189,8 +189,8 @@ public class ItemSourceScreen : BaseUI
     {
         mSourceTextIdList.Clear();
         List<int> list = new List<int>();
-        List<TupleStruct<QMSourceType, int>> list2 = new List<TupleStruct<QMSourceType, int>>();
-        List<TupleStruct<QMSourceType, int>> list3 = new List<TupleStruct<QMSourceType, int>>();
+        List<TupleStruct<QMSourceType, int>> unlockedSources = new List<TupleStruct<QMSourceType, int>>();
+        List<TupleStruct<QMSourceType, int>> lockedSources = new List<TupleStruct<QMSourceType, int>>();
         List<TupleStruct<QMSourceType, int>> sourceSmallLevelList = GetSourceSmallLevelList(mTargetType, mTargetId);
         for (int i = 0; i < sourceSmallLevelList.Count; i++)
         {
@@ -211,11 +211,11 @@ public class ItemSourceScreen : BaseUI
                         {
                             if (bigLevelConfByID.iIUnlockLevel <= GameContext.GetInstance().GetPlayerData().GetLevel())
                             {
-                                list2.Add(sourceSmallLevelList[i]);
+                                unlockedSources.Add(sourceSmallLevelList[i]);
                             }
                             else
                             {
-                                list3.Add(sourceSmallLevelList[i]);
+                                lockedSources.Add(sourceSmallLevelList[i]);
                             }
                         }
                         else
@@ -225,16 +225,16 @@ public class ItemSourceScreen : BaseUI
                             {
                                 if (bigLevelInfo.HasLevel(sourceSmallLevelList[i].Value2))
                                 {
-                                    list2.Add(sourceSmallLevelList[i]);
+                                    unlockedSources.Add(sourceSmallLevelList[i]);
                                 }
                                 else
                                 {
-                                    list3.Add(sourceSmallLevelList[i]);
+                                    lockedSources.Add(sourceSmallLevelList[i]);
                                 }
                             }
                             else
                             {
-                                list3.Add(sourceSmallLevelList[i]);
+                                lockedSources.Add(sourceSmallLevelList[i]);
                             }
                         }
                         // A stage is recorded as seen only when both its small and big level
@@ -254,42 +254,42 @@ public class ItemSourceScreen : BaseUI
             {
                 if (sourceSmallLevelList[j].Value1 != QMSourceType.TEXT && !list.Contains(sourceSmallLevelList[j].Value2))
                 {
-                    QMSmallLevelConfig smallLevelConfByID2 = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(sourceSmallLevelList[j].Value2);
-                    if (smallLevelConfByID2 == null)
+                    QMSmallLevelConfig smallLevelConfByID = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(sourceSmallLevelList[j].Value2);
+                    if (smallLevelConfByID == null)
                     {
                         continue;
                     }
-                    QMBigLevelConfig bigLevelConfByID2 = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(smallLevelConfByID2.iIPinstanceID);
-                    if (bigLevelConfByID2 != null)
+                    QMBigLevelConfig bigLevelConfByID = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(smallLevelConfByID.iIPinstanceID);
+                    if (bigLevelConfByID != null)
                     {
-                        if (bigLevelConfByID2.iIType == 1709)
+                        if (bigLevelConfByID.iIType == 1709)
                         {
-                            if (bigLevelConfByID2.iIUnlockLevel <= GameContext.GetInstance().GetPlayerData().GetLevel())
+                            if (bigLevelConfByID.iIUnlockLevel <= GameContext.GetInstance().GetPlayerData().GetLevel())
                             {
-                                list2.Add(sourceSmallLevelList[j]);
+                                unlockedSources.Add(sourceSmallLevelList[j]);
                             }
                             else
                             {
-                                list3.Add(sourceSmallLevelList[j]);
+                                lockedSources.Add(sourceSmallLevelList[j]);
                             }
                         }
                         else
                         {
-                            LevelProgress.BigLevelInfo bigLevelInfo2 = GameContext.GetInstance().GetPlayerData().GetLevelProgress().GetBigLevelInfo((uint)smallLevelConfByID2.iIPinstanceID);
-                            if (bigLevelInfo2 != null)
+                            LevelProgress.BigLevelInfo bigLevelInfo = GameContext.GetInstance().GetPlayerData().GetLevelProgress().GetBigLevelInfo((uint)smallLevelConfByID.iIPinstanceID);
+                            if (bigLevelInfo != null)
                             {
-                                if (bigLevelInfo2.HasLevel(sourceSmallLevelList[j].Value2))
+                                if (bigLevelInfo.HasLevel(sourceSmallLevelList[j].Value2))
                                 {
-                                    list2.Add(sourceSmallLevelList[j]);
+                                    unlockedSources.Add(sourceSmallLevelList[j]);
                                 }
                                 else
                                 {
-                                    list3.Add(sourceSmallLevelList[j]);
+                                    lockedSources.Add(sourceSmallLevelList[j]);
                                 }
                             }
                             else
                             {
-                                list3.Add(sourceSmallLevelList[j]);
+                                lockedSources.Add(sourceSmallLevelList[j]);
                             }
                         }
                         list.Add(sourceSmallLevelList[j].Value2);
@@ -298,15 +298,15 @@ public class ItemSourceScreen : BaseUI
             }
         }
         mSourceSmallLevelList.Clear();
-        // Inserting at index 0 while walking list2 backwards keeps list2's order; unlocked sources
+        // Inserting at index 0 while walking unlockedSources backwards keeps their order; unlocked sources
         // always come before locked ones, which are appended after in their own order.
-        for (int num = list2.Count - 1; num >= 0; num--)
+        for (int num = unlockedSources.Count - 1; num >= 0; num--)
         {
-            mSourceSmallLevelList.Insert(0, new TupleStruct<int, bool, QMSourceType>(list2[num].Value2, true, list2[num].Value1));
+            mSourceSmallLevelList.Insert(0, new TupleStruct<int, bool, QMSourceType>(unlockedSources[num].Value2, true, unlockedSources[num].Value1));
         }
-        for (int k = 0; k < list3.Count; k++)
+        for (int k = 0; k < lockedSources.Count; k++)
         {
-            mSourceSmallLevelList.Add(new TupleStruct<int, bool, QMSourceType>(list3[k].Value2, false, list3[k].Value1));
+            mSourceSmallLevelList.Add(new TupleStruct<int, bool, QMSourceType>(lockedSources[k].Value2, false, lockedSources[k].Value1));
         }
     }
 
@@ -333,7 +333,7 @@ public class ItemSourceScreen : BaseUI
                 list.AddRange(equipmentConfig.SourceItemList);
             }
         }
-        List<TupleStruct<QMSourceType, int>> list2 = new List<TupleStruct<QMSourceType, int>>();
+        List<TupleStruct<QMSourceType, int>> stageSources = new List<TupleStruct<QMSourceType, int>>();
         for (int i = 0; i < list.Count; i++)
         {
             if (list[i].Type == QMSourceType.SMALL_LEVEL)
@@ -341,7 +341,7 @@ public class ItemSourceScreen : BaseUI
                 for (int j = 0; j < list[i].SourceIdList.Count; j++)
                 {
                     int value = list[i].SourceIdList[j];
-                    list2.Add(new TupleStruct<QMSourceType, int>(list[i].Type, value));
+                    stageSources.Add(new TupleStruct<QMSourceType, int>(list[i].Type, value));
                 }
                 continue;
             }
@@ -366,13 +366,13 @@ public class ItemSourceScreen : BaseUI
                         {
                             continue;
                         }
-                        list2.Add(new TupleStruct<QMSourceType, int>(QMSourceType.LEVEL_GROUP, dictionary[key].iICrossID));
+                        stageSources.Add(new TupleStruct<QMSourceType, int>(QMSourceType.LEVEL_GROUP, dictionary[key].iICrossID));
                         flag = true;
                         break;
                     }
                     if (!flag)
                     {
-                        list2.Add(new TupleStruct<QMSourceType, int>(QMSourceType.LEVEL_GROUP, dictionary[QMSmallLevelMode.NORMAL].iICrossID));
+                        stageSources.Add(new TupleStruct<QMSourceType, int>(QMSourceType.LEVEL_GROUP, dictionary[QMSmallLevelMode.NORMAL].iICrossID));
                     }
                 }
                 continue;
@@ -392,14 +392,14 @@ public class ItemSourceScreen : BaseUI
                 }
             }
         }
-        return list2;
+        return stageSources;
     }
 
     private void Init()
     {
         Transform transform = mTran.FindChild(UINameConst.info_left_icon);
-        Transform transform2 = mTran.FindChild(UINameConst.qya_source_target);
-        Vector3 localPosition = transform2.localPosition;
+        Transform targetPanel = mTran.FindChild(UINameConst.qya_source_target);
+        Vector3 localPosition = targetPanel.localPosition;
         if (mChipsConfig == null)
         {
             transform.gameObject.SetActive(false);
@@ -414,20 +414,20 @@ public class ItemSourceScreen : BaseUI
             QMUILabelExtend component = transform.FindChild(UINameConst.lb_name).GetComponent<QMUILabelExtend>();
             component.SetText(new LocalizedText2(mChipsConfig.NameId, QMNGUITools.GetFontColorByQuality(mChipsConfig.Quality)));
             component.effectColor = QMNGUITools.GetEquipQualityEffectColor(mChipsConfig.Quality);
-            QuaAndIconAttach component2 = transform.FindChild(UINameConst.lb_icon).GetComponent<QuaAndIconAttach>();
-            component2.SetScreenSourceType(SCREEN_TYPE.SST_ITEM_SOURCE);
-            component2.Init(ECONOMY_RESOURCE_TYPE.ITEM, mChipsConfig.PropId, QuaAndIconAttach.CheckType.PREVIEW);
-            Transform transform3 = transform.FindChild(UINameConst.qya_num);
+            QuaAndIconAttach chipIcon = transform.FindChild(UINameConst.lb_icon).GetComponent<QuaAndIconAttach>();
+            chipIcon.SetScreenSourceType(SCREEN_TYPE.SST_ITEM_SOURCE);
+            chipIcon.Init(ECONOMY_RESOURCE_TYPE.ITEM, mChipsConfig.PropId, QuaAndIconAttach.CheckType.PREVIEW);
+            Transform chipCountPanel = transform.FindChild(UINameConst.qya_num);
             int num = GameContext.GetInstance().GetPlayerData().GetItemNumInPack(mChipsConfig.PropId);
             // Owned fragments are shown against UseCount, e.g. 7/10 coloured as short and 10/10 as
             // enough.
             LocalizedText2 @string = new LocalizedText2(num.ToString(), (num >= mChipsConfig.UseCount) ? ColorTag.Tone23 : ColorTag.Tone33);
             @string += new LocalizedText2("/" + mChipsConfig.UseCount, ColorTag.Tone1);
-            transform3.FindChild(UINameConst.lb_name).GetComponent<QMUILabelExtend>().SetText(@string);
-            transform3.GetComponent<BackFitLabel>().OnReSetBackScaleByLabel();
+            chipCountPanel.FindChild(UINameConst.lb_name).GetComponent<QMUILabelExtend>().SetText(@string);
+            chipCountPanel.GetComponent<BackFitLabel>().OnReSetBackScaleByLabel();
         }
-        SetTargetIcon(transform2);
-        transform2.localPosition = localPosition;
+        SetTargetIcon(targetPanel);
+        targetPanel.localPosition = localPosition;
         FillSmallLevelList();
     }
 
@@ -436,7 +436,7 @@ public class ItemSourceScreen : BaseUI
         QuaAndIconAttach component = tran.FindChild(UINameConst.lb_icon).GetComponent<QuaAndIconAttach>();
         component.SetScreenSourceType(SCREEN_TYPE.SST_ITEM_SOURCE);
         component.Init(mTargetType, mTargetId, QuaAndIconAttach.CheckType.PREVIEW);
-        QMUILabelExtend component2 = tran.FindChild(UINameConst.lb_source_target_name).GetComponent<QMUILabelExtend>();
+        QMUILabelExtend nameLabel = tran.FindChild(UINameConst.lb_source_target_name).GetComponent<QMUILabelExtend>();
         int num = 0;
         LocalizedText2 qString = null;
         switch (mTargetType)
@@ -446,8 +446,8 @@ public class ItemSourceScreen : BaseUI
                     PropConfig propConfig = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(mTargetId);
                     ColorTag fontColorByQuality = QMNGUITools.GetFontColorByQuality(propConfig.Quality);
                     qString = new LocalizedText2(propConfig.NameId, fontColorByQuality);
-                    component2.SetText(qString);
-                    component2.effectColor = QMNGUITools.GetEquipQualityEffectColor(propConfig.Quality);
+                    nameLabel.SetText(qString);
+                    nameLabel.effectColor = QMNGUITools.GetEquipQualityEffectColor(propConfig.Quality);
                     num = GameContext.GetInstance().GetPlayerData().GetItemNumInPack(mTargetId);
                     break;
                 }
@@ -455,8 +455,8 @@ public class ItemSourceScreen : BaseUI
                 {
                     EquipConfig equipmentConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(mTargetId);
                     qString = new LocalizedText2(equipmentConfig.Name, QMNGUITools.GetFontColorByQuality(equipmentConfig.Quality));
-                    component2.SetText(qString);
-                    component2.effectColor = QMNGUITools.GetEquipQualityEffectColor(equipmentConfig.Quality);
+                    nameLabel.SetText(qString);
+                    nameLabel.effectColor = QMNGUITools.GetEquipQualityEffectColor(equipmentConfig.Quality);
                     num = GameContext.GetInstance().GetPlayerData().GetItemNumInPack(mTargetId);
                     break;
                 }
@@ -464,8 +464,8 @@ public class ItemSourceScreen : BaseUI
                 {
                     HeroConfig heroConfig = QMConfigCenter.Instance.HeroConfigManager.GetHeroConfig(mTargetId);
                     qString = new LocalizedText2(heroConfig.SoldierNameID, QMNGUITools.GetFontColorByHeroQuality(heroConfig.Quality));
-                    component2.SetText(qString);
-                    component2.effectColor = QMNGUITools.GetHeroQualityEffectColor(heroConfig.Quality);
+                    nameLabel.SetText(qString);
+                    nameLabel.effectColor = QMNGUITools.GetHeroQualityEffectColor(heroConfig.Quality);
                     // Both branches show 1, so a hero target always displays a count of 1 whether
                     // or not a hero was passed in.
                     if (mSoldier != null)
@@ -517,10 +517,10 @@ public class ItemSourceScreen : BaseUI
         }
         for (int k = 0; k < GameContext.GetInstance().GetPlayerData().GetCachedTeam().Count; k++)
         {
-            int item2 = GameContext.GetInstance().GetPlayerData().GetCachedTeam()[k];
-            if (list.Contains(item2))
+            int item = GameContext.GetInstance().GetPlayerData().GetCachedTeam()[k];
+            if (list.Contains(item))
             {
-                list.Remove(item2);
+                list.Remove(item);
             }
         }
         return list.Count;
@@ -540,17 +540,17 @@ public class ItemSourceScreen : BaseUI
             UnityEngine.Object.DestroyImmediate(component);
         }
         mSourceItemList = GameUtility.GetOrCreateChildObjects(mTable, mSourceSmallLevelList.Count);
-        UITable component2 = mTable.GetComponent<UITable>();
+        UITable table = mTable.GetComponent<UITable>();
         // Rows are filled in the reposition callback because their order is only known after
         // UITable has laid them out.
-        component2.onReposition = OnSourceItemListReposition;
-        component2.Reposition();
-        Transform transform2 = transform.FindChild(UINameConst.lblInfo);
+        table.onReposition = OnSourceItemListReposition;
+        table.Reposition();
+        Transform infoLabel = transform.FindChild(UINameConst.lblInfo);
         // With no stage sources the info label lists the text sources one per line, or falls back
         // to text 200057 when there are none either; text stays null until the first append.
         if (mSourceSmallLevelList.Count == 0)
         {
-            transform2.gameObject.SetActive(true);
+            infoLabel.gameObject.SetActive(true);
             string text = null;
             for (int i = 0; i < mSourceTextIdList.Count; i++)
             {
@@ -561,11 +561,11 @@ public class ItemSourceScreen : BaseUI
             {
                 text = LocalizedText2.GetTextByIdColored(200057, ColorTag.Tone9);
             }
-            transform2.GetComponent<QMUILabelExtend>().SetText(text);
+            infoLabel.GetComponent<QMUILabelExtend>().SetText(text);
         }
         else
         {
-            transform2.gameObject.SetActive(false);
+            infoLabel.gameObject.SetActive(false);
         }
     }
 
@@ -629,8 +629,8 @@ public class ItemSourceScreen : BaseUI
             qString = new LocalizedText2(202043, ColorTag.Tone1, chineseNumByIndex, LocalizedText2.GetTextByIdColored(bigLevelConfByID.iINameID, ColorTag.Tone1));
             // Attempts left is the group's configured count minus those used; with no group
             // progress the full count is shown, and 0 is shown in a different colour.
-            int num2 = (smallLevelGroupInfo != null) ? (smallLevelGroupConfig.iDareCount - smallLevelGroupInfo.DareCount) : smallLevelGroupConfig.iDareCount;
-            qString += new LocalizedText2("  " + num2, (num2 != 0) ? ColorTag.Tone23 : ColorTag.Tone33) + new LocalizedText2("/" + smallLevelGroupConfig.iDareCount + ChineseTextConst.Kuo_Hao_Right, ColorTag.Tone1);
+            int daresLeft = (smallLevelGroupInfo != null) ? (smallLevelGroupConfig.iDareCount - smallLevelGroupInfo.DareCount) : smallLevelGroupConfig.iDareCount;
+            qString += new LocalizedText2("  " + daresLeft, (daresLeft != 0) ? ColorTag.Tone23 : ColorTag.Tone33) + new LocalizedText2("/" + smallLevelGroupConfig.iDareCount + ChineseTextConst.Kuo_Hao_Right, ColorTag.Tone1);
             int indexBySmallLevel = QMConfigCenter.Instance.SmallLevelConfigManager.GetIndexBySmallLevel(smallLevelId);
             qString2 = new LocalizedText2((indexBySmallLevel + 1) + ChineseTextConst.No, ColorTag.Tone9);
             qString2 += new LocalizedText2(smallLevelConfByID.iINameID, ColorTag.Tone9);

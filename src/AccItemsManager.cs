@@ -37,19 +37,19 @@ public class AccItemsManager : MonoBehaviour
     {
         this.mItems.Clear();
         int count = this.mAccDatas.Count;
-        int num2 = this.mTable.childCount;
-        if (count > num2)
+        int childCount = this.mTable.childCount;
+        if (count > childCount)
         {
-            for (int j = 0; j < (count - num2); j++)
+            for (int j = 0; j < (count - childCount); j++)
             {
-                GameObject obj2 = UnityMiddleWare.InstantiateGameObject(this.mItemDemo);
-                obj2.transform.parent = this.mTable;
-                obj2.transform.localPosition = Vector3.zero;
-                obj2.transform.localScale = Vector3.one;
+                GameObject obj = UnityMiddleWare.InstantiateGameObject(this.mItemDemo);
+                obj.transform.parent = this.mTable;
+                obj.transform.localPosition = Vector3.zero;
+                obj.transform.localScale = Vector3.one;
             }
         }
-        num2 = this.mTable.childCount;
-        for (int i = 0; i < num2; i++)
+        childCount = this.mTable.childCount;
+        for (int i = 0; i < childCount; i++)
         {
             Transform child = this.mTable.GetChild(i);
             if (i >= count)
@@ -165,8 +165,8 @@ public class AccItemsManager : MonoBehaviour
             }
             else if (SnatchState.CurSelectedTag() == GameConfig.QMEquipmentSubType.ACCESSORY_OTHER)
             {
-                List<int> list2 = SnatchState.GetEquipIdsByTag(GameConfig.QMEquipmentSubType.ACCESSORY_OTHER);
-                SnatchState.SelectedAcc(AccData.CreateData(ECONOMY_RESOURCE_TYPE.ACCESSORY, list2[0]));
+                List<int> list = SnatchState.GetEquipIdsByTag(GameConfig.QMEquipmentSubType.ACCESSORY_OTHER);
+                SnatchState.SelectedAcc(AccData.CreateData(ECONOMY_RESOURCE_TYPE.ACCESSORY, list[0]));
             }
         }
     }
@@ -261,11 +261,11 @@ public class AccItemsManager : MonoBehaviour
         }
         // Composable chips are added after the tab's accessories, so they always appear at the end
         // of the list.
-        List<int> list2 = SnatchState.GetComposableProps();
-        for (int j = 0; j < list2.Count; j++)
+        List<int> chipIds = SnatchState.GetComposableProps();
+        for (int j = 0; j < chipIds.Count; j++)
         {
-            AccData data2 = AccData.CreateData(ECONOMY_RESOURCE_TYPE.ACCESSORY_CHIP, list2[j]);
-            this.mAccDatas.Add(data2);
+            AccData chipData = AccData.CreateData(ECONOMY_RESOURCE_TYPE.ACCESSORY_CHIP, chipIds[j]);
+            this.mAccDatas.Add(chipData);
         }
         this.CreateFittedAmountItems();
         // The callback is set before Reposition so the layout triggers DoOnRepose.

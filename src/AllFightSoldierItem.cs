@@ -56,34 +56,34 @@ public class AllFightSoldierItem : MonoBehaviour
 	{
 		Transform transform = mTran.FindChild(EncodedStringCache.GetPathCard());
 		UISprite component = transform.FindChild(EncodedStringCache.GetPathCardBack()).GetComponent<UISprite>();
-		Transform transform2 = transform.FindChild(EncodedStringCache.GetPathCharacterInfo());
-		Transform transform3 = transform.FindChild(EncodedStringCache.GetPathNullCharacterInfo());
+		Transform characterInfo = transform.FindChild(EncodedStringCache.GetPathCharacterInfo());
+		Transform emptyInfo = transform.FindChild(EncodedStringCache.GetPathNullCharacterInfo());
 		if (mSoldier != null)
 		{
-			transform2.gameObject.SetActive(true);
-			transform3.gameObject.SetActive(false);
+			characterInfo.gameObject.SetActive(true);
+			emptyInfo.gameObject.SetActive(false);
 			int iHero_quality = QMConfigCenter.Instance.HeroUnlockManager.GetHeroUnlockConf(mSoldier.ConfigId()).iHero_quality;
 			QMNGUITools.SetHeroBackByQuality(component, ConfigTypeConverter.ConvertHeroQuality(iHero_quality));
 			string iconName = mSoldier.Config().IconName;
-			transform2.FindChild(EncodedStringCache.GetPathCharacterIcon()).GetComponent<QMUITextureLoader>().StartLoad(ResourceType.TextureDetail, iconName, ResourceType.TextureDetail, EncodedStringCache.GetBackupCharacterIcon());
-			transform2.FindChild(EncodedStringCache.GetPathCharacterLevel()).GetComponent<UISpriteNumberGroup>().Text = mSoldier.Level().ToString();
-			Transform transform4 = transform2.FindChild(EncodedStringCache.GetPathReinforcedInfo());
+			characterInfo.FindChild(EncodedStringCache.GetPathCharacterIcon()).GetComponent<QMUITextureLoader>().StartLoad(ResourceType.TextureDetail, iconName, ResourceType.TextureDetail, EncodedStringCache.GetBackupCharacterIcon());
+			characterInfo.FindChild(EncodedStringCache.GetPathCharacterLevel()).GetComponent<UISpriteNumberGroup>().Text = mSoldier.Level().ToString();
+			Transform reinforcedInfo = characterInfo.FindChild(EncodedStringCache.GetPathReinforcedInfo());
 			if (mSoldier.DegreeStage() == 0)
 			{
-				transform4.gameObject.SetActive(false);
+				reinforcedInfo.gameObject.SetActive(false);
 			}
 			else
 			{
-				transform4.gameObject.SetActive(true);
-				transform4.FindChild(EncodedStringCache.GetPathLabel()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(EncodedStringCache.GetReinforcedPrefix() + mSoldier.DegreeStage(), ColorTag.Tone23));
+				reinforcedInfo.gameObject.SetActive(true);
+				reinforcedInfo.FindChild(EncodedStringCache.GetPathLabel()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(EncodedStringCache.GetReinforcedPrefix() + mSoldier.DegreeStage(), ColorTag.Tone23));
 			}
-			transform2.FindChild(EncodedStringCache.GetPathStarInfo()).GetComponent<QMShowStarLevel>().ShowStarsByAmount(mSoldier.Star());
-			transform2.FindChild(EncodedStringCache.GetPathCharacterCamp()).GetComponent<HeroDegreeSign>().Init(mSoldier.DegreeStage());
+			characterInfo.FindChild(EncodedStringCache.GetPathStarInfo()).GetComponent<QMShowStarLevel>().ShowStarsByAmount(mSoldier.Star());
+			characterInfo.FindChild(EncodedStringCache.GetPathCharacterCamp()).GetComponent<HeroDegreeSign>().Init(mSoldier.DegreeStage());
 		}
 		else
 		{
-			transform2.gameObject.SetActive(false);
-			transform3.gameObject.SetActive(true);
+			characterInfo.gameObject.SetActive(false);
+			emptyInfo.gameObject.SetActive(true);
 			// An empty slot always uses the purple quality background.
 			component.spriteName = EncodedStringCache.GetHeroQualityPurple();
 		}

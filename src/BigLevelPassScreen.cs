@@ -83,18 +83,18 @@ public class BigLevelPassScreen : BaseUI
         QMUILabelExtend labelS = tran.FindChild(EncodedStringCache.Hm()).GetComponent<QMUILabelExtend>();
 
         QMBigLevelConfig bl = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(GameContext.q().x());
-        string str1 = string.Empty;
+        string currentLevelText = string.Empty;
         if (bl != null)
         {
-            str1 = LocalizedText2.GetTextByIdColoredFormat(202225, ColorTag.Tone1, new object[] { LocalizedText2.GetTextByIdColored(bl.iINameID, ColorTag.Tone9) });
+            currentLevelText = LocalizedText2.GetTextByIdColoredFormat(202225, ColorTag.Tone1, new object[] { LocalizedText2.GetTextByIdColored(bl.iINameID, ColorTag.Tone9) });
         }
         else
         {
             UnityMiddleWare.LogError(EncodedStringCache.aPJ() + GameContext.q().x());
         }
-        labelC.SetText(str1);
+        labelC.SetText(currentLevelText);
 
-        string str2 = string.Empty;
+        string trialLevelText = string.Empty;
         // With no unpassed trial chapter the popup closes at once, leaving the second and third
         // labels unset.
         LevelProgress.BigLevelInfo passinfo = GameContext.q().v().G().GetUnpassedTrialBigLevel();
@@ -106,13 +106,13 @@ public class BigLevelPassScreen : BaseUI
         bl = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID((int)passinfo.BigLevelID);
         if (bl != null)
         {
-            str2 = LocalizedText2.GetTextByIdColoredFormat(202226, ColorTag.Tone1, new object[] { LocalizedText2.GetTextByIdColored(bl.iINameID, ColorTag.Tone9) });
+            trialLevelText = LocalizedText2.GetTextByIdColoredFormat(202226, ColorTag.Tone1, new object[] { LocalizedText2.GetTextByIdColored(bl.iINameID, ColorTag.Tone9) });
         }
         else
         {
             UnityMiddleWare.LogError(EncodedStringCache.aPj() + passinfo.BigLevelID);
         }
-        labelH.SetText(str2);
+        labelH.SetText(trialLevelText);
         labelS.SetText(202228, ColorTag.Tone24);
     }
 

@@ -266,7 +266,7 @@ public class ChestBuyScreen : MonoBehaviour
         // 获取配置信息
         PropConfig prop_config = QMConfigCenter.Instance.PropConfigManager.GetPropConfig( m_chest_configs.iActualItemID );
         // 提示文本
-        LocalizedText2 text1 = new LocalizedText2( 202155, ColorTag.Tone1);
+        LocalizedText2 intro_head = new LocalizedText2( 202155, ColorTag.Tone1);
         // 宝箱的名称
         string chest_name = LocalizedText2.GetTextById( m_chest_configs.iGoodsName);
         // 从配置中心获取该宝箱的品质信息
@@ -276,9 +276,9 @@ public class ChestBuyScreen : MonoBehaviour
         // 获取宝箱的名字的颜色
         LocalizedText2 chest_name_tmp = new LocalizedText2( m_chest_configs.iGoodsName, descript_textcolor);
         // 拼接正确的内容显示出来
-        LocalizedText2 text2 = new LocalizedText2( 202156);
+        LocalizedText2 intro_tail = new LocalizedText2( 202156);
         
-        m_introduction.SetText( text1 + chest_name_tmp + text2 );
+        m_introduction.SetText( intro_head + chest_name_tmp + intro_tail );
         m_total_num = 1 ;
         // The per-chest price for gold and silver is the tier price of the next purchase. Other
         // goods use the fixed original price.

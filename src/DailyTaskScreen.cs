@@ -247,7 +247,7 @@ public partial class DailyTaskScreen : BaseUI
 				num++;
 			}
 		}
-		int num2 = 0;
+		int dayTaskCount = 0;
 		for (int j = 0; j < mDailyTaskStatusList.Count; j++)
 		{
 			if (mDailyTaskStatusList[j].TaskKind == TaskStatusType.DAY)
@@ -256,11 +256,11 @@ public partial class DailyTaskScreen : BaseUI
 				{
 					num++;
 				}
-				num2++;
+				dayTaskCount++;
 			}
 		}
 		LocalizedText2 content = new LocalizedText2(num + EncodedStringCache.GetString46(), ColorTag.Tone1);
-		content += new LocalizedText2("" + (mDailyTaskList.Count + num2), ColorTag.Tone1);
+		content += new LocalizedText2("" + (mDailyTaskList.Count + dayTaskCount), ColorTag.Tone1);
 		transform.FindChild(EncodedStringCache.GetString338()).GetComponent<QMUILabelExtend>().SetText(content);
 		transform.FindChild(EncodedStringCache.GetPathLabel()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(135580, ColorTag.Tone23));
 	}
@@ -456,10 +456,10 @@ public partial class DailyTaskScreen : BaseUI
 		text = text.Replace(EncodedStringCache.GetString223(), EncodedStringCache.GetBigBracketStart());
 		text = text.Replace(EncodedStringCache.GetArrayBracketStart(), EncodedStringCache.GetBracketStart());
 		text = text.Replace(EncodedStringCache.GetArrayBracketEnd(), EncodedStringCache.GetBigBracketEnd());
-		string text2 = new LocalizedText2(EncodedStringCache.GetColon() + count, ColorTag.Tone14).GetText();
-		string text3 = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(15361);
-		text3 = new LocalizedText2(text3, ColorTag.Tone14).GetText();
-		string content = text3 + text + text2;
+		string countText = new LocalizedText2(EncodedStringCache.GetColon() + count, ColorTag.Tone14).GetText();
+		string prefix = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(15361);
+		prefix = new LocalizedText2(prefix, ColorTag.Tone14).GetText();
+		string content = prefix + text + countText;
 		LocalizedText2 result = new LocalizedText2(content);
 		return result;
 	}

@@ -82,10 +82,10 @@ public class FightHudPVPMode : FightHUD
     private void SetTimePosition()
     {
         Transform transform = m_trans.FindChild("BTN_Pause");
-        Transform transform2 = m_trans.FindChild("Group_bar");
-        if (!(transform == null) && !(transform2 == null))
+        Transform groupBar = m_trans.FindChild("Group_bar");
+        if (!(transform == null) && !(groupBar == null))
         {
-            Vector3 position = transform2.localPosition;
+            Vector3 position = groupBar.localPosition;
             if (GameContext.Instance().CurModuleType() == ElementType.Submenu)
             {
                 transform.gameObject.SetActive(true);
@@ -98,7 +98,7 @@ public class FightHudPVPMode : FightHUD
                 position.x = -140f;
             }
 
-            transform2.localPosition = position;
+            groupBar.localPosition = position;
         }
     }
 

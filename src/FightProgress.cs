@@ -89,9 +89,9 @@ public class FightProgress : MonoBehaviour
         for (int i = 1; i < maxWave; i++)
         {
             int monsterCountByLevelID = MonsterWaveManager.GetInstance().GetWaveMonsterCount(GameContext.Instance().LevelId, i);
-            float num2 = 1f * monsterCountByLevelID / m_total_monster_count;
-            float num3 = m_prosseceLength * num2;
-            num = (int)(num - num3);
+            float waveShare = 1f * monsterCountByLevelID / m_total_monster_count;
+            float waveLength = m_prosseceLength * waveShare;
+            num = (int)(num - waveLength);
             num = Mathf.Max(b, num);
             m_list_posX.Add(num);
         }

@@ -38,10 +38,10 @@ public class HandBookItems : MonoBehaviour
 		// no earlier tap the default type is HEROS with a null hero.
 		if (int.TryParse(text, out num))
 		{
-			string text2 = base.transform.Find("type").GetComponent<QMUILabelExtend>().GetText();
+			string typeText = base.transform.Find("type").GetComponent<QMUILabelExtend>().GetText();
 			// The type label is compared with the localized hero system name, so a change in
 			// translation breaks hero detection.
-			if (text2.Equals(QMLanguageTools.GetGameSystemName(SystemName.HERO)))
+			if (typeText.Equals(QMLanguageTools.GetGameSystemName(SystemName.HERO)))
 			{
 				this.mCurrent_type = CURRENT_TYPE.HEROS;
 				this.soldier = new Hero(num);

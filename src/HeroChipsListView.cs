@@ -113,11 +113,11 @@ public class HeroChipsListView : MonoBehaviour
                     }
                     Hero soldierInfo = GameContext.Get_Instance().DataManager_UserData().Get_Hero(info.stOneHeroInfo.iHeroIndex);
                     RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_TYPE_INVALID_VALUE, SCREEN_TYPE.SCREEN_TYPE_HEROJOINSCREEN);
-                    GameObject obj2 = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_TYPE_HEROJOINSCREEN);
+                    GameObject joinScreenObject = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_TYPE_HEROJOINSCREEN);
 
-                    if (obj2 != null)
+                    if (joinScreenObject != null)
                     {
-                        obj2.GetComponent<HeroJoinScreen>().InitComposeSoldier(soldierInfo);
+                        joinScreenObject.GetComponent<HeroJoinScreen>().InitComposeSoldier(soldierInfo);
                     }
                 }
             }

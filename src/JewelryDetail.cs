@@ -218,11 +218,11 @@ public class JewelryDetail : BaseUI
                 textId = 134810;
             }
             mainProp.FindChild(ProtoTable.ItemName.STRING_DESURCE).gameObject.SetActive(true);
-            LocalizedText2 str1 = new LocalizedText2(textId, ColorTag.DefaultNoticeText);
+            LocalizedText2 description = new LocalizedText2(textId, ColorTag.DefaultNoticeText);
             // The value shown after the description is read from the config's OfferExperience
             // field.
-            str1 += new LocalizedText2(ProtoTable.ItemName.STRING_ADD + m_jewelry_conf.ObtainedTime().OfferExperience.ToString(), ColorTag.DefaultNoticeText);
-            mainProp.FindChild(ProtoTable.ItemName.STRING_DESURCE).GetComponent<QMUILabelExtend>().SetText(str1);
+            description += new LocalizedText2(ProtoTable.ItemName.STRING_ADD + m_jewelry_conf.ObtainedTime().OfferExperience.ToString(), ColorTag.DefaultNoticeText);
+            mainProp.FindChild(ProtoTable.ItemName.STRING_DESURCE).GetComponent<QMUILabelExtend>().SetText(description);
         }
         else
         {
@@ -262,20 +262,20 @@ public class JewelryDetail : BaseUI
             growProp.FindChild(ProtoTable.ItemName.STRING_TITLE).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(13483, ColorTag.Tone7));
             Transform attri1 = growProp.FindChild(ProtoTable.ItemName.STRING_ATTRIBUTE);
             var type = config.GrowAttributeType;
-            object value1 = null;
+            object growValue = null;
             // Percent values are stored in thousandths, so a config value of 150 is passed on as
             // 0.15.
             if (config.GrowAttibuteIsPercent)
             {
-                value1 = new TupleClass<float>(config.GrowAttributeValue * 1.0f / 1000);
+                growValue = new TupleClass<float>(config.GrowAttributeValue * 1.0f / 1000);
             }
             else
             {
-                value1 = new TupleClass<int>(config.GrowAttributeValue);
+                growValue = new TupleClass<int>(config.GrowAttributeValue);
             }
-            string[] str1 = m_jewelry_conf.BuildAttrTexts(m_jewelry_conf.CreateAttrInfo(type, value1), null, true);
-            attri1.FindChild(ProtoTable.ItemName.STRING_PROPERTY_NAME).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(str1[0], ColorTag.DefaultNoticeText));
-            attri1.FindChild(EncodedStringCache.GetString338()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(ProtoTable.ItemName.STRING_ADD + str1[1], ColorTag.DefaultNoticeText));
+            string[] growTexts = m_jewelry_conf.BuildAttrTexts(m_jewelry_conf.CreateAttrInfo(type, growValue), null, true);
+            attri1.FindChild(ProtoTable.ItemName.STRING_PROPERTY_NAME).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(growTexts[0], ColorTag.DefaultNoticeText));
+            attri1.FindChild(EncodedStringCache.GetString338()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(ProtoTable.ItemName.STRING_ADD + growTexts[1], ColorTag.DefaultNoticeText));
 
             strengthenProp.FindChild(ProtoTable.ItemName.STRING_TITLE).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(13484, ColorTag.Tone7));
             // The list holds the bonuses already unlocked at the current level, plus the next
@@ -457,14 +457,14 @@ public class JewelryDetail : BaseUI
         {
             buffer = ColorTag.Tone21;
         }
-        LocalizedText2 text1 = new LocalizedText2( ProtoTable.ItemName.STRING_ADD+ str[1], buffer);
+        LocalizedText2 valueText = new LocalizedText2( ProtoTable.ItemName.STRING_ADD+ str[1], buffer);
        
         if (jconfig.UnLockLevel> ((EquipmentBase)m_jewelry_conf).GetLevel())
             itemTrans.FindChild(ProtoTable.ItemName.STRING_PROPERTY_NAME).GetComponent<QMUILabelExtend>().SetText(LocalizedText2.ApplyColor(TextFormatter.FormatParams(LocalizedText2.GetTextById(200025), new object[] { jconfig.UnLockLevel }), ColorTag.Tone21));
         else
             itemTrans.FindChild(ProtoTable.ItemName.STRING_PROPERTY_NAME).GetComponent<QMUILabelExtend>().SetText(LocalizedText2.ApplyColor(TextFormatter.FormatParams(LocalizedText2.GetTextById(200025), new object[] { jconfig.UnLockLevel }), ColorTag.Tone11));
 
-        itemTrans.FindChild(EncodedStringCache.GetString338()).GetComponent<QMUILabelExtend>().SetText(text1);
+        itemTrans.FindChild(EncodedStringCache.GetString338()).GetComponent<QMUILabelExtend>().SetText(valueText);
         itemTrans.FindChild(ProtoTable.ItemName.STRING_BACKGROUND).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(str[0], buffer));
         
         // The background is shown on every other row, starting with the second row (index 1), to

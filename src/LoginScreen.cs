@@ -529,19 +529,19 @@ public class LoginScreen : BaseLogin
 			string text = componentInChildren.text;
 			if (this.CheckAccount(text))
 			{
-				UIInput componentInChildren2 = this.m_register_panel.Find("Input_Pwd").gameObject.GetComponentInChildren<UIInput>();
-				UIInput componentInChildren3 = this.m_register_panel.Find("Input_PwdConfirm").gameObject.GetComponentInChildren<UIInput>();
-				string text2 = componentInChildren2.text;
-				string text3 = componentInChildren3.text;
-				if (text2 == text3)
+				UIInput passwordInput = this.m_register_panel.Find("Input_Pwd").gameObject.GetComponentInChildren<UIInput>();
+				UIInput confirmInput = this.m_register_panel.Find("Input_PwdConfirm").gameObject.GetComponentInChildren<UIInput>();
+				string password = passwordInput.text;
+				string confirmPassword = confirmInput.text;
+				if (password == confirmPassword)
 				{
-					if (!string.IsNullOrEmpty(text2))
+					if (!string.IsNullOrEmpty(password))
 					{
 						component.SetText(new LocalizedText2());
 						GameContext.GetInstance().SetLocalAccount(text);
-						GameContext.GetInstance().SetPassword(text2);
+						GameContext.GetInstance().SetPassword(password);
 						enAccountType default_ACCOUNT_TYPE = DEFAULT_ACCOUNT_TYPE;
-						RegAccountRequest.SendRegAccount(enAddAccountType.NORMAL, text, text2, default_ACCOUNT_TYPE);
+						RegAccountRequest.SendRegAccount(enAddAccountType.NORMAL, text, password, default_ACCOUNT_TYPE);
 					}
 					else
 					{

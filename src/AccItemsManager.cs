@@ -175,7 +175,7 @@ public class AccItemsManager : MonoBehaviour
     {
         if (b)
         {
-            this.mVUiCam.eventReceiverMask = (LayerMask) (((int) 1) << LayerMask.NameToLayer(EncodedStringCache.GetString128()));
+            this.mVUiCam.eventReceiverMask = (LayerMask) (1 << LayerMask.NameToLayer(EncodedStringCache.GetString128()));
         }
         else
         {

@@ -117,7 +117,7 @@ public class ActivityNormalItem : MonoBehaviour
             {
                 // Only the tier the server marks as next shows live progress; the others show the
                 // not-taken text.
-                if (mActivityRewardData.GetRewardId() == ((NextRewardActivity)(object)mActivityData).GetNextRewardIndex())
+                if (mActivityRewardData.GetRewardId() == ((NextRewardActivity)mActivityData).GetNextRewardIndex())
                     curValue = new LocalizedText2(mActivityRewardData.GetProgressValue().ToString(), ColorTag.Tone33);
                 else
                     curValue = new LocalizedText2(ActivityCommonDefine.TextNotTake, ColorTag.Tone33);

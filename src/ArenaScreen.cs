@@ -216,7 +216,7 @@ public class ArenaScreen : PopRegisteredInScreenType
     private IEnumerator ShowFormation()
     {
         // Waits one frame before reading the PVP formation.
-        yield return (int)0;
+        yield return 0;
         Hero soldier;
         FormationSlot fightSoldierIndex;
 

@@ -151,7 +151,7 @@ public class GuildStoreScreen : BaseUI
     void OnCloseBtnClick(GameObject go)
     {
         //大红点解决，查看则取消红点
-        PlayerPrefs.SetInt(GameContext.GetInstance().GetRoleData().GetPlayerId().ToString() + Tags.GUILD_STORE_REMIND, (int)(0));
+        PlayerPrefs.SetInt(GameContext.GetInstance().GetRoleData().GetPlayerId().ToString() + Tags.GUILD_STORE_REMIND, 0);
         RedPointManager.RefreshNotice(RedPointManager.NoticeType.GUILD_SHOP);
         // Moves the goods camera back to its start so the list opens at the top next time.
         mGuildStoreGoodsList.Reset();

@@ -76,7 +76,7 @@ public class JewelryItem : MonoBehaviour
         mTran.FindChild("equipBg/equipBgCent").GetComponent<UISprite>().spriteName = ImageName.HeroPanel_EquipSelect;
 
         mTran.FindChild("equipBg/equipBgCent/icon/iconLableBg/iconLable").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(15254, ColorTag.Tone1));
-        mTran.FindChild("equipBg/equipBgCent/icon/iconLableBg/iconLable").GetComponent<QMUILabelExtend>().effectColor = new Color32((byte)23, (byte)72, (byte)42, (byte)255);
+        mTran.FindChild("equipBg/equipBgCent/icon/iconLableBg/iconLable").GetComponent<QMUILabelExtend>().effectColor = new Color32(23, 72, 42, 255);
 
         ColorTag color = QMNGUITools.GetFontColorByQuality(mEquip.GetQuality());
 

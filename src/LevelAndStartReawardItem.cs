@@ -189,7 +189,7 @@ public class LevelAndStartReawardItem : MonoBehaviour
             PropConfig pConfig = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(m_box.Items[index - 1].iItemId);
             return QMNGUITools.GetEquipQualityEffectColor(pConfig.Quality);
         }
-        return new Color32((byte)57, (byte)41, (byte)27, (byte)255);
+        return new Color32(57, 41, 27, 255);
     }
 
     private void OnPullClick(GameObject go)

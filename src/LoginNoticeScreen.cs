@@ -547,7 +547,7 @@ public class LoginNoticeScreen : BaseUI
                     {
                         // Diamond double also needs the timed activity to be active. An entry that
                         // exists but is inactive shows the same notice 29004 as a missing one.
-                        TimedActivity ds = (TimedActivity)(object)ActivityStatus;
+                        TimedActivity ds = (TimedActivity)ActivityStatus;
                         if (ds.IsActive())
                         {
                             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.UINON_COMPONENT_FLOAT_SCREEN, SCREEN_TYPE.DAILYACTIVITY);

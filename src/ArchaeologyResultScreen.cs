@@ -577,7 +577,7 @@ public class ArchaeologyResultScreen : BaseUI
                 free.SetActive(false);
 
                 hignContinue.transform.FindChild("Label").GetComponent<QMUILabelExtend>().SetText(13232, ColorTag.Tone1);
-                QMRecruitHeroConfig diamondRecruit2 = QMConfigCenter.Instance.RecruitHeroConfigManager.GetRecruitHeroConfigByType(QMExtractHeroType.QMEXTRACTHERO_ORANGE);
+                QMRecruitHeroConfig orangeRecruit = QMConfigCenter.Instance.RecruitHeroConfigManager.GetRecruitHeroConfigByType(QMExtractHeroType.QMEXTRACTHERO_ORANGE);
                 int costAmont = 0;
                 if (mType == JoinScreentype.ARCHAEOLOGY_ONECE)
                 {
@@ -587,8 +587,8 @@ public class ArchaeologyResultScreen : BaseUI
                 }
                 else
                 {
-                    SetConsumeIcon(hignContinue.transform.FindChild("cost_coin").GetComponent<UISprite>(), (enResourceType)diamondRecruit2.iConsume_type);
-                    costAmont = diamondRecruit2.iConsume_Count;
+                    SetConsumeIcon(hignContinue.transform.FindChild("cost_coin").GetComponent<UISprite>(), (enResourceType)orangeRecruit.iConsume_type);
+                    costAmont = orangeRecruit.iConsume_Count;
                 }
                 hignContinue.transform.FindChild("cost_num").GetComponent<QMUILabelExtend>().SetText(LocalizedText2.ApplyColor(costAmont.ToString(), ColorTag.Tone1));
 
@@ -630,7 +630,7 @@ public class ArchaeologyResultScreen : BaseUI
                     int diamondRecruitCount = GameContext.GetInstance().GetCurrentRole().GetQuestHeroCount();
                     // Same countdown as in the list view. It shows a dedicated text when exactly
                     // one draw remains.
-                    int needCount = diamondRecruit2.iTrigger_Reward_Times - diamondRecruitCount % diamondRecruit2.iTrigger_Reward_Times;
+                    int needCount = orangeRecruit.iTrigger_Reward_Times - diamondRecruitCount % orangeRecruit.iTrigger_Reward_Times;
                     string tip = string.Empty;
                     if (needCount == 1)
                     {

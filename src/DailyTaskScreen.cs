@@ -164,9 +164,9 @@ public partial class DailyTaskScreen : BaseUI
 	private TupleStruct<bool, bool> GetEnergyAddStatus()
 	{
 		TupleStruct<bool, bool> result = new TupleStruct<bool, bool>(false, false);
-		GameConfig.QMGetEnergyConfig getEnergyConfig = QMConfigCenter.Instance.GetEnergyConfigMgr.GetGetEnergyConfig(GameConfig.QMDailyGetEnergyType.DAILY_GET_ENERGY_TYPE_0);
-		GameConfig.QMGetEnergyConfig getEnergyConfig2 = QMConfigCenter.Instance.GetEnergyConfigMgr.GetGetEnergyConfig(GameConfig.QMDailyGetEnergyType.DAILY_GET_ENERGY_TYPE_1);
-		GameConfig.QMGetEnergyConfig getEnergyConfig3 = QMConfigCenter.Instance.GetEnergyConfigMgr.GetGetEnergyConfig(GameConfig.QMDailyGetEnergyType.DAILY_GET_ENERGY_TYPE_3);
+		GameConfig.QMGetEnergyConfig morningConfig = QMConfigCenter.Instance.GetEnergyConfigMgr.GetGetEnergyConfig(GameConfig.QMDailyGetEnergyType.DAILY_GET_ENERGY_TYPE_0);
+		GameConfig.QMGetEnergyConfig noonConfig = QMConfigCenter.Instance.GetEnergyConfigMgr.GetGetEnergyConfig(GameConfig.QMDailyGetEnergyType.DAILY_GET_ENERGY_TYPE_1);
+		GameConfig.QMGetEnergyConfig eveningConfig = QMConfigCenter.Instance.GetEnergyConfigMgr.GetGetEnergyConfig(GameConfig.QMDailyGetEnergyType.DAILY_GET_ENERGY_TYPE_3);
 		int currentSecond = GameUtility.GetServerSecondOfDay();
 		int newDaySecond = GameUtility.ParseTriggerTimeSeconds(EncodedStringCache.GetEnergyNewDayTime());
 		// The windows are assumed to fall in the order type 0, type 1, type 3 after the new-day
@@ -175,27 +175,27 @@ public partial class DailyTaskScreen : BaseUI
 		{
 			result = new TupleStruct<bool, bool>(true, true);
 		}
-		else if (currentSecond >= newDaySecond && currentSecond < getEnergyConfig.iStartTime)
+		else if (currentSecond >= newDaySecond && currentSecond < morningConfig.iStartTime)
 		{
 			result = new TupleStruct<bool, bool>(false, false);
 		}
-		else if (currentSecond >= getEnergyConfig.iStartTime && currentSecond <= getEnergyConfig.iEndTime)
+		else if (currentSecond >= morningConfig.iStartTime && currentSecond <= morningConfig.iEndTime)
 		{
 			result = new TupleStruct<bool, bool>(GameContext.GetInstance().GetPlayerData().GetDailyEnergyMorningGoTimes() == 0, false);
 		}
-		else if (currentSecond > getEnergyConfig.iEndTime && currentSecond < getEnergyConfig2.iStartTime)
+		else if (currentSecond > morningConfig.iEndTime && currentSecond < noonConfig.iStartTime)
 		{
 			result = new TupleStruct<bool, bool>(false, false);
 		}
-		else if (currentSecond >= getEnergyConfig2.iStartTime && currentSecond <= getEnergyConfig2.iEndTime)
+		else if (currentSecond >= noonConfig.iStartTime && currentSecond <= noonConfig.iEndTime)
 		{
 			result = new TupleStruct<bool, bool>(GameContext.GetInstance().GetPlayerData().GetDailyEnergyNoonGoTimes() == 0, false);
 		}
-		else if (currentSecond > getEnergyConfig2.iEndTime && currentSecond < getEnergyConfig3.iStartTime)
+		else if (currentSecond > noonConfig.iEndTime && currentSecond < eveningConfig.iStartTime)
 		{
 			result = new TupleStruct<bool, bool>(false, false);
 		}
-		else if (currentSecond >= getEnergyConfig3.iStartTime && currentSecond <= getEnergyConfig3.iEndTime)
+		else if (currentSecond >= eveningConfig.iStartTime && currentSecond <= eveningConfig.iEndTime)
 		{
 			result = new TupleStruct<bool, bool>(GameContext.GetInstance().GetPlayerData().GetDailyEnergyEveningGoTimes() == 0, GameContext.GetInstance().GetPlayerData().GetDailyEnergyEveningGoTimes() != 0);
 		}
@@ -285,21 +285,21 @@ public partial class DailyTaskScreen : BaseUI
 	/// </summary>
 	private int CompareTaskConfig(GameConfig.QMDailyTaskConfig left, GameConfig.QMDailyTaskConfig right)
 	{
-		DailyTaskInfo taskByID = DailyTaskManager.Instance().GetDailyTask(left.iTaskId);
-		DailyTaskInfo taskByID2 = DailyTaskManager.Instance().GetDailyTask(right.iTaskId);
-		if (taskByID != null && taskByID.IsCompleted() && !taskByID.IsRewardTaken() && (taskByID2 == null || !taskByID2.IsCompleted() || taskByID2.IsRewardTaken()))
+		DailyTaskInfo leftTask = DailyTaskManager.Instance().GetDailyTask(left.iTaskId);
+		DailyTaskInfo rightTask = DailyTaskManager.Instance().GetDailyTask(right.iTaskId);
+		if (leftTask != null && leftTask.IsCompleted() && !leftTask.IsRewardTaken() && (rightTask == null || !rightTask.IsCompleted() || rightTask.IsRewardTaken()))
 		{
 			return -1;
 		}
-		if ((taskByID == null || !taskByID.IsCompleted() || taskByID.IsRewardTaken()) && taskByID2 != null && taskByID2.IsCompleted() && !taskByID2.IsRewardTaken())
+		if ((leftTask == null || !leftTask.IsCompleted() || leftTask.IsRewardTaken()) && rightTask != null && rightTask.IsCompleted() && !rightTask.IsRewardTaken())
 		{
 			return 1;
 		}
-		if (taskByID != null && taskByID.IsCompleted() && taskByID.IsRewardTaken() && (taskByID2 == null || !taskByID2.IsCompleted() || !taskByID2.IsRewardTaken()))
+		if (leftTask != null && leftTask.IsCompleted() && leftTask.IsRewardTaken() && (rightTask == null || !rightTask.IsCompleted() || !rightTask.IsRewardTaken()))
 		{
 			return 1;
 		}
-		if ((taskByID == null || !taskByID.IsCompleted() || !taskByID.IsRewardTaken()) && taskByID2 != null && taskByID2.IsCompleted() && taskByID2.IsRewardTaken())
+		if ((leftTask == null || !leftTask.IsCompleted() || !leftTask.IsRewardTaken()) && rightTask != null && rightTask.IsCompleted() && rightTask.IsRewardTaken())
 		{
 			return -1;
 		}

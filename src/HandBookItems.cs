@@ -73,19 +73,19 @@ public class HandBookItems : MonoBehaviour
 		else if (this.mCurrent_type == CURRENT_TYPE.HEROS)
 		{
 			RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_TYPE_INVALID, SCREEN_TYPE.SCREEN_TYPE_HERO_DETAIL);
-			GameObject pageGameObjectByType2 = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_TYPE_HERO_DETAIL);
-			if (pageGameObjectByType2 != null)
+			GameObject pageGameObjectByType = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_TYPE_HERO_DETAIL);
+			if (pageGameObjectByType != null)
 			{
-				pageGameObjectByType2.GetComponent<HeroDetailUI>().Init(this.soldier, false);
+				pageGameObjectByType.GetComponent<HeroDetailUI>().Init(this.soldier, false);
 			}
 		}
 		else if (this.mCurrent_type == CURRENT_TYPE.JEWELRYS)
 		{
 			RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_TYPE_INVALID, SCREEN_TYPE.SCREEN_TYPE_JEWELRY_DETAIL);
-			GameObject pageGameObjectByType3 = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_TYPE_JEWELRY_DETAIL);
-			if (pageGameObjectByType3 != null)
+			GameObject pageGameObjectByType = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_TYPE_JEWELRY_DETAIL);
+			if (pageGameObjectByType != null)
 			{
-				pageGameObjectByType3.GetComponent<JewelryDetail>().InitDetail(this.mJewelry, DetailMode.EP_NONE);
+				pageGameObjectByType.GetComponent<JewelryDetail>().InitDetail(this.mJewelry, DetailMode.EP_NONE);
 			}
 		}
 	}

@@ -201,16 +201,16 @@ public class HeroFightSelectItem : MonoBehaviour
 					return;
 				}
 			}
-			List<int> friendIds2 = GameContext.GetInstance().GetPlayerData().GetFriendIds();
+			List<int> helperIds = GameContext.GetInstance().GetPlayerData().GetFriendIds();
 			// Refuses the pick if any helper slot, including this one, already holds a hero with
 			// the same config id.
-			for (int j = 0; j < friendIds2.Count; j++)
+			for (int j = 0; j < helperIds.Count; j++)
 			{
-				int id = friendIds2[j];
+				int id = helperIds[j];
 				if (id != -1)
 				{
-					Hero soldier2 = GameContext.GetInstance().GetPlayerData().GetHero(id);
-					if (soldier2 != null && soldier2.ConfigId() == mSoldier.ConfigId())
+					Hero helper = GameContext.GetInstance().GetPlayerData().GetHero(id);
+					if (helper != null && helper.ConfigId() == mSoldier.ConfigId())
 					{
 						NoticeManager.Instance.PopNotice(EncodedStringCache.GetExclude(), LocalizedText2.GetTextById(202185), ColorTag.Tone6, NoticeStyle.DefaultParam);
 						return;

@@ -75,9 +75,9 @@ public partial class HeroFightSelectScreen : BaseUI
         for (int i = 0; i < tListSoliderServer.Count; i++)
             tListFightIconName.Add(tListSoliderServer[i].Config().IconName);
 
-        List<Hero> tListSoliderServer2 = GameContext.Instance().GetPlayerData().GetHelperList();
-        for (int i = 0; i < tListSoliderServer2.Count; i++)
-            tListFightIconName.Add(tListSoliderServer2[i].Config().IconName);
+        List<Hero> tListHelper = GameContext.Instance().GetPlayerData().GetHelperList();
+        for (int i = 0; i < tListHelper.Count; i++)
+            tListFightIconName.Add(tListHelper[i].Config().IconName);
 
         int tPlayerIconID = GameContext.Instance().GetPlayerData().GetPlayerProfileIconID();
         string tBigPlayerProfileResourceName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(tPlayerIconID);
@@ -141,8 +141,8 @@ public partial class HeroFightSelectScreen : BaseUI
                 {
                     mAllHeros.Add(tSoldier);
                     string iconResourceName = tSoldier.Config().IconName;
-                    ResourceEntry tLoadInfo1 = new ResourceEntry(ResourceType.TextureDetail, iconResourceName);
-                    tListLoadInfo.Add(tLoadInfo1);
+                    ResourceEntry tLoadInfo = new ResourceEntry(ResourceType.TextureDetail, iconResourceName);
+                    tListLoadInfo.Add(tLoadInfo);
 
                     SetResourceName(iconResourceName);
                 }
@@ -156,8 +156,8 @@ public partial class HeroFightSelectScreen : BaseUI
                 {
                     mAllHeros.Add(tSoldier);
                     string iconResourceName = tSoldier.Config().IconName;
-                    ResourceEntry tLoadInfo1 = new ResourceEntry(ResourceType.TextureDetail, iconResourceName);
-                    tListLoadInfo.Add(tLoadInfo1);
+                    ResourceEntry tLoadInfo = new ResourceEntry(ResourceType.TextureDetail, iconResourceName);
+                    tListLoadInfo.Add(tLoadInfo);
 
                     SetResourceName(iconResourceName);
                 }

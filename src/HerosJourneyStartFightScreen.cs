@@ -114,10 +114,10 @@ public class HerosJourneyStartFightScreen : BaseUI
                             int currentStep = info.Star();
                             // Six star sprites, star1 to star6; the first Star() of them are shown
                             // and the rest hidden.
-                            for (int i2 = 1; i2 <= 6; i2++)
+                            for (int starIndex = 1; starIndex <= 6; starIndex++)
                             {
-                                GameObject starGo = starParent.FindChild("star" + i2.ToString()).gameObject;
-                                if (i2 > currentStep)
+                                GameObject starGo = starParent.FindChild("star" + starIndex.ToString()).gameObject;
+                                if (starIndex > currentStep)
                                 {
                                     starGo.SetActive(false);
                                 }
@@ -214,10 +214,10 @@ public class HerosJourneyStartFightScreen : BaseUI
                             trans.FindChild("LvLabel").GetComponent<UISpriteNumberGroup>().Text = info.TrainLevel().ToString();
                             Transform starParent = trans.FindChild("StarSpr_Group");
                             int currentStep = info.Star();
-                            for (int i2 = 1; i2 <= 6; i2++)
+                            for (int starIndex = 1; starIndex <= 6; starIndex++)
                             {
-                                GameObject starGo = starParent.FindChild("star" + i2.ToString()).gameObject;
-                                if (i2 > currentStep)
+                                GameObject starGo = starParent.FindChild("star" + starIndex.ToString()).gameObject;
+                                if (starIndex > currentStep)
                                 {
                                     starGo.SetActive(false);
                                 }

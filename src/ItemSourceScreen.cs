@@ -171,10 +171,10 @@ public class ItemSourceScreen : BaseUI
         {
             mTargetType = type;
             mTargetId = id;
-            List<int> neededChips2 = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(id);
-            if (neededChips2.Count > 0)
+            List<int> neededChips = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(id);
+            if (neededChips.Count > 0)
             {
-                mChipsConfig = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(neededChips2[0]);
+                mChipsConfig = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(neededChips[0]);
             }
             else
             {

@@ -286,14 +286,14 @@ public class LoadingScene : MonoBehaviour
             }
         }
         Dictionary<int, int> need_monster_sum = new Dictionary<int, int>();
-        foreach (int k in data.Keys)
+        foreach (int attr_type in data.Keys)
         {
-            need_monster_sum.Add(k, 0);
-            foreach (int k2 in data[k].Keys)
+            need_monster_sum.Add(attr_type, 0);
+            foreach (int attr_value in data[attr_type].Keys)
             {
-                if (data[k][k2] > need_monster_sum[k])
+                if (data[attr_type][attr_value] > need_monster_sum[attr_type])
                 {
-                    need_monster_sum[k] = data[k][k2];
+                    need_monster_sum[attr_type] = data[attr_type][attr_value];
                 }
             }
         }

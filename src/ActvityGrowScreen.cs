@@ -100,8 +100,8 @@ public class ActvityGrowScreen:MonoBehaviour
        
     
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SUB_ACTIVITY_SCREEN, SCREEN_TYPE.DIAMOND_MALL);
-        GameObject go1 = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.DIAMOND_MALL);
-        DiamondMallScreen mallScreen = go1.GetComponent<DiamondMallScreen>();
+        GameObject mallPage = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.DIAMOND_MALL);
+        DiamondMallScreen mallScreen = mallPage.GetComponent<DiamondMallScreen>();
         mallScreen.InitCloseType();
     }
     /// <summary>

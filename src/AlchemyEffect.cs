@@ -32,17 +32,17 @@ public class AlchemyEffect : MonoBehaviour {
         } else {
             transform.FindChild(EncodedStringCache.AlchemyCrit()).gameObject.SetActive(true);
             transform.FindChild(EncodedStringCache.AlchemyCritLabel()).gameObject.SetActive(true);
-            PicTextItem pf3 = new PicTextItem(EncodedStringCache.AlchemyCritPrefixID());
-            PicTextItem pf4 = new PicTextItem(EncodedStringCache.AlchemyCritName());
-            List<PicTextItem> plist1 = new List<PicTextItem>();
-            plist1.Add(pf3);
-            plist1.Add(pf4);
-            transform.FindChild(EncodedStringCache.AlchemyCritItemLable()).GetComponent<QMUIPicLabel>().SetTex(plist1);
-            List<PicTextItem> plist2 = new List<PicTextItem>();
+            PicTextItem critPrefix = new PicTextItem(EncodedStringCache.AlchemyCritPrefixID());
+            PicTextItem critName = new PicTextItem(EncodedStringCache.AlchemyCritName());
+            List<PicTextItem> critNameItems = new List<PicTextItem>();
+            critNameItems.Add(critPrefix);
+            critNameItems.Add(critName);
+            transform.FindChild(EncodedStringCache.AlchemyCritItemLable()).GetComponent<QMUIPicLabel>().SetTex(critNameItems);
+            List<PicTextItem> critCountItems = new List<PicTextItem>();
             // Example: critCount 3 shows "3" followed by the crit name text.
-            plist2.Add(new PicTextItem(critCount.ToString(), Tier.Locked));
-            plist2.Add(new PicTextItem(EncodedStringCache.AlchemyCritName1()));
-            transform.FindChild(EncodedStringCache.AlchemyCritLabel()).GetComponent<QMUIPicLabel>().SetTex(plist2);
+            critCountItems.Add(new PicTextItem(critCount.ToString(), Tier.Locked));
+            critCountItems.Add(new PicTextItem(EncodedStringCache.AlchemyCritName1()));
+            transform.FindChild(EncodedStringCache.AlchemyCritLabel()).GetComponent<QMUIPicLabel>().SetTex(critCountItems);
 
             TweenScale ts = transform.FindChild(EncodedStringCache.AlchemyCrit()).GetComponent<TweenScale>();
             ts.Reset();
@@ -51,11 +51,11 @@ public class AlchemyEffect : MonoBehaviour {
         }
 
         transform.FindChild(EncodedStringCache.AlchemyGoldLabel()).gameObject.SetActive(true);
-        PicTextItem pf1 = new PicTextItem(EncodedStringCache.GoldIconName());
-        PicTextItem pf2 = new PicTextItem(goldCount.ToString(), Tier.Filled);
+        PicTextItem goldIcon = new PicTextItem(EncodedStringCache.GoldIconName());
+        PicTextItem goldAmount = new PicTextItem(goldCount.ToString(), Tier.Filled);
         List<PicTextItem> plist = new List<PicTextItem>();
-        plist.Add(pf1);
-        plist.Add(pf2);
+        plist.Add(goldIcon);
+        plist.Add(goldAmount);
         transform.FindChild(EncodedStringCache.AlchemyGoldLabel()).GetComponent<QMUIPicLabel>().SetTex(plist);
         TweenPosition tp = transform.FindChild(EncodedStringCache.AlchemyGoldItem()).GetComponent<TweenPosition>();
         tp.Reset();

@@ -900,10 +900,10 @@ public class ArchaeologyResultScreen : BaseUI
         else
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_MIANBOARD, SCREEN_TYPE.HERO_DETAIL);
-            GameObject go1 = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.HERO_DETAIL);
-            if(go1 != null)
+            GameObject heroDetailPage = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.HERO_DETAIL);
+            if(heroDetailPage != null)
             {
-                go1.GetComponent<HeroDetailUI>().Init(mSoldier,false);
+                heroDetailPage.GetComponent<HeroDetailUI>().Init(mSoldier,false);
             }
         }
     }

@@ -46,10 +46,10 @@ public class ArenaStoreGoods : MonoBehaviour {
         //弹出购买框(添加显示类型(刷新时间前、刷新时间后))
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_NONE, SCREEN_TYPE.SCREEN_ARENA_STORE_DETAIL);
 
-        GameObject go2 = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_ARENA_STORE_DETAIL);
-        if (go2 != null)
+        GameObject detailPage = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.SCREEN_ARENA_STORE_DETAIL);
+        if (detailPage != null)
         {
-            MySteriousStoreItemDetail itemDetail = go2.GetComponent<MySteriousStoreItemDetail>();
+            MySteriousStoreItemDetail itemDetail = detailPage.GetComponent<MySteriousStoreItemDetail>();
             ECONOMY_RESOURCE_TYPE costType = ConfigTypeConverter.ConvertResourceType(GoodsConfig.iCostMoneyType);
             // DoBuyLogic runs when the buy button in the detail screen is pressed.
             itemDetail.InitBuyBtnInfos(costType, GoodsConfig.iCostAmount, DoBuyLogic

@@ -719,15 +719,15 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			int skillIndex = (int)lua.ToInteger(2);
 			lua.Pop(2);
 			
-			float param2 = 0;
-			bool param1 = false;
+			float animLength = 0;
+			bool skillUsed = false;
 			if (soldierBehaviour != null)
 			{
-				param1 = soldierBehaviour.UseSkill(skillIndex);
+				skillUsed = soldierBehaviour.UseSkill(skillIndex);
 				SkillInstance skillAtt = soldierBehaviour.GetSoldierAttribute().GetPositiveSkillAt(skillIndex);
 				if (skillAtt != null)
 				{
-					param2 = soldierBehaviour.SkillAnimationLength(skillAtt.GetSkillId());
+					animLength = soldierBehaviour.SkillAnimationLength(skillAtt.GetSkillId());
 				}
 				else
 				{
@@ -741,8 +741,8 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			
 			// Two results: the skill animation length is pushed first, then whether the cast
 			// started.
-			lua.PushNumber(param2);
-			lua.PushBoolean(param1);
+			lua.PushNumber(animLength);
+			lua.PushBoolean(skillUsed);
 			return 2;
 		}
 		
@@ -778,16 +778,16 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			BaseSoldierBehaviour target = (BaseSoldierBehaviour)lua.ToUserData(3);
 			lua.Pop(3);
 			
-			float param2 = 0;
-			bool param1 = soldierBehaviour.UseSkillToTarget(skillIndex, target);
+			float animLength = 0;
+			bool skillUsed = soldierBehaviour.UseSkillToTarget(skillIndex, target);
 			SkillInstance skillAtt = soldierBehaviour.GetSoldierAttribute().GetPositiveSkillAt(skillIndex);
 			if (skillAtt != null)
 			{
-				param2 = soldierBehaviour.SkillAnimationLength(skillAtt.GetSkillId());
+				animLength = soldierBehaviour.SkillAnimationLength(skillAtt.GetSkillId());
 			}
 			
-			lua.PushNumber(param2);
-			lua.PushBoolean(param1);
+			lua.PushNumber(animLength);
+			lua.PushBoolean(skillUsed);
 			return 2;
 		}
 		

@@ -276,11 +276,11 @@ public class ConquestTowerLayerItem : MonoBehaviour
         }
 
         // Assumes the enemy model is the first child of the soldier anchor.
-        SmoothMoves.BoneAnimation ba1 = mSoldierPos.transform.GetChild(0).FindChild(EncodedStringCache.GetString439()).GetComponent<SmoothMoves.BoneAnimation>();
+        SmoothMoves.BoneAnimation enemyAnim = mSoldierPos.transform.GetChild(0).FindChild(EncodedStringCache.GetString439()).GetComponent<SmoothMoves.BoneAnimation>();
 
-        if (ba1.AnimationClipExists(EncodedStringCache.GetString440()))
+        if (enemyAnim.AnimationClipExists(EncodedStringCache.GetString440()))
         {
-            ba1.Play(EncodedStringCache.GetString440());
+            enemyAnim.Play(EncodedStringCache.GetString440());
         }
         // Set after the tweens start so that further taps are blocked until the walk finishes.
         mIsMove = true;

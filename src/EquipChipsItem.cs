@@ -132,26 +132,26 @@ public class EquipChipsItem : MonoBehaviour
         Transform bossTag = attribute.FindChild(StaticDefine.BOSS_ENERMY);
         bossTag.gameObject.SetActive(false);
 
-        UISprite sprite1 = attribute.FindChild(StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE).GetComponent<UISprite>();
+        UISprite typeSprite = attribute.FindChild(StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE).GetComponent<UISprite>();
         // Slot types other than these four keep the sprite name left over from a row this object
         // showed before.
         switch (mEquip.EquipPos)
         {
             case enHeroEquipType.EquipType_Accessory:
-                sprite1.spriteName = StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_4;
+                typeSprite.spriteName = StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_4;
                 break;
             case enHeroEquipType.EquipType_Clothing:
-                sprite1.spriteName = StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_3;
+                typeSprite.spriteName = StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_3;
                 break;
             case enHeroEquipType.EquipType_Hat:
-                sprite1.spriteName = StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_1;
+                typeSprite.spriteName = StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_1;
                 break;
             case enHeroEquipType.EquipType_Shoe:
-                sprite1.spriteName = StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_2;
+                typeSprite.spriteName = StaticDefine.MANIPULATOR_EQUIP_TYPE_SPRITE_OPEN_2;
                 break;
         }
         // Resizes the sprite to its pixel size, since the four slot icons can differ in size.
-        sprite1.MakePixelPerfect();
+        typeSprite.MakePixelPerfect();
 
         mTran.FindChild(StaticDefine.MANIPULATOR_ATTRIBUTE_BUTTON).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(13486, ColorTag.Tone1));
         mTran.FindChild(StaticDefine.MANIPULATOR_ASSIGN_CONTENTS_STRING).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mEquip.AssignMark.ToString(), ColorTag.Tone7));

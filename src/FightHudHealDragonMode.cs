@@ -21,8 +21,8 @@ public class FightHudHealDragonMode : FightHUD
 
         if (config != null)
         {
-            QMSmallLevelGroupConfig config2 = QMConfigCenter.Instance.SmallLevelGroupConfigManager.GetSmallLevelGroupConfig(config.iICrossGroupID);
-            int timelimit = config2.iTypeParameter;
+            QMSmallLevelGroupConfig groupConfig = QMConfigCenter.Instance.SmallLevelGroupConfigManager.GetSmallLevelGroupConfig(config.iICrossGroupID);
+            int timelimit = groupConfig.iTypeParameter;
 
             this.mResTimerObj.SetActive(true);
             string strTime = GameUtility.FormatMinutesSeconds(timelimit);
@@ -57,9 +57,9 @@ public class FightHudHealDragonMode : FightHUD
         else
         {
             
-            string des2 = new LocalizedText2(136195).GetText();
+            string defeatText = new LocalizedText2(136195).GetText();
             this.m_trans.parent.FindChild(EncodedStringCache.tN())
-            .GetComponent<PVEDefeatScreen>().ShowDefeatWindow(des2);
+            .GetComponent<PVEDefeatScreen>().ShowDefeatWindow(defeatText);
         }
         
         this.OnGameOver();

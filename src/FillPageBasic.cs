@@ -90,15 +90,15 @@ public class FillPageBasic : MonoBehaviour
         childCount = mTable.childCount;
         for (int i = 0; i < childCount; i++)
         {
-            Transform tr1 = mTable.GetChild(i);
+            Transform child = mTable.GetChild(i);
             if (i >= mPageAmount)
             {
-                tr1.gameObject.SetActive(false);
+                child.gameObject.SetActive(false);
             }
             else
             {
-                tr1.gameObject.SetActive(true);
-                mPages.Add(tr1.gameObject);
+                child.gameObject.SetActive(true);
+                mPages.Add(child.gameObject);
             }
         }
     }
@@ -222,12 +222,12 @@ public class FillPageBasic : MonoBehaviour
             UITable uiTable = mPages[i].transform.GetComponentInChildren<UITable>();
             if (uiTable != null)
             {
-                Transform tr1 = uiTable.transform;
-                int childCount = tr1.childCount;
+                Transform tableTrans = uiTable.transform;
+                int childCount = tableTrans.childCount;
                 for (int j = 0; j < childCount; j++)
                 {
-                    Transform tr2 = tr1.GetChild(j);
-                    items.Add(tr2.gameObject);
+                    Transform child = tableTrans.GetChild(j);
+                    items.Add(child.gameObject);
                 }
             }
             else

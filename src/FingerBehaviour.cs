@@ -32,10 +32,10 @@ public class FingerBehaviour : MonoBehaviour {
             Destroy(tween);
         }
 
-        TweenScale tween2 = GetComponent<TweenScale>();
-        if (tween2 != null)
+        TweenScale scaleTween = GetComponent<TweenScale>();
+        if (scaleTween != null)
         {
-            Destroy(tween2);
+            Destroy(scaleTween);
         }
         // Outside circulation mode any stale hero reference is dropped.
         if (!isCir)

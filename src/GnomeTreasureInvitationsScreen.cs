@@ -164,14 +164,14 @@ public class GnomeTreasureInvitationsScreen : PopRegisteredInScreenType
         {
             return;
         }
-        GnomeTreasureScreen script1 = gnomeScreen.GetComponent<GnomeTreasureScreen>();
-        if (script1 == null)
+        GnomeTreasureScreen gnomeTreasureScreen = gnomeScreen.GetComponent<GnomeTreasureScreen>();
+        if (gnomeTreasureScreen == null)
         {
             return;
         }
         // The page in the main screen is named by the mine's start time.
         string btnName = MineTreasureManager.FindParticipatingMine(treasureIdx).iStartTime.ToString();
-        script1.SwicthToPage(btnName);
+        gnomeTreasureScreen.SwicthToPage(btnName);
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.GNOME_TREASURE_INVITATIONS, (SCREEN_TYPE)(-1));
         NoticeManager.Instance.PopNotice(string.Empty, 17795, ColorTag.Tone1, NoticeStyle.DefaultParam);
     }

@@ -346,15 +346,15 @@ public class GnomeTreasureInviteMeScreen : PopRegisteredInScreenType
             {
                 return;
             }
-            GnomeTreasureFightTeamScreen ss2 = targetScreen.GetComponent<GnomeTreasureFightTeamScreen>();
+            GnomeTreasureFightTeamScreen fightTeamScreen = targetScreen.GetComponent<GnomeTreasureFightTeamScreen>();
 
-            if (ss2 == null)
+            if (fightTeamScreen == null)
             {
                 return;
             }
 
             // Passes the cross id of the clicked slot, not the display index.
-            ss2.Init(QM_GNOME_TREASURE_MINE_TYPE.MY_MINE, rm, mPositionsInfo[int.Parse(ss[1])]);
+            fightTeamScreen.Init(QM_GNOME_TREASURE_MINE_TYPE.MY_MINE, rm, mPositionsInfo[int.Parse(ss[1])]);
         }
         else
         {
@@ -376,13 +376,13 @@ public class GnomeTreasureInviteMeScreen : PopRegisteredInScreenType
             {
                 return;
             }
-            SetTreasureFightTeamScreen ss2 = targetScreen.GetComponent<SetTreasureFightTeamScreen>();
+            SetTreasureFightTeamScreen defendTeamScreen = targetScreen.GetComponent<SetTreasureFightTeamScreen>();
 
-            if (ss2 == null)
+            if (defendTeamScreen == null)
             {
                 return;
             }
-            ss2.InitDefendTeam(mCurMineID, OnSetTeamFinished);
+            defendTeamScreen.InitDefendTeam(mCurMineID, OnSetTeamFinished);
         }
     }
 

@@ -825,7 +825,7 @@ public class HandBookScreen : BaseUI
 					gameObject.gameObject.SetActive(true);
 				}
 				ResourceType typeByLoadResourceType = this.GetTypeByLoadResourceType();
-				HERO_QUALITY_TYPE hero_QUALITY_TYPE2 = ConfigTypeConverter.ConvertHeroQuality(heroUnlockConf.iHero_quality);
+				HERO_QUALITY_TYPE iconQuality = ConfigTypeConverter.ConvertHeroQuality(heroUnlockConf.iHero_quality);
 				gameObject.transform.Find(EncodedStringCache.GetIdLabelPath()).GetComponent<QMUILabelExtend>().SetText(string.Empty + m_list[k]);
 				gameObject.transform.Find(EncodedStringCache.GetString337()).GetComponent<QMUILabelExtend>().SetText(EncodedStringCache.GetHeroCaption());
 				gameObject.transform.Find(EncodedStringCache.GetIconRootPath()).transform.localScale = new Vector3(0.56f, 0.56f, 0f);
@@ -841,7 +841,7 @@ public class HandBookScreen : BaseUI
 				// the locked sprite, the mask, and the grey load of the same texture.
 				if (this.IsTrueHaveThisIllustration(m_list[k], false))
 				{
-					QMNGUITools.SetHeroBackByQuality(gameObject.transform.Find(EncodedStringCache.GetBackgroundPath()).GetComponent<UISprite>(), hero_QUALITY_TYPE2);
+					QMNGUITools.SetHeroBackByQuality(gameObject.transform.Find(EncodedStringCache.GetBackgroundPath()).GetComponent<UISprite>(), iconQuality);
 					gameObject.transform.Find(EncodedStringCache.GetMaskPath()).gameObject.SetActive(false);
 					gameObject.transform.Find(EncodedStringCache.GetIconTexturePath()).GetComponent<QMUITextureLoader>().StartLoad(typeByLoadResourceType, stringFromByteArr, typeByLoadResourceType, EncodedStringCache.GetDefaultIconName());
 				}
@@ -1289,10 +1289,10 @@ public class HandBookScreen : BaseUI
 					iconTexture.shader = Shader.Find(EncodedStringCache.GetNormalShaderName());
 					QMNGUITools.SetItemQuality(icon.transform.Find(EncodedStringCache.GetBackgroundPath()).GetComponent<UISprite>(), quality);
 					icon.transform.Find(EncodedStringCache.GetMaskPath()).gameObject.SetActive(false);
-					EquipConfig equipmentConfig2 = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(m_list[l]);
+					EquipConfig ownedConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(m_list[l]);
 					// The suit mark is shown only for owned normal equipment with a non-zero
 					// SuitId.
-					if (equipmentConfig2 is NormalEquipConfig && suitMark != null && ((NormalEquipConfig)equipmentConfig2).SuitId != 0)
+					if (ownedConfig is NormalEquipConfig && suitMark != null && ((NormalEquipConfig)ownedConfig).SuitId != 0)
 					{
 						suitMark.gameObject.SetActive(true);
 					}
@@ -1323,10 +1323,10 @@ public class HandBookScreen : BaseUI
 				LocalizedText2 s;
 				if (this.IsTrueHaveThisIllustration(m_list[m], true))
 				{
-					ITEM_QUALITY quality2 = equipmentConfig.Quality;
-					ColorTag fontColorByQuality = QMNGUITools.GetFontColorByQuality(quality2);
+					ITEM_QUALITY ownedQuality = equipmentConfig.Quality;
+					ColorTag fontColorByQuality = QMNGUITools.GetFontColorByQuality(ownedQuality);
 					s = new LocalizedText2(equipmentConfig.Name, fontColorByQuality);
-					nameLabel.effectColor = QMNGUITools.GetEquipQualityEffectColor(quality2);
+					nameLabel.effectColor = QMNGUITools.GetEquipQualityEffectColor(ownedQuality);
 				}
 				else
 				{

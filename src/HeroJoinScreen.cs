@@ -390,22 +390,22 @@ public class HeroJoinScreen : BaseUI
                 }
                 else
                 {
-                    string tip2 = string.Empty;
+                    string countTip = string.Empty;
 
                     // At exactly one recruit left, a dedicated text replaces the "N more"
                     // sentence.
                     if (needTenCount == 1)
                     {
-                        tip2 = LocalizedText2.GetTextById(200316);
+                        countTip = LocalizedText2.GetTextById(200316);
                     }
                     else
                     {
-                        tip2 += LocalizedText2.GetTextByIdColored(13234, ColorTag.Tone1);
-                        tip2 += LocalizedText2.ApplyColor(needTenCount.ToString(), ColorTag.Tone9);
-                        tip2 += LocalizedText2.GetTextByIdColored(202024, ColorTag.Tone1);
-                        tip2 += LocalizedText2.GetTextById(132691);
+                        countTip += LocalizedText2.GetTextByIdColored(13234, ColorTag.Tone1);
+                        countTip += LocalizedText2.ApplyColor(needTenCount.ToString(), ColorTag.Tone9);
+                        countTip += LocalizedText2.GetTextByIdColored(202024, ColorTag.Tone1);
+                        countTip += LocalizedText2.GetTextById(132691);
                     }
-                    tip = tip2;
+                    tip = countTip;
                 }
                 norTabDiaMsgGO.transform.FindChild(NGUIPath.HeroJoin.TEXT).GetComponent<QMUILabelExtend>().SetText(tip);
 

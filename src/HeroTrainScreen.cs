@@ -209,10 +209,10 @@ public class HeroTrainScreen : BaseUI
             mTrainExplain.FindChild("NextHPLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2 (mHPQua.ToString(),ColorTag.Tone23));
             float mCurrentQua = mTransSoldier.SoldierAttribute().Output().Value();
             mTrainExplain.FindChild("NextOutLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mCurrentQua.ToString(), ColorTag.Tone23));
-            float mParam1 = mTransSoldier.SoldierAttribute().PhysiczalviNiase().Value();
-            mTrainExplain.FindChild("NextPhyLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mParam1.ToString(), ColorTag.Tone23));
-            float mParam2 = mTransSoldier.SoldierAttribute().MagicDefense().Value();
-            mTrainExplain.FindChild("NextMagLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mParam2.ToString(), ColorTag.Tone23));
+            float mPhyQua = mTransSoldier.SoldierAttribute().PhysiczalviNiase().Value();
+            mTrainExplain.FindChild("NextPhyLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mPhyQua.ToString(), ColorTag.Tone23));
+            float mMagQua = mTransSoldier.SoldierAttribute().MagicDefense().Value();
+            mTrainExplain.FindChild("NextMagLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mMagQua.ToString(), ColorTag.Tone23));
             mTrainExplain.FindChild("NextLevelLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("#{13453}" + (mSoldier.TrainLevel() + 1).ToString(), ColorTag.Tone23));
 
             mTrainTraceNode.gameObject.SetActive(true);

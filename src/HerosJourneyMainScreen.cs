@@ -775,10 +775,10 @@ public class HerosJourneyMainScreen : BaseUI
         if (boxLight != null)
         {
             boxLight.gameObject.SetActive(true);
-            BoneAnimation anim2 = boxLight.GetComponentInChildren<BoneAnimation>();
-            if (anim2 != null)
+            BoneAnimation lightAnim = boxLight.GetComponentInChildren<BoneAnimation>();
+            if (lightAnim != null)
             {
-                anim2.Play();
+                lightAnim.Play();
             }
         }
 

@@ -167,9 +167,9 @@ public class JewelryDetail : BaseUI
 
         ColorTag buffer =  QMNGUITools.GetFontColorByQuality(m_jewelry_conf.GetQuality());
         QMUILabelExtend jewelryName = iconTran.FindChild(ProtoTable.ItemName.STRING_NAME).GetComponent<QMUILabelExtend>();
-        var temp1 = new LocalizedText2(m_jewelry_conf.GetMaxStack(), buffer);
-        temp1 += new LocalizedText2(m_jewelry_conf.ItemCount() > 0 ? ProtoTable.ItemName.STRING_ADD + m_jewelry_conf.ItemCount().ToString() : string.Empty, buffer);
-        jewelryName.SetText(temp1);
+        var nameText = new LocalizedText2(m_jewelry_conf.GetMaxStack(), buffer);
+        nameText += new LocalizedText2(m_jewelry_conf.ItemCount() > 0 ? ProtoTable.ItemName.STRING_ADD + m_jewelry_conf.ItemCount().ToString() : string.Empty, buffer);
+        jewelryName.SetText(nameText);
         jewelryName.effectColor = QMNGUITools.GetEquipQualityEffectColor(m_jewelry_conf.GetQuality());
 
         iconTran.FindChild(ProtoTable.ItemName.STRING_STATE).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(13486, ColorTag.DefaultNoticeText) + new LocalizedText2(ProtoTable.ItemName.STRING_ON, ColorTag.DefaultNoticeText));
@@ -233,13 +233,13 @@ public class JewelryDetail : BaseUI
             // Integer and float attributes go into one list, integers first, so they fill the
             // eight rows in order; anything past eight is not shown.
             List<KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, object>> mainProps = new List<KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, object>>();
-            Dictionary<SOLDIER_ATTRIBUTE_TYPE, int> props1 = m_jewelry_conf.GetLevel();
-            foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, int> val in props1)
+            Dictionary<SOLDIER_ATTRIBUTE_TYPE, int> intProps = m_jewelry_conf.GetLevel();
+            foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, int> val in intProps)
             {
                 mainProps.Add(new KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, object>(val.Key, new TupleClass<int>(val.Value)));
             }
-            Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> props2 = m_jewelry_conf.GetKind();
-            foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, float> val in props2)
+            Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> floatProps = m_jewelry_conf.GetKind();
+            foreach (KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, float> val in floatProps)
             {
                 mainProps.Add(new KeyValuePair<SOLDIER_ATTRIBUTE_TYPE, object>(val.Key, new TupleClass<float>(val.Value)));
             }

@@ -242,11 +242,11 @@ public class JewelryItem : MonoBehaviour
         }
 
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.ST_NULL, SCREEN_TYPE.ST_JEWELRY_STRENGTHEN);
-        GameObject go1 = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.ST_JEWELRY_STRENGTHEN);
+        GameObject strengthenPage = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.ST_JEWELRY_STRENGTHEN);
         // The page may not be created, so the null check skips Init instead of throwing.
-        if (go1 != null)
+        if (strengthenPage != null)
         {
-            JewelryStrengthenScreen js = go1.GetComponent<JewelryStrengthenScreen>();
+            JewelryStrengthenScreen js = strengthenPage.GetComponent<JewelryStrengthenScreen>();
             js.Init(mEquip);
             // The parent is told so it can react when the strengthen screen closes.
             mEquipsView.SetStrentghScreenDisableDelegate ();
@@ -274,10 +274,10 @@ public class JewelryItem : MonoBehaviour
         else
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.ST_NULL, SCREEN_TYPE.ST_JEWELRY_REFINE);
-            GameObject go1 = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.ST_JEWELRY_REFINE);
-            if (go1 != null)
+            GameObject refinePage = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.ST_JEWELRY_REFINE);
+            if (refinePage != null)
             {
-                JewelryRefineScreen js = go1.GetComponent<JewelryRefineScreen>();
+                JewelryRefineScreen js = refinePage.GetComponent<JewelryRefineScreen>();
                 js.Init(mEquip);
                 mEquipsView.SetRefineScreenDisableDelegate ();
             }

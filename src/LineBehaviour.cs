@@ -110,14 +110,14 @@ public class LineBehaviour
 	{
 		StopAllCoroutines();
 
-		TweenScale t1 = m_line_sprite.transform.GetComponent<TweenScale>();
-		if (t1 != null) {
-			t1.enabled = false;
+		TweenScale lineTween = m_line_sprite.transform.GetComponent<TweenScale>();
+		if (lineTween != null) {
+			lineTween.enabled = false;
 		}
 
-		TweenScale t2 = m_target_sprite.transform.GetComponent<TweenScale>();
-		if (t2 != null) {
-			t2.enabled = false;
+		TweenScale targetTween = m_target_sprite.transform.GetComponent<TweenScale>();
+		if (targetTween != null) {
+			targetTween.enabled = false;
 		}
 	}
 

@@ -67,8 +67,7 @@ public class HeroDegreeConsumeItem : MonoBehaviour
                 break;
             case ECONOMY_RESOURCE_TYPE.ITEM:  //道具
                 PropConfig propConf = QMConfigCenter.Instance.PropConfigManager.GetPropConfig(m_item.iId);
-                int iCount1 = GameContext.GetInstance().GetCurrentUser().GetItemCountTypeID(m_item.iId);
-                tar_count = iCount1;
+                tar_count = GameContext.GetInstance().GetCurrentUser().GetItemCountTypeID(m_item.iId);
                 break;
             case ECONOMY_RESOURCE_TYPE.EQUIP:   //装备
                 EquipConfig equipConf = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(m_item.iId);

@@ -86,8 +86,7 @@ public class AddHeroNotifyProtocolHandler : ProtocolHandlerBase
         var foster = oneHeroInfo.iFosterLevel;
         var step = oneHeroInfo.iStep;
 
-        var s = new Hero(heroIndex, heroID, skllInfoList, foster, step,starGrade,GameContext.GetInstance().GetPlayerData());
-        return s;
+        return new Hero(heroIndex, heroID, skllInfoList, foster, step,starGrade,GameContext.GetInstance().GetPlayerData());
     }
 
     #endregion

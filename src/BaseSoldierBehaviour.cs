@@ -1304,8 +1304,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 
 	public SkillInstance CurrentSkill()
 	{
-		SkillInstance skillAtt = GetSoldierAttribute().FindSkill(m_current_skill_id);
-		return skillAtt;
+		return GetSoldierAttribute().FindSkill(m_current_skill_id);
 	}
 
 
@@ -2481,8 +2480,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 	
 	public Vector3 PivotLocalPosition()
 	{
-		Vector3 target_local_position = UnityMiddleWare.WorldToLocalPoint (m_trans.parent, PivotWorldPosition());
-		return target_local_position;
+		return UnityMiddleWare.WorldToLocalPoint (m_trans.parent, PivotWorldPosition());
 	}
 	
 	public Vector3 PivotWorldPosition()
@@ -2498,14 +2496,12 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 
 	public Vector3 PivotScreenPosition()
 	{
-		Vector3 world_pos = UnityMiddleWare.WorldToScreenPoint (m_camera, PivotWorldPosition());
-		return world_pos;
+		return UnityMiddleWare.WorldToScreenPoint (m_camera, PivotWorldPosition());
 	}
 
 	public Vector3 CenterLocalPosition ()
 	{
-		Vector3 target_local_position = UnityMiddleWare.WorldToLocalPoint (m_trans.parent, CenterWorldPosition ());
-		return target_local_position;
+		return UnityMiddleWare.WorldToLocalPoint (m_trans.parent, CenterWorldPosition ());
 	}
 
 	public Vector3 CenterWorldPosition ()
@@ -2515,8 +2511,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 
 	private Vector3 CenterScreenPosition ()
 	{
-		Vector3 world_pos = UnityMiddleWare.WorldToScreenPoint (m_camera, CenterWorldPosition());
-		return world_pos;
+		return UnityMiddleWare.WorldToScreenPoint (m_camera, CenterWorldPosition());
 	}
 
 	private bool HasLockTouchID()

@@ -460,8 +460,7 @@ public partial class DailyTaskScreen : BaseUI
 		string prefix = QMConfigCenter.Instance.TextConfigManager.GetStringByTextID(15361);
 		prefix = new LocalizedText2(prefix, ColorTag.Tone14).GetText();
 		string content = prefix + text + countText;
-		LocalizedText2 result = new LocalizedText2(content);
-		return result;
+		return new LocalizedText2(content);
 	}
 
 	private void RefreshDailyProgressTask(DailyTaskInfo dt)

@@ -237,8 +237,7 @@ public class FightHUD : MonoBehaviour
     /// </summary>
     protected virtual int GetPresentTime()
     {
-        int t = (int)(TimeScaleManager.ElapsedTime() - FightController.GetInstance().GetBattleStartTime());
-        return t;
+        return (int)(TimeScaleManager.ElapsedTime() - FightController.GetInstance().GetBattleStartTime());
     }
 
 #region Onclick methods

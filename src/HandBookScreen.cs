@@ -647,8 +647,7 @@ public class HandBookScreen : BaseUI
 			}
 		}
 		infos[maxIndex] = -1;
-		HERO_QUALITY_TYPE result = ConfigTypeConverter.ConvertHeroQuality(num);
-		return result;
+		return ConfigTypeConverter.ConvertHeroQuality(num);
 	}
 
 	/// <summary>

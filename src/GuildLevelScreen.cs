@@ -238,7 +238,7 @@ public class GuildLevelScreen : BaseUI
     {
         GameContext.GetInstance().SetCurrentBigLevelID(mBigLevel.iIPinstanceID);
         // Big level type 1710 also sets the Sidebar battle type.
-        if (mBigLevel.iIType == 1710)
+        if (mBigLevel.iIType == (int)QMBigLevelType.BIG_LEVEL_GUILD)
         {
             GameContext.GetInstance().SetBattleType(ElementType.Sidebar);
         }

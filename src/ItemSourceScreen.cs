@@ -207,7 +207,7 @@ public class ItemSourceScreen : BaseUI
                         // For big levels of type 1709 availability depends only on the player
                         // level reaching iIUnlockLevel; other types need the small level present
                         // in the player's progress, and no progress record counts as locked.
-                        if (bigLevelConfByID.iIType == 1709)
+                        if (bigLevelConfByID.iIType == (int)QMBigLevelType.COURAGE_TRIAL)
                         {
                             if (bigLevelConfByID.iIUnlockLevel <= GameContext.GetInstance().GetPlayerData().GetLevel())
                             {
@@ -262,7 +262,7 @@ public class ItemSourceScreen : BaseUI
                     QMBigLevelConfig bigLevelConfByID = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(smallLevelConfByID.iIPinstanceID);
                     if (bigLevelConfByID != null)
                     {
-                        if (bigLevelConfByID.iIType == 1709)
+                        if (bigLevelConfByID.iIType == (int)QMBigLevelType.COURAGE_TRIAL)
                         {
                             if (bigLevelConfByID.iIUnlockLevel <= GameContext.GetInstance().GetPlayerData().GetLevel())
                             {
@@ -616,7 +616,7 @@ public class ItemSourceScreen : BaseUI
         LevelProgress.SmallLevelGroupInfo smallLevelGroupInfo = GameContext.GetInstance().GetPlayerData().GetLevelProgress().GetSmallLevelGroupInfo(smallLevelConfByID.iICrossGroupID);
         LocalizedText2 qString = null;
         LocalizedText2 qString2 = null;
-        if (bigLevelConfByID.iIType != 1709)
+        if (bigLevelConfByID.iIType != (int)QMBigLevelType.COURAGE_TRIAL)
         {
             int num = 0;
             if (mAllNormalBigLevels != null)
@@ -764,7 +764,7 @@ public class ItemSourceScreen : BaseUI
                 QMBigLevelConfig bigLevelConfByID = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(smallLevelConfByID.iIPinstanceID);
                 // Type 1709 stages have no detail page; the player is sent back to the root and
                 // the normal PvE screen instead.
-                if (bigLevelConfByID != null && bigLevelConfByID.iIType == 1709)
+                if (bigLevelConfByID != null && bigLevelConfByID.iIType == (int)QMBigLevelType.COURAGE_TRIAL)
                 {
                     RootUIManager.Instance.CloseAllScreenButOne(SCREEN_TYPE.SST_ROOT);
                     RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SST_NULL, SCREEN_TYPE.SST_PVE_NORMAL_SCREEN);

@@ -149,7 +149,7 @@ public class DailyTaskItem : MonoBehaviour
         else if (tempScreenType == SCREEN_TYPE.EQUIP_ALL)
         {
             // Config screen id 4442 also opens the jewelry tab on the equipment screen.
-            if (mTaskConfig.iNeedOpenScreen == 4442)
+            if (mTaskConfig.iNeedOpenScreen == (int)QMScreenType.JEWELRY_BAG_SCREEN)
             {
                 GameObject equipScreenObj = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.EQUIP_ALL);
                 equipScreenObj.GetComponent<EquipAllScreen>().SetSourceScreen(SCREEN_TYPE.DAILY_TASK);

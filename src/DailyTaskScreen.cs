@@ -216,7 +216,7 @@ public partial class DailyTaskScreen : BaseUI
 			{
 				// Tasks whose open screen is 4443 are listed only while
 				// FightMasterState.IsOutsideSchedule() holds. All other tasks open on level alone.
-				if (item.iNeedOpenScreen == 4443)
+				if (item.iNeedOpenScreen == (int)GameConfig.QMScreenType.MASTER_SCREEN)
 				{
 					if (FightMasterState.IsOutsideSchedule())
 					{

@@ -368,7 +368,7 @@ public class ItemGetScreen : BaseUI
             mIsViewContiBtn = false;
         }
         // 宝箱类道具那时有属性值影响
-        if (m_propInfo != null && (int)m_propInfo.ItemType() == 3702)
+        if (m_propInfo != null && m_propInfo.ItemType() == GameConfig.QMFuncType.FUNCTYPE_LUCKYCHEST)
         {
             PlayerData playerData = GameContext.GetInstance().GetPlayerData();
             int boxType = m_propInfo.ObtainedTime();

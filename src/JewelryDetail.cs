@@ -579,7 +579,7 @@ public class JewelryDetail : BaseUI
                     var item = sourceList[i];
                     // Only source entries whose type value is 5102 add text; each of their ids
                     // becomes one localized line followed by the separator.
-                    if((int)item.Type == 5102)
+                    if(item.Type == QMSourceType.TEXT)
                     {
                         for(int j = 0;j < item.SourceIdList.Count;++j)
                         {

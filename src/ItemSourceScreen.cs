@@ -90,9 +90,9 @@ public class ItemSourceScreen : BaseUI
     {
         if (result == 0 && mTargetNameStr != null)
         {
-            LocalizedText2 @string = new LocalizedText2(202036);
-            @string += mTargetNameStr;
-            NoticeManager.Instance.PopNotice(UINameConst.caoZuoChengGongTiShi, @string, NoticeStyle.DefaultParam);
+            LocalizedText2 notice = new LocalizedText2(202036);
+            notice += mTargetNameStr;
+            NoticeManager.Instance.PopNotice(UINameConst.caoZuoChengGongTiShi, notice, NoticeStyle.DefaultParam);
             // Refreshing after a compose or mop-up updates owned counts and remaining attempts;
             // the stage list itself is not rebuilt, since DareGetSmallLevelList is not called
             // here.
@@ -421,9 +421,9 @@ public class ItemSourceScreen : BaseUI
             int num = GameContext.GetInstance().GetPlayerData().GetItemNumInPack(mChipsConfig.PropId);
             // Owned fragments are shown against UseCount, e.g. 7/10 coloured as short and 10/10 as
             // enough.
-            LocalizedText2 @string = new LocalizedText2(num.ToString(), (num >= mChipsConfig.UseCount) ? ColorTag.Tone23 : ColorTag.Tone33);
-            @string += new LocalizedText2("/" + mChipsConfig.UseCount, ColorTag.Tone1);
-            chipCountPanel.FindChild(UINameConst.lb_name).GetComponent<QMUILabelExtend>().SetText(@string);
+            LocalizedText2 countText = new LocalizedText2(num.ToString(), (num >= mChipsConfig.UseCount) ? ColorTag.Tone23 : ColorTag.Tone33);
+            countText += new LocalizedText2("/" + mChipsConfig.UseCount, ColorTag.Tone1);
+            chipCountPanel.FindChild(UINameConst.lb_name).GetComponent<QMUILabelExtend>().SetText(countText);
             chipCountPanel.GetComponent<BackFitLabel>().OnReSetBackScaleByLabel();
         }
         SetTargetIcon(targetPanel);
@@ -614,8 +614,8 @@ public class ItemSourceScreen : BaseUI
         QMBigLevelConfig bigLevelConfByID = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(smallLevelConfByID.iIPinstanceID);
         QMSmallLevelGroupConfig smallLevelGroupConfig = QMConfigCenter.Instance.SmallLevelGroupConfigManager.GetSmallLevelGroupConfig(smallLevelConfByID.iICrossGroupID);
         LevelProgress.SmallLevelGroupInfo smallLevelGroupInfo = GameContext.GetInstance().GetPlayerData().GetLevelProgress().GetSmallLevelGroupInfo(smallLevelConfByID.iICrossGroupID);
-        LocalizedText2 qString = null;
-        LocalizedText2 qString2 = null;
+        LocalizedText2 titleText = null;
+        LocalizedText2 descText = null;
         if (bigLevelConfByID.iIType != (int)QMBigLevelType.COURAGE_TRIAL)
         {
             int num = 0;
@@ -626,57 +626,57 @@ public class ItemSourceScreen : BaseUI
                 num = mAllNormalBigLevels.IndexOf(bigLevelConfByID);
             }
             string chineseNumByIndex = QMNGUITools.GetChineseNumByIndex(num + 1);
-            qString = new LocalizedText2(202043, ColorTag.Tone1, chineseNumByIndex, LocalizedText2.GetTextByIdColored(bigLevelConfByID.iINameID, ColorTag.Tone1));
+            titleText = new LocalizedText2(202043, ColorTag.Tone1, chineseNumByIndex, LocalizedText2.GetTextByIdColored(bigLevelConfByID.iINameID, ColorTag.Tone1));
             // Attempts left is the group's configured count minus those used; with no group
             // progress the full count is shown, and 0 is shown in a different colour.
             int daresLeft = (smallLevelGroupInfo != null) ? (smallLevelGroupConfig.iDareCount - smallLevelGroupInfo.DareCount) : smallLevelGroupConfig.iDareCount;
-            qString += new LocalizedText2("  " + daresLeft, (daresLeft != 0) ? ColorTag.Tone23 : ColorTag.Tone33) + new LocalizedText2("/" + smallLevelGroupConfig.iDareCount + ChineseTextConst.Kuo_Hao_Right, ColorTag.Tone1);
+            titleText += new LocalizedText2("  " + daresLeft, (daresLeft != 0) ? ColorTag.Tone23 : ColorTag.Tone33) + new LocalizedText2("/" + smallLevelGroupConfig.iDareCount + ChineseTextConst.Kuo_Hao_Right, ColorTag.Tone1);
             int indexBySmallLevel = QMConfigCenter.Instance.SmallLevelConfigManager.GetIndexBySmallLevel(smallLevelId);
-            qString2 = new LocalizedText2((indexBySmallLevel + 1) + ChineseTextConst.No, ColorTag.Tone9);
-            qString2 += new LocalizedText2(smallLevelConfByID.iINameID, ColorTag.Tone9);
+            descText = new LocalizedText2((indexBySmallLevel + 1) + ChineseTextConst.No, ColorTag.Tone9);
+            descText += new LocalizedText2(smallLevelConfByID.iINameID, ColorTag.Tone9);
             if (type != QMSourceType.LEVEL_GROUP)
             {
                 if (smallLevelConfByID.iMode == 3803)
                 {
-                    qString2 += new LocalizedText2(ChineseTextConst.Kuo_Hao_Left, ColorTag.Tone33);
-                    qString2 += new LocalizedText2(15313, ColorTag.Tone33);
-                    qString2 += new LocalizedText2(ChineseTextConst.Kuo_Hao_Right, ColorTag.Tone33);
+                    descText += new LocalizedText2(ChineseTextConst.Kuo_Hao_Left, ColorTag.Tone33);
+                    descText += new LocalizedText2(15313, ColorTag.Tone33);
+                    descText += new LocalizedText2(ChineseTextConst.Kuo_Hao_Right, ColorTag.Tone33);
                 }
                 else if (smallLevelConfByID.iMode == 3802)
                 {
-                    qString2 += new LocalizedText2(ChineseTextConst.Kuo_Hao_Left, ColorTag.Tone33);
-                    qString2 += new LocalizedText2(15003, ColorTag.Tone33);
-                    qString2 += new LocalizedText2(ChineseTextConst.Kuo_Hao_Right, ColorTag.Tone33);
+                    descText += new LocalizedText2(ChineseTextConst.Kuo_Hao_Left, ColorTag.Tone33);
+                    descText += new LocalizedText2(15003, ColorTag.Tone33);
+                    descText += new LocalizedText2(ChineseTextConst.Kuo_Hao_Right, ColorTag.Tone33);
                 }
             }
         }
         else
         {
-            qString = new LocalizedText2(135086, ColorTag.Tone1);
-            qString2 = new LocalizedText2(smallLevelConfByID.iINameID, ColorTag.Tone9) + new LocalizedText2(ChineseTextConst.COLON);
+            titleText = new LocalizedText2(135086, ColorTag.Tone1);
+            descText = new LocalizedText2(smallLevelConfByID.iINameID, ColorTag.Tone9) + new LocalizedText2(ChineseTextConst.COLON);
             if (smallLevelConfByID.iMode == 3801)
             {
-                qString2 += new LocalizedText2(LocalizedText2.GetTextById(202013) + ChineseTextConst.Pu_Tong, ColorTag.Tone9);
+                descText += new LocalizedText2(LocalizedText2.GetTextById(202013) + ChineseTextConst.Pu_Tong, ColorTag.Tone9);
             }
             else if (smallLevelConfByID.iMode == 3802)
             {
-                qString2 += new LocalizedText2(LocalizedText2.GetTextById(202013) + ChineseTextConst.Kun_Nan, ColorTag.Tone9);
+                descText += new LocalizedText2(LocalizedText2.GetTextById(202013) + ChineseTextConst.Kun_Nan, ColorTag.Tone9);
             }
             else if (smallLevelConfByID.iMode == 3803)
             {
-                qString2 += new LocalizedText2(LocalizedText2.GetTextById(202013) + ChineseTextConst.Jing_Ying, ColorTag.Tone9);
+                descText += new LocalizedText2(LocalizedText2.GetTextById(202013) + ChineseTextConst.Jing_Ying, ColorTag.Tone9);
             }
             else if (smallLevelConfByID.iMode == 3805)
             {
-                qString2 += new LocalizedText2(LocalizedText2.GetTextById(202013) + ChineseTextConst.Bi_Feng, ColorTag.Tone9);
+                descText += new LocalizedText2(LocalizedText2.GetTextById(202013) + ChineseTextConst.Bi_Feng, ColorTag.Tone9);
             }
             else if (smallLevelConfByID.iMode == 3806)
             {
-                qString2 += new LocalizedText2(LocalizedText2.GetTextById(202013) + ChineseTextConst.Yi_Shu, ColorTag.Tone9);
+                descText += new LocalizedText2(LocalizedText2.GetTextById(202013) + ChineseTextConst.Yi_Shu, ColorTag.Tone9);
             }
         }
-        tran.FindChild(UINameConst.qya_source_way_item_title).GetComponent<QMUILabelExtend>().SetText(qString);
-        tran.FindChild(UINameConst.qya_source_way_item_desc).GetComponent<QMUILabelExtend>().SetText(qString2);
+        tran.FindChild(UINameConst.qya_source_way_item_title).GetComponent<QMUILabelExtend>().SetText(titleText);
+        tran.FindChild(UINameConst.qya_source_way_item_desc).GetComponent<QMUILabelExtend>().SetText(descText);
         Transform transform = tran.FindChild(UINameConst.btnGo);
         QMUILabelExtend component = transform.FindChild(UINameConst.lb_name).GetComponent<QMUILabelExtend>();
         component.SetText(new LocalizedText2(15016, ColorTag.Tone1));

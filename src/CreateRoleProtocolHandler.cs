@@ -7,7 +7,7 @@ public class CreateRoleProtocolHandler : Display.ProtocolHandlerBase
     { }
     public override int RegisterHandler()
     {
-        return Display.HandlerRegistry.GetInstance().AddHandler((GameProtocol.ProtocolMsgID)1001, this);
+        return Display.HandlerRegistry.GetInstance().AddHandler(GameProtocol.ProtocolMsgID.MSGID_ACCOUNT_CREATEROLE_RESPONSE, this);
     }
     public override void OnRecvProtoMsg(GameProtocol.CS.ProtocolCSMsg msg)
     {

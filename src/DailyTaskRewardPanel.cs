@@ -46,13 +46,13 @@ public class DailyTaskRewardPanel : MonoBehaviour {
         mEffect.gameObject.SetActive(false);
         // The callback stays registered only while the panel is enabled. OnDisable triggers the
         // same protocol id when the panel closes.
-        HandlerRegistry.GetInstance().AddProtocolCallback((GameProtocol.ProtocolMsgID)1382, RewardGetSuccess);
+        HandlerRegistry.GetInstance().AddProtocolCallback(GameProtocol.ProtocolMsgID.MSGID_ZONE_GETREWARD_RESPONSE, RewardGetSuccess);
     }
 
     void OnDisable()
     {
         mEffect.gameObject.SetActive(false);
-        HandlerRegistry.GetInstance().TriggerHandler((GameProtocol.ProtocolMsgID)1382);
+        HandlerRegistry.GetInstance().TriggerHandler(GameProtocol.ProtocolMsgID.MSGID_ZONE_GETREWARD_RESPONSE);
     }
 
     /// <summary>

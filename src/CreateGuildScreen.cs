@@ -107,7 +107,7 @@ public class CreateGuildScreen : BaseUI
 		}
 		// Clicks that come 2 seconds or less after the last sent request are dropped. For example,
 		// a send at 100 blocks clicks at 101 and 102, and the next request can go at 103.
-		if (this.mInput != null && this.CheckName(this.mInput.text) && GameUtility.GetNowSeconds() - this.mLastCreateTime > 2)
+		if (this.mInput != null && this.CheckName(this.mInput.text) && GameUtility.GetNowSeconds() - this.mLastCreateTime > CREATE_GAP)
 		{
 			this.mLastCreateTime = GameUtility.GetNowSeconds();
 			GuildManager.GetInstance().SendGuildRequestM(this.mInput.text, GuildManager.GetInstance().GetFlagChangeCount());

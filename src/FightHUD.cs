@@ -766,7 +766,7 @@ public class FightHUD : MonoBehaviour
     public static int GetSkillIndexByUsageIndex(int skillCount, int usageIndex)
     {
         int skillIndex = -1;
-        int boundaryIndex = 3 - skillCount;
+        int boundaryIndex = MAX_SKILL_ICON_OBJECT - skillCount;
         if (boundaryIndex >= 0 && usageIndex >= boundaryIndex)
         {
             skillIndex = usageIndex - boundaryIndex;

@@ -153,7 +153,7 @@ public class AchievementItem : MonoBehaviour
             {
                 if (targetItem.Type == PROP_TYPE.PROP_TYPE_EQUIP)
                 {
-                    equipConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig((int)targetItem.UseParam);
+                    equipConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(targetItem.UseParam);
                 }
             }
         }

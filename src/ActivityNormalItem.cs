@@ -274,7 +274,7 @@ public class ActivityNormalItem : MonoBehaviour
             if (rewardList[i].Value1 != ECONOMY_RESOURCE_TYPE.TYPE_ITEM && rewardList[i].Value1 != ECONOMY_RESOURCE_TYPE.TYPE_EQUIP && rewardList[i].Value1 != ECONOMY_RESOURCE_TYPE.TYPE_TREASURE)
                 continue;
             SingleDropInfo temp = new SingleDropInfo();
-            temp.iDropID = (int)rewardList[i].Value2;
+            temp.iDropID = rewardList[i].Value2;
             if (rewardList[i].Value1 == ECONOMY_RESOURCE_TYPE.TYPE_ITEM)
                 temp.iDropType = (int)DROP_TYPE.ITEM;
             else if (rewardList[i].Value1 == ECONOMY_RESOURCE_TYPE.TYPE_EQUIP)

@@ -418,8 +418,8 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			// 1st argument
 			BaseSoldierBehaviour soldierBehaviour = (BaseSoldierBehaviour)lua.ToUserData(1);
 			
-			int x = (int)lua.ToInteger(2);
-			int y = (int)lua.ToInteger(3);
+			int x = lua.ToInteger(2);
+			int y = lua.ToInteger(3);
 			lua.Pop(3);
 			
 			float time = 0;
@@ -438,8 +438,8 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			// 1st argument
 			BaseSoldierBehaviour soldierBehaviour = (BaseSoldierBehaviour)lua.ToUserData(1);
 			
-			int x = (int)lua.ToInteger(2);
-			int y = (int)lua.ToInteger(3);
+			int x = lua.ToInteger(2);
+			int y = lua.ToInteger(3);
 			lua.Pop(3);
 			
             if (soldierBehaviour != null)
@@ -716,7 +716,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			// 1st argument
 			BaseSoldierBehaviour soldierBehaviour = (BaseSoldierBehaviour)lua.ToUserData(1);
 			
-			int skillIndex = (int)lua.ToInteger(2);
+			int skillIndex = lua.ToInteger(2);
 			lua.Pop(2);
 			
 			float animLength = 0;
@@ -751,7 +751,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			// 1st argument
 			BaseSoldierBehaviour soldierBehaviour = (BaseSoldierBehaviour)lua.ToUserData(1);
 			
-			int skillIndex = (int)lua.ToInteger(2);
+			int skillIndex = lua.ToInteger(2);
 			lua.Pop(2);
 			
 			if (soldierBehaviour != null && soldierBehaviour.IsNoSkillSilence == false)
@@ -773,7 +773,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			// 1st argument
 			BaseSoldierBehaviour soldierBehaviour = (BaseSoldierBehaviour)lua.ToUserData(1);
 			
-			int skillIndex = (int)lua.ToInteger(2);
+			int skillIndex = lua.ToInteger(2);
 			
 			BaseSoldierBehaviour target = (BaseSoldierBehaviour)lua.ToUserData(3);
 			lua.Pop(3);
@@ -796,7 +796,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			// 1st argument
 			BaseSoldierBehaviour soldierBehaviour = (BaseSoldierBehaviour)lua.ToUserData(1);
 			
-			int skillIndex = (int)lua.ToInteger(2);
+			int skillIndex = lua.ToInteger(2);
 			lua.Pop(2);
 			
 			bool isOver = false;
@@ -974,8 +974,8 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			// 1st argument
 			BaseSoldierBehaviour soldierBehaviour = (BaseSoldierBehaviour)lua.ToUserData(1);
 			
-			var deltaX = (int)lua.ToInteger(2);
-			var deltaY = (int)lua.ToInteger(3);
+			var deltaX = lua.ToInteger(2);
+			var deltaY = lua.ToInteger(3);
 			float time = (float)lua.ToNumber(4);
 			lua.Pop(4);
 			
@@ -1105,7 +1105,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			// 1st argument
 			BaseSoldierBehaviour soldierBehaviour = (BaseSoldierBehaviour)lua.ToUserData(1);
 
-			int newHp = (int)lua.ToInteger(2);
+			int newHp = lua.ToInteger(2);
 			lua.Pop(2);
 
 			if (soldierBehaviour != null)
@@ -1142,7 +1142,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			// 1st argument
 			BaseSoldierBehaviour soldierBehaviour = (BaseSoldierBehaviour)lua.ToUserData(1);
 			
-			int skillIndex = (int)lua.ToInteger (2);
+			int skillIndex = lua.ToInteger (2);
 			lua.Pop(2);
 			
 			bool has_summon = false;
@@ -1188,7 +1188,7 @@ public abstract class BaseSoldierBehaviour : MonoBehaviour
 			// 1st argument
 			BaseSoldierBehaviour soldierBehaviour = (BaseSoldierBehaviour)lua.ToUserData(1);
 			
-			int skillIndex = (int)lua.ToInteger(2);
+			int skillIndex = lua.ToInteger(2);
 			lua.Pop(2);
 
 			//return lua table

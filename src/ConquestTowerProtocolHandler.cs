@@ -68,12 +68,12 @@ public class ConquestTowerDataProtocolHandler : ProtocolHandlerBase
                 }
             }
 
-            this.Notify((int)result, null);
+            this.Notify(result, null);
         }
         else
         {
-            NoticeManager.Instance.PopNotice(string.Empty, (int)result, ColorTag.Tone9, NoticeStyle.DefaultParam);
-            UnityMiddleWare.LogError(EncodedStringCache.GetString4976() + (int)result);
+            NoticeManager.Instance.PopNotice(string.Empty, result, ColorTag.Tone9, NoticeStyle.DefaultParam);
+            UnityMiddleWare.LogError(EncodedStringCache.GetString4976() + result);
         }
 
     }
@@ -174,12 +174,12 @@ public class ConquestTowerResetProtocolHandler : ProtocolHandlerBase
                 }
             }
 
-            this.Notify((int)result, eType);
+            this.Notify(result, eType);
         }
         else
         {
-            NoticeManager.Instance.PopNotice(string.Empty, (int)result, ColorTag.Tone9, NoticeStyle.DefaultParam);
-            UnityMiddleWare.LogError(EncodedStringCache.GetString4978() + (int)result);
+            NoticeManager.Instance.PopNotice(string.Empty, result, ColorTag.Tone9, NoticeStyle.DefaultParam);
+            UnityMiddleWare.LogError(EncodedStringCache.GetString4978() + result);
         }
     }
 }
@@ -206,12 +206,12 @@ public class ConquestTowerStartMopUpProtocolHandler : ProtocolHandlerBase
         {
             ConquestTower.Instance.MopUpStartTime = body.iSweepTime;
             ConquestTower.Instance.HighestLayer = body.iMaxSweepLayer;
-            this.Notify((int)result, null);
+            this.Notify(result, null);
         }
         else
         {
-            NoticeManager.Instance.PopNotice(string.Empty, (int)result, ColorTag.Tone9, NoticeStyle.DefaultParam);
-            UnityMiddleWare.LogError(EncodedStringCache.GetString4979() + (int)result);
+            NoticeManager.Instance.PopNotice(string.Empty, result, ColorTag.Tone9, NoticeStyle.DefaultParam);
+            UnityMiddleWare.LogError(EncodedStringCache.GetString4979() + result);
         }
     }
 }
@@ -270,12 +270,12 @@ public class ConquestTowerCancleMopUpProtocolHandler : ProtocolHandlerBase
                 }
             }
 
-            this.Notify((int)result, null);
+            this.Notify(result, null);
         }
         else
         {
-            NoticeManager.Instance.PopNotice(string.Empty, (int)result, ColorTag.Tone9, NoticeStyle.DefaultParam);
-            UnityMiddleWare.LogError(EncodedStringCache.GetString4980() + (int)result);
+            NoticeManager.Instance.PopNotice(string.Empty, result, ColorTag.Tone9, NoticeStyle.DefaultParam);
+            UnityMiddleWare.LogError(EncodedStringCache.GetString4980() + result);
         }
     }
 }
@@ -352,12 +352,12 @@ public class ConquestTowerGetRewardProtocolHandler : ProtocolHandlerBase
         if (result == (int)XErrorCode.SUCCESS)
         {
             ConquestTower.Instance.RewardList.Clear();
-            this.Notify((int)result, null);
+            this.Notify(result, null);
         }
         else
         {
-            NoticeManager.Instance.PopNotice(string.Empty, (int)result, ColorTag.Tone9, NoticeStyle.DefaultParam);
-            UnityMiddleWare.LogError(EncodedStringCache.GetString4981() + (int)result);
+            NoticeManager.Instance.PopNotice(string.Empty, result, ColorTag.Tone9, NoticeStyle.DefaultParam);
+            UnityMiddleWare.LogError(EncodedStringCache.GetString4981() + result);
         }
 
     }

@@ -28,13 +28,13 @@ public class GraverPosyProtocolHandler : ProtocolHandlerBase
         {
             if (null != protocolDelegate)
             {
-                protocolDelegate((int)body.iResult, body);
+                protocolDelegate(body.iResult, body);
             }
         }
         else 
         {
             UnityEngine.Debug.Log(EncodedStringCache.GetString4986()+body.iResult);
-            NoticeManager.Instance.PopNotice(string.Empty, (int)body.iResult, ColorTag.Tone1, NoticeStyle.DefaultParam);
+            NoticeManager.Instance.PopNotice(string.Empty, body.iResult, ColorTag.Tone1, NoticeStyle.DefaultParam);
         }
     }
 }
@@ -56,13 +56,13 @@ public class GraverPosyComposeReponseHandler : ProtocolHandlerBase
         {
             if (null != protocolDelegate)
             {
-                protocolDelegate((int)body.iResult, body);
+                protocolDelegate(body.iResult, body);
             }
         }
         else
         {
             UnityEngine.Debug.Log(EncodedStringCache.GetString4986() + body.iResult);
-            NoticeManager.Instance.PopNotice(string.Empty, (int)body.iResult, ColorTag.Tone1, NoticeStyle.DefaultParam);
+            NoticeManager.Instance.PopNotice(string.Empty, body.iResult, ColorTag.Tone1, NoticeStyle.DefaultParam);
         }
     }
 }
@@ -84,13 +84,13 @@ public class GraverPosyChangeReponseHandler : ProtocolHandlerBase
         {
             if (null != protocolDelegate)
             {
-                protocolDelegate((int)body.iResult, body);
+                protocolDelegate(body.iResult, body);
             }
         }
         else
         {
             UnityEngine.Debug.Log(EncodedStringCache.GetString4986() + body.iResult);
-            NoticeManager.Instance.PopNotice(string.Empty, (int)body.iResult, ColorTag.Tone1, NoticeStyle.DefaultParam);
+            NoticeManager.Instance.PopNotice(string.Empty, body.iResult, ColorTag.Tone1, NoticeStyle.DefaultParam);
         }
     }
 }

@@ -82,7 +82,7 @@ public class FightMasterOrderItem : PlayerInfoItemBasic
 
     private void Show()
     {
-        if (mPlayerInfo.iRoleID == (long)(GameContext.GetInstance().GetMainPlayerData().GetRoleId()))
+        if (mPlayerInfo.iRoleID == GameContext.GetInstance().GetMainPlayerData().GetRoleId())
         {
             PlayerData playerData = GameContext.GetInstance().GetMainPlayerData();
             ShowPlayerLevel(string.Empty, playerData.GetLevel());

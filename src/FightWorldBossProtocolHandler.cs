@@ -33,7 +33,7 @@ public class FightWorldBossProtocolHandler : ProtocolHandlerBase
         if (ret == 0)
         {
             // curBlood is read but not used further here.
-            int curBlood = (int)responMsg.iBossCurBlood;
+            int curBlood = responMsg.iBossCurBlood;
             WorldBossManager.Instance().ApplyFightResponse(responMsg);
             GameContext.Instance().CurrentGameMode(ElementType.Body);
         }

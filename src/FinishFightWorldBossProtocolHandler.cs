@@ -33,9 +33,9 @@ public class FinishFightWorldBossProtocolHandler : ProtocolHandlerBase
         int ret = responMsg.iResult;
         if (ret == 0)
         {
-            int totalHit = (int)responMsg.iHurt;
-            int curBlood = (int)responMsg.iBossCurBlood;
-            int nextCD = (int)responMsg.iCD;
+            int totalHit = responMsg.iHurt;
+            int curBlood = responMsg.iBossCurBlood;
+            int nextCD = responMsg.iCD;
             DropInfoList rewardList = responMsg.stDropList;
 
             WorldBossManager.Instance().ApplyFinishResponse(responMsg);

@@ -289,7 +289,7 @@ public class EditPositionProtocolHandler : ProtocolHandlerBase
         int result = body.iResult;
         if (result == (int)XErrorCode.SUCCESS)
         {
-            GuildManager.GetInstance().OnMemberPositionChanged((int)body.iRoleId, (int)body.iUin, (int)body.iOldPosition, (int)body.iCurPosition);
+            GuildManager.GetInstance().OnMemberPositionChanged(body.iRoleId, body.iUin, body.iOldPosition, body.iCurPosition);
 			Notify(result, null);
         }
         else

@@ -551,7 +551,7 @@ public class GnomeTreasureInviteScreen : PopRegisteredInScreenType
             {
                 if (societyList.Contains(item) && msocietyList[item] && item.iRoleId!=GameContext.GetInstance().GetSelfRole().GetRoleId())
                 {
-                    list.Add((int) item.iRoleId);
+                    list.Add(item.iRoleId);
                 }
             }
         }

@@ -108,7 +108,7 @@ public class GuildLevelHurtRankScreen : BaseUI
                     for (int j = 0; j < config.iIcount; j++)
                     {
                         GameConfig.enResourceType itemType = (GameConfig.enResourceType)config.astAward[j].iItype;
-                        int itemConut = (int)config.astAward[j].iIcount;
+                        int itemConut = config.astAward[j].iIcount;
                         string itemIcon = QMNGUITools.GetResourceIconName((GameConfig.enResourceType)config.astAward[j].iItype);
                         if (itemType == enResourceType.enGold)
                         {
@@ -128,7 +128,7 @@ public class GuildLevelHurtRankScreen : BaseUI
                     for (int j = 0; j < config.iIcount; j++)
                     {
                         GameConfig.enResourceType itemType = (GameConfig.enResourceType)config.astAward[j].iItype;
-                        int itemConut = (int)config.astAward[j].iIcount;
+                        int itemConut = config.astAward[j].iIcount;
                         string itemIcon = QMNGUITools.GetResourceIconName((GameConfig.enResourceType)config.astAward[j].iItype);
                         UnityEngine.Debug.LogError(GUILDHALL_UI_CONST.S_TYPE + itemType);
                         if (itemType == enResourceType.enGold)

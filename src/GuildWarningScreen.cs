@@ -162,7 +162,7 @@ public class GuildWarningScreen : BaseUI
                 // matching text.
                 mSetPostionFunc = 1;
                 GuildManager.GetInstance().SendGuildRequestO3(GuildManager.GetInstance().GetCurrentWorshipMember().iRoleId,
-                    (int)GuildManager.GetInstance().GetCurrentWorshipMember().iUin, (int)pos,
+                    GuildManager.GetInstance().GetCurrentWorshipMember().iUin, (int)pos,
                     GuildManager.GetInstance().GetCurrentWorshipMember().iPosition);
             }
             else
@@ -188,7 +188,7 @@ public class GuildWarningScreen : BaseUI
                 // Marks a demotion for ResponeSetPositionSuccess.
                 mSetPostionFunc = -1;
                 GuildManager.GetInstance().SendGuildRequestO3(GuildManager.GetInstance().GetCurrentWorshipMember().iRoleId,
-                    (int)GuildManager.GetInstance().GetCurrentWorshipMember().iUin, (int)pos,
+                    GuildManager.GetInstance().GetCurrentWorshipMember().iUin, (int)pos,
                     GuildManager.GetInstance().GetCurrentWorshipMember().iPosition);
             }
             else
@@ -213,7 +213,7 @@ public class GuildWarningScreen : BaseUI
             // screen.
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.GUILDPART);
             GuildManager.GetInstance().SendGuildRequestR(GuildManager.GetInstance().GetCurrentWorshipMember().iRoleId,
-                (int)GuildManager.GetInstance().GetCurrentWorshipMember().iUin);
+                GuildManager.GetInstance().GetCurrentWorshipMember().iUin);
         }
     }
 
@@ -238,7 +238,7 @@ public class GuildWarningScreen : BaseUI
             GuildManager.GetInstance().GetCurrentWorshipMember().iPosition))
             {
                 GuildManager.GetInstance().SendGuildRequestP2(GuildManager.GetInstance().GetCurrentWorshipMember().iRoleId,
-                    (int)GuildManager.GetInstance().GetCurrentWorshipMember().iUin);
+                    GuildManager.GetInstance().GetCurrentWorshipMember().iUin);
                 RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.GUILDPART);
 
             }

@@ -27,7 +27,7 @@ public class LoginQueueScript:MonoBehaviour {
     }
 
     public void LoginFaild(int result) {
-        if (result == (int)ErrorCodeDefine.ERR_LOGIN_EXCESSIVE_FREQUENCY) {
+        if (result == ErrorCodeDefine.ERR_LOGIN_EXCESSIVE_FREQUENCY) {
             OnDisable();
             OnEnable();
         } else {

@@ -79,7 +79,7 @@ public class ActivityRecuitDiscount :TimeLimitActivityScreenBasic
         TextTips1.SetText(new LocalizedText2(((ActivityEntry)recruitData).GetTitle(), ColorTag.Tone1));
         
         string tips = LocalizedText2.GetTextById(27004);
-        DateTime startTime = GameUtility.ToDateTimeFromSeconds(((ActivityEntry)recruitData).GetStartTime());
+        DateTime startTime = GameUtility.ToDateTimeFromSeconds(recruitData.GetStartTime());
         DateTime endTime = GameUtility.ToDateTimeFromSeconds(((ActivityEntry)recruitData).GetEndTime());
 
         tips += startTime.ToString(EncodedStringCache.GetString617());

@@ -152,10 +152,10 @@ public class AffirmSellPanel : MonoBehaviour
             if (equip.FightIndex == -1) {
                 if (equip.GetQuality() == ITEM_QUALITY.ITEM_QUALITY_S) {
                     S++;
-                    A += equip.GetCategory() + ((EquipmentBase)equip).ItemType;
+                    A += equip.GetCategory() + equip.ItemType;
                 } else if (equip.GetQuality() == ITEM_QUALITY.ITEM_QUALITY_A) {
                     S++;
-                    A += equip.GetCategory() + ((EquipmentBase)equip).ItemType;
+                    A += equip.GetCategory() + equip.ItemType;
                 } 
             }
         }

@@ -515,7 +515,7 @@ public class EquipDetail : BaseUI
             {
                 return false;
             }
-            if (((ItemBase)equOut).ItemId() == ec.EquipId)
+            if (equOut.ItemId() == ec.EquipId)
             {
                 return true;
             }

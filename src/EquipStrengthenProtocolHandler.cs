@@ -40,7 +40,7 @@ public class EquipStrengthenProtocolHandler : ProtocolHandlerBase
             if (null != equip)
             {
                 ((EquipmentBase)equip).SetItemCount(currentStrengthenCost);
-                ((EquipmentBase)equip).SetLevel(currentStrLevel);
+                equip.SetLevel(currentStrLevel);
                 // The hint only appears after a multi-strengthen (more than one attempt) that
                 // still left the level below twice the team level. For example, team level 30
                 // gives a threshold of 60.

@@ -35,7 +35,7 @@ public class FightHudHealDragonMode : FightHUD
     protected override int GetPresentTime()
     {
         // This casts to TimeLimitMode and will throw if the mode controller is a different type.
-        return ((TimeLimitMode)HealedDragonMode.GetTopMargin()).GetInstance();
+        return HealedDragonMode.GetTopMargin().GetInstance();
     }
 
     protected override void Update()

@@ -171,7 +171,7 @@ public class HeroDegreeConsumeItem : MonoBehaviour
             for (int i = 0; i < bag.Items().Count; i++)
             {
                 NormalEquipment equipment = bag.Items()[i].GetItem() as NormalEquipment;
-                if (((EquipmentBase)equipment).FightIndex == -1 && ((EquipmentBase)equipment).GetLevel() <= 1 && !equipment.IsRefined() && ((ItemBase)equipment).ItemId() == equipId)
+                if (((EquipmentBase)equipment).FightIndex == -1 && ((EquipmentBase)equipment).GetLevel() <= 1 && !equipment.IsRefined() && equipment.ItemId() == equipId)
                 {
                     count++;
                 }
@@ -184,7 +184,7 @@ public class HeroDegreeConsumeItem : MonoBehaviour
             for (int i = 0; i < bag.Items().Count; i++)
             {
                 JewelryItem2 equipment = bag.Items()[i].GetItem() as JewelryItem2;
-                if (((EquipmentBase)equipment).FightIndex == -1 && ((EquipmentBase)equipment).GetLevel() <= 1 && equipment.ItemCount() == 0 && ((ItemBase)equipment).ItemId() == equipId)
+                if (((EquipmentBase)equipment).FightIndex == -1 && ((EquipmentBase)equipment).GetLevel() <= 1 && equipment.ItemCount() == 0 && equipment.ItemId() == equipId)
                 {
                     count++;
                 }

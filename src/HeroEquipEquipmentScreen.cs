@@ -185,11 +185,11 @@ public class HeroEquipEquipmentScreen : BaseUI
         {
             return 1;
         }
-        if (((ItemBase)left).ItemId() > ((ItemBase)right).ItemId())
+        if (left.ItemId() > right.ItemId())
         {
             return -1;
         }
-        if (((ItemBase)left).ItemId() < ((ItemBase)right).ItemId())
+        if (left.ItemId() < right.ItemId())
         {
             return 1;
         }

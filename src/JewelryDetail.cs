@@ -524,7 +524,7 @@ public class JewelryDetail : BaseUI
     private void FillBond()
     {
         Transform bond = mTran.FindChild(ProtoTable.ItemName.STRING_CHEMISTRY);
-        mJewelryBondList = QMConfigCenter.Instance.BondConfigManager.GetBondConfigByItemId(BondConfig.BondType.Jewelry, ((ItemBase)m_jewelry_conf).ItemId());
+        mJewelryBondList = QMConfigCenter.Instance.BondConfigManager.GetBondConfigByItemId(BondConfig.BondType.Jewelry, m_jewelry_conf.ItemId());
         
 
         if (mJewelryBondList.Count > 0)
@@ -964,7 +964,7 @@ public class JewelryDetail : BaseUI
         GameObject screen = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.JewelryChipAcquisition);
         if (screen != null)
         {
-            screen.GetComponent<SnatchChipSlectionScreen>().LocateThisAcc(((ItemBase)m_jewelry_conf).ItemId());
+            screen.GetComponent<SnatchChipSlectionScreen>().LocateThisAcc(m_jewelry_conf.ItemId());
         }
     }
 }

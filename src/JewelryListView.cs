@@ -268,10 +268,10 @@ public class JewelryListView : MonoBehaviour
             var jewelry = sellList[i];
             SellSingleItem singleItem = new SellSingleItem();
             singleItem.iItemSlot = ((ItemBase)jewelry).SlotId();
-            singleItem.uCount = (uint)((ItemBase)jewelry).ItemCount();//出售时的数量是背包中此装备的数量
+            singleItem.uCount = (uint)jewelry.ItemCount();//出售时的数量是背包中此装备的数量
 
             sellItem.Add(singleItem);
-            mSellGold += (jewelry.GetCategory() + ((EquipmentBase)jewelry).ItemType) * ((ItemBase)jewelry).ItemCount();
+            mSellGold += (jewelry.GetCategory() + jewelry.ItemType) * jewelry.ItemCount();
         }
 
         // A confirmed but empty selection shows the same notice as having nothing sellable, and
@@ -497,11 +497,11 @@ public class JewelryListView : MonoBehaviour
                         }
                         else
                         {
-                            if (((ItemBase)left).ItemId() > ((ItemBase)right).ItemId())
+                            if (left.ItemId() > right.ItemId())
                             {
                                 return -1;
                             }
-                            else if (((ItemBase)left).ItemId() < ((ItemBase)right).ItemId())
+                            else if (left.ItemId() < right.ItemId())
                             {
                                 return 1;
                             }

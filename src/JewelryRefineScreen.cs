@@ -423,7 +423,7 @@ public class JewelryRefineScreen : BaseUI
             lIconLoader.StartLoad(ResourceType.TextureAlpha, mJewelry.ItemName());
             // Subtracts one so the jewelry being refined is not counted as its own material.
             // Owning only this copy shows 0.
-            int ownItemNum = GameContext.Instance().Player().GetItemThisCount(((ItemBase)mJewelry).ItemId()) - 1;//exclude this.
+            int ownItemNum = GameContext.Instance().Player().GetItemThisCount(mJewelry.ItemId()) - 1;//exclude this.
             if (ownItemNum < lRefineConfig.ConsumeThisCount)
             {
                 // Marks the shortfall and colours the owned count with the short tone.
@@ -601,7 +601,7 @@ public class JewelryRefineScreen : BaseUI
         }
 
         JewelryRefineConfig lJewelryRefineConfig = QMConfigCenter.Instance.JewelryRefineConfigManager.GetJewelryRefineConfig(mJewelry.ItemCount(), mJewelry.GetQuality(), ((EquipmentBase)mJewelry).ItemCount);
-        List<ItemBase> lItemList = GameContext.Instance().Player().GetItemListbyID(enItemType.ITEM_TYPE_JEWELRY, ((ItemBase)mJewelry).ItemId());
+        List<ItemBase> lItemList = GameContext.Instance().Player().GetItemListbyID(enItemType.ITEM_TYPE_JEWELRY, mJewelry.ItemId());
 
         //must not this item. 
         lItemList.Remove(mJewelry);

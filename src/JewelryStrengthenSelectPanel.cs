@@ -120,11 +120,11 @@ public class JewelryStrengthenSelectPanel : MonoBehaviour
             return 1;
         }
 
-        if (((ItemBase)left).ItemId() > ((ItemBase)right).ItemId())
+        if (left.ItemId() > right.ItemId())
         {
             return -1;
         }
-        else if (((ItemBase)left).ItemId() < ((ItemBase)right).ItemId())
+        else if (left.ItemId() < right.ItemId())
         {
             return 1;
         }

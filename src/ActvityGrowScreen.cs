@@ -201,7 +201,7 @@ public class ActvityGrowScreen:MonoBehaviour
             }
             else
             {
-                GameObject clone_Item = UnityMiddleWare.InstantiateGameObject(mItem_obj) as GameObject;
+                GameObject clone_Item = UnityMiddleWare.InstantiateGameObject(mItem_obj);
                 if (clone_Item != null)
                 {
                     clone_Item.transform.parent = mTable.transform;

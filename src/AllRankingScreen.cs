@@ -143,7 +143,7 @@ public class AllRankingScreen : BaseUI
         mFightBtn = mCenter.FindChild(EncodedStringCache.FightMasterPath());
         mGuildBtn = mCenter.FindChild(EncodedStringCache.SocietyLevelPath());
         mQualifyBtn = mCenter.FindChild(EncodedStringCache.QualifyLevelPath());
-        (mQualifyBtn.transform.FindChild(EncodedStringCache.UnlockLabelPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(17850);
+        mQualifyBtn.transform.FindChild(EncodedStringCache.UnlockLabelPath()).GetComponent<QMUILabelExtend>().SetText(17850);
         // The qualifying tab starts hidden. Nothing shown here activates it, but it still gets a
         // click handler.
         mQualifyBtn.gameObject.SetActive(false);
@@ -157,8 +157,8 @@ public class AllRankingScreen : BaseUI
         mFightProgess = mCurrentRanking.Find(EncodedStringCache.FightProgressPath());
         mGuildProgess = mCurrentRanking.Find(EncodedStringCache.GuildProgressPath());
         mQualifyProgress = mCurrentRanking.Find(EncodedStringCache.QualifyProgressPath());
-        mTable = (mCenter.FindChild(EncodedStringCache.ListRankTablePath()) as Transform).GetComponent<UITable>();
-        mPanel = (mCenter.Find(EncodedStringCache.PanelPath()) as Transform).GetComponent<UIPanel>();
+        mTable = mCenter.FindChild(EncodedStringCache.ListRankTablePath()).GetComponent<UITable>();
+        mPanel = mCenter.Find(EncodedStringCache.PanelPath()).GetComponent<UIPanel>();
         m_list_rank_table = mCenter.FindChild(EncodedStringCache.ListRankTablePath());
 
         mySelfPlayer = GameContext.Instance().Player();
@@ -506,61 +506,61 @@ public class AllRankingScreen : BaseUI
         mGuildProgess.gameObject.SetActive(false);
         mQualifyProgress.gameObject.SetActive(false);
 
-        (mPowerBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(true);
-        (mAthleticBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(true);
-        (mCopyBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(true);
-        (mRankBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(true);
-        (mFightBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(true);
-        (mGuildBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(true);
-        (mQualifyBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(true);
+        mPowerBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(true);
+        mAthleticBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(true);
+        mCopyBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(true);
+        mRankBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(true);
+        mFightBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(true);
+        mGuildBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(true);
+        mQualifyBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(true);
 
         if (mCurrentType == CURRENT_TYPE.POWERS)
         {
-            (mPowerBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(false);
+            mPowerBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(false);
             mSelectedBtn.localPosition = new Vector3(-319.1f, 109.7f, 0f);
-            (mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(143292);
+            mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()).GetComponent<QMUILabelExtend>().SetText(143292);
             mPowerProgess.gameObject.SetActive(true);
         }
         else if (mCurrentType == CURRENT_TYPE.ATHELETICS)
         {
-            (mAthleticBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(false);
+            mAthleticBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(false);
             mSelectedBtn.localPosition = new Vector3(-319.1f, -110.5f, 0f);
-            (mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(143293);
+            mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()).GetComponent<QMUILabelExtend>().SetText(143293);
             mAtheleticProgess.gameObject.SetActive(true);
         }
         else if (mCurrentType == CURRENT_TYPE.COPYS)
         {
-            (mCopyBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(false);
+            mCopyBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(false);
             mSelectedBtn.localPosition = new Vector3(-319.1f, 37.5f, 0f);
-            (mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(143294);
+            mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()).GetComponent<QMUILabelExtend>().SetText(143294);
             mCopyProgess.gameObject.SetActive(true);
         }
         else if (mCurrentType == CURRENT_TYPE.RANKS)
         {
-            (mRankBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(false);
+            mRankBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(false);
             mSelectedBtn.localPosition = new Vector3(-319.1f, -36.5f, 0f);
-            (mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(143295);
+            mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()).GetComponent<QMUILabelExtend>().SetText(143295);
             mRankProgess.gameObject.SetActive(true);
         }
         else if (mCurrentType == CURRENT_TYPE.FIGHTS)
         {
-            (mFightBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(false);
+            mFightBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(false);
             mSelectedBtn.localPosition = new Vector3(-319.1f, -184.5f, 0f);
-            (mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(143291);
+            mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()).GetComponent<QMUILabelExtend>().SetText(143291);
             mFightProgess.gameObject.SetActive(true);
         }
         else if (mCurrentType == CURRENT_TYPE.SOCIETY)
         {
-            (mGuildBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(false);
+            mGuildBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(false);
             mSelectedBtn.localPosition = new Vector3(-319.1f, -260f, 0f);
-            (mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(143297);
+            mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()).GetComponent<QMUILabelExtend>().SetText(143297);
             mGuildProgess.gameObject.SetActive(true);
         }
         else if (mCurrentType == CURRENT_TYPE.QUALIFYING)
         {
-            (mQualifyBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).gameObject.SetActive(false);
+            mQualifyBtn.Find(EncodedStringCache.UnlockLabelPath()).gameObject.SetActive(false);
             mSelectedBtn.localPosition = new Vector3(-319.1f, -336f, 0f);
-            (mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(17850);
+            mSelectedBtn.Find(EncodedStringCache.UnlockLabelPath()).GetComponent<QMUILabelExtend>().SetText(17850);
             mQualifyProgress.gameObject.SetActive(true);
         }
 
@@ -638,21 +638,21 @@ public class AllRankingScreen : BaseUI
 
         // DisableNums only runs when the icon root already holds digit children, which avoids
         // clearing an empty display.
-        if ((t_DrawNum.Find(EncodedStringCache.AvatarIconRootPath()) as Transform).childCount != 0)
+        if (t_DrawNum.Find(EncodedStringCache.AvatarIconRootPath()).childCount != 0)
         {
-            (mCurrentRanking.FindChild(EncodedStringCache.DrawNumPath()) as Transform).GetComponent<QMTextureNumbers>().DisableNums();
+            mCurrentRanking.FindChild(EncodedStringCache.DrawNumPath()).GetComponent<QMTextureNumbers>().DisableNums();
         }
         if (mCurrentType == CURRENT_TYPE.POWERS)
         {
             mPowerProgess.gameObject.SetActive(true);
 
-            (mPowerProgess.Find(EncodedStringCache.PowersPath()) as Transform).GetComponent<UISpriteNumberGroup>().Text = mySelfPlayer.FightPower().ToString();
-            (t_DrawNum as Transform).GetComponent<QMTextureNumbers>().Show(mySelfPlayer.MemberPowerRank());
+            mPowerProgess.Find(EncodedStringCache.PowersPath()).GetComponent<UISpriteNumberGroup>().Text = mySelfPlayer.FightPower().ToString();
+            t_DrawNum.GetComponent<QMTextureNumbers>().Show(mySelfPlayer.MemberPowerRank());
         }
         else if (mCurrentType == CURRENT_TYPE.ATHELETICS)
         {
             mAtheleticProgess.gameObject.SetActive(true);
-            (mAtheleticProgess.Find(EncodedStringCache.ProgressTextPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(GameContext.Instance().Player().AthleticsPoint().ToString());
+            mAtheleticProgess.Find(EncodedStringCache.ProgressTextPath()).GetComponent<QMUILabelExtend>().SetText(GameContext.Instance().Player().AthleticsPoint().ToString());
             if (mySelfPlayer.MemberArenaRank() == 0)
             {
                 t_UndefineText.gameObject.SetActive(true);
@@ -660,14 +660,14 @@ public class AllRankingScreen : BaseUI
             }
             else
             {
-                (t_DrawNum as Transform).GetComponent<QMTextureNumbers>().Show(mySelfPlayer.MemberArenaRank());
+                t_DrawNum.GetComponent<QMTextureNumbers>().Show(mySelfPlayer.MemberArenaRank());
             }
         }
         else if (mCurrentType == CURRENT_TYPE.COPYS)
         {
             mCopyProgess.gameObject.SetActive(true);
             LocalizedText2 str = new LocalizedText2(mySelfPlayer.BigLevelId().ToString(), ColorTag.Tone1);
-            (mCopyProgess.Find(EncodedStringCache.CopyTextPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(str);
+            mCopyProgess.Find(EncodedStringCache.CopyTextPath()).GetComponent<QMUILabelExtend>().SetText(str);
             if (mySelfPlayer.MemberFightRoundRank() == 0)
             {
                 t_UndefineText.gameObject.SetActive(true);
@@ -675,13 +675,13 @@ public class AllRankingScreen : BaseUI
             }
             else
             {
-                (t_DrawNum as Transform).GetComponent<QMTextureNumbers>().Show(mySelfPlayer.MemberFightRoundRank());
+                t_DrawNum.GetComponent<QMTextureNumbers>().Show(mySelfPlayer.MemberFightRoundRank());
             }
         }
         else if (mCurrentType == CURRENT_TYPE.RANKS)
         {
             mRankProgess.gameObject.SetActive(true);
-            (mRankProgess.Find(EncodedStringCache.ProgressTextPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(EncodedStringCache.LevelPrefix() + mySelfPlayer.MemberLevel().ToString());
+            mRankProgess.Find(EncodedStringCache.ProgressTextPath()).GetComponent<QMUILabelExtend>().SetText(EncodedStringCache.LevelPrefix() + mySelfPlayer.MemberLevel().ToString());
             if (mySelfPlayer.MemberLevelRank() == 0)
             {
                 t_UndefineText.gameObject.SetActive(true);
@@ -689,7 +689,7 @@ public class AllRankingScreen : BaseUI
             }
             else
             {
-                (t_DrawNum as Transform).GetComponent<QMTextureNumbers>().Show(mySelfPlayer.MemberLevelRank());
+                t_DrawNum.GetComponent<QMTextureNumbers>().Show(mySelfPlayer.MemberLevelRank());
             }
         }
         else if (mCurrentType == CURRENT_TYPE.FIGHTS)
@@ -701,12 +701,12 @@ public class AllRankingScreen : BaseUI
             {
                 t_UndefineText.gameObject.SetActive(true);
                 t_UndefineText.GetComponent<QMUILabelExtend>().SetText(13429);
-                (mFightProgess.Find(EncodedStringCache.ProgressTextPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(FightMasterState.GetCreditCurrent().ToString());
+                mFightProgess.Find(EncodedStringCache.ProgressTextPath()).GetComponent<QMUILabelExtend>().SetText(FightMasterState.GetCreditCurrent().ToString());
             }
             else
             {
-                (mFightProgess.Find(EncodedStringCache.ProgressTextPath()) as Transform).GetComponent<QMUILabelExtend>().SetText(FightMasterState.GetCreditCurrent().ToString());
-                (t_DrawNum as Transform).GetComponent<QMTextureNumbers>().Show(FightMasterState.GetChallengeTotal());
+                mFightProgess.Find(EncodedStringCache.ProgressTextPath()).GetComponent<QMUILabelExtend>().SetText(FightMasterState.GetCreditCurrent().ToString());
+                t_DrawNum.GetComponent<QMTextureNumbers>().Show(FightMasterState.GetChallengeTotal());
             }
         }
         else if (mCurrentType == CURRENT_TYPE.SOCIETY)
@@ -722,20 +722,20 @@ public class AllRankingScreen : BaseUI
             }
             else
             {
-                (t_DrawNum as Transform).GetComponent<QMTextureNumbers>().Show(GuildDataManager.Instance().GuildCount);
+                t_DrawNum.GetComponent<QMTextureNumbers>().Show(GuildDataManager.Instance().GuildCount);
                 mGuildProgess.gameObject.SetActive(true);
                 Transform SocietyRankDrawNum = mGuildProgess.FindChild(EncodedStringCache.SocietyRankNumPath());
 
-                if ((SocietyRankDrawNum.Find(EncodedStringCache.AvatarIconRootPath()) as Transform).GetChildCount() != 0)
+                if (SocietyRankDrawNum.Find(EncodedStringCache.AvatarIconRootPath()).GetChildCount() != 0)
                 {
-                    (SocietyRankDrawNum as Transform).GetComponent<QMTextureNumbers>().DisableNums();
+                    SocietyRankDrawNum.GetComponent<QMTextureNumbers>().DisableNums();
                 }
-                (SocietyRankDrawNum as Transform).GetComponent<QMTextureNumbers>().Show(GuildDataManager.Instance().GuildLimit);
+                SocietyRankDrawNum.GetComponent<QMTextureNumbers>().Show(GuildDataManager.Instance().GuildLimit);
             }
         }
         else if (mCurrentType == CURRENT_TYPE.QUALIFYING)
         {
-            (t_DrawNum as Transform).GetComponent<QMTextureNumbers>().Show(GameContext.Instance().Player().QualifyingData().Rank());
+            t_DrawNum.GetComponent<QMTextureNumbers>().Show(GameContext.Instance().Player().QualifyingData().Rank());
             // The qualifying division, its icon, name and colours are all looked up from the
             // player's Integration value. The config lookup is repeated once for each field.
             int index = GameContext.Instance().Player().QualifyingData().Integration();

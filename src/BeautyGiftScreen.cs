@@ -155,7 +155,7 @@ public class BeautyGiftScreen : BaseUI
             GameProtocol.SingleDropInfo singleInfo = dropList.stSingleDropInfo[i];
             if (singleInfo != null)
             {
-                GameObject go = UnityMiddleWare.InstantiateGameObject(mDemoReward) as GameObject;
+                GameObject go = UnityMiddleWare.InstantiateGameObject(mDemoReward);
                 if (go != null)
                 {
                     go.name = EncodedStringCache.GetString148() + i.ToString();

@@ -81,7 +81,7 @@ public class FillPageBasic : MonoBehaviour
         {
             for (int i = 0; i < (mPageAmount - childCount); ++i)
             {
-                GameObject newPage = UnityMiddleWare.InstantiateGameObject(mPageDemo) as GameObject;
+                GameObject newPage = UnityMiddleWare.InstantiateGameObject(mPageDemo);
                 newPage.transform.parent = mTable;
                 newPage.transform.localPosition = Vector3.zero;
                 newPage.transform.localScale = Vector3.one;
@@ -114,7 +114,7 @@ public class FillPageBasic : MonoBehaviour
             List<GameObject> newItems = new List<GameObject>();
             for (int i = 0; i < (itemAmount - childCountOfPages); ++i)
             {
-                GameObject newItem = UnityMiddleWare.InstantiateGameObject(mItemDemo) as GameObject;
+                GameObject newItem = UnityMiddleWare.InstantiateGameObject(mItemDemo);
                 newItems.Add(newItem);
             }
             // FillNewItemsToPages relies on mPages already holding the active pages.

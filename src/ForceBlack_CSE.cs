@@ -21,7 +21,7 @@ public class ForceBlack_CSE : Base_CSE
                 GameObject go = UnityMiddleWare.AddGameObject(
                     UtilTools.GetResourcePath() + (int)GAMEOBJECT_TYPE.PARTICULAR_EFFECT + UtilTools.GetExtendPath() + "ForceBlack_CSE",
                     CastSkillEffect.Instance.Trans);
-                m_instance = go.AddComponent<ForceBlack_CSE>() as ForceBlack_CSE;
+                m_instance = go.AddComponent<ForceBlack_CSE>();
             }
 
             return m_instance;

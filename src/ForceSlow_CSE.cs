@@ -17,7 +17,7 @@ public class ForceSlow_CSE : Base_CSE
                 GameObject go = UnityMiddleWare.AddGameObject(
                     UtilTools.GetResourcePath() + (int)GAMEOBJECT_TYPE.PARTICULAR_EFFECT + UtilTools.GetExtendPath() + "ForceSlow_CSE",
                     CastSkillEffect.Instance.Trans);
-                m_instance = go.AddComponent<ForceSlow_CSE>() as ForceSlow_CSE;
+                m_instance = go.AddComponent<ForceSlow_CSE>();
             }
 
             return m_instance;

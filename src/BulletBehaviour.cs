@@ -96,7 +96,7 @@ public class BulletBehaviour : MonoBehaviour
 		{
 			// The step is already clamped so it never passes the end point.
 			Vector3 speed = (Vector3)ComputeSpeedVector();
-			m_trans.localPosition += (Vector3)speed;
+			m_trans.localPosition += speed;
 			if (m_target_soldier != null)
 			{
 				// Keeps the bullet one unit in front of the target on z so it draws over the unit

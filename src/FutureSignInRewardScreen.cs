@@ -113,7 +113,7 @@ public class FutureSignInRewardScreen : PopRegisteredInScreenType
 				
 				mDescribtion.SetText(describtion);
 				
-				mQuaAndIcon.Init((ECONOMY_RESOURCE_TYPE)type, rewardItem.iItemId,QuaAndIconAttach.CheckType.NOT_NEED_CHECK);
+				mQuaAndIcon.Init(type, rewardItem.iItemId,QuaAndIconAttach.CheckType.NOT_NEED_CHECK);
 				string count = rewardItem.iItemCount.ToString();
 				QMUILabelExtend amountText = mAmount.FindChild(EncodedStringCache.GetLabelName()).GetComponent<QMUILabelExtend>();
 				amountText.SetText(count);

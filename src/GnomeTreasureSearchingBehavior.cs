@@ -25,7 +25,7 @@ public class GnomeTreasureSearchingBehavior : MonoBehaviour
 	{
 		// This is paired with the removal in OnDisable. Both take the same method group, so the
 		// callback lives only while this object is active.
-		HandlerRegistry.GetInstance().AddProtocolCallback (ProtocolMsgID.ZONE_SEARCH_TREASURE_RESPONSE, (ProtocolHandlerBase.ProtocolDelegate)OnRecSearchMsg);
+		HandlerRegistry.GetInstance().AddProtocolCallback (ProtocolMsgID.ZONE_SEARCH_TREASURE_RESPONSE, OnRecSearchMsg);
 		StartCoroutine (StartToSearch ());
 	}
 
@@ -69,7 +69,7 @@ public class GnomeTreasureSearchingBehavior : MonoBehaviour
 
 	void OnDisable()
 	{
-		HandlerRegistry.GetInstance().RemoveProtocolCallback (ProtocolMsgID.ZONE_SEARCH_TREASURE_RESPONSE, (ProtocolHandlerBase.ProtocolDelegate)OnRecSearchMsg);
+		HandlerRegistry.GetInstance().RemoveProtocolCallback (ProtocolMsgID.ZONE_SEARCH_TREASURE_RESPONSE, OnRecSearchMsg);
 	}
 	
 	IEnumerator StartToSearch()

@@ -366,7 +366,7 @@ public partial class HeroFightSelectScreen : BaseUI
                 break;
         }
         label.SetText(new LocalizedText2(iTextID, QMNGUITools.GetFontColorByHeroQuality(type)));
-        Color32 tOutLineColor32 = (Color32)QMNGUITools.GetHeroQualityEffectColor(type);
+        Color32 tOutLineColor32 = QMNGUITools.GetHeroQualityEffectColor(type);
         label.effectColor = tOutLineColor32;
     }
 

@@ -167,9 +167,9 @@ public class GetEngyScreen : MonoBehaviour
         // A displayed hour of 0 is shown as 24. For example 43200 becomes "12", and 0 to 3599
         // becomes "24". Minutes are dropped.
         int curStartTime = GameUtility.GetSecondOfDayFromOffset(startTime);
-        string startHour = ((int)(curStartTime / 3600) == 0 ? 24 : (int)(curStartTime / 3600)).ToString();
+        string startHour = (curStartTime / 3600 == 0 ? 24 : curStartTime / 3600).ToString();
         int curEndTime = GameUtility.GetSecondOfDayFromOffset(endTimne);
-        string endHour = ((int)(curEndTime / 3600) == 0 ? 24 : (int)(curEndTime / 3600)).ToString();
+        string endHour = (curEndTime / 3600 == 0 ? 24 : curEndTime / 3600).ToString();
 
         System.Text.StringBuilder sb = new System.Text.StringBuilder();
         sb.Append(timeInHour + startHour + UIName2ObjName.I045S4IHF + endHour + LocalizedText2.GetTextById(134504) + EncodedStringCache.GetString279());

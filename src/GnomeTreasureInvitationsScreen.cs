@@ -90,11 +90,11 @@ public class GnomeTreasureInvitationsScreen : PopRegisteredInScreenType
         }
         else if (restTime < 3600)
         {
-            restTimeStr = ((int)(restTime / 60)).ToString() + LocalizedText2.GetTextById(202083);
+            restTimeStr = (restTime / 60).ToString() + LocalizedText2.GetTextById(202083);
         }
         else
         {
-            restTimeStr = ((int)(restTime / 3600)).ToString() + LocalizedText2.GetTextById(202084);
+            restTimeStr = (restTime / 3600).ToString() + LocalizedText2.GetTextById(202084);
         }
         obj.transform.FindChild(EncodedStringCache.InviteeRestTimeTransform()).GetComponent<QMUILabelExtend>().SetText(LocalizedText2.GetTextById(17402) + restTimeStr);
 

@@ -94,8 +94,8 @@ public class GnomeTreasureSelectItem : MonoBehaviour
 		mSocietyInfo.FindChild ("MyNameLabel").GetComponent<QMUILabelExtend> ().effectColor = talentLabelColor;
 		mSocietyInfo.FindChild ("OtherLevelLabel").GetComponent<QMUILabelExtend> ().SetText (new LocalizedText2 ("VIP:" + society_info.iVipLevel));
 		mSocietyInfo.FindChild ("MyLevelLabel").GetComponent<QMUILabelExtend> ().SetText (new LocalizedText2 ("LV:" + society_info.iRoleLevel));
-		mSocietyInfo.FindChild ("MyPositionLabel").GetComponent<QMUILabelExtend> ().SetText (GuildManager.GetInstance ().GetPositionDisplayName ((int)society_info.iPosition));
-		mSocietyInfo.FindChild ("MyPositionLabel").GetComponent<QMUILabelExtend> ().effectColor = GuildManager.GetInstance ().GetPositionColor ((int)society_info.iPosition);
+		mSocietyInfo.FindChild ("MyPositionLabel").GetComponent<QMUILabelExtend> ().SetText (GuildManager.GetInstance ().GetPositionDisplayName (society_info.iPosition));
+		mSocietyInfo.FindChild ("MyPositionLabel").GetComponent<QMUILabelExtend> ().effectColor = GuildManager.GetInstance ().GetPositionColor (society_info.iPosition);
 		mSocietyInfo.FindChild("MyActiveValue").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(society_info.iActiveVal.ToString()));
 		// A logout time of zero or less shows text 17315 instead of an elapsed time.
 		if((int)society_info.iLastLogOutTime > 0)
@@ -153,7 +153,7 @@ public class GnomeTreasureSelectItem : MonoBehaviour
 					// example, 30s gives "1_".
 					if(minuteLastTime > 1)
 					{
-						strTimeInterval=((int)(minuteLastTime)).ToString()+ "_"+LocalizedText2.GetTextById(15231);
+						strTimeInterval=minuteLastTime.ToString()+ "_"+LocalizedText2.GetTextById(15231);
 					}
 					else
 					{
@@ -162,14 +162,14 @@ public class GnomeTreasureSelectItem : MonoBehaviour
 				}
 				else
 				{
-					strTimeInterval=((int)(hourLastTime)).ToString()+ "_"+LocalizedText2.GetTextById(15230);
+					strTimeInterval=hourLastTime.ToString()+ "_"+LocalizedText2.GetTextById(15230);
 				}
 			}
 			else
 			{
 				// Whole days round up. For example, 90000s is about 1.04 days and shows as 2.
 				int dayLastTime=Mathf.CeilToInt(lastTime*1.0f/3600.0f/24.0f);
-				strTimeInterval=((int)(dayLastTime)).ToString()+ "_"+LocalizedText2.GetTextById(15234);
+				strTimeInterval=dayLastTime.ToString()+ "_"+LocalizedText2.GetTextById(15234);
 			}
 			strtext = LocalizedText2.ApplyColor(LocalizedText2.GetTextById(200040)+ "_" + strTimeInterval,ColorTag.Tone33);
 		}

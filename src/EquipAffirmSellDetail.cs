@@ -38,19 +38,19 @@ public class EquipAffirmSellDetail : BaseUI
             UISprite uiSprite = transform.FindChild("Item_Bg").GetComponent<UISprite>();
             QMNGUITools.SetItemQuality(uiSprite, m_info.GetQuality());
             ColorTag mQMTextColor = QMNGUITools.GetFontColorByQuality(m_info.GetQuality());
-            Transform tran1 = transform.FindChild("Label_Top");
-            QMUILabelExtend lb1 = tran1.FindChild("Label_Equip_Name").GetComponent<QMUILabelExtend>();
+            Transform topPanel = transform.FindChild("Label_Top");
+            QMUILabelExtend nameLabel = topPanel.FindChild("Label_Equip_Name").GetComponent<QMUILabelExtend>();
             // The name label is filled from GetMaxStack.
-            lb1.SetText(new LocalizedText2(m_info.GetMaxStack(), mQMTextColor));
-            lb1.effectColor = QMNGUITools.GetEquipQualityEffectColor(m_info.GetQuality());
-            QMUILabelExtend lb2 = tran1.FindChild("Label_Equip_Num").GetComponent<QMUILabelExtend>();
-            lb2.SetText(new LocalizedText2(15107, ColorTag.DefaultNoticeText) + new LocalizedText2(m_info.ItemCount().ToString(), ColorTag.Tone23) + new LocalizedText2(15108, ColorTag.DefaultNoticeText));
-            Transform tran2 = transform.FindChild("Label_Down");
-            QMUILabelExtend lb3 = tran2.FindChild("Label_Warrant").GetComponent<QMUILabelExtend>();
-            lb3.SetText(new LocalizedText2(15103, ColorTag.DefaultNoticeText));
-            UISprite uiSprite1 = tran2.FindChild("Label_Price_Icon").GetComponent<UISprite>();
-            uiSprite1.spriteName = m_info.GetResourceType() == enResourceType.DIAMOND ? QMResPath.UIBUTTON_CURRENCY_DIAMOND : QMResPath.UIBUTTON_CURRENCY_GOLD;
-            QMUILabelExtend lb4 = tran2.FindChild("Label_Price_Num").GetComponent<QMUILabelExtend>();
+            nameLabel.SetText(new LocalizedText2(m_info.GetMaxStack(), mQMTextColor));
+            nameLabel.effectColor = QMNGUITools.GetEquipQualityEffectColor(m_info.GetQuality());
+            QMUILabelExtend numLabel = topPanel.FindChild("Label_Equip_Num").GetComponent<QMUILabelExtend>();
+            numLabel.SetText(new LocalizedText2(15107, ColorTag.DefaultNoticeText) + new LocalizedText2(m_info.ItemCount().ToString(), ColorTag.Tone23) + new LocalizedText2(15108, ColorTag.DefaultNoticeText));
+            Transform downPanel = transform.FindChild("Label_Down");
+            QMUILabelExtend warrantLabel = downPanel.FindChild("Label_Warrant").GetComponent<QMUILabelExtend>();
+            warrantLabel.SetText(new LocalizedText2(15103, ColorTag.DefaultNoticeText));
+            UISprite priceIcon = downPanel.FindChild("Label_Price_Icon").GetComponent<UISprite>();
+            priceIcon.spriteName = m_info.GetResourceType() == enResourceType.DIAMOND ? QMResPath.UIBUTTON_CURRENCY_DIAMOND : QMResPath.UIBUTTON_CURRENCY_GOLD;
+            QMUILabelExtend priceLabel = downPanel.FindChild("Label_Price_Num").GetComponent<QMUILabelExtend>();
             // The unit price is GetCategory, plus ItemType for a NormalEquipment. For example, 100
             // and 5 give a unit price of 105.
             if (m_info is NormalEquipment)
@@ -61,18 +61,18 @@ public class EquipAffirmSellDetail : BaseUI
             {
                 m_price = m_info.GetCategory();
             }
-            lb4.SetText(new LocalizedText2(m_price.ToString(), ColorTag.Tone9));
-            QMUILabelExtend lb7 = tran2.FindChild("Label_count").GetComponent<QMUILabelExtend>();
-            lb7.SetText(new LocalizedText2(15105, ColorTag.DefaultNoticeText));
-            UISprite uiSprite2 = tran2.FindChild("Label_count_Icon").GetComponent<UISprite>();
-            uiSprite2.spriteName = m_info.GetResourceType() == enResourceType.DIAMOND ? QMResPath.UIBUTTON_CURRENCY_DIAMOND : QMResPath.UIBUTTON_CURRENCY_GOLD;
-            QMUILabelExtend lb8 = transform.FindChild("Label_Describe_Down").GetComponent<QMUILabelExtend>();
-            lb8.SetText(new LocalizedText2(15099, ColorTag.DefaultNoticeText));
-            QMUILabelExtend lb9 = tran2.FindChild("Label_Count_Describe").GetComponent<QMUILabelExtend>();
-            lb9.SetText(new LocalizedText2(15106, ColorTag.DefaultNoticeText));
-            UIEventListener.Get(tran2.FindChild("Button2_1").gameObject).onClick = OnCutBtnClick;
-            UIEventListener.Get(tran2.FindChild("Button3_2").gameObject).onClick = OnPlusBtnClick;
-            UIEventListener.Get(tran2.FindChild("Button4").gameObject).onClick = OnMaxBtnClick;
+            priceLabel.SetText(new LocalizedText2(m_price.ToString(), ColorTag.Tone9));
+            QMUILabelExtend countLabel = downPanel.FindChild("Label_count").GetComponent<QMUILabelExtend>();
+            countLabel.SetText(new LocalizedText2(15105, ColorTag.DefaultNoticeText));
+            UISprite countIcon = downPanel.FindChild("Label_count_Icon").GetComponent<UISprite>();
+            countIcon.spriteName = m_info.GetResourceType() == enResourceType.DIAMOND ? QMResPath.UIBUTTON_CURRENCY_DIAMOND : QMResPath.UIBUTTON_CURRENCY_GOLD;
+            QMUILabelExtend describeLabel = transform.FindChild("Label_Describe_Down").GetComponent<QMUILabelExtend>();
+            describeLabel.SetText(new LocalizedText2(15099, ColorTag.DefaultNoticeText));
+            QMUILabelExtend countDescribeLabel = downPanel.FindChild("Label_Count_Describe").GetComponent<QMUILabelExtend>();
+            countDescribeLabel.SetText(new LocalizedText2(15106, ColorTag.DefaultNoticeText));
+            UIEventListener.Get(downPanel.FindChild("Button2_1").gameObject).onClick = OnCutBtnClick;
+            UIEventListener.Get(downPanel.FindChild("Button3_2").gameObject).onClick = OnPlusBtnClick;
+            UIEventListener.Get(downPanel.FindChild("Button4").gameObject).onClick = OnMaxBtnClick;
             UIEventListener.Get(transform.FindChild("Button_Sell").gameObject).onClick = OnAffirmBtnClick;
             // The quantity resets to 1 on every open, so a count from an earlier item is not
             // carried over.
@@ -84,13 +84,13 @@ public class EquipAffirmSellDetail : BaseUI
 
     private void SetSellEquipCount()
     {
-        Transform tran2 = transform.FindChild("Label_Down");
-        QMUILabelExtend lb5 = tran2.FindChild("Price_Count").GetComponent<QMUILabelExtend>();
+        Transform downPanel = transform.FindChild("Label_Down");
+        QMUILabelExtend totalPriceLabel = downPanel.FindChild("Price_Count").GetComponent<QMUILabelExtend>();
         // The total price is recomputed whenever the quantity changes. For example, 105 × 3 shows
         // 315.
-        lb5.SetText(new LocalizedText2((m_price * sellEquipCount).ToString(), ColorTag.Tone9));
-        QMUILabelExtend lb6 = tran2.FindChild("Count_Describe").GetComponent<QMUILabelExtend>();
-        lb6.SetText(new LocalizedText2(sellEquipCount.ToString(), ColorTag.DefaultNoticeText) + new LocalizedText2(ClientServerCommon.EquipmentPropertyName.TEXT_OPERATE_UNIT, ColorTag.DefaultNoticeText) + new LocalizedText2(m_info.ItemCount().ToString(), ColorTag.DefaultNoticeText));
+        totalPriceLabel.SetText(new LocalizedText2((m_price * sellEquipCount).ToString(), ColorTag.Tone9));
+        QMUILabelExtend sellCountLabel = downPanel.FindChild("Count_Describe").GetComponent<QMUILabelExtend>();
+        sellCountLabel.SetText(new LocalizedText2(sellEquipCount.ToString(), ColorTag.DefaultNoticeText) + new LocalizedText2(ClientServerCommon.EquipmentPropertyName.TEXT_OPERATE_UNIT, ColorTag.DefaultNoticeText) + new LocalizedText2(m_info.ItemCount().ToString(), ColorTag.DefaultNoticeText));
        
     }
     

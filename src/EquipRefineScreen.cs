@@ -664,8 +664,8 @@ public class EquipRefineScreen : BaseUI
                     break;
                 case ECONOMY_RESOURCE_TYPE.RESOURCE_TYPE_EQUIP:
                     EquipConfig equipConfig = QMConfigCenter.Instance.EquipmentConfigManager.GetEquipmentConfig(mConsumeNotEnough.Value2);
-                    LocalizedText2 equipDes1 = new LocalizedText2(equipConfig.Name, QMNGUITools.GetFontColorByQuality(equipConfig.Quality));
-                    NoticeManager.Instance.PopNotice(string.Empty, new LocalizedText2(202102, ColorTag.Tone1,equipDes1.GetText()), NoticeStyle.DefaultParam);
+                    LocalizedText2 equipName = new LocalizedText2(equipConfig.Name, QMNGUITools.GetFontColorByQuality(equipConfig.Quality));
+                    NoticeManager.Instance.PopNotice(string.Empty, new LocalizedText2(202102, ColorTag.Tone1,equipName.GetText()), NoticeStyle.DefaultParam);
                     break;
                 case ECONOMY_RESOURCE_TYPE.RESOURCE_TYPE_TOTAL_MEDAL:
                     RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_NONE, SCREEN_TYPE.SCREEN_REFINE_COST_DETAIL);

@@ -219,12 +219,12 @@ public class LevelDetailScreen : BaseUI
         if (m_smallList != null)
         {
             Vector3 pos = mView.localPosition;
-            Vector3 pos2 = mBtns.localPosition;
+            Vector3 btnsPos = mBtns.localPosition;
 
             if (m_smallList.Count == 1)
             {
                 pos.y = -80f;
-                pos2.y = -102f;
+                btnsPos.y = -102f;
                 mOneBack.SetActive(true);
                 mTowBack.SetActive(false);
                 mThreeBack.SetActive(false);
@@ -232,7 +232,7 @@ public class LevelDetailScreen : BaseUI
             else if (m_smallList.Count == 2)
             {
                 pos.y = -30f;
-                pos2.y = -182f;
+                btnsPos.y = -182f;
                 mOneBack.SetActive(false);
                 mTowBack.SetActive(true);
                 mThreeBack.SetActive(false);
@@ -240,14 +240,14 @@ public class LevelDetailScreen : BaseUI
             else if (m_smallList.Count == 3)
             {
                 pos.y = 0f;
-                pos2.y = -266f;
+                btnsPos.y = -266f;
                 mOneBack.SetActive(false);
                 mTowBack.SetActive(false);
                 mThreeBack.SetActive(true);
             }
 
             mView.localPosition = pos;
-            mBtns.localPosition = pos2;
+            mBtns.localPosition = btnsPos;
         }
     }
 

@@ -41,7 +41,7 @@ public class AccPart : MonoBehaviour
 
     private void Show()
     {
-        BagContainer bag = GameContext.q().v().g().a(GameConfig.QMBagType.BT_ACCBAG);
+        BagContainer bag = GameContext.GetInstance().GetSelfPlayerData().GetBagManager().GetBag(GameConfig.QMBagType.BT_ACCBAG);
         int num = bag.CountByType(this.mChipId);
         ColorTag center = ColorTag.Tone1;
         // A zero count shows the mask and another color tone; any count above zero hides it.

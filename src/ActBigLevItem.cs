@@ -119,7 +119,7 @@ public class ActBigLevItem : MonoBehaviour
                     m_config.iIPinstanceID);
             // Only the first small level's cross group sets the cooldown, so an empty list throws
             // here.
-            int fortCD = Battle2.GameContext.q().v().G().E(lstSmlLev[0].iICrossGroupID);
+            int fortCD = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetSweepCooldown(lstSmlLev[0].iICrossGroupID);
 
             // The cooldown tip shows only when the level is unlocked, its schedule is open and the
             // cooldown is above zero.

@@ -287,7 +287,7 @@ public class ActivityNormalItem : MonoBehaviour
         if (dropInfo.Count > 0)
         {
             // When this returns true the claim is dropped here and no request is sent.
-            if (GameContext.q().v().g().A(dropInfo))
+            if (GameContext.GetInstance().GetSelfPlayerData().GetBagManager().CheckDropOverflow(dropInfo))
             {
                 return;
             }

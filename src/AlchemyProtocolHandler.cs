@@ -24,7 +24,7 @@ public class AlchemyProtocolHandler : ProtocolHandlerBase
         Zone_RefineGold_Response response = msg.m_stMsgBody.m_stZone_RefineGold_Response;
         if(response.iResult == 0)
         {
-            GameContext.q().v().SetAlchemyCount(response.iRefineGoldTimes);
+            GameContext.GetInstance().GetSelfPlayerData().SetAlchemyCount(response.iRefineGoldTimes);
             Notify(response.iResult, response);
         }else{
             UnityMiddleWare.LogError(Strings.EncodedStringCache.aWW() + response.iResult);

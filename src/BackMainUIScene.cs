@@ -16,7 +16,7 @@ public class BackMainUIScene
 
 	protected IEnumerator StartLoadingScreen ()
 	{
-		List<Hero> solderList = Battle2.GameContext.q().v().A(Battle2.GameContext.q().Y());
+		List<Hero> solderList = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetFightHeroes(Battle2.GameContext.GetInstance().GetSelfFightListType());
 		for (int i = 0; i < solderList.Count; ++i)
 		{
 			Hero soldier = solderList[i];
@@ -57,12 +57,12 @@ public class BackMainUIScene
 	{
 		yield return new WaitForSeconds(0.25f);
 		LoadOverEvent();
-		Battle2.GameContext.q().ab();
+		Battle2.GameContext.GetInstance().LeaveBattle();
 	}
 	
 	protected void LoadOverEvent()
 	{
-		Battle2.ElementType gamemode = Battle2.GameContext.q().s();
+		Battle2.ElementType gamemode = Battle2.GameContext.GetInstance().CurrentGameMode();
 		SCREEN_TYPE openType = RootUIManager.Instance.LoadMainUINeedOpen;
 		// One scene is loaded only for the Footer mode when none of these screens is requested and
 		// the T flag is false; every other case loads the other scene.
@@ -70,7 +70,7 @@ public class BackMainUIScene
 				&& openType != SCREEN_TYPE.ACT_BIG
 				&& openType != SCREEN_TYPE.SELTENOR_MAIN
 				&& openType != SCREEN_TYPE.CAHNNEL
-				&& !Battle2.GameContext.q().T())
+				&& !Battle2.GameContext.GetInstance().IsPvpMode())
 		{
 			GameUtility.LoadSceneAndUnload(Strings.EncodedStringCache.Ob());
 		}

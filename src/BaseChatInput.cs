@@ -176,7 +176,7 @@ public class BaseChatInput : MonoBehaviour
 	private bool IsMeSender(GameProtocol.Zone_TalkMsg_Response response)
 	{
 		bool ret = false;
-		if (response.stInfo != null && response.stInfo.stInfo.Count == 1 && response.stInfo.stInfo[0].iSenderId == (long)GameContext.q().v().d())
+		if (response.stInfo != null && response.stInfo.stInfo.Count == 1 && response.stInfo.stInfo[0].iSenderId == (long)GameContext.GetInstance().GetSelfPlayerData().GetPlayerId())
 		{
 			ret = true;
 		}

@@ -42,8 +42,8 @@ public class BigLevelPassScreen : BaseUI
         }
 
         // Clears the trial-unlocked flag every time this popup opens.
-        GameContext.q().v().G().SetTrialUnlocked(false);
-        if (!GameContext.q().v().G().HasRewardToGet())
+        GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().SetTrialUnlocked(false);
+        if (!GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().HasRewardToGet())
         {
             // With no reward to claim, the reward button is hidden and the fight button moves to x
             // = 75.
@@ -82,7 +82,7 @@ public class BigLevelPassScreen : BaseUI
         QMUILabelExtend labelH = tran.FindChild(EncodedStringCache.OY()).GetComponent<QMUILabelExtend>();
         QMUILabelExtend labelS = tran.FindChild(EncodedStringCache.Hm()).GetComponent<QMUILabelExtend>();
 
-        QMBigLevelConfig bl = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(GameContext.q().x());
+        QMBigLevelConfig bl = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(GameContext.GetInstance().GetBigLevelId());
         string currentLevelText = string.Empty;
         if (bl != null)
         {
@@ -90,14 +90,14 @@ public class BigLevelPassScreen : BaseUI
         }
         else
         {
-            UnityMiddleWare.LogError(EncodedStringCache.aPJ() + GameContext.q().x());
+            UnityMiddleWare.LogError(EncodedStringCache.aPJ() + GameContext.GetInstance().GetBigLevelId());
         }
         labelC.SetText(currentLevelText);
 
         string trialLevelText = string.Empty;
         // With no unpassed trial chapter the popup closes at once, leaving the second and third
         // labels unset.
-        LevelProgress.BigLevelInfo passinfo = GameContext.q().v().G().GetUnpassedTrialBigLevel();
+        LevelProgress.BigLevelInfo passinfo = GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetUnpassedTrialBigLevel();
         if (passinfo == null)
         {
             OnCloseClick(null);
@@ -129,10 +129,10 @@ public class BigLevelPassScreen : BaseUI
             QMBigLevelConfig bigLevelConfig = list[i];
             if (bigLevelConfig != null)
             {
-                LevelProgress.BigLevelInfo info = GameContext.q().v().G().GetBigLevelInfo((uint)bigLevelConfig.iIPinstanceID);
+                LevelProgress.BigLevelInfo info = GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetBigLevelInfo((uint)bigLevelConfig.iIPinstanceID);
                 if (info != null)
                 {
-                    if (GameContext.q().v().m() < bigLevelConfig.iIUnlockLevel)
+                    if (GameContext.GetInstance().GetSelfPlayerData().GetLevel() < bigLevelConfig.iIUnlockLevel)
                     {
 
                         LocalizedText2 notice = new LocalizedText2(15607, ColorTag.Tone9, new object[] { bigLevelConfig.iIUnlockLevel.ToString() });

@@ -94,7 +94,7 @@ public class BigLevelRewardScreen : BaseUI
         m_Allbiglevel_config.Clear();
 
         m_big_level_info.Clear();
-        m_big_level_info = GameContext.q().v().G().GetAllBigLevelInfos();
+        m_big_level_info = GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetAllBigLevelInfos();
 
         // With fewer than four stage records from progress, the first three normal stage configs
         // are shown instead, so locked stages still list their boxes.
@@ -398,7 +398,7 @@ public class BigLevelRewardScreen : BaseUI
     {
         List<QMBigLevelConfig> bignLevelConfList = new List<QMBigLevelConfig>();
         bignLevelConfList.Clear();
-        List<LevelProgress.BigLevelInfo> bigLevelInfoList = GameContext.q().v().G().GetAllBigLevelInfos();
+        List<LevelProgress.BigLevelInfo> bigLevelInfoList = GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetAllBigLevelInfos();
         for (int i = 0; i < bigLevelInfoList.Count; i++)
         {
             bignLevelConfList.Add(QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID((int)bigLevelInfoList[i].BigLevelID));
@@ -417,7 +417,7 @@ public class BigLevelRewardScreen : BaseUI
         {
             // The progress record is fetched again by instance ID, so a stage with no progress
             // gets null here and is skipped.
-            bigLevelInfoList[k] = GameContext.q().v().G().GetBigLevelInfo((uint)bignLevelConfList[k].iIPinstanceID);
+            bigLevelInfoList[k] = GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetBigLevelInfo((uint)bignLevelConfList[k].iIPinstanceID);
             if (bigLevelInfoList[k] != null)
             {
                 for (int j = 0; j < bignLevelConfList[k].astStarRewardList.Length; j++)

@@ -38,7 +38,7 @@ public class BuyMopUpCDScreen : MonoBehaviour
     /// </summary>
     private void OnEnable()
     {
-        int iMonthCard = GameContext.q().v().G().a();
+        int iMonthCard = GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetBonusResetTimes();
         // Config ids start at 1, so the tier read from the player's context is offset by one; a
         // tier of 0 looks up entry 1.
         mResetConfig = QMConfigCenter.Instance.MopUpCDResetConfigManager.GetMopUpCDResetConfig(iMonthCard + 1);
@@ -82,7 +82,7 @@ public class BuyMopUpCDScreen : MonoBehaviour
 
         // Only the local balance is compared with the price here; a shortfall opens the top-up
         // prompt instead of sending the request.
-        if (GameContext.q().v().O() < mResetConfig.iMoneyCount)
+        if (GameContext.GetInstance().GetSelfPlayerData().GetDiamond() < mResetConfig.iMoneyCount)
         {
             RootUIManager.Instance.OpenDemondPrompt(SCREEN_TYPE.PVE);
         }

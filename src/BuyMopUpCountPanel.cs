@@ -43,7 +43,7 @@ public class BuyMopUpCountPanel : MonoBehaviour
     {
         // Re-read on every enable because the tier can change between openings; as with the other
         // config lookups, ids are offset by one.
-        mNewMopUpConfig = QMConfigCenter.Instance.NewLevelMopUpConfigManager.GetNewLevelMopUpConfig(GameContext.q().v().G().c() + 1);
+        mNewMopUpConfig = QMConfigCenter.Instance.NewLevelMopUpConfigManager.GetNewLevelMopUpConfig(GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetBoughtMopUpTimes() + 1);
 
         FillMessage();
     }
@@ -68,7 +68,7 @@ public class BuyMopUpCountPanel : MonoBehaviour
 
         // The panel is already hidden before this check, so a shortfall swaps it for the top-up
         // prompt rather than leaving it open.
-        if (GameContext.q().v().O() < mNewMopUpConfig.iBuyMoneyValue)
+        if (GameContext.GetInstance().GetSelfPlayerData().GetDiamond() < mNewMopUpConfig.iBuyMoneyValue)
         {
             RootUIManager.Instance.OpenDemondPrompt(SCREEN_TYPE.UNKNOW);
             return;

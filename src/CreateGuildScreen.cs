@@ -99,7 +99,7 @@ public class CreateGuildScreen : BaseUI
 	{
 		// When the currency value is below the creation cost, a prompt opens and this screen
 		// closes before any name check runs.
-		if (GameContext.q().v().O() < QMConfigCenter.Instance.GuildConfigManager.GetCreateGuildCost)
+		if (GameContext.GetInstance().GetSelfPlayerData().GetDiamond() < QMConfigCenter.Instance.GuildConfigManager.GetCreateGuildCost)
 		{
 			RootUIManager.Instance.OpenDemondPrompt(SCREEN_TYPE.SCREEN_NEED_DIAMOND_GET);
 			RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_GUILD_INDEX, SCREEN_TYPE.SCREEN_NONE);
@@ -136,7 +136,7 @@ public class CreateGuildScreen : BaseUI
 			NoticeManager.Instance.PopNotice(string.Empty, new LocalizedText2(135950), NoticeStyle.DefaultParam);
 			return false;
 		}
-		if (NameFilter.a(name))
+		if (NameFilter.ContainsSensitiveWord(name))
 		{
 			NoticeManager.Instance.PopNotice(string.Empty, new LocalizedText2(17407), NoticeStyle.DefaultParam);
 			return false;

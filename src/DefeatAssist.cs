@@ -160,7 +160,7 @@ public class DefeatAssist : MonoBehaviour
 
         // The failure result is sent only when this context check passes; otherwise the battle is
         // left without ending it.
-        if (GameContext.q().t())
+        if (GameContext.GetInstance().IsPveMode())
         {
             FightController.GetInstance().EndFight(GameProtocol.PVERESULT.FAILURE);
         }

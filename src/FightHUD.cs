@@ -92,7 +92,7 @@ public class FightHUD : MonoBehaviour
     {
         // The speed type is read from GameContext, so the last chosen speed carries over into a
         // new fight.
-        this.mSpeedType = GameContext.q().BattleSpeed();
+        this.mSpeedType = GameContext.GetInstance().BattleSpeed();
         m_trans.FindChild(EncodedStringCache.tb()).gameObject.SetActive(true);
         m_trans.FindChild(EncodedStringCache.tC()).gameObject.SetActive(false);
         m_isCanShowEndScreen = false;
@@ -142,7 +142,7 @@ public class FightHUD : MonoBehaviour
             }
             else
             {
-                FightController.GetInstance().SetAutoCaseSkill(GameContext.q().IsAutoFight());
+                FightController.GetInstance().SetAutoCaseSkill(GameContext.GetInstance().IsAutoFight());
             }
             UIEventListener.Get(this.m_auto_fight_btn.gameObject).onClick = this.OnAutoFightClick;
         }
@@ -269,7 +269,7 @@ public class FightHUD : MonoBehaviour
         if (FightController.GetInstance().IsFightEnded() == false && FightController.GetInstance().IsPveStarting() == true && FightController.GetInstance().IsPaused() == false)
         {
             this.SetSpeedType();
-            GameContext.q().BattleSpeed(this.mSpeedType);
+            GameContext.GetInstance().BattleSpeed(this.mSpeedType);
             this.SetSpeedPic();
         }
     }
@@ -408,7 +408,7 @@ public class FightHUD : MonoBehaviour
     {
         if (dead_soldier.GetParty() == PARTY_TYPE.ENEMY)
         {
-            List<ResourceDropInfo> equip_dropInfo = GameContext.q().LevelRewardsById2(dead_soldier.GetUserSoldierID());
+            List<ResourceDropInfo> equip_dropInfo = GameContext.GetInstance().LevelRewardsById2(dead_soldier.GetUserSoldierID());
             if (equip_dropInfo != null && equip_dropInfo.Count > 0)
             {
                 // The drop is placed 20 units lower in z than the dead soldier, at the soldier's
@@ -526,7 +526,7 @@ public class FightHUD : MonoBehaviour
     {
         // For the Banner element type, the screen opened with the main UI is reset. Otherwise,
         // locked input makes all scenes exit before leaving.
-        if (GameContext.q().s() == ElementType.Banner)
+        if (GameContext.GetInstance().CurrentGameMode() == ElementType.Banner)
         {
             RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.UNKNOWN;
             StartCoroutine(GoToMainui(EncodedStringCache.tn()));
@@ -551,7 +551,7 @@ public class FightHUD : MonoBehaviour
             // If this check passes, losing focus opens the pause panel, which only pauses the
             // fight when the context flag is on and no tutorial, story or defeat screen is active.
             // If it fails, the fight is paused directly.
-            if (GameContext.q().t() && FightController.GetInstance().IsFightEnded() == false
+            if (GameContext.GetInstance().IsPveMode() && FightController.GetInstance().IsFightEnded() == false
                 && (TutorialManager.Instance == null) // 不是新手教程的时候
                 && !BattleStoryManager.Instance.IsDoingStory  // 不是剧情
                 && !this.m_trans.parent.FindChild(EncodedStringCache.tN()).gameObject.activeSelf)
@@ -625,7 +625,7 @@ public class FightHUD : MonoBehaviour
 
         if (selected_soldier != null)
         {
-            // This is the number of entries in the selected soldier's r() list, or 0 when the
+            // This is the number of entries in the selected soldier's PositiveSkills() list, or 0 when the
             // selection is cleared.
             m_skill_count = selected_soldier.GetSoldierAttribute().PositiveSkills().Count;
         }
@@ -668,7 +668,7 @@ public class FightHUD : MonoBehaviour
         trans.localPosition = m_original_pos_wave_info;
         yield return new WaitForSeconds(0.5f);
         this.m_wave_info_gameobject.SetActive(true);
-        bool isBossWave = MonsterWaveManager.GetInstance().HasBossInWave(GameContext.q().w(), wave_index);
+        bool isBossWave = MonsterWaveManager.GetInstance().HasBossInWave(GameContext.GetInstance().GetSmallLevelId(), wave_index);
         if (isBossWave)
         {
             //BossAppear

@@ -14,13 +14,13 @@ public class FightHudConquestTowerMode : FightHUD
     private QMConquestTowerSmallLevelConfig mLevelConfig;
     /// <summary>
     /// The level is the estimated layer plus 1. Pass type and config are read only when
-    /// GameContext.U() is true. Otherwise mPassType keeps the enum's default and mLevelConfig stays
+    /// GameContext.IsSpecialLevelA() is true. Otherwise mPassType keeps the enum's default and mLevelConfig stays
     /// null.
     /// </summary>
     protected override void Init()
     {
         base.Init();
-        if (GameContext.q().U())
+        if (GameContext.GetInstance().IsSpecialLevelA())
         {
             int levelID = ConquestTower.Instance.GetEstimatedLayer() + 1;
             var levelConfig = QMConfigCenter.Instance.ConquestTowerLevelManager.GetConquestTowerLevelConfigById(levelID);

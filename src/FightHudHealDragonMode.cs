@@ -17,7 +17,7 @@ public class FightHudHealDragonMode : FightHUD
 
         // When the level config is found, the timer starts at the limit from its level group.
         // Otherwise the timer object is left as the base class set it.
-        QMSmallLevelConfig config = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.q().w());
+        QMSmallLevelConfig config = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.GetInstance().GetSmallLevelId());
 
         if (config != null)
         {
@@ -75,7 +75,7 @@ public class FightHudHealDragonMode : FightHUD
             BaseSoldierBehaviour boss = HealedDragonMode.Instance.GetHealedDragon();
             if (boss != null && boss.GetCurrentHP() >= boss.GetMaxHP())
             {
-                List<ResourceDropInfo> equip_dropInfo = GameContext.q().LevelRewardsById2(boss.GetUserSoldierID());
+                List<ResourceDropInfo> equip_dropInfo = GameContext.GetInstance().LevelRewardsById2(boss.GetUserSoldierID());
                 if (equip_dropInfo != null && equip_dropInfo.Count > 0)
                 {
                     float item_z = boss.transform.localPosition.z - 20.0f;

@@ -30,12 +30,7 @@ namespace A
             UnityMiddleWare.Log("GameRuntime.ShowUserCenter");
         }
 
-        public static void B()
-        {
-            ShowUserCenter();
-        }
-
-        public static void A(bool in_main_scene)
+        public static void SetInMainScene(bool in_main_scene)
         {
             s_in_main_scene = in_main_scene;
         }

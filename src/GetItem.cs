@@ -159,7 +159,7 @@ public class GetItem : MonoBehaviour
                 return;
 
             BagContainer propManager =
-                GameContext.q().v().g().a(QMBagType.BagType_KingFragment);
+                GameContext.GetInstance().GetSelfPlayerData().GetBagManager().GetBag(QMBagType.BagType_KingFragment);
             // The king fragment detail needs the bag entry for this id; if the player has none,
             // the detail screen is still switched to but is not filled in.
             InscriptionItem itemInfo = propManager.FindItemByType(m_drop.iDropID);

@@ -158,7 +158,7 @@ public class GuildAuctionScreen : BaseUI
 	private void OnCloseClick(GameObject go)
 	{
 		// Writes a per-player key of id plus suffix before refreshing the booty red point.
-		PlayerPrefs.SetInt(GameContext.q().v().d().ToString() + EncodedStringCache.Fw(), 0);
+		PlayerPrefs.SetInt(GameContext.GetInstance().GetSelfPlayerData().GetPlayerId().ToString() + EncodedStringCache.Fw(), 0);
 		RedPointManager.RefreshNotice(RedPointManager.NoticeType.GUILD_BOOTY);
 		RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_GUILD, SCREEN_TYPE.SCREEN_GUILD_AFFLATUS);
 	}

@@ -256,11 +256,11 @@ public class HeroDegreeScreen : BaseUI
 
         // The heading above the main stat depends on the output type: intellect, beat-auxiliary or
         // any other.
-        if (mSoldier.SoldierAttribute().H() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_INTELLECT)
+        if (mSoldier.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_INTELLECT)
         {
             RightBottom.FindChild("InfoTitle").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11016, ColorTag.Tone1));
         }
-        else if (mSoldier.SoldierAttribute().H() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_BEAT_AUXILIARY)
+        else if (mSoldier.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_BEAT_AUXILIARY)
         {
             RightBottom.FindChild("InfoTitle").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11003, ColorTag.Tone1));
         }
@@ -292,25 +292,25 @@ public class HeroDegreeScreen : BaseUI
             cloneSoldier.UpdateDegreeStage(mSoldier.DegreeStage() + 1);
             
             // 物攻
-            float soldierPysAtk = mSoldier.SoldierAttribute().F().a();
-            float cloneSoldierPysAtk = cloneSoldier.SoldierAttribute().F().a();
+            float soldierPysAtk = mSoldier.SoldierAttribute().MaxHp().GetCurrentValue();
+            float cloneSoldierPysAtk = cloneSoldier.SoldierAttribute().MaxHp().GetCurrentValue();
             // The gain is the clone's value minus the current value, e.g. 120 against 100 shows
             // "+20".
             string changedPysAtk = "+" + (cloneSoldierPysAtk - soldierPysAtk);
 
             // 物防
-            float soldierMagAtk = mSoldier.SoldierAttribute().C().a();
-            float cloneSoldierMagAtk = cloneSoldier.SoldierAttribute().C().a();
+            float soldierMagAtk = mSoldier.SoldierAttribute().FightAttack().GetCurrentValue();
+            float cloneSoldierMagAtk = cloneSoldier.SoldierAttribute().FightAttack().GetCurrentValue();
             string changedMagAtk = "+" + (cloneSoldierMagAtk - soldierMagAtk);
             
             // 生命
-            float soldierHp = mSoldier.SoldierAttribute().f().a();
-            float cloneSoldierHp = cloneSoldier.SoldierAttribute().f().a();
+            float soldierHp = mSoldier.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue();
+            float cloneSoldierHp = cloneSoldier.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue();
             string changedHp = "+" + (cloneSoldierHp - soldierHp);
             
             // 符文
-            float soldierRune = mSoldier.SoldierAttribute().G().a();
-            float cloneSoldierRune = cloneSoldier.SoldierAttribute().G().a();
+            float soldierRune = mSoldier.SoldierAttribute().FightMagicDefense().GetCurrentValue();
+            float cloneSoldierRune = cloneSoldier.SoldierAttribute().FightMagicDefense().GetCurrentValue();
             string changedskill = "+" + (cloneSoldierRune - soldierRune);
 
 
@@ -358,13 +358,13 @@ public class HeroDegreeScreen : BaseUI
         RightBottom.FindChild("SkillNameLabel").GetComponent<QMUILabelExtend>().SetText(skillMessage);
 
         // 武将属性基础值
-        string soldierPysAtkText = mSoldier.SoldierAttribute().F().a().ToString();
+        string soldierPysAtkText = mSoldier.SoldierAttribute().MaxHp().GetCurrentValue().ToString();
         RightBottom.FindChild("ATKNum").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(soldierPysAtkText, ColorTag.Tone11));
-        string soldierMagAtkText = mSoldier.SoldierAttribute().C().a().ToString();
+        string soldierMagAtkText = mSoldier.SoldierAttribute().FightAttack().GetCurrentValue().ToString();
         RightBottom.FindChild("MagicDEFNum").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(soldierMagAtkText, ColorTag.Tone11));
-        string soldierHpText = mSoldier.SoldierAttribute().f().a().ToString();
+        string soldierHpText = mSoldier.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue().ToString();
         RightBottom.FindChild("HPNum").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(soldierHpText, ColorTag.Tone11));
-        string soldierRuneText = mSoldier.SoldierAttribute().G().a().ToString();
+        string soldierRuneText = mSoldier.SoldierAttribute().FightMagicDefense().GetCurrentValue().ToString();
         RightBottom.FindChild("SkillIconLabel1").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(soldierRuneText, ColorTag.Tone11));
         RightBottom.FindChild("SkillIconLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("+" + mSoldier.DegreeStage(), heroQualityFontColor));
 

@@ -374,7 +374,7 @@ public class HeroStarScreen : BaseUI
         }
 
         // 不够金币
-        if (Battle2.GameContext.q().v().aJ() < mConsumeGoldCount)
+        if (Battle2.GameContext.GetInstance().GetSelfPlayerData().GetGold() < mConsumeGoldCount)
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.ST_NULL, SCREEN_TYPE.ST_GOLDNOTENOUGHSCREEN);
             return;
@@ -385,7 +385,7 @@ public class HeroStarScreen : BaseUI
             QMConfigCenter.Instance.HeroStarsConfigManager.GetHeroStarsConfig(mSoldier.Config().IAptitude,
                 mSoldier.Star());
         // Uses the config for the current star, the same entry FillStar reads its costs from.
-        if (Battle2.GameContext.q().v().m() < nextHeroStarsConfig.iTeam_level_limit)
+        if (Battle2.GameContext.GetInstance().GetSelfPlayerData().GetLevel() < nextHeroStarsConfig.iTeam_level_limit)
         {
             string notice = new Display.LocalizedText2(15428).GetText();
             notice += nextHeroStarsConfig.iTeam_level_limit.ToString();
@@ -422,7 +422,7 @@ public class HeroStarScreen : BaseUI
             // 同把兵
             if (ConfigTypeConverter.ConvertResourceType(consumeItem.iType) == ECONOMY_RESOURCE_TYPE.ERT_SOULCOIN)
             {
-                System.Collections.Generic.List<Traps.Hero> hasHeroes = Battle2.GameContext.q().v().y(mSoldier.ConfigId());
+                System.Collections.Generic.List<Traps.Hero> hasHeroes = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetHeroesByConfigId(mSoldier.ConfigId());
                 for (int j = 0; j < hasHeroes.Count; j++)
                 {
                     Traps.Hero s = hasHeroes[j];
@@ -436,23 +436,23 @@ public class HeroStarScreen : BaseUI
                     }
                 }
                 // The first check counts every duplicate; the second counts them after units
-                // listed by aG() are taken out, and each gives its own notice.
+                // listed by GetFightSoldiers() are taken out, and each gives its own notice.
                 if (sameIDSoldierIDs.Count < consumeItem.iCount)
                 {
                     NoticeManager.Instance.PopNotice(TipTitles.Tip, 13225, Display.ColorTag.Tone8, App.Smithy.NoticeStyle.DefaultParam);
                     return;
                 }
-                for (int j = 0; j < Battle2.GameContext.q().v().aG().Count; j++)
+                for (int j = 0; j < Battle2.GameContext.GetInstance().GetSelfPlayerData().GetFightSoldiers().Count; j++)
                 {
-                    int cleavageLeaderId = Battle2.GameContext.q().v().aG()[j];
+                    int cleavageLeaderId = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetFightSoldiers()[j];
                     if (sameIDSoldierIDs.Contains(cleavageLeaderId))
                     {
                         sameIDSoldierIDs.Remove(cleavageLeaderId);
                     }
                 }
-                for (int j = 0; j < Battle2.GameContext.q().v().aG().Count; j++)
+                for (int j = 0; j < Battle2.GameContext.GetInstance().GetSelfPlayerData().GetFightSoldiers().Count; j++)
                 {
-                    int arenaLeaderId = Battle2.GameContext.q().v().aG()[j];
+                    int arenaLeaderId = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetFightSoldiers()[j];
                     if (sameIDSoldierIDs.Contains(arenaLeaderId))
                     {
                         sameIDSoldierIDs.Remove(arenaLeaderId);
@@ -481,10 +481,10 @@ public class HeroStarScreen : BaseUI
                 // 0. Selection stops once iCount slots are found.
                 if (config is NormalEquipConfig)
                 {
-                    Traps.BagContainer bagEquipData = Battle2.GameContext.q().v().g().a(GameConfig.QMBagType.BT_NORMAL_EQUIP);
+                    Traps.BagContainer bagEquipData = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetBagManager().GetBag(GameConfig.QMBagType.BT_NORMAL_EQUIP);
                     for (int k = 0; k < bagEquipData.Items().Count; k++)
                     {
-                        var equipment = bagEquipData.Items()[k].A() as Buffs.NormalEquipment;
+                        var equipment = bagEquipData.Items()[k].Item() as Buffs.NormalEquipment;
                         if (((IntroBehaviours.EquipmentBase)equipment).FightIndex == -1
                             && ((IntroBehaviours.EquipmentBase)equipment).GetLevel() == 0
                             && !equipment.IsRefined()
@@ -504,10 +504,10 @@ public class HeroStarScreen : BaseUI
                 }
                 else if (config is JewelryConfig)
                 {
-                    Traps.BagContainer bagEquipData = Battle2.GameContext.q().v().g().a(GameConfig.QMBagType.BT_JEWELRY);
+                    Traps.BagContainer bagEquipData = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetBagManager().GetBag(GameConfig.QMBagType.BT_JEWELRY);
                     for (int k = 0; k < bagEquipData.Items().Count; k++)
                     {
-                        var equipment = bagEquipData.Items()[k].A() as Buffs.JewelryItem2;
+                        var equipment = bagEquipData.Items()[k].Item() as Buffs.JewelryItem2;
                         if (((IntroBehaviours.EquipmentBase)equipment).FightIndex == -1
                             && ((IntroBehaviours.EquipmentBase)equipment).GetLevel() == 0
                             && equipment.ItemCount() == 0

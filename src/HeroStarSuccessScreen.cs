@@ -52,11 +52,11 @@ public class HeroStarSuccessScreen : BaseUI
     /// </summary>
     private void Init()
     {
-        if (m_soldier.SoldierAttribute().H() ==  SOLDIER_OUTPUT_TYPE.SOT_DPA)
+        if (m_soldier.SoldierAttribute().OutputType() ==  SOLDIER_OUTPUT_TYPE.SOT_DPA)
         {
             mItem2.transform.FindChild("Label01").GetComponent<QMUILabelExtend>().SetText(11016, Display.ColorTag.Tone1);
         }
-        else if (m_soldier.SoldierAttribute().H() == SOLDIER_OUTPUT_TYPE.SOT_HELPER)
+        else if (m_soldier.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOT_HELPER)
         {
             mItem2.transform.FindChild("Label01").GetComponent<QMUILabelExtend>().SetText(15343, Display.ColorTag.Tone1);
         }
@@ -69,14 +69,14 @@ public class HeroStarSuccessScreen : BaseUI
         // lower.
         Traps.Hero old = m_soldier.Clone();
         old.UpdateStar(m_soldier.Star() - 1);
-        mItem1.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().F().a().ToString(), Display.ColorTag.Tone6));
-        mItem2.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().C().a().ToString(), Display.ColorTag.Tone6));
-        mItem4.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().G().a().ToString(), Display.ColorTag.Tone6));
-        mItem3.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().f().a().ToString(), Display.ColorTag.Tone6));
-        mItem1.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().F().a().ToString(), Display.ColorTag.Tone23));
-        mItem2.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().C().a().ToString(), Display.ColorTag.Tone23));
-        mItem4.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().G().a().ToString(), Display.ColorTag.Tone23));
-        mItem3.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().f().a().ToString(), Display.ColorTag.Tone23));
+        mItem1.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().MaxHp().GetCurrentValue().ToString(), Display.ColorTag.Tone6));
+        mItem2.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().FightAttack().GetCurrentValue().ToString(), Display.ColorTag.Tone6));
+        mItem4.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().FightMagicDefense().GetCurrentValue().ToString(), Display.ColorTag.Tone6));
+        mItem3.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue().ToString(), Display.ColorTag.Tone6));
+        mItem1.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().MaxHp().GetCurrentValue().ToString(), Display.ColorTag.Tone23));
+        mItem2.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().FightAttack().GetCurrentValue().ToString(), Display.ColorTag.Tone23));
+        mItem4.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().FightMagicDefense().GetCurrentValue().ToString(), Display.ColorTag.Tone23));
+        mItem3.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue().ToString(), Display.ColorTag.Tone23));
 
         FillSoldierIcon(mTran.FindChild("EffectLayer/HaloBackground/HaloIconPrevious"), old);
         FillSoldierIcon(mTran.FindChild("EffectLayer/HaloBackground/HaloIconCurrent"), m_soldier);

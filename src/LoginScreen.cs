@@ -450,7 +450,7 @@ public class LoginScreen : BaseLogin
 		}
 		for (int i = 0; i < worldInfoList.Count; i++)
 		{
-			if (worldInfoList[i].WorldId() == (int)GameContext.GetInstance().GetWorldType() && worldInfoList[i].ServerState == 3)
+			if (worldInfoList[i].WorldId() == (int)GameContext.GetInstance().GetWorldId() && worldInfoList[i].ServerState == 3)
 			{
 				MessageBox.ShowMessage(worldInfoList[i].Description, null);
 				return false;

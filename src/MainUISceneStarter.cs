@@ -20,7 +20,7 @@ public class MainUISceneStarter : MonoBehaviour {
 		StartGame();
 		PlayBGM();
 
-        global::A.GameRuntime.A(true);
+        global::A.GameRuntime.SetInMainScene(true);
 	}
 
 	void PlayBGM()
@@ -32,13 +32,13 @@ public class MainUISceneStarter : MonoBehaviour {
 	{
 		// Seeds two per-player preference keys with 0 only when they are missing, so saved values
 		// survive later launches.
-		if (!PlayerPrefs.HasKey(GameContext.q().v().d() + Strings.EncodedStringCache.ia()))
+		if (!PlayerPrefs.HasKey(GameContext.GetInstance().GetSelfPlayerData().GetPlayerId() + Strings.EncodedStringCache.ia()))
 		{
-			PlayerPrefs.SetInt(GameContext.q().v().d() + Strings.EncodedStringCache.ia(), 0);
+			PlayerPrefs.SetInt(GameContext.GetInstance().GetSelfPlayerData().GetPlayerId() + Strings.EncodedStringCache.ia(), 0);
 		}
-		if (!PlayerPrefs.HasKey(GameContext.q().v().d() + Strings.EncodedStringCache.iB()))
+		if (!PlayerPrefs.HasKey(GameContext.GetInstance().GetSelfPlayerData().GetPlayerId() + Strings.EncodedStringCache.iB()))
 		{
-			PlayerPrefs.SetInt(GameContext.q().v().d() + Strings.EncodedStringCache.iB(), 0);
+			PlayerPrefs.SetInt(GameContext.GetInstance().GetSelfPlayerData().GetPlayerId() + Strings.EncodedStringCache.iB(), 0);
 		}
 
         // The loading object is hidden before the UI roots are injected and the scene is
@@ -46,12 +46,12 @@ public class MainUISceneStarter : MonoBehaviour {
         mMainSceneLoading.SetActive(false);
 		RootUIManager.Instance.ScreenRootInject();
         global::App.Smithy.MainSceneManager.GetInstance().InitializeScene(null);
-		global::Activities.FeatureSwitches.D().E();
+		global::Activities.FeatureSwitches.GetInstance().EndLogin();
         RootUIManager.Instance.LoadMainUIFinish(); 
 	}
 
 	void OnDisable()
 	{
-		global::A.GameRuntime.A(false);
+		global::A.GameRuntime.SetInMainScene(false);
 	}
 }

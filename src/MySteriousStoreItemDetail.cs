@@ -105,7 +105,7 @@ public class MySteriousStoreItemDetail : BaseUI
         mContentCommon = this.transform.FindChild(StringKeys.CONTENT_COMMON);
         mTitle = this.transform.FindChild(StringKeys.TITLE);
         UISprite buyMoneyIcon = this.mBuyBtn.FindChild(StringKeys.BUYMONEYICON).GetComponent<UISprite>();
-        buyMoneyIcon.spriteName = GameContext.q().v().B(moneyType);
+        buyMoneyIcon.spriteName = GameContext.GetInstance().GetSelfPlayerData().GetMoneyIconName(moneyType);
         QMUILabelExtend buyMoneyCost= this.mBuyBtn.transform.FindChild(StringKeys.BUYMONEYCOST).GetComponent<QMUILabelExtend>();
         buyMoneyCost.SetText(costAmount.ToString());
         // The callback is dropped in LogicOnDisable, so it must be set here on each init. A popup
@@ -376,7 +376,7 @@ public class MySteriousStoreItemDetail : BaseUI
         // The owned count shown is looked up by ItemId(). The colour chosen above comes from
         // IfChipsEnough, which checks ItemCount() against UseCount() instead, so the two can
         // disagree.
-        int ownedCount = GameContext.q().v().V(((ItemBase)m_propInfo).ItemId());
+        int ownedCount = GameContext.GetInstance().GetSelfPlayerData().CountItemById(((ItemBase)m_propInfo).ItemId());
         string curNum = LocalizedText2.ApplyColor(ownedCount.ToString(), colorEnouth);
         string allNum = LocalizedText2.ApplyColor(m_propInfo.UseCount().ToString(), ColorTag.Tone1);
         string havaString = LocalizedText2.GetTextByIdFormat(13222, new object[] { curNum, allNum });
@@ -391,7 +391,7 @@ public class MySteriousStoreItemDetail : BaseUI
     {
         // Enough is true only when the slot key is present and ItemCount() is at least UseCount().
         // For example, 30 owned with 30 needed counts as enough, and 29 does not.
-        if (GameContext.q().v().GetItems().ContainsKey(((ItemBase)m_propInfo).SlotId()) && ((ItemBase)m_propInfo).ItemCount() >= m_propInfo.UseCount())
+        if (GameContext.GetInstance().GetSelfPlayerData().GetItems().ContainsKey(((ItemBase)m_propInfo).SlotId()) && ((ItemBase)m_propInfo).ItemCount() >= m_propInfo.UseCount())
         {
             return true;
         }

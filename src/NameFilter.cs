@@ -28,9 +28,7 @@ public static class NameFilter
 
     public static bool IsIllegal(string text) { return ContainsSensitiveWord(text); }
 
-    public static bool a(string text) { return ContainsSensitiveWord(text); }
-
-    public static string A(string text)
+    public static string ReplaceSensitiveWords(string text)
     {
         foreach (string word in sWords)
         {

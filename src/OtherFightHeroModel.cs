@@ -74,7 +74,7 @@ public class OtherFightHeroModel
     private void LoadHero()
     {
         List<string> list = new List<string>();
-        Hero hero = this.mOtherPlayer.A(this.mCurrentViewIndex);
+        Hero hero = this.mOtherPlayer.GetFightHero(this.mCurrentViewIndex);
         if (hero != null)
         {
             string modelName = hero.Config().ModelName;
@@ -102,7 +102,7 @@ public class OtherFightHeroModel
     private void CheckModelAndDestory()
     {
         this.mAllModelName.Clear();
-        List<Hero> list = this.mOtherPlayer.A(FIGHT_LIST_TYPE.UNKNOWN);
+        List<Hero> list = this.mOtherPlayer.GetFightHeroes(FIGHT_LIST_TYPE.UNKNOWN);
         for (int i = 0; i < list.Count; i++)
         {
             Hero hero = list[i];
@@ -125,7 +125,7 @@ public class OtherFightHeroModel
                 j--;
             }
         }
-        Hero currentHero = this.mOtherPlayer.A(this.mCurrentViewIndex);
+        Hero currentHero = this.mOtherPlayer.GetFightHero(this.mCurrentViewIndex);
         string currentModelName = null;
         if (currentHero != null)
         {

@@ -120,13 +120,13 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
         mIsAllEquip = false;
 		// otherplayer must already be set by Init(fightIndex, PlayerId). DragInit relies on an
 		// earlier call having cached it.
-		mFightEquipInfo = otherplayer.a(mFightIndex);
-		List<int> fightIndexList = otherplayer.aG();
+		mFightEquipInfo = otherplayer.GetFightEquipment(mFightIndex);
+		List<int> fightIndexList = otherplayer.GetFightSoldiers();
 		mFightList.Clear();
 		mFightList.AddRange(fightIndexList);
 
 
-		mSoldier = otherplayer.A(mFightIndex);
+		mSoldier = otherplayer.GetFightHero(mFightIndex);
 		// With no hero at this index the screen is activated but keeps the previous glow and
 		// contents.
 		if (mSoldier == null)
@@ -345,14 +345,14 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
         
 		Transform attributeContentTrans = attributeTrans.FindChild(EncodedStringCache.GetString1196());
         attributeContentTrans.FindChild(EncodedStringCache.GetString1197()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11001, ColorTag.Tone1));
-        attributeContentTrans.FindChild(EncodedStringCache.GetString1198()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().F().a().ToString(), ColorTag.Tone7));
-        attributeContentTrans.FindChild(EncodedStringCache.GetString1199()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().b().ToString(), ColorTag.Tone7));
+        attributeContentTrans.FindChild(EncodedStringCache.GetString1198()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().MaxHp().GetCurrentValue().ToString(), ColorTag.Tone7));
+        attributeContentTrans.FindChild(EncodedStringCache.GetString1199()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().ClampedAttack().ToString(), ColorTag.Tone7));
 
-        if (mSoldier.SoldierAttribute().H() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_PHYSICS)
+        if (mSoldier.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_PHYSICS)
 		{
             attributeContentTrans.FindChild(EncodedStringCache.GetString1200()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11003, ColorTag.Tone1));
 		}
-        else if (mSoldier.SoldierAttribute().H() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TREAT)
+        else if (mSoldier.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TREAT)
         {
             attributeContentTrans.FindChild(EncodedStringCache.GetString1200()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11016, ColorTag.Tone1));
         }
@@ -362,9 +362,9 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
 		}
 
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1201()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11005, ColorTag.Tone1));
-		attributeContentTrans.FindChild(EncodedStringCache.GetString1202()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().G().a().ToString(), ColorTag.Tone7));
+		attributeContentTrans.FindChild(EncodedStringCache.GetString1202()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().FightMagicDefense().GetCurrentValue().ToString(), ColorTag.Tone7));
         attributeContentTrans.FindChild(EncodedStringCache.GetString1203()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11004, ColorTag.Tone1));
-		attributeContentTrans.FindChild(EncodedStringCache.GetString1204()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().f().a().ToString(), ColorTag.Tone7));
+		attributeContentTrans.FindChild(EncodedStringCache.GetString1204()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue().ToString(), ColorTag.Tone7));
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1205()).GetComponent<UISpriteNumberGroup>().Text = mSoldier.Power().ToString();
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1206()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(13485, ColorTag.Tone27));
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1207()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldierUnlockConfig != null ? mSoldierUnlockConfig.iAptitude.ToString() : string.Empty, ColorTag.Tone1));
@@ -471,7 +471,7 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
 	{
 		if (slot >= 0)
 		{
-			EquipmentBase equipmentToInstall = otherplayer.u(slot) as EquipmentBase;
+			EquipmentBase equipmentToInstall = otherplayer.GetItemBySlotId(slot) as EquipmentBase;
 
 			// The equipment type comes from ItemCount. A slot that is not an EquipmentBase gives
 			// null and throws here.
@@ -490,7 +490,7 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
 	{
 		if (slot >= 0)
 		{
-			EquipmentBase equipmentToInstall = otherplayer.u(slot) as EquipmentBase;
+			EquipmentBase equipmentToInstall = otherplayer.GetItemBySlotId(slot) as EquipmentBase;
 
 			GameProtocol.enHeroEquipType typeToInstall = equipmentToInstall.ItemCount;
 
@@ -555,7 +555,7 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
 		if (mFightEquipInfo != null)//属性叠加
 		{
 			Transform extraPosyAttributesContainer = mContentObj_posy.transform.FindChild(EncodedStringCache.GetString1212());
-            Hero v_soldier_info = otherplayer.A(mFightIndex);
+            Hero v_soldier_info = otherplayer.GetFightHero(mFightIndex);
             List<TupleClass<int, int, int>> addPosyAttributes = new List<TupleClass<int, int, int>>();
 			
             List<InscriptionItem> cCurInscriptions = mFightEquipInfo.SortedPosies();

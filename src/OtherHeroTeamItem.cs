@@ -21,13 +21,13 @@ public class OtherHeroTeamItem : MonoBehaviour {
 		mFightIndex = fightIndex;
 		mParent = parent;
         my_other_player = other_player;
-        // Lock state depends on the other player's level given by m(), not the viewer's.
-        Hero v_soldier_info = my_other_player.A(fightIndex);
+        // Lock state depends on the other player's level given by GetLevel(), not the viewer's.
+        Hero v_soldier_info = my_other_player.GetFightHero(fightIndex);
         mSoldier = v_soldier_info;
 
 		GameConfig.QMModuleOpenConfig moduleInfo = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(GameUtility.GetFightEquipModule(mFightIndex));
 		// A slot with no module config is never locked.
-		if (moduleInfo != null&&other_player.m()<moduleInfo.iIModuleOpenLevel)
+		if (moduleInfo != null&&other_player.GetLevel()<moduleInfo.iIModuleOpenLevel)
 		{
 			mIsLock = true;
 		}

@@ -87,7 +87,7 @@ public class POP_OpenChestSCreen : MonoBehaviour
     /// </summary>
     void OnEnable()
     {
-        my_self = GameContext.q().v();
+        my_self = GameContext.GetInstance().GetSelfPlayerData();
 		// A bag list reply refreshes the counts, which keeps the labels current after items change
 		// elsewhere.
 		HandlerRegistry.GetInstance().AddProtocolCallback(ProtocolMsgID.BAG_GOODS_LIST_GW, RefreshThisSuccess);
@@ -204,12 +204,12 @@ public class POP_OpenChestSCreen : MonoBehaviour
     /// </summary>
     private void SetChestNum()
     {
-        mGoldBox.transform.FindChild(EncodedStringCache.OP()).GetComponent<QMUILabelExtend>().SetText(my_self.V(GOlD_ID).ToString());
-        mGoldBox.transform.FindChild(EncodedStringCache.Op()).GetComponent<QMUILabelExtend>().SetText(my_self.V(GOLDCHEST_ID).ToString());
-        mSilverBox.transform.FindChild(EncodedStringCache.OP()).GetComponent<QMUILabelExtend>().SetText(my_self.V(SILVER_ID).ToString());
-        mSilverBox.transform.FindChild(EncodedStringCache.Op()).GetComponent<QMUILabelExtend>().SetText(my_self.V(SILVERCHEST_ID).ToString());
-        mBronzeBox.transform.FindChild(EncodedStringCache.OP()).GetComponent<QMUILabelExtend>().SetText(my_self.V(BRONZE_ID).ToString());
-        mBronzeBox.transform.FindChild(EncodedStringCache.Op()).GetComponent<QMUILabelExtend>().SetText(my_self.V(BRONZECHEST_ID).ToString());
+        mGoldBox.transform.FindChild(EncodedStringCache.OP()).GetComponent<QMUILabelExtend>().SetText(my_self.CountItemById(GOlD_ID).ToString());
+        mGoldBox.transform.FindChild(EncodedStringCache.Op()).GetComponent<QMUILabelExtend>().SetText(my_self.CountItemById(GOLDCHEST_ID).ToString());
+        mSilverBox.transform.FindChild(EncodedStringCache.OP()).GetComponent<QMUILabelExtend>().SetText(my_self.CountItemById(SILVER_ID).ToString());
+        mSilverBox.transform.FindChild(EncodedStringCache.Op()).GetComponent<QMUILabelExtend>().SetText(my_self.CountItemById(SILVERCHEST_ID).ToString());
+        mBronzeBox.transform.FindChild(EncodedStringCache.OP()).GetComponent<QMUILabelExtend>().SetText(my_self.CountItemById(BRONZE_ID).ToString());
+        mBronzeBox.transform.FindChild(EncodedStringCache.Op()).GetComponent<QMUILabelExtend>().SetText(my_self.CountItemById(BRONZECHEST_ID).ToString());
     }
     /// <summary>
     /// 检测VIP宝箱限购条件
@@ -218,8 +218,8 @@ public class POP_OpenChestSCreen : MonoBehaviour
     /// <returns></returns>
     private bool ControlVipById(int goods_ids)
     {
-        GameConfig.QMVipConfig m_vipInfo = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(my_self.r());
-        int boughtCount = my_self.r(goods_ids);
+        GameConfig.QMVipConfig m_vipInfo = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(my_self.GetVipLevel());
+        int boughtCount = my_self.GetStoreDailyBuyCount(goods_ids);
         // Stays 0 when the VIP level lists no limit for this item, and 0 <= boughtCount then
         // blocks every gold or silver purchase.
         int limitedBuyCount = 0;
@@ -273,17 +273,17 @@ public class POP_OpenChestSCreen : MonoBehaviour
     /// </summary>
     private void GoldBoxBtn(GameObject gos)
     {
-        int iGoldBox = my_self.V(GOLDCHEST_ID);
-        int iGoldKey = my_self.V(GOlD_ID);
+        int iGoldBox = my_self.CountItemById(GOLDCHEST_ID);
+        int iGoldKey = my_self.CountItemById(GOlD_ID);
         if (iGoldBox != 0 && iGoldKey != 0)
         {
             // Returns without acting while this player-state check is set, so no open request goes
             // out.
-            if (GameContext.q().v().g().D())
+            if (GameContext.GetInstance().GetSelfPlayerData().GetBagManager().PromptBagFull())
             {
                 return;
             }
-            ItemBase propInfo = my_self.v(GOLDCHEST_ID);
+            ItemBase propInfo = my_self.FindItemById(GOLDCHEST_ID);
             // With more than 4 of both, it shows the chest detail popup instead of opening one
             // directly. For example, 5 chests and 5 keys show the popup, while 4 and 9 open one
             // chest at once.
@@ -332,16 +332,16 @@ public class POP_OpenChestSCreen : MonoBehaviour
 	/// </summary>
 	private void SilverBoxBtn(GameObject gos)
     {
-		int iSilverBox = my_self.V(SILVERCHEST_ID);
-        int iSilverKey = my_self.V(SILVER_ID);
+		int iSilverBox = my_self.CountItemById(SILVERCHEST_ID);
+        int iSilverKey = my_self.CountItemById(SILVER_ID);
         if (iSilverBox != 0 && iSilverKey != 0)
         {
 
-            if (GameContext.q().v().g().D())
+            if (GameContext.GetInstance().GetSelfPlayerData().GetBagManager().PromptBagFull())
             {
                 return;
             }
-            ItemBase propInfo = my_self.v(SILVERCHEST_ID);
+            ItemBase propInfo = my_self.FindItemById(SILVERCHEST_ID);
             if (iSilverBox > 4 && iSilverKey > 4)
             {
                 if (propInfo != null)
@@ -382,15 +382,15 @@ public class POP_OpenChestSCreen : MonoBehaviour
 	/// </summary>
 	private void BronzeBoxBtn(GameObject gos)
     {
-		int iBronzeBox = my_self.V(BRONZECHEST_ID);
-        int iBronzeKey = my_self.V(BRONZE_ID);
+		int iBronzeBox = my_self.CountItemById(BRONZECHEST_ID);
+        int iBronzeKey = my_self.CountItemById(BRONZE_ID);
         if (iBronzeBox != 0 && iBronzeKey != 0)
         {
-            if (GameContext.q().v().g().D())
+            if (GameContext.GetInstance().GetSelfPlayerData().GetBagManager().PromptBagFull())
             {
                 return;
             }
-            ItemBase propInfo = my_self.v(BRONZECHEST_ID);
+            ItemBase propInfo = my_self.FindItemById(BRONZECHEST_ID);
             if (iBronzeBox > 4 && iBronzeKey > 4)
             {
                 if (propInfo != null)

@@ -30,14 +30,14 @@ public class PlayerAddBagProtocolHandler : ProtocolHandlerBase
         UnityEngine.Debug.Log(Strings.EncodedStringCache.aWT() + iResult);
         if (iResult == 0)
         {                        
-            PlayerData player = GameContext.q().v();
+            PlayerData player = GameContext.GetInstance().GetSelfPlayerData();
             if (player != null)
             {      
                 GameConfig.QMBagType t = (GameConfig.QMBagType)response.iBagType;
                 // The buy count and block count are both set on the bag selected by the response's
                 // bag type.
-                player.g().a(t).BuyTimes(response.iBuyTimes);
-                player.g().a(t).Capacity(response.iNewBlockNum);
+                player.GetBagManager().GetBag(t).BuyTimes(response.iBuyTimes);
+                player.GetBagManager().GetBag(t).Capacity(response.iNewBlockNum);
 
                 NoticeManager.Instance.PopNotice(Strings.EncodedStringCache.HC(), 13721, ColorTag.Tone9, NoticeStyle.DefaultParam);
                 Notify(iResult, response);

@@ -29,7 +29,7 @@ public class PlayerBuddlyStartFightProtocolHandler : ProtocolHandlerBase
             PlayerSummaryInfo ply = rsp.stPlySummaryInfo;
             if (ply.stBasicPlySummary != null)
             {
-                GameContext.q().StartPvpRecord((int)ply.stBasicPlySummary.iRoleId);
+                GameContext.GetInstance().StartPvpRecord((int)ply.stBasicPlySummary.iRoleId);
             }
             Notify(0, null);
         }

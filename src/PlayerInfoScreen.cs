@@ -169,7 +169,7 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
         UIEventListener.Get(mMask).onClick = MaskClick;
 
         // Account id is set once here, not refreshed on each enable.
-        mAccountId.SetText(GameContext.q().v().d().ToString());
+        mAccountId.SetText(GameContext.GetInstance().GetSelfPlayerData().GetPlayerId().ToString());
 
     }
 
@@ -237,7 +237,7 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
     /// </summary>
     void OnUserCenterClick(GameObject go)
     {
-        A.GameRuntime.B();
+        A.GameRuntime.ShowUserCenter();
     }
 
     /// <summary>
@@ -295,17 +295,17 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
     private void ShowInfo()
     {
         // 头像
-        mHeadIconBghandler.Show(GameContext.q().v().r());
+        mHeadIconBghandler.Show(GameContext.GetInstance().GetSelfPlayerData().GetVipLevel());
 
 
         // 昵称
-        TeamTalentData accountGroup = GameContext.q().v().GetTeamTalentInfo();
+        TeamTalentData accountGroup = GameContext.GetInstance().GetSelfPlayerData().GetTeamTalentInfo();
         // The nickname is tinted by the talent colour of the player's team.
         ColorTag authority = TalentDisplay.GetTalentColorType(accountGroup.TalentIndex);
-        mNickName.SetText(new LocalizedText2(GameContext.q().v().GetNick(), authority));
+        mNickName.SetText(new LocalizedText2(GameContext.GetInstance().GetSelfPlayerData().GetNick(), authority));
 
         // 等级
-        mLev.SetText(UsefulWordsConst.kstrLevel + GameContext.q().v().m().ToString());
+        mLev.SetText(UsefulWordsConst.kstrLevel + GameContext.GetInstance().GetSelfPlayerData().GetLevel().ToString());
 
         // 经验
         ShowExp();
@@ -325,8 +325,8 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
     private void ShowExp()
     {
         // The bar shows current experience against the cap for the current level.
-        int exp = GameContext.q().v().GetExp();
-        int maxExp = QMConfigCenter.Instance.PlayerExpConfigManager.GetPlayerMaxEXP(GameContext.q().v().m());
+        int exp = GameContext.GetInstance().GetSelfPlayerData().GetExp();
+        int maxExp = QMConfigCenter.Instance.PlayerExpConfigManager.GetPlayerMaxEXP(GameContext.GetInstance().GetSelfPlayerData().GetLevel());
         float sliderValue = 0.0f;
 
         // Guards against a zero cap, which leaves the bar empty. Example: 150 of 600 gives 0.25.
@@ -344,7 +344,7 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
     /// </summary>
     private void ShowVip()
     {
-        int lv = GameContext.q().v().R();
+        int lv = GameContext.GetInstance().GetSelfPlayerData().GetDisplayVipLevel();
         // Negative values hide the VIP badge. 0 and above are shown.
         if (lv >= 0)
         {
@@ -363,7 +363,7 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
     void ShowProfileIcon()
     {
         // Falls back to the default texture if the icon cannot be loaded.
-        int profileIconID = GameContext.q().v().ProfileIconOrDefault();
+        int profileIconID = GameContext.GetInstance().GetSelfPlayerData().ProfileIconOrDefault();
         string profileIconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(profileIconID);
         mProfileIcon.GetComponent<QMUITextureLoader>().StartLoad(ResourceType.TextureDetail, profileIconName, ResourceType.TextureDetail, StringKeysWapper.kSTR_Default_Texture);
     }
@@ -374,10 +374,10 @@ public class PlayerInfoScreen : PopRegisteredInScreenType
     private void ShowOtherThings()
     {
         // 当前服务器名称
-        m_CurrentServer.GetComponent<QMUILabelExtend>().SetText(GameContext.q().ServerName());
+        m_CurrentServer.GetComponent<QMUILabelExtend>().SetText(GameContext.GetInstance().ServerName());
         // 最高英雄等级
-        m_hero_level.GetComponent<QMUILabelExtend>().SetText(GameContext.q().v().m().ToString());
+        m_hero_level.GetComponent<QMUILabelExtend>().SetText(GameContext.GetInstance().GetSelfPlayerData().GetLevel().ToString());
         // 最高装备等级
-        m_equip_level.GetComponent<QMUILabelExtend>().SetText((GameContext.q().v().m() * 2).ToString());
+        m_equip_level.GetComponent<QMUILabelExtend>().SetText((GameContext.GetInstance().GetSelfPlayerData().GetLevel() * 2).ToString());
     }
 }

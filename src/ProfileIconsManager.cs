@@ -77,7 +77,7 @@ public class ProfileIconsManager : MonoBehaviour
         if (result == 0)
         {
             Zone_ChangeHeadImg_Response msg = (Zone_ChangeHeadImg_Response)res;
-            GameContext.q().v().AddProfileIcon((int)msg.iHeadImgId);
+            GameContext.GetInstance().GetSelfPlayerData().AddProfileIcon((int)msg.iHeadImgId);
             NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(13594), ColorTag.Tone1, NoticeStyle.DefaultParam);
             MainUIScreen.Instance.RefreshProfileIcon();
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.SCREEN_CHANGEPROFILEICON, SCREEN_TYPE.SCREEN_PLAYERINFO);
@@ -183,7 +183,7 @@ public class ProfileIconsManager : MonoBehaviour
             }
         }
 
-        List<int> unlockIconIds = GameContext.q().v().GetProfileIcons();
+        List<int> unlockIconIds = GameContext.GetInstance().GetSelfPlayerData().GetProfileIcons();
         // Iterates backwards so RemoveAt does not skip elements.
         for (int i = iconIds.Count - 1; i >= 0; --i)
         {

@@ -67,8 +67,8 @@ public class PromptUseResPropScreen : MonoBehaviour
         if (type == ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_STRENGTH)
         {
             // The strength notice appears only when the returned count is more than one above the
-            // current value from N().
-            if (remainCount - GameContext.q().v().N() > 1)
+            // current value from GetEnergy().
+            if (remainCount - GameContext.GetInstance().GetSelfPlayerData().GetEnergy() > 1)
             {
                 NoticeManager.Instance.PopNotice("", 154191, ColorTag.Tone8, NoticeStyle.DefaultParam);
             }
@@ -147,7 +147,7 @@ public class PromptUseResPropScreen : MonoBehaviour
         m_smallConfig = smallConfig;
 
         //获得重置的配置
-        int resetCount = GameContext.q().v().G().GetResetCount(m_smallConfig.iICrossID);
+        int resetCount = GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetResetCount(m_smallConfig.iICrossID);
         m_resetConfig = QMConfigCenter.Instance.LevelResetConfigManager.GetLevelResetConfig(resetCount + 1);
         Init();
     }
@@ -219,7 +219,7 @@ public class PromptUseResPropScreen : MonoBehaviour
 
         mTran.FindChild("Content/InputNum/InputPrice").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mBuyPrice.ToString(), ColorTag.Tone9));
         mTran.FindChild("Content/OwnLabel").GetComponent<QMUILabelExtend>().SetText(15183, ColorTag.DefaultNoticeText);
-        int hasPropNum = GameContext.q().v().V(m_propConfig.PropId);
+        int hasPropNum = GameContext.GetInstance().GetSelfPlayerData().CountItemById(m_propConfig.PropId);
         mTran.FindChild("Content/OwnLabel/HasNum").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(hasPropNum.ToString(), ColorTag.Tone23));
     }
 
@@ -298,7 +298,7 @@ public class PromptUseResPropScreen : MonoBehaviour
         }
         else
         {
-            Dictionary<int, PurchaseRecord> boughtItemMgr = GameContext.q().v().A();
+            Dictionary<int, PurchaseRecord> boughtItemMgr = GameContext.GetInstance().GetSelfPlayerData().GetStoreInfos();
             int boughtCount = 0;
             // With no purchase record for the goods the bought count stays 0, so the first band is
             // used.
@@ -376,7 +376,7 @@ public class PromptUseResPropScreen : MonoBehaviour
         QMStoreConfig config = QMConfigCenter.Instance.StoreConfigMgr.GetStoreConfig(goodsId);
         if (config.iMoneyType == 206)
         {
-            if (GameContext.q().v().O() < mBuyPrice)
+            if (GameContext.GetInstance().GetSelfPlayerData().GetDiamond() < mBuyPrice)
             {
                 RootUIManager.Instance.OpenDemondPrompt(SCREEN_TYPE.SCREEN_SHORTCUT_USE_RES_PROP);
                 return;
@@ -385,7 +385,7 @@ public class PromptUseResPropScreen : MonoBehaviour
         //如果是限购总次数的，但是buyItem里的记录超过了这个上限
         if (config.iIfLimitTotalBuyCount == 1)
         {
-            Dictionary<int, PurchaseRecord> boughtItemMgr = GameContext.q().v().A();
+            Dictionary<int, PurchaseRecord> boughtItemMgr = GameContext.GetInstance().GetSelfPlayerData().GetStoreInfos();
             if (boughtItemMgr.ContainsKey(goodsId))
             {
                 //购买的物品数目
@@ -406,7 +406,7 @@ public class PromptUseResPropScreen : MonoBehaviour
             // purchase.
             if (config.iIfVipLimitBuyCount == 1)
             {
-                QMVipConfig vipConfig = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.q().v().r());
+                QMVipConfig vipConfig = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.GetInstance().GetSelfPlayerData().GetVipLevel());
                 //如果有vip表配置则访问vip表 否则访问本地表
                 foreach (var itemVip in vipConfig.astLimitBuyCountItemList)
                 {
@@ -421,7 +421,7 @@ public class PromptUseResPropScreen : MonoBehaviour
             {
                 limitCount = config.iDailyLimitBuyCount;
             }
-            Dictionary<int, PurchaseRecord> boughtItemMgr = GameContext.q().v().A();
+            Dictionary<int, PurchaseRecord> boughtItemMgr = GameContext.GetInstance().GetSelfPlayerData().GetStoreInfos();
             // With no purchase record the daily check is skipped entirely, so the first buy of the
             // day always goes through.
             if (boughtItemMgr.ContainsKey(goodsId))
@@ -430,9 +430,9 @@ public class PromptUseResPropScreen : MonoBehaviour
                 if (record.DailyBuyCount >= limitCount)
                 {
                     int desID = 0;
-                    // Picks a different notice depending on whether r() is below the number of VIP
+                    // Picks a different notice depending on whether GetVipLevel() is below the number of VIP
                     // configs.
-                    if (GameContext.q().v().r() < QMConfigCenter.Instance.VIPConfigManager.GetVIPConfigNums())
+                    if (GameContext.GetInstance().GetSelfPlayerData().GetVipLevel() < QMConfigCenter.Instance.VIPConfigManager.GetVIPConfigNums())
                     {
                         desID = 15391;
                     }
@@ -453,9 +453,9 @@ public class PromptUseResPropScreen : MonoBehaviour
     /// </summary>
     bool ControlVipById(int goods_ids)
     {
-        PlayerData vipInfoMgr = GameContext.q().v();
-        QMVipConfig vipConfig = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(vipInfoMgr.r());
-        int buyCount = vipInfoMgr.r(goods_ids);
+        PlayerData vipInfoMgr = GameContext.GetInstance().GetSelfPlayerData();
+        QMVipConfig vipConfig = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(vipInfoMgr.GetVipLevel());
+        int buyCount = vipInfoMgr.GetStoreDailyBuyCount(goods_ids);
         int limitCount = 0;
         for (int i =0;i<vipConfig.iCountOfLimitedItemKinds;i++)
         {
@@ -507,7 +507,7 @@ public class PromptUseResPropScreen : MonoBehaviour
             switch (m_type)
             {
                 case PromptId.EXP_TOKEN:
-                    ItemBase data = GameContext.q().v().v(m_propConfig.PropId);
+                    ItemBase data = GameContext.GetInstance().GetSelfPlayerData().FindItemById(m_propConfig.PropId);
 
                     if (data != null)
                     {
@@ -523,7 +523,7 @@ public class PromptUseResPropScreen : MonoBehaviour
                 case PromptId.FIGHT_COUNT:
                     if (m_smallConfig != null && m_resetConfig != null)
                     {
-                        int hasPropNum = GameContext.q().v().V(m_propConfig.PropId);
+                        int hasPropNum = GameContext.GetInstance().GetSelfPlayerData().CountItemById(m_propConfig.PropId);
 
                         //对道具数的判断
                         if(hasPropNum == 0 || hasPropNum< m_resetConfig.iResetPropCount)
@@ -535,8 +535,8 @@ public class PromptUseResPropScreen : MonoBehaviour
                         }
 
                         //对vip每日限购的判断
-                        int resetcount = GameContext.q().v().G().GetResetCount(m_smallConfig.iICrossID);
-                        QMVipConfig configs = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.q().v().r());
+                        int resetcount = GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetResetCount(m_smallConfig.iICrossID);
+                        QMVipConfig configs = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig(GameContext.GetInstance().GetSelfPlayerData().GetVipLevel());
                         // A level's resets are capped by the VIP level's iLevel_reset_count.
                         if (resetcount >= configs.iLevel_reset_count)
                         {
@@ -554,13 +554,13 @@ public class PromptUseResPropScreen : MonoBehaviour
                 case PromptId.SILVER_MONTHCARD:
                 case PromptId.SILVER_MONTHCARD2:
                 case PromptId.SIVERL_MONTHCARD3:
-                    // When g().D() is true the use is ignored with no notice shown.
-                    if (GameContext.q().v().g().D())
+                    // When GetBagManager().PromptBagFull() is true the use is ignored with no notice shown.
+                    if (GameContext.GetInstance().GetSelfPlayerData().GetBagManager().PromptBagFull())
                     {
                         return;
                     }
 
-                    ItemBase hasPropData = GameContext.q().v().v(m_propConfig.PropId);
+                    ItemBase hasPropData = GameContext.GetInstance().GetSelfPlayerData().FindItemById(m_propConfig.PropId);
 
                     if (hasPropData != null)
                     {
@@ -576,7 +576,7 @@ public class PromptUseResPropScreen : MonoBehaviour
                 case PromptId.SILVER_CHEST:
                 case PromptId.GOLD_CHEST:
                 case PromptId.CHRONOSPHERE:
-                    ItemBase firstPropData = GameContext.q().v().v(m_propConfig.PropId);
+                    ItemBase firstPropData = GameContext.GetInstance().GetSelfPlayerData().FindItemById(m_propConfig.PropId);
 
                     // Chests also require ItemCount > 0; other types check only that the item
                     // exists.

@@ -142,7 +142,7 @@ public class PveEndScreen : MonoBehaviour
 		// Hero-group layout depends on the chapter type. The child toggled here shows only for
 		// normal chapters, and the neighbouring child moves from x = -179 to x = -50 when it is
 		// hidden.
-		var bigLevelConfig = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelTypeByID(GameContext.q().x());		//当前大关信息
+		var bigLevelConfig = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelTypeByID(GameContext.GetInstance().GetBigLevelId());		//当前大关信息
 		if (bigLevelConfig != GameConfig.QMBigLevelType.type_normal_bigLevel)
 		{
 			m_groupHero.transform.FindChild(EncodedStringCache.Pm()).gameObject.SetActive(false);
@@ -212,9 +212,9 @@ public class PveEndScreen : MonoBehaviour
                             hasSame = true;
                         }
                     }
-                    // While GameContext.q().U() is true, no new entries are added, but amounts for
+                    // While GameContext.GetInstance().IsSpecialLevelA() is true, no new entries are added, but amounts for
                     // entries already listed still merge.
-                    if(hasSame == false && GameContext.q().U() == false)
+                    if(hasSame == false && GameContext.GetInstance().IsSpecialLevelA() == false)
                     {
                         // Equipment, soldiers and items need a positive id to be listed. Other
                         // resource types are listed whatever their id.
@@ -292,7 +292,7 @@ public class PveEndScreen : MonoBehaviour
         m_tcd_team_data = teamEx;
         // The team exp shown comes from the first reward entry of the stage config, so
         // astAstRewards needs at least one entry. At the maximum player level it shows 0.
-        if (GameContext.q().v().m() != QMNGUITools.GetMaxQMplayerLevel())
+        if (GameContext.GetInstance().GetSelfPlayerData().GetLevel() != QMNGUITools.GetMaxQMplayerLevel())
         {
             m_tcd_team_data = smallCof.astAstRewards[0].iIRewardNum;
         }
@@ -375,11 +375,11 @@ public class PveEndScreen : MonoBehaviour
 
 		// The screen that the main UI opens after return is chosen from the current element type.
 		// Other types leave LoadMainUINeedOpen unchanged.
-		if(GameContext.q().s() == ElementType.Body)
+		if(GameContext.GetInstance().CurrentGameMode() == ElementType.Body)
 		{
 			RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.CharacterInvation;
 		}
-		else if (GameContext.q().s() == ElementType.Sidebar)
+		else if (GameContext.GetInstance().CurrentGameMode() == ElementType.Sidebar)
 		{
 			RootUIManager.Instance.LoadMainUINeedOpen = SCREEN_TYPE.QueryInvation;
 		}
@@ -720,7 +720,7 @@ public class PveEndScreen : MonoBehaviour
     /// </summary>
     void OnAgainClick(GameObject go)
     {
-        QMBigLevelConfig bigLevelConfig = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(GameContext.q().x());
+        QMBigLevelConfig bigLevelConfig = QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelConfByID(GameContext.GetInstance().GetBigLevelId());
         QMBigLevelType aduanceBigLevelType = (QMBigLevelType)bigLevelConfig.iIType;
 
         switch (aduanceBigLevelType)
@@ -740,21 +740,21 @@ public class PveEndScreen : MonoBehaviour
 
     private void NomalLevelCanAgain()
     {
-        QMSmallLevelConfig smallLevelConfig = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.q().w());		//当前小关信息
+        QMSmallLevelConfig smallLevelConfig = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.GetInstance().GetSmallLevelId());		//当前小关信息
         int smallLevelGroupID = smallLevelConfig.iICrossGroupID;		//静态表中小关组Id
 
         QMSmallLevelGroupConfig smallLevelGroupConfig = QMConfigCenter.Instance.SmallLevelGroupConfigManager.GetSmallLevelGroupConfig(smallLevelGroupID);		//小关组配置信息
-		LevelProgress.SmallLevelGroupInfo smallLevelGroup = GameContext.q().v().G().GetSmallLevelGroupInfo(smallLevelGroupID);		//小关组相关信息
+		LevelProgress.SmallLevelGroupInfo smallLevelGroup = GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetSmallLevelGroupInfo(smallLevelGroupID);		//小关组相关信息
 
         // Stamina is checked before the weekly challenge count.
-        if (smallLevelConfig.iIExpendPower > GameContext.q().v().N())
+        if (smallLevelConfig.iIExpendPower > GameContext.GetInstance().GetSelfPlayerData().GetEnergy())
         {
             NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(15008), ColorTag.Tone9, NoticeStyle.DefaultParam);
             return;
         }
         else
         {
-            if(!GameContext.q().v().g().d())
+            if(!GameContext.GetInstance().GetSelfPlayerData().GetBagManager().PromptBagFullDetailed())
 			{
                 if(smallLevelGroup != null && smallLevelGroup.DareCount >= smallLevelGroupConfig.iDareCount)	//“小关信息不为空并且周挑战次数大于挑战次数配置”
 				{
@@ -764,25 +764,25 @@ public class PveEndScreen : MonoBehaviour
             }
         }
 
-        // The current fight is released before the same stage restarts with GameContext.q().w().
+        // The current fight is released before the same stage restarts with GameContext.GetInstance().GetSmallLevelId().
         FightController.GetInstance().Dispose2();
 
-        GameContext.q().F(GameContext.q().w());
+        GameContext.GetInstance().EnterSmallLevel(GameContext.GetInstance().GetSmallLevelId());
     }
 
     private void TrialLevelCanAgain()
     {
-        QMSmallLevelConfig smallLevelConfig = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.q().w());		//当前小关信息
+        QMSmallLevelConfig smallLevelConfig = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.GetInstance().GetSmallLevelId());		//当前小关信息
         int smallLevelGroupID = smallLevelConfig.iICrossGroupID;		//静态表中小关组Id
 
-        // A trial stage restarts only while challenges remain and GameContext.q().v().g().d() is
+        // A trial stage restarts only while challenges remain and GameContext.GetInstance().GetSelfPlayerData().GetBagManager().PromptBagFullDetailed() is
         // false.
-        if(GameContext.q().v().G().GetRemainingDareCount(smallLevelGroupID) > 0)
+        if(GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetRemainingDareCount(smallLevelGroupID) > 0)
         {
-            if(!GameContext.q().v().g().d())
+            if(!GameContext.GetInstance().GetSelfPlayerData().GetBagManager().PromptBagFullDetailed())
             {
                 FightController.GetInstance().Dispose2();
-                GameContext.q().F(GameContext.q().w());
+                GameContext.GetInstance().EnterSmallLevel(GameContext.GetInstance().GetSmallLevelId());
             }
         }
         else
@@ -793,16 +793,16 @@ public class PveEndScreen : MonoBehaviour
 
     private void ActivityLevelCanAgain()
     {
-        QMSmallLevelConfig smallLevelConfig = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.q().w());		//当前小关信息
+        QMSmallLevelConfig smallLevelConfig = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.GetInstance().GetSmallLevelId());		//当前小关信息
         int smallLevelGroupID = smallLevelConfig.iICrossGroupID;		//静态表中小关组Id
 
         // The remaining challenge count is checked before stamina.
-        if (GameContext.q().v().G().GetRemainingDareCount(smallLevelGroupID) <= 0)
+        if (GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetRemainingDareCount(smallLevelGroupID) <= 0)
         {
             NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(15608), ColorTag.Tone9, NoticeStyle.DefaultParam);
             return;
         }
-        else if (smallLevelConfig.iIExpendPower > GameContext.q().v().N())
+        else if (smallLevelConfig.iIExpendPower > GameContext.GetInstance().GetSelfPlayerData().GetEnergy())
         {
             NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(15008), ColorTag.Tone9, NoticeStyle.DefaultParam);
             return;
@@ -810,6 +810,6 @@ public class PveEndScreen : MonoBehaviour
 
         FightController.GetInstance().Dispose2();
 
-        GameContext.q().F(GameContext.q().w());
+        GameContext.GetInstance().EnterSmallLevel(GameContext.GetInstance().GetSmallLevelId());
     }
 }

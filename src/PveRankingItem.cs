@@ -101,15 +101,15 @@ public class PveRankingItem : MonoBehaviour {
             // For the local player the name, portrait and frame come from the local game context
             // instead of the cached info, and the look button is hidden because tapping oneself
             // does nothing.
-            if (mPveOrder.PlayerId() == (int)GameContext.q().v().d())
+            if (mPveOrder.PlayerId() == (int)GameContext.GetInstance().GetSelfPlayerData().GetPlayerId())
             {
                 //是自己
                 mTran.FindChild("btn_look").gameObject.SetActive(false);
-                TeamTalentData talentData = GameContext.q().v().GetTeamTalentInfo();
+                TeamTalentData talentData = GameContext.GetInstance().GetSelfPlayerData().GetTeamTalentInfo();
                 ColorTag nickColor = TalentDisplay.GetTalentColorType(talentData.TalentIndex);
-                mTran.FindChild("label_item_nick").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.q().v().GetNick(), nickColor));
-                iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(GameContext.q().v().ProfileIconOrDefault());
-                mTran.FindChild("sprite_vip").GetComponent<HeadIconBgHandler>().Show(GameContext.q().v().r());
+                mTran.FindChild("label_item_nick").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(GameContext.GetInstance().GetSelfPlayerData().GetNick(), nickColor));
+                iconName = QMConfigCenter.Instance.ProfileIconMgr.GetIconName(GameContext.GetInstance().GetSelfPlayerData().ProfileIconOrDefault());
+                mTran.FindChild("sprite_vip").GetComponent<HeadIconBgHandler>().Show(GameContext.GetInstance().GetSelfPlayerData().GetVipLevel());
             }
             else
             {
@@ -145,7 +145,7 @@ public class PveRankingItem : MonoBehaviour {
 
             // The local player's guild name comes from the guild manager; an empty name leaves the
             // label blank instead of wrapping it in the guild tag.
-            string guildName = (mPlayerSimpleInfo.VipLevel == (long)GameContext.q().v().d()) ? GuildManager.GetInstance().GetSelfGuildName() : mPlayerSimpleInfo.Signature;
+            string guildName = (mPlayerSimpleInfo.VipLevel == (long)GameContext.GetInstance().GetSelfPlayerData().GetPlayerId()) ? GuildManager.GetInstance().GetSelfGuildName() : mPlayerSimpleInfo.Signature;
             if (!string.IsNullOrEmpty(guildName))
             {
                 guildName = "$(guild:" + guildName + ")";
@@ -178,7 +178,7 @@ public class PveRankingItem : MonoBehaviour {
     /// </summary>
     private void DealWithClick()
     {
-        if (mPveOrder.PlayerId() == (int)GameContext.q().v().d())
+        if (mPveOrder.PlayerId() == (int)GameContext.GetInstance().GetSelfPlayerData().GetPlayerId())
         {
             return;
         }

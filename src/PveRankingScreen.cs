@@ -81,7 +81,7 @@ public class PveRankingScreen : BaseUI
         {
             title_grounp.FindChild("sprite_vip").GetComponent<QMTextureNumbers>().DisableNums();
         }
-        title_grounp.GetComponent<QMTextureNumbers>().Show(GameContext.q().v().V());
+        title_grounp.GetComponent<QMTextureNumbers>().Show(GameContext.GetInstance().GetSelfPlayerData().GetCopyRank());
     }
 
     /// <summary>
@@ -128,7 +128,7 @@ public class PveRankingScreen : BaseUI
         RankEntry info = null;
         foreach (RankEntry u in mPveOrderList)
         {
-            if (u.PlayerId() == (long)GameContext.q().v().d())
+            if (u.PlayerId() == (long)GameContext.GetInstance().GetSelfPlayerData().GetPlayerId())
             {
                 //查找自己
                 info = u;
@@ -139,7 +139,7 @@ public class PveRankingScreen : BaseUI
         Transform back2 = mTran.FindChild("GROUP_ORDER_LABELS");
         Transform back_record = back2.FindChild("label_record");
         int recordOrder = 0;
-        recordOrder = GameContext.q().v().G().G();
+        recordOrder = GameContext.GetInstance().GetSelfPlayerData().GetLevelProgress().GetTotalStars();
         back_record.GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(recordOrder.ToString(), ColorTag.Tone1));
         FillPveRankingList();
     }

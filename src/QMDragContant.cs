@@ -79,7 +79,7 @@ public class QMDragContant : MonoBehaviour//拖动列表上面每个内容框
     {
         // While this global flag is set, presses and drags are swallowed before they reach the
         // list.
-        if (FeatureSwitches.D().A())
+        if (FeatureSwitches.GetInstance().IsGuiding())
         {
             return;
         }
@@ -95,7 +95,7 @@ public class QMDragContant : MonoBehaviour//拖动列表上面每个内容框
 
     void OnDrag(Vector2 delta)
     {
-        if (FeatureSwitches.D().A())
+        if (FeatureSwitches.GetInstance().IsGuiding())
         {
             return;
         }

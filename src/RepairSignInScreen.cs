@@ -196,7 +196,7 @@ public class RepairSignInScreen : PopRegisteredInScreenType
             // treated as not enough.
             if (consumeType == ECONOMY_RESOURCE_TYPE.ECRT_DIAMOND)
             {
-                int diamondAmount = Battle2.GameContext.q().v().O();
+                int diamondAmount = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetDiamond();
                 if (diamondAmount >= needAmount)
                 {
                     amountMeet = true;
@@ -204,7 +204,7 @@ public class RepairSignInScreen : PopRegisteredInScreenType
             }
             else if (consumeType == ECONOMY_RESOURCE_TYPE.ECRT_COIN)
             {
-                int coinAmount = Battle2.GameContext.q().v().GetGold();
+                int coinAmount = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetGold();
                 if (coinAmount >= needAmount)
                 {
                     amountMeet = true;
@@ -212,7 +212,7 @@ public class RepairSignInScreen : PopRegisteredInScreenType
             }
             else if (consumeType == ECONOMY_RESOURCE_TYPE.ECRT_ITEM)
             {
-                int count = Battle2.GameContext.q().v().V(config.iItemId);
+                int count = Battle2.GameContext.GetInstance().GetSelfPlayerData().CountItemById(config.iItemId);
                 if (count >= needAmount)
                 {
                     amountMeet = true;

@@ -78,7 +78,7 @@ public class ReportProblemScreen : MonoBehaviour {
         {
             // systemType carries the client version, not the OS name.
             commitTime= GameUtility.GetServerTimestamp();
-            accountId= (GameContext.q().GetAccountId());
+            accountId= (GameContext.GetInstance().GetAccountId());
             systemType = ApplicationConfigLoader.ClientVersion;
             deviceType  = SystemInfo.deviceModel;
             message  = input_text_qmuilabel.GetText();

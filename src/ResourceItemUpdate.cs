@@ -32,7 +32,7 @@ public class ResourceItemUpdate : MonoBehaviour
 
     void OnEnable()
     {
-        m_myPlayer = GameContext.q().v();
+        m_myPlayer = GameContext.GetInstance().GetSelfPlayerData();
 
         // Tries four known child names in turn. FindChild returning null for a missing child would
         // throw before the next fallback is reached.
@@ -68,13 +68,13 @@ public class ResourceItemUpdate : MonoBehaviour
                 m_label.SetText(m_myPlayer.GetGold().ToString());
                 break;
             case ECONOMY_RESOURCE_TYPE.MESSAGE_INFO:
-                m_label.SetText(m_myPlayer.N() + Strings.EncodedStringCache.GetString46() + m_myPlayer.J());
+                m_label.SetText(m_myPlayer.GetEnergy() + Strings.EncodedStringCache.GetString46() + m_myPlayer.GetMaxEnergy());
                 break;
             case ECONOMY_RESOURCE_TYPE.HEART_VALUE:
-                m_label.SetText(m_myPlayer.O().ToString());
+                m_label.SetText(m_myPlayer.GetDiamond().ToString());
                 break;
             case ECONOMY_RESOURCE_TYPE.CUMULATIVE_PAY_TO_TAIL:
-                m_label.SetText(m_myPlayer.K().ToString());
+                m_label.SetText(m_myPlayer.GetRechargeAmount().ToString());
                 break;
 
             case ECONOMY_RESOURCE_TYPE.HISTORY_VIP:
@@ -102,7 +102,7 @@ public class ResourceItemUpdate : MonoBehaviour
                     m_label.SetText(oldValue.ToString());
                     break;
                 case ECONOMY_RESOURCE_TYPE.MESSAGE_INFO:
-                    m_label.SetText(oldValue + Strings.EncodedStringCache.GetString46() + m_myPlayer.J());
+                    m_label.SetText(oldValue + Strings.EncodedStringCache.GetString46() + m_myPlayer.GetMaxEnergy());
                     break;
                 case ECONOMY_RESOURCE_TYPE.HEART_VALUE:
                     m_label.SetText(oldValue.ToString());
@@ -166,7 +166,7 @@ public class ResourceItemUpdate : MonoBehaviour
                     m_label.SetText(new LocalizedText2(value.ToString()));
                     break;
                 case ECONOMY_RESOURCE_TYPE.MESSAGE_INFO:
-                    m_label.SetText(new LocalizedText2(value.ToString() + Strings.EncodedStringCache.GetString46() + m_myPlayer.J()));
+                    m_label.SetText(new LocalizedText2(value.ToString() + Strings.EncodedStringCache.GetString46() + m_myPlayer.GetMaxEnergy()));
                     break;
                 case ECONOMY_RESOURCE_TYPE.HEART_VALUE:
                     m_label.SetText(new LocalizedText2(value.ToString()));
@@ -189,7 +189,7 @@ public class ResourceItemUpdate : MonoBehaviour
                 case ECONOMY_RESOURCE_TYPE.GRAVE_GOLD:
                     break;
                 case ECONOMY_RESOURCE_TYPE.BINDSTRONG:
-                    m_label.SetText(Strings.EncodedStringCache.Ep() + m_myPlayer.R().ToString());
+                    m_label.SetText(Strings.EncodedStringCache.Ep() + m_myPlayer.GetDisplayVipLevel().ToString());
                     break;
             }
         }

@@ -52,7 +52,7 @@ public class SnatchFailedScreen : MonoBehaviour {
         {
             itemNumber = mResponse.stDropList2.stSingleDropInfo[0].iDropAmt;
             TeamRewardInfo info = mResponse.stDropList2.stSingleDropInfo[0].TeamInfo;
-            GameContext.q().v().SetExpAndLevel(info.iNewExp, info.iNewLevel);
+            GameContext.GetInstance().GetSelfPlayerData().SetExpAndLevel(info.iNewExp, info.iNewLevel);
         }
 
     }

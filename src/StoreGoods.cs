@@ -52,7 +52,7 @@ public class StoreGoods : MonoBehaviour
 	{
 		// The buy popup only opens when the count lookup for the actual item is above zero;
 		// otherwise a notice is shown.
-		if ( Battle2.GameContext.q().v().g().A(ECONOMY_RESOURCE_TYPE.PROP, m_config.iActualItemID) > 0 ){
+		if ( Battle2.GameContext.GetInstance().GetSelfPlayerData().GetBagManager().GetRestCapacity(ECONOMY_RESOURCE_TYPE.PROP, m_config.iActualItemID) > 0 ){
 			onClick.Invoke(m_goodsID);
 		}else{
 			NoticeManager.Instance.PopNotice( string.Empty, 13218, Display.ColorTag.DefaultNoticeText, App.Smithy.NoticeStyle.DefaultParam );
@@ -67,7 +67,7 @@ public class StoreGoods : MonoBehaviour
 	{
 		int textID = 0;
 		if (m_config.iIfVipLimitBuyCount == 1 ){
-			if ( Battle2.GameContext.q().v().r() < QMConfigCenter.Instance.VIPConfigManager.GetVIPConfigNums() ){ // 点击后提示升 VIP 获得更大货量
+			if ( Battle2.GameContext.GetInstance().GetSelfPlayerData().GetVipLevel() < QMConfigCenter.Instance.VIPConfigManager.GetVIPConfigNums() ){ // 点击后提示升 VIP 获得更大货量
 				textID = 15391;
 			}else{
 				textID = 15437;
@@ -126,7 +126,7 @@ public class StoreGoods : MonoBehaviour
 
 		// 如果有递增价格，需要根据购买的次数修改价格
 		// 寻找本商品已经购买的次数
-		Dictionary<int, Traps.PurchaseRecord> dic = Battle2.GameContext.q().v().A();
+		Dictionary<int, Traps.PurchaseRecord> dic = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetStoreInfos();
 		int buyCount = 0;
 		if ( dic.ContainsKey(m_goodsID)){
 			// The count source here is chosen by iIfLimitDailyBuyCount, while UpdateBuyCount
@@ -158,7 +158,7 @@ public class StoreGoods : MonoBehaviour
 
 	void UpdateBuyCount()
 	{
-		Dictionary<int, Traps.PurchaseRecord> dic = Battle2.GameContext.q().v().A();
+		Dictionary<int, Traps.PurchaseRecord> dic = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetStoreInfos();
 		if ( dic.ContainsKey(m_goodsID)){
 			
 			// Any goods without the total flag reads the daily count, including goods with no
@@ -211,7 +211,7 @@ public class StoreGoods : MonoBehaviour
 				if ( m_config.iIfVipLimitBuyCount == 1 ){// 这个商品的每日购买次数，由 VIP 等级决定
 					// If the player's VIP config has no entry for this item, canBuyCount stays 0
 					// and the goods shows as bought out.
-					GameConfig.QMVipConfig vipConfig = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig( Battle2.GameContext.q().v().r() );
+					GameConfig.QMVipConfig vipConfig = QMConfigCenter.Instance.VIPConfigManager.GetVIPConfig( Battle2.GameContext.GetInstance().GetSelfPlayerData().GetVipLevel() );
 					
 					QMVipLimitBuyCountItem[] infos = vipConfig.astLimitBuyCountItemList;
 					for (int i = 0; i < infos.Length; i++) {
@@ -244,7 +244,7 @@ public class StoreGoods : MonoBehaviour
 	{
 		// Below the required VIP level the buy button stays shown; the VIP check and notice happen
 		// in the store screen's popup handler.
-		if ( m_config.iNeededVIPLevel <= Battle2.GameContext.q().v().r()){
+		if ( m_config.iNeededVIPLevel <= Battle2.GameContext.GetInstance().GetSelfPlayerData().GetVipLevel()){
 			if ( GetCanBuyCount() - m_buyCount > 0 ){
 				canBuyGO.SetActive( true );
 				haveBoughtGO.SetActive(false);

@@ -189,7 +189,7 @@ public class StoreScreen : MonoBehaviour
 		QMStoreConfig config = QMConfigCenter.Instance.StoreConfigMgr.GetStoreConfig( goodsID );
 
 		// Goods above the player's VIP level show the configured tip instead of a popup.
-		if ( Battle2.GameContext.q().v().r() < config.iNeededVIPLevel) {
+		if ( Battle2.GameContext.GetInstance().GetSelfPlayerData().GetVipLevel() < config.iNeededVIPLevel) {
 			NoticeManager.Instance.PopNotice(string.Empty, config.iNeedVIPTipID, Display.ColorTag.DefaultNoticeText, App.Smithy.NoticeStyle.DefaultParam);
 		}
 		else if(config.iGoodsTagType == (int)QMStoreTagType.eShopTag_Package) {	

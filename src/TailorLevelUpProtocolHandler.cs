@@ -28,8 +28,8 @@ public class TailorLevelUpProtocolHandler : ProtocolHandlerBase
         int iResult = response.iResult;
         if (iResult == 0)
         {                                    
-            GameContext.q().v().SetTailorLevel(response.iTrialNewLevel);
-            GameContext.q().v().SetTailorExperience(response.iTrialNewExp);
+            GameContext.GetInstance().GetSelfPlayerData().SetTailorLevel(response.iTrialNewLevel);
+            GameContext.GetInstance().GetSelfPlayerData().SetTailorExperience(response.iTrialNewExp);
             TailorData.SetScore(response.iTailorScore);            
             Notify(iResult, null);
         }

@@ -107,8 +107,8 @@ public class TailorRewardsScreen : PopRegisteredInScreenType
         this.SetTailorLevelDes();
         // Sets the new level's threshold first and then the current experience. The progress bar
         // is updated in this order through two SetValue calls.
-        this.mProgressHanler.SetValue(QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  GameContext.q().v().L()).iLevelUpExperience);
-        this.mProgressHanler.SetValue(GameContext.q().v().l());
+        this.mProgressHanler.SetValue(QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  GameContext.GetInstance().GetSelfPlayerData().GetTailorLevel()).iLevelUpExperience);
+        this.mProgressHanler.SetValue(GameContext.GetInstance().GetSelfPlayerData().GetTailorExperience());
         this.showRedPoint();
     }
     private string GetTailorLevelName(int tailorLevel)
@@ -120,9 +120,9 @@ public class TailorRewardsScreen : PopRegisteredInScreenType
     /// </summary>
     private int GetPlayerNextTailorLevel()
     {
-        if(GameContext.q().v().L() < QMConfigCenter.Instance.TailorGraphConfigMgr.GetTailorLevelCount())
+        if(GameContext.GetInstance().GetSelfPlayerData().GetTailorLevel() < QMConfigCenter.Instance.TailorGraphConfigMgr.GetTailorLevelCount())
         {
-            return GameContext.q().v().L() + 1;
+            return GameContext.GetInstance().GetSelfPlayerData().GetTailorLevel() + 1;
         }
         
         return QMConfigCenter.Instance.TailorGraphConfigMgr.GetTailorLevelCount();
@@ -172,7 +172,7 @@ public class TailorRewardsScreen : PopRegisteredInScreenType
     private void ControlVipShow()
     {
         QMModuleOpenConfig moduleConfig = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(QMModuleType.MODULE_TAILOR);
-        if(moduleConfig.iIModuleOpenVip > GameContext.q().v().r())
+        if(moduleConfig.iIModuleOpenVip > GameContext.GetInstance().GetSelfPlayerData().GetVipLevel())
         {
                 this.mVipShow.gameObject.SetActive(true);
             LocalizedText2 vipText = new LocalizedText2(152357, ColorTag.Tone0, new object[] { moduleConfig.iIModuleOpenVip });
@@ -188,11 +188,11 @@ public class TailorRewardsScreen : PopRegisteredInScreenType
     /// </summary>
     private void SetTailorLevelDes()
     {
-        this.view.FindChild(EncodedStringCache.aXU()).GetComponent<QMUILabelExtend>().SetText(TailorData.GetGraphTitle(GameContext.q().v().L()));
+        this.view.FindChild(EncodedStringCache.aXU()).GetComponent<QMUILabelExtend>().SetText(TailorData.GetGraphTitle(GameContext.GetInstance().GetSelfPlayerData().GetTailorLevel()));
         QMUILabelExtend levelLabel = this.view.FindChild(EncodedStringCache.aXU()).GetComponent<QMUILabelExtend>();
-        UnityEngine.Color levelColor = TailorData.GetGraphColor(GameContext.q().v().L());
+        UnityEngine.Color levelColor = TailorData.GetGraphColor(GameContext.GetInstance().GetSelfPlayerData().GetTailorLevel());
         levelLabel.effectColor = levelColor;
-        if(GameContext.q().v().L() >= QMConfigCenter.Instance.TailorGraphConfigMgr.GetTailorLevelCount())
+        if(GameContext.GetInstance().GetSelfPlayerData().GetTailorLevel() >= QMConfigCenter.Instance.TailorGraphConfigMgr.GetTailorLevelCount())
         {
                 this.view.FindChild(EncodedStringCache.aXu()).gameObject.SetActive(false);
             this.view.FindChild(EncodedStringCache.aXV()).GetComponent<QMUILabelExtend>().SetText(137685);
@@ -207,7 +207,7 @@ public class TailorRewardsScreen : PopRegisteredInScreenType
             nextLevelLabel.effectColor = nextLevelColor;
         }
         
-        this.mProgressHanler.Init(LocalizedText2.GetTextById(137676), GameContext.q().v().l(), QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  GameContext.q().v().L()).iLevelUpExperience);
+        this.mProgressHanler.Init(LocalizedText2.GetTextById(137676), GameContext.GetInstance().GetSelfPlayerData().GetTailorExperience(), QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  GameContext.GetInstance().GetSelfPlayerData().GetTailorLevel()).iLevelUpExperience);
     }
     /// <summary>
     /// Public entry point, which may run before Awake. Reward items are filled only when the number
@@ -254,7 +254,7 @@ public class TailorRewardsScreen : PopRegisteredInScreenType
                 this.mGetRewardRedPoint.gameObject.SetActive(false);
         }
         
-        if(GameContext.q().v().L() < QMConfigCenter.Instance.TailorGraphConfigMgr.GetTailorLevelCount() && GameContext.q().v().l() >= QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  GameContext.q().v().L()).iLevelUpExperience)
+        if(GameContext.GetInstance().GetSelfPlayerData().GetTailorLevel() < QMConfigCenter.Instance.TailorGraphConfigMgr.GetTailorLevelCount() && GameContext.GetInstance().GetSelfPlayerData().GetTailorExperience() >= QMConfigCenter.Instance.TailorGraphConfigMgr.GetConfig(tailorLevel:  GameContext.GetInstance().GetSelfPlayerData().GetTailorLevel()).iLevelUpExperience)
         {
                 this.mUpgradeRedPoint.gameObject.SetActive(true);
         }
@@ -288,7 +288,7 @@ public class TailorRewardsScreen : PopRegisteredInScreenType
     private void RefreshBtnClick(UnityEngine.GameObject go)
     {
         QMModuleOpenConfig moduleConfig = QMConfigCenter.Instance.ModuleUnlockConfigMgr.GetModuleUnlockConf(QMModuleType.MODULE_TAILOR);
-        if(GameContext.q().v().r() < moduleConfig.iIModuleOpenVip)
+        if(GameContext.GetInstance().GetSelfPlayerData().GetVipLevel() < moduleConfig.iIModuleOpenVip)
         {
                 NoticeManager.Instance.PopNotice(string.Empty, moduleConfig.iILockTipTextID, ColorTag.Tone1, NoticeStyle.DefaultParam);
             return;
@@ -319,7 +319,7 @@ public class TailorRewardsScreen : PopRegisteredInScreenType
         }
         
         var refreshConfig = QMConfigCenter.Instance.TailorRefreshConfigManager.GetConfig(TailorData.GetCredit());
-        if(GameContext.q().v().O() >= refreshConfig.iCostAmount)
+        if(GameContext.GetInstance().GetSelfPlayerData().GetDiamond() >= refreshConfig.iCostAmount)
         {
                 // Buttons are locked before sending. OnRecRefreshRewardsResponse unlocks them
                 // whether the request succeeds or fails.

@@ -33,8 +33,8 @@ public class TeamConfigProtocolHandler : ProtocolHandlerBase
         {            
             MainEventHub.Instance().Dispatch(EventKind.d, new EventPayload(EventKind.d, 0, 0f, null));
             Hero hero;
-            PlayerData player = GameContext.q().v();
-            List<int> old = player.aG();
+            PlayerData player = GameContext.GetInstance().GetSelfPlayerData();
+            List<int> old = player.GetFightSoldiers();
             List<int> news = new List<int>();                                
             // Heroes that enter or leave the formation get their fight power recomputed. E.g. old
             // {1,2} and new {2,3} updates heroes 3 and 1; hero 2 is untouched.
@@ -44,7 +44,7 @@ public class TeamConfigProtocolHandler : ProtocolHandlerBase
                 news.Add(info.iHeroIndex);
                 if (!old.Contains(info.iHeroIndex))
                 {
-                    hero = player.W(info.iHeroIndex);
+                    hero = player.GetHero(info.iHeroIndex);
                     if (hero != null)
                     {
                         hero.UpdateFightPower();
@@ -55,7 +55,7 @@ public class TeamConfigProtocolHandler : ProtocolHandlerBase
             {
                 if (!news.Contains(old[i]))
                 {
-                    hero = player.W(old[i]);
+                    hero = player.GetHero(old[i]);
                     if (hero != null)
                     {
                         hero.UpdateFightPower();
@@ -64,8 +64,8 @@ public class TeamConfigProtocolHandler : ProtocolHandlerBase
             }
             // The new formation is stored only after both diffs, because the diffs read the old
             // list from the player.
-            GameContext.q().v().SetFightSoldiers(news);
-            GameContext.q().v().SetFightIndexList(FIGHT_LIST_TYPE.THEMIX, response.stForm.iFormIndex);
+            GameContext.GetInstance().GetSelfPlayerData().SetFightSoldiers(news);
+            GameContext.GetInstance().GetSelfPlayerData().SetFightIndexList(FIGHT_LIST_TYPE.THEMIX, response.stForm.iFormIndex);
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.HERO_BAG);
             RedPointManager.RefreshNotice(RedPointManager.NoticeType.FIGHT_SOLDIER_FORM);            
         }

@@ -13,23 +13,23 @@ public class ThirdTool_XIAOMI : ThirdTool_Base
 
 	private void SetXiaoMiSession(string XMSession)
 	{
-		GameContext.q().c(XMSession);
+		GameContext.GetInstance().PlayerSessionKey(XMSession);
 	}
 
 	private void SetXiaoMiUID(string XMUID)
 	{
-		GameContext.q().B(XMUID);
+		GameContext.GetInstance().UserToken(XMUID);
 	}
 
 	private void SetUserName(string userName)
 	{
-		GameContext.q().A(userName);
-		GameContext.q().e(userName);
+		GameContext.GetInstance().SetLocalAccount(userName);
+		GameContext.GetInstance().UserName(userName);
 	}
 
 	private void SetUserSession(string userSession)
 	{
-		GameContext.q().c(userSession);
+		GameContext.GetInstance().PlayerSessionKey(userSession);
 	}
 
 	private void LoginGame(string p)
@@ -61,7 +61,7 @@ public class ThirdTool_XIAOMI : ThirdTool_Base
 	/// </summary>
 	private new void PlatformLogout()
 	{
-		GameContext.q().S();
+		GameContext.GetInstance().ClearPlayerSessionKey();
 		this.ToLogin();
 	}
 }

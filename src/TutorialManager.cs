@@ -94,7 +94,7 @@ public class TutorialManager : MonoBehaviour
 
         // Decides whether this is the scripted first battle (false) or a later one where the
         // tutorial waits for an event.
-        mIsPassFirstScene = QMConfigCenter.Instance.TutorialConfigManager.GetTutorialIsFightOver(GameContext.q().a());
+        mIsPassFirstScene = QMConfigCenter.Instance.TutorialConfigManager.GetTutorialIsFightOver(GameContext.GetInstance().TutorialId());
         if (false == mIsPassFirstScene)
         {
             // In the first battle every hero and monster is created up front but left inactive;
@@ -140,7 +140,7 @@ public class TutorialManager : MonoBehaviour
         }
         else
         {
-            StartTutorial(GameContext.q().a());
+            StartTutorial(GameContext.GetInstance().TutorialId());
         }
     }
 
@@ -158,7 +158,7 @@ public class TutorialManager : MonoBehaviour
         mPveStartEvent = e;
 
         FightController.GetInstance().StartSilenceAll();
-        StartTutorial(GameContext.q().a());
+        StartTutorial(GameContext.GetInstance().TutorialId());
     }
 
     /// <summary>
@@ -456,7 +456,7 @@ public class TutorialManager : MonoBehaviour
 
     private void AddMonsterToScene(MonsterAppearTutorialConfig config)
     {
-        MonsterConfig monsterConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(config.MonsterId, GameContext.q().w());
+        MonsterConfig monsterConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(config.MonsterId, GameContext.GetInstance().GetSmallLevelId());
         GameObject prefab = ResourceManager.Instance().GetResource(monsterConfig.ModelName) as GameObject;
         if (prefab != null)
         {
@@ -506,17 +506,17 @@ public class TutorialManager : MonoBehaviour
     /// <param name="config">Config.</param>
     private void AddHeroToScene(HeroAppearTutorialConfig config)
     {
-        PlayerData playerData = GameContext.q().v();
+        PlayerData playerData = GameContext.GetInstance().GetSelfPlayerData();
         Hero hero = playerData.FindHeroByConfigId(config.HeroID);
         // Rally slot stays A unless the hero is found among the fight equip slots.
         FormationSlot rallySlot = FormationSlot.A;
 
         foreach (FIGHT_EQUIP_INDEX equipIndex in Enum.GetValues(typeof(FIGHT_EQUIP_INDEX)))
         {
-            Hero fightHero = playerData.A(equipIndex);
+            Hero fightHero = playerData.GetFightHero(equipIndex);
             if (fightHero != null && fightHero.Config().SoldierID == config.HeroID)
             {
-                rallySlot = playerData.A(fightHero, GameContext.q().Y());
+                rallySlot = playerData.GetFormationSlot(fightHero, GameContext.GetInstance().GetSelfFightListType());
                 break;
             }
         }

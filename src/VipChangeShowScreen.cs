@@ -26,7 +26,7 @@ public class VipChangeShowScreen : BaseUI
     /// </summary>
     protected override void LogicOnEnable()
     {
-        my_self_player = Battle2.GameContext.q().v();
+        my_self_player = Battle2.GameContext.GetInstance().GetSelfPlayerData();
         mCurrentIndex = 0;
         FindResource();
         SetTitle();
@@ -89,7 +89,7 @@ public class VipChangeShowScreen : BaseUI
     {
         // With no reward config for the current VIP level the rows are left as they were, though
         // the table is still repositioned.
-        GameConfig.QMVipRewardConfig vipRewardConfig = QMConfigCenter.Instance.VipRewardConfigManager.GetVipRewardConfig(my_self_player.r());
+        GameConfig.QMVipRewardConfig vipRewardConfig = QMConfigCenter.Instance.VipRewardConfigManager.GetVipRewardConfig(my_self_player.GetVipLevel());
         if (vipRewardConfig != null)
         {
             GameConfig.QMRewardBoxConfig rewardBoxConfig = QMConfigCenter.Instance.RewardBoxConfigManager.GetQMRewardBoxConfig(vipRewardConfig.iBoxId);
@@ -169,7 +169,7 @@ public class VipChangeShowScreen : BaseUI
     /// </summary>
     private void SetTitle()
     {
-        m_total_title.FindChild(Strings.EncodedStringCache.aRs()).GetComponent<QMUILabelExtend>().SetText(Display.LocalizedText2.GetTextByIdColoredFormat(136081, Display.ColorTag.DefaultNoticeText, new object[] { my_self_player.R().ToString() }));
+        m_total_title.FindChild(Strings.EncodedStringCache.aRs()).GetComponent<QMUILabelExtend>().SetText(Display.LocalizedText2.GetTextByIdColoredFormat(136081, Display.ColorTag.DefaultNoticeText, new object[] { my_self_player.GetDisplayVipLevel().ToString() }));
     }
 
     /// <summary>
@@ -177,7 +177,7 @@ public class VipChangeShowScreen : BaseUI
     /// </summary>
     private void SetFirstShow()
     {
-        mTextshow.FindChild(Strings.EncodedStringCache.aRT()).GetComponent<QMUILabelExtend>().SetText(Display.LocalizedText2.GetTextByIdColoredFormat(136083, Display.ColorTag.DefaultNoticeText, new object[] { my_self_player.R().ToString() }));
+        mTextshow.FindChild(Strings.EncodedStringCache.aRT()).GetComponent<QMUILabelExtend>().SetText(Display.LocalizedText2.GetTextByIdColoredFormat(136083, Display.ColorTag.DefaultNoticeText, new object[] { my_self_player.GetDisplayVipLevel().ToString() }));
     }
 
     private void OnLeftPageClick(GameObject go)
@@ -194,7 +194,7 @@ public class VipChangeShowScreen : BaseUI
 
     private void OnRightPageClick(GameObject go)
     {
-        GameConfig.QMVipRewardConfig vipRewardConfig = QMConfigCenter.Instance.VipRewardConfigManager.GetVipRewardConfig(my_self_player.r());
+        GameConfig.QMVipRewardConfig vipRewardConfig = QMConfigCenter.Instance.VipRewardConfigManager.GetVipRewardConfig(my_self_player.GetVipLevel());
         if (vipRewardConfig != null)
         {
             GameConfig.QMRewardBoxConfig rewardBoxConfig = QMConfigCenter.Instance.RewardBoxConfigManager.GetQMRewardBoxConfig(vipRewardConfig.iBoxId);

@@ -812,7 +812,7 @@ namespace Activities
 						// else, and a missing config throws when its bonus is read.
 						int rechargeId = int.Parse(this.mDiamondSourctParam);
 						GameConfig.QMClientRechargeConfig rechargeConfig = QMConfigCenter.Instance.RechargeMallMgr.GetRechargeConfig(rechargeId);
-						int rechargeCount = global::Battle2.GameContext.q().v().GetRechargeCount(rechargeId);
+						int rechargeCount = global::Battle2.GameContext.GetInstance().GetSelfPlayerData().GetRechargeCount(rechargeId);
 
 						// A recharge count of zero or less picks the first-recharge bonus instead
 						// of the normal bonus.

@@ -95,7 +95,7 @@ namespace Activities
 		{
 			// Key is the player-id text joined to the screen name, so each player on a device
 			// keeps a separate last-viewed time.
-			string key = GameContext.q().v().d().ToString() + SCREEN_TYPE.ARCHAEOLOGY.ToString();
+			string key = GameContext.GetInstance().GetSelfPlayerData().GetPlayerId().ToString() + SCREEN_TYPE.ARCHAEOLOGY.ToString();
 			// The last-viewed time must be saved before the refresh so the red dot is recalculated
 			// against it.
 			PlayerPrefs.SetInt(key, GameUtility.GetServerTimestamp());

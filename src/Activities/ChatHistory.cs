@@ -35,7 +35,7 @@ namespace Activities
 					// Private messages are kept only when the local player is the sender or the
 					// receiver.
 					case QMChatChannalType.Privet:
-						int pid = (int)GameContext.q().v().d();
+						int pid = (int)GameContext.GetInstance().GetSelfPlayerData().GetPlayerId();
 						if (msg.SenderId() == pid || msg.ReceiverId == pid)
 						{
 							mAllChatMsgs_Private.Add(msg);
@@ -151,7 +151,7 @@ namespace Activities
 		/// </summary>
 		public static bool CanSendPrivateMessage()
 		{
-			var pid = PlayerPrefs.GetInt(GameContext.q().v().d().ToString() + EncodedStringCache.ia());
+			var pid = PlayerPrefs.GetInt(GameContext.GetInstance().GetSelfPlayerData().GetPlayerId().ToString() + EncodedStringCache.ia());
 			if (pid >= GetCurrentMaxPrivetSelfTalk())
 			{
 				return false;
@@ -161,7 +161,7 @@ namespace Activities
 
 		public static bool CanSendGuildMessage()
 		{
-			var pid = PlayerPrefs.GetInt(GameContext.q().v().d().ToString() + EncodedStringCache.iB());
+			var pid = PlayerPrefs.GetInt(GameContext.GetInstance().GetSelfPlayerData().GetPlayerId().ToString() + EncodedStringCache.iB());
 			if (pid >= GetCurrentMaxGuildSelfTalk())
 			{
 				return false;

@@ -25,7 +25,7 @@ namespace Activities
 			ReceiverId = info.iRecieverId;
 			ReceiverTalent = info.iRecieverTalent;
 			ReceiverVip = info.iRecieverVip;
-			string content = NameFilter.A(info.strMsg);
+			string content = NameFilter.ReplaceSensitiveWords(info.strMsg);
 			Content = content;
 			SoundTime = info.iSoundTime;
 			// HttpUrl stays null when the source string is empty, so IsTextEmpty follows only

@@ -26,8 +26,6 @@ namespace Activities
             return sInstance;
         }
 
-        public static FeatureSwitches D() { return GetInstance(); }
-
         public static FeatureSwitches Instance() { return GetInstance(); }
 
         public static FeatureSwitches GetGuideSystem() { return GetInstance(); }
@@ -42,15 +40,9 @@ namespace Activities
 
         public bool IsTriggerGuide() { return IsGuiding(); }
 
-        public bool A() { return IsGuiding(); }
-
         public bool IsInitialized() { return IsGameStarted(); }
 
         public void HandleScreen(SCREEN_TYPE type) { ExecuteEvent(type); }
-
-        public void E() { EndLogin(); }
-
-        public void d() { Clear(); }
 
         public void SetCurGameGuide(int step)
         {

@@ -51,7 +51,7 @@ namespace Activities
 				QMNGUITools.SetItemNameWithColorAndEffect(resourceType, this.mItemBooty.RewardId, this.mItemTran.FindChild(EncodedStringCache.jQ()).GetComponent<QMUILabelExtend>());
 				// The player's own bid hides the bid button and shows the alternative marker
 				// instead, so nobody can outbid themselves from this row.
-				if (this.mItemBooty.iRoleId == global::Battle2.GameContext.q().RoleID())
+				if (this.mItemBooty.iRoleId == global::Battle2.GameContext.GetInstance().RoleID())
 				{
 					this.mItemTran.FindChild(EncodedStringCache.jq()).gameObject.SetActive(false);
 					this.mItemTran.FindChild(EncodedStringCache.jR()).gameObject.SetActive(true);

@@ -25,7 +25,7 @@ namespace Activities
                 return false;
             }
             // The level unlocks once the current value reaches iIUnlockLevel, inclusive.
-            if (Battle2.GameContext.q().v().m() >= BiglevelConfig.iIUnlockLevel)
+            if (Battle2.GameContext.GetInstance().GetSelfPlayerData().GetLevel() >= BiglevelConfig.iIUnlockLevel)
             {
                 return true;
             }

@@ -56,7 +56,7 @@ namespace Activities
 		{
 			RegisterAllHandler();
 
-			FeatureSwitches.D().d();
+			FeatureSwitches.GetInstance().Clear();
 		}
 
 		/// <summary>

@@ -406,7 +406,7 @@ namespace Activities
                             FIGHT_EQUIP_INDEX equipIndex = currentFormation[(FormationSlot)slot];
                             if (equipIndex != FIGHT_EQUIP_INDEX.UNKNOWN)
                             {
-                                Hero hero = GameContext.q().v().A(equipIndex);
+                                Hero hero = GameContext.GetInstance().GetSelfPlayerData().GetFightHero(equipIndex);
                                 if (hero != null)
                                 {
                                     // Stance n owns slots (n-1)*3 to n*3-1. For example, stance 2
@@ -436,7 +436,7 @@ namespace Activities
                         for (int i = 0; i < misplacedSlots.Count; i++)
                         {
                             FIGHT_EQUIP_INDEX movedEquip = currentFormation[misplacedSlots[i]];
-                            Hero movedHero = GameContext.q().v().A(movedEquip);
+                            Hero movedHero = GameContext.GetInstance().GetSelfPlayerData().GetFightHero(movedEquip);
                             if (movedHero == null)
                             {
                                 // Vacates the old slot first. The hero is then placed in the first
@@ -502,7 +502,7 @@ namespace Activities
             for (int slot = 0; slot <= 8; slot++)
             {
                 FIGHT_EQUIP_INDEX equipIndex = (FIGHT_EQUIP_INDEX)fightIndexes[slot];
-                Hero hero = GameContext.q().v().A(equipIndex);
+                Hero hero = GameContext.GetInstance().GetSelfPlayerData().GetFightHero(equipIndex);
                 if (hero != null)
                 {
                     totalPower += hero.Power();
@@ -679,7 +679,7 @@ namespace Activities
                 List<GUILD_MEMBER> members = GuildManager.GetInstance().GetAllMembers();
                 for (int i = 0; i < members.Count; i++)
                 {
-                    if (members[i].iRoleId != GameContext.q().v().d())
+                    if (members[i].iRoleId != GameContext.GetInstance().GetSelfPlayerData().GetPlayerId())
                     {
                         if (members[i].iRoleLevel >= openLevel)
                         {

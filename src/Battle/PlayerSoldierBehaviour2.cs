@@ -66,14 +66,14 @@ namespace Battle
             }
             // An auto skill is only tried when no skill or a normal attack is current, so a chosen
             // active skill is never replaced.
-            SkillInstance skillAttribute = this.GetSoldierAttribute().C(this.m_current_skill_id);
+            SkillInstance skillAttribute = this.GetSoldierAttribute().FindSkill(this.m_current_skill_id);
             if ((skillAttribute == null) || (skillAttribute.GetSkillType() == SKILL_TYPE.NORMAL))
             {
                 int auto_skill_id = this.GetAutoSkillID();
                 // An ID of zero means the hero has no auto skill.
                 if (auto_skill_id != 0)
                 {
-                    skillAttribute = this.GetSoldierAttribute().C(auto_skill_id);
+                    skillAttribute = this.GetSoldierAttribute().FindSkill(auto_skill_id);
                     if ((skillAttribute != null) && (skillAttribute.GetSkillType() == SKILL_TYPE.AUTO))
                     {
                         this.m_current_skill_id = auto_skill_id;
@@ -178,7 +178,7 @@ namespace Battle
         /// </summary>
         protected void EngageTarget(BaseSoldierBehaviour soldier)
         {
-            SkillInstance skillAttribute = this.GetSoldierAttribute().C(this.m_current_skill_id);
+            SkillInstance skillAttribute = this.GetSoldierAttribute().FindSkill(this.m_current_skill_id);
             if (skillAttribute != null)
             {
                 if ((skillAttribute.GetSkillType() == SKILL_TYPE.ACTIVE) || (skillAttribute.GetSkillType() == SKILL_TYPE.AUTO))
@@ -194,7 +194,7 @@ namespace Battle
 
         protected override void StartFightOutput()
         {
-            SkillInstance skillAttribute = this.GetSoldierAttribute().C(this.m_current_skill_id);
+            SkillInstance skillAttribute = this.GetSoldierAttribute().FindSkill(this.m_current_skill_id);
             if (skillAttribute != null)
             {
                 if ((skillAttribute.GetSkillType() == SKILL_TYPE.ACTIVE) || (skillAttribute.GetSkillType() == SKILL_TYPE.AUTO))
@@ -226,7 +226,7 @@ namespace Battle
         {
             if (this.m_target_soldier != null)
             {
-                SkillInstance skillAttribute = this.GetSoldierAttribute().C(this.m_current_skill_id);
+                SkillInstance skillAttribute = this.GetSoldierAttribute().FindSkill(this.m_current_skill_id);
                 if (skillAttribute != null)
                 {
                     if ((skillAttribute.GetSkillType() == SKILL_TYPE.ACTIVE) || (skillAttribute.GetSkillType() == SKILL_TYPE.AUTO))

@@ -573,7 +573,7 @@ namespace Battle2
         {
             // The bag container is fetched once when the singleton is created and is not refreshed
             // afterwards.
-            GraverBagInfo = GameContext.q().v().g().GetBag(GameConfig.QMBagType.EQUIP_EXTERIOR); 
+            GraverBagInfo = GameContext.GetInstance().GetSelfPlayerData().GetBagManager().GetBag(GameConfig.QMBagType.EQUIP_EXTERIOR); 
         }
 
         private static GraveBagManager m_instance = null;

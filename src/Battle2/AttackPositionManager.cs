@@ -152,19 +152,19 @@ namespace Battle2
 				{
 					// Only clears the old slot if it still holds this same soldier, so a slot
 					// already taken over by someone else during the reshuffle is left alone.
-					if (from_position != Priority.Minimum && change_behaviour.GetSoldierAttribute().w().AttackRangeType == ATTACK_RANGE_TYPE.ATTACK_RANGE_TYPE_CLOSE && target_record != null && null != target_record.SideSoldiers[(int)from_position] && target_record.SideSoldiers[(int)from_position].GetUserSoldierID() == change_behaviour.GetUserSoldierID())
+					if (from_position != Priority.Minimum && change_behaviour.GetSoldierAttribute().RoleConfig().AttackRangeType == ATTACK_RANGE_TYPE.ATTACK_RANGE_TYPE_CLOSE && target_record != null && null != target_record.SideSoldiers[(int)from_position] && target_record.SideSoldiers[(int)from_position].GetUserSoldierID() == change_behaviour.GetUserSoldierID())
 					{
 						target_record.SideSoldiers[(int)from_position] = null;
 					}
 					// Ranged soldiers never get written into a target's slots, so they never block
 					// close-range fighters from standing around that target.
-					if (to_position != Priority.Minimum && change_behaviour.GetSoldierAttribute().w().AttackRangeType == ATTACK_RANGE_TYPE.ATTACK_RANGE_TYPE_CLOSE)
+					if (to_position != Priority.Minimum && change_behaviour.GetSoldierAttribute().RoleConfig().AttackRangeType == ATTACK_RANGE_TYPE.ATTACK_RANGE_TYPE_CLOSE)
 					{
 						target_record.SideSoldiers[(int)to_position] = change_behaviour;
 						change_behaviour.PositionType = to_position;
 					}
 				}
-				else if (from_position == to_position && change_behaviour.GetSoldierAttribute().w().AttackRangeType == ATTACK_RANGE_TYPE.ATTACK_RANGE_TYPE_CLOSE)
+				else if (from_position == to_position && change_behaviour.GetSoldierAttribute().RoleConfig().AttackRangeType == ATTACK_RANGE_TYPE.ATTACK_RANGE_TYPE_CLOSE)
 				{
 					target_record.SideSoldiers[(int)to_position] = change_behaviour;
 					change_behaviour.PositionType = to_position;
@@ -736,7 +736,7 @@ namespace Battle2
 				attack_position = this.ComputeAttackPosition(applicant, targetRecord, newPosition);
 				// A displaced close-range soldier is told to move again so it recomputes its own
 				// spot against the slots as they now stand; the applicant itself is never re-sent.
-				if (null != displacedSoldier && displacedSoldier.GetUserSoldierID() != applicantSoldierID && displacedSoldier.GetSoldierAttribute().w().AttackRangeType == ATTACK_RANGE_TYPE.ATTACK_RANGE_TYPE_CLOSE)
+				if (null != displacedSoldier && displacedSoldier.GetUserSoldierID() != applicantSoldierID && displacedSoldier.GetSoldierAttribute().RoleConfig().AttackRangeType == ATTACK_RANGE_TYPE.ATTACK_RANGE_TYPE_CLOSE)
 				{
 					displacedSoldier.MoveToTarget(displacedSoldier.GetTargetSoldier());
 				}

@@ -62,7 +62,7 @@ namespace Battle2
 		/// </summary>
 		public void ResetDaily()
 		{
-			GameContext.q().v().SetResource(ECONOMY_RESOURCE_TYPE.DAILY_TASK_INTEGRAL, 0);
+			GameContext.GetInstance().GetSelfPlayerData().SetResource(ECONOMY_RESOURCE_TYPE.DAILY_TASK_INTEGRAL, 0);
 			foreach (DailyTaskInfo task in mDailyTaskList.Values)
 			{
 				task.Progress(0);
@@ -140,7 +140,7 @@ namespace Battle2
 			{
 				return true;
 			}
-			List<GameConfig.QMDailyTaskConfig> configs = GetUnlockAllDailyTask(GameContext.q().v().GetLevel());
+			List<GameConfig.QMDailyTaskConfig> configs = GetUnlockAllDailyTask(GameContext.GetInstance().GetSelfPlayerData().GetLevel());
 			if (taskCount < configs.Count)
 			{
 				return true;
@@ -148,7 +148,7 @@ namespace Battle2
 			for (int i = 0; i < configs.Count; i++)
 			{
 				GameConfig.QMDailyTaskConfig config = configs[i];
-				if (GameContext.q().v().GetLevel() >= config.iOpenLevel && mDailyTaskList.ContainsKey(config.iTaskId))
+				if (GameContext.GetInstance().GetSelfPlayerData().GetLevel() >= config.iOpenLevel && mDailyTaskList.ContainsKey(config.iTaskId))
 				{
 					DailyTaskInfo task = mDailyTaskList[config.iTaskId];
 					if (!task.IsCompleted() || !task.IsRewardTaken())

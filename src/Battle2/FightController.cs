@@ -310,25 +310,25 @@ namespace Battle2
         /// </summary>
         public void ChooseController()
         {
-            if (GameContext.q().T())
+            if (GameContext.GetInstance().IsPvpMode())
             {
                 FightController.CurrentController = JourneyFight.GetTopMargin();
             }
-            else if (GameContext.q().s() == ElementType.Body || GameContext.q().s() == ElementType.Sidebar)
+            else if (GameContext.GetInstance().CurrentGameMode() == ElementType.Body || GameContext.GetInstance().CurrentGameMode() == ElementType.Sidebar)
             {
                 FightController.CurrentController = WorldBossMode.GetTopMargin();
             }
-            else if (GameContext.q().V())
+            else if (GameContext.GetInstance().IsSpecialLevelC())
             {
                 FightController.CurrentController = PveBattleMode.Instance;
             }
-            else if (GameContext.q().U())
+            else if (GameContext.GetInstance().IsSpecialLevelA())
             {
                 FightController.CurrentController = ConquestTowerMode.Instance;
             }
             else
             {
-                SMALL_LEVEL_MODE small_level_type = QMConfigCenter.Instance.SmallLevelConfigManager.GetMode(GameContext.q().w());
+                SMALL_LEVEL_MODE small_level_type = QMConfigCenter.Instance.SmallLevelConfigManager.GetMode(GameContext.GetInstance().GetSmallLevelId());
                 switch (small_level_type)
                 {
                     case SMALL_LEVEL_MODE.NORMAL:
@@ -433,7 +433,7 @@ namespace Battle2
         public void SetAutoCaseSkill(bool value)
         {
             mAutoCaseSkill = value;
-            GameContext.q().IsAutoFight(mAutoCaseSkill);
+            GameContext.GetInstance().IsAutoFight(mAutoCaseSkill);
             FightHUD.Instance.OnAutoFight();
         }
 
@@ -1330,7 +1330,7 @@ namespace Battle2
                 FightSoldier manager = MonsterWaveManager.GetInstance().GetMonsterAttribute(info.SpawnCount);
                 PARTY_TYPE party = manager.BaseParty();
                 int monster_id = info.Interval;
-                MonsterConfig config = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monster_id, GameContext.q().w());
+                MonsterConfig config = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monster_id, GameContext.GetInstance().GetSmallLevelId());
                 string chinese_name = config.ModelName;
                 FIGHT_ROLE_TYPE fighter_type = config.FightRoleType;
                 UnityEngine.GameObject obj = SoldierFactory.CreateSoldier(party, chinese_name, config.BaseAI, fighter_type);
@@ -1567,22 +1567,22 @@ namespace Battle2
                 if (res == GameProtocol.PVERESULT.VICTRORY)
                 {
                     // The payload carries 1 for a victory and 0 otherwise.
-                    MainEventHub.Instance().Dispatch(EventKind.D, new EventPayload(EventKind.D, GameContext.q().w(), 1f, null));
+                    MainEventHub.Instance().Dispatch(EventKind.D, new EventPayload(EventKind.D, GameContext.GetInstance().GetSmallLevelId(), 1f, null));
                 }
                 else
                 {
-                    MainEventHub.Instance().Dispatch(EventKind.D, new EventPayload(EventKind.D, GameContext.q().w(), 0f, null));
+                    MainEventHub.Instance().Dispatch(EventKind.D, new EventPayload(EventKind.D, GameContext.GetInstance().GetSmallLevelId(), 0f, null));
                 }
                 // The flag is set before the result is reported and units are notified, so
                 // callbacks made during this method already see the battle as over.
                 SetFightEnded(true);
                 SetPveStarting(false);
                 SetSelectedSoldier(null);
-                GameContext.q().IsLastBattleWin(res == GameProtocol.PVERESULT.VICTRORY);
+                GameContext.GetInstance().IsLastBattleWin(res == GameProtocol.PVERESULT.VICTRORY);
                 // Elapsed time comes from TimeScaleManager and is cut to whole units. Example:
                 // 93.8 - 10.2 gives 83.
                 int battle_time = (int)(TimeScaleManager.ElapsedTime() - GetBattleStartTime());
-                GameContext.q().LastFightTime((uint)battle_time);
+                GameContext.GetInstance().LastFightTime((uint)battle_time);
                 ReportPveResult(res);
                 for (int i = 0; i < SelfSoldiers.Count; ++i)
                 {
@@ -1619,7 +1619,7 @@ namespace Battle2
 
         protected virtual void ReportPveResult(GameProtocol.PVERESULT res)
         {
-            Game.Requests.PveFinFightRequest.SendPveFinFight((uint)GameContext.q().x(), (uint)GameContext.q().w(), res, (uint)GameContext.q().ChapterIndex());
+            Game.Requests.PveFinFightRequest.SendPveFinFight((uint)GameContext.GetInstance().GetBigLevelId(), (uint)GameContext.GetInstance().GetSmallLevelId(), res, (uint)GameContext.GetInstance().ChapterIndex());
         }
 
         public void ExitAllScenes()
@@ -1681,7 +1681,7 @@ namespace Battle2
         private void StartPVE()
         {
             PrepareBattleStart();
-            GameContext.q().CurrentScore(0);
+            GameContext.GetInstance().CurrentScore(0);
             MonsterWaveManager.GetInstance().RefreshWaveInfo();
             UpdateSpeedUp();
             CheckBossEnterStory(MonsterWaveManager.GetInstance().GetFirstWaveMonster());
@@ -2098,14 +2098,14 @@ namespace Battle2
             {
                 ReleaseSpeedUp();
             }
-            if (GameContext.q().T())
+            if (GameContext.GetInstance().IsPvpMode())
             {
                 if (FightHUD.Instance.CurSpeed != 1 && string.IsNullOrEmpty(SpeedUpUid))
                 {
                     SpeedUpUid = GetInstance().StartSpeedUp(FightHUD.Instance.CurSpeed);
                 }
             }
-            else if (GameContext.q().t())
+            else if (GameContext.GetInstance().IsPveMode())
             {
                 if (FightHUD.Instance.CurSpeed != 1 && string.IsNullOrEmpty(SpeedUpUid))
                 {

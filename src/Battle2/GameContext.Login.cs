@@ -36,16 +36,7 @@ namespace Battle2
 
         public string GetLocalAccount() => this.m_local_account;
 
-        // The platform SDK's callbacks (ThirdTool_*) and the app listener reach the login state by these names.
-        public void A(string value) => this.SetLocalAccount(value);
-
-        public void e(string value) => this.UserName(value);
-
-        public void B(string value) => this.UserToken(value);
-
-        public void c(string value) => this.PlayerSessionKey(value);
-
-        public void S() => this.PlayerSessionKey(null);
+        public void ClearPlayerSessionKey() => this.PlayerSessionKey(null);
 
         public bool IsLoggedIn() => this.IsLoginSuccess();
 
@@ -80,8 +71,6 @@ namespace Battle2
         public void SetHasRole(bool value) => this.m_has_role = value;
 
         public void SetServerName(string value) => this.m_server_name = value;
-
-        public uint GetWorldType() => this.m_world_id;
 
         public string GetRegWorldType() => this.m_world_id.ToString();
 

@@ -86,7 +86,7 @@ namespace Battle2
 
     public bool IsLoginDataReady() => this.m_is_login_success;
 
-    public uint K() => this.m_world_id;
+    public uint GetWorldId() => this.m_world_id;
 
     public void SetWorldId(uint value) => this.m_world_id = value;
 
@@ -99,8 +99,6 @@ namespace Battle2
     public void IsLoginSuccess(bool value) => this.m_is_login_success = value;
 
     public int TutorialId() => this.m_tutorial_id;
-
-    public int a() => this.m_tutorial_id;
 
     public int GetTutorialLessonId() => this.m_tutorial_id;
 
@@ -202,8 +200,6 @@ namespace Battle2
 
     public string PlayerSessionKey() => this.m_player_session_key;
 
-    public string h() => this.m_player_session_key;
-
     public void ArenaRank(int value) => this.m_arena_rank = value;
 
     public int ArenaRank() => this.m_arena_rank;
@@ -246,10 +242,8 @@ namespace Battle2
 
     public static GameContext Instance() => GameContext.m_instance;
 
-    // Callers reach the same instance as GetInstance() and q() too.
+    // Callers reach the same instance as GetInstance() too.
     public static GameContext GetInstance() => GameContext.m_instance;
-
-    public static GameContext q() => GameContext.m_instance;
 
     public static GameContext Get_Instance() => GameContext.m_instance;
 
@@ -324,8 +318,6 @@ namespace Battle2
 
     public ElementType CurrentGameMode() => this.m_current_game_mode;
 
-    public ElementType s() => this.m_current_game_mode;
-
     public ElementType GetFightType() => this.m_current_game_mode;
 
     public ElementType ComfirmGameMode() => this.m_current_game_mode;
@@ -345,15 +337,11 @@ namespace Battle2
 
     public bool IsPvpFight() => this.IsPvpMode();
 
-    public bool T() => this.IsPvpMode();
-
     public bool IsPveMode()
     {
       // Footer is the mode the campaign analytics and special-level checks key on.
       return this.CurrentGameMode() == ElementType.Footer || this.CurrentGameMode() == ElementType.Body || this.CurrentGameMode() == ElementType.Sidebar;
     }
-
-    public bool t() => this.IsPveMode();
 
     public bool IsNormalLevelFight() => this.CurrentGameMode() == ElementType.Footer;
 
@@ -364,16 +352,12 @@ namespace Battle2
       return false;
     }
 
-    public bool U() => this.IsSpecialLevelA();
-
     public bool IsSpecialLevelC()
     {
       // Unlike IsSpecialLevelA and IsSpecialLevelB, this ignores the current game mode and checks
       // the big-level type alone.
       return QMConfigCenter.Instance.BigLevelConfigManager.GetBigLevelTypeByID(GameContext.Instance().BigLevelId()) == GameConfig.QMBigLevelType.ETT_SPECIAL;
     }
-
-    public bool V() => this.IsSpecialLevelC();
 
     public bool IsSpecialLevelB()
     {
@@ -438,8 +422,6 @@ namespace Battle2
     public Traps.PlayerData Self() => this.m_self_player;
 
     public Traps.PlayerData CurrentUser() => this.m_self_player;
-
-    public Traps.PlayerData v() => this.m_self_player;
 
     public Traps.PlayerData mainPlayer => this.m_self_player;
 
@@ -529,12 +511,6 @@ namespace Battle2
 
     public void SetCurSelectLevelID(int smallLevelId) => this.SmallLevelId(smallLevelId);
 
-    public bool r() => this.IsSameMonthAsServer();
-
-    public DateTime j() => this.LastLoginTime();
-
-    public void F(int smallLevelId) => this.EnterSmallLevel(smallLevelId);
-
     public uint GetRoleId() => this.m_self_player.GetPlayerId();
 
     public uint RoleID() => this.m_self_player.GetPlayerId();
@@ -543,11 +519,7 @@ namespace Battle2
 
     public Traps.PlayerData PvpDefendPlayer() => this.m_pvp_defend_player;
 
-    public Traps.PlayerData W() => this.m_pvp_defend_player;
-
     public int SmallLevelId() => this.m_small_level_id;
-
-    public int w() => this.m_small_level_id;
 
     public int GetSmallLevelId() => this.m_small_level_id;
 
@@ -561,8 +533,6 @@ namespace Battle2
     public void ChapterIndex(int value) => this.m_chapter_index = value;
 
     public int BigLevelId() => this.m_big_level_id;
-
-    public int x() => this.m_big_level_id;
 
     public int GetBigLevelId() => this.m_big_level_id;
 
@@ -581,8 +551,6 @@ namespace Battle2
     public void SendHKActGoldMineFightBegin(int value) => this.m_big_level_id = value;
 
     public FIGHT_LIST_TYPE CurrentFightListType() => this.mCurrentFightListType;
-
-    public FIGHT_LIST_TYPE Y() => this.mCurrentFightListType;
 
     public FIGHT_LIST_TYPE GetSelfFightListType() => this.mCurrentFightListType;
 
@@ -1292,9 +1260,6 @@ namespace Battle2
     public bool IsAdvancing() => this.m_is_advancing;
 
     public void IsAdvancing(bool value) => this.m_is_advancing = value;
-
-    // Back in the main UI scene after a fight.
-    public void ab() => this.LeaveBattle();
 
     public void SetChallegeHurtLv(int smallLevelId) => this.SetCurSelectLevelID(smallLevelId);
 

@@ -14,6 +14,6 @@ namespace Battle2
         public void SetDailyClearCdTimes(int times) { m_daily_clear_cd_times = times; }
 
         // Seconds left before the cross group can be fought again (the sweep cooldown).
-        public int E(int crossGroupId) { return System.Math.Max(0, m_next_sweep_time - Display.GameUtility.GetServerTimestamp()); }
+        public int GetSweepCooldown(int crossGroupId) { return System.Math.Max(0, m_next_sweep_time - Display.GameUtility.GetServerTimestamp()); }
     }
 }

@@ -123,7 +123,7 @@ namespace Battle2
             m_usedMopUpTimes = times;
         }
 
-        private int GetBoughtMopUpTimes()
+        public int GetBoughtMopUpTimes()
         {
             return m_boughtMopUpTimes;
         }
@@ -133,12 +133,8 @@ namespace Battle2
             m_boughtMopUpTimes = times;
         }
 
-        public int c() { return GetBoughtMopUpTimes(); }
-
-        public int a() { return GetBonusResetTimes(); }
-
         // The player's PVE record on the ranking screen: stars won over all big levels.
-        public int G()
+        public int GetTotalStars()
         {
             int stars = 0;
             foreach (BigLevelInfo info in m_big_level_infos.Values)

@@ -141,7 +141,7 @@ namespace Battle2
                     {
                         RootUIManager.Instance.SwitchTargetScreen (SCREEN_TYPE.SCREEN_TYPE_NONE, SCREEN_TYPE.SCREEN_TEAM_LEVELUP);
 
-                        GameContext.q ().v ().SetLevelUp (false);
+                        GameContext.GetInstance ().GetSelfPlayerData ().SetLevelUp (false);
                         GameObject obj = RootUIManager.Instance.GetPageGameObjectByType (SCREEN_TYPE.SCREEN_TEAM_LEVELUP);
                         if (obj != null) {
                             TeamLevelUp teamLevelUpComponent = obj.GetComponent<TeamLevelUp> ();

@@ -26,7 +26,7 @@ namespace Battle2
 		public PlayerDetailInfo(GameProtocol.BasicPlayerSummary summary, int power, List<GameProtocol.HeroSummaryInfo> heroes, global::Traps.PlayerData playerData, bool isOnline)
 		{
 			int playerId = (int)summary.iRoleId;
-			int currentWorldId = (int)GameContext.q().K();
+			int currentWorldId = (int)GameContext.GetInstance().GetWorldId();
 			// Only online profiles also update the brief cache; an offline one leaves it
 			// untouched.
 			if (isOnline)
@@ -89,7 +89,7 @@ namespace Battle2
 		}
 		public List<Hero> GetHeroes(FIGHT_LIST_TYPE type)
 		{
-			return this.Summary().A(type);
+			return this.Summary().GetFightHeroes(type);
 		}
 	}
 	/// <summary>
@@ -136,9 +136,9 @@ namespace Battle2
 			PlayerDetailInfo detailInfo;
 			// For the local player the live player data is reused instead of a copy rebuilt from
 			// the message.
-			if (playerId == (long)GameContext.q().v().d())
+			if (playerId == (long)GameContext.GetInstance().GetSelfPlayerData().GetPlayerId())
 			{
-				detailInfo = new PlayerDetailInfo(info.stBasicPlySummary, power, info.stHeroFormSummary.stHerosSummary, GameContext.q().v());
+				detailInfo = new PlayerDetailInfo(info.stBasicPlySummary, power, info.stHeroFormSummary.stHerosSummary, GameContext.GetInstance().GetSelfPlayerData());
 			}
 			else
 			{
@@ -219,7 +219,7 @@ namespace Battle2
 							int slot = (int)item.iSlot;
 							playerData.UpdateItem((int)item.iSlot, item);
 							global::IntroBehaviours.EquipmentBase equipment = null;
-							equipment = playerData.u(slot) as global::IntroBehaviours.EquipmentBase;
+							equipment = playerData.GetItemBySlotId(slot) as global::IntroBehaviours.EquipmentBase;
 							if (equipment != null)
 							{
 								// The equipment's ItemCount value is used as its position in a
@@ -333,7 +333,7 @@ namespace Battle2
 		}
 		public PlayerDetailInfo Get(int playerId)
 		{
-			return this.Find((int)GameContext.q().K(), playerId);
+			return this.Find((int)GameContext.GetInstance().GetWorldId(), playerId);
 		}
 		public PlayerDetailInfo Find(int worldId, int playerId)
 		{
@@ -346,7 +346,7 @@ namespace Battle2
 		}
 		public bool Has(int playerId)
 		{
-			return this.IsDetailReady((int)GameContext.q().K(), playerId);
+			return this.IsDetailReady((int)GameContext.GetInstance().GetWorldId(), playerId);
 		}
 		/// <summary>
 		/// True only for a cached entry marked online; offline entries are cached but report not
@@ -363,7 +363,7 @@ namespace Battle2
 		}
 		public void Load(int playerId, PlayerDetailInfoLoadOver onLoadOver, global::GameProtocol.RobotType robotType)
 		{
-			this.LoadInWorld((int)GameContext.q().K(), playerId, onLoadOver, robotType);
+			this.LoadInWorld((int)GameContext.GetInstance().GetWorldId(), playerId, onLoadOver, robotType);
 		}
 		public void LoadInWorld(int worldId, int playerId, PlayerDetailInfoLoadOver onLoadOver, global::GameProtocol.RobotType robotType)
 		{
@@ -401,7 +401,7 @@ namespace Battle2
 		}
 		public void Reload(int playerId, PlayerDetailInfoLoadOver onLoadOver, global::GameProtocol.RobotType robotType)
 		{
-			this.ReloadInWorld((int)GameContext.q().K(), playerId, onLoadOver, robotType);
+			this.ReloadInWorld((int)GameContext.GetInstance().GetWorldId(), playerId, onLoadOver, robotType);
 		}
 		public void ReloadInWorld(int worldId, int playerId, PlayerDetailInfoLoadOver onLoadOver, global::GameProtocol.RobotType robotType)
 		{

@@ -103,7 +103,7 @@ namespace Battle2
 		}
 		public PlayerData Get(int playerId)
 		{
-			return this.Find((int)GameContext.q().K(), playerId);
+			return this.Find((int)GameContext.GetInstance().GetWorldId(), playerId);
 		}
 		public PlayerData Find(int worldId, int playerId)
 		{
@@ -116,7 +116,7 @@ namespace Battle2
 		}
 		public void Load(int playerId, PlayerSimpleInfoLoadOver onLoadOver)
 		{
-			this.LoadInWorld((int)GameContext.q().K(), playerId, onLoadOver);
+			this.LoadInWorld((int)GameContext.GetInstance().GetWorldId(), playerId, onLoadOver);
 		}
 		public void LoadInWorld(int worldId, int playerId, PlayerSimpleInfoLoadOver onLoadOver)
 		{

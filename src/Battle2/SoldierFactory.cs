@@ -19,22 +19,22 @@ namespace Battle2
         }
 
         /// <summary>
-        /// The mode checks come before the side checks, so in a T() battle every non-NONE side gets
+        /// The mode checks come before the side checks, so in an IsPvpMode() battle every non-NONE side gets
         /// the player-versus-player set and the SELF and AI branches never run.
         /// </summary>
         private static GameObject InstantiateSoldierModel(string model_name, PARTY_TYPE party, BASE_BEHAVIOR_TYPE behavior_type, FIGHT_ROLE_TYPE fight_role_type)
         {
             GameObject model = FightRoleModelManager.GetModelObject(model_name);
-            // In a T() battle a NONE side gets no behaviour at all, yet the model is still
+            // In an IsPvpMode() battle a NONE side gets no behaviour at all, yet the model is still
             // returned.
-            if (GameContext.q().T())
+            if (GameContext.GetInstance().IsPvpMode())
             {
                 if (party != PARTY_TYPE.NONE)
                 {
                     CreatePVPSoldier(model, behavior_type, fight_role_type);
                 }
             }
-            else if (GameContext.q().V() && (party == PARTY_TYPE.AI))
+            else if (GameContext.GetInstance().IsSpecialLevelC() && (party == PARTY_TYPE.AI))
             {
                 CreatePVPSoldier(model, behavior_type, fight_role_type);
                 // The layer is set here as well because CreatePVPSoldier never sets one, unlike

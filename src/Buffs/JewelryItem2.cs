@@ -250,7 +250,7 @@ namespace Buffs
 
             // The bag refresh only runs when this item is not equipped but is in the bag.
             if (!base.IsEquipped && ((Traps.ItemBase)this).HasSlot()) {
-                Battle2.GameContext.q().v().UpdateEquipListFromBag();
+                Battle2.GameContext.GetInstance().GetSelfPlayerData().UpdateEquipListFromBag();
             }
         }
 
@@ -288,7 +288,7 @@ namespace Buffs
             this.HasSlot();
             // A team index of -1 means unequipped, so no hero needs to be notified.
             if (base.FightIndex != -1) {
-                Traps.Hero new_character = Battle2.GameContext.q().v().A((FIGHT_EQUIP_INDEX)base.FightIndex);
+                Traps.Hero new_character = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetFightHero((FIGHT_EQUIP_INDEX)base.FightIndex);
                 if (new_character != null) {
                     new_character.NotifyAttributeChanged();
                 }
@@ -394,7 +394,7 @@ namespace Buffs
             int GoldCostOfPredict = 0;
             int ExpOfPredict = 0;
 
-            Traps.BagContainer bag_item_list = Battle2.GameContext.q().v().g().GetBag( GameConfig.QMBagType.JEWELRY_BAG);
+            Traps.BagContainer bag_item_list = Battle2.GameContext.GetInstance().GetSelfPlayerData().GetBagManager().GetBag( GameConfig.QMBagType.JEWELRY_BAG);
             for ( int i = 0; i < bag_item_list.Items().Count; ++i )
             {
                 Traps.BagSlot item = bag_item_list.Items()[i] ;
@@ -406,7 +406,7 @@ namespace Buffs
                     GoldCostOfPredict += jewelry.ObtainedTime().NeedConsumeGold;
                     // The loop stops at the first piece that would bring the total cost up to or
                     // past the player's gold, and that piece's cost is taken back out.
-                    if (GoldCostOfPredict < Battle2.GameContext.q().v().GetGold())
+                    if (GoldCostOfPredict < Battle2.GameContext.GetInstance().GetSelfPlayerData().GetGold())
                     {
                         ExpOfPredict += jewelry.ObtainedTime().OfferExperience;
                         ExpOfPredict += ((EquipmentBase)jewelry).GetExp();
@@ -449,7 +449,7 @@ namespace Buffs
                 {
                     // One copy is subtracted because the piece being refined cannot consume
                     // itself; with 3 owned and 2 needed, cur_num = 2, which passes.
-                    int cur_num = Battle2.GameContext.q().v().V(((Traps.ItemBase)this).ItemId()) - 1;
+                    int cur_num = Battle2.GameContext.GetInstance().GetSelfPlayerData().CountItemById(((Traps.ItemBase)this).ItemId()) - 1;
                     if (cur_num < refine_config.ConsumeThisCount)
                     {
                         // Every requirement is checked instead of returning early, and a single
@@ -466,7 +466,7 @@ namespace Buffs
                     switch (type)
                     {
                         case ECONOMY_RESOURCE_TYPE.RESOURCE_BIND_DIAMOND:
-                            if (Battle2.GameContext.q().v().GetResourceCount(ECONOMY_RESOURCE_TYPE.RESOURCE_BIND_DIAMOND) < consume.iCount)
+                            if (Battle2.GameContext.GetInstance().GetSelfPlayerData().GetResourceCount(ECONOMY_RESOURCE_TYPE.RESOURCE_BIND_DIAMOND) < consume.iCount)
                             {
                                 result = false;
                             }
@@ -474,7 +474,7 @@ namespace Buffs
 
                         case ECONOMY_RESOURCE_TYPE.RESOURCE_BIND_GOLD:
 
-                            if (Battle2.GameContext.q().v().GetGold() < consume.iCount)
+                            if (Battle2.GameContext.GetInstance().GetSelfPlayerData().GetGold() < consume.iCount)
                             {
                                 result = false;
                             }
@@ -486,7 +486,7 @@ namespace Buffs
                             break;
 
                         case ECONOMY_RESOURCE_TYPE.RESOURCE_PRIMARY_CORPS:
-                            if (Battle2.GameContext.q().v().V(consume.iID) < consume.iCount)
+                            if (Battle2.GameContext.GetInstance().GetSelfPlayerData().CountItemById(consume.iID) < consume.iCount)
                             {
                                 result = false;
                             }
@@ -494,7 +494,7 @@ namespace Buffs
 
                         case ECONOMY_RESOURCE_TYPE.RESOURCE_JEWELRY:
 
-                            if (Battle2.GameContext.q().v().V(consume.iID) < consume.iCount)
+                            if (Battle2.GameContext.GetInstance().GetSelfPlayerData().CountItemById(consume.iID) < consume.iCount)
                             {
                                 result = false;
                             }

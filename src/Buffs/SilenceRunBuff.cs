@@ -60,14 +60,14 @@ namespace Buffs {
                 SetEffectPlaying(true);
 
                 targetSoldierBehaviour.StartSilence();
-                if (Battle2.GameContext.q().t()) {
+                if (Battle2.GameContext.GetInstance().IsPveMode()) {
                     RunToTargetPos();
                 }
 
                 // The modifier adds the gap to 240. For example, a base speed of 100 gives +140,
                 // so speed becomes 240. The same source is subtracted in Stop, so the gap must be
                 // kept.
-                m_complex_num_source = new ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.BUFF, GetCellId(), SpeedThreshold - targetSoldierAttribute.FightMoveSpeed().a());
+                m_complex_num_source = new ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.BUFF, GetCellId(), SpeedThreshold - targetSoldierAttribute.FightMoveSpeed().GetCurrentValue());
                 targetSoldierAttribute.FightMoveSpeed(targetSoldierAttribute.FightMoveSpeed() + m_complex_num_source);
                 targetSoldierBehaviour.RefreshMoveAnimationSpeed();
                 targetSoldierBehaviour.PlayAnimation(Strings.EncodedStringCache.EM());

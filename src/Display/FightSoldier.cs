@@ -337,13 +337,13 @@ namespace Display
                 for (int i = 0; i < m_friendList.Count; i++)
                 {
                     int id = m_friendList[i];
-                    Hero friend = qmsoldier.Owner().W(id);
+                    Hero friend = qmsoldier.Owner().GetHero(id);
                     if (friend != null)
                     {
                         m_fightList.Add(friend.ConfigId());
                     }
                 }
-                // The owner's aG() list is passed on as the fight list, and bond bonuses check it
+                // The owner's GetFightSoldiers() list is passed on as the fight list, and bond bonuses check it
                 // for m_user_soldier_id.
                 this.ApplySoldierAttributes(qmsoldier, qmsoldier.Owner().GetFightSoldiers(), m_fightList, computeFightPower);
             }
@@ -390,13 +390,13 @@ namespace Display
                 LastFightPower(ComputeFightPower());
                 if (!(qmsoldier.Owner().IsFightPowerCalculating()))
                 {
-                    if (qmsoldier.Owner().d() == GameContext.q().v().d())
+                    if (qmsoldier.Owner().GetPlayerId() == GameContext.GetInstance().GetSelfPlayerData().GetPlayerId())
                     {
-                        if (qmsoldier.Owner().ah().Contains(qmsoldier))
+                        if (qmsoldier.Owner().GetAllHeroes().Contains(qmsoldier))
                         {
                             if (qmsoldier.Owner().IsFightSettled())
                             {
-                                if (qmsoldier.Owner().a(qmsoldier))
+                                if (qmsoldier.Owner().IsInLineUp(qmsoldier))
                                 {
                                     if (oldFightPower != this.LastFightPower())
                                     {
@@ -688,11 +688,11 @@ namespace Display
             int heroNum = 0;
             if(qmsoldier.Owner() != null)
             {
-                if (qmsoldier.Owner().d() == GameContext.q().v().d())
+                if (qmsoldier.Owner().GetPlayerId() == GameContext.GetInstance().GetSelfPlayerData().GetPlayerId())
                 {
                     for (int i = 0; i <= 8; ++i)
                     {
-                        Hero num = qmsoldier.Owner().A(GameContext.q().Y(), (FormationSlot)i);
+                        Hero num = qmsoldier.Owner().GetFightHero(GameContext.GetInstance().GetSelfFightListType(), (FormationSlot)i);
                         if (num != null)
                         {
                             ++heroNum;
@@ -707,7 +707,7 @@ namespace Display
                 {
                     for(int j = 0; j <= 8; ++j)
                     { 
-                        Hero soldier = qmsoldier.Owner().A(FIGHT_LIST_TYPE.BATTLING_HERO_LIST, (FormationSlot)j);
+                        Hero soldier = qmsoldier.Owner().GetFightHero(FIGHT_LIST_TYPE.BATTLING_HERO_LIST, (FormationSlot)j);
                         if (soldier != null)
                         {
                             ++heroNum;
@@ -741,9 +741,9 @@ namespace Display
                     //将主动技能和队长技能加入到列表
                     if(skillAttribute.GetSkillType() == SKILL_TYPE.SPECIAL)
                     {                        
-                        // SPECIAL skills take their cooldown stage from their position only in T()
+                        // SPECIAL skills take their cooldown stage from their position only in IsPvpMode()
                         // mode; otherwise they stay at the stage set by their constructor.
-                        if (GameContext.q().T())
+                        if (GameContext.GetInstance().IsPvpMode())
                         {
                             skillAttribute.ApplyCooldownStage(heroNum);
                         }
@@ -863,9 +863,9 @@ namespace Display
 
                 // The fight equipment lookup only succeeds when the owner finds this hero, and its
                 // ref index tells which equipment set to use.
-                if (qmsoldier.Owner().A(qmsoldier, ref tfindex))
+                if (qmsoldier.Owner().IsInLineUp(qmsoldier, ref tfindex))
                 {
-                    FightEquipment fightEquip = qmsoldier.Owner().a(tfindex);
+                    FightEquipment fightEquip = qmsoldier.Owner().GetFightEquipment(tfindex);
 
                     if (fightEquip != null)
                     {
@@ -927,9 +927,9 @@ namespace Display
 
             FIGHT_EQUIP_INDEX tfindex = FIGHT_EQUIP_INDEX.FIRST;
 
-            if (qmsoldier.Owner().A(qmsoldier, ref tfindex))
+            if (qmsoldier.Owner().IsInLineUp(qmsoldier, ref tfindex))
             {
-                FightEquipment fightEquip = qmsoldier.Owner().a(tfindex);
+                FightEquipment fightEquip = qmsoldier.Owner().GetFightEquipment(tfindex);
 
                 if (fightEquip == null)
                 {
@@ -995,8 +995,8 @@ namespace Display
         /// <param name="qmsoldier"></param>
         private void InitTeamTalentIntAttribute(Hero qmsoldier)
         {
-            // Team talent bonuses apply only when the owner's a() check passes for this hero.
-            if (qmsoldier != null && qmsoldier.Owner().a(qmsoldier))
+            // Team talent bonuses apply only when the owner's IsInLineUp() check passes for this hero.
+            if (qmsoldier != null && qmsoldier.Owner().IsInLineUp(qmsoldier))
             {
                 TeamTalentData tinfo = qmsoldier.Owner().GetTeamTalentInfo();
 
@@ -1133,9 +1133,9 @@ namespace Display
             {
                 FIGHT_EQUIP_INDEX tfindex = FIGHT_EQUIP_INDEX.FIRST;
 
-                if (soldier.Owner().A(soldier, ref tfindex))
+                if (soldier.Owner().IsInLineUp(soldier, ref tfindex))
                 {
-                    FightEquipment fightEquip = soldier.Owner().a(tfindex);
+                    FightEquipment fightEquip = soldier.Owner().GetFightEquipment(tfindex);
 
                     if (fightEquip != null)
                     {
@@ -1176,9 +1176,9 @@ namespace Display
             {
                 FIGHT_EQUIP_INDEX tfindex = FIGHT_EQUIP_INDEX.FIRST;
 
-                if (soldier.Owner().A(soldier, ref tfindex))
+                if (soldier.Owner().IsInLineUp(soldier, ref tfindex))
                 {
-                    FightEquipment fightEquip = soldier.Owner().a(tfindex);
+                    FightEquipment fightEquip = soldier.Owner().GetFightEquipment(tfindex);
 
                     if (fightEquip == null)
                     {
@@ -1280,7 +1280,7 @@ namespace Display
         /// <param name="attAddValues">Att add values.</param>
         private void GetTeamTalentPercentAttributeAddValue(Hero soldier, Dictionary<SOLDIER_ATTRIBUTE_TYPE, float> attAddValues)
         {
-            if (soldier != null && soldier.Owner().a(soldier))
+            if (soldier != null && soldier.Owner().IsInLineUp(soldier))
             {
                 TeamTalentData tinfo = soldier.Owner().GetTeamTalentInfo();
 
@@ -1311,7 +1311,7 @@ namespace Display
             for (int i = 0; i < fightList.Count; i++) //获取上阵英雄加入队伍
             {
                 int id = fightList[i];
-                Hero num = qmsoldier.Owner().W(id);
+                Hero num = qmsoldier.Owner().GetHero(id);
                 if (num != null)
                 {
                     rids.Add(num.ConfigId());
@@ -1357,9 +1357,9 @@ namespace Display
             {
                 FIGHT_EQUIP_INDEX tfindex = FIGHT_EQUIP_INDEX.FIRST;
 
-                if (qmsoldier.Owner().A(qmsoldier, ref tfindex))
+                if (qmsoldier.Owner().IsInLineUp(qmsoldier, ref tfindex))
                 {
-                    FightEquipment fightEquip = qmsoldier.Owner().a(tfindex);
+                    FightEquipment fightEquip = qmsoldier.Owner().GetFightEquipment(tfindex);
 
                     if (fightEquip != null)
                     {
@@ -1410,9 +1410,9 @@ namespace Display
             {
                 FIGHT_EQUIP_INDEX tfindex = FIGHT_EQUIP_INDEX.FIRST;
 
-                if (qmsoldier.Owner().A(qmsoldier, ref tfindex))
+                if (qmsoldier.Owner().IsInLineUp(qmsoldier, ref tfindex))
                 {
-                    FightEquipment fightEquip = qmsoldier.Owner().a(tfindex);
+                    FightEquipment fightEquip = qmsoldier.Owner().GetFightEquipment(tfindex);
 
                     if (fightEquip != null)
                     {
@@ -1915,22 +1915,7 @@ namespace Display
 			return m_output_type;
 		}
 
-		// The hero screens read the listed attributes under these short names.
-		// No SP, energy, wits or regain exists in the hero config or the fight attributes: GetEnergy, GetWits,
-		// GetTotalMaxSp and the two RescRegain names show the nearest listed attribute (a guess).
-		public IntModifier F() { return MaxHp(); }
-
-		public IntModifier C() { return FightAttack(); }
-
-		public IntModifier f() { return FightPhysiczalviNiase(); }
-
-		public IntModifier G() { return FightMagicDefense(); }
-
-		public SOLDIER_OUTPUT_TYPE H() { return OutputType(); }
-
 		public IntModifier Hp() { return MaxHp(); }
-
-		public int b() { return ClampedAttack(); }
 
 		public IntModifier Force() { return FightAttack(); }
 
@@ -2229,10 +2214,10 @@ namespace Display
                 SkillInstance skill = mAllSkillList[i];
 
                 // AUTO skills are always eligible. SPECIAL skills are eligible only under
-                // auto-cast, under the GameContext T() mode, or for the UNION party when V()
+                // auto-cast, under the GameContext IsPvpMode() mode, or for the UNION party when IsSpecialLevelC()
                 // holds.
                 if (skill.GetSkillType() == SKILL_TYPE.AUTO
-                    || (skill.GetSkillType() == SKILL_TYPE.SPECIAL && (FightController.GetInstance().IsAutoCaseSkill() || GameContext.q().T() || (GameContext.q().V() && this.BaseParty() == PARTY_TYPE.UNION))))
+                    || (skill.GetSkillType() == SKILL_TYPE.SPECIAL && (FightController.GetInstance().IsAutoCaseSkill() || GameContext.GetInstance().IsPvpMode() || (GameContext.GetInstance().IsSpecialLevelC() && this.BaseParty() == PARTY_TYPE.UNION))))
                 {
                     // Skills with a zero-param condition are the dead skills, so they are never
                     // picked as attacks.
@@ -2362,12 +2347,6 @@ namespace Display
             }
             return skillList;
         }
-
-        /// <summary>
-        /// The search order decides which instance wins when ids are shared: crit first, then
-        /// normal, auto, positive, passive and output skills.
-        /// </summary>
-        public SkillInstance C(int skillId) { return FindSkill(skillId); }
 
         public SkillInstance FindSkill(int skillId)
         {
@@ -2587,11 +2566,11 @@ namespace Display
         /// <returns></returns>
         public int AddHealth(int value)
         {
-            ElementType eff = GameContext.q().s();
+            ElementType eff = GameContext.GetInstance().CurrentGameMode();
             // Health changes only when the effect type is unset, Tooltip or Banner, or during an
-            // unfinished fight in the t() or T() modes; otherwise the current HP is returned
+            // unfinished fight in the IsPveMode() or IsPvpMode() modes; otherwise the current HP is returned
             // unchanged.
-            if (eff == default(ElementType) || eff == ElementType.Tooltip || eff == ElementType.Banner || (GameContext.q().t() && !FightController.GetInstance().IsFightEnded()) || (GameContext.q().T() && !FightController.GetInstance().IsFightEnded()))
+            if (eff == default(ElementType) || eff == ElementType.Tooltip || eff == ElementType.Banner || (GameContext.GetInstance().IsPveMode() && !FightController.GetInstance().IsFightEnded()) || (GameContext.GetInstance().IsPvpMode() && !FightController.GetInstance().IsFightEnded()))
             {
                 this.CurrentHp(this.CurrentHp() + value);
             }
@@ -2652,7 +2631,7 @@ namespace Display
             if (buff != null)
             {
                 BUFF_TYPE buffType = buff.GetBuffType();
-                ElementType eff = GameContext.q().s();
+                ElementType eff = GameContext.GetInstance().CurrentGameMode();
                 // While the effect type is Tooltip, buffs always go through. In other modes the
                 // soldier must be alive and the fight must not have ended.
                 if (eff != ElementType.Tooltip && this.CurrentHp() > 0 && !FightController.GetInstance().IsFightEnded() || eff == ElementType.Tooltip)
@@ -3090,8 +3069,6 @@ namespace Display
         {
             return m_fight_role_config;
         }
-
-        public FightRoleConfig w() { return RoleConfig(); }
 
         public FightRoleConfig GetSoldierConfig() { return RoleConfig(); }
 

@@ -121,15 +121,15 @@ namespace Display
 		#endregion
 
 		/// <summary>
-		/// When the context's v() is non-null, every key gets that value's d() plus a fixed
-		/// separator as a prefix, so keys are stored per player; with v() null the bare key is
+		/// When the context's GetSelfPlayerData() is non-null, every key gets that value's GetPlayerId() plus a fixed
+		/// separator as a prefix, so keys are stored per player; with GetSelfPlayerData() null the bare key is
 		/// used, so values written before and after that point land under different keys.
 		/// </summary>
 		private static string FormatKey(string key)
 		{
-			if (Battle2.GameContext.q().v() != null)
+			if (Battle2.GameContext.GetInstance().GetSelfPlayerData() != null)
 			{
-				return Battle2.GameContext.q().v().d() + Strings.EncodedStringCache.xP() + key;
+				return Battle2.GameContext.GetInstance().GetSelfPlayerData().GetPlayerId() + Strings.EncodedStringCache.xP() + key;
 			}
             return key;
         }

@@ -55,19 +55,19 @@ namespace Display
 				string sign = mSpecialSignList[i];
 				if (result.Contains(sign))
 				{
-                    // The three special markers are filled from the current context's v() values,
-                    // so this throws if v() is null while one of them is present.
+                    // The three special markers are filled from the current context's GetSelfPlayerData() values,
+                    // so this throws if GetSelfPlayerData() is null while one of them is present.
                     if (i == 0)
                     {
-                        result = result.Replace(sign, Battle2.GameContext.q().v().m().ToString());
+                        result = result.Replace(sign, Battle2.GameContext.GetInstance().GetSelfPlayerData().GetLevel().ToString());
                     }
                     else if (i == 1)
                     {
-                        result = result.Replace(sign, Battle2.GameContext.q().v().r().ToString());
+                        result = result.Replace(sign, Battle2.GameContext.GetInstance().GetSelfPlayerData().GetVipLevel().ToString());
                     }
                     else if (i == 2)
                     {
-                        result = result.Replace(sign, Battle2.GameContext.q().v().j().ToString());
+                        result = result.Replace(sign, Battle2.GameContext.GetInstance().GetSelfPlayerData().GetNick().ToString());
                     }
                 }
 			}

@@ -242,7 +242,7 @@ namespace IntroBehaviours
     {
       if (!ChipAlertShown 
         && !this.IsBagFull(bagType)
-        && GameContext.q().v().GetItems().ContainsKey(((ItemBase)info).SlotId())
+        && GameContext.GetInstance().GetSelfPlayerData().GetItems().ContainsKey(((ItemBase)info).SlotId())
         && ((ItemBase)info).ItemCount() >= info.UseCount())
       {
           ChipAlertShown = true;
@@ -324,7 +324,7 @@ namespace IntroBehaviours
         return true;
       }
 
-      if (GameContext.q().v().ah().Count >= this.GetBag(QMBagType.FORMATION).Capacity())
+      if (GameContext.GetInstance().GetSelfPlayerData().GetAllHeroes().Count >= this.GetBag(QMBagType.FORMATION).Capacity())
       {
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NONE, SCREEN_TYPE.PROMPT_TOWARDS_FUNCTION);
         var screenGO = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.PROMPT_TOWARDS_FUNCTION);
@@ -481,14 +481,12 @@ namespace IntroBehaviours
 
     public BagContainer GetBagData(QMBagType type) => GetBag(type);
 
-    public BagContainer a(QMBagType type) => GetBag(type);
-
     public BagManager GetBagPropAgent() => this;
 
     public BagContainer GetListByType(QMBagType type) => GetBag(type);
 
     // Owned amount of a goods entry (item id, else currency), as the player's data counts it.
-    public int GetValue(ECONOMY_RESOURCE_TYPE type, int ID) => GameContext.q().v().CountByTypeAndId(type, ID);
+    public int GetValue(ECONOMY_RESOURCE_TYPE type, int ID) => GameContext.GetInstance().GetSelfPlayerData().CountByTypeAndId(type, ID);
 
     public int GetItemCount(ECONOMY_RESOURCE_TYPE type, int ID) => GetValue(type, ID);
 
@@ -498,17 +496,9 @@ namespace IntroBehaviours
 
     public bool IsFull() => IsAnyBagFull();
 
-    public bool D() => PromptBagFull();
-
-    public bool d() => PromptBagFullDetailed();
-
-    public int A(ECONOMY_RESOURCE_TYPE type, int ID) => GetRestCapacity(type, ID);
-
     public bool IsFullFor(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
 
     public bool IsBagFull(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
-
-    public bool A(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
 
     public bool IsEnough(List<SingleDropInfo> drop) => CheckDropOverflow(drop);
 
@@ -533,7 +523,7 @@ namespace IntroBehaviours
           if (config != null)
           {
             PROP_TYPE propType = config.Type;
-            var bagInfo = GameContext.q().v().FindItemById(info.iDropID);
+            var bagInfo = GameContext.GetInstance().GetSelfPlayerData().FindItemById(info.iDropID);
             int slotCountDelta = 0;
             if (bagInfo != null)
             {
@@ -622,7 +612,7 @@ namespace IntroBehaviours
       }
 
       if (requirment.ContainsKey(QMBagType.FORMATION)
-        && GameContext.q().v().ah().Count + requirment[QMBagType.FORMATION] > this.GetBag(QMBagType.FORMATION).Capacity())
+        && GameContext.GetInstance().GetSelfPlayerData().GetAllHeroes().Count + requirment[QMBagType.FORMATION] > this.GetBag(QMBagType.FORMATION).Capacity())
       {
         RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.NONE, SCREEN_TYPE.PROMPT_TOWARDS_FUNCTION);
         var screenGO = RootUIManager.Instance.GetPageGameObjectByType(SCREEN_TYPE.PROMPT_TOWARDS_FUNCTION);
@@ -807,9 +797,9 @@ namespace IntroBehaviours
     {
       int oldMax = 0;
       int oldCount = 0;
-      var bagInfo = GameContext.q().v().g().GetBag(QMBagType.FORMATION);
+      var bagInfo = GameContext.GetInstance().GetSelfPlayerData().GetBagManager().GetBag(QMBagType.FORMATION);
       oldMax = bagInfo.Capacity();
-      oldCount = GameContext.q().v().ah().Count;
+      oldCount = GameContext.GetInstance().GetSelfPlayerData().GetAllHeroes().Count;
 
       return oldMax - oldCount;
     }

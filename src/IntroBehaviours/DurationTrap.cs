@@ -567,7 +567,7 @@ namespace IntroBehaviours
         /// </summary>
         private bool IsTarget(TRAP_TARGET_TYPE target_type, BaseSoldierBehaviour soldier)
         {
-            if (null != soldier && soldier.GetSoldierAttribute().w().CanBeTarget())
+            if (null != soldier && soldier.GetSoldierAttribute().RoleConfig().CanBeTarget())
             {
                 bool bRet = false;
                 switch (target_type)

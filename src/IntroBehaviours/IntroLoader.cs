@@ -49,7 +49,7 @@ namespace IntroBehaviours
 				// An id of 0 means the entry has no unit to preload.
 				if (soldierId != 0)
 				{
-					MonsterConfig monsterConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(soldierId, GameContext.q().w());
+					MonsterConfig monsterConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(soldierId, GameContext.GetInstance().GetSmallLevelId());
 					
 					string modelName = monsterConfig.ModelName;
 					AddResource(Traps.ResourceType.SmAnimation, modelName);

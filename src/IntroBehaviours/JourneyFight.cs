@@ -559,7 +559,7 @@ namespace IntroBehaviours
 			if (selfReady && enemyReady && !this.IsPveStarting())
 			{
 				ResetFight();//首次开始战斗
-			}else if(selfReady && global::Battle2.GameContext.q().W().A(FIGHT_LIST_TYPE.uC).Count ==0)
+			}else if(selfReady && global::Battle2.GameContext.GetInstance().GetEnemyPlayerData().GetFightHeroes(FIGHT_LIST_TYPE.uC).Count ==0)
 			{
 				OnFightWin();
 			}
@@ -580,9 +580,9 @@ namespace IntroBehaviours
 			TrapConfig config =null;
 			// Mode Subpanel uses trap 100505. Every mode other than Submenu uses 100004, and
 			// Submenu uses 100005.
-			if(global::Battle2.GameContext.q().s() == global::Battle2.ElementType.Subpanel){
+			if(global::Battle2.GameContext.GetInstance().CurrentGameMode() == global::Battle2.ElementType.Subpanel){
 				config =QMConfigCenter.Instance.TrapConfigManager.GetTrapConfig(FinalTrapConfigId);
-			}else if(global::Battle2.GameContext.q().s() != global::Battle2.ElementType.Submenu){
+			}else if(global::Battle2.GameContext.GetInstance().CurrentGameMode() != global::Battle2.ElementType.Submenu){
 				config =QMConfigCenter.Instance.TrapConfigManager.GetTrapConfig(DefaultTrapConfigId);
 			}else{
 				config =QMConfigCenter.Instance.TrapConfigManager.GetTrapConfig(SecondaryTrapConfigId);
@@ -664,15 +664,15 @@ namespace IntroBehaviours
 						global::Display.FightSoldier summoner=temp_behaviour.SummonerSoldierAttribute;
 						if(summoner !=null){
 							//召唤者
-							hero=global::Battle2.GameContext.q().v().W(summoner.UserSoldierId());
+							hero=global::Battle2.GameContext.GetInstance().GetSelfPlayerData().GetHero(summoner.UserSoldierId());
 						}
 					}else{
-						hero=global::Battle2.GameContext.q().v().W(soldierId);
+						hero=global::Battle2.GameContext.GetInstance().GetSelfPlayerData().GetHero(soldierId);
 					}
 					if(hero !=null)
 					{
 						//按阵位记录伤害
-						global::Traps.FormationSlot slot =global::Battle2.GameContext.q().v().A(hero,global::Battle2.GameContext.q().Y());
+						global::Traps.FormationSlot slot =global::Battle2.GameContext.GetInstance().GetSelfPlayerData().GetFormationSlot(hero,global::Battle2.GameContext.GetInstance().GetSelfFightListType());
 						// Slot A is the default and marks no formation slot, so that damage is not
 						// recorded.
 						if(slot !=global::Traps.FormationSlot.A)
@@ -692,20 +692,20 @@ namespace IntroBehaviours
 					global::Traps.Hero hero =null;
 					if(temp_behaviour.IsSummon){
 						global::Display.FightSoldier summoner=temp_behaviour.SummonerSoldierAttribute;
-						// Enemy heroes are looked up only when T() holds. Otherwise no enemy
+						// Enemy heroes are looked up only when IsPvpMode() holds. Otherwise no enemy
 						// damage is recorded.
-						if(summoner  !=null && global::Battle2.GameContext.q().T())
+						if(summoner  !=null && global::Battle2.GameContext.GetInstance().IsPvpMode())
 						{
 							//召唤者
-							hero=global::Battle2.GameContext.q().W().W(summoner.UserSoldierId());
+							hero=global::Battle2.GameContext.GetInstance().GetEnemyPlayerData().GetHero(summoner.UserSoldierId());
 						}
-					}else if(global::Battle2.GameContext.q().T()){
-						hero=global::Battle2.GameContext.q().W().W(soldierId);
+					}else if(global::Battle2.GameContext.GetInstance().IsPvpMode()){
+						hero=global::Battle2.GameContext.GetInstance().GetEnemyPlayerData().GetHero(soldierId);
 					}
 					if(hero !=null)
 					{
 						//按阵位记录伤害
-						global::Traps.FormationSlot slot =global::Battle2.GameContext.q().W().A(hero,FIGHT_LIST_TYPE.uC);
+						global::Traps.FormationSlot slot =global::Battle2.GameContext.GetInstance().GetEnemyPlayerData().GetFormationSlot(hero,FIGHT_LIST_TYPE.uC);
 						if(slot !=global::Traps.FormationSlot.A)
 						{
 							if(EnemyDamageByIndex.ContainsKey(slot)){
@@ -833,7 +833,7 @@ namespace IntroBehaviours
 		//关卡胜利首先发消息
 		private void SendWinMessage()
 		{
-			global::Battle2.ElementType fightType =global::Battle2.GameContext.q().s();
+			global::Battle2.ElementType fightType =global::Battle2.GameContext.GetInstance().CurrentGameMode();
 			if(fightType == global::Battle2.ElementType.Popup) {
 				global::ProgressRequests.PvpFinishFightRequest.Send(1);
 			}
@@ -850,7 +850,7 @@ namespace IntroBehaviours
 				this.SetReviveTimes(1);
 			}
 			else if(fightType == global::Battle2.ElementType.Panel) {
-				global::GameRequests.FinishFightFriendRequest.Send((int)global::Battle2.GameContext.q().W().d(), GameConfig.QMCombatResult.OWN_WIN);
+				global::GameRequests.FinishFightFriendRequest.Send((int)global::Battle2.GameContext.GetInstance().GetEnemyPlayerData().GetPlayerId(), GameConfig.QMCombatResult.OWN_WIN);
 			}
 			else if(fightType == global::Battle2.ElementType.Button) {
 				global::GameRequests.FinishQualifyingFightSender.Send(GameConfig.QMCombatResult.OWN_WIN);
@@ -868,7 +868,7 @@ namespace IntroBehaviours
 			// locked as a win.
 			base.SetInputLocked(false);
 
-			global::Battle2.ElementType fightType =global::Battle2.GameContext.q().s();
+			global::Battle2.ElementType fightType =global::Battle2.GameContext.GetInstance().CurrentGameMode();
 			if(fightType == global::Battle2.ElementType.Popup) {
 				global::ProgressRequests.PvpFinishFightRequest.Send(2);
 			}
@@ -887,7 +887,7 @@ namespace IntroBehaviours
 				this.SetReviveTimes(2);
 			}
 			else if(fightType == global::Battle2.ElementType.Panel) {
-				global::GameRequests.FinishFightFriendRequest.Send((int)global::Battle2.GameContext.q().W().d(), GameConfig.QMCombatResult.ENEMY_WIN);
+				global::GameRequests.FinishFightFriendRequest.Send((int)global::Battle2.GameContext.GetInstance().GetEnemyPlayerData().GetPlayerId(), GameConfig.QMCombatResult.ENEMY_WIN);
 			}
 			else if(fightType == global::Battle2.ElementType.Button) {
 				global::GameRequests.FinishQualifyingFightSender.Send(GameConfig.QMCombatResult.ENEMY_WIN);
@@ -1123,14 +1123,14 @@ namespace IntroBehaviours
 				// Only slots holding a hero in the current formation are returned, each paired
 				// with its damage total.
 				foreach(var r in SelfDamageByIndex.Keys){
-					global::Traps.Hero userSoldier =global::Battle2.GameContext.q().v().A(global::Battle2.GameContext.q().Y(), r);
+					global::Traps.Hero userSoldier =global::Battle2.GameContext.GetInstance().GetSelfPlayerData().GetFightHero(global::Battle2.GameContext.GetInstance().GetSelfFightListType(), r);
 					if(userSoldier !=null){
 						mHpInfoList.Add(new TupleStruct<global::Traps.Hero, int>(userSoldier, SelfDamageByIndex[r]));
 					}
 				}
 			}else if(party==PARTY_TYPE.eI){
 				foreach(var r in EnemyDamageByIndex.Keys){
-					global::Traps.Hero userSoldier =global::Battle2.GameContext.q().W().A(FIGHT_LIST_TYPE.uC, r);
+					global::Traps.Hero userSoldier =global::Battle2.GameContext.GetInstance().GetEnemyPlayerData().GetFightHero(FIGHT_LIST_TYPE.uC, r);
 					if(userSoldier !=null){
 						mHpInfoList.Add(new TupleStruct<global::Traps.Hero , int>(userSoldier, EnemyDamageByIndex[r]));
 					}

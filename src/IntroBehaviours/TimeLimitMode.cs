@@ -27,7 +27,7 @@ namespace IntroBehaviours
 			// With no level config the limit stays at int.MaxValue, so the countdown never reaches
 			// zero.
 			ScoreBonus = int.MaxValue;
-			GameConfig.QMSmallLevelConfig xiaoguanka = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.q().w());
+			GameConfig.QMSmallLevelConfig xiaoguanka = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.GetInstance().GetSmallLevelId());
 			if(xiaoguanka != null)
 			{
 				GameConfig.QMSmallLevelGroupConfig group = QMConfigCenter.Instance.SmallLevelGroupConfigManager.GetSmallLevelGroupConfig( xiaoguanka.iICrossGroupID );

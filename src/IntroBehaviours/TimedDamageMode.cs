@@ -55,14 +55,14 @@ namespace IntroBehaviours
 
 		protected void ChooseController()
 		{
-			GameConfig.QMSmallLevelConfig xiaoguanka = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.q().w());
+			GameConfig.QMSmallLevelConfig xiaoguanka = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.GetInstance().GetSmallLevelId());
 			m_bossID = xiaoguanka.iMonsterId;
 			fightId = xiaoguanka.iICrossID;
 		}
 
 		private void SetDefaultTotalTime()
 		{
-			GameConfig.QMSmallLevelConfig xiaoguanka = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.q().w());
+			GameConfig.QMSmallLevelConfig xiaoguanka = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.GetInstance().GetSmallLevelId());
 			GameConfig.QMSmallLevelGroupConfig group = QMConfigCenter.Instance.SmallLevelGroupConfigManager.GetSmallLevelGroupConfig( xiaoguanka.iICrossGroupID );
 			// ScoreBonus holds the time limit in this mode, taken from the level group's type
 			// parameter.
@@ -104,7 +104,7 @@ namespace IntroBehaviours
 				harmData = 0;
 			}
 			
-			PveFinFightRequest.SendPveFinFightWithMines((uint)GameContext.q().x(), (uint)GameContext.q().w(), result, (uint)GameContext.q().ChapterIndex(), harmData);
+			PveFinFightRequest.SendPveFinFightWithMines((uint)GameContext.GetInstance().GetBigLevelId(), (uint)GameContext.GetInstance().GetSmallLevelId(), result, (uint)GameContext.GetInstance().ChapterIndex(), harmData);
 		}
 
 		//boss被释放伤害
@@ -153,7 +153,7 @@ namespace IntroBehaviours
 		{
 			// Returns the minimum of the first reward tier the total has not reached yet. Once
 			// every tier is reached, it returns the last tier's minimum. An empty list throws.
-			List<GameConfig.QMActBigLevRewardConfig> cfg = QMConfigCenter.Instance.ActBigLevRewardConfigMgr.GetListBySamllLevID(GameContext.q().w());
+			List<GameConfig.QMActBigLevRewardConfig> cfg = QMConfigCenter.Instance.ActBigLevRewardConfigMgr.GetListBySamllLevID(GameContext.GetInstance().GetSmallLevelId());
 			for(int j = 0; j < cfg.Count; j++)
 			{
 				if(GetInstance() < cfg[j].iDamageRangeMin)
@@ -166,7 +166,7 @@ namespace IntroBehaviours
 
 		public virtual int IsBattleStarted()
 		{
-			List<GameConfig.QMActBigLevRewardConfig> cfg = QMConfigCenter.Instance.ActBigLevRewardConfigMgr.GetListBySamllLevID(GameContext.q().w());
+			List<GameConfig.QMActBigLevRewardConfig> cfg = QMConfigCenter.Instance.ActBigLevRewardConfigMgr.GetListBySamllLevID(GameContext.GetInstance().GetSmallLevelId());
 			int findIndex = -1;
 			for(int j = 0; j < cfg.Count; j++)
 			{

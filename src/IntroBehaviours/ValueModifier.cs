@@ -78,12 +78,10 @@ namespace IntroBehaviours
 			return currentValue;
 		}
 
-		// Callers read the current value as GetValue(), Value(), a() and ConvertToShow() too.
+		// Callers read the current value as GetValue(), Value() and ConvertToShow() too.
 		public T0 GetValue() { return GetCurrentValue(); }
 
 		public T0 Value() { return GetCurrentValue(); }
-
-		public T0 a() { return GetCurrentValue(); }
 
 		public T0 ConvertToShow() { return GetCurrentValue(); }
 

@@ -84,13 +84,13 @@ namespace IntroBehaviours
 		//获取除系统那里的固有boss信息
 		protected void IsBattleStarted()
 		{
-			GameConfig.QMSmallLevelConfig xiaoguanka = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.q().w());
+			GameConfig.QMSmallLevelConfig xiaoguanka = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.GetInstance().GetSmallLevelId());
 			m_bossID = xiaoguanka.iMonsterId;
 		}
 
 		private void SetDefaultTotalTime()
 		{
-			GameConfig.QMSmallLevelConfig xiaoguanka = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.q().w());
+			GameConfig.QMSmallLevelConfig xiaoguanka = QMConfigCenter.Instance.SmallLevelConfigManager.GetSmallLevelConfByID(GameContext.GetInstance().GetSmallLevelId());
 			GameConfig.QMSmallLevelGroupConfig group = QMConfigCenter.Instance.SmallLevelGroupConfigManager.GetSmallLevelGroupConfig( xiaoguanka.iICrossGroupID );
 			// The 30-second default is overwritten here by the level group's parameter.
 			m_totalTime = group.iTypeParameter;
@@ -230,11 +230,11 @@ namespace IntroBehaviours
 			{
 				if(result == GameProtocol.PVERESULT.PVERESULT_WIN)
 				{
-					Activities.MainEventHub.Instance().Dispatch(Activities.EventKind.D, new Activities.EventPayload(Activities.EventKind.D, GameContext.q().w(), 1f, null));
+					Activities.MainEventHub.Instance().Dispatch(Activities.EventKind.D, new Activities.EventPayload(Activities.EventKind.D, GameContext.GetInstance().GetSmallLevelId(), 1f, null));
 				}
 				else
 				{
-					Activities.MainEventHub.Instance().Dispatch(Activities.EventKind.D, new Activities.EventPayload(Activities.EventKind.D, GameContext.q().w(), 0f, null));
+					Activities.MainEventHub.Instance().Dispatch(Activities.EventKind.D, new Activities.EventPayload(Activities.EventKind.D, GameContext.GetInstance().GetSmallLevelId(), 0f, null));
 				}
 				
 				this.SetFightEnded(true);
@@ -242,7 +242,7 @@ namespace IntroBehaviours
 				this.SetSelectedSoldier(null);
 				
 				// The result is recorded before ReportPveResult runs.
-				GameContext.q().IsLastBattleWin( result == GameProtocol.PVERESULT.PVERESULT_WIN );
+				GameContext.GetInstance().IsLastBattleWin( result == GameProtocol.PVERESULT.PVERESULT_WIN );
 				
 				ReportPveResult(result);
 				
@@ -276,14 +276,14 @@ namespace IntroBehaviours
 		{
 			// The Body mode reports the damage total to the world boss manager. The Sidebar mode
 			// uploads the damage delta and then finishes the stage.
-			if( GameContext.q().s() == ElementType.Body ) {
+			if( GameContext.GetInstance().CurrentGameMode() == ElementType.Body ) {
 				App.Smithy.WorldBossManager.Instance().ReportHurt(GetInstance());
 				
 				ProgressRequests.BareRequestFive.Send();
 			} 
-			else if( GameContext.q().s() == ElementType.Sidebar ) {
+			else if( GameContext.GetInstance().CurrentGameMode() == ElementType.Sidebar ) {
 				IsAutoFight();
-				PveFinFightRequest.SendPveFinFight((uint)GameContext.q().x(), (uint)GameContext.q().w(), result, 1);
+				PveFinFightRequest.SendPveFinFight((uint)GameContext.GetInstance().GetBigLevelId(), (uint)GameContext.GetInstance().GetSmallLevelId(), result, 1);
 			}
 		}
 
@@ -293,7 +293,7 @@ namespace IntroBehaviours
 			// current total before sending.
 			int delt = GetInstance() - HasDeadSoldiers();
 			SetReviveTimes(GetInstance());
-			ZoneRequests.CrossHurtUploadRequest.Send(GameContext.q().w(), GetReviveTimes(), delt);
+			ZoneRequests.CrossHurtUploadRequest.Send(GameContext.GetInstance().GetSmallLevelId(), GetReviveTimes(), delt);
 		}
 
 		public void ShowWorldBossEndScreen(int idamage, GameProtocol.DropInfoList dropList)
@@ -362,7 +362,7 @@ namespace IntroBehaviours
 			if (!mHasForceEnd)
 			{
 				mHasForceEnd = true;
-				if (GameContext.q().s() == ElementType.Body)
+				if (GameContext.GetInstance().CurrentGameMode() == ElementType.Body)
 				{
 					mMurderName = App.Smithy.WorldBossManager.Instance().GetMurderName();
 					SilenceEnemySoldiers();
@@ -376,12 +376,12 @@ namespace IntroBehaviours
 					
 					// The force-end screen is shown only when another player landed the killing
 					// blow.
-					if (!mMurderName.Equals(GameContext.q().v().GetNick()))
+					if (!mMurderName.Equals(GameContext.GetInstance().GetSelfPlayerData().GetNick()))
 					{
 						FightHudWorldBossMode.ChildInstance.ShowForceEndScreen();
 					}
 				}
-				else if (GameContext.q().s() == ElementType.Sidebar)
+				else if (GameContext.GetInstance().CurrentGameMode() == ElementType.Sidebar)
 				{
 					SilenceEnemySoldiers();
 					SilenceSelfSoldiers();
@@ -432,7 +432,7 @@ namespace IntroBehaviours
 			if ( o != null ) {
 				Display.FightSoldier soldierAttr = Traps.MonsterWaveManager.GetInstance().GetMonsterAttribute( o.SpawnCount );
 				int monsterId = o.Interval;
-				MonsterConfig monsterConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId( monsterId, GameContext.q().w() );
+				MonsterConfig monsterConfig = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId( monsterId, GameContext.GetInstance().GetSmallLevelId() );
 				string modelName = monsterConfig.ModelName;
 				FIGHT_ROLE_TYPE roleType = monsterConfig.FightRoleType;
 				
@@ -450,7 +450,7 @@ namespace IntroBehaviours
 						// The boss spawns with the health reported by the server. If the boss is
 						// already dead, the fight ends and the boss is never added.
 						if ( monsterId == m_bossID ) {
-							if ( GameContext.q().s() == ElementType.Body ) {
+							if ( GameContext.GetInstance().CurrentGameMode() == ElementType.Body ) {
 								App.Smithy.WorldBossManager.WorldBossInfo wBossInfo = App.Smithy.WorldBossManager.Instance().GetBossInfo();
 								if (wBossInfo != null && CheckBossAlive(wBossInfo))
 								{
@@ -464,8 +464,8 @@ namespace IntroBehaviours
 									return;
 								}
 							}
-							else if ( GameContext.q().s() == ElementType.Sidebar ) {
-								GameProtocol.OneGuildCross inatcivityInfo = Activities.GuildManager.GetInstance().GetGuildLevelById(GameContext.q().w());
+							else if ( GameContext.GetInstance().CurrentGameMode() == ElementType.Sidebar ) {
+								GameProtocol.OneGuildCross inatcivityInfo = Activities.GuildManager.GetInstance().GetGuildLevelById(GameContext.GetInstance().GetSmallLevelId());
 								
 								if ( inatcivityInfo != null ) {
 									// The remaining guild boss health is the total blood minus the
@@ -475,7 +475,7 @@ namespace IntroBehaviours
 									int maxBlood = inatcivityInfo.iBlood;
 									if ( blood > 0 ) {
 										sBehav.ForceChangeSoldierAttribute ( soldierAttr.SoldierLevel(), maxBlood, blood, 
-											soldierAttr.FightAttack().a(), soldierAttr.FightPhysiczalviNiase().a(), soldierAttr.FightMagicDefense().a() );
+											soldierAttr.FightAttack().GetCurrentValue(), soldierAttr.FightPhysiczalviNiase().GetCurrentValue(), soldierAttr.FightMagicDefense().GetCurrentValue() );
 
 									}
 									else {

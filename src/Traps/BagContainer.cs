@@ -63,7 +63,7 @@ namespace Traps
         foreach (var item in enumArray)
         {
             // Enum values with no equipment model are skipped.
-            FightEquipment model = GameContext.q().v().a(item);
+            FightEquipment model = GameContext.GetInstance().GetSelfPlayerData().GetFightEquipment(item);
             if (model == null)
             {
                 continue;
@@ -175,7 +175,7 @@ namespace Traps
           this.Items().RemoveAt(i);
       }
 
-      if (GameContext.q().v().GetItems().ContainsKey(item.SlotId()))
+      if (GameContext.GetInstance().GetSelfPlayerData().GetItems().ContainsKey(item.SlotId()))
       {
         int maxSlotCount = 0;
         // Ceiling division into full stacks. For example, a count of 25 with a base of 10 gives 3

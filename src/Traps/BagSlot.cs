@@ -48,8 +48,6 @@ namespace Traps
 
     public ItemBase Data() { return Item(); }
 
-    public ItemBase A() { return Item(); }
-
     public void Item(ItemBase value)
     {
       m_item = value;

@@ -142,7 +142,7 @@ namespace Traps
         /// </summary>
         public static void PreloadMonsterEffects(int monster_id, bool is_only = false)
         {
-            MonsterConfig configByMonsterIdAndSmallLevId = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monster_id, GameContext.q().w());
+            MonsterConfig configByMonsterIdAndSmallLevId = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monster_id, GameContext.GetInstance().GetSmallLevelId());
             if (configByMonsterIdAndSmallLevId != null)
             {
                 // Recording happens before the skills are walked, so a skill that summons this
@@ -254,7 +254,7 @@ namespace Traps
                         // For summons OutputValue holds the monster id; its model is always given
                         // another clone, while its effects are expanded only the first time.
                         int outputValue = item.OutputValue;
-                        MonsterConfig configByMonsterIdAndSmallLevId = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(outputValue, GameContext.q().w());
+                        MonsterConfig configByMonsterIdAndSmallLevId = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(outputValue, GameContext.GetInstance().GetSmallLevelId());
                         if (configByMonsterIdAndSmallLevId != null)
                         {
                             FightRoleModelManager.PreloadModel(configByMonsterIdAndSmallLevId.ModelName, false);
@@ -352,7 +352,7 @@ namespace Traps
                         else if ((workType == TRAP_WORK_TYPE.TRAP_WORK_TYPE_SUMMONED_SOLDIERS) || (workType == TRAP_WORK_TYPE.TRAP_WORK_TYPE_SUMMONED_MERCENARIES))
                         {
                             int monsterId = item.WorkParam;
-                            MonsterConfig configByMonsterIdAndSmallLevId = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monsterId, GameContext.q().w());
+                            MonsterConfig configByMonsterIdAndSmallLevId = QMConfigCenter.Instance.MonsterConfigManager.GetConfigByMonsterIdAndSmallLevId(monsterId, GameContext.GetInstance().GetSmallLevelId());
                             if (configByMonsterIdAndSmallLevId != null)
                             {
                                 FightRoleModelManager.PreloadModel(configByMonsterIdAndSmallLevId.ModelName, false);

@@ -83,7 +83,7 @@ namespace Traps
                 if (list_equip[ix] >= 0) {
                     // The lookup result is cast with "as", so a slot whose item is missing or not
                     // equipment is stored as a null entry rather than being skipped.
-                    EquipmentBase equip = mSelfPlayer.u(list_equip[ix]) as EquipmentBase;
+                    EquipmentBase equip = mSelfPlayer.GetItemBySlotId(list_equip[ix]) as EquipmentBase;
                     // Add throws on a duplicate key, which cannot happen here because each index
                     // is used once per reload.
                     m_equipment_list.Add((GameProtocol.enHeroEquipType)ix, equip);
@@ -191,7 +191,7 @@ namespace Traps
         /// </summary>
         public void SetEquipment(GameProtocol.enHeroEquipType equip_type, EquipmentBase equip, bool save, bool extra) {
             // The hero is looked up before any change and is only notified when save is true.
-            Hero hero = mSelfPlayer.A(mFightIndex);
+            Hero hero = mSelfPlayer.GetFightHero(mFightIndex);
 
             if (m_equipment_list.ContainsKey(equip_type)) {
                 m_equipment_list[equip_type] = equip;
@@ -239,7 +239,7 @@ namespace Traps
                     // Skips UNKNOWN and this team itself, so the item that was just claimed is not
                     // removed again.
                     if (index != FIGHT_EQUIP_INDEX.UNKNOWN && index != mFightIndex) {
-                        FightEquipment home_fight = mSelfPlayer.a(index);
+                        FightEquipment home_fight = mSelfPlayer.GetFightEquipment(index);
                         if (home_fight != null) {
                             home_fight.RemoveEquipment(equip);
                         }
@@ -260,7 +260,7 @@ namespace Traps
                     // Only removing saved gear changes hero stats, so only this branch notifies
                     // the hero.
                     m_equipSaveAtService_List.Remove(equip.ItemCount);
-                    Hero p_character = mSelfPlayer.A(mFightIndex);
+                    Hero p_character = mSelfPlayer.GetFightHero(mFightIndex);
                     if (p_character != null) {
                         p_character.NotifyAttributeChanged();
                     }
@@ -295,7 +295,7 @@ namespace Traps
                 // Like gear, a negative entry means an empty rune slot, and the list index is used
                 // as the rune slot.
                 if (posy_list[ix] >= 0) {
-                    InscriptionItem posy = mSelfPlayer.u(posy_list[ix]) as InscriptionItem;
+                    InscriptionItem posy = mSelfPlayer.GetItemBySlotId(posy_list[ix]) as InscriptionItem;
                     mPosiesInfo.Add((QM_POSY_INDEX_IN_HERO_TEAM)ix, posy);
                 }
             }
@@ -357,7 +357,7 @@ namespace Traps
             else {
                 // This is a direct cast, so an item at that slot that is not a rune throws instead
                 // of storing null.
-                InscriptionItem posy = (InscriptionItem)Battle2.GameContext.q().v().u(slot_id);
+                InscriptionItem posy = (InscriptionItem)Battle2.GameContext.GetInstance().GetSelfPlayerData().GetItemBySlotId(slot_id);
                 if (mPosiesInfo.ContainsKey(posy_index)) {
                     mPosiesInfo[posy_index] = posy;
                 }
@@ -367,7 +367,7 @@ namespace Traps
             }
 
             // The hero is notified on every call, including when a missing rune slot is cleared.
-            Hero p_character = mSelfPlayer.A(mFightIndex);
+            Hero p_character = mSelfPlayer.GetFightHero(mFightIndex);
             if (p_character != null) {
                 p_character.NotifyAttributeChanged();
             }

@@ -17,15 +17,10 @@ namespace Traps
         public void SetLastRecoverTime(int value) { m_last_recover_time = value; }
 
         // Energy recovery clock read and restarted by PlayerCostHelper.
-        public int n() { return m_last_recover_time; }
-
-        public void G(int value) { SetLastRecoverTime(value); }
-
-        // Cumulative recharge shown by ResourceItemUpdate.
-        public int K() { return GetRechargeAmount(); }
+        public int GetLastRecoverTime() { return m_last_recover_time; }
 
         // Icon sprite of a money type: the config resource type that converts to it names the icon.
-        public string B(ECONOMY_RESOURCE_TYPE moneyType)
+        public string GetMoneyIconName(ECONOMY_RESOURCE_TYPE moneyType)
         {
             foreach (GameConfig.enResourceType t in System.Enum.GetValues(typeof(GameConfig.enResourceType)))
                 if (ConfigTypeConverter.ConvertResourceType((int)t) == moneyType) return QMNGUITools.GetResourceIconName(t);
@@ -61,12 +56,7 @@ namespace Traps
 
         public QualifyingData GetShop() { return GetQualifyingData(); }
 
-        // PVE copy rank shown in PveRankingScreen's title after the self-rank answer.
-        public int V() { return GetCopyRank(); }
-
         public void SetHeroFormOrder(List<int> order) { m_hero_form_order = order; }
 
-        // The third special text marker after level (m) and VIP level (r): the player's nickname.
-        public string j() { return GetNick(); }
     }
 }

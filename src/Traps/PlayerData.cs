@@ -350,33 +350,7 @@ namespace Traps
 
 		public ItemBase GetItemBySlot(int slotId) { return GetItemBySlotId(slotId); }
 
-		public Hero A(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
-
-		public Hero A(FIGHT_LIST_TYPE listType, FormationSlot slot) { return GetFightHero(listType, slot); }
-
 		public Hero GetHero(FIGHT_LIST_TYPE listType, FormationSlot slot) { return GetFightHero(listType, slot); }
-
-		public List<Hero> A(FIGHT_LIST_TYPE listType) { return GetFightHeroes(listType); }
-
-		public bool A(Hero hero, ref FIGHT_EQUIP_INDEX fightIndex) { return IsInLineUp(hero, ref fightIndex); }
-
-		public FormationSlot A(Hero hero, FIGHT_LIST_TYPE listType) { return GetFormationSlot(hero, listType); }
-
-		public uint d() { return GetPlayerId(); }
-
-		public FightEquipment a(FIGHT_EQUIP_INDEX fightIndex) { return GetFightEquipment(fightIndex); }
-
-		public bool a(Hero hero) { return IsInLineUp(hero); }
-
-		public ItemBase u(int slotId) { return GetItemBySlotId(slotId); }
-
-		public Hero W(int heroIndex) { return GetHero(heroIndex); }
-
-		public BagManager g() { return GetBagManager(); }
-
-		public List<Hero> ah() { return GetAllHeroes(); }
-
-		public int V(int itemId) { return CountItemById(itemId); }
 
 		public List<int> FightHeroUids() { return GetFightSoldiers(); }
 
@@ -399,30 +373,6 @@ namespace Traps
 		public int GetArtifactFreeExtractTimes() { return GetFreeRecruitCount(); }
 
 		public int GetNextFreeMedalTime() { return GetFreeRecruitTime(); }
-
-		public Dictionary<int, PurchaseRecord> A() { return GetStoreInfos(); }
-
-		public int r() { return GetVipLevel(); }
-
-		public int r(int goodsId) { return GetStoreDailyBuyCount(goodsId); }
-
-		public ItemBase v(int itemId) { return FindItemById(itemId); }
-
-		public LevelProgress G() { return GetLevelProgress(); }
-
-		public int R() { return GetDisplayVipLevel(); }
-
-		public int O() { return GetDiamond(); }
-
-		public int L() { return GetTailorLevel(); }
-
-		public int l() { return GetTailorExperience(); }
-
-		public int m() { return GetLevel(); }
-
-		public int N() { return GetEnergy(); }
-
-		public int J() { return GetMaxEnergy(); }
 
 		public Hero GetSoldier(FIGHT_EQUIP_INDEX fightIndex) { return GetFightHero(fightIndex); }
 
@@ -557,8 +507,8 @@ namespace Traps
 		public BagManager GetPackage() { return GetBagManager(); }
 		// Owned amount of a goods entry: an entry with an item id counts that item in the bag, else the currency.
 		public int CountByTypeAndId(ECONOMY_RESOURCE_TYPE type, int id) { return id > 0 ? CountItemById(id) : GetResourceCount(type); }
-		public string GetResourcePicName(ECONOMY_RESOURCE_TYPE moneyType) { return B(moneyType); }
-		public string GetResourceSpriteName(ECONOMY_RESOURCE_TYPE moneyType) { return B(moneyType); }
+		public string GetResourcePicName(ECONOMY_RESOURCE_TYPE moneyType) { return GetMoneyIconName(moneyType); }
+		public string GetResourceSpriteName(ECONOMY_RESOURCE_TYPE moneyType) { return GetMoneyIconName(moneyType); }
 		public int GetCurrentWorldId() { return BigLevelId(); }
 		public bool IsNeedSilver(RECHARGE_TYPE rechargeType) { return IsRechargeRewardTakenToday(rechargeType); }
 		public int GetStatusResource(RECHARGE_TYPE rechargeType) { return GetRechargeLeftDays(rechargeType); }
@@ -601,8 +551,6 @@ namespace Traps
 		public int GetCurrentMoney() { return GetGold(); }
 
 		public int GetSilver() { return GetGold(); }
-
-		public int aJ() { return GetGold(); }
 
 		public int GetTotalDiamond() { return GetDiamond(); }
 
@@ -704,8 +652,6 @@ namespace Traps
 
 		public List<Hero> GetHeroBysoldierId(int configId) { return GetHeroesByConfigId(configId); }
 
-		public List<Hero> y(int configId) { return GetHeroesByConfigId(configId); }
-
 		public bool IsUseSoldier(Hero hero) { return IsInLineUp(hero); }
 
 		public bool IsSoldierInFight(Hero hero) { return IsInLineUp(hero); }
@@ -715,8 +661,6 @@ namespace Traps
 		public List<int> GetFightIds() { return GetFightSoldiers(); }
 
 		public List<int> GetCachedTeam() { return GetFightSoldiers(); }
-
-		public List<int> aG() { return GetFightSoldiers(); }
 
 		public List<int> GetFriendIds() { return GetFriendSoldiers(); }
 

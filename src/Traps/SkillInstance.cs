@@ -1098,7 +1098,7 @@ namespace Traps
         /// </summary>
         public bool CanUseSkill(FightSoldier skill_caster, FightSoldier skill_target)
         {
-            if (GameContext.q().T())
+            if (GameContext.GetInstance().IsPvpMode())
             {
                 return PvpCanUse(skill_caster, skill_target);
             }
@@ -1137,7 +1137,7 @@ namespace Traps
                                 // Passes when the caster's HP ratio is at or below Param1 percent;
                                 // for example 40/100 with Param1 50 gives 0.4 <= 0.5, which
                                 // passes.
-                                if (skill_caster.CurrentHp() * 1.0f / skill_caster.MaxHp().a() <= conditionItem.Param1 / 100.0f)
+                                if (skill_caster.CurrentHp() * 1.0f / skill_caster.MaxHp().GetCurrentValue() <= conditionItem.Param1 / 100.0f)
                                 {
                                 }
                                 else
@@ -1230,9 +1230,9 @@ namespace Traps
                                 break;
 
                             case SKILL_CONDITION_TYPE.OnlyFriendSoldier:
-                                // This check is enforced only in the Footer and T() contexts. In
+                                // This check is enforced only in the Footer and IsPvpMode() contexts. In
                                 // any other context the condition always passes.
-                                if (GameContext.q().s() == ElementType.Footer)
+                                if (GameContext.GetInstance().CurrentGameMode() == ElementType.Footer)
                                 {
                                     // In Footer the caster must be in PT_SELF and the target must
                                     // be FRT_SOLDIER.
@@ -1248,7 +1248,7 @@ namespace Traps
                                         isCanUse = false;
                                     }
                                 }
-                                else if (GameContext.q().T())
+                                else if (GameContext.GetInstance().IsPvpMode())
                                 {
                                     if (behaviour != null && skill_target != null)
                                     {
@@ -1266,7 +1266,7 @@ namespace Traps
                                 }
                                 break;
                             case SKILL_CONDITION_TYPE.EnemyAfterThisSkill:
-                                if (GameContext.q().s() == ElementType.Footer)
+                                if (GameContext.GetInstance().CurrentGameMode() == ElementType.Footer)
                                 {
                                     if (behaviour != null && party_type == PARTY_TYPE.PT_SELF && skill_target != null)
                                     {
@@ -1410,7 +1410,7 @@ namespace Traps
                                 }
                                 break;
                             case SKILL_CONDITION_TYPE.NoFriendSoldier:
-                                if (GameContext.q().s() == ElementType.Footer)
+                                if (GameContext.GetInstance().CurrentGameMode() == ElementType.Footer)
                                 {
                                     if (behaviour != null && party_type == PARTY_TYPE.PT_SELF && skill_target != null)
                                     {
@@ -1516,7 +1516,7 @@ namespace Traps
         {
             if (param3 != 0)
             {
-                if (bsb.GetSoldierAttribute().CurrentHp() * 1.0f / bsb.GetSoldierAttribute().MaxHp().a() <= param3 / 100.0f)
+                if (bsb.GetSoldierAttribute().CurrentHp() * 1.0f / bsb.GetSoldierAttribute().MaxHp().GetCurrentValue() <= param3 / 100.0f)
                 {
                     return true;
                 }
@@ -1737,7 +1737,7 @@ namespace Traps
                                 break;
                             case SKILL_PVP_CONDITION_TYPE.UseCurMyBloodPropor:
                                 // Fails when the caster's HP ratio is above Param1 percent.
-                                if (skill_caster.CurrentHp() * 1.0f / skill_caster.MaxHp().a() > conditionItem.Param1 / 100.0f)
+                                if (skill_caster.CurrentHp() * 1.0f / skill_caster.MaxHp().GetCurrentValue() > conditionItem.Param1 / 100.0f)
                                 {
                                     isCanUse = false;
                                 }
@@ -1928,7 +1928,7 @@ namespace Traps
                                     }
                                     if (tSoldier != null && soldier.GetSoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_PHYSICS)
                                     {
-                                        if (tSoldier.GetSoldierAttribute().FightAttack().a() < soldier.GetSoldierAttribute().FightAttack().a())
+                                        if (tSoldier.GetSoldierAttribute().FightAttack().GetCurrentValue() < soldier.GetSoldierAttribute().FightAttack().GetCurrentValue())
                                         {
                                             return true;
                                         }
@@ -1950,7 +1950,7 @@ namespace Traps
                                     }
                                     if (tSoldier != null && soldier.GetSoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_MAGIC)
                                     {
-                                        if (tSoldier.GetSoldierAttribute().FightAttack().a() < soldier.GetSoldierAttribute().FightAttack().a())
+                                        if (tSoldier.GetSoldierAttribute().FightAttack().GetCurrentValue() < soldier.GetSoldierAttribute().FightAttack().GetCurrentValue())
                                         {
                                             return true;
                                         }
@@ -1998,7 +1998,7 @@ namespace Traps
                             case SKILL_PVP_CONDITION_TYPE.MAX_PHYSIC_DEF_SOLDIER:
                                 targetSoldier = GetHaveThisMaxOrMinEnemySoldier(party_type, (BaseSoldierBehaviour tSoldier, BaseSoldierBehaviour soldier) =>
                                 {
-                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightPhysiczalviNiase().a() < soldier.GetSoldierAttribute().FightPhysiczalviNiase().a())
+                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightPhysiczalviNiase().GetCurrentValue() < soldier.GetSoldierAttribute().FightPhysiczalviNiase().GetCurrentValue())
                                     {
                                         return true;
                                     }
@@ -2013,7 +2013,7 @@ namespace Traps
                             case SKILL_PVP_CONDITION_TYPE.MIN_PHYSIC_DEF_SOLDIER:
                                 targetSoldier = GetHaveThisMaxOrMinEnemySoldier(party_type, (BaseSoldierBehaviour tSoldier, BaseSoldierBehaviour soldier) =>
                                 {
-                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightPhysiczalviNiase().a() > soldier.GetSoldierAttribute().FightPhysiczalviNiase().a())
+                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightPhysiczalviNiase().GetCurrentValue() > soldier.GetSoldierAttribute().FightPhysiczalviNiase().GetCurrentValue())
                                     {
                                         return true;
                                     }
@@ -2028,7 +2028,7 @@ namespace Traps
                             case SKILL_PVP_CONDITION_TYPE.MAX_MAGIC_DEF_SOLDIER:
                                 targetSoldier = GetHaveThisMaxOrMinEnemySoldier(party_type, (BaseSoldierBehaviour tSoldier, BaseSoldierBehaviour soldier) =>
                                 {
-                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightMagicDefense().a() < soldier.GetSoldierAttribute().FightMagicDefense().a())
+                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightMagicDefense().GetCurrentValue() < soldier.GetSoldierAttribute().FightMagicDefense().GetCurrentValue())
                                     {
                                         return true;
                                     }
@@ -2043,7 +2043,7 @@ namespace Traps
                             case SKILL_PVP_CONDITION_TYPE.MIN_MAGIC_DEF_SOLDIER:
                                 targetSoldier = GetHaveThisMaxOrMinEnemySoldier(party_type, (BaseSoldierBehaviour tSoldier, BaseSoldierBehaviour soldier) =>
                                 {
-                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightMagicDefense().a() > soldier.GetSoldierAttribute().FightMagicDefense().a())
+                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightMagicDefense().GetCurrentValue() > soldier.GetSoldierAttribute().FightMagicDefense().GetCurrentValue())
                                     {
                                         return true;
                                     }

@@ -115,7 +115,7 @@ namespace Traps
 		/// </summary>
 		public void RefreshStars()
 		{
-			int g = GameContext.q().v().GetPveInfo().GetTotalStarCount();
+			int g = GameContext.GetInstance().GetSelfPlayerData().GetPveInfo().GetTotalStarCount();
 			TeamTalentConfig currentTalentByIndex = QMConfigCenter.Instance.TeamTalentConfigManager.GetCurrentTalentByIndex(this.TalentIndex);
 			int num = 0;
 			if (currentTalentByIndex != null)

@@ -272,7 +272,7 @@ public class ScreensTests
 
         // A reward of heroes that just fills the bag's free places is let through, with no prompt; one more is not.
         IntroBehaviours.BagManager bags = GameContext.GetInstance().GetPlayerData().GetBagManager();
-        bags.SetBag(QMBagType.FORMATION, GameContext.GetInstance().GetPlayerData().ah().Count + 2, 0);
+        bags.SetBag(QMBagType.FORMATION, GameContext.GetInstance().GetPlayerData().GetAllHeroes().Count + 2, 0);
         SingleDropInfo heroes = new SingleDropInfo { iDropType = (int)enResourceType.EN_RESOURCE_HERO, iDropID = 101, iDropAmt = 2 };
         Assert.False(bags.CheckDropOverflow(new System.Collections.Generic.List<SingleDropInfo> { heroes }));
         Assert.False(ui.GetIsPageOpen(SCREEN_TYPE.PROMPT_TOWARDS_FUNCTION));

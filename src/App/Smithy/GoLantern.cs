@@ -70,7 +70,7 @@ namespace App.Smithy
                       m_golantern_data.RemoveAt(insertPlace);
           }
           // Messages for the local player's own role get priority 1, which sorts them first.
-          if(n_golantern_data.RoleId == GameContext.q().v().d())
+          if(n_golantern_data.RoleId == GameContext.GetInstance().GetSelfPlayerData().GetPlayerId())
           {
               n_golantern_data.PriorityLevel = 1;
           }

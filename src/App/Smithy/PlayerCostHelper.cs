@@ -18,8 +18,8 @@ namespace App.Smithy
             // 首先得到体力恢复配置
             QMPlayerEnergyConfig config = QMConfigCenter.Instance.PlayerEnergyConfigMgr.GetConfig();
             int increaseAmount = config.iRecoveringAmount;
-            int nCurEnergy = GameContext.q().v().N();
-            int nMaxAmount = GameContext.q().v().J();
+            int nCurEnergy = GameContext.GetInstance().GetSelfPlayerData().GetEnergy();
+            int nMaxAmount = GameContext.GetInstance().GetSelfPlayerData().GetMaxEnergy();
 
             // 如果当前玩家的能量值大于等于玩家最大能量值，则恢复能力为0
             if (nCurEnergy >= nMaxAmount)
@@ -40,8 +40,8 @@ namespace App.Smithy
 
             // Example: current 30, max 50 gives a 20-point deficit; current at or above max gives
             // 0 and so a rest time of 0.
-            int nCurEnergy = GameContext.q().v().N();
-            int nMaxAmount = GameContext.q().v().J();
+            int nCurEnergy = GameContext.GetInstance().GetSelfPlayerData().GetEnergy();
+            int nMaxAmount = GameContext.GetInstance().GetSelfPlayerData().GetMaxEnergy();
             int nscause = 0;
             if (nCurEnergy < nMaxAmount)
             {
@@ -76,7 +76,7 @@ namespace App.Smithy
 
                 // 距离下一次恢复的时间
                 int nNextTime = config.iRecoveringInterval;
-                int nlastrecoverytime = GameContext.q().v().n();
+                int nlastrecoverytime = GameContext.GetInstance().GetSelfPlayerData().GetLastRecoverTime();
 
                 // Example: interval 300, 3 ticks, 100 seconds since the last recovery gives 900 -
                 // 100 = 800.
@@ -92,7 +92,7 @@ namespace App.Smithy
                 {
                     // Side effect: a zero result restarts the recovery clock at the current server
                     // time, so callers polling this also move that timestamp.
-                    GameContext.q().v().G(GameUtility.GetServerTimestamp());
+                    GameContext.GetInstance().GetSelfPlayerData().SetLastRecoverTime(GameUtility.GetServerTimestamp());
                 }
             }
 
@@ -149,7 +149,7 @@ namespace App.Smithy
             int owningAmount = 0;
             if (cardConfig != null)
             {
-                owningAmount = GameContext.q().v().V(cardConfig.PropId);
+                owningAmount = GameContext.GetInstance().GetSelfPlayerData().CountItemById(cardConfig.PropId);
             }
             return owningAmount;
         }

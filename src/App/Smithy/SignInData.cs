@@ -108,10 +108,10 @@ namespace App.Smithy
             //	截止到当前时间，如果签到的总天数小于今天是本月的第几天，就说明有签到的天数没有签上
             int signedInCount = mSignedInDays.Count;
             int currentDayOfWeek = Display.GameUtility.GetServerTime().Day;
-            if (Battle2.GameContext.q().r())
+            if (Battle2.GameContext.GetInstance().IsSameMonthAsServer())
             {
                 //	开启了新月模式的时候，从开始的那一天算起
-                currentDayOfWeek = currentDayOfWeek - Battle2.GameContext.q().j().Day + 1;
+                currentDayOfWeek = currentDayOfWeek - Battle2.GameContext.GetInstance().LastLoginTime().Day + 1;
             }
             if (signedInCount < currentDayOfWeek)
             {
@@ -154,11 +154,11 @@ namespace App.Smithy
         {
             bool isToday = false;
             //	如果已经开启了新月模式
-            if (Battle2.GameContext.q().r())
+            if (Battle2.GameContext.GetInstance().IsSameMonthAsServer())
             {
                 // In new-month mode, index 1 is the start date; for example, a start on the 10th
                 // and a server day of the 12th make index 3 today.
-                if (dayIndex == Display.GameUtility.GetServerTime().Day - Battle2.GameContext.q().j().Day + 1)
+                if (dayIndex == Display.GameUtility.GetServerTime().Day - Battle2.GameContext.GetInstance().LastLoginTime().Day + 1)
                 {
                     isToday = true;
                 }
@@ -192,9 +192,9 @@ namespace App.Smithy
             bool canRepair = false;
             DateTime current = Display.GameUtility.GetServerTime();
             //	如果已经开启了新月模式
-            if (Battle2.GameContext.q().r())
+            if (Battle2.GameContext.GetInstance().IsSameMonthAsServer())
             {
-                DateTime startDate = Battle2.GameContext.q().j();
+                DateTime startDate = Battle2.GameContext.GetInstance().LastLoginTime();
                 // Turns the index back into a calendar day; for example, index 3 with a start on
                 // the 10th gives day 12, which can be made up only once the server day is later
                 // than 12.

@@ -69,7 +69,7 @@ namespace App.Smithy
                 }
                 else
                 {
-                    BagManager bagManager = GameContext.q().v().g();
+                    BagManager bagManager = GameContext.GetInstance().GetSelfPlayerData().GetBagManager();
                     BagContainer chipBag = bagManager.GetBag(QMBagType.SPECIAL_EQUIPMENT_CHIP_BAG);
                     List<int> neededChips = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(jewelryConfig.EquipId);
                     for (int i = 0; i < neededChips.Count; i++)
@@ -125,7 +125,7 @@ namespace App.Smithy
                     case ITEM_QUALITY.ITEM_QUALITY_GOLD:
                     case ITEM_QUALITY.ITEM_QUALITY_PURPLE:
                     case ITEM_QUALITY.ITEM_QUALITY_DIAMOND:
-                        BagManager bagManager = GameContext.q().v().g();
+                        BagManager bagManager = GameContext.GetInstance().GetSelfPlayerData().GetBagManager();
                         BagContainer chipBag = bagManager.GetBag(QMBagType.CHIP_BAG);
                         List<int> neededChips = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(propId);
                         for (int i = 0; i < neededChips.Count; i++)
@@ -159,7 +159,7 @@ namespace App.Smithy
             List<int> neededChips = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(accId);
             for (int i = 0; i < neededChips.Count; i++)
             {
-                BagManager bagManager = GameContext.q().v().g();
+                BagManager bagManager = GameContext.GetInstance().GetSelfPlayerData().GetBagManager();
                 BagContainer chipBag = bagManager.GetBag(QMBagType.SPECIAL_EQUIPMENT_CHIP_BAG);
                 int count = chipBag.CountByType(neededChips[i]);
                 if (count <= 0)
@@ -267,7 +267,7 @@ namespace App.Smithy
             // in the needed list is counted twice.
             List<int> neededChips = QMConfigCenter.Instance.PropConfigManager.GetNeededChips(accId);
             int missingCount = neededChips.Count;
-            BagManager bagManager = GameContext.q().v().g();
+            BagManager bagManager = GameContext.GetInstance().GetSelfPlayerData().GetBagManager();
             BagContainer chipBag = bagManager.GetBag(QMBagType.SPECIAL_EQUIPMENT_CHIP_BAG);
             for (int i = 0; i < neededChips.Count; i++)
             {
@@ -346,7 +346,7 @@ namespace App.Smithy
             {
                 int remainTime = 0;
                 QMSnatchCountConfig countConfig = QMConfigCenter.Instance.SnatchCountConfigMgr.GetConfig();
-                if (GameContext.q().v().RestSnatchCount() < countConfig.iCountLimit)
+                if (GameContext.GetInstance().GetSelfPlayerData().RestSnatchCount() < countConfig.iCountLimit)
                 {
                     // Recovery counts down only below the count limit; at or above the limit it
                     // reads 0. Example: last recovery at 1000 with a need time of 300, now 1200,
@@ -367,7 +367,7 @@ namespace App.Smithy
         /// </summary>
         public static string BuildSnatchCountText()
         {
-            int restCount = GameContext.q().v().RestSnatchCount();
+            int restCount = GameContext.GetInstance().GetSelfPlayerData().RestSnatchCount();
             ColorTag colorTag = ColorTag.Tone23;
             // Zero or negative snatch points use a different colour tag than positive ones.
             if (restCount <= 0)
@@ -558,7 +558,7 @@ namespace App.Smithy
             {
                 // The key includes the value from GameContext so each account keeps its own flag
                 // in PlayerPrefs; a missing key reads 0, which is false.
-                int flag = PlayerPrefs.GetInt(GameContext.q().v().d() + EncodedStringCache.rP());
+                int flag = PlayerPrefs.GetInt(GameContext.GetInstance().GetSelfPlayerData().GetPlayerId() + EncodedStringCache.rP());
                 return flag == 1;
             }
         }
@@ -567,7 +567,7 @@ namespace App.Smithy
         {
             {
                 int flagValue = value ? 1 : 0;
-                PlayerPrefs.SetInt(GameContext.q().v().d() + EncodedStringCache.rP(), flagValue);
+                PlayerPrefs.SetInt(GameContext.GetInstance().GetSelfPlayerData().GetPlayerId() + EncodedStringCache.rP(), flagValue);
                 // Setting the flag also refreshes the fight record red point.
                 RedPointManager.RefreshNotice(RedPointManager.NoticeType.FIGHT_RECORD_SNATCH);
             }

@@ -294,13 +294,13 @@ namespace Game.Requests
             bool b = true;
             // Only PropItem slots are checked. For any other slot, or a null one, the request is
             // always sent.
-            var slotConfig = GameContext.q().v().u(slotId);
+            var slotConfig = GameContext.GetInstance().GetSelfPlayerData().GetItemBySlotId(slotId);
             if (null != slotConfig && slotConfig is IntroBehaviours.PropItem)
             {
                 var tempConfig = slotConfig as IntroBehaviours.PropItem;
                 // When the GameContext value is below the item's ItemId(), notice 153100 is shown
                 // and nothing is sent.
-                if (GameContext.q().v().m() < tempConfig.ItemId())
+                if (GameContext.GetInstance().GetSelfPlayerData().GetLevel() < tempConfig.ItemId())
                 {
                     b = false;
                     NoticeManager.Instance.PopNotice(string.Empty, 153100, ColorTag.Tone1, App.Smithy.NoticeStyle.DefaultParam);

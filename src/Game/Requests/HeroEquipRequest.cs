@@ -125,7 +125,7 @@ namespace Game.Requests
 			msg.m_stMsgBody.m_stZone_UpdateBeginner_Request = request;
 				// The local beginner step is updated before the send and does not wait for the
 				// server's reply.
-				GameContext.q().LevelRewardsById(newStep);
+				GameContext.GetInstance().LevelRewardsById(newStep);
 			SendMessage(msg, Level.High);
 		}
     }

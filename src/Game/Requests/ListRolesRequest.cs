@@ -15,8 +15,8 @@ namespace Game.Requests
             request.namekey_WW = nameKey;
             // The world and session key are read from GameContext, so it must already hold the
             // values set at login before this is called.
-            request.world = GameContext.q().K();
-            request.strSessionkey = GameContext.q().h();
+            request.world = GameContext.GetInstance().GetWorldId();
+            request.strSessionkey = GameContext.GetInstance().PlayerSessionKey();
             msg.m_stMsgBody.m_stAccountListRoleRequest = request;
             // Logs the world and uin before sending. The text around them comes from encoded
             // strings.

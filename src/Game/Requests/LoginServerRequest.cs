@@ -11,10 +11,10 @@ namespace Game.Requests
 			Zone_LoginServer_Request request = new Zone_LoginServer_Request();
 			// uin, world, session key and role id all come from GameContext. It must hold the role
 			// selected earlier.
-			request.uin=GameContext.q().GetUin();
-			request.iWorldID=(int)GameContext.q().K();
-			request.strSessionKey=GameContext.q().h();
-			request.uRoleId=GameContext.q().GetRoleId();
+			request.uin=GameContext.GetInstance().GetUin();
+			request.iWorldID=(int)GameContext.GetInstance().GetWorldId();
+			request.strSessionKey=GameContext.GetInstance().PlayerSessionKey();
+			request.uRoleId=GameContext.GetInstance().GetRoleId();
 			// The client version is a fixed constant. Changing it changes what every client
 			// reports to the server.
 			request.uClientVersion = 1017;//客户端版本号

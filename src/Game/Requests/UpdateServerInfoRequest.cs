@@ -18,7 +18,7 @@ namespace Game.Requests
 				RegAuth_UpdateServerInfo_Request request = new RegAuth_UpdateServerInfo_Request();
 				request.stServerInfo=new ServerInfo();
 				request.stServerInfo.isHaveRole=1;
-                request.stServerInfo.iWorld = (int)GameContext.q().K();
+                request.stServerInfo.iWorld = (int)GameContext.GetInstance().GetWorldId();
 				msg.m_stMsgBody.m_stRegAuth_UpdateServerInfo_Request = request;
 				// The callback closes the Low-level connection once the send completes, so any
 				// later Low-level request must reconnect first.
@@ -31,7 +31,7 @@ namespace Game.Requests
 			{
 				// With no connection, the current world value is stored under the same key instead
 				// of -1.
-				PlayerPrefsStore.SetInt(EncodedStringCache.ank(), (int)GameContext.q().K());
+				PlayerPrefsStore.SetInt(EncodedStringCache.ank(), (int)GameContext.GetInstance().GetWorldId());
 			}
 		}
 		

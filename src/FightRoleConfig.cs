@@ -34,7 +34,7 @@ public abstract class FightRoleConfig
 
     public abstract int HP { get; }
     public abstract int Attack { get; }
-    public abstract int PhysiczalviNiase { get; }
+    public abstract int PhysicalDefense { get; }
     public abstract int MagicDefense { get; }
     public abstract int AttackRate { get; }
     public abstract int MoveSpeed { get; }

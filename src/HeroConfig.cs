@@ -204,7 +204,7 @@ public class HeroConfig : FightRoleConfig
         get { return m_config.iBase_attack; }
     }
 
-    public override int PhysiczalviNiase
+    public override int PhysicalDefense
     {
         get { return m_config.iBase_physical_defense; }
     }
@@ -242,7 +242,7 @@ public class HeroConfig : FightRoleConfig
         get { return m_config.fGrow_attack; }
     }
 
-    public float GrowPhysiczalviNiase
+    public float GrowPhysicalDefense
     {
         get { return m_config.fGrow_physical_defense; }
     }

@@ -304,8 +304,8 @@ public class HeroDegreeScreen : BaseUI
             string changedMagAtk = "+" + (cloneSoldierMagAtk - soldierMagAtk);
             
             // 生命
-            float soldierHp = mSoldier.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue();
-            float cloneSoldierHp = cloneSoldier.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue();
+            float soldierHp = mSoldier.SoldierAttribute().FightPhysicalDefense().GetCurrentValue();
+            float cloneSoldierHp = cloneSoldier.SoldierAttribute().FightPhysicalDefense().GetCurrentValue();
             string changedHp = "+" + (cloneSoldierHp - soldierHp);
             
             // 符文
@@ -362,7 +362,7 @@ public class HeroDegreeScreen : BaseUI
         RightBottom.FindChild("ATKNum").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(soldierPysAtkText, ColorTag.Tone11));
         string soldierMagAtkText = mSoldier.SoldierAttribute().FightAttack().GetCurrentValue().ToString();
         RightBottom.FindChild("MagicDEFNum").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(soldierMagAtkText, ColorTag.Tone11));
-        string soldierHpText = mSoldier.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue().ToString();
+        string soldierHpText = mSoldier.SoldierAttribute().FightPhysicalDefense().GetCurrentValue().ToString();
         RightBottom.FindChild("HPNum").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(soldierHpText, ColorTag.Tone11));
         string soldierRuneText = mSoldier.SoldierAttribute().FightMagicDefense().GetCurrentValue().ToString();
         RightBottom.FindChild("SkillIconLabel1").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(soldierRuneText, ColorTag.Tone11));

@@ -297,7 +297,7 @@ public class HeroListItem : MonoBehaviour
         attackNumTF.FindChild(CString.s_HeroListItem_Attack).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11001, ColorTag.Tone1));
         attackNumTF.FindChild(CString.s_HeroListItem_AttackNumber).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().GetAttack().GetValue().ToString(), ColorTag.Tone7));
 
-        attackNumTF.FindChild(CString.s_HeroListItem_PhysiczalviNiase).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().GetPhysiczalviNiase().ToString(), ColorTag.Tone7));
+        attackNumTF.FindChild(CString.s_HeroListItem_PhysiczalviNiase).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().GetPhysicalDefense().ToString(), ColorTag.Tone7));
         // The defense caption depends on the hero's output type: physics, magic, or any other type
         // falls through to the last label.
         if (mSoldier.SoldierAttribute().GetSoldierOutputType() == SOLDIER_OUTPUT_TYPE.SOLDIER_OUTPUT_TYPE_PHYSICS)

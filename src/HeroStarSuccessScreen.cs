@@ -72,11 +72,11 @@ public class HeroStarSuccessScreen : BaseUI
         mItem1.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().MaxHp().GetCurrentValue().ToString(), Display.ColorTag.Tone6));
         mItem2.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().FightAttack().GetCurrentValue().ToString(), Display.ColorTag.Tone6));
         mItem4.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().FightMagicDefense().GetCurrentValue().ToString(), Display.ColorTag.Tone6));
-        mItem3.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue().ToString(), Display.ColorTag.Tone6));
+        mItem3.transform.FindChild("LabelBlue").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(old.SoldierAttribute().FightPhysicalDefense().GetCurrentValue().ToString(), Display.ColorTag.Tone6));
         mItem1.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().MaxHp().GetCurrentValue().ToString(), Display.ColorTag.Tone23));
         mItem2.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().FightAttack().GetCurrentValue().ToString(), Display.ColorTag.Tone23));
         mItem4.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().FightMagicDefense().GetCurrentValue().ToString(), Display.ColorTag.Tone23));
-        mItem3.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue().ToString(), Display.ColorTag.Tone23));
+        mItem3.transform.FindChild("LabelOrange").GetComponent<QMUILabelExtend>().SetText(new Display.LocalizedText2(m_soldier.SoldierAttribute().FightPhysicalDefense().GetCurrentValue().ToString(), Display.ColorTag.Tone23));
 
         FillSoldierIcon(mTran.FindChild("EffectLayer/HaloBackground/HaloIconPrevious"), old);
         FillSoldierIcon(mTran.FindChild("EffectLayer/HaloBackground/HaloIconCurrent"), m_soldier);

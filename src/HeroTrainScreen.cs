@@ -209,7 +209,7 @@ public class HeroTrainScreen : BaseUI
             mTrainExplain.FindChild("NextHPLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2 (mHPQua.ToString(),ColorTag.Tone23));
             float mCurrentQua = mTransSoldier.SoldierAttribute().Output().Value();
             mTrainExplain.FindChild("NextOutLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mCurrentQua.ToString(), ColorTag.Tone23));
-            float mPhyQua = mTransSoldier.SoldierAttribute().PhysiczalviNiase().Value();
+            float mPhyQua = mTransSoldier.SoldierAttribute().PhysicalDefense().Value();
             mTrainExplain.FindChild("NextPhyLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mPhyQua.ToString(), ColorTag.Tone23));
             float mMagQua = mTransSoldier.SoldierAttribute().MagicDefense().Value();
             mTrainExplain.FindChild("NextMagLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mMagQua.ToString(), ColorTag.Tone23));
@@ -269,7 +269,7 @@ public class HeroTrainScreen : BaseUI
         // hero after each training result.
         mTrainExplain.FindChild("CurrentOutLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().Output().Value().ToString(), ColorTag.Tone6));
         mTrainExplain.FindChild("CurrentHPLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().Hp().Value().ToString(), ColorTag.Tone6));
-        mTrainExplain.FindChild("CurrentPhyLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().PhysiczalviNiase().Value().ToString(), ColorTag.Tone6));
+        mTrainExplain.FindChild("CurrentPhyLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().PhysicalDefense().Value().ToString(), ColorTag.Tone6));
         mTrainExplain.FindChild("CurrentMagLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().MagicDefense().Value().ToString(), ColorTag.Tone6));
         mTrainExplain.FindChild("CurrentLevelLabel").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2("#{13453}" + mSoldier.TrainLevel().ToString(), ColorTag.Tone9));
 

@@ -278,7 +278,7 @@ public class MonsterConfig : FightRoleConfig
     /// This is set by InitSomeAttributesBy as the table value times fPhysiczalviNiaseTimes,
     /// truncated toward zero.
     /// </summary>
-    public override int PhysiczalviNiase
+    public override int PhysicalDefense
     {
         get
         {

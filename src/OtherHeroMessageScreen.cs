@@ -364,7 +364,7 @@ public partial class OtherHeroMessageScreen : MonoBehaviour
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1201()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11005, ColorTag.Tone1));
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1202()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().FightMagicDefense().GetCurrentValue().ToString(), ColorTag.Tone7));
         attributeContentTrans.FindChild(EncodedStringCache.GetString1203()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11004, ColorTag.Tone1));
-		attributeContentTrans.FindChild(EncodedStringCache.GetString1204()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().FightPhysiczalviNiase().GetCurrentValue().ToString(), ColorTag.Tone7));
+		attributeContentTrans.FindChild(EncodedStringCache.GetString1204()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().FightPhysicalDefense().GetCurrentValue().ToString(), ColorTag.Tone7));
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1205()).GetComponent<UISpriteNumberGroup>().Text = mSoldier.Power().ToString();
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1206()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(13485, ColorTag.Tone27));
 		attributeContentTrans.FindChild(EncodedStringCache.GetString1207()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldierUnlockConfig != null ? mSoldierUnlockConfig.iAptitude.ToString() : string.Empty, ColorTag.Tone1));

@@ -63,7 +63,7 @@ public class QMHeroConfigManager : GenuineBaseConfManager<GameConfig.QMHeroAttri
             sb.Append(config.GrowHp) ;
             sb.Append(config.GrowLuckyRate) ;
             sb.Append(config.GrowMagicDefense) ;
-            sb.Append(config.GrowPhysiczalviNiase) ;
+            sb.Append(config.GrowPhysicalDefense) ;
             sb.Append(config.HitRate) ;
             sb.Append(config.HP) ;
             sb.Append(config.Level) ;
@@ -72,7 +72,7 @@ public class QMHeroConfigManager : GenuineBaseConfManager<GameConfig.QMHeroAttri
             sb.Append(config.LuckyRate) ;
             sb.Append(config.MagicDefense) ;
             sb.Append(config.MoveSpeed) ;
-            sb.Append(config.PhysiczalviNiase) ;
+            sb.Append(config.PhysicalDefense) ;
             sb.Append(config.TopFloatFactor) ;
         }
         // string.GetHashCode is not guaranteed stable across runtimes or platforms, so this sign
@@ -167,7 +167,7 @@ public class QMHeroConfigManager : GenuineBaseConfManager<GameConfig.QMHeroAttri
                     increment_number += config.GrowMagicDefense * (train_level - 1);
                     break;
                 case SOLDIER_ATTRIBUTE_TYPE.PHYSICAL_DEFENSE:
-                    increment_number += config.GrowPhysiczalviNiase * (train_level - 1);
+                    increment_number += config.GrowPhysicalDefense * (train_level - 1);
                     break;
                 // CRIT_RATE reads GrowLuckyRate.
                 case SOLDIER_ATTRIBUTE_TYPE.CRIT_RATE:
@@ -227,7 +227,7 @@ public class QMHeroConfigManager : GenuineBaseConfManager<GameConfig.QMHeroAttri
                         increment_number += config.GrowMagicDefense * (degreeConfig.fMagic_deffence_multiplier);
                         break;
                     case SOLDIER_ATTRIBUTE_TYPE.PHYSICAL_DEFENSE:
-                        increment_number += config.GrowPhysiczalviNiase * (degreeConfig.fPhy_deffence_multiplier);
+                        increment_number += config.GrowPhysicalDefense * (degreeConfig.fPhy_deffence_multiplier);
                         break;
                 }
             }

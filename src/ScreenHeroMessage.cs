@@ -665,7 +665,7 @@ public partial class ScreenHeroMessage : MonoBehaviour
         Transform mAttributeTran = mContentTran.FindChild(EncodedStringCache.GetString1196());
         mAttributeTran.FindChild("Title_Atk").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(11001, ColorTag.DefaultNoticeText));
         mAttributeTran.FindChild("Atk").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().Attack().Value().ToString(), ColorTag.Tone7));
-        mAttributeTran.FindChild("Def").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().FightPhysiczalviNiase().ToString(), ColorTag.Tone7));
+        mAttributeTran.FindChild("Def").GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(mSoldier.SoldierAttribute().FightPhysicalDefense().ToString(), ColorTag.Tone7));
 
         if (mSoldier.SoldierAttribute().OutputType() == SOLDIER_OUTPUT_TYPE.MAX_ATTACK)
         {

@@ -1054,11 +1054,11 @@ public abstract class SkillBehaviour : MonoBehaviour
                                 summoner.GetSoldierAttribute().FightAttack().GetValue()
                                 * attribute_inhert_rate));
 
-                        summon_soldier_attribute.FightPhysiczalviNiase(summon_soldier_attribute.FightPhysiczalviNiase() +
+                        summon_soldier_attribute.FightPhysicalDefense(summon_soldier_attribute.FightPhysicalDefense() +
                             new ModifierBase.Source(
                                 ATTRIBUTE_SOURCE_TYPE.ATTRIBUTE_SOURCE_TYPE_SUMMONER,
                                 skill_id.ToString(),
-                                summoner.GetSoldierAttribute().FightPhysiczalviNiase().GetValue()
+                                summoner.GetSoldierAttribute().FightPhysicalDefense().GetValue()
                                 * attribute_inhert_rate));
 
                         summon_soldier_attribute.FightMagicDefense(summon_soldier_attribute.FightMagicDefense() +

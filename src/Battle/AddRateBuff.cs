@@ -5,7 +5,7 @@ using Display;
 namespace Battle
 {
     /// <summary>
-    /// Adds the integer param to FightPhysiczalviNiase once and subtracts it on removal.
+    /// Adds the integer param to FightPhysicalDefense once and subtracts it on removal.
     /// </summary>
     public class AddRateBuff : global::IntroBehaviours.Buff
     {
@@ -63,7 +63,7 @@ namespace Battle
                     if (!IsEffectPlaying())
                     {
                         SetEffectPlaying(true);
-                        targetSoldierAttribute.FightPhysiczalviNiase(targetSoldierAttribute.FightPhysiczalviNiase() + m_complex_num_source);
+                        targetSoldierAttribute.FightPhysicalDefense(targetSoldierAttribute.FightPhysicalDefense() + m_complex_num_source);
                     }
                 }
                 else
@@ -96,7 +96,7 @@ namespace Battle
                     // Clearing the flag first means a second Stop call cannot subtract the bonus
                     // again.
                     SetEffectPlaying(false);
-                    targetSoldierAttribute.FightPhysiczalviNiase(targetSoldierAttribute.FightPhysiczalviNiase() - m_complex_num_source);
+                    targetSoldierAttribute.FightPhysicalDefense(targetSoldierAttribute.FightPhysicalDefense() - m_complex_num_source);
                 }
             }
         }

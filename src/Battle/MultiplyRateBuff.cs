@@ -5,7 +5,7 @@ using Display;
 namespace Battle
 {
     /// <summary>
-    /// Multiplies the target's FightPhysiczalviNiase by 1 + param/100 once and divides it back out
+    /// Multiplies the target's FightPhysicalDefense by 1 + param/100 once and divides it back out
     /// on removal.
     /// </summary>
     public class MultiplyRateBuff : global::IntroBehaviours.Buff
@@ -64,7 +64,7 @@ namespace Battle
                     if (!IsEffectPlaying())
                     {
                         SetEffectPlaying(true);
-                        targetSoldierAttribute.FightPhysiczalviNiase(targetSoldierAttribute.FightPhysiczalviNiase() * m_complex_num_source);
+                        targetSoldierAttribute.FightPhysicalDefense(targetSoldierAttribute.FightPhysicalDefense() * m_complex_num_source);
                     }
                 }
                 else
@@ -94,7 +94,7 @@ namespace Battle
             {
                 if (targetSoldierAttribute != null)
                 {
-                    targetSoldierAttribute.FightPhysiczalviNiase(targetSoldierAttribute.FightPhysiczalviNiase() / m_complex_num_source);
+                    targetSoldierAttribute.FightPhysicalDefense(targetSoldierAttribute.FightPhysicalDefense() / m_complex_num_source);
                 }
             }
         }

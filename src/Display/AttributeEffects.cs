@@ -42,12 +42,12 @@ namespace Display {
 
         public static void Apply(global::Buffs.NormalEquipment equipment, FightSoldier soldier, object value) {
             int amount = ((TupleClass<int>)value).Value1;
-            soldier.FightPhysiczalviNiase(soldier.FightPhysiczalviNiase() + new global::Battle2.ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.EQUIPMENT, ((global::Traps.ItemBase)equipment).SlotId().ToString(), amount));
+            soldier.FightPhysicalDefense(soldier.FightPhysicalDefense() + new global::Battle2.ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.EQUIPMENT, ((global::Traps.ItemBase)equipment).SlotId().ToString(), amount));
         }
 
         public static void Apply(SuitConfig suitConfig, FightSoldier soldier, object value) {
             int amount = ((TupleClass<int>)value).Value1;
-            soldier.FightPhysiczalviNiase(soldier.FightPhysiczalviNiase() + new global::Battle2.ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.SUIT, suitConfig.SuitId.ToString(), amount));
+            soldier.FightPhysicalDefense(soldier.FightPhysicalDefense() + new global::Battle2.ModifierBase.Source(ATTRIBUTE_SOURCE_TYPE.SUIT, suitConfig.SuitId.ToString(), amount));
         }
     }
     public class SpeedEffects {

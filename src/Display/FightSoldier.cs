@@ -488,8 +488,8 @@ namespace Display
             m_fight_move_speed = new FloatModifier((float)m_fight_role_config.MoveSpeed);
             m_base_search_range = m_fight_role_config.SearchRange;
             m_fight_search_range = m_fight_role_config.SearchRange;
-            m_base_physical_defense = new IntModifier(m_fight_role_config.PhysiczalviNiase);
-            m_fight_physical_defense = new IntModifier(m_fight_role_config.PhysiczalviNiase);
+            m_base_physical_defense = new IntModifier(m_fight_role_config.PhysicalDefense);
+            m_fight_physical_defense = new IntModifier(m_fight_role_config.PhysicalDefense);
             m_base_magic_defense = new IntModifier(m_fight_role_config.MagicDefense);
             m_fight_magic_defense = new IntModifier(m_fight_role_config.MagicDefense);
             m_base_bottom_output_factor = m_fight_role_config.BottomFloatFactor;
@@ -1880,12 +1880,12 @@ namespace Display
 			m_max_hp = value;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public IntModifier FightPhysiczalviNiase()
+		public IntModifier FightPhysicalDefense()
 		{
 			return m_fight_physical_defense;
 		}
 		[System.Runtime.CompilerServices.SpecialName]
-		public void FightPhysiczalviNiase(IntModifier value)
+		public void FightPhysicalDefense(IntModifier value)
 		{
 			m_fight_physical_defense = value;
 		}
@@ -1927,7 +1927,7 @@ namespace Display
 
 		public IntModifier Attack() { return FightAttack(); }
 
-		public IntModifier Defense() { return FightPhysiczalviNiase(); }
+		public IntModifier Defense() { return FightPhysicalDefense(); }
 
 		public IntModifier Magic() { return FightMagicDefense(); }
 
@@ -1935,9 +1935,9 @@ namespace Display
 
 		public IntModifier Output() { return FightAttack(); }
 
-		public IntModifier PhysiczalviNiase() { return FightPhysiczalviNiase(); }
+		public IntModifier PhysicalDefense() { return FightPhysicalDefense(); }
 
-		public int GetPhysiczalviNiase() { return FightPhysiczalviNiase(); }
+		public int GetPhysicalDefense() { return FightPhysicalDefense(); }
 
 		public IntModifier MagicDefense() { return FightMagicDefense(); }
 
@@ -1959,13 +1959,13 @@ namespace Display
 
 		public IntModifier GetTotalPhysicsAttack() { return FightAttack(); }
 
-		public IntModifier GetTotalPhysicsDefend() { return FightPhysiczalviNiase(); }
+		public IntModifier GetTotalPhysicsDefend() { return FightPhysicalDefense(); }
 
 		public IntModifier GetTotalMagicDefend() { return FightMagicDefense(); }
 
 		public IntModifier GetTotalHeath() { return MaxHp(); }
 
-		public IntModifier GetTotalPhysicsRescRegain() { return FightPhysiczalviNiase(); }
+		public IntModifier GetTotalPhysicsRescRegain() { return FightPhysicalDefense(); }
 
 		public IntModifier GetTotalMaigcRescRegain() { return FightMagicDefense(); }
 
@@ -2951,7 +2951,7 @@ namespace Display
                     }
                     else if (this.OutputType() == SOLDIER_OUTPUT_TYPE.TWO)
                     {
-                        defenseValue = target.FightPhysiczalviNiase().GetCurrentValue();
+                        defenseValue = target.FightPhysicalDefense().GetCurrentValue();
                     }
 
                     float outputFactor = this.RandomOutputFactor();

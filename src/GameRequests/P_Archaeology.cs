@@ -127,7 +127,7 @@ namespace GameRequests
                 attackAttribute.iAttack = attacker.FightAttack().GetValue();
                 attackAttribute.iBlood = attacker.MaxHp().GetValue();
                 attackAttribute.iMagicDefence = attacker.FightMagicDefense().GetValue();
-                attackAttribute.iPhysicsDefence = attacker.FightPhysiczalviNiase().GetValue();
+                attackAttribute.iPhysicsDefence = attacker.FightPhysicalDefense().GetValue();
                 verify.stAttackAttribute = attackAttribute;
                 GameProtocol.Attribute targetAttribute = new GameProtocol.Attribute();
                 targetAttribute.iIdx = FightSoldier.IsMonsterSoldier(target) ? 0 : target.UserSoldierId();
@@ -135,7 +135,7 @@ namespace GameRequests
                 targetAttribute.iAttack = target.FightAttack().GetValue();
                 targetAttribute.iBlood = target.MaxHp().GetValue();
                 targetAttribute.iMagicDefence = target.FightMagicDefense().GetValue();
-                targetAttribute.iPhysicsDefence = target.FightPhysiczalviNiase().GetValue();
+                targetAttribute.iPhysicsDefence = target.FightPhysicalDefense().GetValue();
                 verify.stBeAttackAttribute = targetAttribute;
                 notify.stList.Add(verify);
                 MessageSender.SendMessage(msg, Level.High);

@@ -475,7 +475,7 @@ namespace IntroBehaviours
 									int maxBlood = inatcivityInfo.iBlood;
 									if ( blood > 0 ) {
 										sBehav.ForceChangeSoldierAttribute ( soldierAttr.SoldierLevel(), maxBlood, blood, 
-											soldierAttr.FightAttack().GetCurrentValue(), soldierAttr.FightPhysiczalviNiase().GetCurrentValue(), soldierAttr.FightMagicDefense().GetCurrentValue() );
+											soldierAttr.FightAttack().GetCurrentValue(), soldierAttr.FightPhysicalDefense().GetCurrentValue(), soldierAttr.FightMagicDefense().GetCurrentValue() );
 
 									}
 									else {

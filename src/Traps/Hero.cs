@@ -605,7 +605,7 @@ namespace Traps
             {
                 List<PicTextItem> list = new List<PicTextItem>();
 
-                diff = target.SoldierAttribute().FightPhysiczalviNiase().Value() - current.SoldierAttribute().FightPhysiczalviNiase().Value();
+                diff = target.SoldierAttribute().FightPhysicalDefense().Value() - current.SoldierAttribute().FightPhysicalDefense().Value();
 
                 if (diff != 0)
                 {

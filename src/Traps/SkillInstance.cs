@@ -1998,7 +1998,7 @@ namespace Traps
                             case SKILL_PVP_CONDITION_TYPE.MAX_PHYSIC_DEF_SOLDIER:
                                 targetSoldier = GetHaveThisMaxOrMinEnemySoldier(party_type, (BaseSoldierBehaviour tSoldier, BaseSoldierBehaviour soldier) =>
                                 {
-                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightPhysiczalviNiase().GetCurrentValue() < soldier.GetSoldierAttribute().FightPhysiczalviNiase().GetCurrentValue())
+                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightPhysicalDefense().GetCurrentValue() < soldier.GetSoldierAttribute().FightPhysicalDefense().GetCurrentValue())
                                     {
                                         return true;
                                     }
@@ -2013,7 +2013,7 @@ namespace Traps
                             case SKILL_PVP_CONDITION_TYPE.MIN_PHYSIC_DEF_SOLDIER:
                                 targetSoldier = GetHaveThisMaxOrMinEnemySoldier(party_type, (BaseSoldierBehaviour tSoldier, BaseSoldierBehaviour soldier) =>
                                 {
-                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightPhysiczalviNiase().GetCurrentValue() > soldier.GetSoldierAttribute().FightPhysiczalviNiase().GetCurrentValue())
+                                    if (tSoldier == null || tSoldier.GetSoldierAttribute().FightPhysicalDefense().GetCurrentValue() > soldier.GetSoldierAttribute().FightPhysicalDefense().GetCurrentValue())
                                     {
                                         return true;
                                     }

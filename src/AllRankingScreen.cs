@@ -438,7 +438,7 @@ public class AllRankingScreen : BaseUI
                     return;
                 }
                 FreshMasterFightListRequest.Send(FIGHT_MASTER_REFRESH_TYPE.REFRESH_SELF);
-                SimpleRequest1666.Send();
+                MasterTenListRequest.Send();
 
                 IsFirstFightMaster = false;
                 SetTagLabelTrueOrFalse();

@@ -118,7 +118,7 @@ public class ArenaStoreScreen : PopScreenInArena
 
     void RefreshBtnClick(GameObject go)
     {
-        SimpleRequest1778.Send();
+        FreshPvpStoreRequest.Send();
     }
 
     void OnRecGoodsInfosMsg(int result, object res)

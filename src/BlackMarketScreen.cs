@@ -331,7 +331,7 @@ public class BlackMarketScreen:PopRegisteredInScreenType
             {
                 // The goods list is redrawn only when the refresh response arrives, in
                 // OnRecRefreshGoodsMsg.
-                SimpleRequest1794.Send();
+                UpdateBlackMarketRequest.Send();
             }
             else
             {

@@ -122,7 +122,7 @@ public class ConquestTowerRewardPanel : MonoBehaviour
                 AnalyticsManager.Instance().SetDiamondSource(ClaimKind.ConquestTowerReward, string.Empty);
                 AnalyticsManager.Instance().SetGoldSource(ChatEventKey.ConquestTowerReward, string.Empty);
                 AnalyticsManager.Instance().SetItemSource(ClaimStateKind.ConquestTowerReward, string.Empty);
-                SimpleRequest1638.Send();
+                GetTowerAwardRequest.Send();
             }
             else
             {

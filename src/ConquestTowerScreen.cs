@@ -99,7 +99,7 @@ public class ConquestTowerScreen : BaseUI
         // load. Otherwise the load starts at once from local data.
         if (!ConquestTower.Instance.IsFinished)
         {
-            SimpleRequest1612.Send();//发请求，若有数据则返回
+            EnterConquestTowerRequest.Send();//发请求，若有数据则返回
         }
         else
         {
@@ -112,7 +112,7 @@ public class ConquestTowerScreen : BaseUI
     {
         if (!ConquestTower.Instance.IsFinished)
         {
-            SimpleRequest1612.Send();//发请求，若有数据则返回
+            EnterConquestTowerRequest.Send();//发请求，若有数据则返回
         }
         else
         {
@@ -702,7 +702,7 @@ public class ConquestTowerScreen : BaseUI
         // at least one cleared floor above the current one and a bag that is not full.
         if (mIsMopUp)
         {
-            SimpleRequest1618.Send();
+            CancelSweepRequest.Send();
         }
         else//开始扫荡
         {

@@ -41,7 +41,7 @@ public class ConquestTowerStartMopUpPanel : MonoBehaviour
         // so it cannot be confirmed twice.
         gameObject.SetActive(false);
         GameContext.GetInstance().SetCurrentInstanceId(0);
-        SimpleRequest1616.Send();
+        SweepConquestTowerRequest.Send();
     }
 
     private void OnCloseClick(GameObject go)

@@ -49,7 +49,7 @@ public class FightMasterOrderScreen : PopRegisteredInScreenType
     {
         base.LogicOnEnable();
         HandlerRegistry.GetInstance().AddProtocolCallback(GameProtocol.ProtocolMsgID.ZONE_DEFEATMASTERFIGHTLIST_RESULT, OnRecOrderMsg);
-        SimpleRequest1666.Send();
+        MasterTenListRequest.Send();
         EndLogic();
     }
 

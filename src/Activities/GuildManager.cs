@@ -658,22 +658,22 @@ namespace Activities
 
 		public void SendGuildRequestI()
 		{
-			SimpleRequest1700.Send();
+			GuildListRequest.Send();
 		}
 
 		public void SendGuildRequestK()
 		{
-			SimpleRequest1730.Send();
+			FetchGuildRequest.Send();
 		}
 
 		public void SendGuildRequestT()
 		{
-			SimpleRequest1741.Send();
+			GuildMemberListRequest.Send();
 		}
 
 		public void SendGuildRequestU()
 		{
-			SimpleRequest1745.Send();
+			WorshipInfoRequest.Send();
 		}
 
 		public void SendGuildRequestL(string guildName)
@@ -703,7 +703,7 @@ namespace Activities
 
 		public void SendGuildRequestT2()
 		{
-			SimpleRequest1739.Send();
+			GuildApplyListRequest.Send();
 		}
 
 		public void SendGuildRequestS(int guildId)
@@ -728,7 +728,7 @@ namespace Activities
 
 		public void SendGuildRequestQ(int firstValue, int secondValue)
 		{
-			SimpleRequest1720.Send(firstValue, secondValue);
+			QuitGuildRequest.Send(firstValue, secondValue);
 		}
 
 		public void SendGuildRequestR(int roleId, int guildId)
@@ -743,17 +743,17 @@ namespace Activities
 
 		public void SendGuildRequestS2()
 		{
-			SimpleRequest1724.Send();
+			GetGuildWorshipRequest.Send();
 		}
 
 		public void SendGuildRequestU2()
 		{
-			SimpleRequest1743.Send();
+			GuildApplyPlayerListRequest.Send();
 		}
 
 		public void SendGuildRequestV()
 		{
-			SimpleRequest1747.Send();
+			DismissGuildRequest.Send();
 		}
 
 		public void SendGuildRequestV2(int flagId)

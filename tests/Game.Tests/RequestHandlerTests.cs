@@ -201,7 +201,7 @@ public class RequestHandlerTests : IDisposable
 
         // The numbered bare request is the arena store refresh, whose answer the store handler takes: it sets the
         // store's refresh count.
-        SimpleRequest1778.Send();
+        FreshPvpStoreRequest.Send();
         Assert.Equal(ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_REQUEST, NextSent().m_stMsgHead.m_uiMsgID);
         ScreensTests.SelfPlayer();
         Dispatch(Answer(ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_RESPONSE, b => b.m_stZone_PVPStore_Fresh_Response = new Zone_PVPStore_Fresh_Response { iFreshCount = 6 }));

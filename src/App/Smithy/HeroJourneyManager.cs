@@ -237,7 +237,7 @@ namespace App.Smithy
 
         public void RequestReward()
         {
-            Request1879.Send();
+            AnabasisSweepRequest.Send();
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using Display;
 
 namespace ZoneRequests{
 //获取所有邮件
-public class SimpleRequest1700 : MessageSender
+public class GuildListRequest : MessageSender
 {
 	public static void Send()
 	{

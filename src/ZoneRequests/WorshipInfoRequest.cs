@@ -3,7 +3,7 @@ using GameProtocol.CS;
 using Display;
 
 namespace ZoneRequests{
-public class SimpleRequest1745 : MessageSender
+public class WorshipInfoRequest : MessageSender
 {
 	public static void Send()
 	{

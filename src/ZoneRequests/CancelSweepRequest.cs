@@ -3,7 +3,7 @@ using GameProtocol.CS;
 using Display;
 
 namespace ZoneRequests{
-public class SimpleRequest1618 : MessageSender
+public class CancelSweepRequest : MessageSender
 {
 	public static void Send()
 	{

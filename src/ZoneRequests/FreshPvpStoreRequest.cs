@@ -3,7 +3,7 @@ using GameProtocol.CS;
 using Display;
 
 namespace ZoneRequests{
-public class SimpleRequest1778 : MessageSender
+public class FreshPvpStoreRequest : MessageSender
 {
 	public static void Send()
 	{

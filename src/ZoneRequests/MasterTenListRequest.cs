@@ -3,7 +3,7 @@ using GameProtocol.CS;
 using Display;
 
 namespace ZoneRequests{
-public class SimpleRequest1666 : MessageSender
+public class MasterTenListRequest : MessageSender
 {
 	public static void Send()
 	{

@@ -5,7 +5,7 @@ using Display;
 
 namespace ZoneRequests{
 	// 领取公会奖励
-public class SimpleRequest1724:MessageSender
+public class GetGuildWorshipRequest:MessageSender
 {
 	public static void Send(  )
 	{

@@ -4,7 +4,7 @@ using Display;
 
 namespace ZoneRequests{
 //请求模拟战斗情况
-public class SimpleRequest1612 : MessageSender
+public class EnterConquestTowerRequest : MessageSender
 {
 	public static void Send()
 	{

@@ -4,7 +4,7 @@ using Display;
 
 
 namespace ZoneRequests{
-public class SimpleRequest1616 : MessageSender
+public class SweepConquestTowerRequest : MessageSender
 {
 	public static void Send()
 	{

@@ -3,7 +3,7 @@ using GameProtocol.CS;
 using Display;
 
 namespace ZoneRequests{
-public class SimpleRequest1794 : MessageSender
+public class UpdateBlackMarketRequest : MessageSender
 {
 	public static void Send()
 	{

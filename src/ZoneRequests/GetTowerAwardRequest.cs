@@ -5,7 +5,7 @@ using Display;
 
 namespace ZoneRequests{
 	// 请求服务器状态
-	public class SimpleRequest1638 : MessageSender
+	public class GetTowerAwardRequest : MessageSender
 	{
         public static void Send()
         {

@@ -3,7 +3,7 @@ using GameProtocol.CS;
 using Display;
 
 namespace ZoneRequests{
-public class SimpleRequest1747 : MessageSender
+public class DismissGuildRequest : MessageSender
 {
 	public static void Send()
 	{

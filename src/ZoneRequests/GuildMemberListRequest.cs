@@ -3,7 +3,7 @@ using GameProtocol.CS;
 using Display;
 
 namespace ZoneRequests{
-public class SimpleRequest1741 : MessageSender
+public class GuildMemberListRequest : MessageSender
 {
 	public static void Send()
 	{

@@ -3,7 +3,7 @@ using GameProtocol.CS;
 using Display;
 
 namespace ZoneRequests{
-public class SimpleRequest1743 : MessageSender
+public class GuildApplyPlayerListRequest : MessageSender
 {
 	public static void Send()
 	{

@@ -3,7 +3,7 @@ using GameProtocol.CS;
 using Display;
 
 namespace ZoneRequests{
-public class SimpleRequest1730 : MessageSender
+public class FetchGuildRequest : MessageSender
 {
 	public static void Send()
 	{

@@ -7,9 +7,9 @@ using Display;
 namespace GameRequests
 {
     /// <summary>
-    /// Sends the empty request 1879 and expects reply 1880.
+    /// Sends the empty anabasis sweep request and expects its reply.
     /// </summary>
-    public class Request1879 : MessageSender
+    public class AnabasisSweepRequest : MessageSender
     {
         public static void Send()
         {

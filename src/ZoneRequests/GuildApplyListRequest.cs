@@ -3,7 +3,7 @@ using GameProtocol.CS;
 using Display;
 
 namespace ZoneRequests{
-public class SimpleRequest1739 : MessageSender
+public class GuildApplyListRequest : MessageSender
 {
 	public static void Send()
 	{

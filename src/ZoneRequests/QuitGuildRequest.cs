@@ -3,7 +3,7 @@ using GameProtocol.CS;
 using Display;
 
 namespace ZoneRequests{
-public class SimpleRequest1720 : MessageSender
+public class QuitGuildRequest : MessageSender
 {
 	public static void Send(int iParam1, int iParam2)
 	{

@@ -242,7 +242,7 @@ namespace Battle2
 
     public static GameContext Instance() => GameContext.m_instance;
 
-    // Callers reach the same instance as GetInstance() too.
+    // Callers reach the same instance under each of these names.
     public static GameContext GetInstance() => GameContext.m_instance;
 
     public static GameContext Get_Instance() => GameContext.m_instance;

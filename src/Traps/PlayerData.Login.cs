@@ -57,6 +57,5 @@ namespace Traps
         public QualifyingData GetShop() { return GetQualifyingData(); }
 
         public void SetHeroFormOrder(List<int> order) { m_hero_form_order = order; }
-
     }
 }

@@ -77,7 +77,7 @@ public class HeroBagScreensTests
         HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(id, fill));
     }
 
-    // The server's item notice (1359), through its handler.
+    // The server's item notice, through its handler.
     internal static void Items(int slot, ItemInfo info)
     {
         Player.GetBagManager().SetBag(QMBagType.PROP, 20, 0);

@@ -199,7 +199,7 @@ public class RequestHandlerTests : IDisposable
         Assert.Equal(345, fetch.m_stMsgBody.m_stZone_FetchQualifyingPly_Request.iRoleId);
         Assert.Equal(ProtocolMsgID.MSGID_ZONE_FETCHQUALIFYINGPLY_RESPONSE, AwaitedAnswer(ProtocolMsgID.MSGID_ZONE_FETCHQUALIFYINGPLY_REQUEST));
 
-        // The numbered bare request is the arena store refresh, whose answer the store handler takes: it sets the
+        // The bare arena store refresh request, whose answer the store handler takes: it sets the
         // store's refresh count.
         FreshPvpStoreRequest.Send();
         Assert.Equal(ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_REQUEST, NextSent().m_stMsgHead.m_uiMsgID);

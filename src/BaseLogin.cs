@@ -164,8 +164,8 @@ public class BaseLogin : MonoBehaviour
 
     protected virtual bool ConnectRoleServer()
     {
-        PlayerPrefsStore.SetRawString("IDS_I24_2103", GameContext.GetPlayerManager().GetUserPassword());
-        PlayerPrefsStore.SetRawString("IDS_I24_2103", GameContext.GetPlayerManager().GetUserNewPassword());
+        PlayerPrefsStore.SetRawString("IDS_I24_2103", Convert.ToBase64String(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(GameContext.GetPlayerManager().GetUserPassword() ?? string.Empty))));
+        PlayerPrefsStore.SetRawString("IDS_I24_2103", Convert.ToBase64String(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(GameContext.GetPlayerManager().GetUserNewPassword() ?? string.Empty))));
         bool isConnectSuccess = TcpConnectionManager.GetInstance().RequestConnect(Level.Medium, OnRoleServerConnected);
         if (isConnectSuccess == true)
         {

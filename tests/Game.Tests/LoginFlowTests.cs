@@ -120,6 +120,8 @@ public class LoginFlowTests : IDisposable
         Assert.Equal(1u, GameContext.GetInstance().GetUin());
         Assert.Equal(1u, GameContext.GetInstance().GetRoleId());
         Assert.True(GameContext.GetInstance().IsLoginSuccess());
+        // the password kept in the preferences at the role server's connect is not the typed one in plain text
+        Assert.NotEqual("secret", PlayerPrefs.GetString("IDS_I24_2103"));
     }
 
     [Fact]

@@ -38,7 +38,7 @@ namespace AndroidBridge
         public static void SendEventWithCode(int num)
         {
             mObj = mClass.GetStatic<AndroidJavaObject>(EncodedStringCache.GetString1());
-            mObj.Call(EncodedStringCache.GetString322(), new object[] { });
+            mObj.Call(EncodedStringCache.GetString322(), new object[] { num.ToString() });
         }
     }
 }

@@ -94,13 +94,6 @@ namespace Battle2
             {
                 ResourceManager.Instance().LoadResources(fileList, OnSharedScriptLoadFinish);
             }
-
-            // The init delegate runs right after the load is requested, which may be before the
-            // shared script has executed.
-            if (GetInitDelegate() != null)
-            {
-                GetInitDelegate()();
-            }
         }
 
         private void OnSharedScriptLoadFinish(List<string> names)
@@ -114,6 +107,13 @@ namespace Battle2
                 {
                     LoadScriptFile(filename);
                 }
+            }
+
+            // The init delegate runs once the shared script has executed; after a download that is
+            // also after the native functions are registered.
+            if (GetInitDelegate() != null)
+            {
+                GetInitDelegate()();
             }
 
             m_lua_init_top = GetLuaState().GetTop();

@@ -212,5 +212,33 @@ namespace Game.Tests
                 EngineHost.Frames(1);
             }
         }
+
+        [Fact]
+        public void LuaRuntime_InitDelegate_RunsWhenTheSharedScriptLoadEnds_WithTheNativeFunctionsRegistered()
+        {
+            LuaRuntime runtime = LuaRuntime.GetInstance();
+            bool? natives = null;
+            runtime.SetInitDelegate(() =>
+            {
+                ILuaState lua = runtime.GetLuaState();
+                lua.L_LoadBytes(Encoding.ASCII.GetBytes("return UtilityLuaWrapper ~= nil"), "probe");
+                lua.PCall(0, 1, 0);
+                natives = lua.ToBoolean(-1);
+                lua.Pop(1);
+            });
+            try
+            {
+                // The shared script is fetched, not taken from the pool (an earlier failed fetch is forgotten, as when a
+                // scene load clears the resources), so its load ends after Initialize has returned.
+                ResourceLoadBehaviour.Instance.ClearErrorAsset();
+                runtime.Initialize();
+                EngineHost.Frames(5);
+                Assert.True(natives);
+            }
+            finally
+            {
+                runtime.SetInitDelegate(null);
+            }
+        }
     }
 }

@@ -121,9 +121,8 @@ namespace IntroBehaviours
                     ResourceRequirement tmpRewardInfo = tmpItem.GetConditionList()[i];
                     ECONOMY_RESOURCE_TYPE resourceType = ConfigTypeConverter.ConvertResourceType(tmpRewardInfo.GetDropType());
                     TupleStruct<ECONOMY_RESOURCE_TYPE, int, int> pair = new TupleStruct<ECONOMY_RESOURCE_TYPE, int, int>(resourceType, tmpRewardInfo.GetDropId(), tmpRewardInfo.GetAmount());
-                    // The exchanged count is compared with the number of cost items, not with any
-                    // exchange limit.
-                    if (tmpItem.GetExchangedCount() >= tmpItem.GetConditionList().Count || CheckConvertCondition(pair) == false)
+                    // An entry whose exchanged count has reached its exchange limit is used up.
+                    if (tmpItem.GetExchangedCount() >= tmpItem.GetConditionParam() || CheckConvertCondition(pair) == false)
                     {
                         canConvert = false;
                         break;

@@ -227,4 +227,38 @@ public class HandlerStateTests
         Assert.Equal(1, Activities.MineTreasureManager.CurrentCrossGroup.GetCross(1).iState);
         Assert.Single(Dispatch(ProtocolMsgID.MSGID_ZONE_FINROBTREASURE_RESPONSE, b => b.m_stZone_FinRobTreasure_Response = new Zone_FinRobTreasure_Response { iFightResult = 1, iCrossid = 2 }));
     }
+
+    // An exchange entry (two coin costs, limit 5) stays available, and its red dot lit, until it
+    // has been exchanged as often as its limit allows.
+    [Fact]
+    public void AnExchangeEntryStaysAvailableUntilItsExchangeLimit()
+    {
+        LoadTables();
+        int now = GameUtility.GetServerTimestamp();
+        ACTIVITY_DATA exchange = new ACTIVITY_DATA { iBatchid = 9301, iActId = 1, iBatchType = (int)SQMActivityType.ACT_EXCHANGE, iStartTime = now - 60, iEndTime = now + 3600, stDetial = new ACTIVITY_DETIAL() };
+        exchange.stDetial.stReward.Add(new ACTIVITY_REWARD { iRewardId = 1, iConditonParam = 5, stRewardList = {
+            new ONE_REWARD_ITEM { iDropType = (int)enResourceType.EN_RESOURCE_COINS, iDropAmt = 10 },
+            new ONE_REWARD_ITEM { iDropType = (int)enResourceType.EN_RESOURCE_COINS, iDropAmt = 10 },
+            new ONE_REWARD_ITEM { iDropType = (int)enResourceType.EN_RESOURCE_DIAMOND, iDropAmt = 1 } } });
+        Dispatch(ProtocolMsgID.MSGID_ZONE_ACTIVITYLIST_RESPONSE, b => b.m_stZone_ActivityList_Response = new Zone_ActivityList_Response { stActivityList = { exchange } });
+        // the exchange dot, as a prefab holds it
+        UnityEngine.GameObject dotObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("exchange-dot"));
+        dotObject.SetActive(false);
+        dotObject.AddComponent<QMRedPointPop>().m_noticeType = App.Smithy.RedPointManager.NoticeType.TIME_LIMIT_CONVERT;
+        dotObject.SetActive(true);
+        UnityEngine.GameObject dot = dotObject.transform.FindChild(Strings.EncodedStringCache.GetRedPointName()).gameObject;
+
+        foreach ((int exchanged, bool lit) in new[] { (2, true), (5, false) })
+        {
+            Dispatch(ProtocolMsgID.MSGID_ZONE_ACTEXCHANGEINFO_NOTIFY, b => b.m_stZone_ActExchangeInfo_Notify = new Zone_ActExchangeInfo_Notify
+                { stExchangeInfo = new ACT_EXCHANGE_INFO { iBatchId = 9301, iExchangeId = 1, iExchangeAmt = exchanged } });
+            Dispatch(ProtocolMsgID.MSGID_ZONE_RESOURCECHANGE_NOTIFY, b => b.m_stZone_ResourceChange_Notify = new Zone_ResourceChange_Notify { iResType = (int)enResourceType.EN_RESOURCE_COINS, iNewResNum = 100 });
+            Assert.Equal(lit, dot.activeSelf);
+        }
+
+        UnityEngine.Object.DestroyImmediate(dotObject);
+        // the activity ended, as the server's notify removes it
+        exchange.iEndTime = now - 1;
+        Dispatch(ProtocolMsgID.MSGID_ZONE_ACTIVITY_NOTIFY, b => b.m_stZone_Activity_Notify = new Zone_Activity_Notify { stActivity = exchange });
+    }
 }

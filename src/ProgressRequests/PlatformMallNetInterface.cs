@@ -30,16 +30,16 @@ namespace ProgressRequests
     }
 
 	/// <summary>
-	/// Refreshes the PvP store even though the class name says exit.
+	/// Asks for the arena fight records even though the class name says exit.
 	/// </summary>
 	public class PvpExitRequest :MessageSender
     {
         /// <summary>
-        /// 刷新平台物品
+        /// 请求竞技场战斗记录
         /// </summary>
         public static void Send()
         {
-            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_REQUEST, ProtocolMsgID.MSGID_ZONE_FRESHPVPSTORE_RESPONSE);
+            ProtocolCSMsg msg = SendRequest(ProtocolMsgID.MSGID_ZONE_PVPHISTORY_REQUEST, ProtocolMsgID.MSGID_ZONE_PVPHISTORY_RESPONSE);
 
             SendMessage(msg, Level.High);
 

@@ -181,6 +181,22 @@ public class ArenaGuildActivityScreensTests : IDisposable
     }
 
     [Fact]
+    public void TheBattleRecordsAskForTheFightHistoryWhenFirstOpened()
+    {
+        // The scene's popup layers the records popup moves to and takes its camera from.
+        foreach (string name in new[] { "Escape_Menu", "Popup_Box" })
+        {
+            if (GameObject.Find(name) == null)
+            {
+                new GameObject(name);
+            }
+        }
+        QMModuleUnlockConfigManager.Configs[QMModuleType.QM_MODLUE_TYPE_ARENA] = new QMModuleOpenConfig { iIModuleNameType = (int)QMModuleType.QM_MODLUE_TYPE_ARENA };
+        Open<BattleRecordsScreen>(SCREEN_TYPE.SCREEN_PVPRECORD);
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_PVPHISTORY_REQUEST, Assert.Single(m_zone.Sent()).m_stMsgHead.m_uiMsgID);
+    }
+
+    [Fact]
     public void ConquestTowerAsksForTheTowerShowsItsFloorAndRefusesAResetOnTheGroundFloorWhileMopUpsRemain()
     {
         Traps.ConquestTower.Instance.IsFinished = false;

@@ -426,9 +426,9 @@ namespace GameProtocol
         BUY_DARE = EN_RESET_LAYER,
         FAST_FIGHT = EN_IMMED_SWEEP,
         RESET = EN_RESET_ALLTOWER,
-        RESET_FAST = EN_IMMED_SWEEP,
+        RESET_FAST = EN_RESET_LAYER,
         RESET_FORWARD = EN_RESET_ALLTOWER,
-        RESET_MAX = EN_RESET_LAYER,
+        RESET_MAX = EN_IMMED_SWEEP,
     }
 
     /// <summary>

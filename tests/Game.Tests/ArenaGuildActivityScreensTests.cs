@@ -52,6 +52,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
                 ConfigTableFile.Write(dir, "QMTailorConfig", new QMTailorConfig { iDailyTailorLimitCount = 3, iRefreshStuffCostAmount = 50 });
                 ConfigTableFile.Write(dir, "QMTailorGraphStuffConfig", new QMTailorGraphStuffConfig { iTailorLevel = 1, iDailyPaperCount = 5, iJewelryRewardCount = 5, iPaperRewardCount = 5, iStuffRewardCount = 5 });
                 ConfigTableFile.Write(dir, "QMConquestTowerSmallLevelConfig", new QMConquestTowerSmallLevelConfig { iLayerIndex = 50 });
+                ConfigTableFile.Write(dir, "QMConquestTowerConfig", new QMConquestTowerConfig { iEachLayerDareCount = 3, iMopUpTime = 30, iMopUpConsumeMoneyValue = 10 });
                 ConfigTableFile.Write(dir, "QMGuildConfig", new QMGuildConfig { iCreateCostCount = 300, iAddAuctionTimes = 20 });
                 ConfigTableFile.Write(dir, "QMQualifyingDivisionConfig", new QMQualifyingDivisionConfig { iScore = 3000, iDivisionNameId = 3 },
                     new QMQualifyingDivisionConfig { iScore = 0, iDivisionNameId = 1 }, new QMQualifyingDivisionConfig { iScore = 1500, iDivisionNameId = 2 });
@@ -218,5 +219,35 @@ public class ArenaGuildActivityScreensTests : IDisposable
         Click(screen, EncodedStringCache.GetString3520());
         Assert.Contains(LocalizedText2.GetTextById(202072), ScreensTests.LastNotice().GetContent().GetText());
         Assert.Empty(m_zone.Sent());
+    }
+
+    [Fact]
+    public void TheMopUpPromptPaysToFinishTheMopUpAndItsAnswerPutsTheTowerOnTheHighestFloor()
+    {
+        Traps.ConquestTower.Instance.IsFinished = false;
+        ConquestTowerScreen screen = Open<ConquestTowerScreen>(SCREEN_TYPE.SCREEN_TYPE_COLOSSUS);
+        m_zone.Sent(); // the tower's enter request
+        // The prefab's part: the mop-up prompt the finish button opens.
+        GameObject prompt = screen.transform.FindChild(EncodedStringCache.GetString3527()).gameObject;
+        prompt.SetActive(false);
+        prompt.AddComponent<ConquestTowerMopUpPanel>();
+
+        // A mop-up just started on floor 4 of the highest 10: finishing it costs 6 floors at 10.
+        Traps.ConquestTower tower = Traps.ConquestTower.Instance;
+        tower.CurrentLayer = 4;
+        tower.HighestLayer = 10;
+        tower.MopUpStartTime = GameUtility.GetServerTimestamp();
+        GameContext.GetInstance().GetPlayerData().SetGold(60);
+        Click(screen, EncodedStringCache.GetString3521());
+        Click(prompt.GetComponent<ConquestTowerMopUpPanel>(), EncodedStringCache.AffirmButtonNode());
+        ProtocolCSMsg sent = Assert.Single(m_zone.Sent());
+        Assert.Equal(ProtocolMsgID.MSGID_ZONE_CONQTOWERRESET_REQUEST, sent.m_stMsgHead.m_uiMsgID);
+        Assert.Equal((int)eReset.EN_IMMED_SWEEP, sent.m_stMsgBody.m_stZone_ConqTowerReset_Request.iType);
+
+        // The answer echoes the reset type, as the server does.
+        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_CONQTOWERRESET_RESPONSE,
+            body => body.m_stZone_ConqTowerReset_Response = new Zone_ConqTowerReset_Response { iType = sent.m_stMsgBody.m_stZone_ConqTowerReset_Request.iType }));
+        Assert.Equal(10, tower.CurrentLayer);
+        Assert.Equal(0, tower.MopUpStartTime);
     }
 }

@@ -40,7 +40,7 @@ namespace Activities
 
         public bool IsTriggerGuide() { return IsGuiding(); }
 
-        public bool IsInitialized() { return IsGameStarted(); }
+        public bool IsInitialized() { return IsGuiding(); }
 
         public void HandleScreen(SCREEN_TYPE type) { ExecuteEvent(type); }
 

@@ -52,6 +52,9 @@ public class ArenaGuildActivityScreensTests : IDisposable
                 ConfigTableFile.Write(dir, "QMTailorConfig", new QMTailorConfig { iDailyTailorLimitCount = 3, iRefreshStuffCostAmount = 50 });
                 ConfigTableFile.Write(dir, "QMTailorGraphStuffConfig", new QMTailorGraphStuffConfig { iTailorLevel = 1, iDailyPaperCount = 5, iJewelryRewardCount = 5, iPaperRewardCount = 5, iStuffRewardCount = 5 });
                 ConfigTableFile.Write(dir, "QMConquestTowerSmallLevelConfig", new QMConquestTowerSmallLevelConfig { iLayerIndex = 50 });
+                ConfigTableFile.Write(dir, "QMArenaStoreRefreshConfig", new QMArenaStoreRefreshConfig());
+                ConfigTableFile.Write(dir, "QMVipConfig", new QMVipConfig());
+                ConfigTableFile.Write(dir, "QMProfileIconConfig", new QMProfileIconConfig { iIconID = 1 });
                 ConfigTableFile.Write(dir, "QMConquestTowerConfig", new QMConquestTowerConfig { iEachLayerDareCount = 3, iMopUpTime = 30, iMopUpConsumeMoneyValue = 10 });
                 ConfigTableFile.Write(dir, "QMGuildConfig", new QMGuildConfig { iCreateCostCount = 300, iAddAuctionTimes = 20 });
                 ConfigTableFile.Write(dir, "QMQualifyingDivisionConfig", new QMQualifyingDivisionConfig { iScore = 3000, iDivisionNameId = 3 },
@@ -179,6 +182,31 @@ public class ArenaGuildActivityScreensTests : IDisposable
         Click(screen, HerosJourney.BOTTOM_PART_NAME + "/" + HerosJourney.RESTART_BTN_NAME);
         Assert.Equal(LocalizedText2.GetTextById(17619), ScreensTests.LastNotice().GetContent().GetText());
         Assert.Empty(m_zone.Sent());
+    }
+
+    [Fact]
+    public void TheArenaListScrollsToThePlayersOwnEntryOnceTheGameHasStarted()
+    {
+        Activities.FeatureSwitches.GetInstance().EndLogin(); // as the main scene's start marks it
+        GameContext.GetInstance().GetPlayerData().SetTeamTalentIndex(0); // as the login answer gives
+        QMModuleUnlockConfigManager.Configs[QMModuleType.QM_MODLUE_TYPE_ARENA] = new QMModuleOpenConfig { iIModuleNameType = (int)QMModuleType.QM_MODLUE_TYPE_ARENA };
+        ArenaScreen screen = Open<ArenaScreen>(SCREEN_TYPE.ARENASCREEN);
+        Assert.Contains(ProtocolMsgID.MSGID_ZONE_FRESHFIGHTLIST_REQUEST, m_zone.SentIds());
+
+        // Five players around the own entry, which is the last of them (order 5).
+        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_FRESHFIGHTLIST_RESPONSE, body =>
+        {
+            body.m_stZone_FreshFightList_Response = new Zone_FreshFightList_Response();
+            for (int order = 1; order <= 5; order++)
+            {
+                body.m_stZone_FreshFightList_Response.stInfo.Add(new FightInfo { iIndex = order, iRoleID = order == 5 ? (int)GameContext.Instance().RoleInfo.GetRoleId() : 900 + order });
+            }
+        }));
+        EngineHost.Advance(0.2f);
+        // The camera has left the row's start (the left limit: the table's x plus half the view's width).
+        Transform camera = screen.m_playerList.transform.FindChild("CameraForArenaPlayerList");
+        float leftLimit = screen.m_playerList.m_table.position.x + camera.GetComponent<Camera>().orthographicSize * Screen.width / Screen.height;
+        Assert.True(camera.position.x > leftLimit + 0.01f, camera.position.x + " <= " + leftLimit);
     }
 
     [Fact]

@@ -103,9 +103,7 @@ namespace Battle
             {
                 if (targetSoldierAttribute != null)
                 {
-                    targetSoldierAttribute.MaxHp(targetSoldierAttribute.MaxHp() - m_complex_num_source);
-
-                    // Keeps current HP from staying above the reduced maximum.
+                    // Keeps current HP from staying above the maximum.
                     if (targetSoldierAttribute.CurrentHp() > targetSoldierAttribute.MaxHp().IntValue())
                     {
                         targetSoldierAttribute.CurrentHp(targetSoldierAttribute.MaxHp().IntValue());

@@ -103,6 +103,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AMaxHpBonusRaisesMaxHpWhileActive_AndExpiryTakesOffJustTheBonus()
+        {
+            InFight("return {} --maxhp", (hero, monster) =>
+            {
+                int max = hero.GetMaxHP();
+                Buff bonus = Apply(hero, hero, BUFF_TYPE.INCREASE_HP_MAX_VALUE, 200f, 0.5f);
+                Assert.Equal(max + 200, hero.GetMaxHP());
+                Assert.True(EngineHost.RunUntil(() => bonus.IsRemoved(), 200));
+                Assert.Equal(max, hero.GetMaxHP());
+            });
+        }
+
+        [Fact]
         public void SilenceStopsSkills_StunHoldsTheSoldier_BothUntilExpiry_AndRepelSlidesTheTargetOnceWhenAdded()
         {
             InFight("return {} --silence", (hero, monster) =>

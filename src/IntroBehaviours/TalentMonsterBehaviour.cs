@@ -360,7 +360,7 @@ namespace IntroBehaviours
             {
                 // Once the boss reaches its entrance point, the init script runs a second time,
                 // and then the battle state is checked again.
-                ChangeState(SoldierState.WIN);
+                ChangeState(SoldierState.IDLE);
                 // 调用脚本出场模式函数
                 if (CanInvokeLuaMethod(initFunctionIndex))
                 {

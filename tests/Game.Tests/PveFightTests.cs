@@ -28,7 +28,7 @@ namespace Game.Tests
         internal static string tables;
         static string aiName, aiScript, wavesFile;
 
-        internal static void LoadTables(int monsterHp = 300, int monsterAttack = 50, string monsterAi = "return {}")
+        internal static void LoadTables(int monsterHp = 300, int monsterAttack = 50, string monsterAi = "return {}", QMMonsterType monsterType = QMMonsterType.QM_MONSTER_TYPE_MONSTER)
         {
             string dir = tables = Path.Combine(Path.GetTempPath(), "pve-fight-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -53,7 +53,7 @@ namespace Game.Tests
             ConfigTableFile.Write(dir, "SkillTrapConfig", trap);
             QMMonsterAttributeConfig monster = new QMMonsterAttributeConfig { iSoldier_id = MonsterId, iLevel = 1, iAttack_rate = 1, fFloat_factor_top = 1f, fFloat_factor_bottom = 1f,
                 iOutput_type = (int)QMHeroAtkType.ATK_TYPE_PHISICAL, iAttack_range_x = 100, iAttack_range_y = 100, fAttack_gap = 1f, fHpTimes = 1f, fAttackTimes = 1f, iMove_speed = 100,
-                iTotal_normal_attack = 1, iMonster_type = (int)QMMonsterType.QM_MONSTER_TYPE_MONSTER, iBase_ai = (int)QMFightRoleBehaviorType.AUTO_MELEE,
+                iTotal_normal_attack = 1, iMonster_type = (int)monsterType, iBase_ai = (int)QMFightRoleBehaviorType.AUTO_MELEE,
                 szModel = Text("monster201"), szAi_script = Text(aiName = "monster_ai" + monsterAi.Length) };
             monster.astNormal_attacks[0] = new QMNormalAttack { iID = AttackSkill, iRate = 100 };
             ConfigTableFile.Write(dir, "QMMonsterAttributeConfig", monster);
@@ -310,6 +310,40 @@ namespace Game.Tests
                 Assert.False(BattleStoryManager.Instance.IsDoingStory);
                 Assert.Equal(FightController.FIGHT_MODE.NORMAL_FIGHT, fight.GetFightMode());
                 BuffTests.EndAsWin(fight);
+            }
+            finally
+            {
+                Cleanup();
+                Console.SetOut(console);
+            }
+        }
+
+        // A big boss on a story level that is not a boss level walks in to its entrance point, and there it fights.
+        [Fact]
+        public void ABigBossWalksToItsEntrancePointAndThenFights()
+        {
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            try
+            {
+                // The boss's script, run at its birth and again at its entrance point, sends it at a hero when it is free to take a target.
+                LoadTables(100000, 50, "return { AI_INIT = function(m) if SoldierBehaviorLuaWrapper.CanAutoSetNewTarget(m) then SoldierBehaviorLuaWrapper.MoveToTarget(m, "
+                    + Strings.EncodedStringCache.atI() + "." + Strings.EncodedStringCache.atd() + "()) end end }", QMMonsterType.QM_MONSTER_TYPE_BOSS);
+                // A story on the level (a dialog at the first wave's end) makes a big boss play its intro.
+                ConfigTableFile.Write(tables, "QMBattleStoryTriggerConfig", new QMBattleStoryTriggerConfig { iSmallLevelID = SmallLevel,
+                    iTriggerCondition = (int)QMBattleStoryTriggerTypeMode.WAVE_END, iConditionID = 1, iStoryType = (int)QMStoryType.DIALOG, szStoryParam = Text("7") });
+                ConfigTableFile.Write(tables, "QMBattleStoryConfig", new QMBattleStoryConfig { iStoryID = 7 });
+                ConfigTableFile.Load(tables);
+                StartLevel();
+                FightController fight = FightController.GetInstance();
+                BaseSoldierBehaviour hero = fight.GetAllSoldiersByParty(PARTY_TYPE.SELF)[0];
+                Assert.True(EngineHost.RunUntil(() => fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Count == 1, 200));
+                BaseSoldierBehaviour boss = fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY)[0];
+                Assert.Equal(SoldierState.ENTRANCE, boss.CurrentState);
+                Assert.True(EngineHost.RunUntil(() => boss.CurrentState != SoldierState.ENTRANCE, 300));
+                Assert.True(Vector2.Distance(boss.transform.localPosition, new Vector2(300, -80)) < 10);
+                Assert.NotEqual(SoldierState.WIN, boss.CurrentState);
+                Assert.True(EngineHost.RunUntil(() => hero.GetCurrentHP() < 1000, 300));
             }
             finally
             {

@@ -310,10 +310,10 @@ public class BlackMarketScreen:PopRegisteredInScreenType
             switch (tempRefreshInfo.Value1)
             {
                 case ECONOMY_RESOURCE_TYPE.RESOURCE_DIAMOND:
-                    isEnough = GameContext.GetInstance().GetPlayerHelper().GetGold() >= temp_needNumber;
+                    isEnough = GameContext.GetInstance().GetPlayerHelper().GetDiamond() >= temp_needNumber;
                     break;
                 case ECONOMY_RESOURCE_TYPE.RESOURCE_GOLD:
-                    isEnough = GameContext.GetInstance().GetPlayerHelper().GetDiamond() >= temp_needNumber;
+                    isEnough = GameContext.GetInstance().GetPlayerHelper().GetGold() >= temp_needNumber;
                     break;
                 case ECONOMY_RESOURCE_TYPE.RESOURCE_JADE:
                     isEnough = GameContext.GetInstance().GetPlayerHelper().GetJade() >= temp_needNumber;

@@ -252,6 +252,25 @@ public class ShopMailSocialScreensTests : IDisposable
     }
 
     [Fact]
+    public void BlackMarketRefreshPricedInDiamondsIsPaidFromDiamondsNotGold()
+    {
+        // every refresh costs 30 diamonds; the player has 40 diamonds and no gold
+        LoadTables(new (int, string)[0], null, ("BlackMarketBasicConfig", new BlackMarketBasicConfig { iForeverStayNeedVIP = 99, iAutoRefreshScheduleId = 31 }),
+            ("BlackMarketCostConfig", new BlackMarketCostConfig { iRefreshCount_Min = 1, iRefreshCount_Max = 99, iMoneyType = (int)enResourceType.EN_RESOURCE_DIAMOND, iCostAmount = 30 }));
+        RootUIManager ui = Ui();
+        Traps.PlayerData player = GameContext.GetInstance().GetPlayerData();
+        player.SetDiamond(40);
+        player.SetGold(0);
+        Activities.BlackMarketState.Reset();
+        Activities.BlackMarketState.SetOpenEndTime(GameUtility.GetServerTimestamp() + 600);
+
+        GameObject page = Open<BlackMarketScreen>(ui, SCREEN_TYPE.BLACKMARKET);
+        Click(page.transform.FindChild(UIName.mMoneyNumber + "/" + UIName.mBtns + "/" + UIName.mRefreshBtn));
+        Assert.Single(Sent(ProtocolMsgID.MSGID_ZONE_UPDATEBLACKMARKET_REQUEST));
+        Activities.BlackMarketState.Reset();
+    }
+
+    [Fact]
     public void MallBuysAPackWithRoomInThePropBagAndRefusesItWithNone()
     {
         // the mall's package goods 61: one prop 7005 (a common prop) for 10 diamonds

@@ -377,7 +377,7 @@ public class EquipRefineScreen : BaseUI
             }
             Transform came = refineConsumeInfo.FindChild(UINameTable.EquipRefineConsumeInfoCame);
             came.FindChild(UINameTable.EquipRefineNowInfo).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(15291));
-            came.FindChild(UINameTable.RefineInfoCameLabel).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(UINameTable.mony + refineConfig.iConsumeGoldCount.ToString(), ColorTag.Tone9));
+            came.FindChild(UINameTable.RefineInfoCameLabel).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(UINameTable.mony + goldResource.ToString(), ColorTag.Tone9));
         }
         else
         {

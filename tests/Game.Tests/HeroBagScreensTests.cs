@@ -28,7 +28,7 @@ public class HeroBagScreensTests
     }
 
     // Tables as the loader reads them (ConfigTableFile). Fight power = hp; prop 7001 (also the rename card); rename cost 50 diamonds or one card;
-    // equipment 3001 (attack 10), two strengthen levels, its first refine from equipment level 2; VIP 0; hero 101 (hp 500, up to 5 stars), two train levels, the first costing
+    // equipment 3001 (attack 10; its assign mark, which it gives as its item id, 3001), two strengthen levels, its first refine from equipment level 2 (70 gold by the equipment's own consume row); VIP 0; hero 101 (hp 500, up to 5 stars), two train levels, the first costing
     // one 7001; the first star up (aptitude 3) costs 100 gold from team level 10; profile icon 1 (the main UI's default).
     static void LoadTables()
     {
@@ -45,6 +45,9 @@ public class HeroBagScreensTests
         twin.astConsumeItemList[0].iCount = 1;
         QMProfileIconConfig icon = new QMProfileIconConfig { iIconID = 1 };
         icon.szIconName[0] = (byte)'i';
+        QMEquipRefineConsumeConfig refineGold = new QMEquipRefineConsumeConfig { iEquipId = 3001, iRefineLevel = 1, iConsumeCount = 1 };
+        refineGold.astConsumeItemList[0].iType = (int)enResourceType.EN_RESOURCE_COINS;
+        refineGold.astConsumeItemList[0].iCount = 70;
         ConfigTableFile.Load(dir =>
         {
             ConfigTableFile.Write(dir, "QMFightPowerConfig", new QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
@@ -56,10 +59,11 @@ public class HeroBagScreensTests
             ConfigTableFile.Write(dir, "QMPropBoxLuckValueConfig", new QMPropBoxLuckValueConfig { iBox_param = 1, iBox_id = 7007, iKey_id = 7008, iKey_count = 1 });
             ConfigTableFile.Write(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = (int)enResourceType.EN_RESOURCE_DIAMOND, iCostAmount = 50 },
                 new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
-            ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iStars = 1, iInit_attack = 10 });
+            ConfigTableFile.Write(dir, "EquipmentConfig", new QMEquipmentConfig { iEquipment_id = 3001, iAssign_mark = 3001, iStars = 1, iInit_attack = 10 });
             ConfigTableFile.Write(dir, "QMJewelryQualityTrainConfig", new QMJewelryQualityTrainConfig());
             ConfigTableFile.Write(dir, "QMJewelryConfig", new QMJewelryConfig { iJewelry_id = 4001, iIs_sell = 1 });
             ConfigTableFile.Write(dir, "QMEquipmentRefineConfig", new QMEquipmentRefineConfig { iRefineLevel = 1, iLevelLimit = 2 });
+            ConfigTableFile.Write(dir, "QMEquipRefineConsumeConfig", refineGold);
             ConfigTableFile.Write(dir, "QMEquipmentStrengthenConfig", new QMEquipmentStrengthenConfig { iLevel = 1 }, new QMEquipmentStrengthenConfig { iLevel = 2 });
             ConfigTableFile.Write(dir, "QMVipConfig", new QMVipConfig());
             ConfigTableFile.Write(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
@@ -416,6 +420,25 @@ public class HeroBagScreensTests
                 Click(refine);
                 Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_NEWEQUIPREFINE_REQUEST }, wire.SentIds());
             }
+        }
+        finally
+        {
+            Items(21, new ItemInfo { eType = enItemType.EQUIP_ARMOR });
+        }
+    }
+
+    [Fact]
+    public void EquipRefineShowsTheGoldOfTheEquipmentsOwnConsumeRowInItsPrice()
+    {
+        RootUIManager ui = Ui();
+        Items(21, Equipment(2));
+        try
+        {
+            // As the equipment detail's refine button does.
+            GameObject page = Open(ui, SCREEN_TYPE.SCREEN_EQUIP_REFINE);
+            page.AddComponent<EquipRefineScreen>().Init((Buffs.NormalEquipment)Player.GetItems()[21]);
+            Transform came = page.transform.FindChild(UINameTable.EquipRefineConsumeInfo + "/" + UINameTable.EquipRefineConsumeInfoCame);
+            Assert.Contains(UINameTable.mony + "70", came.FindChild(UINameTable.RefineInfoCameLabel).GetComponent<QMUILabelExtend>().GetText());
         }
         finally
         {

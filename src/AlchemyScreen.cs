@@ -138,13 +138,13 @@ public class AlchemyScreen : BaseUI {
    }
 
    /// <summary>
-   /// Paid attempts check gold against the next price first, then every attempt checks the VIP paid
-   /// limit before the request is sent.
+   /// Paid attempts check diamonds against the next price first, then every attempt checks the VIP
+   /// paid limit before the request is sent.
    /// </summary>
    private void OnAlchemyBtnClick(GameObject go) {
       int refineGoldTimes = GameContext.Instance().GetMainPlayer().GetRefineGoldTimes();
       if(currentMaxFreeCount <= refineGoldTimes) {
-         int curGem = GameContext.Instance().GetMainPlayer().GetGold();
+         int curGem = GameContext.Instance().GetMainPlayer().GetDiamond();
          GameConfig.QMAlchemyExpendConfig gemPrice = QMConfigCenter.Instance.AlchemyExpendConfigManager.GetQmAlchemyExpendConfig(refineGoldTimes - currentMaxFreeCount+1);
          if(curGem < gemPrice.iAlchemy_price) {
             RootUIManager.Instance.OpenDemondPrompt(SCREEN_TYPE.NONE);

@@ -28,7 +28,7 @@ public class HeroBagScreensTests
     }
 
     // Tables as the loader reads them (ConfigTableFile). Fight power = hp; prop 7001 (also the rename card); rename cost 50 diamonds or one card;
-    // equipment 3001 (attack 10; its assign mark, which it gives as its item id, 3001), two strengthen levels, its first refine from equipment level 2 (70 gold by the equipment's own consume row); VIP 0; hero 101 (hp 500, up to 5 stars), two train levels, the first costing
+    // equipment 3001 (attack 10; its assign mark, which it gives as its item id, 3001), two strengthen levels, its first refine from equipment level 2 (70 gold by the equipment's own consume row); VIP 0 (one paid alchemy, 20 diamonds); hero 101 (hp 500, up to 5 stars), two train levels, the first costing
     // one 7001; the first star up (aptitude 3) costs 100 gold from team level 10; profile icon 1 (the main UI's default).
     static void LoadTables()
     {
@@ -65,7 +65,8 @@ public class HeroBagScreensTests
             ConfigTableFile.Write(dir, "QMEquipmentRefineConfig", new QMEquipmentRefineConfig { iRefineLevel = 1, iLevelLimit = 2 });
             ConfigTableFile.Write(dir, "QMEquipRefineConsumeConfig", refineGold);
             ConfigTableFile.Write(dir, "QMEquipmentStrengthenConfig", new QMEquipmentStrengthenConfig { iLevel = 1 }, new QMEquipmentStrengthenConfig { iLevel = 2 });
-            ConfigTableFile.Write(dir, "QMVipConfig", new QMVipConfig());
+            ConfigTableFile.Write(dir, "QMVipConfig", new QMVipConfig { iPay_alchemy_count = 1 });
+            ConfigTableFile.Write(dir, "AlchemyExpendConfig", new QMAlchemyExpendConfig { iStart_num = 1, iAlchemy_price = 20 });
             ConfigTableFile.Write(dir, "QMPosyExtraConfig", new QMPosyExtraConfig());
             ConfigTableFile.Write(dir, "QMHeroAttributeConfig", new QMHeroAttributeConfig { iHero_Class_ID = 101, iBase_hp = 500 }, new QMHeroAttributeConfig { iHero_Class_ID = 102, iBase_hp = 500 });
             ConfigTableFile.Write(dir, "QMHeroUnlockConfig", new QMHeroUnlockConfig { iHero_id = 101, iStars = 5, iAptitude = 3 },
@@ -444,6 +445,23 @@ public class HeroBagScreensTests
         {
             Items(21, new ItemInfo { eType = enItemType.EQUIP_ARMOR });
         }
+    }
+
+    [Fact]
+    public void AlchemyPaysItsDiamondPriceFromDiamondsNotGold()
+    {
+        RootUIManager ui = Ui();
+        Player.SetDiamond(20);
+        Player.SetGold(0);
+        using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+        {
+            // As the gold-getting screen's alchemy entry does; no free attempts at VIP 0, so this one is paid.
+            GameObject page = Open(ui, SCREEN_TYPE.ALCHEMY);
+            page.AddComponent<AlchemyScreen>();
+            Click(page.transform.FindChild(EncodedStringCache.CenterTransform() + "/" + EncodedStringCache.AlchemyBtn()).gameObject);
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_ZONE_REFINEGOLD_REQUEST }, wire.SentIds());
+        }
+        Player.SetDiamond(0);
     }
 
     // The equipment genuine check GenuineGuard runs on focus: the server's equipment updates keep the bag's stat sign, a

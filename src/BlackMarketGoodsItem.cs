@@ -272,14 +272,13 @@ public class BlackMarketGoodsItem : MonoBehaviour
     {
         if (result == (int)ErrorID.ERR_SUCCESS)
         {
-            NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(17832), ColorTag.Tone1, NoticeStyle.DefaultParam);
-
             Zone_BuyBlackMarket_Response temp = (Zone_BuyBlackMarket_Response)res;
 
-            // Every enabled item gets the response; only the one whose slot was bought updates its
-            // tag.
+            // Every enabled item gets the response; only the one whose slot was bought shows the
+            // notice and updates its tag.
             if(temp.iSlotId==mSlotId)
             {
+                NoticeManager.Instance.PopNotice(string.Empty, LocalizedText2.GetTextById(17832), ColorTag.Tone1, NoticeStyle.DefaultParam);
                 SetSellOutTagState();
             }
         }

@@ -271,6 +271,36 @@ public class ShopMailSocialScreensTests : IDisposable
     }
 
     [Fact]
+    public void BlackMarketBuyAnswerShowsItsNoticeOnlyFromTheBoughtSlotsItem()
+    {
+        LoadTables(new (int, string)[0], null, ("BlackMarketBasicConfig", new BlackMarketBasicConfig { iForeverStayNeedVIP = 99, iAutoRefreshScheduleId = 31 }),
+            ("BlackMarketCostConfig", new BlackMarketCostConfig { iRefreshCount_Min = 1, iRefreshCount_Max = 99, iMoneyType = (int)enResourceType.EN_RESOURCE_SOULJADE, iCostAmount = 30 }));
+        RootUIManager ui = Ui();
+        Activities.BlackMarketState.Reset();
+        Activities.BlackMarketState.SetOpenEndTime(GameUtility.GetServerTimestamp() + 600);
+        GameObject page = Open<BlackMarketScreen>(ui, SCREEN_TYPE.BLACKMARKET);
+        Answer(ProtocolMsgID.MSGID_ZONE_UPDATEBLACKMARKET_NOTIFY, b => b.m_stZone_UpdateBlackMarket_Notify = new Zone_UpdateBlackMarket_Notify { stBlackMarketShop =
+            new MYSTERIOUS_SHOP { iMissTime = GameUtility.GetServerTimestamp() + 600, stShopItems = { new MYSTERIOUS_SHOPITEM { iShopItemId = 1 }, new MYSTERIOUS_SHOPITEM { iShopItemId = 2 } } } });
+
+        // the second slot's goods item (two of its goods: on the placeholder its amount badge is the item itself), as its items
+        // group inits it (the placeholder prefab's group lists no items)
+        BlackMarketGoodsItem second = page.transform.FindChild("Goods2").gameObject.AddComponent<BlackMarketGoodsItem>();
+        second.Init(1, new BlackMarketGoodsConfig { iGoodsId = 2, iItemAmount = 2 });
+        // the first slot bought: the second slot's item shows no notice of it
+        Answer(ProtocolMsgID.MSGID_ZONE_BUYBLACKMARKET_RESPONSE, b => b.m_stZone_BuyBlackMarket_Response = new Zone_BuyBlackMarket_Response { iSlotId = 0 });
+        Assert.True(Activities.BlackMarketState.IsGoodsBought(0));
+        Assert.NotEqual(LocalizedText2.GetTextById(17832), ScreensTests.LastNotice()?.GetText());
+        // the bought slot's own item shows it
+        BlackMarketGoodsItem first = page.transform.FindChild("Goods1").gameObject.AddComponent<BlackMarketGoodsItem>();
+        first.Init(0, new BlackMarketGoodsConfig { iGoodsId = 1, iItemAmount = 2 });
+        Answer(ProtocolMsgID.MSGID_ZONE_BUYBLACKMARKET_RESPONSE, b => b.m_stZone_BuyBlackMarket_Response = new Zone_BuyBlackMarket_Response { iSlotId = 0 });
+        Assert.Equal(LocalizedText2.GetTextById(17832), ScreensTests.LastNotice().GetText());
+        first.gameObject.SetActive(false);
+        second.gameObject.SetActive(false);
+        Activities.BlackMarketState.Reset();
+    }
+
+    [Fact]
     public void MallBuysAPackWithRoomInThePropBagAndRefusesItWithNone()
     {
         // the mall's package goods 61: one prop 7005 (a common prop) for 10 diamonds

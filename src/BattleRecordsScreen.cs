@@ -29,6 +29,7 @@ public class BattleRecordsScreen : PopScreenInArena
         UIEventListener.Get(mMask_go).onClick = CloseBtnClick;
         m_viewCamOriginPosY = transform.FindChild("ViewCamera").localPosition.y;
         transform.FindChild("ViewCamera").GetComponent<QMUIViewport>().sourceCamera = GameObject.Find("Popup_Box").GetComponent<Camera>();
+        RootUIManager.Instance.RegisterScreen(SCREEN_TYPE.SCREEN_PVPRECORD, gameObject);
     }
 
     protected override void DoOnCloseBtnClick()

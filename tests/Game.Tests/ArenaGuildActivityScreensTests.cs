@@ -210,7 +210,7 @@ public class ArenaGuildActivityScreensTests : IDisposable
     }
 
     [Fact]
-    public void TheBattleRecordsAskForTheFightHistoryWhenFirstOpened()
+    public void TheArenasRecordsButtonAsksForTheFightHistoryAndItsAnswerShowsTheRecords()
     {
         // The scene's popup layers the records popup moves to and takes its camera from.
         foreach (string name in new[] { "Escape_Menu", "Popup_Box" })
@@ -221,8 +221,24 @@ public class ArenaGuildActivityScreensTests : IDisposable
             }
         }
         QMModuleUnlockConfigManager.Configs[QMModuleType.QM_MODLUE_TYPE_ARENA] = new QMModuleOpenConfig { iIModuleNameType = (int)QMModuleType.QM_MODLUE_TYPE_ARENA };
-        Open<BattleRecordsScreen>(SCREEN_TYPE.SCREEN_PVPRECORD);
+        ArenaScreen screen = Open<ArenaScreen>(SCREEN_TYPE.ARENASCREEN);
+        // The prefab's part: the records popup is hidden, its view camera takes no input until the records are shown.
+        BattleRecordsScreen records = screen.m_battleRecordScreen;
+        records.gameObject.SetActive(false);
+        UICamera view = records.transform.FindChild("ViewCamera").GetComponent<UICamera>();
+        view.eventReceiverMask = 0;
+        m_zone.Sent();
+
+        screen.m_battleRecordBtn.SendMessage("OnClick");
         Assert.Equal(ProtocolMsgID.MSGID_ZONE_PVPHISTORY_REQUEST, Assert.Single(m_zone.Sent()).m_stMsgHead.m_uiMsgID);
+        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_PVPHISTORY_RESPONSE, body =>
+        {
+            body.m_stZone_PVPHistory_Response = new Zone_PVPHistory_Response();
+            body.m_stZone_PVPHistory_Response.stPvpInfo.Add(new PvpHistoryInfo());
+        }));
+        Assert.Equal(1, records.m_table.childCount);
+        Assert.Equal(1 << LayerMask.NameToLayer("Popup_Box"), (int)view.eventReceiverMask);
+        Assert.Empty(m_zone.Sent());
     }
 
     [Fact]

@@ -105,8 +105,9 @@ namespace Battle2
 				}
 				else
 				{
-					// Records the operation on the passed Source object itself, which is then
-					// stored in the result.
+					// Records the operation on a copy of the passed Source, which is then stored in
+					// the result, so the same Source applied elsewhere keeps this one's operation.
+					source = new ModifierBase.Source(sourceType, id, source.Number);
 					source.Operation = operation;
 					result.Sources[sourceType].Add(id, source);
 				}

@@ -107,6 +107,7 @@ namespace Battle2
 				}
 				else
 				{
+					source = new ModifierBase.Source(sourceType, id, source.Number);
 					source.Operation = operation;
 					result.Sources[sourceType].Add(id, source);
 				}

@@ -61,6 +61,11 @@ namespace Game.Tests
 
             // The same source with another operation is refused and the value stays.
             Assert.Equal(180, (int)(scaled * buff));
+            // The same source may multiply other attributes; each keeps the operation it was applied with.
+            FloatModifier speed = new FloatModifier(10f) + buff;
+            Assert.Equal(60, (int)(new IntModifier(2) * buff));
+            Assert.Equal(600f, (float)(new FloatModifier(20f) * buff));
+            Assert.Equal(10f, (float)(speed - buff));
 
             // Expiry subtracts the very source that was added, which removes it.
             Assert.Equal(150, (int)(scaled - buff));

@@ -162,10 +162,16 @@ public class BaseLogin : MonoBehaviour
         }
     }
 
+    // The preferences keep a hash of the password, never the password itself.
+    private static string HashPassword(string password)
+    {
+        return Convert.ToBase64String(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(password ?? string.Empty)));
+    }
+
     protected virtual bool ConnectRoleServer()
     {
-        PlayerPrefsStore.SetRawString("IDS_I24_2103", Convert.ToBase64String(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(GameContext.GetPlayerManager().GetUserPassword() ?? string.Empty))));
-        PlayerPrefsStore.SetRawString("IDS_I24_2103", Convert.ToBase64String(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(GameContext.GetPlayerManager().GetUserNewPassword() ?? string.Empty))));
+        PlayerPrefsStore.SetRawString("IDS_I24_2103", HashPassword(GameContext.GetPlayerManager().GetUserPassword()));
+        PlayerPrefsStore.SetRawString("IDS_I24_2103", HashPassword(GameContext.GetPlayerManager().GetUserNewPassword()));
         bool isConnectSuccess = TcpConnectionManager.GetInstance().RequestConnect(Level.Medium, OnRoleServerConnected);
         if (isConnectSuccess == true)
         {

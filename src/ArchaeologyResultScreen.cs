@@ -89,7 +89,7 @@ public class ArchaeologyResultScreen : BaseUI
     }
 
     /// <summary>
-    /// On destroy, only the current hero's model is kept in the resource cache.
+    /// On destroy, the current hero's model is released from the resource cache.
     /// </summary>
     protected override void OnDestroy()
     {

@@ -91,7 +91,7 @@ public class BagScreen : BaseUI {
     {
         base.OnDestroy();
 
-        // Only the textures recorded through SetResourceName are kept when the screen is
+        // The textures recorded through SetResourceName are released when the screen is
         // destroyed.
         ResourceManager.Instance().KeepOnlyResources(mResourceNameList);
     }  

@@ -108,7 +108,7 @@ public class HeroJoinScreen : BaseUI
     protected override void OnDestroy()
     {
         base.OnDestroy();
-        // Keeps only this hero's model in the resource manager when the screen is destroyed.
+        // Releases this hero's model from the resource manager when the screen is destroyed.
         if (mSoldier != null)
         {
             List<string> list = new List<string>();

@@ -70,7 +70,7 @@ public class HeroListScreen : BaseUI
 
     /// <summary>
     /// Removes every entry matching the player's profile icon before telling the resource manager
-    /// which resources to keep; the loop steps back after each RemoveAt so that adjacent duplicates
+    /// which resources to release; the loop steps back after each RemoveAt so that adjacent duplicates
     /// are also removed.
     /// </summary>
     protected override void OnDestroy()

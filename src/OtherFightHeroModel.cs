@@ -193,7 +193,7 @@ public class OtherFightHeroModel
     private void OnDestroy()
     {
         // Dropping the factory callback keeps pending loads from reaching this destroyed object.
-        // Only the last team's resources are kept.
+        // The last team's resources are released.
         UISoldierFactory.ClearSoldierDelegate();
         ResourceManager.Instance().KeepOnlyResources(this.mAllModelName);
     }

@@ -175,7 +175,7 @@ public class ResourceLoadBehaviour : MonoBehaviour
     }
 
     /// <summary>
-    /// Drops callbacks and pending work and then tells ResourceManager to keep only the names
+    /// Drops callbacks and pending work and then tells ResourceManager to release the names
     /// recorded for this load.
     /// </summary>
     public void StopAllLoad()

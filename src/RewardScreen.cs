@@ -57,7 +57,7 @@ public class RewardScreen : BaseUI
 	}
 	
 	/// <summary>
-	/// The resource list is cleared on every enable, so OnDestroy only keeps what was recorded
+	/// The resource list is cleared on every enable, so OnDestroy only releases what was recorded
 	/// since the last open.
 	/// </summary>
 	protected override void LogicOnEnable()

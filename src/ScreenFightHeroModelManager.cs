@@ -186,7 +186,7 @@ public class ScreenFightHeroModelManager : MonoBehaviour
     private void OnDestroy()
     {
         UISoldierFactory.ClearSoldierDelegate();
-        // Keeps the model names last gathered by CheckModelAndDestory.
+        // Releases the model names last gathered by CheckModelAndDestory.
         ResourceManager.Instance().KeepOnlyResources(mAllModelName);
     }
 }

@@ -92,7 +92,7 @@ public class SignInRewardItem : MonoBehaviour
                 int itemID = rewardBoxItem.iItemId;
                 string amount = rewardBoxItem.iItemCount.ToString();
                 mQuaAndIcon.Init(type, itemID, QuaAndIconAttach.CheckType.NOT_NEED_CHECK);
-                // Reports each icon name to the manager, which keeps only these resources when it
+                // Reports each icon name to the manager, which releases these resources when it
                 // is destroyed.
                 mManager.SetResourceName(mQuaAndIcon.GetIconName());
                 mRewardAmount.SetText(amount);

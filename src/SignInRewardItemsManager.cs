@@ -84,7 +84,7 @@ public class SignInRewardItemsManager : MonoBehaviour
 
     private void OnDestroy()
     {
-        // Frees every loaded resource except the reward icons used by this grid.
+        // Frees the reward icons used by this grid.
         ResourceManager.Instance().KeepOnlyResources(mResourceNameList);
     }
 

@@ -176,7 +176,7 @@ public class TailorScreen : BaseUI
     }
 
     /// <summary>
-    /// Records each icon name only once. OnDestroy keeps these resources loaded.
+    /// Records each icon name only once. OnDestroy releases these resources.
     /// </summary>
     public void SetResourceName(string resourceName)
     {

@@ -105,8 +105,7 @@ public class TimeLimitHerosShow : MonoBehaviour
     {
         UISoldierFactory.ClearSoldierDelegate();
 
-        // Releases every resource except the model names from the last LoadHero, so those stay
-        // cached for later visits.
+        // Releases the models named by the last LoadHero.
         ResourceManager.Instance().KeepOnlyResources(mAllFightModelName);
     }
 

@@ -357,7 +357,7 @@ public class TrialScreen : BaseUI
     protected override void OnDestroy()
     {
         base.OnDestroy();
-        // On destroy only the collected scene icons are kept loaded.
+        // On destroy the collected scene icons are released.
         ResourceManager.Instance().KeepOnlyResources(mResourceNameList);
     }
     #endregion

@@ -163,16 +163,9 @@ namespace Traps
 
         public void KeepOnlyResources(List<string> load_names)
         {
-            // Names alone keep each cached entry under the type it was loaded with.
-            List<ResourceEntry> load_list = new List<ResourceEntry>();
-            for (int i = 0; i < load_names.Count; i++)
-            {
-                if (m_resource_pool.ContainsKey(load_names[i]))
-                {
-                    load_list.Add(new ResourceEntry(m_resource_pool[load_names[i]].GetResourceType(), load_names[i]));
-                }
-            }
-            KeepOnlyResources(load_list);
+            // Unlike the List<ResourceEntry> overload, the named resources are the ones released:
+            // the screens pass the names they loaded themselves.
+            UnloadResources(load_names);
         }
 
         /// <summary>

@@ -48,6 +48,9 @@ public class HeroBagScreensTests
         QMEquipRefineConsumeConfig refineGold = new QMEquipRefineConsumeConfig { iEquipId = 3001, iRefineLevel = 1, iConsumeCount = 1 };
         refineGold.astConsumeItemList[0].iType = (int)enResourceType.EN_RESOURCE_COINS;
         refineGold.astConsumeItemList[0].iCount = 70;
+        // prop 7009 shows icon "p"
+        QMPropConfig iconProp = new QMPropConfig { iProp_id = 7009 };
+        iconProp.szIcon[0] = (byte)'p';
         ConfigTableFile.Load(dir =>
         {
             ConfigTableFile.Write(dir, "QMFightPowerConfig", new QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
@@ -55,7 +58,7 @@ public class HeroBagScreensTests
                 new QMPropConfig { iProp_id = 7003, iProp_type = (int)PROP_TYPE.MATERIAL_COMPOSE, iProp_use_count = 9, iProp_use_param = 7002 },
                 new QMPropConfig { iProp_id = 7004, iProp_type = (int)PROP_TYPE.EQUIP_COMPOSE, iProp_use_count = 2, iProp_use_param = 3001 },
                 new QMPropConfig { iProp_id = 7007, iIs_use = 1, iProp_use_type = (int)QMFuncType.FUNCTYPE_LUCKYCHEST, iProp_use_param = 1 },
-                new QMPropConfig { iProp_id = 7008 });
+                new QMPropConfig { iProp_id = 7008 }, iconProp);
             ConfigTableFile.Write(dir, "QMPropBoxLuckValueConfig", new QMPropBoxLuckValueConfig { iBox_param = 1, iBox_id = 7007, iKey_id = 7008, iKey_count = 1 });
             ConfigTableFile.Write(dir, "QMChangeNickNameCostConfig", new QMChangeNickNameCostConfig { iCostResourceType = (int)enResourceType.EN_RESOURCE_DIAMOND, iCostAmount = 50 },
                 new QMChangeNickNameCostConfig { iCostResourceType = (int)ECONOMY_RESOURCE_TYPE.ECONOMY_RESOURCE_QUANMING_COIN, iCostAmount = 1, iResourceID = 7001 });
@@ -227,6 +230,32 @@ public class HeroBagScreensTests
             {
                 Items(slot, new ItemInfo { eType = enItemType.ITEM_NORMAL });
             }
+            PageManager.GetInstance().ClearPages();
+        }
+    }
+
+    // The bag screen shows prop 7009's icon; destroyed, it releases that icon, and another screen's icon stays cached.
+    [Fact]
+    public void DestroyedBagScreenReleasesOnlyItsOwnIcons()
+    {
+        RootUIManager ui = Ui();
+        Items(44, new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7009, iItemNum = 1 });
+        try
+        {
+            Open(ui, SCREEN_TYPE.BAG_SCREEN).AddComponent<BagScreen>();
+            EngineHost.Frames(2);
+            // The icon as its cell's loader caches it (no asset server here), and an icon another screen loaded.
+            Traps.ResourceManager res = Traps.ResourceManager.Instance();
+            res.AddResource(Traps.ResourceType.TextureLow, "p", new Texture2D(2, 2));
+            res.AddResource(Traps.ResourceType.TextureLow, "other-screen-icon", new Texture2D(2, 2));
+            ui.DestoryScreenByScreenType(SCREEN_TYPE.BAG_SCREEN);
+            Assert.False(res.HasResource("p"));
+            Assert.True(res.HasResource("other-screen-icon"));
+        }
+        finally
+        {
+            Items(44, new ItemInfo { eType = enItemType.ITEM_NORMAL });
+            Traps.ResourceManager.Instance().UnloadResources(new List<string> { "p", "other-screen-icon" });
             PageManager.GetInstance().ClearPages();
         }
     }

@@ -550,7 +550,7 @@ public abstract class SkillBehaviour : MonoBehaviour
                         for (int j = 0; j < targeted_soldier_attributes.Count; j++)
                         {
                             int soldier_id = targeted_soldier_attributes[j].UserSoldierId();
-                            // A zero or negative percent is replaced by 1 (normal speed). For
+                            // A zero or negative percent is replaced by 1 (full HP). For
                             // example, OutputValue 150 gives 1.5.
                             float speed_percent = direct_output.OutputValue / 100f;
                             FightController.GetInstance().ReviveSoldier(

@@ -144,7 +144,7 @@ namespace Game.Tests
 
         // The level's start as the program runs it: the request, then the server's answer starts the
         // game and loads the fight scene, whose root the engine then wakes.
-        internal static void StartLevel()
+        internal static void StartLevel(int heroes = 1)
         {
             // What an earlier fight (of any mode) or lesson left is cleared, so this level's monster is born.
             FightController.GetInstance().Dispose2();
@@ -171,9 +171,10 @@ namespace Game.Tests
             CoroutineDriver.Instance.BeginCoroutine(load);
             EngineHost.Frames(2);
             Traps.PlayerData self = GameContext.GetInstance().GetSelfPlayerData();
-            self.AddHero(new Hero(0, HeroId, new List<GameProtocol.HeroSkill>(), 1, 0, 1, self));
-            self.SetFightSoldiers(new List<int> { 0 });
-            self.SetFightIndexList(FIGHT_LIST_TYPE.MAIN, new List<int> { 0 });
+            List<int> fighters = Enumerable.Range(0, heroes).ToList();
+            fighters.ForEach(i => self.AddHero(new Hero(i, HeroId, new List<GameProtocol.HeroSkill>(), 1, 0, 1, self)));
+            self.SetFightSoldiers(fighters);
+            self.SetFightIndexList(FIGHT_LIST_TYPE.MAIN, fighters);
             GameContext.GetInstance().CurrentFightListType(FIGHT_LIST_TYPE.MAIN);
             GameContext.GetInstance().BigLevelId(BigLevel);
             GameContext.GetInstance().CurrentGameMode(ElementType.Footer);

@@ -90,6 +90,45 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AnActiveSkillsReviveOutputRevivesTheFirstFallenHero()
+        {
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            try
+            {
+                PveFightTests.LoadTables(100000, 0, "return {}");
+                // The active skill's one output revives the first fallen partner at half HP.
+                QMSkillConfig revive = Skill(Active, QMSkillType.POSITIVE, 50);
+                revive.astDirect_outputs[0].iOutput_type = (int)QMSkillOutputType.REVIVE;
+                revive.astDirect_outputs[0].iOutput_target = (int)QMSkillTargetType.FIRST_DEAD_PARTNER;
+                ConfigTableFile.Write(PveFightTests.tables, "SkillConfig", Skill(Attack, QMSkillType.NORMAL, 100), revive);
+                QMHeroSkillBankConfig bank = new QMHeroSkillBankConfig { iHero_class_id = HeroId, iSkill_total = 1 };
+                bank.astSkill_ids[0].iSkill_id = Active;
+                ConfigTableFile.Write(PveFightTests.tables, "HeroSkillBankConfig", bank);
+                ConfigTableFile.Load(PveFightTests.tables);
+                PveFightTests.StartLevel(2);
+                FightController fight = FightController.GetInstance();
+                Assert.True(EngineHost.RunUntil(() => fight.IsPveStarting() && fight.GetAllSoldiersByParty(PARTY_TYPE.ENEMY).Count == 1, 200));
+                List<BaseSoldierBehaviour> heroes = fight.GetAllSoldiersByParty(PARTY_TYPE.SELF);
+                BaseSoldierBehaviour fallen = heroes[0], caster = heroes[1];
+                fallen.ForceDie();
+                Assert.True(fight.HasDeadSoldiers());
+
+                // The other hero casts the skill: its hit brings the fallen hero back.
+                Assert.True(EngineHost.RunUntil(() => caster.UseSkill(0), 100));
+                Assert.True(EngineHost.RunUntil(() => !fight.HasDeadSoldiers(), 300));
+                Assert.Equal(fallen.GetMaxHP() / 2, fallen.GetCurrentHP());
+                BuffTests.EndAsWin(fight);
+            }
+            finally
+            {
+                PveFightTests.Cleanup();
+                TimeScaleManager.Reset();
+                Console.SetOut(console);
+            }
+        }
+
+        [Fact]
         public void AHittedPassiveStunsTheAttackerWhenTheHeroIsHit()
         {
             QMSkillConfig passive = Skill(Passive, QMSkillType.PASSIVE, 0);

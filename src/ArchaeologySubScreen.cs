@@ -267,7 +267,7 @@ public class ArchaeologySubScreen : MonoBehaviour
         }
 
         // check if empty place is enough
-        if (GameContext.GetInstance().GetPlayerData().GetFreeBagSpace() < config.GetOperateCost(operateCount))
+        if (GameContext.GetInstance().GetPlayerData().GetFreeBagSpace() < operateCount)
         {
             RootUIManager.Instance.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.TIP_ADD_MONEY);
             return false;

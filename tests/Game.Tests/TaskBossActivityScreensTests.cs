@@ -12,7 +12,7 @@ using Strings;
 using UnityEngine;
 using Xunit;
 
-// Screens and UI: the smithy, the world boss and the guild levels (Activities/), each through its screen
+// Screens and UI: the smithy, the world boss, the guild levels and the dig (Activities/), each through its screen
 // class on the page object RootUIManager loaded; what a button sends is read back by a loopback listener. (Daily tasks
 // and the activity screen build their rows from the prefab's template row, which a placeholder table lacks: not tested.)
 [Collection("Engine")]
@@ -209,5 +209,39 @@ public class TaskBossActivityScreensTests : IDisposable
         Assert.Equal(502, Assert.Single(m_zone.Sent(1000)).m_stMsgBody.m_stZone_OpenGuildCross_Request.iCrossId);
         // out of the guild again, as a fetch answer without a guild leaves the player
         Answer(ProtocolMsgID.MSGID_ZONE_FETCHGUILD_RESPONSE, b => b.m_stZone_FetchGuildInfo_Response = new Zone_FetchGuildInfo_Response());
+    }
+
+    [Fact]
+    public void ArchaeologyDigIsSentWhenTheBagHoldsItsDropsThoughFewerSlotsThanItsCost()
+    {
+        // The hero dig (module open from vip 0, its row laid out as load reads it): one dig costs 5 of the weekly list's
+        // first prop (7001) and brings one drop; boxes 31 and 32 hold the weekly and daily lists.
+        byte[] archModule = new byte[312];
+        BitConverter.GetBytes((int)QMModuleType.Archaeology).CopyTo(archModule, 4);
+        LoadTables(("QMModuleOpenConfig", archModule), ("QMArchaeologyBasicConfig", new QMArchaeologyBasicConfig { iArchaeologyType = (int)QM_ARCHAEOLOGY_TYPE.HERO, iOperateOnceCost = 5, iOperateTenCost = 50 }),
+            ("QMPVPRandomRewardConfig", new QMPVPRandomReward { iBoxID = 31, iItemType = (int)enResourceType.EN_RESOURCE_PROPS, iItemID = 7001, iItemCount = 1 }),
+            ("QMPVPRandomRewardConfig", new QMPVPRandomReward { iBoxID = 32, iItemType = (int)enResourceType.EN_RESOURCE_PROPS, iItemID = 7001, iItemCount = 1 }),
+            ("QMPropConfig", new QMPropConfig { iProp_id = 7001, iIs_stack = 1 }));
+        RootUIManager ui = Ui();
+        SingleArchInfo boxes = new SingleArchInfo { iWeekID = 31, iDailyID = 32 };
+        Answer(ProtocolMsgID.MSGID_ZONE_ARCHINFO_NOTIFY, b => b.m_stZone_ArchaeologyInfo_Notify = new Zone_ArchaeologyInfo_Notify { stHero = boxes, stEquip = boxes });
+        // a prop bag of 3 slots, one holding the 5 props: 2 slots free, fewer than the cost of 5
+        GameContext.GetInstance().GetPlayerData().GetBagManager().SetBag(QMBagType.PROP, 3, 0);
+        Answer(ProtocolMsgID.MSGID_ZONE_UPDATEITEM_NOTIFY, b => (b.m_stZone_Items_Notify = new Zone_Items_Notify()).stUpdateSingleItem.Add(new Zone_UpdateSingleItem { iItemSlotId = 11, stItemInfo = new ItemInfo { eType = enItemType.ITEM_NORMAL, iItemID = 7001, iItemNum = 5 } }));
+        Assert.Equal(2, GameContext.GetInstance().GetPlayerData().GetFreeBagSpace());
+
+        // the prefab's part: the hero sub-screen on the dig page, its type set in the inspector before it wakes
+        Assert.True(ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.ARCHAEOLOGY));
+        m_opened.Add(SCREEN_TYPE.ARCHAEOLOGY);
+        GameObject tab = ui.GetPageGameObjectByType(SCREEN_TYPE.ARCHAEOLOGY).transform.FindChild("Hero").gameObject;
+        tab.SetActive(false);
+        ArchaeologySubScreen dig = tab.AddComponent<ArchaeologySubScreen>();
+        dig.ArchaeologyType = QM_ARCHAEOLOGY_TYPE.HERO;
+        tab.SetActive(true);
+        m_zone.Sent(1000);
+
+        dig.mArchaeologyOneBtn.SendMessage("OnClick");
+        Zone_ArchExtract_Request request = Assert.Single(m_zone.Sent(1000)).m_stMsgBody.m_stZone_ArchExtract_Request;
+        Assert.Equal(1, request.iExtractCount);
     }
 }

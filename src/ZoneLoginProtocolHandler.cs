@@ -268,7 +268,7 @@ public class ZoneLoginProtocolHandler : Display.ProtocolHandlerBase
         // Listeners are notified before the tutorial step is set below.
         Notify(info.iResult, info);
 
-        if (info.iResult == ErrorCodeDefine.Success)
+        if (info.iResult == ErrorCodeDefine.Success && info.stLoginInfo != null)
         {
             Battle2.GameContext.Instance().LevelRewardsById(info.stLoginInfo.stBaseInfo.iBeginnerGuideStep);
 

@@ -260,6 +260,16 @@ public class LoginFlowTests : IDisposable
         }
     }
 
+    // A zone login answer of success without login info is the net error the handler logs: the handler ends without
+    // throwing.
+    [Fact]
+    public void ASuccessfulZoneLoginAnswerWithoutLoginInfoEndsWithoutThrowing()
+    {
+        OpenLoginScene();
+        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_LOGINSERVER_RESPONSE, b => b.m_stZone_LoginServer_Response =
+            new Zone_LoginServer_Response { iResult = ErrorCodeDefine.Success }));
+    }
+
     // At the login screen, before any login, a config row changed after its load fails the genuine check on resume: the
     // check's message shows, and the game quits.
     [Fact]

@@ -81,10 +81,9 @@ public abstract class GenuineBaseConfManager<T> : GenericBaseConfManager<T>, Con
 
     protected override void LoadOver()
     {
-        // base.LoadOver runs the callback first, so a CheckGenuine made inside the callback still
-        // sees the SignCode from before, which is 0 after Init.
-        base.LoadOver();
-
+        // The sign is computed before base.LoadOver runs the callback, so a CheckGenuine made
+        // inside the callback compares the loaded data against its own sign.
         SignCode = ComputeSign();
+        base.LoadOver();
     }
 }

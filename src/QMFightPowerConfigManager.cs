@@ -43,11 +43,16 @@ public class QMFightPowerConfigManager : GenuineBaseConfManager<GameConfig.QMFig
         return m_config;
     }
     /// <summary>
-    /// Reads m_config directly, so this throws when no row has loaded.
+    /// With no row loaded the sign is that of the empty text, as for an empty table elsewhere, so
+    /// the sign taken when loading ends does not throw before the manager reports done.
     /// </summary>
     protected override int ComputeSign()
     {
         StringBuilder sb = new StringBuilder();
+        if (m_config == null)
+        {
+            return sb.ToString().GetHashCode();
+        }
         sb.Append(m_config.fAttackFac); 
         sb.Append(m_config.fDodgeFac); 
         sb.Append(m_config.fFactor); 

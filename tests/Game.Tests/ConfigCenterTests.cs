@@ -117,8 +117,6 @@ namespace Game.Tests
         {
             string dir = NewTableDirectory();
             ConfigTableFile.Write(dir, "QMHeroStarsConfig", HeroStars(3, 1, 40));
-            // The fight power sign reads its single row, so the check needs that table too.
-            ConfigTableFile.Write(dir, "QMFightPowerConfig", new QMFightPowerConfig());
             LoadAll(dir);
 
             Assert.True(QMConfigCenter.Instance.CheckGenuine());
@@ -132,6 +130,21 @@ namespace Game.Tests
             {
                 row.iHp_increment = 40;
             }
+        }
+
+        [Fact]
+        public void GenuineCheckMadeWhenAManagerReportsLoadingOverPassesForTheRowsJustLoaded()
+        {
+            string dir = NewTableDirectory();
+            ConfigTableFile.Write(dir, "QMHeroStarsConfig", HeroStars(3, 1, 40));
+            ConfigWWWLoader.ResourceURLDelegate = name => new Uri(Path.Combine(dir, name)).AbsoluteUri;
+            // The centre hands each manager this delegate; run from the last manager to finish, it
+            // calls the login's init-over, which checks the tables.
+            bool? genuine = null;
+            new QMHeroStarsConfigManager().Init(mgr => genuine = ((ConfGenuineInterface)mgr).CheckGenuine());
+
+            Assert.True(EngineHost.RunUntil(() => genuine != null, 3000));
+            Assert.True(genuine.Value);
         }
 
         [Fact]

@@ -177,15 +177,17 @@ namespace Battle2
 
         /// <summary>
         /// Closes the latest segment at the current time and opens a new one at the new scale, so
-        /// ElapsedTime can add up each stretch.
+        /// ElapsedTime can add up each stretch. While paused, the current time is the moment of the
+        /// pause, so the whole paused span falls in the new segment that Resume takes it out of.
         /// </summary>
         private static void SetTimeScale(float timeScale)
         {
+            float now = m_is_paused ? m_pause_time : TimeScale.RealtimeSinceStartup();
             if (m_speed_up_list.Count > 0)
             {
-                m_speed_up_list[m_speed_up_list.Count - 1] = new SpeedUpCell(m_speed_up_list[m_speed_up_list.Count - 1].uid, m_speed_up_list[m_speed_up_list.Count - 1].speed, m_speed_up_list[m_speed_up_list.Count - 1].startTime, TimeScale.RealtimeSinceStartup(), m_speed_up_list[m_speed_up_list.Count - 1].ignoreTime);
+                m_speed_up_list[m_speed_up_list.Count - 1] = new SpeedUpCell(m_speed_up_list[m_speed_up_list.Count - 1].uid, m_speed_up_list[m_speed_up_list.Count - 1].speed, m_speed_up_list[m_speed_up_list.Count - 1].startTime, now, m_speed_up_list[m_speed_up_list.Count - 1].ignoreTime);
             }
-            SpeedUpCell item = new SpeedUpCell(string.Empty, timeScale, TimeScale.RealtimeSinceStartup(), -1f, 0f);
+            SpeedUpCell item = new SpeedUpCell(string.Empty, timeScale, now, -1f, 0f);
             m_speed_up_list.Add(item);
             TimeScale.set_Scale(timeScale);
         }

@@ -135,6 +135,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheFightClockStandsStillThroughAPauseInWhichTheSpeedUpEnds()
+        {
+            TimeScaleManager.Reset();
+            try
+            {
+                string uid = TimeScaleManager.StartSpeedUp(2f);
+                EngineHost.Advance(1f);
+                float before = TimeScaleManager.ElapsedTime();
+                TimeScaleManager.Pause();
+                EngineHost.Advance(1f);
+                TimeScaleManager.EndSpeedUp(uid);
+                EngineHost.Advance(1f);
+                TimeScaleManager.Resume();
+                Assert.Equal(before, TimeScaleManager.ElapsedTime(), 0.01f);
+            }
+            finally
+            {
+                TimeScaleManager.Reset();
+            }
+        }
+
+        [Fact]
         public void TimedLevels_TheDamageLevelIsWonAndTheTimeLevelLostWhenTheTimeRunsOut()
         {
             // A win locks the input for the end screen; a loss opens the defeat window instead.

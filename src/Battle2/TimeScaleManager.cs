@@ -26,13 +26,10 @@ namespace Battle2
         /// </summary>
         public static float ElapsedTime()
         {
-            if (m_is_paused)
-            {
-                // While paused the clock stays frozen at the moment of the pause, minus the time
-                // ignored so far.
-                return (m_pause_time - m_ignore_time);
-            }
-            float num = TimeScale.RealtimeSinceStartup() - m_ignore_time;
+            // While paused the clock stays frozen at the moment of the pause, minus the time
+            // ignored so far, with the speed-ups up to that moment.
+            float now = m_is_paused ? m_pause_time : TimeScale.RealtimeSinceStartup();
+            float num = now - m_ignore_time;
             for (int i = 0; i < m_speed_up_list.Count; i++)
             {
                 SpeedUpCell cell = m_speed_up_list[i];
@@ -45,8 +42,8 @@ namespace Battle2
                         num += (cell.speed - 1f) * ((cell.endTime - cell.startTime) - cell.ignoreTime);
                         continue;
                     }
-                    // An open segment (endTime -1) is measured up to now.
-                    num += (cell.speed - 1f) * ((TimeScale.RealtimeSinceStartup() - cell.startTime) - cell.ignoreTime);
+                    // An open segment (endTime -1) is measured up to now (the pause's moment while paused).
+                    num += (cell.speed - 1f) * ((now - cell.startTime) - cell.ignoreTime);
                 }
             }
             return num;

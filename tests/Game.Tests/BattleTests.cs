@@ -145,6 +145,7 @@ namespace Game.Tests
                 float before = TimeScaleManager.ElapsedTime();
                 TimeScaleManager.Pause();
                 EngineHost.Advance(1f);
+                Assert.Equal(before, TimeScaleManager.ElapsedTime(), 0.01f);
                 TimeScaleManager.EndSpeedUp(uid);
                 EngineHost.Advance(1f);
                 TimeScaleManager.Resume();

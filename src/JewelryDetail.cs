@@ -465,7 +465,7 @@ public class JewelryDetail : BaseUI
             itemTrans.FindChild(ProtoTable.ItemName.STRING_PROPERTY_NAME).GetComponent<QMUILabelExtend>().SetText(LocalizedText2.ApplyColor(TextFormatter.FormatParams(LocalizedText2.GetTextById(200025), new object[] { jconfig.UnLockLevel }), ColorTag.Tone11));
 
         itemTrans.FindChild(EncodedStringCache.GetString338()).GetComponent<QMUILabelExtend>().SetText(valueText);
-        itemTrans.FindChild(ProtoTable.ItemName.STRING_BACKGROUND).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(str[0], buffer));
+        itemTrans.FindChild(EncodedStringCache.GetString735()).GetComponent<QMUILabelExtend>().SetText(new LocalizedText2(str[0], buffer));
         
         // The background is shown on every other row, starting with the second row (index 1), to
         // stripe the list.

@@ -611,6 +611,41 @@ public class HeroBagScreensTests
         }
     }
 
+    // Jewelry 4001 with an hp bonus unlocked at strengthen level 3, in the jewelry detail: the strengthen list's first row
+    // names the bonus on its name label (its background is only the row's stripe, hidden on that row).
+    [Fact]
+    public void JewelryDetailNamesTheStrengthenBonusOnItsRow()
+    {
+        RootUIManager ui = Ui();
+        QMJewelryConfig jewelry = new QMJewelryConfig { iJewelry_id = 4001, iStrengthen_attribute_count = 1 };
+        jewelry.astStrengthen_attribute_list[0].iLevel = 3;
+        jewelry.astStrengthen_attribute_list[0].iAttributeType = (int)AttributeType.HP_INT;
+        jewelry.astStrengthen_attribute_list[0].iAttributeValue = 100;
+        QMTextEnglishConfig hp = new QMTextEnglishConfig { iText_id = 11001 };
+        System.Text.Encoding.ASCII.GetBytes("Hp").CopyTo(hp.szText_english_string, 0);
+        ConfigTableFile.Load(dir =>
+        {
+            ConfigTableFile.Write(dir, "QMJewelryQualityTrainConfig", new QMJewelryQualityTrainConfig());
+            ConfigTableFile.Write(dir, "QMJewelryConfig", jewelry);
+            ConfigTableFile.Write(dir, "QMTextEnglishConfig", hp);
+        });
+        Player.GetBagManager().SetBag(QMBagType.EN_BAG_TYPE_TRINKET, 20, 0);
+        Items(71, new ItemInfo { eType = enItemType.EQUIP_ARMOR, iItemID = 4001, iItemNum = 1, stDetail = new ItemDetail { stEquipDetail = new GameProtocol.EquipDetail { iEquipFormIdx = -1, stEquipStrengthen = new EQUIPSTRENGTHEN { iLevel = 1 } } } });
+        try
+        {
+            GameObject page = Open(ui, SCREEN_TYPE.SCREEN_TYPE_JEWELRY_DETAIL);
+            page.AddComponent<JewelryDetail>().InitDetail((Buffs.JewelryItem2)Player.GetItems()[71], DetailMode.Preview);
+            EngineHost.Frames(2);
+            Transform row = page.transform.FindChild(ProtoTable.ItemName.STRING_STRENGTHEN_ADD + "/" + ProtoTable.ItemName.STRING_GRID).GetChild(0);
+            Assert.Contains("Hp", row.FindChild(EncodedStringCache.GetString735()).GetComponent<QMUILabelExtend>().GetText());
+        }
+        finally
+        {
+            Items(71, new ItemInfo { eType = enItemType.EQUIP_ARMOR });
+            PageManager.GetInstance().ClearPages();
+        }
+    }
+
     // A level up (5 to 6, from a daily task's reward) that unlocks a module with a screen to go to, the level-up page as the
     // page queue shows it in the main scene: the new-module popup's ok sends the main UI to that module's screen. Another
     // module unlocked at 6 has only a line in the level-up text, no screen.

@@ -90,7 +90,7 @@ public class PveRankingScreen : BaseUI
     private void StartLoginInit()
     {
         // Cached rankings younger than 30 seconds are reused without asking the server again.
-        if (RankBoards.MainRank.HasData() && (GameUtility.GetServerTimestamp() - RankBoards.MainRank.LastUpdateTime) < 30)
+        if (RankBoards.PowerRank.HasData() && (GameUtility.GetServerTimestamp() - RankBoards.PowerRank.LastUpdateTime) < 30)
         {
             EndLogic();
         }

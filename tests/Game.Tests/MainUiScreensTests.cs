@@ -178,6 +178,29 @@ public class MainUiScreensTests : IDisposable
     }
 
     [Fact]
+    public void PveRankingOpenedAgainWithinHalfAMinuteListsItsBoardWithoutAsking()
+    {
+        RootUIManager ui = Ui();
+        App.Smithy.RankBoards.InitRanks(); // as the game state's reset at login does
+        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.MAINUI);
+        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.PVE_RANKING_SCREEN);
+        GameObject page = ui.GetPageGameObjectByType(SCREEN_TYPE.PVE_RANKING_SCREEN);
+        page.AddComponent<PveRankingScreen>();
+        HandlerRegistry.GetInstance().DispatchMessage(LoopbackZone.Message(ProtocolMsgID.MSGID_ZONE_RANKLIST_RESPONSE, b => b.m_stZone_RankList_Response =
+            new Zone_RankList_Response { iRankType = (int)RankType.enRankType_PVECROSS, iRankFrom = 1, stPlyInfoList = { new BasicPlayerSummary { iRoleId = 78, strNickName = "ranked-78" } } }));
+        ui.SwitchTargetScreen(SCREEN_TYPE.PVE_RANKING_SCREEN, SCREEN_TYPE.INVALID);
+        m_zone.SentIds(); // the first opening's requests
+
+        // Opened again at once: the board its answer filled is fresh, so its row is listed and nothing is asked.
+        ui.SwitchTargetScreen(SCREEN_TYPE.INVALID, SCREEN_TYPE.PVE_RANKING_SCREEN);
+        page = ui.GetPageGameObjectByType(SCREEN_TYPE.PVE_RANKING_SCREEN);
+        page.AddComponent<PveRankingScreen>();
+        Assert.Empty(m_zone.SentIds());
+        EngineHost.Frames(2);
+        Assert.Single(page.transform.FindChild("GROUP_HERO_ORDER_LIST/Table").GetComponentsInChildren<PveRankingItem>());
+    }
+
+    [Fact]
     public void TheUnlockPreviewNamesTheNextModuleToOpen()
     {
         // a module flagged for the preview that opens above the player's level, and its name text

@@ -313,13 +313,13 @@ public class SnatchChipSlectionScreen : PopRegisteredInScreenType
     {
         var acc = SnatchState.SelectedAcc();
         bool haveTicket = false;
-        // Only prop and power accessories can count as still combinable. Any other type falls back
-        // to rebuilding the list.
-        if (acc.ResourceType == ECONOMY_RESOURCE_TYPE.TYPE_SMO_PROP)
+        // Only accessories and accessory chips can count as still combinable. Any other type falls
+        // back to rebuilding the list.
+        if (acc.ResourceType == ECONOMY_RESOURCE_TYPE.ACCESSORY)
         {
             haveTicket = SnatchState.CanComposeEquip(acc.Id);
         }
-        else if (acc.ResourceType == ECONOMY_RESOURCE_TYPE.TYPE_POWER)
+        else if (acc.ResourceType == ECONOMY_RESOURCE_TYPE.ACCESSORY_CHIP)
         {
             haveTicket = SnatchState.CanComposeProp(acc.Id);
         }

@@ -14,7 +14,8 @@ public class UITableManager : MonoBehaviour
 
     /// <summary>
     /// TopCount and BottonCount are how many rows must stay beyond the top or bottom clip edge
-    /// after a drag. Any shortfall is made up with rows taken from the opposite side.
+    /// after a drag. Any shortfall is made up with rows taken from beyond the opposite edge, as far
+    /// as there are any.
     /// </summary>
     public int TopCount;
     public int BottonCount;
@@ -454,7 +455,7 @@ public class UITableManager : MonoBehaviour
         {
             if (bottomList.Count < BottonCount)
             {
-                int temp = BottonCount - bottomList.Count;
+                int temp = Mathf.Min(BottonCount - bottomList.Count, topList.Count);
                 // The last item is already shown, so nothing is added.
                 if (mIndex == mCount - 1)
                 {
@@ -497,7 +498,7 @@ public class UITableManager : MonoBehaviour
             // new top row gets item mIndex - GameObjectCount + 1.
             if (topList.Count < TopCount)
             {
-                int temp = TopCount - topList.Count;
+                int temp = Mathf.Min(TopCount - topList.Count, bottomList.Count);
                 // mIndex equal to GameObjectCount - 1 means item 0 is already at the top.
                 if (mIndex == GameObjectCount - 1)
                 {
@@ -577,7 +578,7 @@ public class UITableManager : MonoBehaviour
         {
             if (leftMoveList.Count < BottonCount)
             {
-                int temp = BottonCount - leftMoveList.Count;
+                int temp = Mathf.Min(BottonCount - leftMoveList.Count, rightMoveList.Count);
                 if (mIndex == mCount - 1)
                 {
                     return;
@@ -615,7 +616,7 @@ public class UITableManager : MonoBehaviour
         {
             if (rightMoveList.Count < TopCount)
             {
-                int temp = TopCount - rightMoveList.Count;
+                int temp = Mathf.Min(TopCount - rightMoveList.Count, leftMoveList.Count);
                 if (mIndex == GameObjectCount - 1)
                 {
                     return;

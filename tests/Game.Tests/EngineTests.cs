@@ -106,6 +106,38 @@ public class EngineTests
     }
 
     [Fact]
+    public void TableManager_AnUpwardDragWithNoRowAboveTheTopYetWaitsAndTheNextDragRefillsTheBottom()
+    {
+        // A vertical pool of 5 rows 100 apart for 20 items in a 340-high clip centred at -100 (edges 70 and -270).
+        GameObject root = new GameObject("root"), panelGo = new GameObject("panel"), template = new GameObject("row");
+        panelGo.transform.parent = root.transform;
+        panelGo.AddComponent<UIPanel>().clipRange = new Vector4(0f, -100f, 100f, 340f);
+        UIDraggablePanel drag = panelGo.AddComponent<UIDraggablePanel>();
+        GameObject tableGo = new GameObject("table");
+        tableGo.transform.parent = panelGo.transform;
+        tableGo.AddComponent<UITable>().padding = new Vector2(0f, 100f);
+        UITableManager manager = tableGo.AddComponent<UITableManager>();
+        manager.draggablePanel = drag;
+        manager.GameObjectCount = 5;
+        manager.TopCount = 2;
+        manager.BottonCount = 2;
+        manager.ResetPanelValues();
+        System.Collections.Generic.Dictionary<GameObject, int> shown = new System.Collections.Generic.Dictionary<GameObject, int>();
+        manager.StartUITableManager(20, 0, template, (index, row) => shown[row] = index);
+
+        // Up 40: one row left below the bottom and none above the top; up 40 more: the top row goes below.
+        foreach (float move in new[] { 40f, 40f })
+        {
+            drag.MoveRelative(new Vector3(0f, move, 0f));
+            drag.Press(false);
+        }
+        Assert.Equal(new[] { 1, 2, 3, 4, 5 }, shown.OrderByDescending(r => r.Key.transform.localPosition.y).Select(r => r.Value));
+        Assert.All(shown, r => Assert.Equal(-r.Value * 100f, r.Key.transform.localPosition.y));
+        UnityEngine.Object.DestroyImmediate(root);
+        UnityEngine.Object.DestroyImmediate(template);
+    }
+
+    [Fact]
     public void DragablePanel_AnIndexMoveWithinTheVisibleRowsKeepsTheListAtRestAndAJumpKeepsItsRow()
     {
         // The raid rewards' vertical list resting at (10, 50): its first rows are already in view.

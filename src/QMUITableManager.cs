@@ -26,6 +26,7 @@ public class QMUITableManager : MonoBehaviour
     private int mTotalDataCount;
     private int mTotalItemCount;
     private List<GameObject> mChildList;
+    private GameObject mTemplate;
 
     private float mTopCheckPos;
     private float mBottomCheckPos;
@@ -76,6 +77,7 @@ public class QMUITableManager : MonoBehaviour
             SetPanelValues();
         }
         this.mOnResetGameObjectContent = egoc;  //一个委托
+        mTemplate = go;
         if (this.mOnResetGameObjectContent == null)
         {
             Debug.LogError(QMUIStaticString.LOG_QMUITABLE_MANAGER);
@@ -156,11 +158,17 @@ public class QMUITableManager : MonoBehaviour
         else
         {
             mIsManager = false;
-            // Shrinking hides surplus items from the end rather than destroying them.
+            // Shrinking hides surplus items from the end rather than destroying them. Growing
+            // makes the missing items from StartManager's template and lays the table out again.
             for (int i = mChildList.Count - 1; i >= mTotalDataCount; i--)
             {
                 mChildList[i].gameObject.SetActive(false);
                 mChildList.RemoveAt(i);
+            }
+            if (mChildList.Count < mTotalDataCount)
+            {
+                mChildList = GameUtility.GetOrCreateChildObjectsFromTemplate(mTran, mTemplate, mTotalDataCount);
+                mTabel.Reposition();
             }
             this.mCurrentIndex = 0;
         }

@@ -138,6 +138,33 @@ public class EngineTests
     }
 
     [Fact]
+    public void QMTableManager_ARefreshToMoreEntriesThatStillFitThePoolShowsTheAddedEntries()
+    {
+        // A vertical list with 4.5 rows in view (a pool of 7) and rows 100 apart, started with 3 entries.
+        GameObject root = new GameObject("root"), panelGo = new GameObject("panel"), template = new GameObject("row");
+        panelGo.transform.parent = root.transform;
+        panelGo.AddComponent<UIPanel>().clipRange = new Vector4(0f, 0f, 100f, 450f);
+        GameObject tableGo = new GameObject("table");
+        tableGo.SetActive(false);
+        tableGo.transform.parent = panelGo.transform;
+        tableGo.AddComponent<UITable>().padding = new Vector2(0f, 100f);
+        QMUITableManager manager = tableGo.AddComponent<QMUITableManager>();
+        manager.mDragPanel = panelGo.AddComponent<UIDraggablePanel>();
+        manager.mViewCount = 4.5f;
+        manager.mIsY = true;
+        tableGo.SetActive(true);
+        System.Collections.Generic.Dictionary<GameObject, int> shown = new System.Collections.Generic.Dictionary<GameObject, int>();
+        manager.StartManager(3, 0, template, (index, row) => shown[row] = index);
+
+        // Two entries come in: each of the 5 shows in its own row, in order.
+        manager.RefreshTableItem(5);
+        Assert.Equal(new[] { 0, 1, 2, 3, 4 }, shown.OrderByDescending(r => r.Key.transform.localPosition.y).Select(r => r.Value));
+        Assert.All(shown, r => Assert.Equal(-r.Value * 100f, r.Key.transform.localPosition.y));
+        UnityEngine.Object.DestroyImmediate(root);
+        UnityEngine.Object.DestroyImmediate(template);
+    }
+
+    [Fact]
     public void DragablePanel_AnIndexMoveWithinTheVisibleRowsKeepsTheListAtRestAndAJumpKeepsItsRow()
     {
         // The raid rewards' vertical list resting at (10, 50): its first rows are already in view.

@@ -90,15 +90,14 @@ public class UIDragablePanelExtend : UIDraggablePanel
 			float contentWidth = Mathf.Abs(this.bounds.min.x - this.bounds.max.x);
 			float contentHeight = Mathf.Abs(this.bounds.min.y - this.bounds.max.y);
 			// When the content is no wider than the clip, the spring target is the larger of the
-			// press-time x (negated) and the original x, rather than NGUI's computed offset.
+			// press-time x and the original x, rather than NGUI's computed offset.
 			if (this.scale.x >= 1f && contentWidth <= (float)this.mDeltaX)
 			{
-				constrainOffset.x = Mathf.Max(-this.mOldClipRX, this.m_ori_panel_pos.x);
+				constrainOffset.x = Mathf.Max(this.mOldClipRX, this.m_ori_panel_pos.x);
 			}
 			if (this.scale.y >= 1f && contentHeight <= (float)this.mDeltaY)
 			{
-				// Unlike x, the press-time y is not negated here, because vertical scrolling moves
-				// the panel in the opposite sign.
+				// As for x, the panel goes back to its press-time y, never below the original y.
 				constrainOffset.y = Mathf.Max(this.mOldClipRY, this.m_ori_panel_pos.y);
 			}
 			// The strength of 13 is the same one every spring in this class uses, so all moves

@@ -183,4 +183,23 @@ public class EngineTests
         Assert.Equal(50f, list.transform.localPosition.y);
         UnityEngine.Object.DestroyImmediate(list);
     }
+
+    [Fact]
+    public void DragablePanel_NarrowContentDraggedFromARestLeftOfZeroSpringsBackToThatRest()
+    {
+        // A horizontal clipped list resting at x -200 whose content fits its 400-wide clip, dragged 30 left.
+        GameObject list = new GameObject("list");
+        list.transform.localPosition = new Vector3(-200f, 0f, 0f);
+        UIPanel clip = list.AddComponent<UIPanel>();
+        clip.clipRange = new Vector4(0f, 0f, 400f, 300f);
+        clip.clipping = UIDrawCall.Clipping.SoftClip;
+        UIDragablePanelExtend panel = list.AddComponent<UIDragablePanelExtend>();
+        panel.scale = new Vector3(1f, 0f, 0f);
+        panel.Press(true);
+        panel.MoveRelative(new Vector3(-30f, 0f, 0f));
+        panel.Press(false);
+        EngineHost.Advance(2f);
+        Assert.Equal(-200f, list.transform.localPosition.x);
+        UnityEngine.Object.DestroyImmediate(list);
+    }
 }

@@ -162,6 +162,7 @@ public class QMUITextureLoader : MonoBehaviour
     public void StartLoad(string name)
     {
         m_try_load_count = 0;
+        mTextureScale = Vector3.one;
         
         DoStartLoad(ResourceType.RES_TYPE_UI_SPRITE, name, SOURCE_TYPE.RESOURCES_FOLDER);
     }
@@ -169,6 +170,7 @@ public class QMUITextureLoader : MonoBehaviour
     public void StartLoad(ResourceType type, string textureName)
     {
         m_try_load_count = 0;
+        mTextureScale = Vector3.one;
         
         DoStartLoad(type, textureName, SOURCE_TYPE.ASSETBUNDLES);
     }
@@ -180,6 +182,7 @@ public class QMUITextureLoader : MonoBehaviour
     public void StartLoadGred(ResourceType mainTexType, string mainTexName, ResourceType maskType, string maskName)
     {
         m_try_load_count = 0;
+        mTextureScale = Vector3.one;
         
         mNeedLoadResourceName.Clear();
 
@@ -346,6 +349,7 @@ public class QMUITextureLoader : MonoBehaviour
     public void StartLoad(ResourceType mainTexType, string mainTexName, ResourceType maskType, string maskName)
     {
         m_try_load_count = 0;
+        mTextureScale = Vector3.one;
 
         mNeedLoadResourceName.Clear();
 

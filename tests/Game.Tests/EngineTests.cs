@@ -202,4 +202,21 @@ public class EngineTests
         Assert.Equal(-200f, list.transform.localPosition.x);
         UnityEngine.Object.DestroyImmediate(list);
     }
+
+    [Fact]
+    public void TextureLoader_ALoadWithoutAScaleAfterAScaledOneScalesNothing()
+    {
+        // Two cached icons; the stand-in's pixel-perfect step keeps the widget's scale, so only the loads' scales show.
+        Traps.ResourceManager.Instance().AddResource(Traps.ResourceType.TextureDetail, "engine_test_icon_a", new Texture2D(64, 64));
+        Traps.ResourceManager.Instance().AddResource(Traps.ResourceType.TextureDetail, "engine_test_icon_b", new Texture2D(64, 64));
+        GameObject icon = new GameObject("icon");
+        QMUITextureLoader loader = icon.AddComponent<QMUITextureLoader>();
+        loader.StartLoad(Traps.ResourceType.TextureDetail, "engine_test_icon_a", new Vector3(0.5f, 0.5f, 1f));
+        Assert.Equal(new Vector3(0.5f, 0.5f, 1f), icon.transform.localScale);
+
+        loader.StartLoad(Traps.ResourceType.TextureDetail, "engine_test_icon_b");
+        Assert.Equal(new Vector3(0.5f, 0.5f, 1f), icon.transform.localScale);
+        Traps.ResourceManager.Instance().UnloadResources(new System.Collections.Generic.List<string> { "engine_test_icon_a", "engine_test_icon_b" });
+        UnityEngine.Object.DestroyImmediate(icon);
+    }
 }

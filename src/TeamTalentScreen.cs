@@ -289,11 +289,11 @@ public class TeamTalentScreen : BaseUI
             //先显示武将攻击，血量，防御
             if (p.Key == SOLDIER_ATTRIBUTE_TYPE.DEFENSE)
             {
-                temp.Add(new PicTextItem(StringDefine.JIAN_XUE_LABEL));
+                temp.Add(new PicTextItem(StringDefine.JIAN_FANG_YU));
             }
             else if (p.Key == SOLDIER_ATTRIBUTE_TYPE.ATTACK)
             {
-                temp.Add(new PicTextItem(StringDefine.JIAN_FANG_YU));
+                temp.Add(new PicTextItem(StringDefine.JIAN_GONG_JI));
             }
             else if (p.Key == SOLDIER_ATTRIBUTE_TYPE.SPEED)
             {
@@ -301,7 +301,7 @@ public class TeamTalentScreen : BaseUI
             }
             else if (p.Key == SOLDIER_ATTRIBUTE_TYPE.HP)
             {
-                temp.Add(new PicTextItem(StringDefine.JIAN_GONG_JI));
+                temp.Add(new PicTextItem(StringDefine.JIAN_XUE_LABEL));
             }
 
             temp.Add(new PicTextItem(p.Value.ToString(), Tier.Partial));

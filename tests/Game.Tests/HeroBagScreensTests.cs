@@ -51,6 +51,14 @@ public class HeroBagScreensTests
         // prop 7009 shows icon "p"
         QMPropConfig iconProp = new QMPropConfig { iProp_id = 7009 };
         iconProp.szIcon[0] = (byte)'p';
+        // team talents 1 to 3, free; talent 1 gives defense 7, attack 8 and hp 9
+        QMTeamTalentConfig talent = new QMTeamTalentConfig { iTalentIndex = 1, iRewardAttributeCount = 3 };
+        int[] bonus = { (int)AttributeType.PHY_DEFFENCE_INT, 7, (int)AttributeType.ATTACK_INT, 8, (int)AttributeType.HP_INT, 9 };
+        for (int i = 0; i < 3; i++)
+        {
+            talent.astRewardAttributeList[i].iAttributeType = bonus[2 * i];
+            talent.astRewardAttributeList[i].iAttributeValue = bonus[2 * i + 1];
+        }
         ConfigTableFile.Load(dir =>
         {
             ConfigTableFile.Write(dir, "QMFightPowerConfig", new QMFightPowerConfig { fFactor = 1, fHpFac = 1 });
@@ -77,6 +85,7 @@ public class HeroBagScreensTests
             ConfigTableFile.Write(dir, "QMHeroTrainConfig", train, new QMHeroTrainConfig { iLevel = 2 });
             ConfigTableFile.Write(dir, "QMHeroStarsConfig", star, twin);
             ConfigTableFile.Write(dir, "QMProfileIconConfig", icon);
+            ConfigTableFile.Write(dir, "QMTeamTalentConfig", talent, new QMTeamTalentConfig { iTalentIndex = 2 }, new QMTeamTalentConfig { iTalentIndex = 3 });
         });
     }
 
@@ -109,6 +118,28 @@ public class HeroBagScreensTests
     }
 
     static void Click(GameObject button) => button.SendMessage("OnClick");
+
+    // The team talent screen at the given talent with the prefab's five slots left to right: a click on its middle slot (the
+    // next talent) sends the unlock, the server's answer unlocks that talent and the unlock plays out.
+    static GameObject UnlockNextTalent(RootUIManager ui, int talentIndex)
+    {
+        Player.SetTeamTalentIndex(talentIndex);
+        using (LoopbackZone wire = new LoopbackZone(Level.Low, Level.High))
+        {
+            GameObject page = Open(ui, SCREEN_TYPE.SCREEN_TEAM_TALENT_SCREEN);
+            Transform row = page.transform.FindChild(ComponentName.ItemTrans);
+            for (int i = 0; i < 5; i++)
+            {
+                row.GetChild(i).localPosition = new Vector3(100 * i, 0, 0);
+            }
+            page.AddComponent<TeamTalentScreen>();
+            Click(row.GetChild(2).gameObject);
+            Assert.Equal(new[] { ProtocolMsgID.MSGID_TALENT_ACTIVE_REQUEST }, wire.SentIds());
+            Dispatch(ProtocolMsgID.MSGID_TALENT_ACTIVE_RESPONSE, b => b.m_stZone_ActiveTalent_Response = new Zone_ActiveTalent_Response { iTalentId = talentIndex + 1 });
+            EngineHost.Advance(2.5f);
+            return page;
+        }
+    }
 
     [Fact]
     public void MainUIShowsNameLevelGoldAndFightPowerAndRefreshesGoldAndLevelFromTheServer()
@@ -753,5 +784,17 @@ public class HeroBagScreensTests
         // The second position is empty: an equipment answer while its panel shows leaves it as it is.
         team.OnFightItemClick(FIGHT_EQUIP_INDEX.SECOND);
         Dispatch(ProtocolMsgID.MSGID_ZONE_HEROEQUIPOPERA_RESPONSE, b => b.m_stZone_HeroEquip_Response = new Zone_HeroEquip_Response());
+    }
+
+    [Fact]
+    public void TeamTalentUnlockFliesUpEachBonusUnderItsOwnAttributeName()
+    {
+        RootUIManager ui = Ui();
+        UnlockNextTalent(ui, 0);
+        Dictionary<string, string> names = ScreensTests.LastNotice().GetPicTexts().ToDictionary(r => r[1].name, r => r[0].name);
+        Assert.Equal(StringDefine.JIAN_FANG_YU, names["7"]);
+        Assert.Equal(StringDefine.JIAN_GONG_JI, names["8"]);
+        Assert.Equal(StringDefine.JIAN_XUE_LABEL, names["9"]);
+        PageManager.GetInstance().ClearPages();
     }
 }

@@ -39,7 +39,7 @@ public class TeamTalentScreen : BaseUI
     /// </summary>
     private bool mIsFillLine = false;
     /// <summary>
-    /// Click gate: cleared when an unlock request is sent and set again only after the slide
+    /// Click gate: cleared when an unlock request is sent and set again only after the unlock
     /// animation ends, so a second request cannot go out mid-animation.
     /// </summary>
     private bool mIsClick = true;
@@ -160,8 +160,8 @@ public class TeamTalentScreen : BaseUI
         mViewItemList[2].transform.FindChild(ComponentName.ActiveBg).gameObject.SetActive(false);
         mViewItemList[2].transform.FindChild(ComponentName.CanActiveBg).gameObject.SetActive(false);
 
-        // Once the last talent is unlocked there is nothing to slide in, so only the cost panel is
-        // refreshed.
+        // Once the last talent is unlocked there is nothing to slide in, so the row stays and the
+        // clicks, fly-up text and panels are done here as TalentMoveEffect does after a slide.
         if (mTeamTalentInfo.TalentIndex < QMTeamTalentConfigManager.MAX_TEAM_TALENT_INDEX)
         {
             yield return new WaitForSeconds(0.1f);
@@ -245,6 +245,10 @@ public class TeamTalentScreen : BaseUI
         }
         else
         {
+            mIsClick = true;
+            EffectFlyWord();
+            FillCurrentTalentAttribute();
+            FillTeamName();
             FillNextTalentConsume();
         }
     }

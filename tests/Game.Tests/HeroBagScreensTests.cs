@@ -51,13 +51,13 @@ public class HeroBagScreensTests
         // prop 7009 shows icon "p"
         QMPropConfig iconProp = new QMPropConfig { iProp_id = 7009 };
         iconProp.szIcon[0] = (byte)'p';
-        // team talents 1 to 3, free; talent 1 gives defense 7, attack 8 and hp 9
-        QMTeamTalentConfig talent = new QMTeamTalentConfig { iTalentIndex = 1, iRewardAttributeCount = 3 };
+        // team talents 1 to 3, free; talents 1 and 3 each give defense 7, attack 8 and hp 9
+        QMTeamTalentConfig talent = new QMTeamTalentConfig { iTalentIndex = 1, iRewardAttributeCount = 3 }, last = new QMTeamTalentConfig { iTalentIndex = 3, iRewardAttributeCount = 3 };
         int[] bonus = { (int)AttributeType.PHY_DEFFENCE_INT, 7, (int)AttributeType.ATTACK_INT, 8, (int)AttributeType.HP_INT, 9 };
-        for (int i = 0; i < 3; i++)
+        for (int i = 0; i < 6; i++)
         {
-            talent.astRewardAttributeList[i].iAttributeType = bonus[2 * i];
-            talent.astRewardAttributeList[i].iAttributeValue = bonus[2 * i + 1];
+            (i < 3 ? talent : last).astRewardAttributeList[i % 3].iAttributeType = bonus[2 * (i % 3)];
+            (i < 3 ? talent : last).astRewardAttributeList[i % 3].iAttributeValue = bonus[2 * (i % 3) + 1];
         }
         ConfigTableFile.Load(dir =>
         {
@@ -85,7 +85,7 @@ public class HeroBagScreensTests
             ConfigTableFile.Write(dir, "QMHeroTrainConfig", train, new QMHeroTrainConfig { iLevel = 2 });
             ConfigTableFile.Write(dir, "QMHeroStarsConfig", star, twin);
             ConfigTableFile.Write(dir, "QMProfileIconConfig", icon);
-            ConfigTableFile.Write(dir, "QMTeamTalentConfig", talent, new QMTeamTalentConfig { iTalentIndex = 2 }, new QMTeamTalentConfig { iTalentIndex = 3 });
+            ConfigTableFile.Write(dir, "QMTeamTalentConfig", talent, new QMTeamTalentConfig { iTalentIndex = 2 }, last);
         });
     }
 
@@ -795,6 +795,18 @@ public class HeroBagScreensTests
         Assert.Equal(StringDefine.JIAN_FANG_YU, names["7"]);
         Assert.Equal(StringDefine.JIAN_GONG_JI, names["8"]);
         Assert.Equal(StringDefine.JIAN_XUE_LABEL, names["9"]);
+        PageManager.GetInstance().ClearPages();
+    }
+
+    // Unlocking the last talent (3) adds its defense to the total (7 + 7) and lets the next click tell that every talent is unlocked.
+    [Fact]
+    public void TeamTalentUnlockOfTheLastTalentRefreshesTheTotalsAndTheNextClickTellsAllAreUnlocked()
+    {
+        RootUIManager ui = Ui();
+        GameObject page = UnlockNextTalent(ui, 2);
+        Assert.Contains("14", page.transform.FindChild(ComponentName.AttributeInfo + "/" + ComponentName.DefenseValueLabel).GetComponent<QMUILabelExtend>().GetText());
+        Click(page.transform.FindChild(ComponentName.ItemTrans).GetChild(2).gameObject);
+        Assert.Contains("202171", ScreensTests.LastNotice().GetText());
         PageManager.GetInstance().ClearPages();
     }
 }

@@ -278,9 +278,21 @@ namespace Traps
             // A null list is only logged; the existing skills are kept.
             if (skill_list != null)
             {
-                // Only the all-skills list is cleared; fight skills are added to the current list
-                // without clearing it first.
+                // Only the all-skills list is cleared here; the skill bank's fight skills are added
+                // to the current list without clearing it first.
                 m_all_skills.Clear();
+                // The skills given (the server's, or those a clone copies) are kept as they are, and
+                // the fight skills come from them as RefreshSkillList picks them; only with none given
+                // does the skill bank fill both lists.
+                for (int i = 0; i < skill_list.Count; ++i)
+                {
+                    AddHeroSkill(skill_list[i].iSkillID, skill_list[i].iUnlockQuality);
+                }
+                if (m_all_skills.Count > 0)
+                {
+                    RefreshSkillList();
+                    return;
+                }
                 List<HeroSkillConfig> heroSkillConfigs
                     = QMConfigCenter.Instance.HeroSkillBankConfigManager.GetHeroAllSkillConfigs(ConfigId(), true);
 

@@ -809,4 +809,18 @@ public class HeroBagScreensTests
         Assert.Contains("202171", ScreensTests.LastNotice().GetText());
         PageManager.GetInstance().ClearPages();
     }
+
+    // Hero 101 comes with the server's skill 1001 (a skill its bank, empty here, does not give); a teach swaps it for 1002, which
+    // the copy the hero screens preview with keeps.
+    [Fact]
+    public void AHeroKeepsTheServersSkillsAndItsCopyTheTaughtOne()
+    {
+        Ui();
+        OneHeroInfo info = new OneHeroInfo { iHeroIndex = 1, uHeroID = 101, uStarGrade = 1, iFosterLevel = 1 };
+        info.stSkills.Add(new GameProtocol.HeroSkill { iSkillID = 1001 });
+        Dispatch(ProtocolMsgID.MSGID_ZONE_ADDHERO_NOTIFY, b => b.m_stZone_AddHero_Notify = new Zone_AddHero_Notify { stOneHeroInfo = info });
+        Assert.NotNull(Player.GetHero(1).FindSkill(1001));
+        Dispatch(ProtocolMsgID.MSGID_ZONE_UPGRADESKILL_RESPONSE, b => b.m_stZone_UpgradeSkill_Response = new Zone_UpgradeSkill_Response { iHeroIdx = 1, iOldSkillID = 1001, iNewSkillID = 1002 });
+        Assert.NotNull(Player.GetHero(1).Clone().FindSkill(1002));
+    }
 }

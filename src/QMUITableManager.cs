@@ -158,13 +158,13 @@ public class QMUITableManager : MonoBehaviour
         else
         {
             mIsManager = false;
-            // Shrinking hides surplus items from the end rather than destroying them. Growing
-            // makes the missing items from StartManager's template and lays the table out again.
+            // Shrinking hides surplus items from the end rather than destroying them.
             for (int i = mChildList.Count - 1; i >= mTotalDataCount; i--)
             {
                 mChildList[i].gameObject.SetActive(false);
                 mChildList.RemoveAt(i);
             }
+            // Growing makes the missing items from StartManager's template and lays the table out again.
             if (mChildList.Count < mTotalDataCount)
             {
                 mChildList = GameUtility.GetOrCreateChildObjectsFromTemplate(mTran, mTemplate, mTotalDataCount);

@@ -154,7 +154,7 @@ public class ShopMailSocialScreensTests : IDisposable
     }
 
     [Fact]
-    public void BuddyListShowsTheBuddyCountAndSendAllSendsEnergyToEachBuddy()
+    public void BuddyListShowsTheBuddyCountSendAllSendsEnergyToEachBuddyAndABuddyWhoDeletesThePlayerLeavesIt()
     {
         QMGeneralConfig general = ConfigTableFile.GeneralConfig("127.0.0.1", 9100);
         general.iFuncOnOff = 111111111; // the buddy function (digit 8) open
@@ -172,24 +172,9 @@ public class ShopMailSocialScreensTests : IDisposable
 
         Click(list.FindChild("Message/Button_AllSend"));
         Assert.Equal(77, Sent(ProtocolMsgID.MSGID_ZONE_SENDENERGY_REQUEST).Single().m_stMsgBody.m_stZone_SendEnergy_Request.iRoleId);
-    }
 
-    // Buddy 77 deletes the player while the friend list tab is shown: the server's delete notice takes him off its count.
-    [Fact]
-    public void BuddyListDropsABuddyWhoDeletedThePlayer()
-    {
-        QMGeneralConfig general = ConfigTableFile.GeneralConfig("127.0.0.1", 9100);
-        general.iFuncOnOff = 111111111; // the buddy function (digit 8) open
-        LoadTables(new (int, string)[0], null, ("QMGeneralConfig", general), ("QMBuddyEnergyLimitConfig", new QMBuddyEnergyLimitConfig { iMaxBuddyCount = 30, iTotalFightCount = 20 }));
-        RootUIManager ui = Ui();
-        BuddyManager.Instance.ResetState();
-        Answer(ProtocolMsgID.MSGID_ZONE_HANDLEAPPLYADDFRIEND_NOTIFY, b =>
-            b.m_stZone_HandleApplyAddFriend_Notify = new Zone_HandleApplyAddFriend_Notify { stFriendInfo = new ONEFRIENDINFO { iRoleId = 77 } });
-        GameObject page = Open<PlayerBuddyScreen>(ui, SCREEN_TYPE.FRIENDLISTSCREEN);
-        page.transform.FindChild("PlayerBuddyList").GetComponent<PlayerBuddyList>();
+        // Buddy 77 then deletes the player: the server's delete notice takes him off the tab's count.
         EngineHost.Advance(0.3f); // the tab builds its table after 0.2 s
-        Assert.True(ScreensTests.Shows(page, "1/30"));
-
         Answer(ProtocolMsgID.MSGID_ZONE_DELFRIEND_NOTIFY, b => b.m_stZone_DelFriend_Notify = new Zone_DelFriend_Notify { iRoleId = 77 });
         Assert.True(ScreensTests.Shows(page, "0/30"));
     }
